@@ -1,0 +1,26 @@
+using Gestor.Classes;
+using Gestor.Mobile;
+using Gestor.Modelos;
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace CentralGestor.Workers
+{
+    public class MobileWorker : Worker
+    {
+        public override void IniciarWorker()
+        {
+            List<DadosConexao> conexoes = Gestor.Util.Utilitarios.CarregarConexoes().Where(x => x.BackupAutomatico).ToList();
+
+            foreach (DadosConexao item in conexoes)
+            {
+                if (Util.CarregarParamBool("backup_automatico", "backup"))
+                {
+
+
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,146 @@
+using Dapper;
+using Gestor.Classes.Relatorios.ControleIndustria;
+using Gestor.Classes.Relatorios.Pdv;
+using Gestor.Classes.SelectBanco;
+using Gestor.Interface;
+using Gestor.Interface.ControleIndustria;
+using Gestor.Modelos.BancoDados;
+using Gestor.Modelos.ControleIndustria;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using static Gestor.AppInfo;
+
+namespace Gestor
+{
+    /// <summary>
+    /// Process-wide state shared across all forms; nothing here synchronises access between
+    /// threads.
+    /// </summary>
+    public static class AppInfo
+    {
+        public static Modelos.Configuracao Configuracao = null;
+        public static Modelos.Correntista Funcionario = null;
+        /// <summary>
+        /// Loaded once with the class, before any connection is opened.
+        /// </summary>
+        public static int VersaoDB = Singletons.IntConstants.GetIndex(183908);
+
+        public static List<Gestor.Menus.ItemMenuFavorito> ListaMenuFavorito = new List<Menus.ItemMenuFavorito>();
+        public static string VersaoApp
+        {
+            get
+            {
+                try
+                {
+                    return typeof(Program).Assembly.GetName().Version.ToString();
+                }
+                catch (Exception)
+                {
+                    throw;
+                }
+            }
+        }
+
+        public static Impressora.ImpressoraNF ImpressoraNF = null;
+
+        public static int NumRevisao
+        {
+            get
+            {
+                try
+                {
+                    // Revision is the fourth version part, -1 when the assembly version has only
+                    // three parts.
+                    return typeof(Program).Assembly.GetName().Version.Revision;
+                }
+                catch (Exception)
+                {
+                    throw;
+                }
+            }
+        }
+
+        public static bool Servidor
+        {
+            get
+            {
+                string DataSource = null;
+
+                try
+                {
+                    DataSource = Conexoes.Conexao?.GetBuilder().DataSource;
+
+                    // True when the connection targets this machine: "localhost", the loopback
+                    // address, the configured local server name, or the literal host name
+                    // "servidor".
+                    if (DataSource != "localhost")
+                    {
+                        if (DataSource != "127.0.0.1")
+                        {
+                            if (DataSource != Classes.ConfiguracaoEnvioPc.ServidorLocal)
+                            {
+                                // Any other host, including a null DataSource when there is no
+                                // connection, counts as not being the server.
+                                return DataSource == "servidor";
+                            }
+                        }
+                    }
+
+                    return true;
+
+                }
+                catch (Exception)
+                {
+                    throw;
+                }
+            }
+        }
+
+        public static class InfoBuildSoftware
+        {
+            public static int Build
+            {
+                get
+                {
+                    string Title = null;
+                    int BuildNumber = 0;
+
+                    try
+                    {
+                        Title = typeof(Program).Assembly.GetCustomAttribute<AssemblyTitleAttribute>()?.Title;
+                        // The build is the text after the first "-V" in the title, e.g.
+                        // "Gestor-V215" gives 215. Without "-V", or with a non-numeric tail, it is
+                        // 0. A missing title attribute makes Title null and Contains throws.
+                        int.TryParse(Title.Contains("-V") ? Title.Substring(Title.IndexOf("-V") + 2) : "0", out BuildNumber);
+
+                        return BuildNumber;
+                    }
+                    catch (Exception)
+                    {
+                        throw;
+                    }
+                }
+            }
+
+            public static string VersaoBuildSoftware
+            {
+                get
+                {
+                    try
+                    {
+                        // Only the build varies here, e.g. build 215 gives "1.0.215", independent
+                        // of the assembly version.
+                        return string.Format("1.0.{0}", Build);
+                    }
+                    catch (Exception)
+                    {
+                        throw;
+                    }
+                }
+            }
+        }
+    }
+}

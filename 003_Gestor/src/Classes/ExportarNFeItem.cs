@@ -1,0 +1,43 @@
+using Gestor.Enums.Situacao;
+
+namespace Gestor.Classes
+{
+    /// <summary>
+    /// One NF-e queued for XML export, with its number, status and raw XML content.
+    /// </summary>
+    public class ExportarNFeItem
+    {
+        private int id;
+        private string numero;
+        private SituacaoNFeEnum situacao;
+        private string xml;
+
+        #region Propriedades
+
+        public int Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public string Numero
+        {
+            get { return numero; }
+            set { numero = value; }
+        }
+
+        public SituacaoNFeEnum Situacao
+        {
+            get { return situacao; }
+            set { situacao = value; }
+        }
+
+        public string XML
+        {
+            get { return xml; }
+            set { xml = value; }
+        }
+
+        #endregion Propriedades
+    }
+}

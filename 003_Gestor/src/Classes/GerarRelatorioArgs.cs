@@ -1,0 +1,97 @@
+using FastReport;
+using Gestor.Models.Relatorios;
+using Gestor.Models.Sistema;
+using NFe.Danfe.Base.NFCe;
+using NFe.Danfe.Base.NFe;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Gestor.Classes
+{
+    /// <summary>
+    /// Bundles everything a report run may need: the FastReport report, its code and settings, data
+    /// sources, parameters, company, DANFE settings for NF-e or NFC-e, source XML and a database
+    /// connection. Every member is optional at this level; which ones are needed depends on the
+    /// report.
+    /// </summary>
+    public class GerarRelatorioArgs
+    {
+        private Report relatorio;
+        private string codigoRelatorio;
+        private ConfiguracaoRelatorioItem configuracao;
+        private List<ReportDataSource> dataSource;
+        private List<ParamRel> parametros;
+        private Empresa empresa;
+        private ConfiguracaoDanfeNfe configNFe;
+        private ConfiguracaoDanfeNfce configNFCe;
+        private string conteudoXML;
+        /// <summary>
+        /// Holds a reference to the connection only; this class does not open, close or dispose it.
+        /// </summary>
+        private IDbConnection conexao;
+
+        #region Propriedades
+
+        public Report Relatorio
+        {
+            get { return relatorio; }
+            set { relatorio = value; }
+        }
+
+        public string CodigoRelatorio
+        {
+            get { return codigoRelatorio; }
+            set { codigoRelatorio = value; }
+        }
+
+        public ConfiguracaoRelatorioItem Configuracao
+        {
+            get { return configuracao; }
+            set { configuracao = value; }
+        }
+
+        public List<ReportDataSource> DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; }
+        }
+
+        public List<ParamRel> Parametros
+        {
+            get { return parametros; }
+            set { parametros = value; }
+        }
+
+        public Empresa Empresa
+        {
+            get { return empresa; }
+            set { empresa = value; }
+        }
+
+        public ConfiguracaoDanfeNfe ConfigNFe
+        {
+            get { return configNFe; }
+            set { configNFe = value; }
+        }
+
+        public ConfiguracaoDanfeNfce ConfigNFCe
+        {
+            get { return configNFCe; }
+            set { configNFCe = value; }
+        }
+
+        public string ConteudoXML
+        {
+            get { return conteudoXML; }
+            set { conteudoXML = value; }
+        }
+
+        public IDbConnection Conexao
+        {
+            get { return conexao; }
+            set { conexao = value; }
+        }
+
+        #endregion Propriedades
+    }
+}

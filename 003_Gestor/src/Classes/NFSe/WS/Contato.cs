@@ -1,0 +1,30 @@
+namespace Gestor.Classes.NFSe.WS
+{
+    public class Contato
+    {
+        private string telefone;
+
+        public string Email { get; set; }
+        public string Telefone
+        {
+            get
+            {
+                // Only a 10-digit value is masked; e.g. 1133334444 gives (11) 3333-4444. Other
+                // lengths come back unchanged.
+                if (!string.IsNullOrWhiteSpace(telefone))
+                {
+                    if (telefone.Length == 10)
+                    {
+                        // ulong.Parse throws on a 10-character value with non-digits; parsing also
+                        // drops any leading zero, which the 00 mask then restores.
+                        var telefoneFormatado = ulong.Parse(telefone);
+
+                        return telefoneFormatado.ToString(@"\(00\) 0000\-0000");
+                    }
+                }
+                return telefone;
+            }
+            set => telefone = value;
+        }
+    }
+}

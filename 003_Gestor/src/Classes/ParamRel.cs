@@ -1,0 +1,25 @@
+namespace Gestor.Classes
+{
+    public class ParamRel
+    {
+        private string _nome;
+        /// <summary>
+        /// Typed as object so any report value fits; the caller picks the runtime type.
+        /// </summary>
+        private object _valor;
+
+        public ParamRel()
+        {
+        }
+
+        public ParamRel(string nome, object valor)
+        {
+            Nome = nome;
+            Valor = valor;
+        }
+
+        public string Nome { get => _nome; set => _nome = value; }
+
+        public object Valor { get => _valor; set => _valor = value; }
+    }
+}

@@ -1,0 +1,179 @@
+using Gestor.Enums.Situacao;
+using Gestor.Models;
+using Gestor.Models.Core;
+using Gestor.Models.Estoque;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Dapper;
+
+namespace Gestor.Controllers.Estoque
+{
+    public class AjusteEstoqueController : EstoqueController
+    {
+        public AjusteEstoqueController() { }
+
+        public IEnumerable<AjusteEstoqueItem> ListaItens(int idAjuste)
+        {
+            var sAjusteEstoqueItem = "," + (new AjusteEstoqueItem()).GetFields(FieldType.ListAdd);
+
+            var sQuery = $@"
+                select 0 as Id{sAjusteEstoqueItem}
+                from ajusteestoqueitem
+                where idajusteestoque = @IDAJUSTE";
+
+            return conexao.Query<AjusteEstoqueItem>(sQuery, new { IDAJUSTE = idAjuste });
+        }
+
+        public void CarregarListaItens(AjusteEstoque ajuste)
+        {
+            if (ajuste.Id > 0)
+            {
+                ajuste.ListAjusteEstoqueItem.Clear();
+                ajuste.ListAjusteEstoqueItem.AddRange(ListaItens(ajuste.Id));
+            }
+        }
+
+        public void Estornar(AjusteEstoque ajuste)
+        {
+            var transacao = conexao.BeginTransaction();
+
+            try
+            {
+                if ((SituacaoAjusteEstoqueEnum)ajuste.Situacao != SituacaoAjusteEstoqueEnum.Confirmado)
+                    throw new Exception("Ajuste não possui situação \"Confirmado\". Não é possível estornar. ");
+
+                foreach (var item in ListaItens(ajuste.Id))
+                    MovimentaEstoque(item, item.Quantidade * -1, transacao);
+
+                //Altera a situação do ajuste e salva
+                ajuste.Situacao = SituacaoAjusteEstoqueEnum.Pendente;
+                Salvar(ajuste, transacao);
+
+                //Grava o log
+                Log(ajuste, false, transacao);
+
+                transacao.Commit();
+            }
+            catch (Exception ex)
+            {
+                transacao.Rollback();
+                throw ex;
+            }
+        }
+
+        public void Confirmar(AjusteEstoque ajuste, IDbTransaction transacao = null)
+        {
+            var conn = conexao;
+            var abri = false;
+
+            if (transacao == null)
+            {
+                transacao = conn.BeginTransaction();
+                abri = true;
+            }
+
+            try
+            {
+                if ((int)ajuste.Situacao != (int)SituacaoAjusteEstoqueEnum.Pendente)
+                    throw new Exception("Ajuste de estoque não está pendente. Não é possível confirmar. ");
+
+                foreach (var item in ListaItens(ajuste.Id))
+                {
+                    if ((int)ajuste.TipoAjuste == (int)TipoAjusteEstoqueEnum.BaixaEstoque)
+                    {
+                        item.ValorEstoqueAnterior = item.Valor;
+                        item.SaldoEstoqueAnterior = item.Saldo;
+
+                        Salvar(item, transacao);
+                    }
+
+                    MovimentaEstoque(item, item.Quantidade, transacao);
+                }
+
+                //Altera a situação do ajuste e salva
+                ajuste.Situacao = SituacaoAjusteEstoqueEnum.Confirmado;
+                Salvar(ajuste, transacao);
+
+                //Grava o log
+                Log(ajuste, true, transacao);
+
+                if (abri) transacao.Commit();
+            }
+            catch (Exception ex)
+            {
+                if (abri) transacao.Rollback();
+                throw ex;
+            }
+        }
+
+        public void ZerarEstoque()
+        {
+            var produtos = GetAll<Produto>("where status = 1", null);
+            var contProdutos = produtos.Count();
+
+            if ((int?)Plataforma.Parametros.GetParametroValor("EMPRESA_ID") == null)
+                throw new Exception("A identificação deste computador para o sistema não está configurada. Entre em contato com o administrador do sistema. ");
+
+            if (contProdutos == 0)
+                throw new Exception("Não existem produtos para zerar o estoque. ");
+
+            var transacao = conexao.BeginTransaction();
+
+            try
+            {
+                var ajuste = new AjusteEstoque();
+                ajuste.Data = DateTime.Today;
+                ajuste.DataLancamento = ajuste.Data;
+                ajuste.UsuarioId = Plataforma.Autenticacao.UsuarioLogado.Usuario.Id;
+                ajuste.Situacao = SituacaoAjusteEstoqueEnum.Pendente;
+                ajuste.Observacao = $"AJUSTE DE ESTOQUE ZERADO EM {DateTime.Now.ToString("dd/MM/yyyy HH:mm")}";
+
+                Salvar(ajuste, transacao);
+
+                foreach (var produto in produtos)
+                {
+                    var valorEstoque = (produto.Saldo.Value * 
+                        (produto.CstpisStr == "08.Outras Operações" ? 0 : (produto.ValorCompraAtual ?? decimal.MinusOne)));
+
+                    var ajusteItem = new AjusteEstoqueItem();
+                    ajusteItem.IdAjusteEstoque = ajuste.Id;
+                    ajusteItem.IdProduto = produto.Id;
+                    ajusteItem.ValorEstoqueAnterior = valorEstoque;
+                    ajusteItem.SaldoEstoqueAnterior = produto.Saldo;
+                    ajusteItem.ProdutoCodigo = produto.Codigo;
+                    ajusteItem.ProdutoNome = produto.Nome;
+                    ajusteItem.Quantidade = produto.Saldo.Value * -1;
+
+                    Salvar(ajusteItem, transacao, true);
+                }
+
+                MovimentaEstoque(ajuste, transacao);
+                transacao.Commit();
+            }
+            catch (Exception ex)
+            {
+                transacao.Rollback();
+                throw ex;
+            }
+        }
+
+        public IEnumerable<Unidade> ListaUnidades(int idProduto, int? idUnidade)
+        {
+            string sQuery = @" 
+
+            select * from unidade u
+               left join produtounidade p on p.UnidadeId = u.Id
+            where  p.ProdutoId = @pIdProduto
+                #WHERE-UNIDADE#";
+
+            if (idUnidade == null)
+                sQuery = sQuery.Replace($"#WHERE-UNIDADE#", "and p.Padrao = 1; ");
+            else
+                sQuery = sQuery.Replace($"#WHERE-UNIDADE#", "and p.UnidadeId = @pIdUnidade");
+
+            return conexao.Query<Unidade>(sQuery, new { pIdProduto = idProduto, pIdUnidade = idUnidade });
+        }
+    }
+}

@@ -1,0 +1,153 @@
+using Dapper;
+using Gestor.Classes;
+using Gestor.Models.Fiscal;
+using NFe.Classes.Informacoes.Detalhe;
+using NFe.Classes.Informacoes.Detalhe.ProdEspecifico;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Gestor.Controllers.Fiscal
+{
+    public partial class NFeController : FiscalController
+    {
+        public void InserirItemNFe(NotaFiscal notaFiscal, NotaFiscalItem item)
+        {
+            var ibdTransaction = Conexao.ObterConexao().BeginTransaction();
+            try
+            {
+                // The sequence number is set before the insert so it is saved with the row.
+                item.NumeroSequencial = notaFiscal.ProximoNumeroItem();
+                var camposBanco = string.Empty;
+
+                // ItemID is left out of the column list because the database generates it.
+                var baseColunas = ColunaPropriedadeMap.ObterPropriedadesOrdenadas(typeof(NotaFiscalItem), "ItemID");
+                var curColunas = "NotaFiscalID, " + string.Join(", ", baseColunas.Select(c => c.Coluna));
+                var curParamColunas = "@NotaFiscalID, @" + string.Join(", @", baseColunas.Select(c => c.Coluna));
+
+                if (item.ItemID == 0)
+                {
+                    // The table name depends on TipoNotaFiscal. Parameters are bound by name from
+                    // the item's properties, so each listed column needs a matching property on
+                    // the item, including NotaFiscalID.
+                    camposBanco = $"INSERT INTO NotaFiscal{notaFiscal?.TipoNotaFiscal}Item (" +
+                                        curColunas +
+                                     ") VALUES (" +
+                                        curParamColunas +
+                                     "); SELECT LAST_INSERT_ID();";
+                    // LAST_INSERT_ID runs on the same connection and transaction as the INSERT, so
+                    // it returns the key just generated. If no row comes back, FirstOrDefault
+                    // leaves ItemID at 0.
+                    item.ItemID = Conexao.ObterConexao().Query<int>(camposBanco, item, ibdTransaction).FirstOrDefault();
+                }
+                // This runs for both new and existing items. The total is then recalculated in the
+                // same transaction, so the item and the invoice total commit or roll back
+                // together.
+                EditarItemNfe(notaFiscal, item, ibdTransaction);
+                AtualizarTotalNotaFiscal(notaFiscal, ibdTransaction);
+                ibdTransaction.Commit();
+            }
+            catch (Exception ex)
+            {
+                ibdTransaction.Rollback();
+                throw ex;
+            }
+        }
+
+        public string GerarNumeroNFe(int serie)
+        {
+            var sql = "SELECT COALESCE(MAX(NotaFiscalID), 0) FROM NotaFiscal WHERE NotaFiscalSerie = @NotaFiscalSerie";
+            var maxNotaFiscal = Conexao.ObterConexao().Query<int>(sql, new { NotaFiscalSerie = serie }).FirstOrDefault();
+            {
+                // Example: if the highest ID in the series is 41, this returns "000000042". A
+                // series with no invoices yields "000000001".
+                return (++maxNotaFiscal).ToString().PadLeft(9, '0');
+            }
+        }
+
+        public int GerarNumeroCNF()
+        {
+            // Random.Next excludes its upper bound, so this is always an 8-digit value from
+            // 10000000 through 99999998.
+            return new Random().Next(10000000, 99999999);
+        }
+
+        private prod ObterProdutoFromVendaItem(NotaFiscalItem vendaItem)
+        {
+            //Se o usuário não entrou com o produto ou serviço...
+            if (string.IsNullOrEmpty(vendaItem.Descricao))
+            {
+                //...avise-o.
+                throw new Exception($"Numero Sequencial \n{vendaItem.NumeroSequencial}" +
+                    $"\nCodigo produto/Serviço: \n{vendaItem.Codigo}\n\n Produto/Serviço em branco");
+            }
+
+            // An item without an NCM is rejected before anything is mapped.
+            if (string.IsNullOrEmpty(vendaItem.NCM))
+            {
+                //...avise-o.
+                throw new Exception($"Numero Sequencial \n{vendaItem.NumeroSequencial}" +
+                    $"\nCodigo produto/Serviço: \n{vendaItem.Codigo}\n\n Quantidade em branco");
+            }
+
+            ProdutoEspecifico prodEspec = null;
+            // The fuel group is only built when both the CODIF and the fuel description are filled
+            // in.
+            if (!string.IsNullOrEmpty(vendaItem.CombustivelCODIF))
+            {
+                if (!string.IsNullOrEmpty(vendaItem.CombustivelDescricao))
+                {
+                    var teste = new comb();
+
+                    teste.cProdANP = vendaItem.CombustivelCODIF;
+                    teste.descANP = vendaItem.CombustivelDescricao;
+                    teste.UFCons = ConfiguracaoFiscal.ObterInstancia().UF;
+                    prodEspec = teste;
+                }
+            }
+            // This list is never null. It stays empty when the item is not fuel.
+            var prodEspecCol = new List<ProdutoEspecifico>();
+            if (prodEspec != null)
+            {
+                prodEspecCol.Add(prodEspec);
+            }
+
+            // Only a barcode of exactly 14 characters is kept. Anything else, such as a
+            // 13-character EAN, becomes "SEM GTIN" for both the commercial and the taxable field.
+            var codigoGtin = string.IsNullOrEmpty(vendaItem.CodigoBarras) ||
+                                        vendaItem.CodigoBarras.Length != 14 ? "SEM GTIN" : vendaItem.CodigoBarras;
+
+            //Passa as informações do produto para a proriedade prod(NFe.NET)
+            var prod = new prod
+            {
+                cEAN = codigoGtin,
+                cEANTrib = codigoGtin,
+                NCM = ObterStringApenasNumeros(vendaItem.NCM),
+                nItemPed = vendaItem.NumeroSequencial.ToString(),
+                //Indica se valor do Item(vProd) entra no valor total da NF-e(vProd)
+                indTot = IndicadorTotal.ValorDoItemCompoeTotalNF,
+                //Descrição
+                xProd = vendaItem.Descricao,
+                //Quantidade Comercial
+                qCom = vendaItem.Quantidade,
+                //Quantidade Tributável 
+                qTrib = vendaItem.Quantidade,
+                //Valor Unitario Comercial
+                vUnCom = vendaItem.ValorUnitario(),
+                //Valor Unitario Tributável
+                vUnTrib = vendaItem.ValorUnitario(),
+                vFrete = vendaItem.ValorFrete,
+                vDesc = vendaItem.ValorDesconto,
+                CFOP = vendaItem.CFOP,
+                uCom = vendaItem.Unidade,
+                uTrib = vendaItem.Unidade,
+                // Codigo do produto ou serviço
+                cProd = vendaItem.Codigo,
+                //Informações do produtos ou serviços 
+                ProdutoEspecifico = prodEspecCol,
+                CEST = vendaItem.CEST
+            };
+            return prod;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using DevExpress.XtraEditors;
+using FastReport;
+using FastReport.Export.PdfSimple;
+using Gestor.Controllers.Estoque;
+using Gestor.Controllers.Financeiro;
+using Gestor.Controllers.Geral;
+using Gestor.Controllers.Sistema;
+using Gestor.DAO.Financeiro;
+using Gestor.DAO.Interfaces;
+using Gestor.DAO.Interfaces.Financeiro;
+using Gestor.DAO.Venda;
+using Gestor.DAO.Venda.Interfaces;
+using Gestor.Models.Venda;
+using Gestor.View.Venda;
+using MySql.Data.MySqlClient;
+using SKGL;
+using System.Security.Cryptography;
+
+using System.Windows.Forms.VisualStyles;
+using System.Drawing.Printing;
+using NFe.Utils;
+using Gestor.View;
+using Gestor.View.Sistema;
+using Gestor.Enums;
+using Gestor.Models.Estoque;
+
+namespace Gestor.Controllers.Venda
+{
+	public partial class OrcamentoController : FinanceiroController
+	{
+		/// <summary>
+		/// Signature for subscribers notified when a line item is added to a quote; the item passed
+		/// is the one being added, and the sender is the object raising the notification.
+		/// </summary>
+		public delegate void InserirItemHandler(object sender, OrcamentoItem item);
+	}
+}

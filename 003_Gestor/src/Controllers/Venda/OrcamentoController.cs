@@ -1,0 +1,70 @@
+using Dapper;
+using Gestor.Classes;
+using Gestor.Controllers.Diversos;
+using Gestor.Controllers.Estoque;
+using Gestor.Controllers.Financeiro;
+using Gestor.Controllers.Financeiro.ContasReceber;
+using Gestor.Enums;
+using Gestor.Enums.Estoque;
+using Gestor.Enums.Sistema;
+using Gestor.Enums.Venda;
+using Gestor.Funcoes;
+using Gestor.Modelo;
+using Gestor.Models.Diversos;
+using Gestor.Models.Estoque;
+using Gestor.Models.Estoque.Movimentacoes;
+using Gestor.Models.Financeiro;
+using Gestor.Models.Nfe;
+using Gestor.Models.Venda;
+using Gestor.Servicos;
+using MySql.Data.MySqlClient;
+using Serilog;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Gestor.Controllers.Venda
+{
+    public partial class OrcamentoController : FinanceiroController
+    {
+
+        public delegate void InserirItemHandler(object sender, List<ProdutoModel> produtos);
+        public event InserirItemHandler OnInserirItem;
+        public OrcamentoController()
+        {
+
+        }
+
+        public decimal GetBaseDesconto(int orcamentoId)
+        {
+            // orcamentoId is formatted straight into the query text.
+            var query = string.Format(Db.GetQuery(eQuery.OBTER_BASE_DESCONTO), orcamentoId);
+
+            // An empty result gives 0.
+            return Query<decimal>(query).SingleOrDefault();
+        }
+
+        public DadosBalanca GetDadosBalanca(string codigo)
+        {
+            var dadosBalanca = new DadosBalanca();
+
+            // Any code not matching the SESSENTA length gets back an empty DadosBalanca with
+            // default zero fields rather than an error, so callers must check the values. A null
+            // codigo throws here.
+            if (codigo.Length == eBalancaTamanhoCodigo.SESSENTA.ToInt())
+            {
+                // Each field's enum value is used both as its 1-based start position and as its
+                // length.
+                dadosBalanca.CodigoProduto = StringToDecimal(codigo.Substring(eBalancaCodigo.CODIGO_PRODUTO.ToInt() - 1, eBalancaCodigo.CODIGO_PRODUTO.ToInt()));
+                dadosBalanca.Quantidade = StringToDecimal(codigo.Substring(eBalancaCodigo.QUANTIDADE.ToInt() - 1, eBalancaCodigo.QUANTIDADE.ToInt()), true);
+                dadosBalanca.Total = StringToDecimal(codigo.Substring(eBalancaCodigo.TOTAL.ToInt() - 1, eBalancaCodigo.TOTAL.ToInt()));
+                // Quantidade is zero when the scale weighed nothing; dividing by 1 in that case
+                // sets ValorProduto to Total instead of throwing DivideByZeroException.
+                dadosBalanca.ValorProduto = StringToDecimal(Convert.ToString(decimal.Divide(dadosBalanca.Total, (dadosBalanca.Quantidade == 0 ? 1 : dadosBalanca.Quantidade))));
+            }
+
+            return dadosBalanca;
+        }
+
+    }
+}

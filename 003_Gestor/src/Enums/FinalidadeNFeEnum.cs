@@ -1,0 +1,13 @@
+namespace Gestor.Enums
+{
+    public enum FinalidadeNFeEnum
+    {
+        /// <summary>
+        /// Starts at 1, so a default value of 0 matches no member.
+        /// </summary>
+        Normal = 1,
+        Complementar = 2,
+        Ajuste = 3,
+        Devolucao = 4
+    }
+}

@@ -1,0 +1,11 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Receipt printer model; Nenhum means no printer is configured.
+    /// </summary>
+    public enum ModeloImpressoraEnum
+    {
+        Nenhum,
+        Elgin
+    }
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Gestor.Enums.Situacao
+{
+    /// <summary>
+    /// Payable and receivable start at 1, so a default zero matches neither kind.
+    /// </summary>
+    public enum ConciliacaoBancoTipoDocEnum
+    {
+        Pagar = 1,
+        Receber = 2
+    }
+}

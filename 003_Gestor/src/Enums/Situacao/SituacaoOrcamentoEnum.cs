@@ -1,0 +1,17 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Gestor.Enums.Situacao
+{
+    /// <summary>
+    /// Numbers do not follow the lifecycle order, so compare members, not numeric ranges.
+    /// </summary>
+    public enum SituacaoOrcamentoEnum
+    {
+        Aberto = 1,
+        Faturado = 2,
+        Cancelado = 3,
+        Confirmado = 4,
+        Devolvido = 5,
+        Fechamento = 6
+    }
+}

@@ -1,0 +1,11 @@
+namespace Gestor.Enums.Situacao
+{
+    /// <summary>
+    /// Values start at 1, so a default zero is neither open nor confirmed.
+    /// </summary>
+    public enum SituacaoTransferenciaEnum
+    {
+        Aberto = 1,
+        Confirmado = 2,
+    }
+}

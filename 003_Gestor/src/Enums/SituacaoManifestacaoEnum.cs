@@ -1,0 +1,14 @@
+namespace Gestor.Enums
+{
+    public enum SituacaoManifestacaoEnum
+    {
+        /// <summary>
+        /// Starts at 1, so a default value of 0 matches no member.
+        /// </summary>
+        SemInformacao = 1,
+        CienciaOperacao = 2,
+        OperacaoNaoRealizada = 3,
+        DesconhecimentoOperacao = 4,
+        ConfirmacaoOperacao = 5
+    }
+}

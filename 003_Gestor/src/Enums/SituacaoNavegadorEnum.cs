@@ -1,0 +1,20 @@
+using System;
+
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Enum para determinar todos os tipos de de situações do Navegador 
+    /// </summary>
+    public enum SituacaoNavegadorEnum
+    {
+        /// <summary>
+        /// The members after this one are numbered implicitly, so Edicao is 1 and Navegacao is 2.
+        /// </summary>
+        Inclusao = 0 ,
+
+        Edicao ,
+
+        Navegacao
+
+    }
+}

@@ -1,0 +1,11 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Whether a table is open or closed.
+    /// </summary>
+    public enum StatusMesaEnum
+    {
+        Aberto,
+        Fechado
+    }
+}

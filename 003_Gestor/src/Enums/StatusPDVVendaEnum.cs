@@ -1,0 +1,12 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Point of sale sale state.
+    /// </summary>
+    public enum StatusPDVVendaEnum
+    {
+        Aberto,
+        Finalizada,
+        Cancelada
+    }
+}

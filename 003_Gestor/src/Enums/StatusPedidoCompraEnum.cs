@@ -1,0 +1,12 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Purchase order state.
+    /// </summary>
+    public enum StatusPedidoCompraEnum
+    {
+        Aberto,
+        EmAndamento,
+        Finalizado
+    }
+}

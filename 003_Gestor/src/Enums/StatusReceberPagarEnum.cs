@@ -1,0 +1,16 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Receivable or payable state; receivables use the Recebido states and payables use the Pago
+    /// states.
+    /// </summary>
+    public enum StatusReceberPagarEnum
+    {
+        EmAberto,
+        RecebidoParcial,
+        Recebido,
+        Pago,
+        PagoParcial,
+        Cancelado        
+    }
+}

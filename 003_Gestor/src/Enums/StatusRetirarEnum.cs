@@ -1,0 +1,11 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Pickup state: open or processed.
+    /// </summary>
+    public enum StatusRetirarEnum
+    {
+        EmAberto,
+        Processado
+    }
+}

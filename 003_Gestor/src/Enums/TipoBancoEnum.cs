@@ -1,0 +1,12 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Database engine kind.
+    /// </summary>
+    public enum TipoBancoEnum
+    {
+        SQLServer,
+        MySQL,
+        SQLite
+    }
+}

@@ -1,0 +1,13 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// How PIS and COFINS are calculated: by rate, by amount, at zero rate, or exempt.
+    /// </summary>
+    public enum TipoCalculoPISCOFINSENum
+    {
+        Percentual,
+        Valor,
+        AliquotaZero,
+        Isento,                
+    }
+}

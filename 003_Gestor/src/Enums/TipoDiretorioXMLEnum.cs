@@ -1,0 +1,13 @@
+namespace Gestor.Enums
+{
+    public enum TipoDiretorioXMLEnum
+    {
+        /// <summary>
+        /// Starts at 0, so the default value means Autorizados.
+        /// </summary>
+        Autorizados = 0,
+        Cancelados = 1,
+        Eventos = 2,
+        Docs = 3
+    }
+}

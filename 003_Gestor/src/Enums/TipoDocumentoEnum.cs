@@ -1,0 +1,11 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Taxpayer document kind.
+    /// </summary>
+    public enum TipoDocumentoEnum
+    {
+        CNPJ,
+        CPF
+    }
+}

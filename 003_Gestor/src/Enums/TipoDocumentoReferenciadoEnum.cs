@@ -1,0 +1,14 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Kind of document a fiscal document can reference.
+    /// </summary>
+    public enum TipoDocumentoReferenciadoEnum
+    {
+        NFe, 
+        Produtor, 
+        CTe, 
+        NF, 
+        Cupom 
+    }
+}

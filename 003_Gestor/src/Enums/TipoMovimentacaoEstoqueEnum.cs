@@ -1,0 +1,11 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Explicit values keep stored stock movement kinds stable.
+    /// </summary>
+    public enum TipoMovimentacaoEstoqueEnum
+    {
+        Compra = 0,
+        Ajuste = 1
+    }
+}

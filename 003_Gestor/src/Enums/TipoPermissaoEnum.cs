@@ -1,0 +1,14 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Permission actions checked for each user.
+    /// </summary>
+    public enum TipoPermissaoEnum
+    {
+        Acessar,
+        Alterar,
+        Incluir,
+        Excluir,
+        Liberar
+    }
+}

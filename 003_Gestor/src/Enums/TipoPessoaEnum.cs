@@ -1,0 +1,11 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Individual or legal person.
+    /// </summary>
+    public enum TipoPessoaEnum
+    {
+        Fisica,
+        Juridica
+    }
+}

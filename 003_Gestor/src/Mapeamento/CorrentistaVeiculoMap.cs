@@ -1,0 +1,23 @@
+namespace Gestor.Mapeamento
+{
+
+	/// <summary>
+	/// A customer's vehicle, with its equipment type and descriptions.
+	/// </summary>
+	public class CorrentistaVeiculoMap : FluentNHibernate.Mapping.ClassMap<Gestor.Modelos.CorrentistaVeiculo>
+	{
+
+		public CorrentistaVeiculoMap() : 
+				base()
+		{
+            this.Id(m => m.Id);
+            this.Map(m => m.NomeVeiculo);
+            this.References<Gestor.Modelos.OrdemServicoTipoEquipamento>(m => m.TipoEquipamento);
+            this.References<Gestor.Modelos.Correntista>(m => m.Correntista);
+            // The descriptions are found through column FK_NIVEL_CORRENTISTA_401, not the column
+            // the Veiculo reference on the description side maps.
+            this.HasMany<Gestor.Modelos.CorrentistaVeiculoDescricao>(m => m.DescricoesVeiculos).KeyColumn("FK_NIVEL_CORRENTISTA_401");
+            this.Table("COR_CORRENTISTA_VEICULO");
+        }
+	}
+}

@@ -1,0 +1,18 @@
+using FluentNHibernate.Mapping;
+using Gestor.Modelos;
+namespace Gestor.Mapeamento
+{
+    public class ProdutoReferenciaMap : ClassMap<ProdutoReferencia>
+    {
+        public ProdutoReferenciaMap()
+        {
+            Id(x => x.Id);
+            Map(x => x.CodigoBarra);
+            // Inativo is never written by updates, so deactivation through this mapping has no
+            // effect once saved.
+            Map(x => x.Inativo).Not.Update();
+            References(x => x.Produto);
+            IncludeBase<Modelo>();
+        }
+    }
+}

@@ -1,0 +1,64 @@
+namespace Gestor.Modelos
+{
+    /// <summary>
+    /// One extra description of a customer vehicle, classified by a DescricaoAdicional type.
+    /// </summary>
+    public class CorrentistaVeiculoDescricao : Modelo
+    {
+        
+        /// <summary>
+        /// Veículo ao qual esta descrição está se relacionando
+        /// </summary>
+        private CorrentistaVeiculo veiculo;
+        /// <summary>
+        /// Back-reference to the owning vehicle; keep it consistent with that vehicle's
+        /// DescricoesVeiculos list.
+        /// </summary>
+        public virtual CorrentistaVeiculo Veiculo
+        {
+            get
+            {
+                return veiculo;
+            }
+            set
+            {
+                veiculo = value;
+            }
+        }
+
+        /// <summary>
+        /// Tipo de descrição para classificação do equipamento
+        /// </summary>
+        private Gestor.Modelos.Estoque.DescricaoAdicional descricaoAdicional;
+        public virtual Gestor.Modelos.Estoque.DescricaoAdicional DescricaoAdicional
+        {
+            get
+            {
+                return descricaoAdicional;
+            }
+            set
+            {
+                descricaoAdicional = value;
+            }
+        }
+
+        /// <summary>
+        /// O que o tipo de descrição sobre a descrição digitada pelo usuário
+        /// </summary>
+        private string descricao;
+        /// <summary>
+        /// Free text typed by the user for the chosen description type.
+        /// </summary>
+        public virtual string Descricao
+        {
+            get
+            {
+                return descricao;
+            }
+            set
+            {
+                descricao = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Gestor.Enums;
+using Gestor.Interfaces;
+using Gestor.Negocios;
+using Gestor.Utils;
+using NHibernate;
+using NHibernate.Criterion;
+
+namespace Gestor.Modelos
+{
+    public partial class Orcamento : Modelo, IRegistroExclusao
+    {
+        public virtual OrdemServico AtualizarInformacoesOrdemServico(bool usarTransacao = true)
+        {
+            try
+            {
+                var sessao = SessionFactory.OpenSession();
+
+                ITransaction transacao = null;
+
+                if (usarTransacao)
+                {
+                    transacao = sessao.BeginTransaction();
+                }
+
+                var consultaOrdensServico = sessao.QueryOver<OrdemServico>().Where(o => o.Orcamento == this);
+
+                var ordensServico = consultaOrdensServico.List();
+
+                // A quote may feed at most one service order; two or more matches abort the update
+                // and reach the message box below.
+                if (ordensServico.Count > 1)
+                {
+                    throw new Exception("Mais de uma ordem de serviço encontrada com o mesmo número de orçamento.");
+                }
+
+                var ordemServico = ordensServico.FirstOrDefault();
+
+                // Header fields are copied only when the linked quote's cancellation flag differs
+                // from the configured default; items are replaced either way.
+                if (this.Orcamento != null && this.Orcamento.Cancelado != AppInfo.Configuracao.OrcamentoPadrao.Cancelado)
+                {
+                    ordemServico.Cliente = this.Cliente;
+                    ordemServico.Motivo = this.Orcamento.Motivo;
+                    ordemServico.Observacoes = this.Orcamento.Observacoes;
+                    ordemServico.ChaveConsultaPublica = this.Orcamento.ChaveConsultaPublica;
+                    ordemServico.Cancelado = this.Orcamento.Cancelado;
+                    ordemServico.Excluido = this.Orcamento.Excluido;
+                    ordemServico.UsuarioCancelamento = this.Orcamento.UsuarioCancelamento;
+                    ordemServico.MotivoCancelamento = this.Orcamento.MotivoCancelamento;
+                }
+
+                // Clearing the collection drops every existing item before the quote's items are
+                // copied in, so the order ends up with exactly the quote's items, each saved as a
+                // new row.
+                ordemServico.Itens.Clear();
+
+                foreach (var item in this.Itens)
+                {
+                    var ordemServicoItem = new OrdemServicoItem();
+
+                    ordemServicoItem.DescontoPercentual = item.DescontoPercentual;
+                    ordemServicoItem.DescontoValor = item.DescontoValor;
+                    ordemServicoItem.Produto = item.Produto;
+                    ordemServicoItem.Servico = item.Servico;
+                    ordemServicoItem.Quantidade = item.Quantidade;
+                    ordemServicoItem.Valor = item.Valor;
+                    ordemServicoItem.ValorFinal = item.ValorFinal;
+                    ordemServicoItem.ValorOriginal = item.ValorOriginal;
+
+                    ordemServico.Itens.Add(ordemServicoItem);
+
+                    var ordemServicoItemSalvo = sessao.Save(ordemServicoItem);
+                }
+
+                // Totals are recalculated after the item list is rebuilt, so they reflect only the
+                // copied items.
+                ordemServico.RecalcularOrdemServico();
+
+                var ordemServicoSalvo = sessao.Save(ordemServico);
+
+                // With usarTransacao false no transaction is opened or committed here, so the
+                // saves take effect only through whatever transaction the session is already in.
+                if (usarTransacao)
+                {
+                    transacao.Commit();
+                }
+
+                return ordemServico;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Erro na Atualizar das Informações do Orçamento para em OS/Venda", MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deletion is refused for Aberto, EmEspera and Concluido statuses; any other status passes
+        /// to the linked-record checks below.
+        /// </summary>
+        public virtual bool ExcluirRegistro(bool permitirExcluirOS = false)
+        {
+            var sessao = SessionFactory.OpenSession();
+
+            if (this.Status == StatusOrcamentoEnum.Aberto || this.Status == StatusOrcamentoEnum.EmEspera)
+            {
+                throw new Exception("Orçamentos nesse status não podem ser excluídos.");
+            }
+
+            if (this.Status == StatusOrcamentoEnum.Concluido)
+            {
+                throw new Exception(
+                    "Orçamento concluído não pode ser excluído. Cancele o mesmo caso deseja excluí-lo.");
+            }
+
+            var consultaOrdemServico = sessao.CreateCriteria<OrdemServico>()
+                .Add(Restrictions.Eq("Orcamento", this))
+                .SetProjection(NHibernate.Criterion.Projections.RowCount())
+                .FutureValue<int>();
+
+            var totalOrdemServico = consultaOrdemServico.Value;
+
+            var consultaNotasFiscais = sessao.QueryOver<NotaFiscal>()
+                .Where(nf => nf.Orcamento == this);
+
+            var notasFiscais =  consultaNotasFiscais.List();
+
+            var temNotasFiscais = false;
+
+            if (notasFiscais.Count > 0)
+            {
+                var mensagem = "Existem notas fiscais relacionadas ao orçamento. Caso prossiga, as notas fiscais serão desvinculadas do orçamento. Deseja continuar?";
+
+                var resultado = MessageBox.Show(mensagem, "Notas Fiscais Relacionadas ao Orçamento", MessageBoxButtons.OKCancel);
+                if (resultado == DialogResult.OK)
+                {
+                    temNotasFiscais = true;
+                }
+                else
+                {
+                    throw new Exception(
+                        "Existem notas fiscais relacionadas no orçamento. Por favor, verifique a aba 'Notas Fiscais' e remova todas as notas fiscais caso pretenda prosseguir.");
+                }
+            }
+
+            // A linked service order blocks deletion unless the caller allows it; the
+            // parameterless overload always passes true, so only direct calls with false are
+            // stopped here.
+            if (totalOrdemServico > 0 && !permitirExcluirOS)
+            {
+                throw new Exception(
+                    "Existe ordem de serviço relacionada ao orçamento. Caso prossiga a ordem de serviço será excluída. Deseja realmente continuar?");
+            }
+
+            // The session is cleared before the service orders are removed, so entities loaded by
+            // the counting and invoice queries are no longer tracked while those deletes run.
+            sessao.Clear();
+            OrdemServico.ExcluirTodosRegistrosParaOrcamento(sessao, this);
+
+            var transacao = sessao.BeginTransaction();
+
+            try
+            {
+                foreach (var item in this.Itens)
+                {
+                    sessao.Delete(item);
+                }
+
+                foreach (var pagamento in this.Pagamentos)
+                {
+                    sessao.Delete(pagamento);
+                }
+
+                transacao.Commit();
+            }
+            catch (Exception e)
+            {
+                if (!transacao.WasCommitted)
+                {
+                    transacao.Rollback();
+                }
+
+                // Rethrowing with "throw e" resets the stack trace to this line.
+                throw e;
+            }
+
+            // Items and payments are committed in their own transaction first; if the second
+            // transaction fails, they stay deleted while the quote and its invoice links remain.
+            transacao = sessao.BeginTransaction();
+
+            try
+            {
+                // Invoices are unlinked only when the user confirmed with OK; Cancel throws
+                // earlier, so reaching this point with invoices means they are detached rather
+                // than deleted.
+                if (temNotasFiscais)
+                {
+                    foreach (var nf in notasFiscais)
+                    {
+                        nf.Orcamento = null;
+                        sessao.Update(nf);
+                    }
+                }
+
+                sessao.Delete(this);
+
+                transacao.Commit();
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                if (!transacao.WasCommitted)
+                {
+                    transacao.Rollback();
+                }
+
+                throw e;
+            }
+        }
+
+        /// <summary>
+        /// Only a Concluido quote for the given table is returned; with no match the result is
+        /// null, and with several, one is returned.
+        /// </summary>
+        public static Orcamento CarregarPedidoMesa(string numeroMesa)
+        {
+            var sessao = SessionFactory.OpenSession();
+            sessao.Clear();
+
+            return SessionFactory.OpenSession().CreateCriteria<Orcamento>()
+                .Add(Restrictions.Eq("NumeroMesa", numeroMesa))
+                .Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Concluido))
+                .SetMaxResults(1)
+                .UniqueResult<Orcamento>();
+        }
+
+        /// <summary>
+        /// Setting the status to Cancelado and saving it; any exception is swallowed, so a failed
+        /// save leaves the status changed in memory without telling the caller.
+        /// </summary>
+        public virtual void Cancelar()
+        {
+            try
+            {
+                this.Status = StatusOrcamentoEnum.Cancelado;
+
+                var sessao = SessionFactory.OpenSession();
+
+                var resultado = sessao.Save(this);
+
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The sum covers only payments matched by PagamentoAPrazo; with none, the result is zero.
+        /// </summary>
+        public virtual decimal RetornarValorPrazo()
+        {
+            return this.Pagamentos.Where(PagamentoAPrazo)
+                .Sum(p => p.Valor);
+        }
+
+        public virtual bool ExcluirRegistro()
+        {
+            return this.ExcluirRegistro(permitirExcluirOS: true);
+        }
+    }
+}

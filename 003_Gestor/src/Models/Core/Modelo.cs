@@ -1,0 +1,114 @@
+using Gestor.Classes;
+using Gestor.Controllers.Core;
+using Gestor.Helpers;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.ComponentModel;
+using Gestor.Plugins;
+using Gestor.Configuracoes;
+
+namespace Gestor.Models.Core
+{
+    /// <summary>
+    /// Classe base de cada Model do Gestor.
+    /// </summary>
+    /// <remarks>
+    /// Implementa a interface <see cref="INotifyPropertyChanged"/>.
+    /// </remarks>
+    public class Modelo : INotifyPropertyChanged
+    {
+        public Modelo()
+        {
+            this.TrackedChanges = new List<String>();
+
+            this.Tracking = true;
+            // The handler is attached in the constructor, so change recording works before any
+            // BeginTrack call; every property change from then on is recorded.
+            PropertyChanged += (sender, e) => {
+
+                if (this.Tracking == false)
+                    return;
+
+                // Each property name is kept once, however many times it changes.
+                if (!this.TrackedChanges.Contains(e.PropertyName))
+                    this.TrackedChanges.Add(e.PropertyName);
+
+            };
+        }
+
+        private bool Tracking;
+        private object TrackBase;
+        private List<string> TrackedChanges;
+
+        public void BeginTrack()
+        {
+            this.Tracking = true;
+            // The snapshot is a shallow copy; reference-type properties are shared with the live
+            // object, so changes inside them are not seen as old values.
+            this.TrackBase = this.Clone();
+        }
+
+        public void EndTrack()
+        {
+            this.Tracking = false;
+            this.TrackBase = null;
+            // After EndTrack, later changes are ignored until BeginTrack is called again.
+            this.TrackedChanges.Clear();
+        }
+
+        public void ClearTrack()
+        {
+            this.TrackedChanges.Clear();
+        }
+
+        public bool DadosAlterados
+        {
+            get
+            {
+                // True as soon as any setter runs, even when the new value equals the old one.
+                return this.TrackedChanges.Count() > 0;
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        internal void OnPropertyChanged([CallerMemberName] String propertyName = "")
+        {
+            if (PropertyChanged != null)
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        public virtual Object Clone()
+        {
+            return this.MemberwiseClone();
+        }
+
+        public String HistoricoAlteracoes()
+        {
+            var changes = string.Empty;
+            this.TrackedChanges.ForEach(nomePropriedade => 
+            {
+                var property = this.GetType().GetProperty(nomePropriedade);
+
+                if (property != null)
+                {
+                    // Before BeginTrack, or after EndTrack, TrackBase is null and GetValue throws
+                    // on instance properties; this only works between BeginTrack and EndTrack.
+                    var dadosCampo = property.GetValue(this.TrackBase, null)?.ToString();
+
+                    // Only the old value is written, one line per changed property; names with no
+                    // matching public property are skipped.
+                    changes = changes + property.Name + ": De [" + dadosCampo + "]\r\n";
+                }
+            });
+
+            return changes;
+        }
+
+        public virtual void ValidarModel(ValidationContextResults context) { }
+        public virtual void PreExcluir(CRUDController controller = null) { }
+    }
+}

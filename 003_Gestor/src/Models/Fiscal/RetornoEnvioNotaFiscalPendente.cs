@@ -1,0 +1,42 @@
+using Gestor.Enums;
+using Gestor.Enums.Situacao;
+using Gestor.Logger;
+
+namespace Gestor.Models.Fiscal
+{
+    /// <summary>
+    /// Outcome of submitting one pending invoice. It is not mapped to a table, and only one of
+    /// NotaFiscal or ManifestacaoDFe is expected to be relevant, depending on Tipo.
+    /// </summary>
+    public class RetornoEnvioNotaFiscalPendente
+    {
+
+        public RetornoEnvioNotaFiscalPendente()
+        {
+            // Every instance is registered with the logger on construction, so creating many of
+            // these in a loop also produces that many log registrations.
+            Logging.RegistrarStart(this, "SQL.Gestor.s.Models.Fiscal.RetornoEnvioNotaFiscalPendente");
+        }
+
+        public string Numero { get; set; }
+
+        public string Serie { get; set; }
+
+        public ModeloSerieFiscalEnum Modelo { get; set; }
+
+        public string Retorno { get; set; }
+
+        public NotaFiscal NotaFiscal { get; set; }
+
+        public ManifestacaoDFe ManifestacaoDFe { get; set; }
+
+        public string RetornoCorrecao { get; set; }
+
+        public string Tipo { get; set; }
+
+        public string Status { get; set; }
+
+        public SituacaoNFeEnum Situacao { get; set; }
+
+    }
+}

@@ -1,0 +1,12 @@
+namespace Gestor.Padrao
+{
+    /// <summary>
+    /// Tracks whether the navigator is inserting, editing or browsing.
+    /// </summary>
+    public enum SituacaoNavegadorEnum
+    {
+        Inclusao,
+        Edicao,
+        Navegacao
+    }
+}

@@ -1,0 +1,11 @@
+namespace Sellalor.Thinfinity
+{
+ /// <summary>
+ /// Members have implicit values PORTRAIT = 0, LANDSCAPE = 1; reordering changes them.
+ /// </summary>
+ public enum BrowserOrientation
+ {
+  PORTRAIT, 
+  LANDSCAPE
+ }
+}

@@ -1,0 +1,210 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Singletons
+{
+    public sealed partial class MainForm2 : Form
+    {
+        /// <summary>
+        /// Worker that sends the report. It stays null until the first click, so both close paths
+        /// check it before use.
+        /// </summary>
+        Thread threadExcutar;
+        /// <summary>
+        /// The caller must set this before the form loads, since its Title, Error and LogToFile are
+        /// read from Load onward.
+        /// </summary>
+        public ResultEventArgs options;
+        CallbackHandler concluidoHandler;
+        CallbackHandler atualizarStatusHandler;
+
+        public MainForm2()
+        {
+            InitializeComponent();
+        }
+
+        private void btnIniciar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                btnIniciar.Visible = IntConstants.GetIndex(1292) != 0;
+                btnSair.Text = StringTable2.Text07;
+
+                MostrarLoader();
+
+                threadExcutar = new Thread(new ThreadStart(Atualizar));
+                threadExcutar.Start();
+            }
+            catch (Exception ex)
+            {
+                // A failure to start the worker shows as a failed send, with the retry button.
+                NotificarConclusao(null, new ResultEventArgs2(IntConstants.GetIndex(1296) != 0, ex));
+            }
+        }
+
+        #region Métodos auxiliares
+
+        private void Atualizar()
+        {
+            try
+            {
+                // This runs on the worker thread. A failure is reported through the same path as a
+                // normal completion.
+                ExceptionLogger.SendReport(options.Error);
+            }
+            catch (Exception x)
+            {
+                NotificarConclusao(null, new ResultEventArgs2(IntConstants.GetIndex(1300) != 0, x));
+            }
+        }
+
+        private void NotificarConclusao(object sender, ResultEventArgs2 e)
+        {
+            try
+            {
+                object[] argumentos = new object[IntConstants.GetIndex(1304)];
+                argumentos[IntConstants.GetIndex(1308)] = e;
+                // Callers run on the worker thread or in the SendCompleted event, so the status
+                // update is marshalled to the UI thread.
+                this.Invoke(atualizarStatusHandler, argumentos);
+            }
+            catch
+            {
+            }
+        }
+
+        private void AtualizarStatus(object sender, ResultEventArgs2 e)
+        {
+            try
+            {
+                if (e.Succeeded)
+                {
+                    btnSair.Text = StringTable2.Text08;
+                    lblStatus.Text = StringTable2.Text11;
+                }
+                else
+                {
+                    // On failure the reason is shown and the start button comes back as a retry.
+                    lblStatus.Text = e.Error.Message;
+                    btnIniciar.Visible = IntConstants.GetIndex(1312) != 0;
+                    btnIniciar.Text = StringTable2.Text09;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void ConfigurarForm()
+        {
+            try
+            {
+                // Sending is only possible when LogToFile is set.
+                btnIniciar.Enabled = options.LogToFile;
+                SubTitulo.Text = string.Format(StringTable2.Text01, ExceptionLogger.ApplicationName);
+                this.Text = string.Format(StringTable2.Text05, ExceptionLogger.ApplicationName);
+
+                // This has its own try, so a TopMost failure does not skip creating and
+                // subscribing the handlers below.
+                try
+                {
+                    this.TopMost = IntConstants.GetIndex(1316) != 0;
+                }
+                catch
+                {
+                }
+
+                concluidoHandler = new CallbackHandler(NotificarConclusao);
+                atualizarStatusHandler = new CallbackHandler(AtualizarStatus);
+                // This is removed again in FormClosing, so a completion raised after closing does
+                // not reach this form.
+                ExceptionLogger.SendCompleted += concluidoHandler;
+            }
+            catch
+            {
+            }
+        }
+
+        private void MostrarMensagens()
+        {
+            try
+            {
+                panelLoader.Visible = IntConstants.GetIndex(1320) != 0;
+
+                panelMensagens.Visible = IntConstants.GetIndex(1324) != 0;
+                panelMensagens.Dock = (DockStyle)IntConstants.GetIndex(1328);
+
+                lblTitulo.Text = options.Title;
+                label2.Text = string.Format(StringTable2.Text03, ExceptionLogger.CompanyName);
+            }
+            catch
+            {
+            }
+        }
+
+        private void MostrarLoader()
+        {
+            try
+            {
+                panelMensagens.Visible = IntConstants.GetIndex(1332) != 0;
+
+                panelLoader.Visible = IntConstants.GetIndex(1336) != 0;
+                panelLoader.Dock = (DockStyle)IntConstants.GetIndex(1340);
+
+                lblStatus.Text = StringTable2.Text10;
+            }
+            catch
+            {
+            }
+        }
+        #endregion
+
+        private void MainForm2_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                // ConfigurarForm must run first because it creates the handlers that
+                // NotificarConclusao passes to Invoke.
+                ConfigurarForm();
+                MostrarMensagens();
+            }
+            catch
+            {
+            }
+        }
+
+        private void MainForm2_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            ExceptionLogger.SendCompleted -= concluidoHandler;
+            try
+            {
+                if (threadExcutar != null)
+                {
+                    if (threadExcutar.IsAlive)
+                        threadExcutar.Abort();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void btnSair_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (threadExcutar != null)
+                {
+                    if (threadExcutar.IsAlive)
+                        threadExcutar.Abort();
+                }
+                this.Close();
+            }
+            catch
+            {
+            }
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+using Gestor.Relatorios;
+using Gestor.Relatorios.Financeiro;
+
+namespace Gestor.TelasRelatorios.Financeiro
+{
+    /// <summary>
+    /// Classe responsável pela Tela de Pagar Despesa do Query
+    /// </summary> 
+
+    public partial class frmFiltroPagarPlanoConta : Views.Core.frmFiltroRelatorio
+    {
+    }
+}

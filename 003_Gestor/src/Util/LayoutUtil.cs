@@ -1,0 +1,80 @@
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors;
+using FENNOREL.Erros;
+using System;
+using System.IO;
+
+namespace Gestor.Util {
+    public static class LayoutUtil {
+        public static String RetornarDiretorioLayouts() {
+            String caminho = String.Empty;
+
+            try {
+                caminho = Directory.GetCurrentDirectory() + @"\" + "Layouts";
+
+                if (!Directory.Exists(caminho)) 
+                    Directory.CreateDirectory(caminho);
+
+                return caminho;
+            } catch (Exception ex) {
+                Functions.ReportError(ex, caminho);
+                throw;
+            }
+        }
+
+        public static void SalvarLayoutGrid(GridView grid, String origem, String modelo) {
+            String caminho = String.Empty;
+
+            try{
+                caminho = Path.Combine(RetornarDiretorioLayouts(), origem + @"-" + modelo + ".bin");
+                grid.SaveLayoutToXml(caminho);
+            } catch (Exception ex) {
+                Functions.ReportError(ex, grid, origem, modelo, caminho);
+                throw;
+            }
+        }
+
+        public static void CarregarLayoutGrid(GridView grid, String origem, String modelo) {
+            String caminho = String.Empty;
+
+            try{
+                caminho = Path.Combine(RetornarDiretorioLayouts(), origem + @"-" + modelo + ".bin");
+                if (File.Exists(caminho)) { 
+                    grid.RestoreLayoutFromXml(caminho); 
+                }
+            } catch (Exception ex) {
+                Functions.ReportError(ex, grid, origem, modelo, caminho);
+                throw;
+            }
+        }
+        
+        public static void CarregarLayoutSearchLookUp(SearchLookUpEdit searchLookUp, String origem, String modelo) {
+            String caminho = String.Empty;
+            GridView view  = null;
+
+            try{
+                caminho = Path.Combine(RetornarDiretorioLayouts(), origem + @"-" + modelo + ".bin");
+                view = searchLookUp.Properties.View as GridView;
+
+                if (File.Exists(caminho)) { 
+                    view.RestoreLayoutFromXml(caminho); 
+                }
+            } catch (Exception ex) {
+                Functions.ReportError(ex, searchLookUp, origem, modelo, caminho, view);
+                throw;
+            }
+        }
+
+        public static void SalvarLayoutSearchLookUp(SearchLookUpEdit searchLookUp, String origem, String modelo) {
+            String caminho = String.Empty;
+
+            try{
+                caminho = Path.Combine(RetornarDiretorioLayouts(), origem + @"-" + modelo + ".bin");
+                (searchLookUp.Properties.View as GridView).SaveLayoutToXml(caminho);
+            } catch (Exception ex) {
+                Functions.ReportError(ex, searchLookUp, origem, modelo, caminho);
+                throw;
+            }
+        }
+    }
+}

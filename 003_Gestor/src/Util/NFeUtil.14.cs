@@ -1,0 +1,89 @@
+namespace Gestor.Util
+{
+    using Gestor.Classes;
+    using Singletons;
+    using System;
+    using System.Xml;
+
+    public static partial class NFeUtil
+    {
+        public static XmlManifestoEletronico CarregarXmlMDFe(string arquivoXML, bool carregarConteudo = false, int formaCalculo = 1)
+        {
+            XmlDocument document;
+            XmlNode node;
+            XmlNode node2;
+            XmlNode node3;
+            DateTime time;
+            try
+            {
+                document = new XmlDocument();
+
+                // When carregarConteudo is true, arquivoXML is parsed as XML text; otherwise it is
+                // treated as a file path and loaded from disk.
+                if (carregarConteudo)
+                {
+                    document.LoadXml(arquivoXML);
+                }
+                else
+                {
+                    document.Load(arquivoXML);
+                }
+
+                XmlManifestoEletronico manualGetMDFeParsed = new XmlManifestoEletronico();
+                // The indexer looks only at the document's direct children, so the root element
+                // itself must be infMDFe; a wrapper element around it makes this lookup return
+                // null.
+                XmlElement elementById = document["infMDFe"];
+                if (elementById == null)
+                {
+                    throw new Exception("MDFe inválido: não foi possível encontrar a tag infMDFe");
+                }
+                XmlElement tagByName = elementById["ide"];
+                if (tagByName == null)
+                {
+                    throw new Exception("MDFe inválido: não foi possível encontrar a tag ide");
+                }
+                node = tagByName["cUF"];
+                if (node == null)
+                {
+                    throw new Exception("MDFe inválido: não foi possível encontrar a tag cUF");
+                }
+                node2 = elementById["emit"];
+                if (node2 == null)
+                {
+                    throw new Exception("MDFe inválido: não foi possível encontrar a tag emit");
+                }
+                node3 = node["infAdic"];
+                if (node3 == null)
+                {
+                    throw new Exception(StringTable.GetString(367624));
+                }
+
+                manualGetMDFeParsed.Numero = node3[StringTable.GetString(374487)].InnerText;
+                // The whole document, as re-serialized by XmlDocument, is stored on the record
+                // alongside the parsed fields.
+                manualGetMDFeParsed.arquivo = document.OuterXml;
+
+                manualGetMDFeParsed.chave = node.Attributes["Id"].InnerText.Substring(IntConstants.GetIndex(234856), IntConstants.GetIndex(234860));
+                manualGetMDFeParsed.ProtocoloAutorizacao = GetElementText(node2["infProt"]["nProt"]);
+                time = Convert.ToDateTime(GetElementText(node2["infProt"]["dhRecbto"]));
+                // The authorization timestamp is converted to local time before storing, so it is
+                // not kept in the offset or zone given in the XML.
+                manualGetMDFeParsed.DataHoraAutorizacao = time.ToLocalTime();
+                manualGetMDFeParsed.DataHoraEmissao = Convert.ToDateTime(node3["dhEmi"].InnerText.Replace(StringTable.GetString(367806), StringTable.GetString(133160)).Substring(IntConstants.GetIndex(234864), IntConstants.GetIndex(234868)));
+                time = manualGetMDFeParsed.DataHoraEmissao;
+                // Keeps only the calendar date of the issue time, with the time of day set to
+                // midnight.
+                manualGetMDFeParsed.DataEmissao = time.Date;
+
+                return manualGetMDFeParsed;
+
+            }
+
+            catch (Exception exc)
+            {
+                throw exc;
+            }
+        }
+    }
+}

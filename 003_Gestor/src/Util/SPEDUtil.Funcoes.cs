@@ -1,0 +1,135 @@
+using Cybevia.SINPED.Interop.Classes.SPED;
+using Gestor.Modelos.SPED.Fiscal;
+using System;
+using System.Collections.Generic;
+using NHibernate;
+using NHibernate.Criterion;
+using Gestor.Modelos;
+using Gestor.Persistencia;
+using Cybevia.SINPED.Classes.SPED.Fiscal;
+using static Cybevia.SINPED.Interop.Classes.SPED.SpedFiscal;
+using Gestor.Classes;
+using Cybevia.Utils.Compactar;
+using Gestor.Modelos.SPED;
+using Gestor.Modelos.SPED.Estoque;
+using Gestor.Modelos.SPED.Fiscal.EFD;
+using Gestor.View.Sistema;
+using Cybevia.Utils;
+using Cybevia.Modelos;
+using System.Windows.Forms;
+using Gestor.Persistencia.SPED;
+using Cybevia.SINPED.Interop.Classes.SPED.Bloco0;
+using Gestor.View.Relatorios;
+using Gestor.Classes.Sintegra;
+using Cybevia.SINPED.Classes.SPED.Bloco0;
+using Gestor.Modelos.SPED.Fiscal.EFD.EstoquePeriódico;
+using System.Security.Policy;
+using Gestor.Modelos.SPED.Fiscal.EFD.Bloco0;
+using DevExpress.XtraEditors;
+
+namespace Gestor.Util
+{
+    public static partial class SPEDUtil
+    {
+        private static DateTime periodoInicial;
+        private static DateTime periodoFinal;
+        private static SpedFiscal arquivoSped = null;
+        private static ISession sessao = FabricaSessao.CriarSessao();
+        private static List<RegistroValidacaoSPED> registrosValidacao = null;
+
+        /// <summary>
+        /// Appends a validation message only when the condition holds. The list is created by
+        /// GerarSPED, so calling this before a generation run starts adds to a null list and
+        /// throws.
+        /// </summary>
+        public static void ValidarRegistro(bool validacao, string modelo, int codigoRegistro, string mensagem)
+        {
+            try
+            {
+                if (validacao)
+                {
+                    List<RegistroValidacaoSPED> listaValidacao = registrosValidacao;
+                    RegistroValidacaoSPED reg = new RegistroValidacaoSPED();
+
+                    reg.CodRegDanfe = codigoRegistro;
+                    reg.Modelo = modelo;
+                    reg.Menssagem = mensagem;
+
+                    listaValidacao.Add(reg);
+
+                }
+            }
+            catch(Exception e)
+            {
+                throw;
+            }
+        }
+
+        public static bool GerarSPED(DateTime dataInicial, DateTime dataFinal, Contador contador, Inventario inventario, bool incluirNFSaida = true)
+        {
+            periodoInicial = dataInicial;
+            periodoFinal = dataFinal;
+
+            // A fresh list is made on each run so messages from a previous period never show up
+            // again in the error dialog.
+            registrosValidacao = new List<RegistroValidacaoSPED>();
+
+            // The record builders below write into the static arquivoSped. The steps run in a
+            // fixed order, with the opening records first and blocks G, H and K last, and the file
+            // object is disposed when generation ends.
+            using (arquivoSped = new SpedFiscal())
+            {
+                BuildSpedRecords(contador, inventario, incluirNFSaida);
+                WriteFiscalDocumentRecords(incluirNFSaida);
+                ProcessSpedFiscal();
+                BuildEfdIcmsBlock();
+                PreencherBlocoG();
+                PreencherBlocoH(inventario);
+                PreencherBlocoK(incluirNFSaida);
+                // When output is disabled, nothing is written and the collected validation
+                // messages are shown instead, so the method returns false.
+                if (GestorConfig.gerarSPED == true)
+                {
+                    LogUtil.Log(Configurador.strPastaSPEDEFD);
+
+                    arquivoSped.GravarArquivoSpedFiscal();
+    
+                    return true;
+                }
+
+                using (frmErrosSPED form = new frmErrosSPED(registrosValidacao))
+                {
+                    form.ShowDialog();
+                }
+
+                return false;
+            }
+        }
+
+
+        /// <summary>
+        /// Blank or whitespace input becomes an empty string. A size of zero or less leaves the
+        /// text uncut; for example, "ABCDEF" with a size of 4 gives "ABCD".
+        /// </summary>
+        private static string TruncarTexto(string valorBruto, int tamanho = 0)
+        {
+            try
+            {
+                if (string.IsNullOrWhiteSpace(valorBruto))
+                    return "";
+
+                if (tamanho > 0)
+                {
+                    if (valorBruto.Length > tamanho)
+                        return valorBruto.Substring(0, tamanho);
+                }
+
+                return valorBruto;
+            }
+            catch (Exception e)
+            {
+                throw;
+            }
+        }
+    }
+}

@@ -1,0 +1,223 @@
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using Gestor.Configuration;
+using Gestor.Controllers.Financeiro;
+using Gestor.Controllers.Venda;
+using Gestor.Enums;
+using Gestor.Helpers.LookUp;
+using Gestor.Models.Financeiro;
+using Gestor.Models.Venda;
+using Gestor.Views.Core;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Gestor.Views.Venda
+{
+	public partial class frmFechamentoVenda : JanelaSemDados
+	{
+		private void CalcularParcelas()
+		{
+			try
+			{
+				Titulo titulo = cc262c1fc2da6acbd0f584d72cea920c5.EditValue as Titulo;
+				if (titulo == null)
+				{
+					cc262c1fc2da6acbd0f584d72cea920c5.Focus();
+					throw new Exception(Resource.GetMessage(54505));
+				}
+				PlanoPagamento planoPagamento = c9912c170566039c7d3a621308fc5333e.EditValue as PlanoPagamento;
+				if (planoPagamento == null)
+				{
+					c9912c170566039c7d3a621308fc5333e.Focus();
+					throw new Exception(Resource.GetMessage(54570));
+				}
+				// Instalments shown from an earlier calculation are cleared before new ones are
+				// built.
+				LimparParcelas();
+				decimal valorInformado = 0m;
+				decimal valorPagar = 0m;
+				// A cash-style type needs a non-zero amount typed by the cashier; any other type
+				// needs a non-zero sale total to split.
+				if (titulo.IsTipoCarteira)
+				{
+					// Text that does not parse leaves the amount at zero, which is rejected below.
+					decimal.TryParse(cc6c229af51054939a8e859b430e9c030.Text, out valorInformado);
+					if (valorInformado == 0m)
+					{
+						cc6c229af51054939a8e859b430e9c030.Focus();
+						throw new Exception(Resource.GetMessage(54633));
+					}
+				}
+				else
+				{
+					valorPagar = ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal();
+					if (valorPagar == 0m)
+					{
+						cc6c229af51054939a8e859b430e9c030.Focus();
+						throw new Exception(Resource.GetMessage(54706));
+					}
+				}
+				// When the amount given exceeds the sale total, only the total is applied to the
+				// sale, while Total keeps the full amount given; e.g. 50 given on a 42 total
+				// stores Total 50 and Pagar 42.
+				if (titulo.IsTipoCarteira)
+				{
+					if (valorInformado >= ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal())
+					{
+						valorPagar = ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal();
+					}
+					else
+					{
+						valorPagar = valorInformado;
+					}
+					OrcamentoPagamento orcamentoPagamento = new OrcamentoPagamento();
+					orcamentoPagamento.Titulo = titulo.FindId();
+					orcamentoPagamento.Carteira = titulo.FindCarteira();
+					orcamentoPagamento.Orcamento = ccfab7564dd1fbc40cb56efc3b5aabbbe.FindId();
+					orcamentoPagamento.DataInicio = DateTime.Today;
+					orcamentoPagamento.Total = valorInformado;
+					orcamentoPagamento.Pagar = valorPagar;
+					orcamentoPagamento.IsCarteira = titulo.IsTipoCarteira;
+					orcamentoPagamento.Loja = LojaConfiguration.Loja.FindId();
+					cce0d8dd6264c2ce89f409b1a3c02d145.AdicionarParecelas(ccfab7564dd1fbc40cb56efc3b5aabbbe, orcamentoPagamento, null);
+					c92f4ad43d28f4a91a3107024234215c7.Add(orcamentoPagamento);
+				}
+				else
+				{
+					IEnumerable<OrcamentoPagamento> parcelasCarteira = from p in ccfab7564dd1fbc40cb56efc3b5aabbbe.FindParcelas()
+						where p.IsDataCarteira
+						select p;
+					int quantidadeParcelas = planoPagamento.FindQuantidadeParcelas();
+					// More than five wallet-dated instalments already on the sale take two
+					// instalments off the plan's count; a six-instalment plan then yields four.
+					if (parcelasCarteira.Count() > 5)
+					{
+						quantidadeParcelas -= 2;
+					}
+					// The reduction can leave the count at zero or below, so the split is refused
+					// rather than producing no instalments.
+					if (quantidadeParcelas <= 0)
+					{
+						throw new Exception(Resource.GetMessage(54781));
+					}
+					// The wallet-dated instalments' total is passed in so the split works on what
+					// remains after them.
+					decimal totalCarteira = parcelasCarteira.Sum((OrcamentoPagamento p) => p.CalcularTotalParcela());
+					IEnumerable<OrcamentoPagamento> orcamentoPagamentoParcelas = c481c2a42400c123fa9d62f4c2128cf0c.GetOrcamentoPagamentoParcelas(ccfab7564dd1fbc40cb56efc3b5aabbbe, titulo, planoPagamento, totalCarteira);
+					cce0d8dd6264c2ce89f409b1a3c02d145.AdicionarParecelas(ccfab7564dd1fbc40cb56efc3b5aabbbe, orcamentoPagamentoParcelas, null);
+					c92f4ad43d28f4a91a3107024234215c7.AddRange(orcamentoPagamentoParcelas);
+				}
+				// The plan is written to the sale and saved only when it is unset or differs, so
+				// picking the same plan again causes no extra save.
+				int? idOperacao = ccfab7564dd1fbc40cb56efc3b5aabbbe.FindIdOperacao();
+				if (!idOperacao.HasValue || ccfab7564dd1fbc40cb56efc3b5aabbbe.FindIdOperacao().Value != planoPagamento.FindId())
+				{
+					ccfab7564dd1fbc40cb56efc3b5aabbbe.SetIdOperacao(planoPagamento.FindId());
+					cce0d8dd6264c2ce89f409b1a3c02d145.Salvar(ccfab7564dd1fbc40cb56efc3b5aabbbe);
+				}
+				// Only the amount actually applied is added, never the surplus of a cash-style
+				// payment.
+				c72b900fef5812746c36161560706bbf0 += valorPagar;
+				IEnumerable<int> tipos = c481c2a42400c123fa9d62f4c2128cf0c.GetAll<PlanoPagamentoTitulo>(planoPagamento).Select((PlanoPagamentoTitulo p) => p.Titulo);
+				IEnumerable<Titulo> titulos = c481c2a42400c123fa9d62f4c2128cf0c.GetAll<Titulo>("T.tipo IN (:Tipos)", new
+				{
+					Tipos = tipos
+				});
+				// The type is cleared and focused before the first type allowed by the plan is
+				// set, so the next payment starts from a valid type and an empty amount.
+				cc262c1fc2da6acbd0f584d72cea920c5.EditValue = null;
+				cc6c229af51054939a8e859b430e9c030.Text = "";
+				cc262c1fc2da6acbd0f584d72cea920c5.Focus();
+				cc262c1fc2da6acbd0f584d72cea920c5.EditValue = titulos.FirstOrDefault();
+				OnLoad();
+				CalcularTroco();
+			}
+			catch (Exception exception)
+			{
+				// Every validation failure above is raised as an exception and reported here, so
+				// nothing after the failing step runs.
+				MessageBoxHelper.ShowMessage(Resource.GetMessage(54882), exception.Message);
+			}
+		}
+
+		private void OnCalcularParcelas(object sender, EventArgs e)
+		{
+			CalcularParcelas();
+		}
+
+		private void ConfigurarTextEdit(BaseEdit editControl, string mensagemHelper)
+		{
+			TextEditHelper.SetEmpty(editControl, mensagemHelper);
+			DevExpressHelper.ConfigureControl(editControl);
+			DevExpressHelper.SetAnchor(editControl, AnchorStyles.Right);
+			TextEditHelper.Disable(editControl);
+		}
+
+		private void onFooterCTotalPago()
+		{
+		}
+
+		private bool ValidarCodigoDeBarra(string v_codigoBarra)
+		{
+			// Characters 9 to 18 of the barcode are read as the amount; a shorter code throws and
+			// is reported by the caller.
+			decimal v_valor = DecimalHelper.GetValue(Convert.ToDecimal(v_codigoBarra.Substring(9, 10)), ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal());
+			return ValidarCodigoDeBarra(v_valor);
+		}
+
+		private bool ValidarCodigoDeBarra(decimal v_valor)
+		{
+			new Action(delegate
+			{
+			}).IsInvokeRequired(this, "");
+			return true;
+		}
+
+		private void OnValidarCodigoBarras(object sender, EventArgs e)
+		{
+			// Runs only when the cashier changed the barcode field.
+			if (!cb7af9d1ed5d90762b9ae7dc76da744b5.IsModified)
+			{
+				return;
+			}
+			try
+			{
+				if (!ValidarCodigoDeBarra(cb7af9d1ed5d90762b9ae7dc76da744b5.EditValue.ToString()))
+				{
+					return;
+				}
+				decimal valor;
+				decimal.TryParse(cb7af9d1ed5d90762b9ae7dc76da744b5.Text, out valor);
+				ccfab7564dd1fbc40cb56efc3b5aabbbe.SetValorCarteira(valor);
+				ccfab7564dd1fbc40cb56efc3b5aabbbe.SetValorDesconto(DecimalHelper.GetValue(string.Format(Resource.GetMessage(54933), valor), ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal()));
+				cce0d8dd6264c2ce89f409b1a3c02d145.Modificar(ccfab7564dd1fbc40cb56efc3b5aabbbe);
+				OnLoad();
+			}
+			catch (Exception exception)
+			{
+				// The field is emptied on failure so the bad code is not applied again.
+				cb7af9d1ed5d90762b9ae7dc76da744b5.ResetText();
+				MessageBoxHelper.ShowMessage(Resource.GetMessage(54942), exception.Message);
+			}
+		}
+
+		private void OnGridFooterCTotalPago(object sender, KeyEventArgs e)
+		{
+			// The Down key runs the same calculation as the calculate action.
+			if (e.KeyCode == Keys.Down)
+			{
+				CalcularParcelas();
+			}
+		}
+
+		private void OnValueChagedPlanoPagamento(object sender, EventArgs e)
+		{
+			OnLoad();
+			c9912c170566039c7d3a621308fc5333e.Select();
+		}
+	}
+}

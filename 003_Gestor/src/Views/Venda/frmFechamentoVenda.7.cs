@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using Gestor.Controller.Core;
+using Gestor.Controller.Venda;
+using Gestor.Controller.NFE;
+using Gestor.Models.Compra;
+using Gestor.Models.Core;
+using Gestor.Models.NFE.NFCe;
+using Gestor.Models.NFE.NFCe.Cancelar.v2;
+using Gestor.Models.NFE.NFe.DownloadNFe.v1;
+using Gestor.Models.Venda;
+using Gestor.Services;
+using Gestor.Services.Nfe.DownloadNFe;
+using Gestor.Services.Venda;
+using Gestor.Views.Compras.NotaCompra;
+using Gestor.Views.Core;
+using Gestor.Views.NFE;
+using Gestor.Views.Venda.NFCe;
+using Gestor.Views.Venda.OrcamentoVenda;
+using NFe.Classes;
+using Serilog;
+
+namespace Gestor.Views.Venda {
+    public partial class frmFechamentoVenda : JanelaSemDados {
+        #region "Methods"
+        #region "Private Methods"
+		/// <summary>
+		/// Applies an edited installment amount and spreads the difference to the sale total over
+		/// the later open installments, saving all of it in one transaction.
+		/// </summary>
+		private void UpdatePagamentos(CellValueChangedEventArgs e) {
+            var orcamentoPagamento = _dataGridViewPagamentos.GetRow(e.RowHandle) as OrcamentoPagamento;
+            orcamentoPagamento.Valor = Conversor.ToDecimal(e.Value, true);
+
+            var index = _orcamento.Pagamentos.IndexOf(orcamentoPagamento);
+            // Only runs when the edited row has installments after it in the list.
+            if (index + 1 < _orcamento.Pagamentos.Count) {
+                var resultado = _orcamento.Pagamentos.Sum(x => x.Valor);
+                // The sum already holds the edited value, so this is the gap to the sale total; it
+                // is negative when the edit raised the amount.
+                var restante = _orcamento.Valor - resultado;
+                var maisUmCentavos = 0;
+
+                for (var i = index + 1; i <= _orcamento.Pagamentos.Count - 1; i++) {
+                    // Installments with an IdContaReceber are left unchanged and do not share the
+                    // difference.
+                    if (!_orcamento.Pagamentos[i].IdContaReceber.HasValue) {
+                        maisUmCentavos++;
+                    }
+                }
+
+                var csd = ConnectionFactory.GetConnection().BeginTransaction();
+				try {
+					_pagamentoController.Update(orcamentoPagamento, csd, false);
+                    if (maisUmCentavos > 0) {
+                        // Example: a gap of 10.00 over 3 open installments gives 3.33 each, with
+                        // 0.01 left over.
+                        var valorProximasAmais = Math.Round(restante / maisUmCentavos, 2, MidpointRounding.AwayFromZero);
+                        var valorProximasAMenos = restante - (valorProximasAmais * maisUmCentavos);
+                        for (int i = (index + 1); i <= _orcamento.Pagamentos.Count - 1; i++) {
+                            if (!_orcamento.Pagamentos[i].IdContaReceber.HasValue) {
+                                _orcamento.Pagamentos[i].ValorOriginal += valorProximasAmais;
+                                _orcamento.Pagamentos[i].Valor += valorProximasAmais;
+                                _pagamentoController.Update(_orcamento.Pagamentos[i], csd, false);
+                            }
+                        }
+
+                        // The rounding leftover goes to the last installment in the list.
+                        _orcamento.Pagamentos.LastOrDefault().ValorOriginal += valorProximasAMenos;
+                        _orcamento.Pagamentos.LastOrDefault().Valor += valorProximasAMenos;
+
+                        // Saves the open installments again so the leftover added to the last one
+                        // is written as well.
+                        for (int i = (index + 1); i <= _orcamento.Pagamentos.Count - 1; i++) {
+                            if (!_orcamento.Pagamentos[i].IdContaReceber.HasValue) {
+                                _pagamentoController.Update(_orcamento.Pagamentos[i], csd, false);
+                            }
+                        }
+                    }
+                    _pagamentoController.UpdateOrcamento(_orcamento, csd, null);
+					csd.Commit();
+                    RefreshPagamentos();
+				}catch (Exception exception) {
+					// Undoes every installment update made in this transaction before rethrowing.
+					csd.Rollback();
+					throw exception;
+				}
+			}
+        }
+        #endregion
+        #endregion
+    }
+}

@@ -1,0 +1,103 @@
+using System;
+using System.Threading.Tasks;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout.Utils;
+using Gestor.Models.Venda;
+using Gestor.Models.Producao;
+using Gestor.Models.Produtos;
+using Gestor.Models.Empresas;
+using Gestor.Models.Pessoas;
+using Gestor.Models.Estoque;
+using Gestor.Models.Outros;
+using Gestor.Models.Auxiliar;
+using Gestor.Models.Relatorios;
+using Gestor.Properties;
+using System.Windows.Forms;
+using Gestor.Models;
+using Gestor.Enums;
+using Gestor.Outros;
+using Gestor.Controllers.Venda;
+using Logger = Serilog.Log;
+using Gestor.Models.Arquivos;
+
+namespace Gestor.Views.Venda
+{
+    public partial class frmOrcamento : Core.JanelaDados
+    {
+        bool validaReferencia(ProdutoUnidadeReferencia referencia)
+        {
+
+            // Exact, case-sensitive match against the typed text.
+            return referencia.Referencia == c798da3c2a5f402f1d3bb7055152e1a12.Text;
+
+        }
+
+
+        private void InitializeForm()
+        {
+
+            CalcularDadosEdicaoCabecalho();
+
+            // Commits pending bound edits before the references are cleared and the grids
+            // reloaded.
+            bsDados.EndEdit();
+
+            LimparReferencias();
+
+            c6db882f8ac0ae17ece51ba75a74e544d = null;
+
+            c00c2796c1d35b53c31f1fd2b2d6d60eb.RefreshData();
+
+            completaGridProdutos();
+
+            completaGridTodosProdutos();
+
+            c798da3c2a5f402f1d3bb7055152e1a12.Reset();
+
+            bool teste = c798da3c2a5f402f1d3bb7055152e1a12.Focus();
+
+
+        }
+
+        private void ConsultarProdutoPeloCodigoBarras()
+        {
+            // Blocks the caller until both the lookup and the continuation have finished.
+            ConsultarQuantidadeProduto()
+                .ContinueWith(new Action<Task<decimal>>(ProcessarProdutoConsultado))
+                .Wait();
+        }
+
+
+        /// <summary>
+        /// A faulted lookup rethrows from Result as an AggregateException, and a zero quantity is
+        /// thrown on purpose, so both end in the same log entry and leave the quantity field
+        /// untouched.
+        /// </summary>
+        private void ProcessarProdutoConsultado(Task<decimal> tarefa)
+        {
+            try
+            {
+
+
+                if (tarefa.Result == decimal.Zero)
+                    throw new Exception("Quantidade consultada não pode ser " + tarefa.Result);
+
+                // The continuation may run off the UI thread, so the control is only touched
+                // through Invoke.
+                Invoke((MethodInvoker)delegate // runs on UI thread
+                {
+                    // Shows up to four decimals without trailing zeros, e.g. 2.50 becomes "2.5"
+                    // and 3 becomes "3".
+                    txtQuantidade.Text = tarefa.Result.ToString("0.####");
+                    txtQuantidade.Focus();
+                });
+            }
+            catch (Exception ex)
+            {
+
+                Logger.Debug("frmOrcamento:276", Funcoes.LogError(ex));
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Gestor.Widgets
+{
+    using DevExpress.XtraEditors;
+
+    public partial class WidgetFinanceiro : XtraUserControl, IWidget
+    {
+    }
+}

@@ -1,0 +1,359 @@
+using System;
+using System.Collections.Generic;
+using Gestor.Modelos;
+using Gestor.Enums;
+using Gestor.Estruturas;
+using Gestor.LkPropriedades;
+using Gestor.Metodos;
+using Gestor.OXE;
+using Gestor.OXE.Enums;
+using Gestor.Padrao;
+using Gestor.Properties;
+using Gestor.Servicos.Localization;
+using Gestor.Utilidades;
+using Gestor.Validacoes;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using FluentNHibernate.Conventions;
+using NHibernate;
+using NHibernate.Criterion;
+using System.Linq;
+using System.Windows.Forms;
+namespace Gestor
+{
+  public partial class frmCorrentista : JanelaPadrao
+  {
+    /*
+* 	 * #####################################
+* 	 * ## Editar Correntista
+* 	 * #####################################
+*/
+		private decimal Balance;
+		
+    private TextEdit txtNome;
+    private TextEdit copyEdit;
+    private TextEdit cpfEdit;
+    private TextEdit rgEdit;
+    private TextEdit documentEdit;
+    private TextEdit phoneEdit;
+    private SearchLookUpEdit cidadeLookup;
+    private ComboBoxEdit cbTipo;
+    private System.Windows.Forms.BindingSource bsCidades;
+    private TextEdit cepEdit;
+    private System.Windows.Forms.BindingSource bsBairros;
+    private DevExpress.XtraGrid.Views.Grid.GridView gridContas;
+    private System.Windows.Forms.BindingSource bairroSource;
+    private TextEdit enderecoEdit;
+    private TextEdit numeroEdit;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit maskedRepositoryEdit;
+    private TextEdit celularEdit;
+    private TextEdit emailEdit;
+    private System.Windows.Forms.BindingSource bsVendedores;
+    private TextEdit habilitadoEdit;
+    private TextEdit situacaoEdit;
+    private ComboBoxEdit cbResumoTipo;
+
+    public void AtualizarGrupoUsuario()
+    {
+      try
+      {
+        bsBairros.ajustarDataSource(Query.QueryOver<GrupoUsuario>().List<GrupoUsuario>());
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this);
+        throw;
+      }
+    }
+    public void AtualizarBairro()
+    {
+      try
+      {
+        if (cidadeLookup.ValorEdit() != null)
+        {
+          if (AppInfo.Configuracao.IsNotNull())
+          {
+            Cidade cidade = cidadeLookup.ValorEdit() as Cidade;
+            bairroSource.ajustarDataSource(Query.QueryOver<Bairro>().Where((bairro) => (bairro.Cidade == cidade)).List<Bairro>());
+          }
+        }
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this);
+        throw;
+      }
+    }
+    public void AtualizarGrupoCorrentista()
+    {
+      try
+      {
+        bsCidades.ajustarDataSource(Query.QueryOver<GrupoCorrentista>().List<GrupoCorrentista>());
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this);
+        throw;
+      }
+    }
+    public void VincularDatasource()
+    {
+      try
+      {
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this);
+        throw;
+      }
+    }
+    public IList<Cidade> CarregarCidades(string uf)
+    {
+      try
+      {
+        return Query.QueryOver<Cidade>().Where((u) => (u.UF == uf)).List<Cidade>();
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, uf);
+        throw;
+      }
+    }
+    public IList<Pais> CarregarPaises()
+    {
+      try
+      {
+        if (bsDados.Current != null)
+        {
+          (bsDados.Current as Correntista).Pais = (Query.CreateCriteria<Pais>().Add(Restrictions.Eq("Nome", "BRASIL")).UniqueResult<Pais>());
+        }
+        return Query.QueryOver<Pais>().List<Pais>();
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this);
+        throw;
+      }
+    }
+
+    private void LoadFormData(object sender, EventArgs e)
+    {
+      try
+      {
+        Correntista a = (Correntista)bsDados.Current;
+        cbTipo.Properties.Items.AddRange(Cidade.ListaUF);
+        UpdateLabelsAndMask();
+        gridContas.limparAgrupamento();
+        cepEdit.modoMascara(TipoMascaraEnum.Cep);
+        phoneEdit.modoMascara(TipoMascaraEnum.Telefone);
+        documentEdit.modoMascara(TipoMascaraEnum.CpfCnpj);
+        rgEdit.modoMascara(TipoMascaraEnum.Rg);
+        maskedRepositoryEdit.modoMascara(TipoMascaraEnum.Valor);
+        emailEdit.modoMascara(TipoMascaraEnum.Email);
+        celularEdit.modoMascara(TipoMascaraEnum.Telefone);
+        cpfEdit.desabilitar();
+        enderecoEdit.desabilitar();
+        phoneEdit.desabilitar();
+        numeroEdit.desabilitar();
+        documentEdit.desabilitar();
+        rgEdit.desabilitar();
+        bsVendedores.ajustarDataSource(CarregarVendedores());
+        int a1 = a.Id;
+        Correntista d = AppInfo.Configuracao.Correntista;
+        int? a2;
+        if (d == null)
+        {
+          int? nullable1 = null;
+          a2 = nullable1;
+        }
+        else
+        {
+          a2 = d.Id;
+        }
+        int? c = a2;
+        if (a1 == c)
+        {
+          if (!AppInfo.Configuracao.IsNotNull())
+          {
+            Msg(Resources._7723troca_de_nomenclatura__clie__57185user_warnin, Resources._1700Atencao_, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            this.close();
+          }
+        }
+        habilitadoEdit.Visible = false;
+        situacaoEdit.Visible = false;
+        if (a.EntradaNotaServico == 0m)
+        {
+          habilitadoEdit.Visible = true;
+          cbResumoTipo.SelectedIndex = 0;
+        }
+        if (a.CadBase == 0m)
+        {
+          situacaoEdit.Visible = true;
+          cbResumoTipo.SelectedIndex = 0;
+        }
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e);
+        throw;
+      }
+    }
+
+    private void OnCidadeChanged(object sender, EventArgs e)
+    {
+      try
+      {
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e);
+        throw;
+      }
+    }
+
+    private void OnPaisChanged(object sender, EventArgs e)
+    {
+      try
+      {
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e);
+        throw;
+      }
+    }
+
+    private void FilterCidadeLookup(object sender, EventArgs e)
+    {
+      try
+      {
+        if (!string.IsNullOrEmpty(cbTipo.Text))
+        {
+          cidadeLookup.Properties.DataSource = CarregarCidades(cbTipo.Text);
+        }
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e);
+        throw;
+      }
+    }
+
+    private void ValidateCopyEdit(object sender, EventArgs e)
+    {
+      try
+      {
+        if (string.IsNullOrEmpty(copyEdit.Text))
+        {
+          if (!string.IsNullOrEmpty(txtNome.Text))
+          {
+            copyEdit.Text = txtNome.Text;
+          }
+        }
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e);
+        throw;
+      }
+    }
+
+    private void OnRgChanged(object sender, EventArgs e)
+    {
+      try
+      {
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e);
+        throw;
+      }
+    }
+
+    private void CheckItemEnabled(object sender, GetItemEnabledEventArgs e)
+    {
+      try
+      {
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e);
+        throw;
+      }
+    }
+
+    private void OnTipoSelected(object sender, EventArgs e)
+    {
+      try
+      {
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e);
+        throw;
+      }
+    }
+
+    private void OnBairroSelected(object sender, EventArgs e)
+    {
+      try
+      {
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e);
+        throw;
+      }
+    }
+
+    private void OnGrupoItemChecked(object sender, ItemCheckEventArgs e)
+    {
+      Correntista a1 = null;
+      try
+      {
+        a1 = (Correntista)bsDados.Current;
+        if (a1 != null)
+        {
+          if (e.Index == 0)
+          {
+            a1.Cliente = e.State == CheckState.Checked;
+          }
+          else if (e.Index == 1)
+          {
+            a1.Fornecedor = e.State == CheckState.Checked;
+          }
+          else if (e.Index == 2)
+          {
+            a1.Funcionario = e.State == CheckState.Checked;
+          }
+
+          ConfigureTab();
+        }
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e, a1);
+        throw;
+      }
+    }
+
+    private void UpdateBalance(object sender, EventArgs e)
+    {
+      Correntista a = null;
+      try
+      {
+        LoadPermissions();
+        a = bsDados.Current as Correntista;
+        if (a != null)
+        {
+          Balance = a.Saldo;
+        }
+      }
+      catch (Exception ex)
+      {
+        ex.Log(this, sender, e, a);
+        throw;
+      }
+    }
+  }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraEditors;
+using Gestor.Modelos;
+using NHibernate;
+using NHibernate.Criterion;
+using Singletons;
+
+namespace Gestor {
+public partial class frmGarantia :
+Gestor.Padrao.JanelaPadrao
+{
+void frmGarantia_Load(object sender, System.EventArgs e)
+{
+ccdb4d63af4c8746de12954c3dce3a260.DataSource = InternalHolder010.OpenSession()
+.QueryOver<Gestor.Modelos.Correntista>()
+.Where(c => c.Cliente && !c.Inativo)
+.List();
+c29b4dc31a2cc357c02edf2e8bba5f3d5.DataSource = InternalHolder010.OpenSession()
+.QueryOver<Gestor.Modelos.Correntista>()
+.Where(c => c.Funcionario && !c.Inativo)
+.List();
+c3126035b170e4ecb6d5567fc5c2efcc0.Properties.DataSource = InternalHolder010.OpenSession()
+.QueryOver<Gestor.Modelos.TermoGarantia>()
+.List();
+c3126035b170e4ecb6d5567fc5c2efcc0.Properties.DisplayMember = StringTable.GetString(195231);
+c3126035b170e4ecb6d5567fc5c2efcc0.Properties.ValueMember = StringTable.GetString(94186);
+
+// When a warranty is already current, its first item's text is shown before any new one is built.
+if (bsDados.Current != null)
+{
+if ((bsDados.Current as Gestor.Modelos.Garantia).Itens.Count > IntConstants.GetIndex(116872))
+{
+cc934e3bb4cde2d7801f1e47eef9d2107.EditValue = (bsDados.Current as Gestor.Modelos.Garantia).Itens[IntConstants.GetIndex(116876)].Texto;
+}
+}
+
+// Only when the form was opened with sold products does it build a new warranty; that path returns
+// early and skips the focused-row text below.
+if (cf77b7224d7394df4341c3887684ec66b.ToList().Count > IntConstants.GetIndex(116880))
+{
+Novo();
+// Novo() makes a new warranty current in bsDados, so the cast here picks up that new record.
+Gestor.Modelos.Garantia x = bsDados.Current as Gestor.Modelos.Garantia;
+
+x.Cliente = c847c5c38803ca2badec5157e4d2a5125;
+x.Funcionario = c6183c587e19584e960a491c836bc2429;
+x.Data = DateTime.Now;
+
+foreach (Gestor.Modelos.Produto produto in cf77b7224d7394df4341c3887684ec66b)
+{
+Gestor.Modelos.GarantiaItem item = new Gestor.Modelos.GarantiaItem();
+
+item.Produto = produto;
+item.Garantia = x;
+item.PrazoGarantia = produto.PrazoGarantia;
+
+// The term is looked up again for every product, each time through a new session.
+Gestor.Modelos.TermoGarantia termo = InternalHolder010.OpenSession()
+.CreateCriteria<Gestor.Modelos.TermoGarantia>()
+.Add(Restrictions.Eq(StringTable.GetString(195242), IntConstants.GetIndex(116884) != 0))
+.SetMaxResults(IntConstants.GetIndex(116888))
+.UniqueResult<Gestor.Modelos.TermoGarantia>();
+
+// With no matching term the item keeps an empty text but is still saved and added.
+if (termo != null)
+{
+object[] partes = new object[IntConstants.GetIndex(116892)];
+partes[IntConstants.GetIndex(116896)] = item.Produto.Descricao;
+partes[IntConstants.GetIndex(116900)] = StringTable.GetString(195284);
+partes[IntConstants.GetIndex(116904)] = item.PrazoGarantia;
+partes[IntConstants.GetIndex(116908)] = StringTable.GetString(195295);
+// DataValidade is read after PrazoGarantia is set, so it reflects this product's term.
+partes[IntConstants.GetIndex(116912)] = item.DataValidade.ToString(StringTable.GetString(6924));
+
+item.Texto = termo.Texto.Replace(StringTable.GetString(195265), string.Concat(partes));
+// Placeholders are replaced in two passes, so the customer name must be set on the warranty before
+// this loop runs.
+item.Texto = item.Texto.Replace(StringTable.GetString(195374), x.Cliente.Nome);
+}
+
+Gestor.DAO.FW.Sessao(this).Save(item);
+
+x.Itens.Add(item);
+}
+
+// The current warranty and grid are refreshed so the newly added items appear.
+bsDados.ResetCurrentItem();
+c3244c84836ddab487dec8b324e65a218.RefreshDataSource();
+c3126035b170e4ecb6d5567fc5c2efcc0.EditValue = InternalHolder010.OpenSession()
+.CreateCriteria<Gestor.Modelos.TermoGarantia>()
+.Add(Restrictions.Eq(StringTable.GetString(195242), IntConstants.GetIndex(116916) != 0))
+.SetMaxResults(IntConstants.GetIndex(116920))
+.UniqueResult<Gestor.Modelos.TermoGarantia>();
+return;
+}
+
+Gestor.Modelos.GarantiaItem itemSelecionado = c19752f0b8219f66fa07834cc0cd6376d.GetFocusedRow()
+as Gestor.Modelos.GarantiaItem;
+
+if (itemSelecionado != null)
+{
+cc934e3bb4cde2d7801f1e47eef9d2107.EditValue = itemSelecionado.Texto;
+}
+}
+
+public override void ImprimirRelatorio()
+{
+if (validarOperacoes())
+{
+// The warranty is saved before printing so the report reads stored data.
+Salvar();
+Gestor.Vendas.Contrato.GarantiaItemReport.Imprimir(this);
+}
+}
+}
+}

@@ -1,0 +1,37 @@
+using Gestor.Modelos;
+using Gestor.Padrao;
+using System.Windows.Forms;
+
+namespace Gestor
+{
+    public partial class frmInventario : JanelaPadrao
+    {
+        public frmInventario()
+        {
+            InitializeComponent();
+
+            this.CarregarTema(this.barra);
+            this.CarregaLocalizacao(this.lblPesquisa);
+        }
+
+        /// <summary>
+        /// Only a dialog closed with OK adds its count; GravarAjustesUsuario still runs after a
+        /// cancel.
+        /// </summary>
+        public override void Incluir()
+        {
+            frmGerarInventario frm = null;
+            frm = new frmGerarInventario();
+
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                bsDados.Add(frm.Inventario);
+                // MoveLast makes the new count current, so the code, note and item grid bind to
+                // it.
+                this.bsDados.MoveLast();
+            }
+
+            this.GravarAjustesUsuario();
+        }
+    }
+}

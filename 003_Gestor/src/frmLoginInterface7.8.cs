@@ -1,0 +1,99 @@
+namespace Gestor
+{
+    using System;
+    using System.Drawing;
+    using System.Drawing.Drawing2D;
+    using System.Windows.Forms;
+
+    public partial class frmLoginInterface7 : Form
+    {
+        internal sealed partial class c056fb48e4c1dba862ac6d974cd40e558 : Panel
+        {
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                Graphics graphics = e.Graphics;
+                graphics.SmoothingMode = SmoothingMode.AntiAlias;
+                float centerX = this.Width / 2f;
+                float centerY = this.Height / 2f;
+                // The value runs from 0 to 1, so the radius grows from 10 to 11 pixels on hover.
+                // Alpha values below are scaled by the same value and stay within 0..255 only
+                // while it keeps that range.
+                float radius = 10f * (1f + 0.1f * this.c38d5361fcf669c5f0a5ab961ff5d3eff);
+                // The glow ring is 3 pixels wider than the circle and is skipped entirely at rest.
+                if (this.c38d5361fcf669c5f0a5ab961ff5d3eff > 0f)
+                {
+                    using (SolidBrush glowBrush = new SolidBrush(Color.FromArgb((int) (40f * this.c38d5361fcf669c5f0a5ab961ff5d3eff), 255, 255, 255)))
+                    {
+                        graphics.FillEllipse(glowBrush, centerX - radius - 3f, centerY - radius - 3f, 2f * (radius + 3f), 2f * (radius + 3f));
+                    }
+                }
+                using (SolidBrush backgroundBrush = new SolidBrush(Color.FromArgb((int) (20f + this.c38d5361fcf669c5f0a5ab961ff5d3eff * 40f), 255, 255, 255)))
+                {
+                    graphics.FillEllipse(backgroundBrush, centerX - radius, centerY - radius, 2f * radius, 2f * radius);
+                }
+                // The outline alpha falls from 60 to 0 as the fill brightens from 20 to 60.
+                using (Pen borderPen = new Pen(Color.FromArgb((int) (60f * (1f - this.c38d5361fcf669c5f0a5ab961ff5d3eff)), 255, 255, 255), 1f))
+                {
+                    graphics.DrawEllipse(borderPen, centerX - radius, centerY - radius, 2f * radius, 2f * radius);
+                }
+                // The cross colour is blended from white toward the shared colour by the same
+                // value.
+                Color crossColor = frmLoginInterface7.cc4b8eb030d92eccdb104ffe93b7d5b4e(Color.White, frmLoginInterface7.c508510619b647e53b447392210b5047c, this.c38d5361fcf669c5f0a5ab961ff5d3eff);
+                float crossSize = 4f * (1f + 0.1f * this.c38d5361fcf669c5f0a5ab961ff5d3eff);
+                Pen crossPen = new Pen(crossColor, 2f);
+                crossPen.StartCap = LineCap.Round;
+                crossPen.EndCap = LineCap.Round;
+                using (crossPen)
+                {
+                    graphics.DrawLine(crossPen, centerX - crossSize, centerY - crossSize, centerX + crossSize, centerY + crossSize);
+                    graphics.DrawLine(crossPen, centerX + crossSize, centerY - crossSize, centerX - crossSize, centerY + crossSize);
+                }
+            }
+
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing)
+                {
+                    this.c114f724a8782f1eaa1e271fd20b4aea2.Dispose();
+                }
+                base.Dispose(disposing);
+            }
+
+            private void cacfc19d0b0301912b20dd7f582f03b37(object sender, EventArgs e)
+            {
+                this.cf4c7096a0ba6db73d64cd3c8c21c6b1e = true;
+                // The timer is restarted on both enter and leave, so a reversal mid-animation
+                // eases from the current value.
+                this.c114f724a8782f1eaa1e271fd20b4aea2.Start();
+            }
+
+            private void ce05c0b51eefb033872d7c96fc66ab19a(object sender, EventArgs e)
+            {
+                this.cf4c7096a0ba6db73d64cd3c8c21c6b1e = false;
+                this.c114f724a8782f1eaa1e271fd20b4aea2.Start();
+            }
+
+            private void cffb8ca4c63ffda7c25a9d835ec2c577c(object sender, EventArgs e)
+            {
+                float target = !this.cf4c7096a0ba6db73d64cd3c8c21c6b1e ? 0f : 1f;
+                // Moves the value a fifth of the remaining distance each tick, so the change slows
+                // as it nears the target. From 0 toward 1 it goes 0.2, 0.36, 0.488, and so on.
+                this.c38d5361fcf669c5f0a5ab961ff5d3eff += (target - this.c38d5361fcf669c5f0a5ab961ff5d3eff) * 0.2f;
+                // Easing alone never reaches the target exactly. Snapping once within 0.01 lets
+                // the timer stop, and leaves the value at exactly 0 or 1.
+                if (Math.Abs(target - this.c38d5361fcf669c5f0a5ab961ff5d3eff) < 0.01f)
+                {
+                    this.c38d5361fcf669c5f0a5ab961ff5d3eff = target;
+                    this.c114f724a8782f1eaa1e271fd20b4aea2.Stop();
+                }
+                this.Invalidate();
+            }
+        }
+
+        internal enum DisplayMode
+        {
+            Default = 0,
+            Alternate = 1
+        }
+    }
+}

@@ -1,0 +1,195 @@
+using System;
+using System.Windows.Forms;
+using Gestor.Controladores;
+using Gestor.Modelos;
+using Gestor.Utilitarios;
+using NHibernate;
+using System.Drawing;
+using System.Drawing.Text;
+using System.Drawing.Drawing2D;
+
+namespace Gestor
+{
+    /// <summary>
+    /// Classe de interface de login
+    /// </summary>
+    public partial class frmLoginInterface7 : Form
+    {
+        #region Métodos
+
+        void ValidarLogin()
+        {
+            // While the wait animation runs, further submissions are ignored until TimerLogin_Tick
+            // clears this flag.
+            if (cc4e8cc0cfe2b8aac7494d9ff1449de24)
+            {
+                return;
+            }
+
+            // Clear the previous message first so OnPaint stops drawing it if this attempt passes
+            // validation.
+            cf04718418bfa02e852888f7915afd0bb = null;
+
+            // The user box is rejected when null or empty, the password box only when its length
+            // is zero.
+            if (string.IsNullOrEmpty(cc294ced2ed020b38be07deb757db473c.Caixa.Text))
+            {
+                cf04718418bfa02e852888f7915afd0bb = "Por favor, digite seu usuário.";
+
+                // The message is painted in OnPaint, so Refresh forces a repaint to show it.
+                Refresh();
+            }
+            else if (cf59d196cfa8653da82377d268c68bfea.Caixa.Text.Length == 0)
+            {
+                cf04718418bfa02e852888f7915afd0bb = "Por favor, digite sua senha.";
+
+                Refresh();
+            }
+            else if (!Validador.EstaConectado(this))
+            {
+                AutenticarCorrentista();
+            }
+            else
+            {
+                cc4e8cc0cfe2b8aac7494d9ff1449de24 = true;
+
+                ce7b9c456586ffaeb07482fd818123590.cf1b865d13a244c1b61c21b9f0eb0bcfa = true;
+
+                cb7142eafbdfe2986132f3f056d06951a.Interval = 1000;
+
+                cb7142eafbdfe2986132f3f056d06951a.Start();
+            }
+        }
+
+        void AutenticarCorrentista()
+        {
+            Correntista correntista = default(Gestor.Modelos.Correntista);
+
+            try
+            {
+                var senha = Criptografia.Criptografar(cf59d196cfa8653da82377d268c68bfea.Caixa.Text);
+
+                // The password is compared in encrypted form, so Criptografia.Criptografar must
+                // give the same output as the stored Senha values.
+                var query = NHibernateHelper.GetCurrentSession().QueryOver<Correntista>()
+                    .Where(a => a.Usuario == cc294ced2ed020b38be07deb757db473c.Caixa.Text && a.Senha == senha);
+
+                // SingleOrDefault gives null on no match, and a second matching row raises an
+                // exception that the catch shows as a message.
+                correntista = query.SingleOrDefault();
+
+                if (correntista == null)
+                {
+                    cf04718418bfa02e852888f7915afd0bb = "Login ou senha inválidos, tente novamente.";
+
+                    Refresh();
+
+                    return;
+                }
+
+                cb8b6e40c9f8c79003fb640e8204e515e(correntista);
+
+                ConcluirLogin();
+            }
+            catch (System.Exception ex)
+            {
+                cf04718418bfa02e852888f7915afd0bb = "Ocorreu um erro: " + ex.Message;
+
+                Refresh();
+            }
+        }
+
+        void ConcluirLogin()
+        {
+            var contexto = new c335483b4d2e2ce9016957a8082b93813();
+
+            contexto.cb62ecdabd13fa1187f1a82b227e8ca68 = this;
+
+            cfca2982f14681eea50c4532a7087b7c1 = true;
+
+            c4c92a5101bb288d82806d2e0f65fb30a(true);
+
+            Refresh();
+
+            // Each successful login creates a new timer whose Tick handler lives on the context
+            // object that holds this form.
+            var timer = new Timer();
+
+            timer.Interval = 1000;
+
+            contexto.cb0df9c606fa76a9138f0de5bbbc4cb48 = timer;
+
+            contexto.cb0df9c606fa76a9138f0de5bbbc4cb48.Tick += new EventHandler(contexto.c066688da6ad12ce6faac376845e441a6);
+
+            contexto.cb0df9c606fa76a9138f0de5bbbc4cb48.Start();
+        }
+
+        void TimerLogin_Tick(object sender, EventArgs e)
+        {
+            // Stop first so a slow tick cannot fire again while the same branch runs.
+            cb7142eafbdfe2986132f3f056d06951a.Stop();
+
+            // The first tick ends the wait and, unless the password matches the check below,
+            // switches to the success state; the next tick closes the form.
+            if (cc4e8cc0cfe2b8aac7494d9ff1449de24)
+            {
+                cc4e8cc0cfe2b8aac7494d9ff1449de24 = false;
+
+                ce7b9c456586ffaeb07482fd818123590.cf1b865d13a244c1b61c21b9f0eb0bcfa = false;
+
+                if (string.Equals(cf59d196cfa8653da82377d268c68bfea.Caixa.Text, "[texto indisponível]", StringComparison.OrdinalIgnoreCase))
+                {
+                    cf04718418bfa02e852888f7915afd0bb = "[texto indisponível]";
+
+                    Refresh();
+
+                    return;
+                }
+
+                cfca2982f14681eea50c4532a7087b7c1 = true;
+
+                c4c92a5101bb288d82806d2e0f65fb30a(true);
+
+                Refresh();
+
+                cb7142eafbdfe2986132f3f056d06951a.Interval = 1000;
+
+                cb7142eafbdfe2986132f3f056d06951a.Start();
+
+                return;
+            }
+
+            if (cfca2982f14681eea50c4532a7087b7c1)
+            {
+                Close();
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Graphics graphics = default(Graphics);
+
+            graphics = e.Graphics;
+
+            graphics.SmoothingMode = SmoothingMode.AntiAlias;
+
+            graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
+
+            graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
+
+            c33c5d2a979f12507679b0ac443a736c2(graphics);
+
+            cf0fc4b4bb31e25fbb7c8a00cc4246e65(graphics);
+
+            cfeda913a71a60713114a3117179e48db(graphics);
+
+            // The success drawing is painted only after login has concluded.
+            if (cfca2982f14681eea50c4532a7087b7c1)
+            {
+                c0a09415fec9aaaf6724cc599615c0407(graphics);
+            }
+        }
+
+        #endregion Métodos
+    }
+}

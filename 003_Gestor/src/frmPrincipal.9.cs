@@ -1,0 +1,90 @@
+using DevExpress.XtraBars.Ribbon;
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Gestor
+{
+    public partial class frmPrincipal : RibbonForm
+    {
+        /// <summary>
+        /// Runs when a child window has closed; refreshes this window's own state so it reflects
+        /// the remaining children.
+        /// </summary>
+        void HandleFormClosed(object sender, FormClosedEventArgs e)
+        {
+            try
+            {
+                this.AtualizarMeuStatus();
+            }
+            catch (Exception ex)
+            {
+                this.TratarErro(ex, sender, e);
+                // Rethrows after TratarErro so the error still reaches the caller instead of being
+                // swallowed.
+                throw;
+            }
+        }
+
+        #region [ Tratamento Visual ]
+
+        /// <summary>
+        /// Same body as HandleFormClosed; a change to one must be copied to the others.
+        /// </summary>
+        void HandleFormClosedAlternate(object sender, FormClosedEventArgs e)
+        {
+            try
+            {
+                this.AtualizarMeuStatus();
+            }
+            catch (Exception ex)
+            {
+                this.TratarErro(ex, sender, e);
+                throw;
+            }
+        }
+
+        void HandleFormClosedFinal(object sender, FormClosedEventArgs e)
+        {
+            try
+            {
+                this.AtualizarMeuStatus();
+            }
+            catch (Exception ex)
+            {
+                this.TratarErro(ex, sender, e);
+                throw;
+            }
+        }
+
+        private void UpdateLogoVisibility()
+        {
+            try
+            {
+                // Shown only with more than 8 MDI children: 9 open shows the picture, 8 or fewer
+                // hides it.
+                this.LogoPictureBox.Visible = this.MdiChildren.Count() > 8;
+            }
+            catch (Exception ex)
+            {
+                this.TratarErro(ex);
+                throw;
+            }
+        }
+
+        void HandleFormClosedLast(object sender, FormClosedEventArgs e)
+        {
+            try
+            {
+                this.AtualizarMeuStatus();
+            }
+            catch (Exception ex)
+            {
+                this.TratarErro(ex, sender, e);
+                throw;
+            }
+        }
+
+        #endregion [ Tratamento Visual ]
+    }
+}

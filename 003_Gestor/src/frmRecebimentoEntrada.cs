@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Gestor
+{
+    public partial class frmRecebimentoEntrada : Padrao.JanelaSemDados
+    {
+        private Modelos.Orcamento venda;
+        private Modelos.Titulo titulo;
+
+        public frmRecebimentoEntrada(Modelos.Orcamento venda)
+        {
+            InitializeComponent();
+
+            this.venda = venda;
+        }
+
+        public Modelos.Titulo Titulo
+        {
+            get
+            {
+                return titulo;
+            }
+
+            set
+            {
+                titulo = value;
+            }
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            IniciarRecebimento();
+        }
+
+        private void IniciarRecebimento()
+        {
+            // With no account chosen, the dialog stays open and focus returns to the lookup.
+            if (luContaReceber.EditValue == null)
+            {
+                DialogResult resposta = MessageBox.Show("Selecione uma conta ou marque a opção Criar nova conta.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                bool valida = luContaReceber.Focus();
+
+                return;
+            }
+
+            Titulo = luContaReceber.EditValue as Modelos.Titulo;
+
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancelar_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        private void frmRecebimentoVenda_Load(object sender, EventArgs e)
+        {
+            // Lists only titles of type Receber or Ambos. The lookup's value member is "Self", so
+            // EditValue holds the Titulo object itself.
+            tituloBindingSource.DataSource = nh.Session.CreateCriteria<Modelos.Titulo>()
+                .Add(NHibernate.Criterion.Restrictions.Eq("Tipo", Enums.TipoTituloEnum.Receber) | NHibernate.Criterion.Restrictions.Eq("Tipo", Enums.TipoTituloEnum.Ambos)
+                )
+                .List<Modelos.Titulo>();
+
+            // Runs after the data source is filled, so the configured default account can be
+            // matched and shown preselected.
+            luContaReceber.EditValue = AppInfo.Configuracao.ContaPadraoRecebimentoCupom;
+
+            if (venda != null)
+            {
+                lbValor.Text = (venda.Codigo != null ? venda.Codigo.ToString() : "");
+                labelControl18.Text = venda.NomeCliente;
+                labelControl19.Text = venda.ValorTotal.ToString("C2");
+                // Only payments due today count as paid now. For example, 30 due today and 70 next
+                // month gives 30.
+                var somaPagamentosVenda = venda.Pagamentos.Where(r => r.Vencimento == DateTime.Today).Sum(r => r.Valor);
+                txtDocRecebimento.Text = somaPagamentosVenda.ToString("c");
+                labelControl6.Text = venda.Prazo.ToString("c");
+            }
+        }
+
+        private void labelControl17_TextChanged(object sender, EventArgs e)
+        {
+            decimal doc = new decimal();
+
+            Funcoes.Texto.Number.SetNonMonetaryValue(txtDocumento.Text, ref doc);
+
+            if (doc != 0)
+            {
+                if (doc <= venda.ValorTotal)
+                {
+                    // Amount typed minus sale total, so the result is never positive. For example,
+                    // 60 against 100 shows -40.
+                    txtDiferenca.Text = (doc - venda.ValorTotal).ToString("C");
+                    return;
+                }
+            }
+
+            // Reached when the typed amount is zero or above the total.
+            txtDiferenca.Text = "R$ 0,00";
+        }
+    }
+}

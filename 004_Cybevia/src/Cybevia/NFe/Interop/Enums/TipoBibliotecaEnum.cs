@@ -1,0 +1,12 @@
+namespace Cybevia.NFe.Interop.Enums
+{
+    /// <summary>
+    /// The numeric values are the contract with callers, so members must not be renumbered.
+    /// </summary>
+    public enum TipoBibliotecaEnum
+    {
+        libCapicom = 0,
+        libCybevia = 1,
+        libOpenSSL = 2
+    }
+}

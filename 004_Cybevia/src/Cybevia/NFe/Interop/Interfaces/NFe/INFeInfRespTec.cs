@@ -1,0 +1,13 @@
+namespace Cybevia.NFe.Interop.Interfaces.NFe
+{
+    /// <summary>
+    /// Technical contact details for the party responsible.
+    /// </summary>
+    public interface INFeInfRespTec
+    {
+        string CNPJ { get; set; }
+        string xContato { get; set; }
+        string email { get; set; }
+        string fone { get; set; }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using Cybevia.DFe.Interop.Interfaces;
+using Cybevia.NFe.Interop.Enums;
+
+namespace Cybevia.DFe.Interop.Classes
+{
+    public class DFeRetornoGetXML : IDFeRetornoGetXML
+    {
+        public int cStat
+        {
+            get;
+            set;
+        }
+
+        public string Mensagem
+        {
+            get;
+            set;
+        }
+
+        public string Recibo
+        {
+            get;
+            set;
+        }
+
+        public string ReciboDH
+        {
+            get;
+            set;
+        }
+
+        public string ChaveAcesso
+        {
+            get;
+            set;
+        }
+
+        public string MsgComplementar
+        {
+            get;
+            set;
+        }
+
+        public string XML
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Parses an XML fetch reply in the order status, message, receipt, receipt time, key, XML.
+        /// MsgComplementar stays unset.
+        /// </summary>
+        public static DFeRetornoGetXML ParseRetorno(string retorno)
+        {
+            var objRetorno = new DFeRetornoGetXML();
+
+            var split = retorno.Split(new char[1] { '|' });
+            // Fewer than five fields throws the raw reply. Five fields still reaches split[5] and
+            // throws an index error.
+            if (split.Length < 5)
+                throw new Exception(retorno);
+
+            // A status that cannot be parsed yields 0.
+            var cStat = 0;
+            int.TryParse(split[0], out cStat);
+            objRetorno.cStat = cStat;
+            objRetorno.Mensagem = split[1];
+            objRetorno.Recibo = split[2];
+            objRetorno.ReciboDH = split[3];
+            objRetorno.ChaveAcesso = split[4];
+            objRetorno.XML = split[5];
+
+            return objRetorno;
+        }
+
+    }
+
+}

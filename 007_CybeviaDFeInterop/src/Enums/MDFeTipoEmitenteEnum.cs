@@ -1,0 +1,11 @@
+namespace Cybevia.DFe.Interop.Enums
+{
+    /// <summary>
+    /// Issuer kind for the manifest; teTransportadora is zero.
+    /// </summary>
+    public enum MDFeTipoEmitenteEnum
+    {
+        teTransportadora,
+        teTranspCargaPropria
+    }
+}
