@@ -1,11 +1,4 @@
 using Dapper;
-using Gestor.Classes.Relatorios.ControleIndustria;
-using Gestor.Classes.Relatorios.Pdv;
-using Gestor.Classes.SelectBanco;
-using Gestor.Interface;
-using Gestor.Interface.ControleIndustria;
-using Gestor.Modelos.BancoDados;
-using Gestor.Modelos.ControleIndustria;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,6 @@ using Dapper;
 using Gestor.Atributos;
 using Gestor.Classes;
 using Gestor.Models.Core;
-using Gestor.Models.Log;
 using Newtonsoft.Json;
 using RestSharp;
 

@@ -17,7 +17,6 @@ using Gestor.Controllers.Core;
 using Gestor.Enums;
 using Gestor.Models.Cadastros;
 using Gestor.Models.Core;
-using Gestor.View.Janelas;
 using System;
 using System.Collections.Generic;
 using System.Data;

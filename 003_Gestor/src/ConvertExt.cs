@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using PellaVia.Classes.Entidades;
 using DFe.Classes.Entidades;
 
 namespace Gestor

@@ -1,5 +1,4 @@
 using Gestor.Modelos;
-using Gestor.Negocio;
 using Gestor.Padrao;
 using System;
 using System.ComponentModel;

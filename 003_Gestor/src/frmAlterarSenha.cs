@@ -1,6 +1,4 @@
-using Gestor.builtin;
 using DevExpress.XtraEditors;
-using Gestor.nfe;
 using Gestor.Modelos;
 using Singletons;
 using System;

@@ -9,12 +9,9 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Funcoes;
 using Gestor.Modelos;
 using Gestor.Modelos.Estoque;
 using NHibernate;
-using Factory;
-using Gestor.Modelos.Configuracao;
 
 namespace Gestor
 {

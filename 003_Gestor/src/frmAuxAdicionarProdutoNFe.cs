@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using Gestor.Modelos;
 using Gestor.Modelos.Estoque;
 using Gestor.Padrao;
-using Gestor.Repositorio;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Gestor.Dao;
 using Gestor.Modelos;
 using Gestor.Padrao;
 

@@ -1,9 +1,6 @@
 using Gestor;
-using Gestor.Acao;
-using Gestor.Enumerador;
 using Gestor.Modelos;
 using Gestor.Padrao;
-using Gestor.Utilidades;
 using NHibernate;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
-using Gestor.Enumerador;
 using Gestor.Padrao;
-using Gestor.Utilidades;
 using System;
 
 namespace Gestor

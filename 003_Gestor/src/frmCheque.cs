@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Enums;
 using Gestor.Modelos;
-using Gestor.Negocios;
 using Gestor.Padrao;
 using Gestor.Repositorios;
 using NHibernate;

@@ -12,19 +12,9 @@ namespace Gestor
     using DevExpress.XtraNavBar;
     using DFe.Classes.Assinatura;
     using DFe.Utils;
-    using Selvolio.Controles;
-    using Selvolio.Database;
-    using Selvolio.Database.Nh.Mapeamentos;
-    using Selvolio.Database.Nh.Recursos;
-    using Selvolio.Email;
     using FluentNHibernate.Mapping;
-    using ForceUpdate;
-    using Gestor.Core;
-    using Gestor.Impostos.ReformaTributaria;
-    using Gestor.Impostos.ReformaTributaria.Base;
     using Cybevia.License;
     using MySql.Data.MySqlClient;
-    using DataSet1TableAdapters;
     public partial class frmConfiguracao : DevExpress.XtraEditors.XtraForm
     {
         private System.ComponentModel.IContainer components;

@@ -18,7 +18,6 @@ using Gestor.Modelos;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid.Rows;
 using Gestor.Controles;
-using Gestor.ControladoresSQL;
 using System.Linq.Expressions;
 using NFe.Classes;
 using NHibernate;

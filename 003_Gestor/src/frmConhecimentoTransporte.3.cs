@@ -1,6 +1,5 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Gestor.Dados;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using NHibernate;

@@ -1,15 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Gestor.Classes;
-using Gestor.Cte;
-using Gestor.Cte.Arquivos;
-using Gestor.Cte.Dacte;
-using Gestor.Dal;
-using Gestor.Dal.DAO;
-using Gestor.Dal.pwEntities;
-using Gestor.Dal.pwEntities.Dal;
 using Gestor.Enums;
-using Gestor.Helpers;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using System;

@@ -1,5 +1,4 @@
 using Gestor.Classes;
-using Gestor.Dao;
 using NHibernate;
 using NHibernate.Criterion;
 using System.Collections.Generic;

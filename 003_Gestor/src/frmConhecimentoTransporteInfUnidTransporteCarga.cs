@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Enums;
 using Gestor.Modelos;
-using Gestor.OO.Negocios;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

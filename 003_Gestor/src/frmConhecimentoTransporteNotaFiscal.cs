@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Gestor.Classes;
-using Gestor.Extensoes;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using Gestor.Properties;

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
-using Gestor.Utils;
 using NHibernate.Linq;
 using NHibernate;
 using Gestor.Modelos;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-using Ralsarex.Utilidades;
 using Gestor.Modelos;
 using NHibernate;
 using NHibernate.Criterion;

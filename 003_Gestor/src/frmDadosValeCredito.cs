@@ -9,11 +9,7 @@ using NHibernate.Criterion;
 using Gestor.Modelos;
 using DevHelper = Gestor.Dados.Helper.DevHelper;
 using Gestor.Padrao;
-using Gestor.Dados;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Gestor.Dados.Helper;
-using Gestor.Dados.Core.Implementacao;
-using Gestor.remotodb;
 
 namespace Gestor
 {

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraScheduler;
-using Gestor.Cores;
 using Gestor.Enums;
 using Gestor.Modelos;
 using NHibernate;

@@ -14,7 +14,6 @@ using Gestor.Forms.Etiqueta;
 using Gestor.Modelos;
 using Gestor.Modelos.Estoque;
 using Gestor.Padrao;
-using Gestor.Servicos;
 using Stimulsoft.Report;
 
 namespace Gestor

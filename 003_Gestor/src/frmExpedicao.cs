@@ -1,10 +1,5 @@
 using DevExpress.XtraEditors;
-using Gestor.Extensions;
-using Gestor.Helpers;
-using Gestor.Migrations;
 using Gestor.Modelos;
-using Gestor.Modelos.Configuracoes;
-using Gestor.Modelos.Rps;
 
 using Gestor.Padrao;
 using Gestor.Repositorios;

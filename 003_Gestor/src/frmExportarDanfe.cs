@@ -14,7 +14,6 @@ using System.Diagnostics;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Transform;
-using Gestor.Utilidades;
 
 namespace Gestor
 {

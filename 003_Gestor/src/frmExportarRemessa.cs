@@ -5,28 +5,16 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Gestor.Controles.Botoes;
 using Gestor.Util;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.IO;
 using NHibernate.Linq;
 using NHibernate.Criterion;
-using Gestor.Modelos.SIEG;
 using NHibernate;
-using Gestor.Extensoes;
-using Gestor.Controles.Utilidades;
-using Gestor.Modelos.Movimentos;
 using Formatacao = Gestor.Util.Formatacao;
-using Gestor.Extensoes.Datas;
-using Gestor.Navegador;
-using Gestor.Extensoes.Textos;
-using Gestor.Documentos.Boleto.Util;
 using Gestor.Controles;
-using Gestor.Documentos.Boleto.Convenio;
-using Gestor.Controles.Utilidades.Campos;
 using Gestor.Modelos;
-using Gestor.ImpostosBarreseRemessa;
 using Gestor.Padrao;
 
 namespace Gestor

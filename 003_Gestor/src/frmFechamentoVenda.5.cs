@@ -1,9 +1,7 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using Gestor.Componentes;
 using Gestor.Modelos;
-using Gestor.Outros;
 using NHibernate;
 using Singletons;
 using System;

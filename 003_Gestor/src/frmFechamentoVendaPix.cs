@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using Gestor.Efetividade.Fabrica;
 using Gestor.Modelos;
-using Gestor.Servicos;
-using Gestor.Servicos.Fabrica.Efetividade;
-using Gestor.Utilidades;
 using DevExpress.XtraGrid.Views.Base;
-using Gestor.Dados.Efetividade;
 
 namespace Gestor
 {

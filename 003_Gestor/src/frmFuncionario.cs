@@ -1,5 +1,4 @@
 using Gestor.Modelos;
-using Gestor.Sistema;
 using NHibernate;
 using System;
 using System.ComponentModel;

@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using Gestor.Conversao;
 using Gestor.Enums;
 using Gestor.Modelos;
-using Gestor.Bancos;
 using Gestor.Padrao;
-using Gestor.Erros;
-using Gestor.Utilitario;
 using Gestor;
 using Gestor.Classes;
-using Gestor.Uteis;
-using Gestor.Utils.Dialogos;
-using Gestor.Utils.Extensoes;
 
 namespace Gestor
 {

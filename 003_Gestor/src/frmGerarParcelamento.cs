@@ -1,5 +1,4 @@
 using Gestor.Classes;
-using Gestor.CUSTOMCONTROLS;
 using Gestor.Enums;
 using Gestor.Modelos;
 using Gestor.Padrao;

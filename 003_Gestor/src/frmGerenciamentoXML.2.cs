@@ -15,18 +15,12 @@ using System.Net.Http;
 using NHibernate.Criterion;
 
 using Gestor.Atributos;
-using Gestor.Excecoes;
 using Gestor.Forms;
-using Gestor.Fw;
-using Gestor.Fw.NFe.EFD;
-using Gestor.Fw.Relatorio.Base;
 using Gestor.Interfaces;
 using Gestor.Modelos;
 using Gestor.Padrao;
-using Gestor.Utils;
 using Gestor.Controles;
 using Gestor.Enums;
-using Gestor.NFe;
 using NHibernate.Transform;
 
 namespace Gestor

@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Gestor.Interfaces;
 using Gestor.Modelos;
-using Gestor.NFe;
 using Gestor.Padrao;
 using NHibernate;
 using Singletons;

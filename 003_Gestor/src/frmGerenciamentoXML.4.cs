@@ -7,7 +7,6 @@ using Gestor.Padrao;
 using NHibernate;
 using NHibernate.Criterion;
 using Singletons;
-using SuperNF.Auxiliares;
 using SuperNF.Classes;
 
 namespace Gestor

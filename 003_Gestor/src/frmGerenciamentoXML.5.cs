@@ -1,4 +1,3 @@
-using Gestor.Extensoes;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using System;

@@ -1,19 +1,7 @@
 #region Named Imports
-using Gestor.Config;
-using Gestor.Controles.XtraGridControl;
-using Gestor.DFeTools;
 using Gestor.Enums;
-using Gestor.Janelas;
-using Gestor.Janelas.GuiasDeRecolhimento;
-using Gestor.Janelas.ICMS;
-using Gestor.Janelas.Relatorios;
-using Gestor.Manipuladores;
 using Gestor.Modelos;
-using Gestor.Modelos.EFD.Blocos;
-using Gestor.Modelos.EFD.Blocos.Bloco_D;
-using Gestor.Modelos.ICMS.GuiasDeRecolhimento;
 using Gestor.Padrao;
-using Gestor.Utilidades;
 using Cybevia.DFe.Interop;
 using NHibernate;
 using NHibernate.Criterion;

@@ -1,15 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using Gestor.Dao.Consultas;
-using Gestor.Dao.Consultas.Estoque;
-using Gestor.Dao.Persistence;
-using Gestor.Dao.Persistence.Estoque;
 using Gestor.Modelos.Estoque;
-using Gestor.Modelos.Produto;
-using Gestor.Modelos.Produto.Enumeradores;
-using Gestor.Net48;
 using Gestor.Padrao;
-using Gestor.Utils;
 using System;
 using System.Windows.Forms;
 

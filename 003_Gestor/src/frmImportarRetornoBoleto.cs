@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Gestor.Classes;
 using Gestor.Enums;
-using Gestor.GestorException;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using NHibernate;

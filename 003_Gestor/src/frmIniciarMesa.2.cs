@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Gestor.Dados;
 using NHibernate.Criterion;
 using System.Drawing;
 using Gestor.Modelos;

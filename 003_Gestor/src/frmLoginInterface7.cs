@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Gestor.Controladores;
 using Gestor.Modelos;
 using Gestor.Utilitarios;
 using NHibernate;

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Gestor.Helpers;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using Cybevia.NFe.Interop.Classes.NFe;

@@ -1,5 +1,4 @@
 using Gestor.Padrao;
-using Gestor.Utils;
 using NHibernate.Criterion;
 using Singletons;
 using System;

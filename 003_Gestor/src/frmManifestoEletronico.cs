@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Enums;
 using Gestor.Modelos;
 using Gestor.Padrao;
-using Gestor.Services.NFe;
 using Singletons;
 using System;
 using System.Collections.Generic;

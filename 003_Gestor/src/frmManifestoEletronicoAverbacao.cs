@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Gestor.Modelos;
-using Gestor.Controladoras;
 using Gestor.Integracao.Seguro;
 
 

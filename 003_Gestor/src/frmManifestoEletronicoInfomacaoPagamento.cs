@@ -10,7 +10,6 @@ namespace Gestor
     using DevExpress.XtraTab;
     using Gestor.Classes;
     using Gestor.Enums;
-    using Gestor.Funcoes;
     using Gestor.Modelos;
     using Gestor.Padrao;
     using Singletons;

@@ -2,20 +2,9 @@ namespace Gestor
 {
   using DevExpress.XtraEditors;
   using DevExpress.XtraLayout.Utils;
-  using Gestor.Dados;
-  using Gestor.Dados.Fatura;
-  using Gestor.Funcoes;
-  using Gestor.Funcoes.PDV;
   using Gestor.Modelos;
-  using Gestor.Modelos.Consultas;
-  using Gestor.Modelos.Contabilidade;
   using Gestor.Modelos.Estoque;
-  using Gestor.Modelos.Fatura;
-  using Gestor.Modelos.Legislacao;
-  using Gestor.Modelos.Servicos;
   using Gestor.Padrao;
-  using Gestor.Padrao.Controles.BarraFerramentasGrid;
-  using Gestor.Relatorios;
   using Newtonsoft.Json;
   using System;
   using System.Collections.Generic;
@@ -24,9 +13,7 @@ namespace Gestor
 
   using System.Data;
   using NHibernate;
-  using Gestor.Utilitario;
   using System.Data.Common;
-  using Gestor.Modelos.Cadastros;
   using DevExpress.XtraGrid.Views.Grid;
   using Gestor.Controles;
 

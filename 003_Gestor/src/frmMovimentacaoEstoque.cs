@@ -5,9 +5,7 @@ using System.Collections.Generic;
 using NHibernate;
 using NHibernate.Criterion;
 
-using Gestor.Acessar;
 using Gestor.Modelos;
-using Gestor.Operacoes;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

@@ -4,7 +4,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Gestor.Infra;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using Stimulsoft.Report;

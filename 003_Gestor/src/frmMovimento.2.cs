@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Gestor.Auxiliares;
 using Gestor.Enums;
 using Gestor.Modelos;
 using Gestor.Padrao;

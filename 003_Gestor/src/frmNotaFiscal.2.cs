@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Linq;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
-using Gestor.Controles.GridFiltro;
 using Gestor.Enums;
 using Gestor.Modelos;
 using Gestor.Padrao;

@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Gestor.Funcoes;
-using Gestor.Janelas;
 using Gestor.Modelos;
 using Gestor.Padrao;
-using Gestor.Suporte;
 using NHibernate;
 
 namespace Gestor

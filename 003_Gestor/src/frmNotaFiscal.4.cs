@@ -3,15 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using NHibernate;
-using Gestor.Configuracoes;
-using Gestor.DAO;
-using Gestor.Logs;
-using Gestor.Mensagens;
 using Gestor.Modelos;
 using Gestor.Padrao;
-using Gestor.Utils;
-using Gestor.Utils.UI;
-using Cybevia.Utils.UI.Extensions;
 using Singletons;
 
 namespace Gestor

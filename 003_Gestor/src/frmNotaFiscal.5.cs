@@ -3,11 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Gestor.Modelos;
 using Gestor.Enums;
-using Gestor.Negocios;
 using Gestor.Padrao;
-using Gestor.Utilities;
-using Gestor.Tipos;
-using Gestor.Comunicacao;
 using SuperNF.Classes;
 
 namespace Gestor

@@ -1,5 +1,4 @@
 using Dapper;
-using Gestor.Auxiliar;
 using Gestor.Classes;
 using Gestor.Enums;
 using Gestor.Modelos;

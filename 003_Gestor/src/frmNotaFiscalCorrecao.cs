@@ -7,13 +7,9 @@ using NHibernate;
 using NHibernate.Criterion;
 using Gestor.Enums;
 using NHibernate.Transform;
-using Gestor.Presentation_Logic_Layer.Atualizacao;
 using SuperNF.Classes;
 using System.IO;
 using System.Diagnostics;
-using Gestor.Presentation_Logic_Layer.Relatorios;
-using Gestor.Componentes_Comuns.Forms;
-using Gestor.Modelos.Auxiliares;
 
 namespace Gestor
 {

@@ -2,11 +2,8 @@ namespace Gestor
 {
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
-    using Gestor.BLL;
-    using Gestor.BLL.Respostas;
     using Gestor.Modelos;
     using Gestor.Padrao;
-    using Gestor.Validacoes.Extensoes;
     using NHibernate;
     using System;
     using System.Collections.Generic;

@@ -4,7 +4,6 @@ using Gestor.Modelos;
 using Gestor.Padrao;
 using System;
 using System.Windows.Forms;
-using Util;
 
 namespace Gestor
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Gestor.Modelos;
-using Gestor.Negocio;
 using Gestor.Enums;
 
 namespace Gestor

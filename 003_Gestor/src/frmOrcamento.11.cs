@@ -5,18 +5,13 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Gestor.Modelos;
-using Gestor.Utilidades;
 using NHibernate;
 using NHibernate.Criterion;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using Gestor.Ultilidades;
-using Gestor.Erro.TrataException;
-using Gestor.Repositorio;
 using Gestor.Enums;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
-using Gestor.Formularios.Caixa;
 using Singletons;
 
 

@@ -7,8 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Controles;
 using Gestor.Enums;
-using Gestor.Estaticas;
-using Gestor.Funcoes;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using NHibernate;

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using Gestor.Controles;
-using Gestor.Dao;
 using Gestor.Modelos;
-using Gestor.Modelos.Constantes;
-using Gestor.Utils;
 
 namespace Gestor
 {

@@ -8,24 +8,11 @@ using DFe.Utils;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using Gestor.Controles;
-using Gestor.Controles.GridFiltro;
 using Gestor.Enums;
 using Gestor.Modelos;
-using Gestor.Modelos.Dapper;
-using Gestor.Modelos.Fiscais;
-using Gestor.Modelos.Parametros;
-using Gestor.Modelos.TabelasAuxiliares;
-using Gestor.Modelos.Vendas;
-using Gestor.Modelos.Vendas.Tipos;
 using Gestor.Padrao;
-using Gestor.Persistencia;
 using Newtonsoft.Json;
 using NHibernate.Criterion;
-using Gestor.Helpers;
-using Gestor.Modelos.Vendas.DadosBancarios;
-using Gestor.Interop.Windows.Pagamentos.ClassesPublicas;
-using Gestor.Modelos.Vendas.Dapper;
-using Gestor.Modelos.Vendas.Enums;
 using Singletons;
 
 namespace Gestor

@@ -1,4 +1,3 @@
-using Gestor.Helper;
 using Gestor.Modelos;
 using NHibernate;
 using System;

@@ -6,8 +6,6 @@ using NFe.Utils;
 using NFe.Utils.NFe;
 using System.Collections.Generic;
 using Gestor.Modelos;
-using Gestor.Funcoes;
-using Gestor.Utilidades;
 using MySql.Data.MySqlClient;
 using NHibernate.Transform;
 using NHibernate;
@@ -16,9 +14,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
-using Gestor.Validacoes;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Gestor.Servico;
 using DevExpress.XtraVerticalGrid.Rows;
 
 namespace Gestor

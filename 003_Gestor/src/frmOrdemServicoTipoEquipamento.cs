@@ -1,4 +1,3 @@
-using Gestor.Extensoes;
 using Gestor.Padrao;
 using System;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Gestor.Modelos;
 using Gestor.Padrao;
-using Gestor.Utilidades;
 using NHibernate;
 using Singletons;
 

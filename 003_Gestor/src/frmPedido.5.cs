@@ -1,10 +1,5 @@
-using Gestor.CRM.Conversas;
-using Gestor.Componentes;
-using Gestor.Comuns;
 using Gestor.Modelos;
 using Gestor.Padrao;
-using Gestor.Servicos;
-using Gestor.TBanco;
 using NHibernate.Linq;
 
 namespace Gestor

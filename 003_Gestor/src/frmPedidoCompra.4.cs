@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Gestor.Modelos;
-using Gestor.Excecoes;
-using Gestor.Erro;
 using NHibernate;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;

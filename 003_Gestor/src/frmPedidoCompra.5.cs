@@ -4,7 +4,6 @@ namespace Gestor
     using System.Windows.Forms;
     using DevExpress.XtraBars;
     using System.Collections.Generic;
-    using Gestor.Modelos.Enumeracoes;
     using DevExpress.XtraEditors;
     using System.Linq.Expressions;
     using NHibernate.Linq;
@@ -14,7 +13,6 @@ namespace Gestor
     using Gestor.Padrao;
     using System.Linq;
     using NHibernate.Criterion;
-    using Gestor.Codigo;
     using Singletons;
 
     public partial class frmPedidoCompra : Gestor.Padrao.JanelaPadrao

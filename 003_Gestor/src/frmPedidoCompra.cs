@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Gestor.Controles;
-using Gestor.Excecoes;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using Gestor.Utilitarios;

@@ -5,20 +5,8 @@ using System.IO;
 using System.Windows.Forms;
 using Cybevia.License;
 using Gestor.Classes;
-using Gestor.Classes.HelpersSintegra;
-using Gestor.Classes.EnderecoViaCep;
-using Gestor.Classes.HelpersCTe;
 using System.Security.Cryptography.X509Certificates;
-using Gestor.Classes.HelpersNFe;
-using Gestor.Classes.Helpers.Atualizacoes;
-using Gestor.Relatorios;
-using Gestor.Classes.HelpersAtualizacoes;
 using Gestor.Enums;
-using Gestor.Classes.HelpersPrinters;
-using Gestor.Classes.Helpers;
-using Gestor.Classes.HelpersMTDFe;
-using Gestor.Classes.HelpersNFSe;
-using Gestor.Classes.HelpersLicenca;
 
 
 namespace Gestor

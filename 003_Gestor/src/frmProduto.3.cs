@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Gestor.DAO;
 using Gestor.Modelos;
 using NFe.Classes.Informacoes.Detalhe;
-using Cybevia.NFe.Comunicacao;
 using System.IO;
 using MDFe.Utils.MDFe;
 

@@ -1,12 +1,7 @@
 using System;
 using DevExpress.XtraEditors;
-using Gestor.Comum;
-using Gestor.Formularios;
 using Gestor.Modelos;
-using Gestor.Repositorio;
 using Gestor.Utilitarios;
-using Gestor.Valida;
-using Cybevia.License.ClientLibrary;
 using Singletons;
 
 namespace Gestor

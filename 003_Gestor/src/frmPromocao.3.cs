@@ -1,4 +1,3 @@
-using Gestor.FormsBuscas;
 using Gestor.Modelos;
 using Gestor.Modelos.Estoque;
 using Gestor.Padrao;

@@ -1,14 +1,6 @@
-using Gestor.Controle;
-using Gestor.Controle.Auth;
-using Gestor.Controle.Excecao;
-using Gestor.Controle.Fiscal.NFe.Validacao;
-using Gestor.Controle.Fiscal.NFe.Valores;
 using Gestor.Modelos;
-using Gestor.Modelos.Auth;
 using Gestor.Modelos.Estoque;
-using Gestor.Modelos.Fiscal.NFe;
 using Gestor.Padrao;
-using Gestor.Validacao;
 using Cybevia.Consulta.Interop;
 using NHibernate.Dialect.Function;
 using Singletons;

@@ -1,9 +1,5 @@
 using Gestor.Controllers;
-using Gestor.Flex;
-using Gestor.Financeiro.Logica;
 using Gestor.Modelos;
-using Gestor.Padrao.AbstractController;
-using Gestor.Padrao.View;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

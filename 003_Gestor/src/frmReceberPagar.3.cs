@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Gestor.Rotinas;
 using Gestor.Modelos;
 using Gestor.Controles;
 using DevExpress.XtraGrid.Views.Grid;
 using NHibernate.Criterion;
 using Gestor.Enums;
-using Gestor.Banco;
 using Singletons;
 
 namespace Gestor

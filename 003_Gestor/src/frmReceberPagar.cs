@@ -8,7 +8,6 @@ using Gestor.Enums;
 using Gestor.Modelos;
 using Gestor.MultiCalendario;
 using Gestor.Padrao;
-using Gestor.Repositorio;
 using Singletons;
 using System;
 using System.ComponentModel;

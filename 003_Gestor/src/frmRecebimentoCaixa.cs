@@ -9,9 +9,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
 using Gestor.Controles;
-using Gestor.Gateways;
 using Gestor.Modelos;
-using Gestor.Painel.Forms;
 using NHibernate.Criterion;
 
 namespace Gestor

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Gestor.Modelos;
 using Gestor.Enums;
-using Gestor.Helper;
-using Gestor.ModelosHistorico;
 using Singletons;
 
 namespace Gestor

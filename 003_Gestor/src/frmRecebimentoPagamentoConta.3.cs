@@ -1,39 +1,21 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Gestor.BCO;
 using Gestor.Enums;
 using Gestor.Modelos;
-using Gestor.Funcoes;
 using System.ServiceModel;
 using Gestor.Properties;
-using Gestor.Servicos;
-using Gestor.Servicos.DTO;
-using Gestor.ACBrBoleto;
 using System.Net.Mail;
-using Gestor.Servicos.Endpoint;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Gestor.Servicos.Models;
-using Gestor.Fiscal.Enums;
 using DevExpress.Utils.Menu;
-using Gestor.Servicos.Phonetizador;
 using System.Security.Cryptography.X509Certificates;
 using System.Runtime.Remoting.Messaging;
 using DevExpress.XtraGrid.Columns;
 using static Gestor.Modelos.Pagar;
 using static Gestor.Modelos.Receber;
-using Gestor.Servicos.APIConta;
-using Gestor.Servicos.APIConta.DAO;
-using Gestor.Servicos.APIConta.DTO;
 using static Gestor.Modelos.TransacaoCartao;
 using Boleto2Net;
-using Gestor.CartaCorrecaoEletronica;
-using Gestor.Servicos.Utils;
-using Gestor.WebFormsNFe;
-using Gestor.Utilidades;
-using Gestor.Servicos.DAO;
 using FastReport;
-using Gestor.Modelos.Reports;
 
 namespace Gestor
 {

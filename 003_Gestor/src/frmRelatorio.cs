@@ -1,7 +1,5 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Gestor.Controller;
-using Gestor.Funcoes;
 using Gestor.Modelos;
 using NHibernate;
 using NHibernate.Criterion;

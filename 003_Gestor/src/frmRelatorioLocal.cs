@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using Gestor.Classes;
 using Gestor.Modelos;
-using Gestor.Persistencia;
 using Gestor.Padrao;
 
 namespace Gestor

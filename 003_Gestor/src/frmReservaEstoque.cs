@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Gestor.DAO;
 using Gestor.Modelos;
-using Gestor.Negocios;
 using DevExpress.XtraEditors.Controls;
 
 namespace Gestor

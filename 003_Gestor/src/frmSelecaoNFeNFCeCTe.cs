@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Gestor.Classes;
 using Gestor.Enums;
-using Gestor.Model;
 using Gestor.Modelos;
 using NHibernate;
 using NHibernate.Criterion;

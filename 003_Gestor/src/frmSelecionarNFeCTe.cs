@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Enums;
-using Gestor.Funcoes;
 using Gestor.Modelos;
 using NHibernate.Criterion;
 using Singletons;

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Modelos;
-using Gestor.Shared;
 using NHibernate;
 using NHibernate.Criterion;
 using System;

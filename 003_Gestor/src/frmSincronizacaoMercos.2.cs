@@ -1,6 +1,4 @@
 using Gestor.Classes;
-using Gestor.Classes.Mercos;
-using Gestor.Componentes;
 using Gestor.Enums;
 using Gestor.Modelos;
 using Gestor.Modelos.Mercos;

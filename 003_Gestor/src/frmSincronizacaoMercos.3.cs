@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Gestor.Modelos;
 using DevExpress.XtraEditors.Controls;
 using NHibernate.Linq;
-using Gestor.Gerenciadores;
 using System.Linq;
 
 namespace Gestor

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Gestor.Classes.Helpers;
-using Gestor.Classes.Mercos;
 using NHibernate.Criterion;
 using NHibernate.Linq;
 

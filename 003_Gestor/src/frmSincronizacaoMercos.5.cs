@@ -1,9 +1,6 @@
 using Gestor.Modelos;
 using Gestor.Modelos.Mercos;
 using Gestor.Modelos.Mercos.Integracao;
-using Gestor.Modelos.Produtos;
-using Gestor.Modelos.Servico;
-using Gestor.Utilitario.Infraestrutura;
 using NFe.Servicos;
 using NHibernate.Transform;
 using System;

@@ -5,12 +5,9 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Gestor.Mercos.Integracao;
 using Gestor.Modelos;
 using Gestor.Modelos.Mercos;
 using Gestor.Modelos.Mercos.Integracao;
-using Gestor.Componentes.RepositoryItems;
-using Gestor.Modelos.Mercos.DTO;
 using Gestor.Mapeamento;
 using Gestor.Padrao;
 using NHibernate;
@@ -18,7 +15,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Gestor.Modelos.Estoque;
-using Gestor.Utils;
 using Gestor.Modelos.Mercos.Request;
 
 namespace Gestor

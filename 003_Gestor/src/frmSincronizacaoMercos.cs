@@ -1,17 +1,12 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using Gestor.Catalogo.Op;
-using Gestor.Documentos;
-using Gestor.Financeiro;
-using Gestor.Integracao.ApiMercos;
 using Gestor.Modelos;
 using Gestor.Modelos.Mercos;
 using Gestor.Modelos.Mercos.Integracao;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Gestor.Windows;
 using System.Linq;
 
 namespace Gestor

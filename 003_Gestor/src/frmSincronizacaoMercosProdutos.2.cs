@@ -1,9 +1,7 @@
 using DevExpress.XtraEditors;
 using Gestor.Modelos;
 using Gestor.Modelos.Mercos;
-using Gestor.Utilidades;
 using NHibernate;
-using Padrao.Utilidades;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -4,11 +4,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using NHibernate;
-using Gestor.Comum;
 using Gestor.Modelos;
 using Gestor.Modelos.Mercos;
 using Gestor.Padrao;
-using Gestor.Repositorio.NHibernate;
 
 namespace Gestor
     {

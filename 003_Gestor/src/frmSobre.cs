@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Gestor.Controles._base;
 using Gestor.Base;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraSplashForm;
 using DevExpress.XtraWaitForm;
 using Gestor.Padrao;
-using Gestor.Classes.Helpers;
 using Singletons;
 
 namespace Gestor

@@ -1,9 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Gestor.Enums;
-using Gestor.Financeiro.Repositorios;
 using Gestor.Modelos;
-using Gestor.Teclado;
 using NHibernate;
 using NHibernate.Criterion;
 using System;

@@ -13,12 +13,9 @@ using NHibernate;
 
 using Gestor.Modelos;
 
-using Gestor.Exceptions;
 
 using Gestor.Repositorios;
 using System.Linq;
-using Gestor.Utility;
-using Gestor.Utilidade;
 using Singletons;
 
 namespace Gestor {

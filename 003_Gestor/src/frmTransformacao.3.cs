@@ -1,7 +1,5 @@
 using Gestor.Controles;
-using Gestor.DAO;
 using Gestor.Enums;
-using Gestor.Functions;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using System;

@@ -1,10 +1,5 @@
 using DevExpress.XtraEditors.ViewInfo;
-using Gestor.CRM.Modelos;
 using Gestor.Modelos;
-using Gestor.Persistencia;
-using Gestor.Sessao;
-using Gestor.Uteis;
-using Gestor.Modelos.Modular;
 using NHibernate;
 using System;
 using System.ComponentModel;

@@ -8,9 +8,7 @@ using DevExpress.XtraSplashScreen;
 using NHibernate;
 using NHibernate.Criterion;
 using Gestor.Classes;
-using Gestor.Hibernate;
 using Gestor.Enums;
-using Gestor.Excecoes;
 using Gestor.Modelos;
 using Singletons;
 

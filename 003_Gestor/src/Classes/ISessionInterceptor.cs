@@ -1,6 +1,4 @@
 using NHibernate;
-using DorsazaTriggerWin.Classes;
-using DorsazaTriggerWin.ScriptSQL;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using HtmlAgilityPack;
 using Gestor.Models.Cadastros;
-using Gestor.Models.Domains;
 using Newtonsoft.Json;
 
 namespace Gestor.Classes

@@ -1,4 +1,3 @@
-using Gestor.Models.Domains;
 using System.Collections.Generic;
 
 namespace Gestor.Classes

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using Gestor.Modelos;
-using Gestor.Recursos;
 using NHibernate.Criterion;
 
 namespace Gestor.Controles

@@ -1,5 +1,4 @@
 using System;
-using Gestor.Alto;
 using CTe.Classes.Informacoes.Identificacao;
 using CTe.Classes.Informacoes.Tipos;
 using CTe.Classes.Protocolo;

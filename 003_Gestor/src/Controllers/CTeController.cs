@@ -6,11 +6,8 @@ using CTe.Servicos;
 using DFe.Classes.Entidades;
 using DFe.Classes.Flags;
 using DFe.Utils;
-using Gestor.Entidades;
 using Gestor.Enums;
-using Gestor.Libraries;
 using Gestor.Modelos;
-using Gestor.Servicos;
 using System;
 using System.Xml.Serialization;
 

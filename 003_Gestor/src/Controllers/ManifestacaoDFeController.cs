@@ -1,12 +1,7 @@
 using DFe.Classes.Entidades;
 using DFe.Classes.Extensoes;
 using DFe.Utils;
-using Gestor.DAO;
-using Gestor.DAO.Base;
-using Gestor.Funcoes;
-using Gestor.IBPT;
 using Gestor.Modelos;
-using Gestor.Utilidades;
 using NFe.Classes;
 using NFe.Classes.Servicos.Tipos;
 using NFe.Servicos;

@@ -7,11 +7,6 @@ using FiscalBr.Common.Sped;
 using FiscalBr.Common.Sped.Enums;
 using FiscalBr.EFDContribuicoes.Bloco0;
 using Gestor.Modelos;
-using Gestor.Servicos;
-using Gestor.Servicos.Fiscal;
-using Gestor.Servicos.Utils;
-using Gestor.Utilidades;
-using Gestor.Utilidades.Controles;
 using Singletons;
 
 namespace Gestor.Controllers

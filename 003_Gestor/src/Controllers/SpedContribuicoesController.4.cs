@@ -12,7 +12,6 @@ using FiscalBr.EFDContribuicoes.BlocoM;
 using FiscalBr.EFDContribuicoes.BlocoP;
 using FiscalBr.EFDFiscal;
 using Gestor.Models;
-using Gestor.View;
 using NFe.Classes.Informacoes.Emitente;
 using Singletons;
 using System.IO;

@@ -7,7 +7,6 @@ using FiscalBr.Common;
 using FiscalBr.Common.Sped.Enums;
 using FiscalBr.EFDFiscal;
 using Gestor;
-using Gestor.Modelos.Sped;
 using Gestor.Modelos;
 using Singletons;
 

@@ -6,14 +6,6 @@ using FiscalBr.EFDFiscal.BlocoG;
 using FiscalBr.EFDFiscal.BlocoH;
 using FiscalBr.EFDFiscal.BlocoK;
 using DFe.Classes.Flags;
-using Gestor.DataAccess;
-using Gestor.Entidades;
-using Gestor.Servicos;
-using Gestor.Utilidades;
-using Gestor.View;
-using Gestor.View.Sped;
-using Gestor.BLL;
-using Gestor.BLL.Sped;
 using Singletons;
 using System;
 

@@ -11,10 +11,6 @@ using FiscalBr.EFDFiscal.BlocoH;
 using FiscalBr.EFDFiscal.BlocoK;
 using FiscalBr.EFDFiscal.BlocoK.Industria;
 using FiscalBr.EFDFiscal.BlocoK.OutrasEmpresas;
-using Gestor.Extensions;
-using Gestor.Library;
-using Gestor.Library.MVC;
-using Gestor.Library.Util;
 using Gestor.Models;
 using Singletons;
 

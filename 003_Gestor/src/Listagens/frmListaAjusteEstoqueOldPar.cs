@@ -7,7 +7,6 @@ using DevExpress.XtraTab;
 using Dapper;
 using Gestor.Classes;
 using Gestor.Controles;
-using Gestor.Controles.Ext;
 using Gestor.Models.Estoque;
 using Gestor.Models.Sistema;
 using Gestor.Utilitarios;

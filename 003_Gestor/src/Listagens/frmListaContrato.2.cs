@@ -1,15 +1,4 @@
-using Gestor.Listagens.Enums;
-using Gestor.Models.Files;
 using Gestor.Models.Pessoas;
-using Gestor.Services.Cooperativa.Parcelas;
-using Gestor.Services.Email.Queue;
-using Gestor.Services.Empresa;
-using Gestor.Services.Http;
-using Gestor.Services.Pessoa;
-using Gestor.Services.Pessoa.Ferragem;
-using Gestor.Services.ticket;
-using Gestor.Tools.ExtensionMethod;
-using Gestor.Tools.Helpers;
 using Gestor.Views;
 using Gestor.Views.Core;
 using System.ComponentModel.DataAnnotations;

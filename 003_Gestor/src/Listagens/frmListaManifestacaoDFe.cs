@@ -7,7 +7,6 @@ using Gestor.Controllers.Sistema;
 using Gestor.Enums;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Sistema;
-using Gestor.Services.Fiscal;
 using Gestor.Utilitarios;
 using NFe.Classes;
 using NFe.Classes.Servicos.Tipos;

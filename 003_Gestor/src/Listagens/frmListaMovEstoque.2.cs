@@ -9,7 +9,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Dapper;
 using DevExpress.XtraBars;
-using Gestor.Functions;
 using System.Linq;
 using System.Windows.Forms;
 

@@ -10,25 +10,17 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
 using Gestor.Controllers.Fiscal;
-using Gestor.DTO.Fiscal;
-using Gestor.Utilities;
 using Gestor.Views.Estoque;
-using Gestor.Views.Global;
 using Gestor.Views.Core;
-using Gestor.Views.Produtos;
 using DevExpress.XtraNavBar;
-using Gestor.Controllers.Vendas;
 using Newtonsoft.Json;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using Gestor.Controllers.Empresa;
 using System.Drawing.Printing;
 using RestSharp;
-using Gestor.Controllers.Global;
 using System.Security.Cryptography;
 using FastReport.Export.Image;
 using Gestor.Models.Core;
-using Gestor.Utilities.Filtering;
 
 namespace Gestor.Listagens
 {

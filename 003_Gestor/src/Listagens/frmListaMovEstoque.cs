@@ -1,8 +1,6 @@
 using Gestor.Controles;
-using Gestor.Functions;
 using Gestor.Models.Estoque;
 using Gestor.Models.Pessoas;
-using Gestor.Models.Vendas;
 using Gestor.Views.Core;
 using Gestor.Views.Estoque;
 using System;

@@ -2,13 +2,11 @@ using System;
 using System.Windows.Forms;
 using Gestor.Controllers;
 using Gestor.Models;
-using Gestor.Relatorios;
 using Gestor.Forms;
 using Serilog;
 using Gestor.Views.Core;
 using System.Data.OleDb;
 using DevExpress.XtraBars.Docking2010;
-using Gestor.Views.Cadastro;
 using SKGL;
 using static Gestor.Forms.frmMenu;
 

@@ -8,30 +8,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using Gestor.Utilitarios;
-using Gestor.Repositorio;
-using Gestor.Enumerador;
-using Gestor.Contatos.Listagens;
-using Gestor.Contatos;
-using Gestor.CRM;
-using Gestor.CRM.Listas;
 using Gestor.Views.Core;
-using Gestor.Cadastros;
-using Gestor.NFCe;
 using DFe.Utils;
-using Gestor.NFe;
-using Gestor.NFCe.Listas;
-using Gestor.NFCe.Consultas;
-using Gestor.NFS;
-using Gestor.Relatorios;
 using DevExpress.XtraGrid;
-using Gestor.Cadastros.Listas;
-using Gestor.Views.Core.Classes;
-using Gestor.Configuracoes;
-using Gestor.Financeiro;
-using Gestor.Financeiro.Listas;
-using Gestor.Geral;
-using Gestor.Inventario.Listas;
-using Geral.CtesFin.Listas;
 
 namespace Gestor.Listagens
 {

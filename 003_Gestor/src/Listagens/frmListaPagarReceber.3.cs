@@ -1,5 +1,4 @@
 using Gestor.Controllers.Financeiro;
-using Gestor.Helpers;
 using Gestor.Models.Core;
 using Gestor.Models.Financeiro;
 using Gestor.Views.Core;

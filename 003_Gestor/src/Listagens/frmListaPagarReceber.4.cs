@@ -1,14 +1,10 @@
 using Gestor.Atributos;
 using Gestor.Interfaces;
-using Gestor.Views.Cadastros.Pessoas;
 using System;
 using Gestor.Classes;
-using Gestor.Ativacao.Funcionalidades;
 using Gestor.Enums;
-using Gestor.Models.Cadastros.Manifestos;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Pessoas;
-using Gestor.Servicos.Plugnotas;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -18,12 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Dapper;
 using Gestor.Classes.Boleto;
 using Gestor.Models.Cadastros;
-using Gestor.Models.Cadastros.Aplicacao;
-using Gestor.Models.Cadastros.Boleto;
 using Gestor.Models.Fiscal;
-using Gestor.Servicos.AlriNix;
-using Gestor.Servicos.AlriNix.Request;
-using Gestor.Servicos.Plugboleto;
 using Gestor.Views.Core;
 
 namespace Gestor.Listagens

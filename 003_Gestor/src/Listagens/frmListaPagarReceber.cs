@@ -1,12 +1,9 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using Gestor.Controles;
-using Gestor.Dialogs;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Pessoas;
-using Gestor.Models.Produtos;
-using Gestor.Models.Caixa;
 using System;
 using System.Collections;
 using System.Collections.Generic;

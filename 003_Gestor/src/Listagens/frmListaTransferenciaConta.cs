@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Gestor.Classes;
 using Gestor.Controles;
-using Gestor.Enumeradores;
 using Gestor.Models.Financeiro;
 using Gestor.Utilitarios;
 using Gestor.Views.Financeiro;
@@ -20,7 +19,6 @@ using System.Windows.Forms;
 using Gestor.Views.Core;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
-using Gestor.Biblioteca;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Gestor.Listagens

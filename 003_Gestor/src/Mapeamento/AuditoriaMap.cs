@@ -1,4 +1,3 @@
-using Gestor.Geral;
 using FluentNHibernate.Mapping;
 using Gestor.Modelos;
 

@@ -1,6 +1,5 @@
 using FluentNHibernate.Mapping;
 using Gestor.Modelos;
-using Gestor.Tipos.Nota_fiscal;
 
 namespace Gestor.Mapeamento
 {

@@ -1,5 +1,4 @@
 using FluentNHibernate.Mapping;
-using Gestor.Mapeamento.Enum;
 using Gestor.Modelos;
 
 namespace Gestor.Mapeamento {

@@ -2,12 +2,7 @@ namespace Gestor.Mapeamento
 {
     using FluentNHibernate.Mapping;
     using Gestor.Modelos;
-    using Gestor.Modelos.ACBr;
-    using Gestor.Modelos.CTe;
     using Gestor.Modelos.Estoque;
-    using Gestor.Modelos.Margem;
-    using Gestor.Modelos.Nfe;
-    using Gestor.Modelos.Nfse;
 
     /// <summary>
     /// Generic so that each mapped subclass of Produto shares this column layout; every mapping

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using Gestor.Class;
 
 namespace Gestor.Menus
 {

@@ -2,7 +2,6 @@ using System;
 using FluentNHibernate.Mapping;
 using NHibernate.Criterion;
 using NHibernate;
-using Gestor.Encapsulamento;
 using Gestor.Interfaces;
 
 namespace Gestor.Modelos

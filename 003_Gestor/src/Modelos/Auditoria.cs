@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Gestor.Dados.DataDb;
-using Gestor.Componentes;
 
 namespace Gestor.Modelos
 {

@@ -1,6 +1,5 @@
 using NHibernate.Criterion;
 using System;
-using Gestor.Dados.DataDb;
 using Gestor.Interfaces;
 
 namespace Gestor.Modelos

@@ -1,5 +1,4 @@
 #pragma warning disable 1591
-using Gestor.Log;
 using NHibernate;
 using NHibernate.Criterion;
 using System;

@@ -1,6 +1,5 @@
 using NHibernate;
 using NHibernate.Criterion;
-using Gestor.Excecoes;
 using System;
 
 namespace Gestor.Modelos

@@ -1,7 +1,6 @@
 using Gestor.Enums;
 using Gestor.Util;
 using Singletons;
-using Util;
 
 namespace Gestor.Modelos
 {

@@ -1,11 +1,7 @@
 using System;
 using Dapper;
 using DevExpress.XtraEditors;
-using Gestor.ControlBasico.Classes;
-using Gestor.ControlBasico.Controles;
-using Gestor.ControlBasico.Objetos;
 using Gestor.Enums;
-using Gestor.Extensions;
 using Gestor.Interfaces;
 using Gestor.Util;
 using Cybevia.DFe.Interop.Interfaces;

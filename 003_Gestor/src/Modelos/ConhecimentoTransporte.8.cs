@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Gestor.Enums;
-using Gestor.Excecoes;
 using Gestor.Integracao;
 using Gestor.Interfaces;
-using Gestor.Modelos.PlanoContas;
-using Gestor.Sistema;
 using Cybevia.DFe.Interop.Enums;
 using Cybevia.DFe.Interop.Interfaces;
 using NHibernate;

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Gestor.CTe;
-using Gestor.Entidades;
 using FluentNHibernate.Conventions;
 using Dapper;
 using Gestor.Enums;
@@ -9,10 +7,8 @@ using Gestor.Interfaces;
 using NFe.Classes.Informacoes.Cobranca;
 using NFe.Utils;
 using NFe.Classes.Informacoes.Identificacao.Tipos;
-using Gestor.Helpers;
 using CTe.Classes.Servicos.Tipos;
 using System.Xml.Schema;
-using Gestor.Classes.CTeUtils;
 using CTe.Classes.Servicos.Tipos.CTeTipos;
 using NFe.Classes.Informacoes.Destinatario;
 using NFe.Classes.Servicos.Tipos;

@@ -1,5 +1,4 @@
 using System;
-using Gestor.Entidades;
 
 namespace Gestor.Modelos
 {

@@ -1,10 +1,7 @@
 using Gestor.Classes;
 using Gestor.Enums;
-using Gestor.Extensions;
 using Gestor.Interfaces;
-using Gestor.Utils;
 using Cybevia.DFe.Interop.Classes.CTe;
-using Cybevia.DFe.Interop.Classes.CTe.XML;
 using Cybevia.DFe.Interop.Interfaces;
 using NHibernate;
 using System;

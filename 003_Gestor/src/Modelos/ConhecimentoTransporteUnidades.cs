@@ -1,14 +1,9 @@
 using Gestor;
 using System;
-using Gestor.CTe;
 using NFe.Utils;
 using System.Collections.Generic;
 using Gestor.Enums;
-using Gestor.Helpers;
 using CTe.Classes.Servicos.Tipos.CTeTipos;
-using Gestor.CTe;
-using Diversos;
-using Gestor.Entidades;
 using Gestor.Modelos;
 
 namespace Gestor.Modelos

@@ -4,8 +4,6 @@ using Gestor.Enums;
 using MySql.Data.MySqlClient;
 using NHibernate;
 using NHibernate.Criterion;
-using Gestor.DAO;
-using Gestor.Biblioteca;
 using Gestor.Interfaces;
 
 

@@ -4,7 +4,6 @@ using System.Linq;
 using NFe.Classes;
 using Gestor.Enums;
 using Gestor.Classes;
-using Gestor.Auxiliares;
 using Gestor.Interfaces;
 using System.Data;
 using Dapper;

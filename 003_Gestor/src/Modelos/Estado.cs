@@ -1,7 +1,5 @@
 using NHibernate;
 using NHibernate.Criterion;
-using Gestor.Dao.Persistencia;
-using Gestor.Excecoes;
 
 namespace Gestor.Modelos
 {

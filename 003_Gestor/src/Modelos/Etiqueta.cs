@@ -1,4 +1,3 @@
-using Gestor.Modelos.UI;
 
 namespace Gestor.Modelos
 {

@@ -1,7 +1,6 @@
 #region
 
 using System;
-using Gestor.Persistencia;
 using Singletons;
 
 #endregion

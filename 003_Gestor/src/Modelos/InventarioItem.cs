@@ -1,4 +1,3 @@
-using Gestor.Modelos.Fiscal;
 using System;
 using Singletons;
 

@@ -1,5 +1,4 @@
 using System;
-using GestorCore.Modelos;
 using MySql.Data.MySqlClient;
 
 namespace Gestor.Modelos

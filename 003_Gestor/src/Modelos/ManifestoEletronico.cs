@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Gestor.Classes;
 using Gestor.Enums;
 using Gestor.Interfaces;
-using Gestor.Utilidades;
 using Cybevia.DFe.Interop;
 using Cybevia.DFe.Interop.Classes;
 using Cybevia.DFe.Interop.Classes.MDFe;

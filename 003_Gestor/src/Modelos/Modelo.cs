@@ -1,5 +1,4 @@
 using System;
-using Gestor.Db;
 using NHibernate;
 
 namespace Gestor.Modelos

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Type;
-using Gestor.Utilz;
-using Gestor.Calculadoras;
-using Gestor.Dao;
 
 namespace Gestor.Modelos
 {

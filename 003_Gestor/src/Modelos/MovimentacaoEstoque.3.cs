@@ -1,11 +1,8 @@
 namespace Gestor.Modelos
 {
     using DevExpress.XtraEditors;
-    using Gestor.Dalc;
     using Gestor.Enums;
-    using Gestor.Exceptions;
     using Gestor.Interfaces;
-    using Gestor.Utils;
     using NHibernate;
     using NHibernate.Criterion;
     using System;

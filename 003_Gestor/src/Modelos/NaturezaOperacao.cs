@@ -1,6 +1,4 @@
 using System;
-using Gestor.Db;
-using Gestor.Visual;
 
 namespace Gestor.Modelos
 {

@@ -1,7 +1,6 @@
 using System;
 using Gestor.Enums;
 using Gestor.Interfaces;
-using Gestor.Sistema;
 using NHibernate.Criterion;
 using NHibernate.Linq;
 using Singletons;

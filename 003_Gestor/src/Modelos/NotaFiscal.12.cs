@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Dapper;
-using Gestor.Efd;
 using Gestor.Interfaces;
 using NHibernate;
 using NHibernate.Criterion;

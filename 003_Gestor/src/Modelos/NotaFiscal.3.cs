@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Gestor.Enumeradores;
-using Gestor.Helpers;
 using Gestor.Interfaces;
-using Gestor.Utils;
 
 namespace Gestor.Modelos
 {

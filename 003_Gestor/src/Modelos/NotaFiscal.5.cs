@@ -1,11 +1,7 @@
-using Gestor.Aplicacao;
-using Gestor.Aplicacao.Framework;
-using Gestor.Funcoes;
 using Gestor.Interfaces;
 using NFe.Classes.Informacoes;
 using NHibernate;
 using System.Linq;
-using Gestor.Aplicacao.Framework.Extensions;
 
 namespace Gestor.Modelos
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Gestor.Interfaces;
-using Gestor.Control;
 using System.Windows.Forms;
 using SuperNF.Classes;
 

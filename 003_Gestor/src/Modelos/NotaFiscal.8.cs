@@ -2,13 +2,10 @@ using System;
 using System.Data;
 using System.Linq;
 using Dapper;
-using Gestor.Dados;
 using Gestor.Enums;
 using Gestor.Interfaces;
-using Gestor.utils;
 using Singletons;
 using SuperNF.Classes;
-using SuperNF.Extras;
 using SuperNF.Interfaces;
 
 

@@ -1,6 +1,4 @@
-using Gestor.Bibliotecas;
 using Gestor.Enums;
-using Gestor.Funcoes;
 using Gestor.Interfaces;
 using NHibernate;
 using NHibernate.Proxy;

@@ -1,7 +1,5 @@
 using NHibernate;
 using NHibernate.Criterion;
-using Gestor.Excecoes;
-using UtilsBase;
 
 namespace Gestor.Modelos
 {

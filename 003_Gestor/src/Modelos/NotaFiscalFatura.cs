@@ -1,5 +1,4 @@
 using FluentNHibernate.Mapping;
-using Gestor.Light.Hackers;
 
 namespace Gestor.Modelos
 {

@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Dapper;
-using Gestor.Componentes;
-using Gestor.DAO;
 using NHibernate;
 using NHibernate.Criterion;
 

@@ -1,7 +1,5 @@
 using Dapper;
 using FluentNHibernate.Mapping;
-using Gestor.Light.Hackers;
-using Gestor.Params;
 using System;
 using System.Data;
 using System.Linq;

@@ -1,23 +1,13 @@
 using System;
 using NHibernate;
 using NHibernate.Criterion;
-using Gestor.BancoDados;
-using Gestor.Excecoes;
-using Gestor.Compilador;
 using StimulsoftExtensao = Gestor.Compilador.StimulsoftExtensao;
-using Cybevia.Utilitarios;
 using HtmlAgilityPack;
 using NHibernate.Util;
 using Gestor.Utilitarios;
 using Cybevia.License;
-using Gestor.Enumeracoes;
-using Gestor.NFe.Util;
 using MDFe.Utils.MDFe;
-using Gestor.Targets;
-using BoletoNet;
 using System.Web;
-using Gestor.ContasPagar.Repositorios;
-using Gestor.CrossCuting;
 using Singletons;
 
 

@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-using Gestor.Bibliotecas;
-using Gestor.Configuracoes;
 using Gestor.Enums;
 using Gestor.Interfaces;
 using Singletons;

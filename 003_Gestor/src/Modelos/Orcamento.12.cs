@@ -1,7 +1,6 @@
 using FiscalBr.EFDFiscal.Interfaces;
 using Gestor.Enums;
 using Gestor.Interfaces;
-using Gestor.Servicos;
 using MySql.Data.MySqlClient;
 using NHibernate.Criterion;
 using System;

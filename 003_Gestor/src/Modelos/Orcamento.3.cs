@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
-using Gestor.Banco;
 using Gestor.Interfaces;
 using NHibernate.Criterion;
 

@@ -3,10 +3,7 @@ namespace Gestor.Modelos
     /// <summary>
     /// é um modelo de orçamento, não é uma Ordem de Serviço, mas gera uma no final
     /// </summary>
-    using Gestor.Dao;
     using Gestor.Interfaces;
-    using Gestor.Logicas;
-    using Gestor.Shared;
     using MySql.Data.MySqlClient;
     using NHibernate;
     using NHibernate.Linq;

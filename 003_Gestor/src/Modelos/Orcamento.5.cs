@@ -1,7 +1,4 @@
-using Gestor.Infraestrutura.Validacao;
 using Gestor.Interfaces;
-using Gestor.Modelos.Financeiro;
-using Projeto;
 using System;
 using System.Linq;
 

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Gestor.Enums;
 using Gestor.Interfaces;
-using Gestor.Negocios;
-using Gestor.Utils;
 using NHibernate;
 using NHibernate.Criterion;
 

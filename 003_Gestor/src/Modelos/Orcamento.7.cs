@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Gestor.DAO;
 using Gestor.Enums;
 using Gestor.Interfaces;
-using Gestor.Utilidades;
 using NHibernate;
 using NHibernate.Criterion;
 

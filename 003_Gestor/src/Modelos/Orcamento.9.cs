@@ -2,21 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Gestor.Classes.Enums;
-using Gestor.Classes.Modelos.Operacoes;
 using Gestor.Enums;
 using Gestor.Interfaces;
 using NFe.Classes.Informacoes.Identificacao.Tipos;
 using NFe.Utils;
 using NHibernate;
 using NHibernate.Criterion;
-using Gestor.Classes.Negocios.Utils;
-using Gestor.Classes.Repositorios;
-using Gestor.Classes.Ferramentas;
-using Gestor.Classes.Empresa;
-using Gestor.Servicos;
 using NFe.Servicos;
-using Gestor.Classes.Negocios;
 
 namespace Gestor.Modelos
 {

@@ -1,6 +1,5 @@
 using Gestor.Enums;
 using Gestor.Interfaces;
-using Gestor.Metodos;
 using Singletons;
 using System;
 using System.Collections;

@@ -1,9 +1,7 @@
 using System;
 using Gestor.Modelos;
-using Gestor.Enumeradores;
 using MySql.Data.MySqlClient;
 using Gestor.Modelos.Estoque;
-using Gestor.Modelos.Financeiro;
 
 namespace Gestor.Modelos
 {

@@ -1,6 +1,5 @@
 using Dapper;
 using FluentNHibernate.Mapping;
-using Gestor.Encapsulamento;
 using Gestor.Modelos.Estoque;
 using System;
 

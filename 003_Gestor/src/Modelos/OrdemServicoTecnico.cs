@@ -1,5 +1,4 @@
 using FluentNHibernate.Mapping;
-using Gestor.Encapsulamento;
 
 namespace Gestor.Modelos
 {

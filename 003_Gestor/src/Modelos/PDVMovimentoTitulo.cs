@@ -1,5 +1,4 @@
 namespace Gestor.Modelos {
-    using Gestor.Servicos;
 
     /// <summary>
     /// Links one register session to one receivable, holding the entry, exit, counted and

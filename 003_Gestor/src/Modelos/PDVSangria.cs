@@ -1,4 +1,3 @@
-using Gestor.Servicos;
 using NHibernate;
 using NHibernate.Criterion;
 

@@ -4,8 +4,6 @@ using FluentNHibernate.Mapping;
 using NHibernate;
 
 using Gestor.Interfaces;
-using Gestor.Utilidades;
-using Gestor.Modelos.Fiscal;
 
 namespace Gestor.Modelos
 {

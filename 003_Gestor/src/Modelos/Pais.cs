@@ -1,4 +1,3 @@
-using Gestor.Encapsulamento;
 using NHibernate;
 using NHibernate.Criterion;
 using System;

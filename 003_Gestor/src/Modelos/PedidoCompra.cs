@@ -5,9 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Gestor.Enums;
 using Gestor.Modelos.Estoque;
-using Gestor.Repositorios.Estoque;
-using Gestor.Repositorios.Financeiro;
-using Gestor.TipoUtil;
 using Gestor.Util;
 
 namespace Gestor.Modelos

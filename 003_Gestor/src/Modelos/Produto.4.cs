@@ -11,20 +11,9 @@ using System.Data.SqlClient;
 using NHibernate.SqlCommand;
 using NHibernate;
 using System.Linq.Expressions;
-using Gestor.Entidades.Framework;
-using Gestor.Entidades.Framework.Constants;
-using Gestor.Entidades.Framework.Enumerators;
-using Gestor.Entidades.Framework.Extensions;
-using Gestor.Entidades.Framework.Services;
-using Gestor.Entidades.Framework.Services.PosVenda;
-using Gestor.Entidades.Framework.Utils;
-using Gestor.Entidades.Framework.Validadores;
-using Gestor.Entidades.Framework.Windows;
 
 namespace Gestor.Modelos
 {
-	using Gestor.Entidades;
-	using Gestor.Entidades.Windows;
 	using System.Windows.Forms;
 	using System;
 	public partial class Produto : ModeloSincronizacao, IRegistroExclusao, ISelecaoRegistro

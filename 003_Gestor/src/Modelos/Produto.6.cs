@@ -1,4 +1,3 @@
-using Gestor.Modelos.Servico;
 
 using NHibernate.Criterion;
 
@@ -6,12 +5,7 @@ using System;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
 
-using Gestor.Importacao;
 using Gestor.Modelos.Estoque;
-using Gestor.Modelos.Exportacao.Controles;
-using Gestor.Modelos.Produtos;
-using Gestor.Modelos.Seguranca;
-using Gestor.Modelos.Fiscal;
 
 
 

@@ -1,36 +1,14 @@
 using System;
 using System.Runtime.CompilerServices;
 using Singletons;
-using Gestor.Auxiliares;
-using Gestor.Dados;
-using Gestor.DataSets;
-using Gestor.DataSets.MovimentoProduto;
-using Gestor.Enumeradores;
-using Gestor.FiscalBr.NotaEntrada;
 using Gestor.Interfaces;
-using Dorretra.Serializacao;
-using Cybevia.Framework.Helpers;
 using NFe.Classes;
-using Utils.Converter;
-using Gestor.Serializacao;
 using FiscalBr.Common.Models.Base;
 using FiscalBr.Common;
-using Cybevia.NFePaf.Auxiliares;
-using Gestor.Persistencia;
-using Cybevia.Framework.Persistencia;
-using Gestor.Auxiliares.Financeiro;
-using Gestor.FiscalBr.Persistencia;
-using Gestor.FiscalBr.Persistencia.Interfaces;
-using Cybevia.Framework.Enums;
 using Newtonsoft.Json;
-using Gestor.Auxiliares.NFe;
-using Gestor.FiscalBr.Converter;
-using NFE.Classes.NFeMensagens.Envio_NFe.Chave_NF_Referenciada;
 using NFe.Utils.Converter;
 using FiscalBr.NFCe;
-using Cybevia.CargaBalanca.NFCeBalanca;
 using FiscalBr.NFCe.Persistencia;
-using Cybevia.CargaBalanca.NFCeBalanca.Persistencia;
 
 namespace Gestor.Modelos {
     public partial class Produto : ModeloSincronizacao, IRegistroExclusao, ISelecaoRegistro {

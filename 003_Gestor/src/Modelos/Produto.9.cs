@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Gestor.Extensoes;
 using Gestor.Interfaces;
 using Singletons;
 

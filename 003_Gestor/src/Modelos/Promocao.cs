@@ -1,10 +1,7 @@
 using Dapper;
 using FiscalBr.EFDContribuicoes.Concretos.Verificadores;
 using Gestor.Classes;
-using Gestor.Classes.DevExp;
-using Gestor.Classes.ORM;
 using Gestor.Interfaces;
-using Gestor.Padroes.Factories;
 using NHibernate.Mapping;
 using System;
 using System.Collections;

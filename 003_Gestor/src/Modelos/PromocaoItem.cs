@@ -1,8 +1,6 @@
 using Dapper;
 using FiscalBr.EFDContribuicoes.Concretos.Verificadores;
 using Gestor.Classes;
-using Gestor.Classes.DevExp;
-using Gestor.Classes.ORM;
 using Gestor.Interfaces;
 using System;
 

@@ -1,6 +1,4 @@
-using Gestor.Comum;
 using Gestor.Enums;
-using Gestor.Extensions;
 using Gestor.Interfaces;
 using NHibernate;
 using System;

@@ -4,9 +4,7 @@ using NHibernate;
 using NHibernate.Criterion;
 using Gestor.Classes;
 using System.Windows.Forms;
-using Gestor.Persistencia;
 using Gestor.Enums;
-using Gestor.Seguranca;
 using Gestor.Forms;
 
 namespace Gestor.Modelos

@@ -1,6 +1,4 @@
 using Gestor.Enums;
-using Gestor.Dao;
-using Gestor.Funcoes;
 using MySql.Data.MySqlClient;
 using NHibernate;
 using System;

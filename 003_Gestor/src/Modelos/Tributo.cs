@@ -2,7 +2,6 @@ using System.Linq;
 using Dapper;
 using Newtonsoft.Json;
 using NHibernate.Criterion;
-using Gestor.ControllerScripts;
 using Gestor.Interfaces;
 using System.Collections.Generic;
 

@@ -1,9 +1,7 @@
 #region
 
 using System;
-using Gestor.Exceptions;
 using Gestor.Interfaces;
-using Gestor.Persistencia;
 using NHibernate;
 using NHibernate.Criterion;
 using Singletons;

@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Gestor.Enums;
 using Gestor.Interfaces;
 using Gestor.Modelos;
-using Gestor.TelasComuns.Parametros;
 using Gestor.Util;
 using NHibernate;
 using NHibernate.Criterion;

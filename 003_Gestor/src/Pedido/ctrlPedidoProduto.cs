@@ -1,10 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Tile;
-using Gestor.Componentes;
-using Gestor.Controlador;
-using Gestor.Entidades;
-using Gestor.Estoque;
 using Gestor.Modelos;
 using Gestor.Modelos.Estoque;
 using NHibernate;

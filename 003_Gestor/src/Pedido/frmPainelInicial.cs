@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Gestor.Pedido;
-using Gestor.Configuracoes;
 using System.IO;
 using Gestor.Repositorios;
 using Gestor.Modelos;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using NHibernate.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Gestor.DAO;
 using Gestor.Modelos;
 using Gestor.Modelos.Estoque;
 using MySql.Data.MySqlClient;

@@ -5,9 +5,7 @@ using Gestor.Models.Core;
 using Gestor.Models.Estoque;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Pessoas;
-using Gestor.Repository;
 using System.Linq.Expressions;
-using Gestor.Repository.Utils;
 
 namespace Gestor.Pesquisas
 {

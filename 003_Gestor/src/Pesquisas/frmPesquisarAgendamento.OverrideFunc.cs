@@ -5,11 +5,8 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraTreeList.Nodes;
 using Gestor.Modelos;
-using Gestor.Modelos.Enumerador;
-using Gestor.Pesquisas.FuncionalidadeExtra;
 using System.Windows.Forms;
 using DevExpress.XtraScheduler;
-using Gestor.Cadastros;
 
 namespace Gestor.Pesquisas
 {

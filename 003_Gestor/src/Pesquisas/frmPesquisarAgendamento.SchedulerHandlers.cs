@@ -1,5 +1,4 @@
 using DevExpress.XtraScheduler;
-using Gestor.Cadastros;
 using Gestor.Modelos;
 using System;
 using System.Collections;

@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Gestor.Enums;
 using Gestor.Modelos;
-using Gestor.Extensions;
 using Gestor.Repositorios;
 using NHibernate;
 

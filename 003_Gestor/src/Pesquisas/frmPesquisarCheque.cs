@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Controles;
 using Gestor.Enums;
-using Gestor.Janelas;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using NHibernate;

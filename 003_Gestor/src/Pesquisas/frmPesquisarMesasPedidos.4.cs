@@ -3,12 +3,9 @@ using System.Windows.Forms;
 
 using Gestor;
 using Gestor.Controles;
-using Gestor.Interop;
 using Gestor.Padrao;
-using Gestor.Funcoes;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using Gestor.Funcoes.Parametros;
 using DevExpress.XtraSplashScreen;
 using System.Data.SqlClient;
 

@@ -5,10 +5,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Columns;
 
-using Gestor.Dao.Consultas;
-using Gestor.Dao.Consultas.PoucasColunas;
-using Gestor.Dao.Gerais;
-using Gestor.Dao.Persistencia;
 using Gestor.Enums;
 using Gestor.Modelos;
 
@@ -16,12 +12,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 
-using Gestor.Impressao.Outros;
-using Gestor.Impressao;
 using Gestor;
 using Gestor.Controles;
 
-using Gestor.Utilidades;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -14,7 +14,6 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
 using Gestor.Controles;
-using Gestor.Dados;
 using Gestor.Enums;
 using Gestor.Modelos;
 using Gestor.Padrao;

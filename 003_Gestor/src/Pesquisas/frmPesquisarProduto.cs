@@ -1,6 +1,3 @@
-using Gestor.Configuracoes;
-using Gestor.Pesquisas.InstanciasPesquisa;
-using Gestor.Rotinas;
 using NHibernate;
 using NHibernate.Criterion;
 using System;

@@ -9,7 +9,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Gestor.Utilidades;
 using Gestor.Properties;
 using Dapper;
 using Gestor.Modelos;

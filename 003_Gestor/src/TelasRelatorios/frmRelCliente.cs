@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics.CodeAnalysis;
-using Gestor.BancoDados;
 using Gestor.Modelos;
-using Gestor.TelasRelatorios.InjetaParametroRelatorio;
 
 namespace Gestor.TelasRelatorios
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Modelos;
-using Gestor.ORM;
 
 namespace Gestor.TelasRelatorios
 {

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Controles;
-using Gestor.Extensions;
 using Gestor.Modelos;
 using System;
 using System.Collections.Generic;

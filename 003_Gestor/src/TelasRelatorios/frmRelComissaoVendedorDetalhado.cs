@@ -1,6 +1,5 @@
 using Gestor.Controles;
 using Gestor.Modelos;
-using Gestor.Relatorios;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,4 @@
 using Gestor.Controles;
-using Gestor.Controles.Relatorios;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Gestor.Caching;
 using Gestor.Modelos;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using Cybevia.Framework.Excecoes;
 using static EnvGlobal;
 using static Gestor.Entidades.Utilidades.Alertas;
 using static Gestor.Entidades.Utilidades.Relatorios;

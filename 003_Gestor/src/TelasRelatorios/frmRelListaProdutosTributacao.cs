@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Gestor.Utilidades;
 
 namespace Gestor.TelasRelatorios
 {

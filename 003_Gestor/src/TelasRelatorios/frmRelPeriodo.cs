@@ -2,7 +2,6 @@ using System;
 
 using System.Drawing;
 using System.Windows.Forms;
-using Gestor.TelasRelatorios.Template;
 using Gestor.Controles;
 using Singletons;
 

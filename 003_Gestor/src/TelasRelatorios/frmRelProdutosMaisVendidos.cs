@@ -1,5 +1,4 @@
 using Gestor.Controles;
-using Gestor.Utilidades;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

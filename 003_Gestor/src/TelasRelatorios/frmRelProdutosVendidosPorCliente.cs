@@ -2,16 +2,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraWaitForm;
 using DevExpress.XtraLayout;
-using Gestor.Apresentacao;
 using Gestor.Modelos;
-using Gestor.RelatoriosCrystal;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Gestor.Controles;
-using Gestor.Utilidades.Extension;
 
 
 namespace Gestor.TelasRelatorios

@@ -1,10 +1,7 @@
-using Gestor.Componentes;
 using Gestor.Controles;
 using Gestor.Modelos;
 using Gestor.Modelos.Estoque;
 using Gestor.Repositorios;
-using Gestor.Repositorios.Estoque;
-using Gestor.RepositoriosView;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;

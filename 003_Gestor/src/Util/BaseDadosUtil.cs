@@ -3,7 +3,6 @@ using MySql.Data.MySqlClient;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Util.IniFiles;
 
 namespace Gestor.Util
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Cybevia.Boleto.Interop.Enums;
 using Gestor.Modelos;
 using Gestor.Controles;
-using GestorDB.Modelos;
 using Singletons;
 
 namespace Gestor.Util

@@ -9,9 +9,7 @@ using Cybevia.Boleto.Interop.Interfaces;
 using Cybevia.Boleto.Interop.Enums;
 
 using Gestor.Classes;
-using Gestor.Data.DAO;
 using Gestor.Enums;
-using Gestor.Data.FabricaConexao;
 using NHibernate;
 
 namespace Gestor.Util

@@ -6,7 +6,6 @@ using NHibernate.Linq;
 using Gestor.Modelos;
 using Gestor.Util;
 using Gestor.Enums;
-using FENNOREL.Erros;
 using System.Linq;
 
 namespace Gestor.Util {

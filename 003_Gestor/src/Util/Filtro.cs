@@ -1,5 +1,4 @@
 using Gestor.Controllers;
-using FENNOREL.Erros;
 using System;
 using System.IO;
 namespace Gestor.Util {

@@ -1,6 +1,5 @@
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using FENNOREL.Erros;
 using System;
 using System.IO;
 

@@ -1,5 +1,4 @@
 using System;
-using SuperLockNet4.Globals;
 
 namespace Gestor.Util
 {

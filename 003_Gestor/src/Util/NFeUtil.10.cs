@@ -1,6 +1,4 @@
-using Gestor.Helper;
 using Gestor.Modelos;
-using Gestor.Repositorio;
 using System;
 using System.Linq;
 using System.Xml;

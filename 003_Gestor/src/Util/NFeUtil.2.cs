@@ -11,15 +11,10 @@ using System.Xml;
 using Gestor.Classes;
 using DFe.Classes.Entidades;
 using System.Windows.Forms;
-using Gestor.DAO;
 using NFe.Constants;
 using NFe.Utils;
 using NFe.Classes.Informacoes.Cobranca;
-using Gestor.Classes.Exceptions;
 using NFe.Servicos;
-using Gestor.IntegracaoiFood.Util;
-using Gestor.Sat;
-using Gestor.Enum;
 
 namespace Gestor.Util
 {

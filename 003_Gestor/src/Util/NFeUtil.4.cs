@@ -1,5 +1,4 @@
 using Gestor.Classes;
-using Gestor.DAL;
 using Gestor.Modelos;
 using NHibernate;
 using System;

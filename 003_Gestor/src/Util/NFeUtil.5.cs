@@ -17,7 +17,6 @@ using FiscalBr.EFDFiscal.Enumerators;
 using System.Security.Policy;
 using Gestor.Classes;
 using Gestor.Modelos;
-using InfoNfe;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,7 +27,6 @@ using System.Windows.Forms;
 using System.Xml;
 using NFe.Utils;
 using NFe.Utils.Nota;
-using Gestor.Atualizacao;
 
 namespace Gestor.Util
 {

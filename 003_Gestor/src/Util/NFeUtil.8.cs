@@ -1,7 +1,6 @@
 using Cybevia.DFe.Interop.Classes.MDFe;
 using Cybevia.DFe.Interop.Enums;
 using Gestor.Modelos;
-using Gestor.Persistencia;
 using NHibernate;
 using NHibernate.Criterion;
 using System;

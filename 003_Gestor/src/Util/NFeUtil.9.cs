@@ -1,6 +1,5 @@
 using Cybevia.DFe.Interop.Enums;
 using Cybevia.NFe.Interop;
-using Cybevia.NFe.Interop.Data;
 using Cybevia.NFe.Interop.Enums;
 using NHibernate.Criterion;
 using System;

@@ -1,5 +1,4 @@
 using Gestor.Classes;
-using Gestor.DTO;
 using Gestor.Util.Entities.Excecoes;
 using NFe.Classes.Servicos.Tipos;
 using System;

@@ -27,23 +27,14 @@ using NFe.Classes.Informacoes.Transporte.Vol;
 using NFe.Servicos;
 using NFe.Servicos.WebReferences.Autorizacao;
 using Gestor.Modelos;
-using Cybevia.Framework;
 using Gestor.Controles;
 using System.Net.NetworkInformation;
-using Gestor.Gerenciadores;
 using Gestor.Classes;
-using Gestor.Gerenciador;
-using Gestor.Database;
-using Gestor.Modelos.Enumerador;
 using System.ServiceModel;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using Gestor.Servidor;
 using static Gestor.Modelos.Enumerador.ServidorEnumerador;
-using Gestor.Classes.Enumeradores;
-using Gestor.Servidor.Util;
-using Gestor.Gerenciadores.Cache;
 using Singletons;
 
 namespace Gestor.Util

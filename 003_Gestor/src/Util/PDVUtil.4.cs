@@ -1,5 +1,4 @@
 using Dapper;
-using Gestor.Cores;
 using Gestor.Enums;
 using Gestor.Modelos;
 using MySql.Data.MySqlClient;

@@ -2,8 +2,6 @@ using Dapper;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using Gestor.Modelos;
-using Gestor.Modelos.PDV;
-using Gestor.Pdv.Negocio;
 using MySql.Data.MySqlClient;
 using Singletons;
 using System;
@@ -11,8 +9,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Util;
-using WebServiceDFe;
 
 namespace Gestor.Util
 {

@@ -3,8 +3,6 @@ using System.Data;
 using System.Data.Common;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Cybevia.Framework.BaseDeDados.Enum;
-using Cybevia.Publico;
 using System.Net.Mail;
 using DevExpress.XtraGrid.Columns;
 using Gestor;
@@ -12,9 +10,6 @@ using Gestor.Modelos;
 using Gestor.Properties;
 using DevExpress.XtraGrid.Views.Layout;
 using Gestor.Enums;
-using Cybevia.Framework.BaseDeDados;
-using Cybevia.Framework.PDV;
-using Cybevia.Framework.SATPDV;
 using Singletons;
 
 namespace Gestor.Util

@@ -2,16 +2,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
-using Gestor.Dao.Interfaces;
-using Gestor.Dao;
 using Gestor.Modelos;
 using System.Data;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
-using Gestor.Forms.Utils;
-using Gestor.Forms.Filtros;
-using Gestor.Forms.Comuns;
-using Gestor.Forms.Painel;
 using Singletons;
 
 namespace Gestor.Util

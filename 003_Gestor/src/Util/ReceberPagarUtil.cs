@@ -7,13 +7,10 @@ using NHibernate;
 using Gestor.Modelos;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using Gestor.ViewModels;
 using Gestor.Controles;
 using NHibernate.Linq;
 using Gestor.Enums;
-using Gestor.TipoEnvio;
 using Gestor.Repositorios;
-using Gestor.Integradores.Itau;
 using DevExpress.XtraEditors.Repository;
 using Singletons;
 

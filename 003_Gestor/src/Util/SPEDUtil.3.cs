@@ -1,9 +1,5 @@
-using Gestor.Gateway;
-using Gestor.Repository;
-using Gestor.Management;
 using System;
 using System.Text;
-using Gestor.Model;
 using Cybevia.SINPED.Interop.zzTableMappings;
 using Cybevia.SINPED.Interop.Enums;
 using Cybevia.SINPED.Interop.Classes.SPED.zzTableMappings;

@@ -1,30 +1,14 @@
 using Cybevia.SINPED.Interop.Classes.SPED;
-using Gestor.Modelos.SPED.Fiscal;
 using System;
 using System.Collections.Generic;
 using NHibernate;
 using NHibernate.Criterion;
 using Gestor.Modelos;
-using Gestor.Persistencia;
-using Cybevia.SINPED.Classes.SPED.Fiscal;
 using static Cybevia.SINPED.Interop.Classes.SPED.SpedFiscal;
 using Gestor.Classes;
-using Cybevia.Utils.Compactar;
-using Gestor.Modelos.SPED;
-using Gestor.Modelos.SPED.Estoque;
-using Gestor.Modelos.SPED.Fiscal.EFD;
-using Gestor.View.Sistema;
-using Cybevia.Utils;
-using Cybevia.Modelos;
 using System.Windows.Forms;
-using Gestor.Persistencia.SPED;
 using Cybevia.SINPED.Interop.Classes.SPED.Bloco0;
-using Gestor.View.Relatorios;
-using Gestor.Classes.Sintegra;
-using Cybevia.SINPED.Classes.SPED.Bloco0;
-using Gestor.Modelos.SPED.Fiscal.EFD.EstoquePeriódico;
 using System.Security.Policy;
-using Gestor.Modelos.SPED.Fiscal.EFD.Bloco0;
 using DevExpress.XtraEditors;
 
 namespace Gestor.Util

@@ -1,5 +1,4 @@
 using Gestor.Modelos;
-using Gestor.Servico;
 using Dapper;
 using MySql.Data.MySqlClient;
 using NHibernate;
@@ -9,7 +8,6 @@ using System.CodeDom.Compiler;
 using System.Linq;
 using System.IO;
 using System.Reflection;
-using Zeus.Diversos.Util;
 
 namespace Gestor.Util
 {

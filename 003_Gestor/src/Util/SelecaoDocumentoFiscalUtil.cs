@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Gestor.Modelos;
-using Gestor.Visao;
 
 namespace Gestor.Util
 {

@@ -1,4 +1,3 @@
-using Gestor.DAL;
 using Gestor.Modelos;
 using Newtonsoft.Json.Linq;
 using NHibernate;

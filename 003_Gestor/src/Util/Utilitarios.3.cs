@@ -2,12 +2,7 @@ namespace Gestor.Util
 {
     using DevExpress.XtraEditors;
     using Gestor;
-    using Gestor.Attributes;
-    using Gestor.classes;
-    using Gestor.Controller;
-    using Gestor.Dao.Base;
     using Gestor.Enums;
-    using Gestor.Model.NBS;
     using Gestor.Modelos;
     using Cybevia.CargaBalanca.Interop;
     using Cybevia.CargaBalanca.Interop.Enums;

@@ -1,7 +1,6 @@
 namespace Gestor.Widgets
 {
     using Atributos;
-    using Gestor.Integracao.DeliveryMuch;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using DevExpress.XtraGrid.Columns;
 using Gestor.Atributos;
-using Gestor.Atributos.Enums;
 using Gestor.Classes;
 using SharpBal;
 

@@ -2,8 +2,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Gestor.Atributos;
-using Gestor.Data;
-using Gestor.Dominio;
 using Gestor.Enums;
 using Gestor.Models;
 using Gestor.Util;

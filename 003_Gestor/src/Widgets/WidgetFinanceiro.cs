@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using Gestor.Atributos;
 using Gestor.Classes;
 using Gestor.Controllers.Core;
-using Gestor.DAO;
 using Gestor.Enums;
 using Gestor.Models.Financeiro;
 using System.Collections.Generic;

@@ -1,12 +1,10 @@
 using DevExpress.XtraEditors;
 using Gestor.Atributos;
-using Gestor.Data.Models;
 using Gestor.Util;
 using Gestor.Views.Fiscal;
 using System;
 using System.Drawing;
 using System.Linq;
-using Utilitario.Classes;
 
 namespace Gestor.Widgets
 {

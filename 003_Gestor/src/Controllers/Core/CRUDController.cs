@@ -1,6 +1,5 @@
 using Dapper;
 using Gestor.Enums;
-using Gestor.Exceptions;
 using Gestor.Models.Core;
 using Gestor.Models.Pessoas;
 using Gestor.Views.Permissao;

@@ -1,10 +1,7 @@
 using Gestor.Atributos;
 using Gestor.Classes;
-using Gestor.Controllers.Parametros;
 using Gestor.Enums;
-using Gestor.Factories;
 using Gestor.Models.Core;
-using Gestor.Models.Notificacoes;
 using Gestor.Models.Pessoas;
 using Gestor.Properties;
 using SharpBal.Operations;

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Gestor.Controllers.ApiController;
 using Newtonsoft.Json;
 using RestSharp;
 using Gestor.Dto.Core;
-using Gestor.Dto.Base;
 using Newtonsoft.Json.Linq;
-using Gestor.Controllers.Comon;
 using System.Windows.Forms;
 using Gestor.Models.Core;
 using Gestor.Atributos;

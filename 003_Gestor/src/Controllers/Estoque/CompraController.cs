@@ -1,16 +1,9 @@
 using Dapper;
-using dotnet_core_dapper;
 using Gestor.Controllers.Fiscal;
-using Gestor.Enums.Financeiro;
-using Gestor.Enums.Fiscal;
 using Gestor.Enums.Situacao;
-using Gestor.Extensions.Boleto;
-using Gestor.Infra.Persistence;
 using Gestor.Models.Estoque;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Fiscal;
-using Gestor.Models.Notas;
-using Gestor.Utilidades.Arquivo;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,5 @@
 using Dapper;
 using Gestor.Controllers.Core;
-using Gestor.Coletor;
-using Gestor.DAO;
 using Gestor.Models.Core;
 using Gestor.Models.Estoque;
 using Gestor.Padrao;

@@ -1,7 +1,5 @@
 using Dapper;
-using Gestor.Controllers.Adm;
 using Gestor.Controllers.Core;
-using Gestor.DAO;
 using Gestor.Models.Cadastros;
 using Gestor.Models.Core;
 using Gestor.Models.Estoque;

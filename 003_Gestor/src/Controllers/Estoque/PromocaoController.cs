@@ -1,6 +1,5 @@
 using Dapper;
 using Gestor.Controllers.Core;
-using Gestor.DAO;
 using Gestor.Models.Estoque;
 using Gestor.Padrao;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using Gestor.Models.Core;
 using Gestor.Models.Estoque;
 using Gestor.Padrao;
 using System.Data;
-using Gestor.Models.Adm;
 using Serilog;
 
 namespace Gestor.Controllers.Estoque

@@ -1,16 +1,11 @@
 using Dapper;
 using DFe.Classes.Entidades;
 using Gestor.Classes;
-using Gestor.Classes.Banco;
 using Gestor.Controllers.Core;
-using Gestor.Controllers.Interfaces.Financeiro;
 using Gestor.Controllers.Sistema;
 using Gestor.Enums;
 using Gestor.Enums.Situacao;
-using Gestor.Helper;
-using Gestor.Models.Administracao;
 using Gestor.Models.Financeiro;
-using Gestor.Models.Fiscal.Nfe;
 using System;
 using System.Collections.Generic;
 using System.Data;

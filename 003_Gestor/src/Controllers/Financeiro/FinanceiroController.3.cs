@@ -1,11 +1,8 @@
 using Gestor.Classes;
 using Gestor.Controllers.Core;
 using Gestor.Controllers.Estoque;
-using Gestor.Core;
-using Gestor.Enums.Financeiro;
 using Gestor.Enums.Situacao;
 using Gestor.Models.Financeiro;
-using Gestor.Utility;
 using System;
 using System.Data;
 using System.Linq;

@@ -1,4 +1,3 @@
-using BalLibrary.bal.Financeiro.Pix;
 using Boleto2Net;
 using Boleto2Net.Exceptions;
 using Gestor.Classes;

@@ -1,17 +1,10 @@
-using Business.Extensions;
 using Dapper;
 using Gestor.Classes;
 using Gestor.Controllers.Core;
 using Gestor.Controllers.Financeiro;
-using Gestor.Enums.Financeiro;
-using Gestor.Enums.Financeiro.Conciliacao;
-using Gestor.Enums.Financeiro.Relatorio;
 using Gestor.Enums.Situacao;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Fiscal;
-using Gestor.Models.Pessoa;
-using Gestor.Models.PlanoContas;
-using Gestor.Utils;
 using System;
 using System.Collections.Generic;
 using System.Data;

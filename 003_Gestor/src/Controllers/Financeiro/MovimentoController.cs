@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Dapper;
 using Gestor.Classes;
 using Gestor.Enums;
-using Gestor.Enums.Financeiro;
 using Gestor.Enums.Situacao;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Pessoas;

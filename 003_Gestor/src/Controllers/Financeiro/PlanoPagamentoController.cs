@@ -1,4 +1,3 @@
-using Gestor.Class;
 using Gestor.Classes;
 using Gestor.Controllers.Core;
 using Gestor.Models;

@@ -4,7 +4,6 @@ using DFe.Utils;
 using Gestor.Classes;
 using Gestor.Controllers.Core;
 using Gestor.Controllers.Sistema;
-using Gestor.Dados;
 using Gestor.Enums;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Relatorios;

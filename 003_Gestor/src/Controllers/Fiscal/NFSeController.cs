@@ -3,7 +3,6 @@ using FastReport;
 using Gestor.Classes.NFSe;
 using Gestor.Classes.NFSe.Report;
 using Gestor.Classes.NFSe.WS;
-using Gestor.Controllers.NFSe;
 using Gestor.Enums.Situacao;
 using Gestor.Models.Cadastros;
 using Gestor.Models.Fiscal;

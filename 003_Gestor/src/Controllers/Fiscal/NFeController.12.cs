@@ -10,10 +10,7 @@ using DFe.Utils;
 
 using Gestor.Models;
 using Gestor.Models.Fiscal;
-using Gestor.Models.PDV;
 using Gestor.Services;
-using Gestor.Sys;
-using Gestor.Sys.Classes;
 
 using NFe.Classes;
 using NFe.Classes.Informacoes;

@@ -1,6 +1,5 @@
 using Gestor.Controllers.Financeiro;
 using Gestor.Enums;
-using Gestor.Helpers;
 using Gestor.Models.Estoque;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Financeiro;

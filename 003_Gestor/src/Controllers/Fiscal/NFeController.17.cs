@@ -2,7 +2,6 @@ namespace Gestor.Controllers.Fiscal
 {
     using DFe.Classes.Flags;
     using DFe.Utils;
-    using Helpers;
     using Gestor.Models.Fiscal;
     using NFe.Classes;
     using NFe.Classes.Informacoes;
@@ -22,7 +21,6 @@ namespace Gestor.Controllers.Fiscal
     using Gestor.Models.Sistema;
     using System.Linq;
     using Gestor.Models.Outros;
-    using Helpers.Extensions;
     using Dapper;
     using NFe.Classes.Informacoes.Observacoes;
     using Gestor.Enums;

@@ -6,8 +6,6 @@ using Gestor.Classes;
 using Gestor.Controllers.Financeiro;
 using Gestor.Controllers.Sistema;
 using Gestor.Enums;
-using Gestor.Models.DataBase;
-using Gestor.Models.Devolucao;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Relatorios;
 using Gestor.Models.Sistema;

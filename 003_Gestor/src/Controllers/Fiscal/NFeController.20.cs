@@ -6,14 +6,10 @@ using FastReport.Bars;
 using FastReport.DevComponents.DotNetBar;
 using FastReport.PivotGrid;
 using FastReport.PivotGrid.Params;
-using Gestor.Dal;
 using Gestor.Enums;
-using Gestor.Enums.Fiscal;
 using Gestor.Enums.Situacao;
-using Gestor.Enums.Sistema;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Sistema;
-using Gestor.Views.NotaFiscEntrada.CapaNFeE;
 using Microsoft.Win32;
 using MySql.Data.MySqlClient;
 using NFe.Classes;
@@ -43,7 +39,6 @@ using System.Security.Cryptography;
 using System.Windows;
 using System.Windows.Forms;
 using System.Xml;
-using Gestor.Controllers.Fiscal.Nfe.Servicos.Model.Retorno;
 
 namespace Gestor.Controllers.Fiscal
 {

@@ -1,12 +1,9 @@
 using DFe.Classes.Flags;
-using Gestor.Dao;
 using Gestor.Enums;
 using Gestor.Enums.Situacao;
-using Gestor.Enums.Sistema;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Sistema;
 using Gestor.Services;
-using Gestor.Validacao;
 using NFe.Classes;
 using NFe.Classes.Informacoes.Identificacao.Tipos;
 using NFe.Classes.Informacoes.InformacoesSuplementares;

@@ -1,7 +1,4 @@
-using Gestor.Bal.Fiscal.Nfe;
-using Gestor.DataBases;
 using Gestor.Enums;
-using Gestor.Enums.Fiscal;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Sistema;
 using Gestor.Util;

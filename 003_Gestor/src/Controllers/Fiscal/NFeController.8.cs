@@ -1,44 +1,29 @@
 using System.Windows.Forms;
-using Gestor.DAL.Fiscal;
 using System.Data;
 using NFe.Classes;
-using Gestor.Models.Gestor;
-using Gestor.Enumeradores;
-using Gestor.Funcoes.Gestor;
 using Gestor.Models.Fiscal;
-using Gestor.Services.EventosFiscais;
 using DFe.Classes.Flags;
-using Gestor.Models.PDV;
 using NFe.Utils.Inutilizacao;
 using DFe.Classes.Entidades;
 using DFe.Classes.Assinatura;
 using DFe.Utils;
 using System.Timers;
 using NFe.Certificados;
-using Gestor.Controllers.PDV;
 using DFe.Classes.Extensoes;
 using NFe.Utils.Tcp;
-using Gestor.Scripts;
 using Gestor.Classes;
 using System.Security.Policy;
 using System.Drawing.Drawing2D;
 using System.Windows.Controls;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.XtraEditors;
-using Gestor.Controllers.Suporte;
 using NFe.InutilizarNFe;
 using NFe.ConsultarNFe;
 using NFe.Danfe;
-using Gestor.UserControls.PDV;
-using Gestor.Enumeradores.Fiscal;
 using Newtonsoft.Json;
 using DFe.Utils.Assinatura;
-using Gestor.Models.Rural;
 using static Gestor.Enumeradores.Enumeradores;
-using Gestor.Funcoes.NFSE.Enum;
-using Gestor.DAL.PDV;
 using NFe.Servicos;
-using Gestor.DAL.Gestor;
 
 namespace Gestor.Controllers.Fiscal
 {

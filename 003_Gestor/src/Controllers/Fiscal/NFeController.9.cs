@@ -28,9 +28,6 @@ using System.Data;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Gestor.Controllers.Fiscal.FatoresGeradores.NFe_Base;
-using Gestor.Controllers.Fiscal.FatoresGeradores.NFe_Classes;
-using Gestor.Classes.Util;
 
 namespace Gestor.Controllers.Fiscal
 {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Dapper;
-using Gestor.Classes.Core;
-using Gestor.Classes.FW;
 using Gestor.Models.Core;
 using Gestor.Models.Pessoas;
 using Gestor.Models.Permissao;

@@ -4,12 +4,9 @@ using System.Linq;
 using Dapper;
 using Gestor.Controllers.Core;
 using Gestor.Enums;
-using Gestor.Enums.ContaCorrente;
-using Gestor.Enums.Fiscal;
 using Gestor.Enums.Situacao;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Servico;
-using Gestor.Queries;
 using Gestor.Controllers.Financeiro;
 
 namespace Gestor.Controllers.Servico

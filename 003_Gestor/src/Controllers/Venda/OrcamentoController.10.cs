@@ -9,7 +9,6 @@ using Gestor.Enums.Situacao;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Pessoas;
 using Gestor.Models.Venda;
-using Gestor.OrdersServices.Venda;
 
 namespace Gestor.Controllers.Venda
 {

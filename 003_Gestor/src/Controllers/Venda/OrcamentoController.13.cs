@@ -1,17 +1,8 @@
 using Gestor.Classes;
-using Gestor.Classes.Imprimir.Danfe;
 using Gestor.Controllers.Financeiro;
 using Gestor.Enums;
-using Gestor.Enums.Configuracao;
 using Gestor.Enums.Situacao;
-using Gestor.Enums.Venda;
-using Gestor.Helper;
-using Gestor.Models.Cadastro;
-using Gestor.Models.Categoria;
-using Gestor.Models.Configuracao;
 using Gestor.Models.Financeiro;
-using Gestor.Models.Geral;
-using Gestor.Models.Produto;
 using Gestor.Models.Venda;
 using Gestor.Views.Venda;
 using MySql.Data.MySqlClient;

@@ -4,28 +4,12 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Gestor.Controllers.Financeiro;
-using Gestor.Controllers.Service;
-using Gestor.Controllers.Telemetria;
 using Gestor.Models;
-using Gestor.Models.Centro_de_Custo;
-using Gestor.Models.Compra;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Fiscal;
-using Gestor.Models.Other;
-using Gestor.Models.Patrimonio;
-using Gestor.Models.PDV;
-using Gestor.Models.scpa;
-using Gestor.Models.Service;
 using Gestor.Models.Venda;
 using Gestor.Properties;
-using Gestor.Repositories.Service;
-using Gestor.Utils;
-using Gestor.View;
-using Gestor.View.Service;
 using Dapper;
-using Gestor.Controllers.Utils;
-using Gestor.Repositories.Item;
-using Gestor.Repositories.Venda;
 
 namespace Gestor.Controllers.Venda
 {

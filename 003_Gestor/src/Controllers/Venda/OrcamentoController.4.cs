@@ -1,13 +1,11 @@
 using Dapper;
 using Gestor.Classes;
 using Gestor.Controllers.Financeiro;
-using Gestor.Enums.Perfil;
 using Gestor.Enums.Situacao;
 using Gestor.Models.Estoque;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Outros;
-using Gestor.Models.Pessoa;
 using Gestor.Models.Venda;
 using System;
 using System.Collections.Generic;

@@ -2,21 +2,11 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Dapper;
-using Gestor.Constants;
 using Gestor.Controllers;
 using Gestor.Controllers.Financeiro;
 using Gestor.Enums;
-using Gestor.Helpers.Database;
-using Gestor.Helpers.Dates;
-using Gestor.Helpers.Decimals;
-using Gestor.Helpers.Election;
-using Gestor.Models.Empresas;
 using Gestor.Models.Pessoas;
-using Gestor.Models.Usuarios;
 using Gestor.Models.Venda;
-using Gestor.Services.Financeiros;
-using Gestor.Services.ICMS.Contracts;
-using Gestor.View_Models.Venda;
 
 namespace Gestor.Controllers.Venda
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Gestor.Funcoes;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using NHibernate.Linq;

@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Gestor.Controller;
 using Gestor.Padrao;
 
 namespace Gestor.Forms.SPED

@@ -9,17 +9,9 @@ using DevExpress.XtraEditors.Controls;
 using NHibernate;
 using NHibernate.Criterion;
 
-using Gestor.Entidades;
-using Gestor.Funcoes;
 using Gestor.Modelos;
-using Gestor.Negocios;
-using Gestor.Funcoes.Fiscal.Picklist;
 
-using Gestor.Negocios.Parametros;
-using Gestor.Funcoes.Testes;
-using Gestor.Funcoes.Excecoes;
 using static Gestor.Funcoes.Fiscal.FiscalHelper;
-using Gestor.Funcoes.Fiscal;
 
 namespace Gestor.Forms.Tributos
 {

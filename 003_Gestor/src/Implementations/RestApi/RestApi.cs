@@ -1,8 +1,4 @@
-using Gestor.Models.Dados;
-using Gestor.Models.Enumerators;
 using Gestor.Properties;
-using Gestor.Uteis.Verbos;
-using Gestor.Utilitarios.RestApi;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Gestor.Abstractions;
-using Gestor.Infrastructure.Database;
 
 namespace Gestor.Infrastructure.Bootstrap
 {

@@ -1,5 +1,4 @@
 using Gestor.Abstractions;
-using Gestor.Relatorios;
 using Stimulsoft.Report;
 
 namespace Gestor.Infrastructure.Bootstrap

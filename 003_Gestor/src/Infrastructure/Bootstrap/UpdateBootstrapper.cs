@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using Gestor.Abstractions;
 using Gestor.Services;
-using Gestor.Update;
 using NHibernate;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Gestor.Modelos;
-using Gestor.Persistence.NHibernateUtil;
 using Gestor.Repositorios;
 using NHibernate;
 using NHibernate.Criterion;

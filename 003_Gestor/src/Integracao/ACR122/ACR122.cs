@@ -1,7 +1,6 @@
 namespace Gestor.Integracao.ACR122 {
     using System.Collections.Generic;
     using System.Globalization;
-    using ModWinsCard;
 
     /// <summary>
     /// Class ACR 122.

@@ -9,9 +9,7 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json;
-using Gestor.JSON;
 using Gestor.Modelos;
-using Gestor.Portal.Ordem;
 
 namespace Gestor.Integracao.Seguro
 {

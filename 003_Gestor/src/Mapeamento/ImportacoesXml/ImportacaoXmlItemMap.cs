@@ -1,6 +1,5 @@
 using FluentNHibernate.Mapping;
 
-using Gestor.Modelos.ImportacoesXml;
 
 
 namespace Gestor.Mapeamento.ImportacoesXml

@@ -1,7 +1,6 @@
 namespace Gestor.Mapeamento.ImportacoesXml
 {
     using FluentNHibernate.Mapping;
-    using Gestor.Modelos.ImportacoesXml;
 
     public class ImportacaoXmlMap
         : ClassMap<ImportacaoXml>

@@ -1,4 +1,3 @@
-using Gestor.ScopedTypes.Interfaces;
 using Newtonsoft.Json;
 using NHibernate.Mapping;
 

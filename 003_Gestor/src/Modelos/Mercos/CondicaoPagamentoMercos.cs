@@ -1,4 +1,3 @@
-using Gestor.ScopedTypes.Interfaces;
 using Newtonsoft.Json;
 
 namespace Gestor.Modelos.Mercos

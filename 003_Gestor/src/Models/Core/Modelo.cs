@@ -1,14 +1,11 @@
 using Gestor.Classes;
 using Gestor.Controllers.Core;
-using Gestor.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.ComponentModel;
-using Gestor.Plugins;
-using Gestor.Configuracoes;
 
 namespace Gestor.Models.Core
 {

@@ -7,7 +7,6 @@ using Gestor.Controllers.Core;
 using Gestor.Enums;
 using Gestor.Enums.Situacao;
 using Gestor.Models.Core;
-using Gestor.Utils;
 
 namespace Gestor.Models.Estoque
 {

@@ -1,13 +1,8 @@
 using Dapper;
 using Gestor.Atributos;
-using Gestor.Config;
 using Gestor.Controllers.Core;
-using Gestor.Exceptions;
 using Gestor.Utilitarios;
 using Gestor.Models.Core;
-using Gestor.Persistencia.Arquivo;
-using Gestor.Repositories;
-using Gestor.UIControls;
 using SharpBalanca.Utilitarios;
 using System.ComponentModel.DataAnnotations.Schema;
 

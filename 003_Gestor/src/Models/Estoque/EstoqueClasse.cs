@@ -1,13 +1,8 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using Dapper;
 using Gestor.Atributos;
-using Gestor.Config;
 using Gestor.Controllers.Core;
-using Gestor.Exceptions;
 using Gestor.Models.Core;
-using Gestor.Persistencia.Arquivo;
-using Gestor.Repositories;
-using Gestor.UIControls;
 using Gestor.Utilitarios;
 using SharpBalanca.Utilitarios;
 using System;

@@ -2,12 +2,8 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations.Schema;
 using Dapper;
 using Gestor.Atributos;
-using Gestor.Config;
 using Gestor.Controllers.Core;
-using Gestor.Exceptions;
 using Gestor.Models.Core;
-using Gestor.Persistencia.Arquivo;
-using Gestor.Repositories;
 
 namespace Gestor.Models.Estoque
 {

@@ -1,5 +1,4 @@
 using Gestor.Interfaces;
-using Gestor.Utils;
 using System;
 
 namespace Gestor.Models.Estoque

@@ -1,6 +1,5 @@
 using Dapper;
 using Gestor.Interfaces;
-using Gestor.Utils;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Drawing;
 

@@ -1,5 +1,4 @@
 using Gestor.Classes;
-using Gestor.Classes.Sistema;
 using Gestor.Controllers.Core;
 using Gestor.Enums;
 using Gestor.Enums.Situacao;

@@ -1,6 +1,5 @@
 using Gestor.Enums;
 using Gestor.Enums.Situacao;
-using Gestor.Logger;
 
 namespace Gestor.Models.Fiscal
 {

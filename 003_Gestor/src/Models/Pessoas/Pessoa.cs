@@ -1,12 +1,8 @@
 using Gestor.Atributos;
 using Gestor.Classes;
-using Gestor.DbContext;
 using Gestor.Enums;
-using Gestor.Extensions;
 using Gestor.Interfaces;
 using Gestor.Models.Core;
-using Gestor.Models.Produtos;
-using Gestor.Utils;
 using NFe.Classes.Informacoes.Destinatario;
 using System;
 using System.ComponentModel.DataAnnotations;

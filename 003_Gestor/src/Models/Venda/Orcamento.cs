@@ -5,7 +5,6 @@ using Gestor.Classes;
 using Gestor.Controllers.Core;
 using Gestor.Enums;
 using Gestor.Enums.Situacao;
-using Gestor.Helpers;
 using Gestor.Models.Core;
 using Gestor.Models.Pessoas;
 using System;

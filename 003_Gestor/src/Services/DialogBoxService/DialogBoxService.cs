@@ -1,6 +1,5 @@
 using DevExpress.Mvvm.POCO;
 using DevExpress.XtraEditors;
-using Gestor.Models.Projeto;
 using System.Windows.Forms;
 
 namespace Gestor.Services.DialogBoxService

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Gestor.Controles;
-using Gestor.Extensions;
 using Gestor.Models.Pessoas;
 using Gestor.Pesquisas;
 using Gestor.Views.Core;

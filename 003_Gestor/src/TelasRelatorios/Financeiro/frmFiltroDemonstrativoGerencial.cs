@@ -2,11 +2,6 @@ using Dapper;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.Native;
 using DevExpress.XtraTreeList;
-using Gestor.Relatorios;
-using Gestor.Relatorios.Financeiro;
-using Gestor.Relatorios.Financeiro.DemonstrativoGerencial;
-using Gestor.Relatorios.Financeiro.ModeloRelatorioCicd;
-using Gestor.VO;
 using System.Windows.Forms;
 
 namespace Gestor.TelasRelatorios.Financeiro

@@ -2,7 +2,6 @@ using System;
 using Gestor.Controles;
 using Gestor.Models.Financeiro;
 using Gestor.Pesquisas;
-using Gestor.Services.Financeiro.Relatorio.FluxoCaixa;
 using Gestor.Views.Core;
 
 namespace Gestor.TelasRelatorios.Financeiro

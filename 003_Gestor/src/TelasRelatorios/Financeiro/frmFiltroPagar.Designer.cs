@@ -1,5 +1,4 @@
 using System;
-using Gestor.VO;
 
 namespace Gestor.TelasRelatorios.Financeiro
 {

@@ -1,5 +1,3 @@
-using Gestor.Relatorios;
-using Gestor.Relatorios.Financeiro;
 
 namespace Gestor.TelasRelatorios.Financeiro
 {

@@ -11,9 +11,7 @@ namespace Gestor.TelasRelatorios.Fiscal
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using FastReport;
-    using Gestor.Classes.Telas.Relatorios;
     using Gestor.Controles;
-    using Gestor.NotasservicosEletronicos.DataSet;
     using Gestor.Views.Core;
     using Serilog;
 

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Gestor.Biblioteca;
-using Gestor.Biblioteca.Utilidades;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using NFe.Classes;

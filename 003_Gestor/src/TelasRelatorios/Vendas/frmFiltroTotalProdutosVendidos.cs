@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using Gestor.Controles;
-using Gestor.Funcoes;
 using Gestor.Models.Estoque;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Pessoas;

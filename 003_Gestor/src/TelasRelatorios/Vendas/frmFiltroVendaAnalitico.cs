@@ -1,11 +1,8 @@
 using Gestor.Controles;
-using Gestor.EnumVALNOTEC;
-using Gestor.Helpers;
 using Gestor.Models.Cadastros;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Pessoas;
 using Gestor.Pesquisas;
-using Gestor.Telas.Relatorios.Executores;
 using Gestor.TelasRelatorios;
 using Gestor.Views.Core;
 using System;

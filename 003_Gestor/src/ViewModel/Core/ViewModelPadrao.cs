@@ -13,8 +13,6 @@ using Gestor.Controllers.Core;
 using Gestor.Controllers.Estoque;
 using Gestor.Controllers.Sistema;
 using Gestor.Enums;
-using Gestor.Exceptions;
-using Gestor.Helpers;
 using Gestor.Models.Estoque;
 using MySql.Data.MySqlClient;
 

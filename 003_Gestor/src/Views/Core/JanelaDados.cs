@@ -13,11 +13,8 @@ using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using fenreto.sistemas.Util;
 using Gestor.Controllers.Core;
 using Gestor.Enums;
-using Gestor.Exceptions;
-using Gestor.Extensions.Datatable;
 using Gestor.Models.Core;
 using Gestor.Util;
 using System.Linq.Expressions;
@@ -31,7 +28,6 @@ using Gestor.Models;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList;
 using System.Windows.Media;
-using Gestor.Extensions.Datagridview;
 
 namespace Gestor.Views.Core
 {

@@ -2,7 +2,6 @@ using Gestor.Enums;
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Gestor.Utils;
 
 namespace Gestor.Views.Core
 {

@@ -6,7 +6,6 @@ using Gestor.Enums;
 using System.Linq;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using Gestor.Utils;
 
 namespace Gestor.Views.Core
 {

@@ -9,7 +9,6 @@ using Gestor.Controllers.Estoque;
 using Gestor.Enums;
 using Gestor.Models.Core;
 using Gestor.Util;
-using Gestor.ViewModel.Estoque;
 using Gestor.Views.Core;
 using System;
 using System.Linq;

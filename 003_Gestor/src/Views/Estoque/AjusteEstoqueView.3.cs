@@ -8,12 +8,10 @@ using System.Windows.Forms;
 using Gestor.Models.Estoque;
 using Gestor.Views.Core;
 using DevExpress.XtraEditors.Repository;
-using Gestor.Views.Core.Utility;
 using Gestor.Controllers.Estoque;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Controllers.Core;
 using Gestor.Controllers.Fiscal;
-using Gestor.Views.Pedidos;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace Gestor.Views.Estoque

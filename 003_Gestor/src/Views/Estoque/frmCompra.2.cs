@@ -3,9 +3,7 @@ namespace Gestor.Views.Estoque
     using System;
     using Gestor.Controllers;
     using Gestor.Controllers.Estoque;
-    using Gestor.Helper;
     using Gestor.Models.Estoque;
-    using Gestor.Notificacao;
     using Gestor.Views.Core;
     using SharpBal.Data;
     using SharpBal.Data.Criteria;

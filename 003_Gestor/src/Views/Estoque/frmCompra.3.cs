@@ -7,32 +7,19 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 
 using Gestor.Models;
-using Gestor.Models.Configuracoes;
 using Gestor.Models.Core;
 using Gestor.Models.Estoque;
 
 using Gestor.Controllers.Core;
 using Gestor.Controllers.Estoque;
 
-using Gestor.Data;
-using Gestor.Data.LINQ;
 using Gestor.Enums;
-using Gestor.Erros;
-using Gestor.Views.Busca;
-using Gestor.Data.Core;
-using Gestor.Data.Estoque;
-using Gestor.Utilidades;
 using Gestor.Views.Core;
 
 using SharpBal;
 using Bunifu.UI.WinForms;
 using DevExpress.XtraBars.ViewInfo;
-using Gestor.Data.Views.Estoque;
-using Gestor.Data.Views.Financeiro;
-using Gestor.Data.Views.Pessoas;
-using Gestor.Migracoes;
 using Gestor.Classes;
-using Gestor.Models.Enviar;
 
 namespace Gestor.Views.Estoque
 {

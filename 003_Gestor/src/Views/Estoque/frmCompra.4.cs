@@ -10,15 +10,11 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using Gestor.Models.Financeiro;
-using Gestor.Models.Cadastro;
 using Gestor.Models.Estoque;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Sistema;
-using Gestor.Rotinas.Estoque;
-using Gestor.Views.Cadastro;
 using Gestor.Views.Core;
 using Gestor.Views.Financeiro;
-using Gestor.Views.Vendas;
 using Gestor.Models;
 using Serilog;
 using Gestor.Controllers.Estoque;
@@ -29,7 +25,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using Gestor.Models.Core;
 using DevExpress.Data.Helpers;
-using Gestor.Models.Logistica;
 
 namespace Gestor.Views.Estoque
 {

@@ -6,35 +6,18 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors.Controls;
 using Gestor.Atributos;
-using Gestor.Controller;
 using SharpBal;
 using Gestor.Models;
 using System.Linq;
 using Gestor;
-using Gestor.Models.Service;
-using Gestor.Controller.Service;
-using Gestor.Models.SPED;
-using Gestor.Views.SPED;
-using Gestor.Configuracoes;
 
 using Gestor.Models.Estoque;
 using Serilog;
-using Gestor.FunctionalClasses.NFSe;
 
 using Gestor.Models.Financeiro;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Servico;
-using Gestor.Controller.Financeiro;
-using Gestor.Controller.Estoque.Validacoes;
 using Dapper;
-using Gestor.Controller.Geral;
-using Gestor.Views.Gerenciador;
-using Gestor.Controller.Vendas;
-using Gestor.Controller.Notificacao.Produto;
-using Gestor.Models.Notificacoes;
-using Gestor.Classes.Helpers;
-using Gestor.Classes.Serilog;
-using Gestor.Views.Configuracoes;
 using System.Drawing;
 
 namespace Gestor.Views.Estoque

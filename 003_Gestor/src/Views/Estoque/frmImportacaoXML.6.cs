@@ -9,7 +9,6 @@ using Gestor.Controllers.Estoque;
 using DevExpress.XtraSplashScreen;
 using System.Windows;
 using Gestor.Controllers.Financeiro;
-using Gestor.Models.CTe;
 using DevExpress.XtraEditors.Repository;
 
 namespace Gestor.Views.Estoque

@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Gestor.Controllers.Fiscal;
-using Gestor.Utils;
 
 namespace Gestor.Views.Estoque
 {

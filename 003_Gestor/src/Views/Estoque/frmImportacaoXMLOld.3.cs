@@ -2,30 +2,17 @@ using System;
 using System.Windows.Forms;
 using Dapper;
 using Gestor.Controllers;
-using Gestor.Controllers.Admin;
-using Gestor.Controllers.Comercial;
-using Gestor.Controllers.Pdv;
-using Gestor.Conversores;
 using Gestor.Models;
 using Gestor.Models.Estoque;
 using Gestor.Models.Fiscal;
 using Gestor.Properties;
-using Gestor.Views.Cadastros;
-using Gestor.Views.Comercial;
-using Gestor.Views.Produto;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraSplashScreen;
 using Gestor.Controllers.Fiscal;
 using Gestor.Controllers.Venda;
-using Gestor.Controllers.Admin.GestorWeb;
-using Gestor.Properties.ControleInterno;
-using Gestor.Models.Admin;
-using Gestor.Models.Admin.GestorWeb;
 using Gestor.Models.Venda;
 using static Gestor.Models.Estoque.ImportacaoXMLItem;
-using Gestor.Controllers.Relatorios;
-using Gestor.DataAccess.Fiscal;
 
 namespace Gestor.Views.Estoque
 {

@@ -8,11 +8,6 @@ namespace Gestor.Views.Estoque
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Mask;
     using DevExpress.XtraNavBar;
-    using Helpers.Estoque;
-    using Helpers.Financeiro;
-    using Helpers.Fiscal;
-    using Helpers.Geral;
-    using Helpers.Infra;
     using Models;
     using Models.Estoque;
     using System.Collections.Generic;
@@ -21,21 +16,11 @@ namespace Gestor.Views.Estoque
     using Controles;
     using DevExpress.Data.Filtering;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using Application;
-    using Helpers.Report;
-    using Helpers.Venda;
-    using Mails;
     using System.Net.Mail;
     using DevExpress.XtraTab;
-    using Helpers.Pessoa;
     using ACBr.Net.NFSe;
     using DevExpress.XtraGrid.Columns;
-    using Application.ECommerce.BlingApi;
-    using Application.ECommerce.BlingApi.v2;
-    using Models.ECommerce;
-    using Controllers.ECommerce;
     using DevExpress.XtraGrid.Views.Grid;
-    using Models.Estoque.ProdutoEstoqueWMS;
 
     public partial class frmProduto : JanelaDados
     {

@@ -1,18 +1,10 @@
 using Gestor.Classes.CatalogoProduto;
 using Gestor.Classes.WebService;
-using Gestor.Controllers.Config;
 using Gestor.Controllers.Estoque;
 using Gestor.Controllers.Fiscal;
-using Gestor.Controllers.Facade;
-using Gestor.Controllers.Util;
-using Gestor.Controllers.Vendas;
 using Gestor.Models.Estoque;
 using Gestor.Models.Fiscal;
-using Gestor.Relatorio;
-using Gestor.Relatorio.Etiqueta;
-using Gestor.Tool;
 using Gestor.Views.Core;
-using Gestor.Views.Delegate;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Gestor.Extensions;
 using Gestor.Models.Pessoas;
 using Gestor.Views.Core;
 

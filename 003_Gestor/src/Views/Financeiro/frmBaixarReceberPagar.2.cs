@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using Gestor.Models.Financeiro;
 using DevExpress.XtraEditors.Controls;
 using Gestor.Views.Core;
-using Gestor.Helpers;
 using Gestor.Enums;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -7,9 +7,7 @@ using Gestor.Controllers.Sistema;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Relatorios;
 using Gestor.Views.Core;
-using Gestor.Views.Configuracao;
 using Gestor.Views.Sistema;
-using Gestor.Helpers;
 using Gestor.Enums;
 using Gestor.Controllers.Financeiro;
 

@@ -9,17 +9,11 @@ using Gestor.Controles;
 using Gestor.Enums;
 using Gestor.Models;
 using Gestor.Models.Financeiro;
-using Gestor.Models.Lancamentos;
-using Gestor.Models.Usuarios;
-using Gestor.Resources;
-using Gestor.ViewModels.Financeiro;
 using Gestor.Views.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Gestor.Controls.Visual;
-using Gestor.Interface;
 
 namespace Gestor.Views.Financeiro
 {

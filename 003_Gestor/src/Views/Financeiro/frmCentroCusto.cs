@@ -1,9 +1,7 @@
 using Dapper;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
-using Gestor.Core.Enums;
 using Gestor.Models.Financeiro;
-using Gestor.Negocio.Financeiro;
 using Gestor.Views.Core;
 using System;
 using System.ComponentModel;

@@ -5,14 +5,12 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Gestor.Events.Financeiro;
 using Gestor.Models.Financeiro;
 using Gestor.Views.Core;
 using Gestor.Controllers.Financeiro;
 using Gestor.Enums;
 using Gestor.Enums.Situacao;
 using Gestor.Listagens;
-using Gestor.Utils;
 using System.Collections.Generic;
 
 namespace Gestor.Views.Financeiro

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors.Mask;
 using Gestor.Controllers.Financeiro;
-using Gestor.Helpers.Grafico;
 using Gestor.Models.Financeiro;
 using System;
 using System.Windows.Forms;

@@ -7,33 +7,20 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using Gestor.Controllers.Financeiro;
-using Gestor.Controllers.Geral;
-using Gestor.Controllers.Geral.Notificacao;
-using Gestor.Controllers.Geral.Notificacao.Parametros;
 using Gestor.Controllers.Sistema;
 using Gestor.Enums;
 using Gestor.Enums.Situacao;
-using Gestor.Enums.Situacao.Geral;
-using Gestor.Enums.Situacao.Sistema;
-using Gestor.Factory.Financeiro;
-using Gestor.Helper;
 using Gestor.Listagens;
-using Gestor.Models.Base;
 using Gestor.Models.Financeiro;
-using Gestor.Models.Sistema.Notificacao;
-using Gestor.Resources;
 using Serilog;
 using SharpBal.Dominio;
 using SharpBal.Utils;
 using Gestor.Views.Core;
 using SharpBal.Data;
 using DevExpress.Mvvm.Native;
-using Gestor.Views.Core.Helpers;
 using System.Windows.Forms.VisualStyles;
 using System.Drawing.Imaging;
-using Gestor.Enums.Situacao.Financeiro;
 using SharpBal.Utils.Constantes;
-using Gestor.Utils.Constants;
 
 namespace Gestor.Views.Financeiro
 {

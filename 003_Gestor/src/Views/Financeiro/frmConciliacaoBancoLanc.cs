@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Repository;
 using Gestor.Controles;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Pessoas;
-using Gestor.Utils;
 using Gestor.Views.Core;
 using System;
 using System.Drawing;

@@ -3,8 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using Gestor.Auxiliar;
-using Gestor.Views.Auxiliar;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

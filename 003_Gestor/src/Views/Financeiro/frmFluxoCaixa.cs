@@ -4,10 +4,8 @@ using Gestor.Classes;
 using Gestor.Controllers;
 using Gestor.Controllers.Financeiro;
 using Gestor.Controles;
-using Gestor.Enumeradores;
 using Gestor.Models;
 using Gestor.Models.Financeiro;
-using Gestor.Models.Lookup;
 using Gestor.Views.Core;
 using System;
 

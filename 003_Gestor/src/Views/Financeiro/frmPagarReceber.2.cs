@@ -1,39 +1,23 @@
 using System;
 using System.Windows.Forms;
 using Gestor.Controllers.Financeiro;
-using Gestor.Entities.Repository;
 using Gestor.Models.Financeiro;
-using Gestor.Views.Financeiro.Atualizacao;
-using Gestor.Enumeradores;
-using Gestor.Views.Cadastros.Cadastros;
 using Gestor.Util;
 using Gestor.Models.Cadastros;
-using Gestor.Entities;
-using Gestor.ModelViews.Financeiro;
 using Gestor.Controllers.Cadastros;
-using Gestor.Controllers.Enderecamento;
-using Gestor.Views.Financeiro.Baixa;
-using Gestor.Controllers.Compras;
-using Gestor.Views.Financeiro.Cobranca;
 using NFe.Classes.Informacoes;
-using Gestor.Controllers.Servicos;
 using Newtonsoft.Json;
 using System.Net.Http;
 using Gestor.Controllers.Core;
 using System.Net.Http.Headers;
 using HtmlAgilityPack;
 using Gestor.Views.Core;
-using Gestor.ModelViews.Financeiro.Cobranca;
 using NFe.Utils.Email;
-using Gestor.ModelViews.Financeiro.TiposGeronet;
-using Gestor.ModelViews.Tributacao;
 using System.Security.Policy;
 using BoletoAttributes = Boleto2Net.Attributes;
 using NFe.Utils;
 using DevExpress.XtraBars;
-using Gestor.ModelViews.Feriados;
 using Gestor.Controllers;
-using Gestor.Views.Financeiro.RelatorioPagamentoCliente;
 
 namespace Gestor.Views.Financeiro
 {

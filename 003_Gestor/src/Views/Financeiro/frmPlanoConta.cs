@@ -1,5 +1,4 @@
 using Dapper;
-using Gestor.Data;
 using Gestor.Models.Financeiro;
 using Gestor.Views.Core;
 using System.Linq;

@@ -1,11 +1,9 @@
 using System;
 using Gestor.Models.Fiscal;
 using Gestor.Views.Core;
-using Gestor.Integrations.NFSe;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using Gestor.Presenters.Fiscal;
 
 namespace Gestor.Views.Fiscal
 {

@@ -9,20 +9,12 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using Gestor.Data;
-using Gestor.Data.Fiscal;
-using Gestor.Data.Utils;
 using Gestor.Models;
-using Gestor.Models.Arquivos;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Pessoas;
-using Gestor.Models.Produtos;
 using Gestor.Models.Sistema;
 using Gestor.Views.Core;
-using Gestor.Views.Fiscal.ConfigFiscal;
-using Gestor.Views.Service;
-using Gestor.Views.Utils;
 
 namespace Gestor.Views.Fiscal
 {

@@ -10,12 +10,6 @@ namespace Gestor.Views.Fiscal {
     using Enums;
     using Gestor.Classes;
     using Gestor.Controllers;
-    using Gestor.DataAccess.Dao;
-    using Gestor.DataAccess.Dao.Classes;
-    using Gestor.Utils;
-    using Gestor.Views.Cadastros;
-    using Gestor.Views.Rotinas;
-    using Helper;
     using Models.Fiscal;
     using Models.Financeiro;
     using System;

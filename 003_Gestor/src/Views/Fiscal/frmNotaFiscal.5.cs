@@ -9,10 +9,8 @@ using Gestor.Controllers.Fiscal;
 using Gestor.Classes;
 using Gestor.Enums;
 using DevExpress.XtraGrid.Columns;
-using Gestor.Classes.Fiscal;
 using System.ComponentModel.DataAnnotations;
 using Gestor.Views.Core;
-using Gestor.Repositorys;
 
 namespace Gestor.Views.Fiscal
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Gestor.Controllers.Core;
 using Gestor.Enums;
-using Gestor.Helpers;
 using Gestor.Models.Fiscal;
 using Gestor.Pesquisas;
 using Gestor.Views.Core;

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Gestor.Controllers.Fiscal;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Outros;
-using Gestor.Views.Cadastros;
 using System.ComponentModel;
 using System.Windows.Forms;
 

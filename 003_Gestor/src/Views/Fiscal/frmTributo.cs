@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Gestor.Views.Core;
-using Gestor.Repository;
 
 using Gestor.Models.Fiscal;
 

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Gestor.Controllers.Core;
 using Gestor.Models.Pessoas;
-using Gestor.Utils.Exibir;
-using Gestor.Utils.Extensao;
 using Gestor.Views.Core;
 
 namespace Gestor.Views.Permissao

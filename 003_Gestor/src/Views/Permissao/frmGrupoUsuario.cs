@@ -7,7 +7,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Gestor.Atributos;
-using Gestor.Bibliotecas;
 using Gestor.Classes;
 using Gestor.Controllers;
 using Gestor.Controllers.Permissao;

@@ -1,5 +1,4 @@
 using Gestor.Models.Pessoas;
-using Gestor.Utils;
 using Gestor.Views.Core;
 using System;
 using System.Data;

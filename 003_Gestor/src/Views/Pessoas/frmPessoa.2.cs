@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Gestor.Models.Sistema;
 using System.IO;
 using Gestor.Models.Financeiro;
-using Gestor.Rotinas;
 using Gestor.Views.Core;
 using Gestor.Models.Core;
 using DevExpress.XtraGrid.Views.Base;

@@ -1,8 +1,6 @@
 using Gestor.Controllers.Pessoas;
-using Gestor.Extensions;
 using Gestor.Models.Pessoas;
 using Gestor.Views.Core;
-using Gestor.Helpers;
 using System.Windows.Forms;
 using Gestor.Enums;
 using Gestor.Models.Sistema;

@@ -1,17 +1,10 @@
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Navigation;
 using Gestor.Controllers.Sistema;
-using Gestor.Handlers;
-using Gestor.Models.Campanhas;
-using Gestor.Models.ModeloDocumentos;
-using Gestor.Models.RegistrosAssinatura;
 using Gestor.Models.Relatorios;
 using Gestor.Models.Sistema;
 using Gestor.Services;
-using Gestor.Validators;
 using Gestor.Views.Core;
-using Gestor.Views.Investidor;
-using Gestor.Views.Safra;
 using Newtonsoft.Json;
 using SharpBal.CoreBO.Abstracts;
 using System;

@@ -4,7 +4,6 @@ using Gestor.Models.Financeiro;
 using Gestor.Models.Relatorios;
 using Gestor.Models.Sistema;
 using Gestor.Views.Financeiro;
-using Gestor.Views.Repositories;
 using Gestor.Views.Sistema;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Controllers.Sistema;
 using Gestor.Enums;
-using Gestor.Models.Auxiliares;
 using Gestor.Models.Permissao;
 using Gestor.Models.Relatorios;
 using Gestor.Services;

@@ -1,8 +1,5 @@
 using Gestor.Controllers.Servico;
-using Gestor.Controllers.Utils;
 using Gestor.Models.Servico;
-using Gestor.Models.Utils;
-using Gestor.Models.Utilitarios;
 using System.Windows.Forms;
 
 namespace Gestor.Views.Servico

@@ -11,7 +11,6 @@ using Gestor.Controles;
 using Gestor.Enums.Situacao;
 using Gestor.Models.Servico;
 using Gestor.Models.Sistema;
-using Gestor.Views.Cadastro;
 using Gestor.Views.Core;
 using Serilog;
 using System;

@@ -1,5 +1,4 @@
 using Gestor.Controles;
-using Gestor.Core.Ext;
 using Gestor.Enums;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Servico;

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Gestor.Views.Core;
-using Gestor.Utilitarios.Interface;
 using Gestor.Models.Sistema;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using Gestor.Persistencia.Sistema;
 
 namespace Gestor.Views.Sistema
 {

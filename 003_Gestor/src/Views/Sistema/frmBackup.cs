@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Gestor.Controllers.Sistema;
 using Gestor.Views.Core;
-using alveRa.Util;
 using Gestor.Enums;
 
 namespace Gestor.Views.Sistema

@@ -6,15 +6,12 @@ using DevExpress.XtraEditors;
 using Gestor.Controllers.Sistema;
 using Gestor.Models.Sistema;
 using System.Reflection;
-using Gestor.Views.Controles;
 using Gestor.Atributos;
 
 using System.IO.Ports;
 using System.Windows.Forms;
 using Gestor.Models;
 using Gestor.Models.Estoque;
-using Gestor.Views.Sistema.Template;
-using Gestor.Repository;
 using Gestor.Classes.Integracao.DeliveryMuch;
 using MailKit.Net.Smtp;
 using MimeKit;

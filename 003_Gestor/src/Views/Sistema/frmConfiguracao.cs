@@ -15,7 +15,6 @@ using Gestor.Models.Financeiro;
 using Gestor.Models.Outros;
 using Gestor.Models.Pessoas;
 using Gestor.Models.Sistema;
-using Gestor.Utils;
 
 namespace Gestor.Views.Sistema
 {

@@ -1,6 +1,4 @@
-using Conexao.Gerenciadores;
 using DevExpress.XtraEditors;
-using Gestor.Constants.Core;
 using Gestor.Controllers.Core;
 using Gestor.Models.Sistema;
 using Gestor.Views.Core;

@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
 using DevExpress.XtraEditors;
-using Gestor.Data.Utils;
 using DevExpress.XtraBars.Navigation;
 using Gestor.Classes;
 using MySql.Data.MySqlClient;
-using Gestor.Data.Models;
 using System.Data;
 using DevExpress.XtraGrid.Card.ViewInfo;
 using Gestor.Classes.NFSe;

@@ -18,16 +18,12 @@ using Gestor.Classes;
 using Gestor.Controllers.Cadastros;
 using Gestor.Controllers.Financeiro;
 using Gestor.Controllers.Sistema;
-using Gestor.Dto.Controle;
-using Gestor.DTO.Consulta;
 using Gestor.Enums;
 using Gestor.Models.Cadastros;
 using Gestor.Models.Financeiro;
 using Gestor.Models.Sistema;
 using Gestor.Properties;
-using Gestor.Views.Cadastros.Produtos;
 using Gestor.Views.Core;
-using Gestor.Views.Core.Dialogs;
 using Gestor.Views.Sistema;
 using HtmlAgilityPack;
 using MySql.Data.MySqlClient;
@@ -42,11 +38,8 @@ using System.Windows.Forms;
 using Telerik.WinControls;
 using DevExpress.XtraGrid.Views.Grid;
 using RestSharp;
-using Gestor.ExtensionMethods;
 using RestSharp.Extensions;
-using Gestor.Controllers.Nfse;
 using FastReport;
-using Gestor.DAO.Sistema;
 
 namespace Gestor.Views.Sistema
 {

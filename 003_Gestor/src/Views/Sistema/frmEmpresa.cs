@@ -1,15 +1,10 @@
 using DevExpress.Utils;
 using DevExpress.XtraBars.Localization;
 using Gestor.Classes;
-using Gestor.Classes.APIs;
 using Gestor.Controllers;
 using Gestor.Controllers.Sistema;
-using Gestor.ExtensionMethods.StringExtensions;
-using Gestor.Helpers;
 using Gestor.Models;
-using Gestor.Models.Cadastros.ClienteModel;
 using Gestor.Models.Sistema;
-using Gestor.Views.Cadastro;
 using Gestor.Views.Core;
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using Gestor.Controllers.Venda;
 using Gestor.Enums;
-using Gestor.Functions;
 using Gestor.Models.Venda;
 using Gestor.Views.Core;
 using Gestor.Views.Fiscal;

@@ -1,13 +1,7 @@
 using DevExpress.XtraEditors;
 using Gestor.Controllers.Venda;
-using Gestor.Controllers.Venda.CondicaoPagamentoComBoleto;
-using Gestor.Database.Enums;
 using Gestor.Dto;
-using Gestor.EF.Cadastro;
-using Gestor.Libs.Sistema;
 using Gestor.Models.Venda;
-using Gestor.Modules.Venda;
-using Gestor.Views.Cadastro.Cliente;
 using Gestor.Views.Core;
 using System;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Gestor.Enums;
-using Gestor.Extensions;
 using Gestor.Models.Core;
 using Gestor.Models.Outros;
 using Gestor.Models.Venda;

@@ -4,22 +4,16 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using Gestor.Models.Venda;
-using Gestor.Models.Producao;
-using Gestor.Models.Produtos;
-using Gestor.Models.Empresas;
 using Gestor.Models.Pessoas;
 using Gestor.Models.Estoque;
 using Gestor.Models.Outros;
-using Gestor.Models.Auxiliar;
 using Gestor.Models.Relatorios;
 using Gestor.Properties;
 using System.Windows.Forms;
 using Gestor.Models;
 using Gestor.Enums;
-using Gestor.Outros;
 using Gestor.Controllers.Venda;
 using Logger = Serilog.Log;
-using Gestor.Models.Arquivos;
 
 namespace Gestor.Views.Venda
 {

@@ -3,7 +3,6 @@ using Gestor.Controllers;
 using Gestor.Controllers.Venda;
 using Gestor.Models.Venda;
 using Gestor.Views.Core;
-using Gestor.Views.NFe;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
