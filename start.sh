@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Starts one program of the suite under Mono: ./start.sh Gestor|CentralGestor|GallaNor [arguments]
+# with what it needs: the suite's MariaDB, the native stand-ins, and Xvfb when there is no display.
+set -euo pipefail
+cd "$(dirname "$0")"
+case "${1:-}" in
+  Gestor) exe=003_Gestor/bin/Release/Gestor.exe ;;
+  CentralGestor) exe=001_CentralGestor/bin/Release/CentralGestor.exe ;;
+  GallaNor) exe=008_GallaNor/bin/Release/GallaNor.exe ;;
+  *) echo "usage: $0 Gestor|CentralGestor|GallaNor [arguments]" >&2; exit 2 ;;
+esac
+shift
+scripts/setup.sh
+[ -f "$exe" ] || dotnet build Suite.slnx -c Release -nologo -v q -clp:ErrorsOnly
+scripts/db.sh
+export MONO_IOMAP=all
+export LD_LIBRARY_PATH="$PWD/stubs/native/build${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+if [ -n "${DISPLAY:-}" ]; then exec mono "$exe" "$@"; else exec xvfb-run -a mono "$exe" "$@"; fi
