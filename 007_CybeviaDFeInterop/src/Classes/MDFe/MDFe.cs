@@ -233,7 +233,7 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
         /// </summary>
         private int GetCodAmbiente()
         {
-            return Ide.tpAmb == DFeTipoAmbienteEnum.Producao ? 1 : 2;
+            return Ide.tpAmb == DFeTipoAmbienteEnum.taProducao ? 1 : 2;
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-using Cybevia.DFe.Interop.Interfaces.NFe;
-
 namespace Cybevia.DFe.Interop.Interfaces.MDFe
 {
     /// <summary>

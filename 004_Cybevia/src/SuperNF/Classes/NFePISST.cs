@@ -1,0 +1,15 @@
+using SuperNF.Interfaces;
+using System.Runtime.InteropServices;
+
+namespace SuperNF.Classes
+{
+    [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
+    public class NFePISST : INFePISST
+    {
+        public double vBC { get; set; }
+        public double pPIS { get; set; }
+        public double vPIS { get; set; }
+        public double qBCProd { get; set; }
+        public double vAliqProd { get; set; }
+    }
+}
