@@ -161,7 +161,7 @@ namespace Gestor
                         {
                             nf = RetornarSenhaCertificado.INSTANCE;
 
-                            nf.Biblioteca = TipoBibliotecaEnum.OpenSSL;
+                            nf.Biblioteca = TipoBibliotecaEnum.libOpenSSL;
                             nf.CaminhoCertificado = arqSalvar.FileName;
                             nf.SenhaCertificado = formInputBox.Valor;
                             // Reading this property triggers the certificate check; a wrong

@@ -56,7 +56,7 @@ namespace Gestor.Util
             mdfe.Ide.Mod = manifesto.Serie.Modelo;
             mdfe.Ide.Serie = Convert.ToInt32(manifesto.Serie.NumeroSerie);
             mdfe.Ide.NMDF = Convert.ToInt32(manifesto.Numero);
-            mdfe.Ide.CMDF = manifesto.Id;
+            mdfe.Ide.cMDF = manifesto.Id;
             // Date and time are joined as text and parsed with the current culture. A culture that
             // does not read dd/MM/yyyy, or an unparsable HoraEmissao, throws FormatException.
             mdfe.Ide.DhEmi = Convert.ToDateTime(String.Format("{0:dd/MM/yyyy} {1}", manifesto.DataEmissao, manifesto.HoraEmissao));
@@ -69,7 +69,7 @@ namespace Gestor.Util
             mdfe.Ide.CUF = UFUtil.RetornarCodigoUF(manifesto.Empresa.UF);
             // Only the first character of the configured environment matters: "1" means production
             // and anything else means homologation. An empty setting throws on Substring.
-            mdfe.Ide.TpAmb = (AppInfo.Configuracao.AmbienteMDFe.Substring(0, 1) == "1" ? Cybevia.DFe.Interop.Enums.DFeTipoAmbienteEnum.Producao : Cybevia.DFe.Interop.Enums.DFeTipoAmbienteEnum.Homologacao);
+            mdfe.Ide.tpAmb = (AppInfo.Configuracao.AmbienteMDFe.Substring(0, 1) == "1" ? Cybevia.DFe.Interop.Enums.DFeTipoAmbienteEnum.taProducao : Cybevia.DFe.Interop.Enums.DFeTipoAmbienteEnum.taHomologacao);
 
             // Codes other than E, T, C and N leave TpTransp unset on purpose.
             switch (manifesto.TipoTransportador)
@@ -325,24 +325,24 @@ namespace Gestor.Util
 
             // Only CT-e ("C") and NF-e ("N") are counted. Type "F" documents are sent in the
             // unloading groups but appear in no total.
-            mdfe.Tot.QCTe = manifesto.Documentos.Where(item => item.Tipo == "C").Count();
-            mdfe.Tot.QNFe = manifesto.Documentos.Where(item => item.Tipo == "N").Count();
-            mdfe.Tot.VCarga = manifesto.ValorTotalCarga;
-            mdfe.Tot.QCarga = manifesto.QuantidadeCarga;
+            mdfe.tot.QCTe = manifesto.Documentos.Where(item => item.Tipo == "C").Count();
+            mdfe.tot.QNFe = manifesto.Documentos.Where(item => item.Tipo == "N").Count();
+            mdfe.tot.VCarga = manifesto.ValorTotalCarga;
+            mdfe.tot.QCarga = manifesto.QuantidadeCarga;
 
             // Only KG and TON have unit codes. Other measures leave CUnid unset.
             switch (manifesto.MedidaCarga)
             {
                 case "KG":
-                    mdfe.Tot.CUnid = "01";
+                    mdfe.tot.CUnid = "01";
                     break;
                 case "TON":
-                    mdfe.Tot.CUnid = "02";
+                    mdfe.tot.CUnid = "02";
                     break;
             }
 
-            mdfe.InfAdic.InfCpl = manifesto.ObservacaoMDFEControle;
-            mdfe.InfAdic.InfAdFisco = manifesto.ObservacaoMDFEFisco;
+            mdfe.infAdic.InfCpl = manifesto.ObservacaoMDFEControle;
+            mdfe.infAdic.InfAdFisco = manifesto.ObservacaoMDFEFisco;
 
             // Only the first 14 characters of the technical-responsible CNPJ are sent. A non-empty
             // value shorter than 14 characters makes Substring throw ArgumentOutOfRangeException.

@@ -179,6 +179,8 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
 
         public List<IMDFeSeg> seg { get; set; }
 
+        public Cybevia.NFe.Interop.Interfaces.NFe.INFeInfRespTec InfRespTec { get; set; }
+
         /// <summary>
         /// Set once GerarMDFe has run, so Enviar does not rebuild an already generated manifest. It
         /// is never reset on this instance.
@@ -197,6 +199,7 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
             Retorno = new DFeRetornoEnvio();
             InfPercurso = new List<IMDFeInfPercurso>();
             seg = new List<IMDFeSeg>();
+            InfRespTec = new Cybevia.NFe.Interop.Classes.NFe.NFeInfRespTec();
         }
 
         /// <summary>

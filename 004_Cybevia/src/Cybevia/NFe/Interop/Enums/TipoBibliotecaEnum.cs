@@ -7,6 +7,11 @@ namespace Cybevia.NFe.Interop.Enums
     {
         libCapicom = 0,
         libCybevia = 1,
-        libOpenSSL = 2
+        libOpenSSL = 2,
+        NFeDotNet = 3,
+        AcbrNFe = 4,
+        Zeus = 5,
+        ACBr_Exe = 6,
+        ACBr_Dll = 7
     }
 }
