@@ -11,7 +11,16 @@
 
 #define S(x) ((x) ? (x) : "")
 
+/* Decimal arguments. Mono passes them as this 16-byte structure by value even where the import
+ * asks for currency marshalling (MDFe_infNF, MDFe_tot). */
 typedef struct { unsigned short wReserved; unsigned char scale, sign; unsigned int Hi32; unsigned long long Lo64; } DECIMAL;
+
+static double valor(DECIMAL d)
+{
+    double v = (double)d.Hi32 * 18446744073709551616.0 + (double)d.Lo64;
+    for (int i = 0; i < d.scale; i++) v /= 10;
+    return d.sign & 0x80 ? -v : v;
+}
 
 static char reply[70000];
 static char xml[65536];
@@ -122,14 +131,13 @@ const char *MDFe_infNFe(const char *chNFe, const char *SegCodBarra, const char *
 }
 
 const char *MDFe_infNF(const char *CNPJ, const char *dataEmissao, const char *nNF, const char *PIN, const char *serie, const char *UF,
-    long long vNF) { return "OK"; }
+    DECIMAL vNF) { return "OK"; }
 const char *MDFe_infPercurso(const char *UFPer) { return "OK"; }
 
-/* vCarga and qCarga arrive as currency: 64-bit integers scaled by 10000. */
-const char *MDFe_tot(int qCTe, int qCT, int qNFe, int qNF, int qMDFe, const char *cUnid, long long vCarga, long long qCarga)
+const char *MDFe_tot(int qCTe, int qCT, int qNFe, int qNF, int qMDFe, const char *cUnid, DECIMAL vCarga, DECIMAL qCarga)
 {
-    snprintf(tot, sizeof tot, "<tot><qCTe>%d</qCTe><qNFe>%d</qNFe><vCarga>%lld.%02lld</vCarga><cUnid>%s</cUnid><qCarga>%lld.%04lld</qCarga></tot>",
-        qCTe, qNFe, vCarga / 10000, (vCarga % 10000) / 100, S(cUnid), qCarga / 10000, qCarga % 10000);
+    snprintf(tot, sizeof tot, "<tot><qCTe>%d</qCTe><qNFe>%d</qNFe><vCarga>%.2f</vCarga><cUnid>%s</cUnid><qCarga>%.4f</qCarga></tot>",
+        qCTe, qNFe, valor(vCarga), S(cUnid), valor(qCarga));
     return "OK";
 }
 

@@ -187,16 +187,22 @@ int TotalItem(int nItem, double valorItem) { return 1; }
 int TesteString(int teste) { return 1; }
 unsigned char ConsultarProcNFe(void) { return 1; }
 
-/* Builds the XML from what was passed in; the reply says generated (status 0) until it is sent. */
+/* The XML is made from what was passed in so far, whenever it is asked for. */
+static void montarXML(void)
+{
+    snprintf(xml, sizeof xml, "<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe%s\"><ide><mod>%d</mod>"
+        "<nNF>%d</nNF><tpAmb>%d</tpAmb></ide><emit><CNPJ>%s</CNPJ><xNome>%s</xNome></emit>%s<total><ICMSTot><vNF>%.2f</vNF>"
+        "</ICMSTot></total></infNFe></NFe>", chave, modelo, nNF, tpAmb, cnpjEmit, xNomeEmit, itens, vNF);
+}
+
+/* The reply says generated (status 0) until the NF-e is sent. */
 int Gerar(void)
 {
     if (strlen(chave) != 44 || !cnpjEmit[0]) {
         snprintf(ultimoErro, sizeof ultimoErro, "Identificação ou emitente da NF-e não informados");
         return 0;
     }
-    snprintf(xml, sizeof xml, "<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe%s\"><ide><mod>%d</mod>"
-        "<nNF>%d</nNF><tpAmb>%d</tpAmb></ide><emit><CNPJ>%s</CNPJ><xNome>%s</xNome></emit>%s<total><ICMSTot><vNF>%.2f</vNF>"
-        "</ICMSTot></total></infNFe></NFe>", chave, modelo, nNF, tpAmb, cnpjEmit, xNomeEmit, itens, vNF);
+    montarXML();
     snprintf(retorno, sizeof retorno, "0|NF-e gerada|||%s|", chave);
     gerada = 1;
     return 1;
@@ -215,7 +221,7 @@ unsigned char Enviar(int nLote, int isSincrono, int isZipado)
 
 const char *GetUltimoErro(void) { return ultimoErro; }
 const char *GetRetorno(void) { return retorno; }
-const char *GetXML(void) { return xml; }
+const char *GetXML(void) { if (strlen(chave) == 44) montarXML(); return xml; }
 const char *GetURL(const char *token) { return modelo == 65 && enviada ? responder("?p=%s|2|%d", chave, tpAmb) : ""; }
 
 const char *CartaCorrecao(const char *xmlNFe, const char *chNFe, const char *CNPJ, const char *seqEvento, const char *dhEvento,
