@@ -1,0 +1,55 @@
+// Stand-in for FastReport (report engine), the real one can't be had here: the report's
+// dictionary (connections and registered data sources).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace FastReport.Data
+{
+    public class DataConnectionBase
+    {
+        public string Name { get; set; } = "";
+        public string ConnectionString { get; set; } = "";
+    }
+
+    public class MySqlDataConnection : DataConnectionBase { }
+
+    public class ConnectionCollection : List<DataConnectionBase> { }
+
+    public class DataSourceBase
+    {
+        public string Name { get; set; } = "";
+        public bool Enabled { get; set; } = true;
+        internal IEnumerable Linhas { get; set; }
+
+        /// <summary>A field of one row: a DataRow column, a dictionary entry or a property.</summary>
+        internal static object Valor(object linha, string campo)
+        {
+            if (linha is DataRow dr) return dr.Table.Columns.Contains(campo) ? dr[campo] : null;
+            if (linha is IDictionary d) return d.Contains(campo) ? d[campo] : null;
+            var p = linha.GetType().GetProperty(campo);
+            if (p != null) return p.GetValue(linha, null);
+            var f = linha.GetType().GetField(campo);
+            return f?.GetValue(linha);
+        }
+    }
+}
+
+namespace FastReport
+{
+    using FastReport.Data;
+
+    public class Dictionary
+    {
+        public ConnectionCollection Connections { get; } = new ConnectionCollection();
+        public List<DataSourceBase> DataSources { get; } = new List<DataSourceBase>();
+
+        internal void Registrar(string nome, IEnumerable dados)
+        {
+            DataSources.RemoveAll(d => string.Equals(d.Name, nome, StringComparison.OrdinalIgnoreCase));
+            DataSources.Add(new DataSourceBase { Name = nome, Linhas = dados });
+        }
+    }
+}

@@ -1,0 +1,29 @@
+// Stand-in for FastReport (report engine), the real one can't be had here: the global settings
+// (the designer's custom save hook).
+using System;
+
+namespace FastReport.Utils
+{
+    public class OpenSaveReportEventArgs : EventArgs
+    {
+        public OpenSaveReportEventArgs(Report report) { Report = report; }
+        public Report Report { get; }
+    }
+
+    public delegate void OpenSaveReportEventHandler(object sender, OpenSaveReportEventArgs e);
+
+    public class DesignerSettings
+    {
+        public event OpenSaveReportEventHandler CustomSaveReport;
+
+        internal void OnCustomSaveReport(Report report)
+        {
+            CustomSaveReport?.Invoke(report, new OpenSaveReportEventArgs(report));
+        }
+    }
+
+    public static class Config
+    {
+        public static DesignerSettings DesignerSettings { get; } = new DesignerSettings();
+    }
+}
