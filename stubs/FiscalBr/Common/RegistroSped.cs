@@ -55,8 +55,9 @@ namespace FiscalBr.Common.Sped
         public string GeraLinhaArquivo(bool validar) => EscreverCampos.Linha(this, null, validar);
         public string ToStringAndValidate() => EscreverCampos.Linha(this, null, true);
         public string ClassificacaoDocumentos() => EscreverCampos.Linha(this, null, false);
+        /// <summary>The line again; the no-op setter lets callers that null every property by reflection pass over it.</summary>
         [SpedIgnorar]
-        public string GetRegistro => EscreverCampos.Linha(this, null, false);
+        public string GetRegistro { get { return EscreverCampos.Linha(this, null, false); } private set { } }
         public override string ToString() => EscreverCampos.Linha(this, null, false);
     }
 
