@@ -25,6 +25,7 @@ using ACBr.Net.NFSe;
 using ACBr.Net.NFSe.Configuracoes;
 using ACBr.Net.NFSe.Nota;
 using ACBr.Net.NFSe.Providers;
+using NotaFiscal = ACBr.Net.NFSe.Nota.NotaFiscal;
 using DFe.Utils;
 
 namespace Gestor.Controllers.Fiscal
