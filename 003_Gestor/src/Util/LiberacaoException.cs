@@ -5,9 +5,10 @@ namespace Gestor.Util
     public class LiberacaoException : Exception
     {
         /// <summary>
-        /// The message and the inner exception are both taken from the wrapped exception.
+        /// The message, the inner exception and the HResult are all taken from the wrapped
+        /// exception.
         /// </summary>
-        public LiberacaoException(Exception ex) : base(ex.Message, ex) { }
+        public LiberacaoException(Exception ex) : base(ex.Message, ex) { base.HResult = ex.HResult; }
 
         public new int HResult
         {
