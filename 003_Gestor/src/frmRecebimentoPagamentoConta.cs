@@ -19,43 +19,18 @@ namespace Gestor
         private TipoReceberPagarEnum tipoReceberPagar;
         private bool isInitialized;
         private IContainer components;
-        private Label titleLabel;
-        private GridControl gridControl;
-        private GridView gridView;
-        private GridColumn gridColumn1;
-        private GridColumn gridColumn2;
-        private GridColumn gridColumn3;
-        private GridColumn gridColumn4;
-        private GridColumn gridColumn5;
-        private GridColumn gridColumn6;
-        private GridColumn gridColumn7;
-        private GridColumn gridColumn8;
-        private GroupControl totalsGroup;
-        private Label totalPaidLabel;
         private Label label1;
-        private Label totalPrincipalLabel;
         private Label label2;
-        private Label totalDiscountLabel;
         private Label label3;
-        private Label totalAmountLabel;
         private Label label4;
-        private Label countLabel;
         private Label label5;
-        private SimpleButton detailsButton;
-        private SimpleButton closeButton;
-        private Label totalFineLabel;
         private Label accountTypeLabel;
-        private GridColumn descriptionColumn;
         private Label label6;
-        private Label totalInterestLabel;
-        private Label totalBalanceLabel;
         private Label label7;
         private Label label8;
         private Label label9;
         private Label label10;
         private Label label11;
-        private CheckEdit onlyOpenCheck;
-        private CheckEdit showPaidCheck;
 
         /// <summary>
         /// Wraps a single entry in a list so both constructors share the same setup path.

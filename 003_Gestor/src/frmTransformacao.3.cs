@@ -10,8 +10,6 @@ namespace Gestor
 {
     public partial class frmTransformacao : JanelaPadrao
     {
-        public Transformacao transformacaoAutomatica;
-
         /// <summary>
         /// Adicionar um produto que será transformado até o produto acabado.
         /// </summary>

@@ -16,11 +16,8 @@ namespace Gestor
         /// <summary>
         /// Carries the owning form and edit-form arguments into the popup event handlers.
         /// </summary>
-        private sealed class PopupContext
+        private sealed partial class PopupContext
         {
-            public frmTransformacao Owner;
-            public ShowingPopupEditFormEventArgs EditFormArgs;
-
             internal void OnPopupShowing(object sender, EventArgs e)
             {
                 this.Owner.FocusFirstMatchingControl(this.EditFormArgs.EditForm);

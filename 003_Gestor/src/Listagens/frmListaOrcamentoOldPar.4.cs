@@ -16,27 +16,6 @@ namespace Gestor.Listagens
 {
     public partial class frmListaOrcamentoOldPar : ListaPadrao
     {
-        public frmListaOrcamentoOldPar()
-        {
-            InitializeComponent();
-            gridRegistros.Name = NomeGrid.ORCAMENTO.ToString();
-
-            // Only rows with a zero total started after the fixed date are loaded, highest quote
-            // code first.
-            BuscarDadosGrid("select * from orcamentocab WHERE val_total = 0 and datahora_inicio > '2022-07-25' order by cod_orcamento desc");
-
-            // Restoring runs after the grid is named and filled, since the saved layout is looked
-            // up by that grid name.
-            base.RestaurarLayout();
-
-
-            // The status combo starts on the closed description; only a null value changes
-            // anything in the handler below, so this assignment leaves EnforceConstraints as it
-            // was.
-            cmbStatus.EditValue = StatusOrcamento.FECHADO.GetEnumDescription();
-        }
-
-
         private void cmbStatus_EditValueChanged(object sender, EventArgs e)
         {
             // Turning off EnforceConstraints lets the data set hold rows that break its keys or

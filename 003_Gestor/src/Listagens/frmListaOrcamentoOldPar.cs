@@ -160,6 +160,21 @@ namespace Gestor.Listagens
 			ConfigurarTela();
 			TipoFormulario = typeof(frmOrcamento);
 			TipoRegistro = typeof(Orcamento);
+			gridRegistros.Name = NomeGrid.ORCAMENTO.ToString();
+
+			// Only rows with a zero total started after the fixed date are loaded, highest quote
+			// code first.
+			BuscarDadosGrid("select * from orcamentocab WHERE val_total = 0 and datahora_inicio > '2022-07-25' order by cod_orcamento desc");
+
+			// Restoring runs after the grid is named and filled, since the saved layout is looked
+			// up by that grid name.
+			base.RestaurarLayout();
+
+
+			// The status combo starts on the closed description; only a null value changes
+			// anything in the handler below, so this assignment leaves EnforceConstraints as it
+			// was.
+			cmbStatus.EditValue = StatusOrcamento.FECHADO.GetEnumDescription();
 		}
 
 		private void btnPesquisar_Click(object sender, EventArgs e)

@@ -191,7 +191,7 @@ namespace Gestor.Listagens
         /// Parcels are loaded for every row before the refresh, so the grid redraws with the loaded
         /// data and Calcular sees it.
         /// </summary>
-        void CarregarRegistros()
+        void RecarregarRegistros()
         {
             (gridRegistros.DataSource as System.Collections.IList).OfType<ReceberPagarBase>().ToList().ForEach(OnCarregarParcelas);
             gridRegistros.RefreshDataSource();
@@ -200,7 +200,7 @@ namespace Gestor.Listagens
 
         private void rbLista_CheckedChanged(object sender, EventArgs e)
         {
-            this.CarregarRegistros();
+            this.RecarregarRegistros();
         }
 
         private void cbAtivo_KeyPress(object sender, KeyEventArgs e)
@@ -210,7 +210,7 @@ namespace Gestor.Listagens
                 // Enter flips the liquidated filter and reloads, letting the keyboard toggle the
                 // filter.
                 chkLiquidado.Checked = !chkLiquidado.Checked;
-                CarregarRegistros();
+                RecarregarRegistros();
             }
         }
 

@@ -65,43 +65,6 @@ namespace Gestor.Modelos
         private string formaPagamento2;
         private string informacoesComplementares;
         private string dadosPagamento;
-        private IList<NotaFiscalFatura> faturas;
-        private string numeroFatura;
-        private decimal valorCreditoIcms;
-        private string observacaoFatura;
-        private string informacaoIntermediador;
-        private string cnpjIntermediador;
-        private string chaveCancelamento;
-        private int codigoNumerico;
-        private string chaveIntegracao;
-        private Orcamento orcamento;
-        private DateTime? dataAutorizacao;
-        private decimal valorServicos;
-        private string codigoVerificacao;
-        private NotaFiscalMensagem mensagem;
-        private string mensagemErro;
-        private IList<NotaFiscalReferenciada> documentosReferenciados;
-        private decimal pesoBruto;
-        private decimal pesoLiquido;
-        private decimal quantidadeVolumes;
-        private decimal valorIcmsUfDest;
-        private decimal valorIcmsUfRemet;
-        private string marca;
-        private string documentoTransportador;
-        private string enderecoTransportador;
-        private IList<NotaFiscalReboque> reboques;
-        private Pais destinatarioPais;
-        private string codigoPaisOrigem;
-        private string localEmbarque2;
-        private string codigoMunicipioEmbarque;
-        private string nomeMunicipioEmbarque;
-        private TipoMovimentacao tipoMovimentacao;
-        private bool consumidorFinal;
-        private string destinoOperacao;
-        private IList<NotaFiscalMotorista> motoristas;
-        private bool indicadorConsumidorFinal;
-        private decimal aliquotaCreditoIcms;
-        private decimal baseCalculoIssqn;
         private IList<NotaFiscalContador> contadores;
         private decimal ipiDevolucao;
         private IList<NotaFiscalReferenciadaExportacao> documentosReferenciadosExportacao;
@@ -120,8 +83,6 @@ namespace Gestor.Modelos
         private string entregaFone;
         private string codigoMunicipioDestino;
         private Correntista cliente;
-
-        public virtual TipoMovimentacao TipoMovimentacao { get; set; }
 
         /// <summary>
         /// Builds a new invoice with usable defaults. The order matters: Status is assigned before
@@ -180,7 +141,7 @@ namespace Gestor.Modelos
             #endregion
 
             #region Carrega configuração de tipo de movimenação padrão
-            // Inside the constructor the TipoMovimentacao auto-property has not yet been assigned,
+            // Inside the constructor the TipoMovimentacao property has not yet been assigned,
             // so the null check always passes here. It only guards the assignment if this block is
             // moved.
             if (AppInfo.Configuracao != null && Status == StatusNotaFiscalEnum.Digitacao && TipoMovimentacao == null)

@@ -15,7 +15,7 @@ namespace Gestor.Modelos
     /// <summary>
     /// Classe que representa a entidade do tipo Orçamento
     /// </summary>
-    public class Orcamento : Modelo, IRegistroExclusao
+    public partial class Orcamento : Modelo, IRegistroExclusao
     {
         // ----------------------------------------------------------------------
         // Métodos

@@ -44,10 +44,6 @@ namespace Gestor.Modelos
             }
         }
 
-        public virtual Gestor.Modelos.Estoque.Unidade Unidade { get; set; }
-
-        public virtual decimal Estoque { get; set; }
-
         /// <summary>
         /// Zeroes every cost, tax value and percentage before a recalculation, so no figure from an
         /// earlier calculation survives into the new one.

@@ -10,7 +10,7 @@ using Singletons;
 
 namespace Gestor.Util
 {
-    public static class BoletoUtil
+    public static partial class BoletoUtil
     {
         public static ITituloBoleto RetornarTituloBoleto(GeracaoBoleto geracaoBoleto, Modelos.Boleto boleto)
         {

@@ -15,7 +15,7 @@ using Boleto2Net.Exceptions;
 
 namespace Gestor.Util
 {
-    public static class BoletoUtil
+    public static partial class BoletoUtil
     {
         /// <summary>
         /// Builds one payment slip per receivable and shows them all in a single report. Every

@@ -39,7 +39,7 @@ using Singletons;
 
 namespace Gestor.Util
 {
-    public static class PDVUtil
+    public static partial class PDVUtil
     {
         public static void ExportarReferencias(int produtoID = 0)
         {

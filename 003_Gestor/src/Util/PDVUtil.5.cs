@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Gestor.Util
 {
-    public static class PDVUtil
+    public static partial class PDVUtil
     {
         /// <summary>
         /// These permission codes are granted to every active user by VerificarInserirPermissoes.

@@ -12,7 +12,7 @@ namespace Gestor.Util
     /// by record inside a single transaction. The overloads without a list act only when the target
     /// table is still empty.
     /// </summary>
-    public static class PDVUtil
+    public static partial class PDVUtil
     {
         /// <summary>
         /// Exporta os tipos de movimentos deste computador para o banco de dados.

@@ -18,7 +18,7 @@ namespace Gestor.Util
     /// Pushes tax data to the point-of-sale database over the connection of a session from
     /// BaseBanco, with raw MySQL commands.
     /// </summary>
-    public static class PDVUtil
+    public static partial class PDVUtil
     {
         /// <summary>
         /// Every item in lista is inserted or updated in one transaction, so a failure on any item

@@ -16,18 +16,6 @@ namespace Gestor.Util
     public static partial class PDVUtil
     {
         /// <summary>
-        /// Permissões relacionadas ao PDV
-        /// </summary>
-        public static readonly string[] PERMISSOES_PDV = {
-            "Tela_PDV", 
-            "PDVConfiguracao", 
-            "PDVBalan",
-            "PDVDados",
-            "PDVSomarItens",
-            "PDVDescontoMoeda"
-        };
-        
-        /// <summary>
         /// Verifica se o sistema está configurado para funcionar com PDV
         /// </summary>
         public static bool VerificarEstruturaPDV()

@@ -11,9 +11,8 @@ using Singletons;
 
 namespace Gestor.Util
 {
-    public static class SPEDUtil
+    public static partial class SPEDUtil
     {
-        private static Cybevia.SINPED.Interop.Classes.SPED.SpedFiscal arquivoSped;
         private static void ProcessSpedFiscal()
         {
             try

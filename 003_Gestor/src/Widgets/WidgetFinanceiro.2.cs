@@ -5,7 +5,6 @@ using SharpBal;
 
 namespace Gestor.Widgets
 {
-    [Widget(Nome = "Resumo financeiro", Cor = "AntiqueWhite")]
     public partial class WidgetFinanceiro : DevExpress.XtraEditors.XtraUserControl, IWidget
     {
         /// <summary>

@@ -15,7 +15,7 @@ namespace Gestor.Controllers.Financeiro
     /// <summary>
     /// Controller para regras de negócio do módulo financeiro
     /// </summary>
-    public class FinanceiroController : CRUDController
+    public partial class FinanceiroController : CRUDController
     {
         /// <summary>
         /// Construtor usado para instânciar o controller

@@ -11,7 +11,7 @@ using Gestor.Models.Outros;
 
 namespace Gestor.Controllers.Fiscal
 {
-    public class NFeController : FiscalController
+    public partial class NFeController : FiscalController
     {
         /// <summary>
         /// Builds an NF-e or NFC-e from a quote. Product lines, change/credit lines and

@@ -27,7 +27,7 @@ using NFe.Servicos;
 
 namespace Gestor.Controllers.Fiscal
 {
-	public class NFeController : FiscalController
+	public partial class NFeController : FiscalController
 	{
 		/// <summary>
 		/// Overwrites the invoice's totals in memory from its item rows and saves nothing itself.

@@ -17,7 +17,6 @@ namespace Gestor.Controllers.Venda
     public partial class OrcamentoController : FinanceiroController
     {
 
-        public delegate void InserirItemHandler(object sender, List<ProdutoModel> produtos);
         public event InserirItemHandler OnInserirItem;
         public OrcamentoController()
         {

@@ -171,16 +171,6 @@ namespace Gestor.Views.Estoque
             HabilitarCampo(c101ea3d5a3f1958af3eefe756ba89ac6, enable);
         }
 
-        private void CarregarItens()
-        {
-            Compra objeto = RegistroAtual<Compra>();
-
-            if (objeto != null)
-            {
-                c8136ed2ab978861ff502d6c5bcec81fe.CarregarItens(objeto);
-            }
-        }
-
         private void PopularCampos()
         {
             Compra objeto = RegistroAtual<Compra>();

@@ -13,27 +13,16 @@ namespace Gestor.Views.Fiscal
         bool _carregado = false;
 
         private System.ComponentModel.IContainer components = null;
-        private DevExpress.XtraDataLayout.DataLayoutControl dataLayoutControl1;
         private DevExpress.XtraEditors.TextEdit descricaoTextEdit;
         private DevExpress.XtraEditors.CheckEdit ativoCheckEdit;
-        private DevExpress.XtraLayout.LayoutControlGroup Root;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-        private DevExpress.XtraLayout.LayoutControlItem ItemForDescricao;
         private DevExpress.XtraLayout.LayoutControlItem ItemForAtivo;
         private DevExpress.XtraGrid.GridControl gcRegra;
         private DevExpress.XtraGrid.Views.Grid.GridView gvRegra;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
         private DevExpress.XtraGrid.GridControl gcTributoTipoMovSai;
         private DevExpress.XtraGrid.Views.Grid.GridView gvRegraSai;
         private DevExpress.XtraGrid.GridControl gcTributoTipoMovEnt;
         private DevExpress.XtraGrid.Views.Grid.GridView gvRegraEnt;
-        private DevExpress.XtraLayout.TabbedControlGroup tabbedControlGroup1;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup3;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup4;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
-        private DevExpress.XtraGrid.Columns.GridColumn colTipoMovimentacao;
         private System.Windows.Forms.BindingSource tipoMovimentacaoBindingSource;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repTipoMovimentacao;
         private System.Windows.Forms.BindingSource tributoTipoMovBindingSource;

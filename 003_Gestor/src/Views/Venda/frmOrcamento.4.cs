@@ -173,20 +173,6 @@ namespace Gestor.Views.Venda
             }
         }
 
-        private void frmOrcamento_Shown(Object sender, EventArgs e)
-        {
-            AtualizarControles();
-            Orcamento Orcamento = RegistroAtual<Orcamento>();
-
-            if (Orcamento != null)
-            {
-                if (Orcamento.Id > 0)
-                {
-                    c798da3c2a5f402f1d3bb7055152e1a12.SelectAll();
-                }
-            }
-        }
-
         private void GridViewItens_KeyDown(Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)

@@ -149,6 +149,16 @@ namespace Gestor.Views.Venda
         /// </summary>
         private void frmOrcamento_Shown(object sender, EventArgs e)
         {
+            AtualizarControles();
+            Orcamento Orcamento = RegistroAtual<Orcamento>();
+
+            if (Orcamento != null)
+            {
+                if (Orcamento.Id > 0)
+                {
+                    c798da3c2a5f402f1d3bb7055152e1a12.SelectAll();
+                }
+            }
             Gestor.Models.Venda.Orcamento regAtual = this.RegistroAtual<Gestor.Models.Venda.Orcamento>();
             if (regAtual != null)
             {
