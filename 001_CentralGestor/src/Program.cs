@@ -7,7 +7,7 @@ using Gestor;
 using Gestor.Classes;
 using Gestor.Enums;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using MySql.Data.MySqlClient;
 using NHibernate;
 using Newtonsoft.Json;

@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using Gestor;
 using Gestor.Classes;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using SuperLockNet4;
 using System;
 using System.Collections.Generic;
@@ -30,7 +30,7 @@ namespace CentralGestor
         /// The settings file sits beside the executable, so every worker reads and writes the same
         /// central_config.ini.
         /// </summary>
-        private static Gestor.Util.ArquivoINI ini = new ArquivoINI(System.IO.Path.Combine(Application.StartupPath, "central_config.ini"));
+        private static Gestor.Ferramentas.ArquivoINI ini = new ArquivoINI(System.IO.Path.Combine(Application.StartupPath, "central_config.ini"));
         #endregion
 
         #region ACTIVE LOCK
@@ -113,7 +113,7 @@ namespace CentralGestor
                     ProfileManager.RegisterProfile("default", accessKeyID, secretAccessKey);
                     // The path after the bucket name groups uploads per company: the normalized
                     // CNPJ, then "bancodados".
-                    string bucketName = "backups02" + "/" + Gestor.Util.Utilitarios.NormalizarString(cnpjEmpresa) + "/bancodados";
+                    string bucketName = "backups02" + "/" + Gestor.Ferramentas.Utilitarios.NormalizarString(cnpjEmpresa) + "/bancodados";
 
                     List<UploadPartResponse> uploadResponses = new List<UploadPartResponse>();
                     // The region is fixed to sa-east-1 (São Paulo).
@@ -147,7 +147,7 @@ namespace CentralGestor
         /// </summary>
         public static List<DadosConexao> CarregarConexoes()
         {
-            List<DadosConexao> list = Gestor.Util.Utilitarios.CarregarConexoes();
+            List<DadosConexao> list = Gestor.Ferramentas.Utilitarios.CarregarConexoes();
             if (list.Count == 0)
             {
                 list.Add(new DadosConexao() { BancoDados = SessionFactory.BancoDados, Codigo = "1", Descricao = "PADRÃO", Ordem = 1, Padrao = true, Servidor = SessionFactory.Servidor });

@@ -6,7 +6,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using NHibernate;
 using NHibernate.Cfg;
 using NHibernate.Criterion;

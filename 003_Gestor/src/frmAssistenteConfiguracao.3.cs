@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraWizard;
 using Gestor.Enums;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using NHibernate;
 using NHibernate.Criterion;
 using System;

@@ -2,7 +2,7 @@ namespace Gestor
 {
     using DevExpress.XtraEditors;
     using Gestor.Modelos;
-    using Gestor.Util;
+    using Gestor.Ferramentas;
     using NHibernate;
     using Singletons;
     using System;

@@ -561,7 +561,7 @@ namespace Gestor
                 // record.
                 if (objeto is DBNull || objeto == null)
                 {
-                    var situacao = frm.ShowDialog(SituacaoNavegadorEnum.Incluir, true);
+                    var situacao = frm.ShowDialog(Enums.SituacaoNavegadorEnum.Incluir, true);
                 }
                 else
                 {

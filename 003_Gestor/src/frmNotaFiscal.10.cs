@@ -144,7 +144,7 @@ namespace Gestor
                 notaFiscal = bsDados.Current as Gestor.Modelos.NotaFiscal;
                 // Removing a reference with Delete works only while the form is out of navigation
                 // mode, meaning while inserting or editing.
-                if(e.KeyCode == Keys.Delete && SituacaoAtual != SituacaoNavegadorEnum.Navegando)
+                if(e.KeyCode == Keys.Delete && SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegando)
                 {
                     if(gridView14.RowCount > 0)
                     {
@@ -217,7 +217,7 @@ namespace Gestor
                         // run next can therefore see it.
                         cancelamentoPendente = true;
                         MostrarModoEdicao();
-                        gerenciadorNavegador1_ControleAlterado(this, Padrao.SituacaoNavegadorEnum.Inserindo);
+                        gerenciadorNavegador1_ControleAlterado(this, Enums.SituacaoNavegadorEnum.Inserindo);
                     }
                 }
             }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 
 namespace Gestor
 {

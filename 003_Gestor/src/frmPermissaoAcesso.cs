@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Gestor.Enums;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 
 namespace Gestor
 {

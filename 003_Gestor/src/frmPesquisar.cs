@@ -282,7 +282,7 @@ namespace Gestor
             var janela = Activator.CreateInstance(tipoJanela);
             if (janela is JanelaPadrao)
             {
-                var resultado = ((JanelaPadrao)janela).Abrir(Padrao.SituacaoNavegadorEnum.Inserir, true);
+                var resultado = ((JanelaPadrao)janela).Abrir(Enums.SituacaoNavegadorEnum.Inserir, true);
                 InicializarDados();
             }
         }

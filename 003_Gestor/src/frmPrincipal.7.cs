@@ -316,7 +316,7 @@ namespace Gestor
                     {
                         // Inserir opens the budget for a new entry. The finally disposes the form
                         // once the modal dialog returns.
-                        orcamento.ShowDialog(Gestor.Padrao.SituacaoNavegadorEnum.Inserir, false);
+                        orcamento.ShowDialog(Gestor.Enums.SituacaoNavegadorEnum.Inserir, false);
                         return;
                     }
                     finally

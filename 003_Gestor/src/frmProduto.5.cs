@@ -11,12 +11,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using NHibernate.Criterion;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.Win32;
 using Gestor.Properties;
 using NFe.Utils;
-using Gestor.Util.Database;
+using Gestor.Ferramentas.Database;
 using Gestor.Interfaces;
 using System.Data.Odbc;
 

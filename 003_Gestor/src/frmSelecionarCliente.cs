@@ -167,7 +167,7 @@ namespace Gestor
                 {
                     frmCorrentista gridEscolheCorrentistas = new frmCorrentista();
                     metodos.Visibilidade(gridEscolheCorrentistas, false);
-                    metodos.MudaSituacaoControles(gridEscolheCorrentistas, SituacaoNavegadorEnum.Pesquisar);
+                    metodos.MudaSituacaoControles(gridEscolheCorrentistas, Enums.SituacaoNavegadorEnum.Pesquisar);
                 }
             }
         }
@@ -276,7 +276,7 @@ namespace Gestor
 
                 metodos.Visibilidade(frmMotoristaNovo, true);
 
-                metodos.MudaSituacaoControles(frmMotoristaNovo, SituacaoNavegadorEnum.Inserir);
+                metodos.MudaSituacaoControles(frmMotoristaNovo, Enums.SituacaoNavegadorEnum.Inserir);
 
                 if (Msg.Pergunta(Negocio.Idioma.Mensagens.ClienteSincronizadoPergunta, Negocio.Idioma.Mensagens.ClienteSincronizadoTitulo)
                     .Equals(System.Windows.Forms.DialogResult.Yes))

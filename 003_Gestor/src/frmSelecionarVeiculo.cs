@@ -122,7 +122,7 @@ namespace Gestor
         {
             frmVeiculo frm = new frmVeiculo();
             Holder119.c093289eb3e7cb49de9f810e3c8fb32ca(frm, IntConstants.GetIndex(78532) != 0);
-            InstanceHolder12511.c093289eb3e7cb49de9f810e3c8fb32ca(frm, (Gestor.Padrao.SituacaoNavegadorEnum)IntConstants.GetIndex(78536), IntConstants.GetIndex(78540) != 0);
+            InstanceHolder12511.c093289eb3e7cb49de9f810e3c8fb32ca(frm, (Gestor.Enums.SituacaoNavegadorEnum)IntConstants.GetIndex(78536), IntConstants.GetIndex(78540) != 0);
         }
 
         private void frmSelecionarVeiculo_KeyDown(object sender, KeyEventArgs e)

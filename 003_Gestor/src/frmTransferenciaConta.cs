@@ -82,7 +82,7 @@ namespace Gestor
 			// A saved transfer opens read-only; Editar keeps it that way.
 			if (modelo != null && modelo.Id > 0)
 			{
-				this.ModificarStatus(SituacaoNavegadorEnum.Somente_Leitura);
+				this.ModificarStatus(Enums.SituacaoNavegadorEnum.Somente_Leitura);
 			}
 		}
 
@@ -155,7 +155,7 @@ namespace Gestor
 					bsDados.DataSource = modelo;
 				}
 				bsDados.ResetBindings(false);
-				this.ModificarStatus(SituacaoNavegadorEnum.Limpo);
+				this.ModificarStatus(Enums.SituacaoNavegadorEnum.Limpo);
 			}
 			catch (Exception ex)
 			{

@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Enums;
 using Gestor.Padrao;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using NHibernate;
 using NHibernate.Criterion;
 

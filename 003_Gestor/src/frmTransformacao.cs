@@ -237,7 +237,7 @@ namespace Gestor
                     // The changed flag and navigation state are reset only after a successful
                     // save, so a failed save leaves the form in edit mode with its data intact.
                     DadosAlterados = false;
-                    AlterarSituacaoNavegacao(SituacaoNavegadorEnum.Nulo);
+                    AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Nulo);
                 }
                 catch (Exception ex)
                 {
@@ -258,7 +258,7 @@ namespace Gestor
         /// Método responsável por verificar a situação da navegação da janela.
         /// </summary>
         /// <param name="situacao">Situação.</param>
-        public void AlterarSituacaoNavegacao(Gestor.Padrao.SituacaoNavegadorEnum situacao)
+        public void AlterarSituacaoNavegacao(Gestor.Enums.SituacaoNavegadorEnum situacao)
         {
             try
             {
@@ -266,11 +266,11 @@ namespace Gestor
 
                 // A new entry unlocks the fields; editing and the idle state lock them; any other
                 // state leaves the fields as they are before the default navigation runs.
-                if (situacao == SituacaoNavegadorEnum.Novo)
+                if (situacao == Enums.SituacaoNavegadorEnum.Novo)
                 {
                     TravarDestravarCampos(false);
                 }
-                else if (situacao == SituacaoNavegadorEnum.Alterar || situacao == SituacaoNavegadorEnum.Nulo)
+                else if (situacao == Enums.SituacaoNavegadorEnum.Alterar || situacao == Enums.SituacaoNavegadorEnum.Nulo)
                 {
                     TravarDestravarCampos(true);
                 }

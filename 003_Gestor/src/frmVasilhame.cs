@@ -94,14 +94,14 @@ namespace Gestor
                         {
                             oVasilhame.FinalizarEntrada();
                             MessageBox.Show(StringTable.GetString(54936), StringTable.GetString(54875), (MessageBoxButtons)IntConstants.GetIndex(25548), (MessageBoxIcon)IntConstants.GetIndex(25552));
-                            AlterarSituacao((SituacaoNavegadorEnum)IntConstants.GetIndex(25556));
+                            AlterarSituacao((Enums.SituacaoNavegadorEnum)IntConstants.GetIndex(25556));
                         }
                     }
                     else if (MessageBox.Show(StringTable.GetString(54983), StringTable.GetString(54875), (MessageBoxButtons)IntConstants.GetIndex(25560), (MessageBoxIcon)IntConstants.GetIndex(25564)) == (DialogResult)IntConstants.GetIndex(25568))
                     {
                         oVasilhame.FinalizarRegistro();
                         MessageBox.Show(StringTable.GetString(55048), StringTable.GetString(54875), (MessageBoxButtons)IntConstants.GetIndex(25572), (MessageBoxIcon)IntConstants.GetIndex(25576));
-                        AlterarSituacao((SituacaoNavegadorEnum)IntConstants.GetIndex(25580));
+                        AlterarSituacao((Enums.SituacaoNavegadorEnum)IntConstants.GetIndex(25580));
                     }
                     // Runs even when the user declines, so the bound controls always show the
                     // record's current state.
@@ -162,7 +162,7 @@ namespace Gestor
                 {
                     if (oVasilhame.Movimentacao == MovimentacaoEnum.Saida)
                     {
-                        if (SituacaoAtual != (SituacaoNavegadorEnum)IntConstants.GetIndex(25600))
+                        if (SituacaoAtual != (Enums.SituacaoNavegadorEnum)IntConstants.GetIndex(25600))
                         {
                             mskCodigoCorrentista_ProvedorCliente.Exibir();
                         }

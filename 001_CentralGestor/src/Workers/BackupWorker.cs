@@ -1,6 +1,6 @@
 using Gestor;
 using Gestor.Classes;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,7 +29,7 @@ namespace CentralGestor.Workers
         {
             // Reads the stored list directly, so no default connection is added here the way
             // Util.CarregarConexoes adds one.
-            List<DadosConexao> bases = Gestor.Util.Utilitarios.CarregarConexoes().Where(x => x.BackupAutomatico).ToList();
+            List<DadosConexao> bases = Gestor.Ferramentas.Utilitarios.CarregarConexoes().Where(x => x.BackupAutomatico).ToList();
 
             //A versão 9.0.0.0 alterou a forma de armazenar as bases de dados (antes só trabalhava com a base de dados local)
             if (bases.Count == 0)
@@ -50,7 +50,7 @@ namespace CentralGestor.Workers
                         DataUltimoBackup = Util.CarregarParamStr("data_ultimo_backup", "backup"),
                         Padrao = true
                     });
-                    Gestor.Util.Utilitarios.SalvarConexoes(bases);
+                    Gestor.Ferramentas.Utilitarios.SalvarConexoes(bases);
                 }
                 else
                 {
@@ -105,7 +105,7 @@ namespace CentralGestor.Workers
                 efetuandoBackup = true;
 
                 // The list is reloaded on every tick, so saved changes apply without a restart.
-                List<DadosConexao> bases = Gestor.Util.Utilitarios.CarregarConexoes();
+                List<DadosConexao> bases = Gestor.Ferramentas.Utilitarios.CarregarConexoes();
 
                 foreach (DadosConexao b in bases.Where(x => x.BackupAutomatico))
                 {
@@ -148,7 +148,7 @@ namespace CentralGestor.Workers
                         // The date is recorded whether or not the upload succeeded, so a failed
                         // upload waits for the next day's backup.
                         b.DataUltimoBackup = DateTime.Today.ToShortDateString();
-                        Gestor.Util.Utilitarios.SalvarConexoes(bases);
+                        Gestor.Ferramentas.Utilitarios.SalvarConexoes(bases);
                         efetuandoBackup = false;
                     }
                 }

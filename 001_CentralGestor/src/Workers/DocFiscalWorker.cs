@@ -1,6 +1,6 @@
 using Gestor;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,7 @@ using CentralGestor.IntegracaoMobile;
 using DevExpress.XtraEditors;
 using Gestor;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using NHibernate;
 
 using System;

@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using System.Collections.Generic;
 using System.ServiceModel;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using System.Linq;
 using Gestor.LiberacaoSvc;
 using Gestor.Modelos;

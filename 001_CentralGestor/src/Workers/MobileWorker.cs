@@ -11,7 +11,7 @@ namespace CentralGestor.Workers
     {
         public override void IniciarWorker()
         {
-            List<DadosConexao> conexoes = Gestor.Util.Utilitarios.CarregarConexoes().Where(x => x.BackupAutomatico).ToList();
+            List<DadosConexao> conexoes = Gestor.Ferramentas.Utilitarios.CarregarConexoes().Where(x => x.BackupAutomatico).ToList();
 
             foreach (DadosConexao item in conexoes)
             {

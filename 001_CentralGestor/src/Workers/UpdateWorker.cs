@@ -1,7 +1,7 @@
 using CentralGestor.Classes;
 using Gestor;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

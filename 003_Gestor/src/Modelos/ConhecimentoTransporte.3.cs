@@ -1,5 +1,5 @@
 using Gestor.Enums;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Singletons;
 
 namespace Gestor.Modelos

@@ -3,7 +3,7 @@ using Dapper;
 using DevExpress.XtraEditors;
 using Gestor.Enums;
 using Gestor.Interfaces;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Cybevia.DFe.Interop.Interfaces;
 using NFe.Utils;
 using NHibernate;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Gestor.Enums;
 using Gestor.Modelos.Estoque;
-using Gestor.Util;
+using Gestor.Ferramentas;
 
 namespace Gestor.Modelos
 {

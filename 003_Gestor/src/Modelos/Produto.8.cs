@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Gestor.Interfaces;
 using Gestor.Atributos;
 using Singletons;

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Proxy;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Gestor.Modelos;
 using Gestor.Enums;
 using Gestor.Interfaces;
@@ -28,7 +28,7 @@ namespace Gestor.Padrao
         /// Situação do navegador. Utilizado para informar qual operação de acordo com os botões (Incluir, Editar, Excluir, Cancelar, Salvar) está sendo utilizado no
         /// formulário
         /// </summary>
-        internal SituacaoNavegadorEnum SituacaoAtual = SituacaoNavegadorEnum.Navegador;
+        internal Enums.SituacaoNavegadorEnum SituacaoAtual = Enums.SituacaoNavegadorEnum.Navegador;
 
         private string nomeModelo;
         private object objeto;
@@ -280,16 +280,16 @@ namespace Gestor.Padrao
         /// Altera a situação atual do navegador e dependendo do seu valor chama a função TravarDestravarCampos
         /// </summary>
         /// <param name="situacao">Situação a qual o navegador vai ser alterado</param>
-        public void AlterarSituacaoNavegacao(SituacaoNavegadorEnum situacao)
+        public void AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum situacao)
         {
             SituacaoAtual = situacao;
             // Only Incluir unlocks the fields. Editar and Navegador lock them, and any other state
             // leaves the fields as they are while still refreshing the buttons.
-            if (situacao == SituacaoNavegadorEnum.Incluir)
+            if (situacao == Enums.SituacaoNavegadorEnum.Incluir)
             {
                 TravarDestravarCampos(false);
             }
-            else if (situacao == SituacaoNavegadorEnum.Editar || situacao == SituacaoNavegadorEnum.Navegador)
+            else if (situacao == Enums.SituacaoNavegadorEnum.Editar || situacao == Enums.SituacaoNavegadorEnum.Navegador)
             {
                 TravarDestravarCampos(true);
             }
@@ -327,7 +327,7 @@ namespace Gestor.Padrao
         /// Mostra o formulário iniciando a inclusão de um novo registro e atualiza os botões de acordo com o navegador
         /// </summary>
         /// <returns>DialogResult</returns>
-        public virtual DialogResult Show(SituacaoNavegadorEnum situacaoNavegador, bool showModal = false)
+        public virtual DialogResult Show(Enums.SituacaoNavegadorEnum situacaoNavegador, bool showModal = false)
         {
             // Current is cleared before including, so a caller reading Current after the window
             // closes gets null unless a new item became current.
@@ -400,18 +400,18 @@ namespace Gestor.Padrao
         /// </summary>
         public virtual void AtualizarNavegador()
         {
-            btnIncluir.Enabled = SituacaoAtual == SituacaoNavegadorEnum.Incluir;  //Incluir
+            btnIncluir.Enabled = SituacaoAtual == Enums.SituacaoNavegadorEnum.Incluir;  //Incluir
             // Edit and Delete need a persisted record: a Modelo with Id greater than zero. A new,
             // unsaved item has Id 0, so both stay disabled while including. This assumes every
             // bound item is a Modelo.
-            btnEditar.Enabled = (SituacaoAtual == SituacaoNavegadorEnum.Editar && bsDados.Current != null && (bsDados.Current as Modelo).Id > 0);    //Editar
-            btnExcluir.Enabled = (SituacaoAtual == SituacaoNavegadorEnum.Editar && bsDados.Current != null && (bsDados.Current as Modelo).Id > 0);   //Excluir
-            btnSalvar.Enabled = (SituacaoAtual == SituacaoNavegadorEnum.Incluir || SituacaoAtual == SituacaoNavegadorEnum.Editar);  //Salvar
-            btnCancelar.Enabled = (SituacaoAtual == SituacaoNavegadorEnum.Incluir || SituacaoAtual == SituacaoNavegadorEnum.Editar);   //Cancelar
-            btnPrimeiro.Enabled = SituacaoAtual == SituacaoNavegadorEnum.Navegador; //Navegador
-            btnProximo.Enabled = SituacaoAtual == SituacaoNavegadorEnum.Navegador; //Navegador
-            btnAnterior.Enabled = SituacaoAtual == SituacaoNavegadorEnum.Navegador;  //Navegador
-            btnUltimo.Enabled = SituacaoAtual == SituacaoNavegadorEnum.Navegador;  //Navegador
+            btnEditar.Enabled = (SituacaoAtual == Enums.SituacaoNavegadorEnum.Editar && bsDados.Current != null && (bsDados.Current as Modelo).Id > 0);    //Editar
+            btnExcluir.Enabled = (SituacaoAtual == Enums.SituacaoNavegadorEnum.Editar && bsDados.Current != null && (bsDados.Current as Modelo).Id > 0);   //Excluir
+            btnSalvar.Enabled = (SituacaoAtual == Enums.SituacaoNavegadorEnum.Incluir || SituacaoAtual == Enums.SituacaoNavegadorEnum.Editar);  //Salvar
+            btnCancelar.Enabled = (SituacaoAtual == Enums.SituacaoNavegadorEnum.Incluir || SituacaoAtual == Enums.SituacaoNavegadorEnum.Editar);   //Cancelar
+            btnPrimeiro.Enabled = SituacaoAtual == Enums.SituacaoNavegadorEnum.Navegador; //Navegador
+            btnProximo.Enabled = SituacaoAtual == Enums.SituacaoNavegadorEnum.Navegador; //Navegador
+            btnAnterior.Enabled = SituacaoAtual == Enums.SituacaoNavegadorEnum.Navegador;  //Navegador
+            btnUltimo.Enabled = SituacaoAtual == Enums.SituacaoNavegadorEnum.Navegador;  //Navegador
             // Clone depends only on having a current item, not on the navigator state.
             btnClonar.Enabled = bsDados.Current != null;
         }
@@ -426,7 +426,7 @@ namespace Gestor.Padrao
             try
             {
                 Object novo = bsDados.AddNew();
-                AlterarSituacaoNavegacao(SituacaoNavegadorEnum.Incluir);
+                AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Incluir);
 
                 // AddNew and the state change both raise CurrentItemChanged. The flag is reset
                 // only once both have run, so an untouched new record does not count as altered.
@@ -446,7 +446,7 @@ namespace Gestor.Padrao
         {
             try
             {
-                AlterarSituacaoNavegacao(SituacaoNavegadorEnum.Editar);
+                AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Editar);
             }
             catch (Exception)
             {
@@ -490,7 +490,7 @@ namespace Gestor.Padrao
                     // binding list directly.
                     if (bsDados.Current is IRegistroExclusao)
                     {
-                        bool excluido = Util.Utilitarios.Excluir(bsDados.Current as IRegistroExclusao);
+                        bool excluido = Ferramentas.Utilitarios.Excluir(bsDados.Current as IRegistroExclusao);
                     }
                     else
                     {
@@ -535,7 +535,7 @@ namespace Gestor.Padrao
                     bsDados.ResetCurrentItem();
                 }
 
-                AlterarSituacaoNavegacao(SituacaoNavegadorEnum.Navegador);
+                AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Navegador);
                 // Refresh and ResetCurrentItem both raise CurrentItemChanged. The flag must be
                 // cleared after them, or a cancelled record would still prompt on close.
                 DadosAlterados = false;
@@ -672,13 +672,13 @@ namespace Gestor.Padrao
         /// <returns>O objeto atual do formulário aberto</returns>
         public object AbrirFormCadastro(Type frmCadastro, object objeto, object[] listaParams = null)
         {
-            JanelaPadrao j = (JanelaPadrao)Util.Utilitarios.CriarForm(frmCadastro, listaParams);
+            JanelaPadrao j = (JanelaPadrao)Ferramentas.Utilitarios.CriarForm(frmCadastro, listaParams);
 
             // DBNull is treated the same as null. Both open the target form modally in inclusion
             // mode.
             if (objeto is System.DBNull || objeto == null)
             {
-                DialogResult resultado = j.Show(SituacaoNavegadorEnum.Incluir, true);
+                DialogResult resultado = j.Show(Enums.SituacaoNavegadorEnum.Incluir, true);
             }
             else
             {
@@ -873,7 +873,7 @@ namespace Gestor.Padrao
         /// <returns>Lista de objetos</returns>
         public IList<T> CarregarObjetos<T>(List<ICriterion> listaParam = null) where T : Modelo
         {
-            return Util.Utilitarios.CarregarObjetos<T>(listaParam);
+            return Ferramentas.Utilitarios.CarregarObjetos<T>(listaParam);
         }
 
         #endregion

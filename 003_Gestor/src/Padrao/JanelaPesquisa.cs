@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Gestor.Enums;
 using Gestor.Interfaces;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Metadata;
@@ -345,7 +345,7 @@ namespace Gestor.Padrao
             if (novaInstancia is JanelaPadrao)
             {
                 this.RegistrarLogInclusao();
-                (novaInstancia as JanelaPadrao).AtualizarSituacaoNavegador(SituacaoNavegadorEnum.Inclusao, false);
+                (novaInstancia as JanelaPadrao).AtualizarSituacaoNavegador(Enums.SituacaoNavegadorEnum.Inclusao, false);
 
                 InicializarDados();
 

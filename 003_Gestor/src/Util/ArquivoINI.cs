@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public class ArquivoINI
     {

@@ -8,7 +8,7 @@ using Gestor.Modelos;
 using Gestor.Controles;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class BoletoUtil
     {

@@ -4,7 +4,7 @@ using Boleto2Net;
 using Gestor.Modelos;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class BoletoUtil
     {

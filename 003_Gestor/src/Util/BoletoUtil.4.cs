@@ -1,8 +1,8 @@
 using Boleto2Net;
 using FastReport;
 using Gestor.Modelos.Boletos;
-using Gestor.Util.Atualizar;
-using Gestor.Util.ExportadorEstoqueService;
+using Gestor.Ferramentas.Atualizar;
+using Gestor.Ferramentas.ExportadorEstoqueService;
 using NHibernate;
 using NHibernate.Linq;
 using Singletons;
@@ -13,7 +13,7 @@ using System.IO;
 using System.Linq;
 using Boleto2Net.Exceptions;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class BoletoUtil
     {

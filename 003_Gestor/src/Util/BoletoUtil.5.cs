@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class BoletoUtil
     {
@@ -81,7 +81,7 @@ namespace Gestor.Util
                 tituloModel.CPFCNPJ = Util.ParceiroUtil.BuscaCNPJouCPF(boleto.Sacado.CPFCNPJ);
 
                 //barrras e código de bpleto
-                tituloModel.ValorBoleto = Util.BoletoUtil.ObterValorFormatado(boleto.ValorBoleto);
+                tituloModel.ValorBoleto = Ferramentas.BoletoUtil.ObterValorFormatado(boleto.ValorBoleto);
                 tituloModel.CodigoBarra = boleto.CodigoBarra?.LinhaDigitavel;
                 // This overwrites the document number set earlier, so the report always shows this
                 // value and the earlier assignment has no effect.

@@ -6,7 +6,7 @@ using Boleto2Net;
 using Gestor.Modelos;
 using Boleto = Gestor.Modelos.Boleto;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class BoletoUtil
     {

@@ -12,7 +12,7 @@ using Gestor.Classes;
 using Gestor.Enums;
 using NHibernate;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class BoletoUtil
     {

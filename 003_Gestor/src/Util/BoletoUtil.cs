@@ -10,7 +10,7 @@ using Cybevia.Boleto.Interop.Enums;
 using Cybevia.Boleto.Interop.Interfaces;
 using NHibernate;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class BoletoUtil
     {

@@ -3,7 +3,7 @@ using System.Linq;
 using NHibernate;
 using MySql.Data.MySqlClient;
 
-namespace Gestor.Util{
+namespace Gestor.Ferramentas{
     /// <summary>
     /// Rotinas auxiliares visando facilitar a manipulação de dados no banco MySql.
     /// </summary> 

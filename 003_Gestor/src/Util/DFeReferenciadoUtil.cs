@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static class DFeReferenciadoUtil
     {

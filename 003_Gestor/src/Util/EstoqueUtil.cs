@@ -4,11 +4,11 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Linq;
 using Gestor.Modelos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Gestor.Enums;
 using System.Linq;
 
-namespace Gestor.Util {
+namespace Gestor.Ferramentas {
     public static class EstoqueUtil {
         public static Int32 RecalcularEstoque(IList listaProdutos) {
             ISession sessao = null;

@@ -1,7 +1,7 @@
 using Gestor.Controllers;
 using System;
 using System.IO;
-namespace Gestor.Util {
+namespace Gestor.Ferramentas {
     public static class Filtro {
         public static String SELECIONAR_PRODUTO = "/*FILTRO_INICIO|Nome_Produto:nome#Codigo_Produto:codigo|FILTRO_FIM*/";
         public static String SELECIONAR_CLIENTE = "/*FILTRO_INICIO|Nome_Cliente:nome_fantasia#CNPJ_CPF:cnpj_cpf#Endereço:endereco#Cidade: cidade #UF:uf#Cód_Ibge:codigo_ibge|FILTRO_FIM*/";

@@ -1,4 +1,4 @@
-namespace Gestor.Util;
+namespace Gestor.Ferramentas;
 
 /// <summary>
 /// Texto is zero, so an unset value reads as Texto.

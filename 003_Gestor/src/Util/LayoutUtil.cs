@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.IO;
 
-namespace Gestor.Util {
+namespace Gestor.Ferramentas {
     public static class LayoutUtil {
         public static String RetornarDiretorioLayouts() {
             String caminho = String.Empty;

@@ -1,6 +1,6 @@
 using System;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public class LiberacaoException : Exception
     {

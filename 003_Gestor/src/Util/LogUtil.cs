@@ -2,7 +2,7 @@ using Gestor.Modelos;
 using NHibernate;
 using System;
 using System.Data;
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static class LogUtil
     {

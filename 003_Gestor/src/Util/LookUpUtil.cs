@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static class LookUpUtil
     {

@@ -4,7 +4,7 @@ using Singletons;
 using System;
 using System.Text;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Static helper that appends the favourites shortcuts to AppInfo.ListaMenuFavorito; it holds

@@ -12,7 +12,7 @@ using SuperNF.Classes.NFe;
 using SuperNF.Interfaces;
 using SuperNF.Interfaces.NFe;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

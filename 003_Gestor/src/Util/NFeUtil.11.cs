@@ -4,7 +4,7 @@ using Gestor.Modelos;
 using Singletons;
 using SuperNF.Classes;
 using SuperNF.Interfaces;
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
 public static partial class NFeUtil
 {

@@ -2,7 +2,7 @@ using System;
 using Gestor.Modelos;
 using System.Linq;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
 	public static partial class NFeUtil
 	{

@@ -13,7 +13,7 @@ using DFe.Classes.Flags;
 using DFe.Classes.Entidades;
 using Gestor.Modelos;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

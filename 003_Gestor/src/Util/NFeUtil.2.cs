@@ -16,7 +16,7 @@ using NFe.Utils;
 using NFe.Classes.Informacoes.Cobranca;
 using NFe.Servicos;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

@@ -5,7 +5,7 @@ using NHibernate.Criterion;
 using Singletons;
 using System;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

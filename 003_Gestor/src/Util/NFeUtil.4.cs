@@ -6,7 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Xml;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

@@ -28,7 +28,7 @@ using System.Xml;
 using NFe.Utils;
 using NFe.Utils.Nota;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

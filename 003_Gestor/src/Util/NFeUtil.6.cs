@@ -3,7 +3,7 @@ using NHibernate;
 using NHibernate.Criterion;
 using System.Linq;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

@@ -13,7 +13,7 @@ using Cybevia.DFe.Interop.Classes.MDFe;
 using Cybevia.DFe.Interop.Interfaces.CTe;
 using Cybevia.DFe.Interop.Interfaces.MDFe;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

@@ -7,7 +7,7 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

@@ -5,7 +5,7 @@ using NHibernate.Criterion;
 using System;
 using System.Linq;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

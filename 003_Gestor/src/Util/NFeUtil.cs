@@ -1,5 +1,5 @@
 using Gestor.Classes;
-using Gestor.Util.Entities.Excecoes;
+using Gestor.Ferramentas.Entities.Excecoes;
 using NFe.Classes.Servicos.Tipos;
 using System;
 using System.Security.Cryptography.X509Certificates;
@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {

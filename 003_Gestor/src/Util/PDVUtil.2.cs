@@ -9,7 +9,7 @@ using System.Data;
 using Gestor.Enums;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class PDVUtil
     {

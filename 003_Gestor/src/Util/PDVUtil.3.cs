@@ -37,7 +37,7 @@ using Newtonsoft.Json;
 using static Gestor.Modelos.Enumerador.ServidorEnumerador;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class PDVUtil
     {

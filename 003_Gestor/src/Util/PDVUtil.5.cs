@@ -10,7 +10,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class PDVUtil
     {

@@ -5,7 +5,7 @@ using System.Data;
 using MySql.Data.MySqlClient;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Copies point-of-sale reference data into the local database. Each list export upserts record

@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using Gestor.Enums;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Pushes tax data to the point-of-sale database over the connection of a session from

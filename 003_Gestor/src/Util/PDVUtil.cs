@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Classe auxiliar para gerenciar configurações do PDV

@@ -8,7 +8,7 @@ using Gestor.Enums;
 using Gestor.Modelos;
 using NHibernate;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static class PermissaoUtil
     {

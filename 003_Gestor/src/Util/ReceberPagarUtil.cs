@@ -14,7 +14,7 @@ using Gestor.Repositorios;
 using DevExpress.XtraEditors.Repository;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static class ReceberPagarUtil
     {

@@ -1,4 +1,4 @@
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Report codes are matched as strings, so keep this value stable.

@@ -16,7 +16,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class RelatorioUtil
     {

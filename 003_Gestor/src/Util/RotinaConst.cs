@@ -1,4 +1,4 @@
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Permission codes are compared as strings against user-group settings; renaming a value

@@ -8,7 +8,7 @@ using Cybevia.SINPED.Interop.Enums;
 using Cybevia.SINPED.Interop.Interfaces.SPED;
 using NHibernate.Criterion;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class SPEDUtil
     {

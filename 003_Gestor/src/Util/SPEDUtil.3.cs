@@ -9,7 +9,7 @@ using Cybevia.SINPED.Interop.Classes.FCont;
 using Cybevia.SINPED.Interop.Classes.SPED;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class SPEDUtil
     {

@@ -6,7 +6,7 @@ using Cybevia.SINPED.Interop.Interfaces.SPED;
 using Cybevia.SINPED.Interop.Interfaces.SpedFiscal;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
 
     public static partial class SPEDUtil

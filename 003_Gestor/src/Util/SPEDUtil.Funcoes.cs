@@ -11,7 +11,7 @@ using Cybevia.SINPED.Interop.Classes.SPED.Bloco0;
 using System.Security.Policy;
 using DevExpress.XtraEditors;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class SPEDUtil
     {

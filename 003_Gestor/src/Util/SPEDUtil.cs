@@ -7,7 +7,7 @@ using Cybevia.SINPED.Interop.Interfaces.SpedFiscal;
 using NHibernate.Transform;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class SPEDUtil
     {

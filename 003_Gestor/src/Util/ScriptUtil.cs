@@ -9,7 +9,7 @@ using System.Linq;
 using System.IO;
 using System.Reflection;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Gerencia a execução dos scripts de manutenção do sistema, localizados na pasta [sistema]\Scripts\*.cs

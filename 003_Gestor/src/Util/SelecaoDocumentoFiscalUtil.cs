@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Gestor.Modelos;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Values are set once in the constructor and cannot change afterwards.

@@ -2,7 +2,7 @@ using System;
 using System.ServiceProcess;
 using System.Configuration.Install;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class ServicoUtil
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static class SplashUtil
     {

@@ -4,7 +4,7 @@ using NHibernate;
 using NHibernate.Criterion;
 using System;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static class TributoUtil
     {

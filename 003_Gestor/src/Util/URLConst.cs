@@ -1,4 +1,4 @@
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static class URLConst
     {

@@ -13,7 +13,7 @@ using System.Net;
 using System.Windows.Forms;
 using NHibernate.Criterion;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class Utilitarios
     {

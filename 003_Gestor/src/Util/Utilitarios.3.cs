@@ -1,4 +1,4 @@
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     using DevExpress.XtraEditors;
     using Gestor;

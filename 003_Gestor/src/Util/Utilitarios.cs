@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Linq.Expressions;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class Utilitarios
     {

@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Control = System.Windows.Forms.Control;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static class ValidacaoUtil
     {

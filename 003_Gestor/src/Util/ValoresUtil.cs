@@ -2,7 +2,7 @@ using Gestor.Modelos;
 using System;
 using System.Linq;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static class ValoresUtil
     {

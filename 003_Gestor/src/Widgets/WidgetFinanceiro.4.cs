@@ -4,7 +4,7 @@ using DevExpress.XtraLayout;
 using Gestor.Atributos;
 using Gestor.Enums;
 using Gestor.Models;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using MySql.Data.MySqlClient;
 using SharpBal;
 using System;

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using Gestor.Atributos;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Gestor.Views.Fiscal;
 using System;
 using System.Drawing;

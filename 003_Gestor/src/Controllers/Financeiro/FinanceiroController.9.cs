@@ -4,7 +4,7 @@ using Dapper;
 using Gestor.Controllers.Core;
 using Gestor.Enums.Situacao;
 using Gestor.Models.Financeiro;
-using Gestor.Util.Classes;
+using Gestor.Ferramentas.Classes;
 using Gestor.Views;
 using Gestor.Views.Financeiro;
 using OfxSharpLib;

@@ -2,7 +2,7 @@ using Gestor.Controllers.Estoque;
 using Gestor.Enums;
 using Gestor.Enums.Situacao;
 using Gestor.Models.Estoque;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using NFe.Classes.Informacoes.Observacoes;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,8 @@
 using Gestor.Enums;
 using Gestor.Models.Fiscal;
 using Gestor.Models.Sistema;
-using Gestor.Util;
-using Gestor.Util.Sistema;
+using Gestor.Ferramentas;
+using Gestor.Ferramentas.Sistema;
 using System;
 using System.Linq;
 

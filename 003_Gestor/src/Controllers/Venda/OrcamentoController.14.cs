@@ -19,10 +19,5 @@ namespace Gestor.Controllers.Venda
 {
 	public partial class OrcamentoController : FinanceiroController
 	{
-		/// <summary>
-		/// Signature for subscribers notified when a line item is added to a quote; the item passed
-		/// is the one being added, and the sender is the object raising the notification.
-		/// </summary>
-		public delegate void InserirItemHandler(object sender, OrcamentoItem item);
 	}
 }

@@ -17,6 +17,11 @@ namespace Gestor.Controllers.Venda
     public partial class OrcamentoController : FinanceiroController
     {
 
+        /// <summary>
+        /// Signature for subscribers notified when a line item is added to a quote; the item passed
+        /// is the one being added, and the sender is the object raising the notification.
+        /// </summary>
+        public delegate void InserirItemHandler(object sender, OrcamentoItem item);
         public event InserirItemHandler OnInserirItem;
         public OrcamentoController()
         {

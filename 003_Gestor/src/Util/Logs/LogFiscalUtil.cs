@@ -3,7 +3,7 @@ using Gestor.Modelos;
 using System;
 using System.IO;
 
-namespace Gestor.Util.Logs
+namespace Gestor.Ferramentas.Logs
 {
     /// <summary>
     /// Writes fiscal event entries for an invoice into an Error or Info file inside a dated folder

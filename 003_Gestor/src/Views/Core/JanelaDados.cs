@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Controllers.Core;
 using Gestor.Enums;
 using Gestor.Models.Core;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using System.Linq.Expressions;
 using Gestor.ViewModel.Core;
 using Gestor.Classes;

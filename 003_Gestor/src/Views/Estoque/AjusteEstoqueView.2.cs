@@ -8,7 +8,7 @@ using Gestor.Controllers.Core;
 using Gestor.Controllers.Estoque;
 using Gestor.Enums;
 using Gestor.Models.Core;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Gestor.Views.Core;
 using System;
 using System.Linq;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Gestor.Controllers.Financeiro;
 using Gestor.Models.Financeiro;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Gestor.Models.Cadastros;
 using Gestor.Controllers.Cadastros;
 using NFe.Classes.Informacoes;

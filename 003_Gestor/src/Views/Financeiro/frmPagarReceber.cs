@@ -7,7 +7,7 @@ using Gestor.Controles;
 using Gestor.Controllers.Financeiro;
 using Gestor.Enums;
 using Gestor.Models.Financeiro;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Gestor.Views.Core;
 using System;
 using System.Collections.Generic;

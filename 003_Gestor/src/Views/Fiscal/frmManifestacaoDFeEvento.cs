@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Gestor.Controllers.Fiscal;
 using Gestor.Models.Fiscal;
 using Gestor.Services;
-using Gestor.Util.Extensoes;
+using Gestor.Ferramentas.Extensoes;
 using Gestor.Views.Core;
 using NFe.Classes.Servicos.Evento;
 using NFe.Classes.Servicos.Tipos;

@@ -12,7 +12,7 @@ using Gestor.Controles;
 using Gestor.Enums;
 using Gestor.Interfaces;
 using Gestor.Models.Pessoas;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Gestor.Views.Core;
 using System;
 using System.ComponentModel;

@@ -7,7 +7,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 using Gestor.Controllers.Servico;
 using Gestor.Models.Servico;
 using Gestor.Models.Sistema;
-using Gestor.Util.Core;
+using Gestor.Ferramentas.Core;
 using Gestor.Views.Core;
 using System;
 using System.Windows.Forms;

@@ -14,7 +14,7 @@ using Gestor.Models.Fiscal;
 using Gestor.Models.Outros;
 using Gestor.Models.Pessoas;
 using Gestor.Models.Venda;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using Gestor.Views.Core;
 using Gestor.Views.Fiscal;
 using Gestor.Views.Outros;
