@@ -78,7 +78,7 @@ namespace Gestor.Ferramentas
 
                 // Unlike the address fields, this reads Sacado without a null check, so a slip
                 // with no payer throws here.
-                tituloModel.CPFCNPJ = Util.ParceiroUtil.BuscaCNPJouCPF(boleto.Sacado.CPFCNPJ);
+                tituloModel.CPFCNPJ = Ferramentas.ParceiroUtil.BuscaCNPJouCPF(boleto.Sacado.CPFCNPJ);
 
                 //barrras e código de bpleto
                 tituloModel.ValorBoleto = Ferramentas.BoletoUtil.ObterValorFormatado(boleto.ValorBoleto);
@@ -97,7 +97,7 @@ namespace Gestor.Ferramentas
                 cedenteModel.Cidade = boleto.Banco.Cedente.Endereco.Cidade;
                 cedenteModel.UF = boleto.Banco.Cedente.Endereco.UF;
                 cedenteModel.CEP = boleto.Banco.Cedente.Endereco.CEP;
-                cedenteModel.CPFCNPJ = Util.ParceiroUtil.BuscaCNPJouCPF(boleto.Banco.Cedente.CPFCNPJ);
+                cedenteModel.CPFCNPJ = Ferramentas.ParceiroUtil.BuscaCNPJouCPF(boleto.Banco.Cedente.CPFCNPJ);
                 cedenteModel.RazaoSocial = boleto.Banco.Cedente.Nome;
 
                 // The bank's numeric code is cast to Int32 and written as text into Carteira.

@@ -140,7 +140,7 @@ namespace Gestor.Ferramentas
             {
                 // The error is logged and then rethrown unchanged, so callers still see the
                 // original exception and stack trace.
-                Util.Util.GravarErro(ex);
+                Util.GravarErro(ex);
                 throw;
             }
         }
