@@ -1,5 +1,5 @@
 using System;
-using Gestor.Util;
+using Gestor.Ferramentas;
 using SuperLockNet4;
 using Xunit;
 

@@ -8,9 +8,9 @@ using Gestor.Modelos;
 using Gestor.Controles;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
-    public static class BoletoUtil
+    public static partial class BoletoUtil
     {
         public static ITituloBoleto RetornarTituloBoleto(GeracaoBoleto geracaoBoleto, Modelos.Boleto boleto)
         {

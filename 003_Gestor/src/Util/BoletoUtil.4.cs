@@ -1,8 +1,8 @@
 using Boleto2Net;
 using FastReport;
 using Gestor.Modelos.Boletos;
-using Gestor.Util.Atualizar;
-using Gestor.Util.ExportadorEstoqueService;
+using Gestor.Ferramentas.Atualizar;
+using Gestor.Ferramentas.ExportadorEstoqueService;
 using NHibernate;
 using NHibernate.Linq;
 using Singletons;
@@ -13,9 +13,9 @@ using System.IO;
 using System.Linq;
 using Boleto2Net.Exceptions;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
-    public static class BoletoUtil
+    public static partial class BoletoUtil
     {
         /// <summary>
         /// Builds one payment slip per receivable and shows them all in a single report. Every

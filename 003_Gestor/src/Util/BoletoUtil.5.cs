@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class BoletoUtil
     {
@@ -78,10 +78,10 @@ namespace Gestor.Util
 
                 // Unlike the address fields, this reads Sacado without a null check, so a slip
                 // with no payer throws here.
-                tituloModel.CPFCNPJ = Util.ParceiroUtil.BuscaCNPJouCPF(boleto.Sacado.CPFCNPJ);
+                tituloModel.CPFCNPJ = Ferramentas.ParceiroUtil.BuscaCNPJouCPF(boleto.Sacado.CPFCNPJ);
 
                 //barrras e código de bpleto
-                tituloModel.ValorBoleto = Util.BoletoUtil.ObterValorFormatado(boleto.ValorBoleto);
+                tituloModel.ValorBoleto = Ferramentas.BoletoUtil.ObterValorFormatado(boleto.ValorBoleto);
                 tituloModel.CodigoBarra = boleto.CodigoBarra?.LinhaDigitavel;
                 // This overwrites the document number set earlier, so the report always shows this
                 // value and the earlier assignment has no effect.
@@ -97,7 +97,7 @@ namespace Gestor.Util
                 cedenteModel.Cidade = boleto.Banco.Cedente.Endereco.Cidade;
                 cedenteModel.UF = boleto.Banco.Cedente.Endereco.UF;
                 cedenteModel.CEP = boleto.Banco.Cedente.Endereco.CEP;
-                cedenteModel.CPFCNPJ = Util.ParceiroUtil.BuscaCNPJouCPF(boleto.Banco.Cedente.CPFCNPJ);
+                cedenteModel.CPFCNPJ = Ferramentas.ParceiroUtil.BuscaCNPJouCPF(boleto.Banco.Cedente.CPFCNPJ);
                 cedenteModel.RazaoSocial = boleto.Banco.Cedente.Nome;
 
                 // The bank's numeric code is cast to Int32 and written as text into Carteira.

@@ -5,7 +5,7 @@ using NHibernate.Criterion;
 using System;
 using System.Linq;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {
@@ -140,7 +140,7 @@ namespace Gestor.Util
             {
                 // The error is logged and then rethrown unchanged, so callers still see the
                 // original exception and stack trace.
-                Util.Util.GravarErro(ex);
+                Util.GravarErro(ex);
                 throw;
             }
         }

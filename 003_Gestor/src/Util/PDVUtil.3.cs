@@ -37,9 +37,9 @@ using Newtonsoft.Json;
 using static Gestor.Modelos.Enumerador.ServidorEnumerador;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
-    public static class PDVUtil
+    public static partial class PDVUtil
     {
         public static void ExportarReferencias(int produtoID = 0)
         {

@@ -10,9 +10,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
-    public static class PDVUtil
+    public static partial class PDVUtil
     {
         /// <summary>
         /// These permission codes are granted to every active user by VerificarInserirPermissoes.

@@ -5,14 +5,14 @@ using System.Data;
 using MySql.Data.MySqlClient;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Copies point-of-sale reference data into the local database. Each list export upserts record
     /// by record inside a single transaction. The overloads without a list act only when the target
     /// table is still empty.
     /// </summary>
-    public static class PDVUtil
+    public static partial class PDVUtil
     {
         /// <summary>
         /// Exporta os tipos de movimentos deste computador para o banco de dados.

@@ -12,13 +12,13 @@ using DevExpress.XtraGrid.Views.Layout;
 using Gestor.Enums;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Pushes tax data to the point-of-sale database over the connection of a session from
     /// BaseBanco, with raw MySQL commands.
     /// </summary>
-    public static class PDVUtil
+    public static partial class PDVUtil
     {
         /// <summary>
         /// Every item in lista is inserted or updated in one transaction, so a failure on any item

@@ -8,25 +8,13 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
     /// <summary>
     /// Classe auxiliar para gerenciar configurações do PDV
     /// </summary>
     public static partial class PDVUtil
     {
-        /// <summary>
-        /// Permissões relacionadas ao PDV
-        /// </summary>
-        public static readonly string[] PERMISSOES_PDV = {
-            "Tela_PDV", 
-            "PDVConfiguracao", 
-            "PDVBalan",
-            "PDVDados",
-            "PDVSomarItens",
-            "PDVDescontoMoeda"
-        };
-        
         /// <summary>
         /// Verifica se o sistema está configurado para funcionar com PDV
         /// </summary>

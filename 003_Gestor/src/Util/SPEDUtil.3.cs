@@ -9,11 +9,10 @@ using Cybevia.SINPED.Interop.Classes.FCont;
 using Cybevia.SINPED.Interop.Classes.SPED;
 using Singletons;
 
-namespace Gestor.Util
+namespace Gestor.Ferramentas
 {
-    public static class SPEDUtil
+    public static partial class SPEDUtil
     {
-        private static Cybevia.SINPED.Interop.Classes.SPED.SpedFiscal arquivoSped;
         private static void ProcessSpedFiscal()
         {
             try
