@@ -117,9 +117,9 @@ namespace Gestor
         void preencherLogo() {
             string logo;
             if (tipoDocumento == TipoPessoaEnum.PessoaFisica) {
-                logo = consultaDados.GetArquivoLogoPessoaFisica();
+                logo = consultaDados.GerarCaptchaCPF();
             } else {
-                logo = consultaDados.GetArquivoLogoPessoaJuridica();
+                logo = consultaDados.GerarCaptchaCNPJ();
             }
 
             string strlogo = logo;
@@ -175,7 +175,7 @@ namespace Gestor
             try {
                 // The number has its mask symbols removed before the query, because Mascara
                 // formats this box on Load.
-                objIDadosEmpresa = consultaDados.ConsultarDados(txtConsultaCNPJCPF.Text.RemoverSimbolosCnpjCpf());
+                objIDadosEmpresa = consultaDados.ConsultaCNPJWS(txtConsultaCNPJCPF.Text.RemoverSimbolosCnpjCpf());
                 if (objIDadosEmpresa != null) {
                     // DadosRetorno is assigned before the fields are filled, so the caller gets
                     // the record even if a later assignment throws.
@@ -187,15 +187,15 @@ namespace Gestor
                     txtEndereco.Text = objIDadosEmpresa.Endereco;
                     txtComplemento.Text = objIDadosEmpresa.Complemento;
                     txtBairro.Text = objIDadosEmpresa.Bairro;
-                    txtMunicipio.Text = objIDadosEmpresa.Municipio;
+                    txtMunicipio.Text = objIDadosEmpresa.Cidade;
                     txtUFEmpresa.Text = objIDadosEmpresa.UF;
                     txtCEP.Text = objIDadosEmpresa.CEP;
                     txtTelefone.Text = objIDadosEmpresa.Telefone;
-                    txtEMail.Text = objIDadosEmpresa.Email;
-                    txtSituacao.Text = objIDadosEmpresa.Situacao;
-                    txtCNAE.Text = objIDadosEmpresa.CnaePrincipal;
+                    txtEMail.Text = objIDadosEmpresa.EndEletronico;
+                    txtSituacao.Text = objIDadosEmpresa.SituacaoCadastral;
+                    txtCNAE.Text = objIDadosEmpresa.CNAE;
                     txtDataAbertura.Text = objIDadosEmpresa.DataAbertura;
-                    txtNroEndereco.Text = objIDadosEmpresa.NroEndereco;
+                    txtNroEndereco.Text = objIDadosEmpresa.Numero;
 
                     tpcDadosEmpresa.SelectedTabPage = tpgDadosEmpresa;
                 }
@@ -238,17 +238,17 @@ namespace Gestor
                 // Static call taking state then number; btnConsultar instead goes through the
                 // consultaDados instance with the number alone. A null result is not checked here,
                 // so it lands in the catch below as an exception message.
-                objIDadosEmpresa = ConsultaDados.ConsultarDados(txtUF.Text, txtCNPJCPF.Text.RemoverSimbolosCnpjCpf());
+                objIDadosEmpresa = ConsultaDados.ConsultarSintegra(txtUF.Text, txtCNPJCPF.Text.RemoverSimbolosCnpjCpf());
                 Loading.Ocultar();
 
                 txtRazaoSocial.Text = objIDadosEmpresa.RazaoSocial;
                 txtNomeFantasia.Text = objIDadosEmpresa.NomeFantasia;
-                txtCNPJCPFEmpresa.Text = objIDadosEmpresa.CNPJCPF;
+                txtCNPJCPFEmpresa.Text = objIDadosEmpresa.CNPJ;
                 txtINEstadual.Text = objIDadosEmpresa.InscricaoEstadual;
                 txtEndereco.Text = objIDadosEmpresa.Endereco;
                 txtComplemento.Text = objIDadosEmpresa.Complemento;
                 txtBairro.Text = objIDadosEmpresa.Bairro;
-                txtMunicipio.Text = objIDadosEmpresa.Municipio;
+                txtMunicipio.Text = objIDadosEmpresa.Cidade;
                 txtUFEmpresa.Text = objIDadosEmpresa.UF;
                 txtCEP.Text = objIDadosEmpresa.CEP;
                 txtTelefone.Text = objIDadosEmpresa.Telefone;

@@ -148,17 +148,17 @@ namespace Gestor
                         empresa = cdrf.DadosRetorno as IDadosEmpresa;
 
                         var emp = bsDados.Current as Empresa;
-                        emp.Nome = empresa.NomeEmpresarial;
+                        emp.Nome = empresa.RazaoSocial;
                         emp.Fantasia = empresa.NomeFantasia;
                         emp.CEP = empresa.CEP;
-                        emp.Endereco = empresa.Logradouro;
+                        emp.Endereco = empresa.Endereco;
                         emp.Complemento = empresa.Complemento;
                         emp.Bairro = empresa.Bairro;
                         emp.UF = empresa.UF;
-                        emp.Email = empresa.Email;
+                        emp.Email = empresa.EndEletronico;
                         // The registry returns state and municipality separately. The city shown
                         // on the form is the name resolved from both.
-                        emp.Cidade = Cidade.RetornarNome(empresa.UF, empresa.Municipio);
+                        emp.Cidade = Cidade.RetornarNome(empresa.UF, empresa.Cidade);
 
                         // The fields are set on the object directly, so this call makes the bound
                         // editors read them again. Without it the form keeps showing the old

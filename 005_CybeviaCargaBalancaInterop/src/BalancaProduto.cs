@@ -17,6 +17,9 @@ namespace Cybevia.CargaBalanca.Interop
         public TipoBalancaEnum Tipo { get; set; }
         public int Validade { get; set; }
         public decimal ValorVenda { get; set; }
+        public string CodigoOriginal { get; set; }
+        public decimal Tara { get; set; }
+        public string Unidade { get; set; }
 
         public BalancaProduto()
         {

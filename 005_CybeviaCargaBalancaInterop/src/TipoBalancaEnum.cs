@@ -7,6 +7,7 @@ namespace Cybevia.CargaBalanca.Interop
     {
         tpvPeso,
         tpvUnidade,
-        tpvEAN13
+        tpvEAN13,
+        NaoDefinido
     }
 }

@@ -119,7 +119,7 @@ namespace Cybevia.Consulta
                 {
                     // The CNPJ is put into the URL unchanged, so formatting such as dots or
                     // slashes is sent as given.
-                    string retorno = wc.DownloadString($@"http://www.receitaws.com.br/v1/cnpj/{CNPJ}");
+                    string retorno = wc.DownloadString($@"{Environment.GetEnvironmentVariable("CONSULTA_URL") ?? "http://www.receitaws.com.br"}/v1/cnpj/{CNPJ}");
                     if (!String.IsNullOrEmpty(retorno))
                     {
                         dynamic dados = JObject.Parse(retorno);

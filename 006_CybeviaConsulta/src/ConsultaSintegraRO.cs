@@ -107,7 +107,7 @@ namespace Cybevia.Consulta
         /// <returns></returns>
         public void Consultar()
         {
-            URL = string.Format("https://portalcontribuinte.sefin.ro.gov.br/Publico/consultapublica.jsp?TipoDevedor=3&NuDevedor={0}&B1=Consultar+Cadastro", CNPJ);
+            URL = string.Format((Environment.GetEnvironmentVariable("CONSULTA_URL") ?? "https://portalcontribuinte.sefin.ro.gov.br") + "/Publico/consultapublica.jsp?TipoDevedor=3&NuDevedor={0}&B1=Consultar+Cadastro", CNPJ);
             CarregarHTML();
             if (htmlDoc != null)
             {

@@ -52,19 +52,19 @@ namespace Gestor.Util
                         switch (modeloBalanca)
                         {
                             case BalancaModeloEnum.Filizola:
-                                cargaBalanca.ModeloBalanca = ModeloBalancaEnum.Filizola;
+                                cargaBalanca.Modelo = ModeloBalancaEnum.modFilizola;
                                 break;
 
                             case BalancaModeloEnum.Toledo:
-                                cargaBalanca.ModeloBalanca = ModeloBalancaEnum.Toledo;
+                                cargaBalanca.Modelo = ModeloBalancaEnum.modToledo;
                                 break;
 
                             case BalancaModeloEnum.ToledoMGV5:
-                                cargaBalanca.ModeloBalanca = ModeloBalancaEnum.ToledoMGV5;
+                                cargaBalanca.Modelo = ModeloBalancaEnum.modToledoMGV5;
                                 break;
 
                             case BalancaModeloEnum.Urano:
-                                cargaBalanca.ModeloBalanca = ModeloBalancaEnum.Urano;
+                                cargaBalanca.Modelo = ModeloBalancaEnum.modUrano;
                                 break;
                         }
                         enumerator2 = produtoBalanca.GetEnumerator();
@@ -78,19 +78,19 @@ namespace Gestor.Util
                                 // The product Id, not its Codigo, becomes the item code on the
                                 // scale, so renumbering Ids changes the codes stored on the
                                 // device.
-                                produtoBalancaInterop.CodigoNoEquipamento = num.ToString();
+                                produtoBalancaInterop.Codigo = num.ToString();
                                 produtoBalancaInterop.Descricao = produto.Descricao;
-                                produtoBalancaInterop.PesoValidoPor = 0;
+                                produtoBalancaInterop.Validade = 0;
                                 // Each scale is written out as a single department, using the
                                 // scale's own Id and description.
-                                produtoBalancaInterop.Departamento.Codigo = balanca.Id;
-                                produtoBalancaInterop.Departamento.Descricao = balanca.Descricao;
+                                produtoBalancaInterop.Setor.Codigo = balanca.Id;
+                                produtoBalancaInterop.Setor.Descricao = balanca.Descricao;
                                 produtoBalancaInterop.CodigoOriginal = produto.Codigo;
-                                produtoBalancaInterop.Preco = produto.PrecoVenda;
-                                produtoBalancaInterop.TipoBalanca = TipoBalancaEnum.NaoDefinido;
+                                produtoBalancaInterop.ValorVenda = produto.PrecoVenda;
+                                produtoBalancaInterop.Tipo = TipoBalancaEnum.NaoDefinido;
                                 produtoBalancaInterop.Tara = 0;
                                 produtoBalancaInterop.Unidade = Produtos.ObterUnidadeBalanca(produto, false, false, null);
-                                cargaBalanca.BalancaProdutos.Add(produtoBalancaInterop);
+                                cargaBalanca.Produtos.Add(produtoBalancaInterop);
                             }
                         }
                         finally
@@ -107,7 +107,7 @@ namespace Gestor.Util
                         {
                             throw new Exception(String.Concat(MensagemModels.mensagem5039, balanca.Descricao, balanca.CaminhoSalvarCarga));
                         }
-                        cargaBalanca.GravarArquivoCarga(balanca.CaminhoSalvarCarga);
+                        cargaBalanca.GerarArquivos(balanca.CaminhoSalvarCarga);
                     }
                 }
                 finally
