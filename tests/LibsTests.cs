@@ -4,6 +4,8 @@ using Cybevia.CargaBalanca.Interop.Enums;
 using Cybevia.Consulta;
 using MySql.Data.MySqlClient;
 using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -173,6 +175,58 @@ namespace Tests
                 Assert.Equal("20.000|480.000", Valor(cx, "SELECT CONCAT_WS('|', limite_credito_utilizado, limite_credito_saldo) FROM cybevia_gestor.correntista"));
                 Assert.Equal(5, Convert.ToInt32(Valor(cx, "SELECT (SELECT sincronizado FROM pdv_venda) + (SELECT sinc_abertura + sinc_fechamento FROM pdv_movimento) + (SELECT sincronizado FROM pdv_sangria) + (SELECT sincronizado FROM pdv_suprimento)")));
             }
+        }
+
+        private static string Compilar(string pasta, string nome, string fonte, params string[] referencias)
+        {
+            var parametros = new CompilerParameters(new[] { "System.dll" }.Concat(referencias).ToArray(), Path.Combine(pasta, nome)) { GenerateExecutable = true };
+            var resultado = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(parametros, fonte);
+            Assert.False(resultado.Errors.HasErrors, string.Join("\n", resultado.Errors.Cast<CompilerError>()));
+            return parametros.OutputAssembly;
+        }
+
+        // Runs GallaNor's own Main on the installer in a child process; when the form's message box
+        // opens, the child prints the box's texts and exits with 3.
+        private static string RodarGallaNor(string pasta, string harness, string instalador, out int saida)
+        {
+            var info = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" \"{2}\"", harness, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GallaNor.exe"), instalador))
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = pasta };
+            using (var processo = Process.Start(info))
+            {
+                string texto = processo.StandardOutput.ReadToEnd();
+                Assert.True(processo.WaitForExit(60000));
+                saida = processo.ExitCode;
+                return texto;
+            }
+        }
+
+        [Fact]
+        public void GallaNor_refuses_an_installer_of_another_maker_and_runs_one_of_the_maker_silently()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "gallanor_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            string marca = Path.Combine(pasta, "executado.txt");
+            string fonte = "using System.Reflection; [assembly: AssemblyCompany(\"{0}\")] [assembly: AssemblyProduct(\"Instalador Teste\")] [assembly: AssemblyInformationalVersion(\"2.0.1\")] "
+                + "class Instalador {{ static void Main(string[] a) {{ System.IO.File.WriteAllText(@\"" + marca + "\", string.Join(\" \", a)); }} }}";
+            string harness = Compilar(pasta, "harness.exe", @"using System; using System.Linq; using System.Reflection; using System.Threading; using System.Windows.Forms;
+                class Harness { static void Main(string[] a) {
+                    new Thread(() => { for (int i = 0; i < 600; i++) { Thread.Sleep(100);
+                        try { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Text == ""Cybevia - Atualização do sistema"") {
+                            foreach (FieldInfo c in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)) if (c.FieldType == typeof(string)) Console.WriteLine(c.GetValue(f));
+                            Environment.Exit(3); } } catch (InvalidOperationException) { } } Environment.Exit(4); }) { IsBackground = true }.Start();
+                    Assembly.LoadFrom(a[0]).EntryPoint.Invoke(null, new object[] { new[] { a[1] } }); } }", "System.Windows.Forms.dll", "System.Core.dll");
+
+            int saida;
+            string outro = Compilar(pasta, "outro.exe", string.Format(fonte, "Outra Empresa"));
+            Assert.Contains("A atualização informada não é um produto Cybevia.", RodarGallaNor(pasta, harness, outro, out saida));
+            Assert.Equal(3, saida);
+            Assert.False(File.Exists(marca));
+
+            string instalador = Compilar(pasta, "instalador.exe", string.Format(fonte, "Cybevia Tecnologia"));
+            RodarGallaNor(pasta, harness, instalador, out saida);
+            Assert.Equal(0, saida);
+            Assert.Equal("/VERYSILENT /FORCECLOSEAPPLICATIONS /RESTARTAPPLICATIONS", File.ReadAllText(marca));
+            Directory.Delete(pasta, true);
         }
     }
 }

@@ -16,7 +16,11 @@ namespace GallaNor
             PathUpdate = args.Length > 0 ? args[0] : null;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmPrincipal());
+            var form = new frmPrincipal();
+            // Mono raises Load before the window exists; making it first lets the update thread's
+            // Invoke calls reach the form's own thread.
+            _ = form.Handle;
+            Application.Run(form);
         }
     }
 }
