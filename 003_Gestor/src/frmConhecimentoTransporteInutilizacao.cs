@@ -22,10 +22,10 @@ namespace Gestor
 
             // Any AmbienteCTe value other than "P", including null or empty, sends the request to
             // the homologation environment.
-            DFeTipoAmbienteEnum ambiente = DFeTipoAmbienteEnum.TipoAmbiente_Homologacao;
+            DFeTipoAmbienteEnum ambiente = DFeTipoAmbienteEnum.taHomologacao;
             if (AppInfo.Configuracao.AmbienteCTe == "P")
             {
-                ambiente = DFeTipoAmbienteEnum.TipoAmbiente_Producao;
+                ambiente = DFeTipoAmbienteEnum.taProducao;
             }
             cte.Configuracao.TipoAmbiente = ambiente;
             cte.TipoBiblioteca = ObterTipoBiblioteca();

@@ -159,45 +159,45 @@ namespace Gestor
             {
                 if (string.IsNullOrEmpty(notaFiscalInutilizacao.NumeroChaveAcesso))
                 {
-                    notaFiscalInutilizacao.NumeroChaveAcesso = arr.ChNFe;
+                    notaFiscalInutilizacao.NumeroChaveAcesso = arr.chNFe;
                 }
 
                 if (notaFiscalInutilizacao.CodigoRetorno == 0)
                 {
-                    notaFiscalInutilizacao.CodigoRetorno = arr.CStat;
+                    notaFiscalInutilizacao.CodigoRetorno = arr.cStat;
                 }
 
                 // DhRecbto is converted only when no confirmation time is set yet; the converted
                 // value is assigned even if conversion leaves it at default.
                 if (notaFiscalInutilizacao.DtaHrConfirmacaoSituacao == DateTime.MinValue)
                 {
-                    Tratamento.Atribuir(arr.DhRecbto, out dataRecebimento);
+                    Tratamento.Atribuir(arr.dhRecibo, out dataRecebimento);
                     notaFiscalInutilizacao.DtaHrConfirmacaoSituacao = dataRecebimento;
                 }
 
                 if (string.IsNullOrEmpty(notaFiscalInutilizacao.Justificativa))
                 {
-                    notaFiscalInutilizacao.Justificativa = arr.Motivo;
+                    notaFiscalInutilizacao.Justificativa = arr.xMotivo;
                 }
 
                 if (string.IsNullOrEmpty(notaFiscalInutilizacao.NumeroProtocolo))
                 {
-                    notaFiscalInutilizacao.NumeroProtocolo = arr.NProt;
+                    notaFiscalInutilizacao.NumeroProtocolo = arr.nProt;
                 }
 
                 if (string.IsNullOrEmpty(notaFiscalInutilizacao.DataHoraRecebimento))
                 {
-                    notaFiscalInutilizacao.DataHoraRecebimento = arr.DhRecbto;
+                    notaFiscalInutilizacao.DataHoraRecebimento = arr.dhRecibo;
                 }
 
                 if (string.IsNullOrEmpty(notaFiscalInutilizacao.Situacao))
                 {
-                    notaFiscalInutilizacao.Situacao = arr.Motivo;
+                    notaFiscalInutilizacao.Situacao = arr.xMotivo;
                 }
 
                 if (string.IsNullOrEmpty(notaFiscalInutilizacao.RetornoTxt))
                 {
-                    notaFiscalInutilizacao.RetornoTxt = arr.StrXMLRetorno;
+                    notaFiscalInutilizacao.RetornoTxt = arr.XML;
                 }
             }
 

@@ -233,7 +233,7 @@ namespace Gestor
 
                 // Only status 135 counts as success. Any other code is shown to the user with its
                 // reason and number, and nothing is written to the database.
-                if (retorno.CStat == 135)
+                if (retorno.cStat == 135)
                 {
                     transacao = session.BeginTransaction();
 
@@ -245,7 +245,7 @@ namespace Gestor
                         // saved in its own transaction. If this throws, the transaction is rolled
                         // back and no message is shown, even though the service has already
                         // accepted the cancellation.
-                        DialogResult questao = movimentacaoEstoque.Processar(retorno.Xml, false, 0, false, false);
+                        DialogResult questao = movimentacaoEstoque.Processar(retorno.XML, false, 0, false, false);
                         session.Save(movimentacaoEstoque);
 
                         transacao.Commit();
@@ -260,7 +260,7 @@ namespace Gestor
                 }
                 else
                 {
-                    DialogResult questao = XtraMessageBox.Show(string.Format(Gestor.codigo.mensagens._208995, retorno.Motivo, retorno.CStat), Gestor.codigo.mensagens._209090, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    DialogResult questao = XtraMessageBox.Show(string.Format(Gestor.codigo.mensagens._208995, retorno.xMotivo, retorno.cStat), Gestor.codigo.mensagens._209090, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }

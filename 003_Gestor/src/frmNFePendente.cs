@@ -107,9 +107,9 @@ namespace Gestor
                                 NF.Validar(true);
 
                                 SuperNF.Classes.NFeRetornoEvento retInutilizacao = Conexao.Inutilizar(NF);
-                                NF.Protocolo = retInutilizacao.Protocolo;
-                                NF.DataAutorizacao = retInutilizacao.Data;
-                                NF.MotivoNaoAutorizada = retInutilizacao.Motivo;
+                                NF.Protocolo = retInutilizacao.nProt;
+                                NF.DataAutorizacao = retInutilizacao.dhRecibo;
+                                NF.MotivoNaoAutorizada = retInutilizacao.xMotivo;
 
                                 // Only on this code are both the voiding record and the note moved
                                 // to the voided status; otherwise the note keeps status 298 and is
@@ -119,11 +119,11 @@ namespace Gestor
                                     NF.Status = Gestor.Enums.StatusNotaFiscalEnum.NotaCanceladaByDFeInutilizada;
                                     item.NotaFiscal.Status = Gestor.Enums.StatusNotaFiscalEnum.NotaCanceladaByDFeInutilizada;
                                     item.ErroDFe = "Numeração inutilizada";
-                                    NF.Xml = retInutilizacao.Xml;
+                                    NF.Xml = retInutilizacao.XML;
                                 }
                                 else
                                 {
-                                    item.ErroDFe = "Erro ao inutilizar a numeração: " + retInutilizacao.Motivo;
+                                    item.ErroDFe = "Erro ao inutilizar a numeração: " + retInutilizacao.xMotivo;
                                 }
                             }
                             else if (ret.cStat == 105)
@@ -131,7 +131,7 @@ namespace Gestor
                                 // The receipt number is set from the event's protocol before
                                 // ConsultarRetorno, which receives the whole note and so sees the
                                 // updated number.
-                                item.NotaFiscal.NumeroRecibo = ret.Protocolo;
+                                item.NotaFiscal.NumeroRecibo = ret.nProt;
                                 item.NotaFiscal.MotivoNaoAutorizada = "Consultando retorno do lote";
 
                                 SuperNF.Classes.NFeRetornoEvento retConsulta = Conexao.ConsultarRetorno(item.NotaFiscal);
@@ -139,15 +139,15 @@ namespace Gestor
 
                                 if (retConsulta.cStat == 100)
                                 {
-                                    item.NotaFiscal.Protocolo = retConsulta.Protocolo;
-                                    item.NotaFiscal.Xml = retConsulta.Xml;
+                                    item.NotaFiscal.Protocolo = retConsulta.nProt;
+                                    item.NotaFiscal.Xml = retConsulta.XML;
                                     item.NotaFiscal.Status = Gestor.Enums.StatusNotaFiscalEnum.AutorizadaBySEFAZ;
-                                    item.NotaFiscal.DataAutorizacao = retConsulta.Data;
+                                    item.NotaFiscal.DataAutorizacao = retConsulta.dhRecibo;
                                     item.ErroDFe = "Nota autorizada";
                                 }
                                 else
                                 {
-                                    item.ErroDFe = "Erro ao consultar o retorno: " + retConsulta.Motivo;
+                                    item.ErroDFe = "Erro ao consultar o retorno: " + retConsulta.xMotivo;
                                 }
                             }
 

@@ -44,14 +44,14 @@ namespace Gestor
                     // The reply is shown before it is copied onto the invoice.
                     DialogResult vQuestion = XtraMessageBox.Show(vRetornoEvento.ToString(), "Gestor", MessageBoxButtons.OK, MessageBoxIcon.Question);
 
-                    pNotaFiscal.MensagemRetornoSistema = vRetornoEvento.MensagemRetornoSistema;
-                    pNotaFiscal.CodigoStatusRetorno = vRetornoEvento.CodigoStatusRetorno;
-                    pNotaFiscal.DataAutorizacao = vRetornoEvento.DataRetorno;
+                    pNotaFiscal.MensagemRetornoSistema = vRetornoEvento.xMotivo;
+                    pNotaFiscal.CodigoStatusRetorno = vRetornoEvento.cStat;
+                    pNotaFiscal.DataAutorizacao = vRetornoEvento.dhRecibo;
                     // Only code 100 copies the Sefaz message and changes the status; any other
                     // code still stores the system message, code and date.
-                    if (vRetornoEvento.CodigoStatusRetorno == 100)
+                    if (vRetornoEvento.cStat == 100)
                     {
-                        pNotaFiscal.MensagemRetornoSefaz = vRetornoEvento.MensagemRetornoSefaz;
+                        pNotaFiscal.MensagemRetornoSefaz = vRetornoEvento.xMotivo;
                         pNotaFiscal.StatusNotaFiscal = StatusNotaFiscalEnum.Autorizada;
                     }
 

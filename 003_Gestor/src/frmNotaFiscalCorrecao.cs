@@ -93,11 +93,11 @@ namespace Gestor
                 NFeRetornoEvento = PgerNFe.EnviarCCe(notaFiscalCorrecao);
 
                 notaFiscalCorrecao.LoteCarta = NFeRetornoEvento.LoteEnvio;
-                notaFiscalCorrecao.ProtocoloCarta = NFeRetornoEvento.Protocolo;
+                notaFiscalCorrecao.ProtocoloCarta = NFeRetornoEvento.nProt;
 
                 // Any other return status, including a rejection, puts the letter back to Gravada.
                 // That keeps the send button available for another try.
-                if (NFeRetornoEvento.StatusNota == 135) // Aceita  
+                if (NFeRetornoEvento.cStat == 135) // Aceita  
                 {
                     notaFiscalCorrecao.StatusNotaFiscal = StatusNotaFiscalEnum.Autorizada;
                 }
@@ -110,7 +110,7 @@ namespace Gestor
                 Sessao.SalvarOuAlterar(notaFiscalCorrecao, false);
 
                 PosicionarEspera.Fechar();
-                MessageBox.Show(NFeRetornoEvento.XMotivo, "Enviar carta de correção", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(NFeRetornoEvento.xMotivo, "Enviar carta de correção", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 // Refreshes the XML button, because the status may have just become Autorizada.
                 btnGerarCartaCorrecao_Click();

@@ -55,7 +55,7 @@ namespace Gestor
                     inu.ChaveEvento = Retorno.ChaveEvento;
                     inu.codigoResposta = Retorno.cStat;
                     inu.MotivoStatus = Retorno.xMotivo;
-                    inu.NProtocolo = Retorno.NProtocolo;
+                    inu.NProtocolo = Retorno.nProt;
                     inu.NumeroSequencialEvento = Retorno.NumeroSequencialEvento;
                     inu.TipoEvento = Retorno.TipoEvento;
                     this.TerminarMensagemAguarde();

@@ -64,7 +64,7 @@ namespace Gestor.Modelos
 						
 						// Status 135 is treated as the cancellation event being registered. Any
 						// other status shows the returned reason instead.
-						if ( retornoEvento.CodigoStatus == 135 )
+						if ( retornoEvento.cStat == 135 )
 						{
 							MessageBox.Show( Mensagem.Padrao.EventoCancelamentoRegistrado,
 							                 Mensagem.Padrao.MsgCaptionPadrao,
@@ -73,7 +73,7 @@ namespace Gestor.Modelos
 						}
 						else
 						{
-							MessageBox.Show( retornoEvento.Motivo,
+							MessageBox.Show( retornoEvento.xMotivo,
 							                 Mensagem.Padrao.MsgCaptionPadrao,
 							                 MessageBoxButtons.OK,
 							                 MessageBoxIcon.Information );

@@ -126,7 +126,7 @@ namespace Gestor.Modelos
 
                     // Only status codes 100 and 150 count as authorized; any other code throws and
                     // ends in the catch, which returns true.
-                    if (Retorno.StatCode == 100 || Retorno.StatCode == 150)
+                    if (Retorno.cStat == 100 || Retorno.cStat == 150)
                     {
                         this.FormaDeEmissao = Retorno.ProcEvento.NFeTipo.ToUpper();
                         this.ProtocoloAutorizacao = Retorno.InfProt.NFeProtocoloAutorizacao;
@@ -151,7 +151,7 @@ namespace Gestor.Modelos
                         return false;
                     }
 
-                    throw new Exception("Cannont save type Handle as value is only the inform ation required in the log. Status" + Retorno.StatCode.ToString());
+                    throw new Exception("Cannont save type Handle as value is only the inform ation required in the log. Status" + Retorno.cStat.ToString());
                 }
 
                 throw new Exception("Nota não deve estar Autorizada para esse Método.");

@@ -90,26 +90,26 @@ namespace Gestor.Util
         private static Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum ParseCarroceria(string codigo)
         {
             // Any code not listed below, including null or empty, falls back to Aberta.
-            Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.Aberta;
+            Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.tcAberta;
             switch (codigo)
             {
                 case "03":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.FechadaBau;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.tcFechada;
                     break;
                 case "14":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.Sider;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.tcSider;
                     break;
                 case "21":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.Tanque;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.tcTanque;
                     break;
                 case "22":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.Frigorifica;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.tcFrigorifica;
                     break;
                 case "23":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.Grainel;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.tcGraneleira;
                     break;
                 case "25":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.Basculante;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoCarroceriaEnum.tcBasculante;
                     break;
             }
             return tipo;
@@ -124,29 +124,29 @@ namespace Gestor.Util
         {
             // Codes not listed below, including null, fall back to NaoAplicado; the explicit ""
             // and "0" cases give the same result as the default.
-            Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.NaoAplicado;
+            Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trNaoAplicavel;
             switch (codigo)
             {
                 case "":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.NaoAplicado;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trNaoAplicavel;
                     break;
                 case "0":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.NaoAplicado;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trNaoAplicavel;
                     break;
                 case "01":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.Vuc;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trVuc;
                     break;
                 case "11":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.Limpo;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trLimpo;
                     break;
                 case "2320":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.Toco;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trToco;
                     break;
                 case "2367":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.Lispo;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trLispo;
                     break;
                 case "23230":
-                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.Cavalo;
+                    tipo = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trCavaloMecanico;
                     break;
             }
             return tipo;

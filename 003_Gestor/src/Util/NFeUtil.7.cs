@@ -40,7 +40,7 @@ namespace Gestor.Util
                 // InformacoesCTe is built with the CNPJ chosen above, so the event is issued under
                 // the document's company rather than under the configured Empresa set just before.
                 cte.InformacoesCTe = new InformacoesCTe(cnpjSomenteNumeros);
-                cte.Parametros.Ambiente = (AppInfo.Configuracao.Ambiente.Substring(0, 1) == "<producao>" ? DFeTipoAmbienteEnum.Producao : DFeTipoAmbienteEnum.Homologacao);
+                cte.Parametros.Ambiente = (AppInfo.Configuracao.Ambiente.Substring(0, 1) == "<producao>" ? DFeTipoAmbienteEnum.taProducao : DFeTipoAmbienteEnum.taHomologacao);
                 // The sequence, key and timestamp are copied from the stored event, so the letter
                 // repeats exactly what was saved for it.
                 cte.InformacoesCTe.SequenciaEvento = cceCTE.Sequencia;
@@ -58,9 +58,9 @@ namespace Gestor.Util
                     foreach (ConhecimentoTransporteEventoItem item in cceCTE.Item.Where(FilterTransporteEventoItemAlt))
                     {
                         ICTeCartaCorrecaoItem campoCorrigido = new CTeCartaCorrecaoItem();
-                        campoCorrigido.Grupo = item.Grupo;
-                        campoCorrigido.Campo = item.Campo;
-                        campoCorrigido.Valor = item.Valor;
+                        campoCorrigido.GrupoAlterado = item.Grupo;
+                        campoCorrigido.CampoAlterado = item.Campo;
+                        campoCorrigido.NovaInformacao = item.Valor;
                         campoCorrigido.NumeroItemAlterado = item.NumeroItemAlterado;
                         cte.InformacoesCTe.Itens.Add(campoCorrigido);
                     }
@@ -70,9 +70,9 @@ namespace Gestor.Util
                     foreach (ConhecimentoTransporteEventoItem conhecimentoTransporteEventoItem in cceCTE.Item)
                     {
                         ICTeCartaCorrecaoItem cteCartaCorrecaoItem = new CTeCartaCorrecaoItem();
-                        cteCartaCorrecaoItem.Grupo = conhecimentoTransporteEventoItem.Grupo;
-                        cteCartaCorrecaoItem.Campo = conhecimentoTransporteEventoItem.Campo;
-                        cteCartaCorrecaoItem.Valor = conhecimentoTransporteEventoItem.Valor;
+                        cteCartaCorrecaoItem.GrupoAlterado = conhecimentoTransporteEventoItem.Grupo;
+                        cteCartaCorrecaoItem.CampoAlterado = conhecimentoTransporteEventoItem.Campo;
+                        cteCartaCorrecaoItem.NovaInformacao = conhecimentoTransporteEventoItem.Valor;
                         cteCartaCorrecaoItem.NumeroItemAlterado = conhecimentoTransporteEventoItem.NumeroItemAlterado;
                         cte.InformacoesCTe.Itens.Add(cteCartaCorrecaoItem);
                     }
@@ -100,7 +100,7 @@ namespace Gestor.Util
                 prop.Placa = v.Placa;
                 prop.RNTRC = v.RNTRC;
                 prop.TipoVeiculo = v.TipoVeiculo;
-                prop.TipoProprietario = v.TipoProprietario.ToString();
+                prop.tpProp = v.TipoProprietario.ToString();
                 prop.Tara = v.Tara;
                 prop.UF = v.Uf;
 

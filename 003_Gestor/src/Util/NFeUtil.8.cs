@@ -49,24 +49,24 @@ namespace Gestor.Util
 
             Cybevia.DFe.Interop.Classes.MDFe.MDFe mdfe = new Cybevia.DFe.Interop.Classes.MDFe.MDFe();
 
-            mdfe.UF = UF;
+            mdfe.UFWebServices = UF;
             mdfe.Serie = UtilString.SoNumero(Serie);
 
-            mdfe.Ide.TpEmit = (manifesto.TipoEmitente == "1" ? Cybevia.DFe.Interop.Enums.MDFeTipoEmitenteEnum.Prestador : Cybevia.DFe.Interop.Enums.MDFeTipoEmitenteEnum.Emitente);
-            mdfe.Ide.Mod = manifesto.Serie.Modelo;
-            mdfe.Ide.Serie = Convert.ToInt32(manifesto.Serie.NumeroSerie);
-            mdfe.Ide.NMDF = Convert.ToInt32(manifesto.Numero);
+            mdfe.Ide.tpEmit = (manifesto.TipoEmitente == "1" ? Cybevia.DFe.Interop.Enums.MDFeTipoEmitenteEnum.teTransportadora : Cybevia.DFe.Interop.Enums.MDFeTipoEmitenteEnum.teTranspCargaPropria);
+            mdfe.Ide.modelo = manifesto.Serie.Modelo;
+            mdfe.Ide.serie = Convert.ToInt32(manifesto.Serie.NumeroSerie);
+            mdfe.Ide.nMDF = Convert.ToInt32(manifesto.Numero);
             mdfe.Ide.cMDF = manifesto.Id;
             // Date and time are joined as text and parsed with the current culture. A culture that
             // does not read dd/MM/yyyy, or an unparsable HoraEmissao, throws FormatException.
-            mdfe.Ide.DhEmi = Convert.ToDateTime(String.Format("{0:dd/MM/yyyy} {1}", manifesto.DataEmissao, manifesto.HoraEmissao));
-            mdfe.Ide.ProcEmi = Cybevia.DFe.Interop.Enums.DFeProcessoEmissaoEnum.AplicativoDoContribuinte;
-            mdfe.Ide.VerProc = ConstantesSistema.MDFE_VERSAO_APLICATIVO;
+            mdfe.Ide.dhEmi = Convert.ToDateTime(String.Format("{0:dd/MM/yyyy} {1}", manifesto.DataEmissao, manifesto.HoraEmissao));
+            mdfe.Ide.procEmi = Cybevia.DFe.Interop.Enums.DFeProcessoEmissaoEnum.peAplicativoContribuinte;
+            mdfe.Ide.verProc = ConstantesSistema.MDFE_VERSAO_APLICATIVO;
             mdfe.Ide.UFIni = manifesto.InformacoesCargaUFCarregamento;
             mdfe.Ide.UFFim = manifesto.InformacoesCargaUFDescarregamento;
             // Empresa cannot be null here, because a null Empresa leaves Serie empty and the build
             // has already thrown.
-            mdfe.Ide.CUF = UFUtil.RetornarCodigoUF(manifesto.Empresa.UF);
+            mdfe.Ide.cUF = UFUtil.RetornarCodigoUF(manifesto.Empresa.UF);
             // Only the first character of the configured environment matters: "1" means production
             // and anything else means homologation. An empty setting throws on Substring.
             mdfe.Ide.tpAmb = (AppInfo.Configuracao.AmbienteMDFe.Substring(0, 1) == "1" ? Cybevia.DFe.Interop.Enums.DFeTipoAmbienteEnum.taProducao : Cybevia.DFe.Interop.Enums.DFeTipoAmbienteEnum.taHomologacao);
@@ -75,31 +75,31 @@ namespace Gestor.Util
             switch (manifesto.TipoTransportador)
             {
                 case "E":
-                    mdfe.Ide.TpTransp = Cybevia.DFe.Interop.Enums.DFeTipoTransportadorEnum.ETC;
+                    mdfe.Ide.tpTransp = Cybevia.DFe.Interop.Enums.DFeTipoTransportadorEnum.ttETC;
                     break;
                 case "T":
-                    mdfe.Ide.TpTransp = Cybevia.DFe.Interop.Enums.DFeTipoTransportadorEnum.TAC;
+                    mdfe.Ide.tpTransp = Cybevia.DFe.Interop.Enums.DFeTipoTransportadorEnum.ttTAC;
                     break;
                 case "C":
-                    mdfe.Ide.TpTransp = Cybevia.DFe.Interop.Enums.DFeTipoTransportadorEnum.CTC;
+                    mdfe.Ide.tpTransp = Cybevia.DFe.Interop.Enums.DFeTipoTransportadorEnum.ttCTC;
                     break;
                 case "N":
-                    mdfe.Ide.TpTransp = Cybevia.DFe.Interop.Enums.DFeTipoTransportadorEnum.Nenhum;
+                    mdfe.Ide.tpTransp = Cybevia.DFe.Interop.Enums.DFeTipoTransportadorEnum.ttNenhum;
                     break;
                 default:            //Deixar sem priencher
                     break;
             }
 
-            mdfe.InfDoc = new MDFeInfDoc();
+            mdfe.infDoc = new MDFeInfDoc();
 
             // Only road and air are mapped. Other modal codes leave Modal unset.
             switch (manifesto.Modal)
             {
                 case "R":
-                    mdfe.Ide.Modal = Cybevia.DFe.Interop.Enums.MDFeModalEnum.Rodoviario;
+                    mdfe.Ide.modal = Cybevia.DFe.Interop.Enums.MDFeModalEnum.moRodoviario;
                     break;
                 case "A":
-                    mdfe.Ide.Modal = Cybevia.DFe.Interop.Enums.MDFeModalEnum.Aereo;
+                    mdfe.Ide.modal = Cybevia.DFe.Interop.Enums.MDFeModalEnum.moAereo;
                     break;
             }
 
@@ -107,10 +107,10 @@ namespace Gestor.Util
             switch (manifesto.TipoEmissao)
             {
                 case "N":
-                    mdfe.Ide.TpEmis = Cybevia.DFe.Interop.Enums.DFeTipoEmissaoEnum.Normal;
+                    mdfe.Ide.tpEmis = Cybevia.DFe.Interop.Enums.DFeTipoEmissaoEnum.teNormal;
                     break;
                 case "C":
-                    mdfe.Ide.TpEmis = Cybevia.DFe.Interop.Enums.DFeTipoEmissaoEnum.Contingencia;
+                    mdfe.Ide.tpEmis = Cybevia.DFe.Interop.Enums.DFeTipoEmissaoEnum.teContingencia;
                     break;
             }
 
@@ -119,7 +119,7 @@ namespace Gestor.Util
             foreach (ManifestoEletronicoPercurso pc in manifesto.Percurso)
             {
 
-                mdfe.Ide.InfPercurso.Add(new MDFeInfPercurso() { UFPer = pc.UF });
+                mdfe.Ide.infPercurso.Add(new MDFeInfPercurso() { UFPer = pc.UF });
             }
 
 
@@ -132,19 +132,19 @@ namespace Gestor.Util
                     throw new Exception("Informe o município para carregamento. Documento: " + cr.Documento);
                 }
                 // Convert.ToInt32 throws if the municipality code is not numeric.
-                mdfe.Ide.InfMunCarrega.Add(new MDFeInfMunCarrega() { CMunCarrega = Convert.ToInt32(cr.Municipio.Codigo), XMunCarrega = cr.Municipio.Nome });
+                mdfe.Ide.infMunCarrega.Add(new MDFeInfMunCarrega() { cMunCarrega = Convert.ToInt32(cr.Municipio.Codigo), xMunCarrega = cr.Municipio.Nome });
             }
 
             foreach (var seg in manifesto.Seguros)
             {
-                var respSeg = Cybevia.DFe.Interop.Enums.MDFeRspSegEnum.Emitente;
+                var respSeg = Cybevia.DFe.Interop.Enums.MDFeRspSegEnum.rsRemetente;
                 // Only type "M" makes the contracting party responsible. Every other value means
                 // the issuer.
                 if (seg.Tipo == "M")
                 {
-                    respSeg = Cybevia.DFe.Interop.Enums.MDFeRspSegEnum.Contratante;
+                    respSeg = Cybevia.DFe.Interop.Enums.MDFeRspSegEnum.rsTomadorServico;
                 }
-                mdfe.Seg.Add(new MDFeSeg() { RespSeg = respSeg, CpfCnpj = seg.CpfCnpjResponsavel, NomeSeguradora = seg.NomeSeguradora, CNPJ = seg.CNPJ, NroApolice = seg.NumeroApolice, NroAverbacao = seg.NumeroAverbacao });
+                mdfe.seg.Add(new MDFeSeg() { respSeg = respSeg, CNPJCPF = seg.CpfCnpjResponsavel, xSeg = seg.NomeSeguradora, CNPJ = seg.CNPJ, nApol = seg.NumeroApolice, xAver = seg.NumeroAverbacao });
 
             }
 
@@ -152,7 +152,7 @@ namespace Gestor.Util
             {
                 foreach (ManifestoEletronicoContratante tem in manifesto.Contratantes)
                 {
-                    mdfe.Rodo.InfANTT.InfContratante.Add(new MDFeInfContratante() { CpfCnpj = tem.Cnpj });
+                    mdfe.Rodo.infANTT.infContratante.Add(new MDFeInfContratante() { CNPJ_CPF = tem.Cnpj });
                 }
             }
 
@@ -161,29 +161,29 @@ namespace Gestor.Util
                 foreach (ManifestoEletronicoCiot tem in manifesto.Ciots)
                 {
                     var item = new Cybevia.DFe.Interop.Classes.MDFe.MDFeCiot();
-                    item.Ciot = tem.NumeroCiot;
-                    item.CpfCnpj = tem.CpfCnpj;
-                    mdfe.Rodo.InfANTT.InfCIOT.Add(item);
+                    item.CIOT = tem.NumeroCiot;
+                    item.CNPJ_CPF = tem.CpfCnpj;
+                    mdfe.Rodo.infANTT.infCIOT.Add(item);
                 }
             }
 
             mdfe.Emit.CNPJ = manifesto.Empresa.CNPJ;
             mdfe.Emit.IE = manifesto.Empresa.IE;
-            mdfe.Emit.XNome = manifesto.Empresa.RazaoSocial;
-            mdfe.Emit.XFant = manifesto.Empresa.NomeFantasia;
-            mdfe.Emit.EnderEmit.XLgr = manifesto.Empresa.Endereco;
-            mdfe.Emit.EnderEmit.Nro = manifesto.Empresa.Numero;
-            mdfe.Emit.EnderEmit.XBairro = manifesto.Empresa.Bairro;
-            mdfe.Emit.EnderEmit.CMun = Convert.ToInt32(manifesto.Empresa.Municipio.Codigo);
-            mdfe.Emit.EnderEmit.XMun = manifesto.Empresa.Municipio.Nome;
+            mdfe.Emit.xNome = manifesto.Empresa.RazaoSocial;
+            mdfe.Emit.xFant = manifesto.Empresa.NomeFantasia;
+            mdfe.Emit.EnderEmit.xLgr = manifesto.Empresa.Endereco;
+            mdfe.Emit.EnderEmit.nro = manifesto.Empresa.Numero;
+            mdfe.Emit.EnderEmit.xBairro = manifesto.Empresa.Bairro;
+            mdfe.Emit.EnderEmit.cMun = Convert.ToInt32(manifesto.Empresa.Municipio.Codigo);
+            mdfe.Emit.EnderEmit.xMun = manifesto.Empresa.Municipio.Nome;
             int cep = 0;
             // A CEP that does not parse as an integer, including one with a hyphen, is sent as 0.
             int.TryParse(manifesto.Empresa.CEP, out cep);
             mdfe.Emit.EnderEmit.CEP = cep;
             mdfe.Emit.EnderEmit.UF = manifesto.Empresa.UF;
-            mdfe.Emit.EnderEmit.Fone = manifesto.Empresa.Telefone;
+            mdfe.Emit.EnderEmit.fone = manifesto.Empresa.Telefone;
 
-            mdfe.Rodo.InfANTT.RNTRC = manifesto.RNTRC;
+            mdfe.Rodo.RNTRC = manifesto.RNTRC;
 
             // The tractor is required before any vehicle field is read.
             if (manifesto.Veiculo == null)
@@ -191,49 +191,49 @@ namespace Gestor.Util
                 throw new Exception("Preenche o veículo trator.");
             }
 
-            Cybevia.DFe.Interop.Interfaces.MDFe.IMDFeVeicTracao tracao = mdfe.Rodo.VeicTracao;
-            tracao.CInt = manifesto.Veiculo.Id.ToString();
+            Cybevia.DFe.Interop.Interfaces.MDFe.IMDFeVeicTracao tracao = mdfe.Rodo.veicTracao;
+            tracao.cInt = manifesto.Veiculo.Id.ToString();
             // Hyphens are stripped, so "ABC-1234" becomes "ABC1234". A null plate throws.
-            mdfe.Rodo.VeicTracao.Placa = manifesto.Veiculo.Placa.Replace("-", "");
-            mdfe.Rodo.VeicTracao.RENAVAM = manifesto.Veiculo.RENAVAM;
-            mdfe.Rodo.VeicTracao.Tara = manifesto.Veiculo.Tara;
-            mdfe.Rodo.VeicTracao.Cap = manifesto.Veiculo.Capacidade;
-            mdfe.Rodo.VeicTracao.CapM3 = manifesto.Veiculo.CapacidadeM3;
-            mdfe.Rodo.VeicTracao.UF = manifesto.Veiculo.UF;
+            mdfe.Rodo.veicTracao.placa = manifesto.Veiculo.Placa.Replace("-", "");
+            mdfe.Rodo.veicTracao.RENAVAM = manifesto.Veiculo.RENAVAM;
+            mdfe.Rodo.veicTracao.tara = manifesto.Veiculo.Tara;
+            mdfe.Rodo.veicTracao.capKG = manifesto.Veiculo.Capacidade;
+            mdfe.Rodo.veicTracao.capM3 = manifesto.Veiculo.CapacidadeM3;
+            mdfe.Rodo.veicTracao.UF = manifesto.Veiculo.UF;
 
             // Matching is exact, including case and accents ("Utilitário", "Não Aplicável"). Other
             // text leaves TipoRodado unset. Trailers use ParseRodado instead.
             switch (manifesto.Veiculo.TipoRodado)
             {
                 case "Truck":
-                    mdfe.Rodo.VeicTracao.TipoRodado = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.Truck;
+                    mdfe.Rodo.veicTracao.tpRod = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trTruck;
                     break;
                 case "Toco":
-                    mdfe.Rodo.VeicTracao.TipoRodado = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.Toco;
+                    mdfe.Rodo.veicTracao.tpRod = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trToco;
                     break;
                 case "Cavalo":
-                    mdfe.Rodo.VeicTracao.TipoRodado = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.Cavalo;
+                    mdfe.Rodo.veicTracao.tpRod = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trCavaloMecanico;
                     break;
                 case "VAN":
-                    mdfe.Rodo.VeicTracao.TipoRodado = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.VAN;
+                    mdfe.Rodo.veicTracao.tpRod = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trVAN;
                     break;
                 case "Utilitário":
-                    mdfe.Rodo.VeicTracao.TipoRodado = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.Utilitario;
+                    mdfe.Rodo.veicTracao.tpRod = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trUtilitario;
                     break;
                 case "Outros":
-                    mdfe.Rodo.VeicTracao.TipoRodado = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.Outros;
+                    mdfe.Rodo.veicTracao.tpRod = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trOutros;
                     break;
                 case "Não Aplicável":
-                    mdfe.Rodo.VeicTracao.TipoRodado = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.NaoAplicavel;
+                    mdfe.Rodo.veicTracao.tpRod = Cybevia.DFe.Interop.Enums.CTeTipoRodadoEnum.trNaoAplicavel;
                     break;
             }
 
-            mdfe.Rodo.VeicTracao.TipoCarroceria = ParseCarroceria(manifesto.Veiculo.TipoCarroceria);
+            mdfe.Rodo.veicTracao.tpCar = ParseCarroceria(manifesto.Veiculo.TipoCarroceria);
 
             // Owner data is sent only for vehicles the company does not own.
             if (!manifesto.Veiculo.Proprio)
             {
-                mdfe.Rodo.VeicTracao.Proprietario = BuildMdfeVehicleProp(manifesto.Veiculo);
+                mdfe.Rodo.veicTracao.prop = BuildMdfeVehicleProp(manifesto.Veiculo);
             }
 
             // Every driver needs a Motorista with a CPF. Only the digits of the CPF are sent.
@@ -241,28 +241,28 @@ namespace Gestor.Util
             {
                 var item = new Cybevia.DFe.Interop.Classes.MDFe.MDFeCondutor();
                 item.CPF = mtc.Motorista.CPF.SoNumero();
-                item.Nome = mtc.Motorista.Nome;
-                mdfe.Rodo.VeicTracao.Condutor.Add(item);
+                item.xNome = mtc.Motorista.Nome;
+                mdfe.Rodo.veicTracao.condutor.Add(item);
             }
 
             foreach (ManifestoEletronicoReboque rb in manifesto.Reboques)
             {
                 Cybevia.DFe.Interop.Classes.MDFe.MDFeVeicReboque reboque = new Cybevia.DFe.Interop.Classes.MDFe.MDFeVeicReboque();
-                reboque.CInt = rb.Veiculo.Id.ToString();
-                reboque.Cap = rb.Veiculo.Capacidade;
-                reboque.CapM3 = rb.Veiculo.CapacidadeM3;
+                reboque.cInt = rb.Veiculo.Id.ToString();
+                reboque.capKG = rb.Veiculo.Capacidade;
+                reboque.capM3 = rb.Veiculo.CapacidadeM3;
 
-                reboque.Placa = rb.Veiculo.Placa.Replace("-", "");
+                reboque.placa = rb.Veiculo.Placa.Replace("-", "");
 
                 reboque.RENAVAM = rb.Veiculo.RENAVAM;
-                reboque.Tara = rb.Veiculo.Tara;
+                reboque.tara = rb.Veiculo.Tara;
                 reboque.UF = rb.Veiculo.UF;
-                reboque.TipoCarroceria = ParseCarroceria(rb.Veiculo.TipoCarroceria);
+                reboque.tpCar = ParseCarroceria(rb.Veiculo.TipoCarroceria);
                 // Owned trailers get a null owner, matching the tractor rule.
-                reboque.Proprietario = !rb.Veiculo.Proprio ? BuildMdfeVehicleProp(rb.Veiculo) : null;
-                reboque.TipoRodado = ParseRodado(rb.Veiculo.TipoRodado);
+                reboque.prop = !rb.Veiculo.Proprio ? BuildMdfeVehicleProp(rb.Veiculo) : null;
+                reboque.tpRodo = ParseRodado(rb.Veiculo.TipoRodado);
 
-                mdfe.Rodo.VeicReboque.Add(reboque);
+                mdfe.Rodo.veicReboque.Add(reboque);
             }
 
             foreach (ManifestoEletronicoPercurso estados in manifesto.Percurso)
@@ -275,8 +275,8 @@ namespace Gestor.Util
                 MDFeMunDescarga mdfeMunDescarga = new MDFeMunDescarga();
                 // Unlike loading, a null unloading municipality is not checked and throws
                 // NullReferenceException.
-                mdfeMunDescarga.CMunDescarga = Convert.ToInt32(dsc.Municipio.Codigo);
-                mdfeMunDescarga.XMunDescarga = dsc.Municipio.Nome;
+                mdfeMunDescarga.cMunDescarga = Convert.ToInt32(dsc.Municipio.Codigo);
+                mdfeMunDescarga.xMunDescarga = dsc.Municipio.Nome;
 
                 // This check repeats for every unloading city and stops at the first document
                 // without a minuta. If there are no unloading entries it never runs, so documents
@@ -295,13 +295,13 @@ namespace Gestor.Util
                 {
                     if (documento.Tipo == "C")
                     {
-                        mdfeMunDescarga.InfCTe.Add(new MDFeInfCTe() { ChCTe = documento.Chave });
+                        mdfeMunDescarga.infCTe.Add(new MDFeInfCTe() { chCTe = documento.Chave });
                     }
                     else if (documento.Tipo == "N")
                     {
-                        mdfeMunDescarga.InfNFe.Add(new MDFeInfNFe()
+                        mdfeMunDescarga.infNFe.Add(new MDFeInfNFe()
                         {
-                            ChNFe = documento.Chave,
+                            chNFe = documento.Chave,
                             SegCodBarra = documento.SegundoCodigoBarras
                         });
                     }
@@ -309,50 +309,50 @@ namespace Gestor.Util
                     {
                         // The UF, number and series of a paper invoice must be numeric text, or
                         // Convert.ToInt32 throws.
-                        mdfeMunDescarga.InfNF.Add(new MDFeInfNF()
+                        mdfeMunDescarga.infNF.Add(new MDFeInfNF()
                         {
                             CNPJ = documento.CNPJ,
                             UF = Convert.ToInt32(documento.UF),
-                            NroNF = Convert.ToInt32(documento.Numero),
-                            Serie = Convert.ToInt32(documento.Serie),
-                            DEmi = documento.DataEmissao,
-                            VNF = documento.ValorTotal
+                            nNF = Convert.ToInt32(documento.Numero),
+                            serie = Convert.ToInt32(documento.Serie),
+                            dEmi = documento.DataEmissao,
+                            vNF = documento.ValorTotal
                         });
                     }
                 }
-                mdfe.InfDoc.InfMunDescarga.Add(mdfeMunDescarga);
+                mdfe.infDoc.infMunDescarga.Add(mdfeMunDescarga);
             }
 
             // Only CT-e ("C") and NF-e ("N") are counted. Type "F" documents are sent in the
             // unloading groups but appear in no total.
-            mdfe.tot.QCTe = manifesto.Documentos.Where(item => item.Tipo == "C").Count();
-            mdfe.tot.QNFe = manifesto.Documentos.Where(item => item.Tipo == "N").Count();
-            mdfe.tot.VCarga = manifesto.ValorTotalCarga;
-            mdfe.tot.QCarga = manifesto.QuantidadeCarga;
+            mdfe.tot.qCTe = manifesto.Documentos.Where(item => item.Tipo == "C").Count();
+            mdfe.tot.qNFe = manifesto.Documentos.Where(item => item.Tipo == "N").Count();
+            mdfe.tot.vCarga = manifesto.ValorTotalCarga;
+            mdfe.tot.qCarga = manifesto.QuantidadeCarga;
 
             // Only KG and TON have unit codes. Other measures leave CUnid unset.
             switch (manifesto.MedidaCarga)
             {
                 case "KG":
-                    mdfe.tot.CUnid = "01";
+                    mdfe.tot.cUnid = "01";
                     break;
                 case "TON":
-                    mdfe.tot.CUnid = "02";
+                    mdfe.tot.cUnid = "02";
                     break;
             }
 
-            mdfe.infAdic.InfCpl = manifesto.ObservacaoMDFEControle;
-            mdfe.infAdic.InfAdFisco = manifesto.ObservacaoMDFEFisco;
+            mdfe.infAdic.infCpl = manifesto.ObservacaoMDFEControle;
+            mdfe.infAdic.infAdFisco = manifesto.ObservacaoMDFEFisco;
 
             // Only the first 14 characters of the technical-responsible CNPJ are sent. A non-empty
             // value shorter than 14 characters makes Substring throw ArgumentOutOfRangeException.
             // Empty or null fields here become "" rather than null.
             mdfe.InfRespTec.CNPJ = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoCNPJ) ? manifesto.ResponsavelTecnicoCNPJ.Substring(0, 14) : "";
-            mdfe.InfRespTec.XContato = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoContato) ? manifesto.ResponsavelTecnicoContato : "";
-            mdfe.InfRespTec.Email = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoEmail) ? manifesto.ResponsavelTecnicoEmail : "";
-            mdfe.InfRespTec.Fone = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoFone) ? manifesto.ResponsavelTecnicoFone : "";
-            mdfe.InfRespTec.IdCSRT = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoIdCSRT) ? manifesto.ResponsavelTecnicoIdCSRT : "";
-            mdfe.InfRespTec.HashCSRT = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoHashCSRT) ? manifesto.ResponsavelTecnicoHashCSRT : "";
+            mdfe.InfRespTec.xContato = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoContato) ? manifesto.ResponsavelTecnicoContato : "";
+            mdfe.InfRespTec.email = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoEmail) ? manifesto.ResponsavelTecnicoEmail : "";
+            mdfe.InfRespTec.fone = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoFone) ? manifesto.ResponsavelTecnicoFone : "";
+            mdfe.InfRespTec.idCSRT = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoIdCSRT) ? manifesto.ResponsavelTecnicoIdCSRT : "";
+            mdfe.InfRespTec.hashCSRT = !String.IsNullOrEmpty(manifesto.ResponsavelTecnicoHashCSRT) ? manifesto.ResponsavelTecnicoHashCSRT : "";
 
             MDFeValePed infPag = new MDFeValePed();
 
@@ -362,40 +362,40 @@ namespace Gestor.Util
             switch (manifesto.FormaPgtoB)
             {
                 case "Nenhum":
-                    infPag.CategCombVeic = null;
+                    infPag.categCombVeic = null;
                     break;
                 case "2 Eixos":
-                    infPag.CategCombVeic = 2;
+                    infPag.categCombVeic = 2;
                     break;
                 case "3 Eixos":
-                    infPag.CategCombVeic = 4;
+                    infPag.categCombVeic = 4;
                     break;
                 case "4 Eixos":
-                    infPag.CategCombVeic = 6;
+                    infPag.categCombVeic = 6;
                     break;
                 case "5 Eixos":
-                    infPag.CategCombVeic = 7;
+                    infPag.categCombVeic = 7;
                     break;
                 case "6 Eixos":
-                    infPag.CategCombVeic = 8;
+                    infPag.categCombVeic = 8;
                     break;
                 case "7 Eixos":
-                    infPag.CategCombVeic = 10;
+                    infPag.categCombVeic = 10;
                     break;
                 case "8 Eixos":
-                    infPag.CategCombVeic = 11;
+                    infPag.categCombVeic = 11;
                     break;
                 case "9 Eixos":
-                    infPag.CategCombVeic = 12;
+                    infPag.categCombVeic = 12;
                     break;
                 case "10 Eixos":
-                    infPag.CategCombVeic = 13;
+                    infPag.categCombVeic = 13;
                     break;
                 case "Acima de 10 Eixos":
-                    infPag.CategCombVeic = 14;
+                    infPag.categCombVeic = 14;
                     break;
                 default:
-                    infPag.CategCombVeic = null;
+                    infPag.categCombVeic = null;
                     break;
             }
 
@@ -403,55 +403,55 @@ namespace Gestor.Util
             {
                 MDFeDisp disp = new MDFeDisp();
 
-                disp.CpfCnpj = item.CnpjFornecedor.SoNumero();
-                disp.ResponsavelCpfCnpj = item.CpfCnpjResponsavel.SoNumero();
-                disp.Numero = item.NumeroCompraVale;
-                disp.Valor = item.Valor;
+                disp.CNPJForn = item.CnpjFornecedor.SoNumero();
+                disp.CNPJPg = item.CpfCnpjResponsavel.SoNumero();
+                disp.nCompra = item.NumeroCompraVale;
+                disp.vValePed = item.Valor;
 
                 // Any device type besides TAG, Cupom and Cartão falls back to 4.
                 switch (item.TipoDispositivo)
                 {
                     case "TAG":
-                        disp.TipoDispositivo = 1;
+                        disp.tpValePed = 1;
                         break;
                     case "Cupom":
-                        disp.TipoDispositivo = 2;
+                        disp.tpValePed = 2;
                         break;
                     case "Cartão":
-                        disp.TipoDispositivo = 3;
+                        disp.tpValePed = 3;
                         break;
                     default:
-                        disp.TipoDispositivo = 4;
+                        disp.tpValePed = 4;
                         break;
                 }
 
-                infPag.Disp.Add(disp);
+                infPag.disp.Add(disp);
             }
 
             // ValePed is always attached, even when there are no devices and the category is null.
-            mdfe.Rodo.InfANTT.ValePed = infPag;
+            mdfe.Rodo.infANTT.valePed = infPag;
 
             foreach (ManifestoEletronicoInfoPagamento item in manifesto.Pagamentos)
             {
                 MDFeInfPag pag = new MDFeInfPag();
 
-                pag.CNPJ = item.CNPJTransportadoraPart.SoNumero();
-                pag.XNome = item.Tomador;
-                pag.IdEstrangeiro = item.Estrangeiro;
-                pag.VContrato = item.ValorContrato;
-                pag.VAdiant = item.ValorAdiantamento;
+                pag.CNPJCPF = item.CNPJTransportadoraPart.SoNumero();
+                pag.xNome = item.Tomador;
+                pag.idEstrangeiro = item.Estrangeiro;
+                pag.vContrato = item.ValorContrato;
+                pag.vAdiant = item.ValorAdiantamento;
 
                 // Only "S" sets the high-performance flag. "N" and anything else omit it.
                 switch (item.AltoDesempenho)
                 {
                     case "N":
-                        pag.IndAltoDesemp = null;
+                        pag.indAltoDesemp = null;
                         break;
                     case "S":
-                        pag.IndAltoDesemp = "1";
+                        pag.indAltoDesemp = "1";
                         break;
                     default:
-                        pag.IndAltoDesemp = null;
+                        pag.indAltoDesemp = null;
                         break;
                 }
 
@@ -459,13 +459,13 @@ namespace Gestor.Util
                 switch (item.FormaPagamento)
                 {
                     case "V":
-                        pag.IndPag = "0";
+                        pag.indPag = "0";
                         break;
                     case "F":
-                        pag.IndPag = "1";
+                        pag.indPag = "1";
                         break;
                     default:
-                        pag.IndPag = "0";
+                        pag.indPag = "0";
                         break;
                 }
 
@@ -481,53 +481,53 @@ namespace Gestor.Util
                 }
 
                 MDFeInfBanc infBanc = new MDFeInfBanc();
-                infBanc.Codigo = item.Banco;
+                infBanc.codBanco = item.Banco;
                 infBanc.CPF = item.CPFFavorecido;
-                infBanc.Agencia = item.AgenciaFavorecido;
+                infBanc.codAgencia = item.AgenciaFavorecido;
                 infBanc.Conta = item.ContaFavorecido;
-                pag.InfBanc = infBanc;
+                pag.infBanc = infBanc;
 
                 foreach (ManifestoEletronicoComponentesPagamento componente in item.ComponentesPgto)
                 {
                     MDFeComb comb = new MDFeComb();
-                    comb.VComp = componente.Valor;
-                    comb.XComp = componente.Descricao;
+                    comb.vComp = componente.Valor;
+                    comb.xComp = componente.Descricao;
 
                     // An unrecognised component type sends a null TpVale.
                     switch (componente.TipoValePedagio)
                     {
                         case "Vale Pedágio":
-                            comb.TpVale = "01";
+                            comb.tpComp = "01";
                             break;
                         case "Impostos":
-                            comb.TpVale = "02";
+                            comb.tpComp = "02";
                             break;
                         case "Despesas":
-                            comb.TpVale = "03";
+                            comb.tpComp = "03";
                             break;
                         case "Outros":
-                            comb.TpVale = "99";
+                            comb.tpComp = "99";
                             break;
                         default:
-                            comb.TpVale = null;
+                            comb.tpComp = null;
                             break;
                     }
 
-                    pag.InfComb.Add(comb);
+                    pag.Comp.Add(comb);
                 }
 
                 foreach (ManifestoEletronicoInfoPagamentoPrazo prazo in item.Prazos)
                 {
                     MDFeInfPrazo prazoAdd = new MDFeInfPrazo();
-                    prazoAdd.NParcela = prazo.Numero;
-                    prazoAdd.DVenc = prazo.Vencimento;
+                    prazoAdd.nParcela = prazo.Numero;
+                    prazoAdd.dVenc = prazo.Vencimento;
                     // Each installment value is converted with Convert.ToDecimal, which throws on
                     // a value it cannot convert.
-                    prazoAdd.VParcela = Convert.ToDecimal(prazo.ValorParcela);
-                    pag.InfPrazo.Add(prazoAdd);
+                    prazoAdd.vParcela = Convert.ToDecimal(prazo.ValorParcela);
+                    pag.infPrazo.Add(prazoAdd);
                 }
 
-                mdfe.Rodo.InfANTT.InfPag.Add(pag);
+                mdfe.Rodo.infANTT.infPag.Add(pag);
             }
 
             return mdfe;

@@ -10,6 +10,9 @@ namespace Cybevia.DFe.Interop.Enums
         tcFechada,
         tcGraneleira,
         tcPortaContainer,
-        tcSider
+        tcSider,
+        tcTanque,
+        tcFrigorifica,
+        tcBasculante
     }
 }

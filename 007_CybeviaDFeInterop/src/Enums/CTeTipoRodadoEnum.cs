@@ -11,6 +11,9 @@ namespace Cybevia.DFe.Interop.Enums
         trCavaloMecanico,
         trVAN,
         trUtilitario,
-        trOutros
+        trOutros,
+        trVuc,
+        trLimpo,
+        trLispo
     }
 }

@@ -135,6 +135,8 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
             set;
         }
 
+        public string Serie { get; set; }
+
         public string UFWebServices
         {
             get;

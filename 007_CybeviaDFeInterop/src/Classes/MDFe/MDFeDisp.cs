@@ -11,5 +11,6 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
         public string CNPJPg { get; set; }
         public string nCompra {get;set;}
         public decimal vValePed { get; set; }
+        public int tpValePed { get; set; }
     }
 }

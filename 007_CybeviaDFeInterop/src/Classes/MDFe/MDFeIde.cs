@@ -72,6 +72,8 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
             set;
         }
 
+        public DFeTipoTransportadorEnum tpTransp { get; set; }
+
         public DFeTipoEmissaoEnum tpEmis
         {
             get;

@@ -12,6 +12,8 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
         public virtual string codAgencia { get; set; }
         public virtual string CNPJIPEF { get; set; }
         public virtual string PIX { get; set; }
+        public virtual string CPF { get; set; }
+        public virtual string Conta { get; set; }
         #endregion
     }
 }

@@ -9,6 +9,9 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
     {
         public string CNPJ { get; set; }
         public string IE { get; set; }
+        public string Placa { get; set; }
+        public int Tara { get; set; }
+        public string TipoVeiculo { get; set; }
         public string RNTRC { get; set; }
         public string tpProp { get; set; }
         public string UF { get; set; }

@@ -9,6 +9,7 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
     /// </summary>
     public class MDFeSeg : IMDFeSeg
     {
+        public string CNPJ { get; set; }
         public string nApol { get; set; }
         public MDFeRspSegEnum respSeg { get; set; }
         public decimal vCarga { get; set; }

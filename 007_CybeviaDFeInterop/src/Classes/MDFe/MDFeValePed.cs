@@ -1,12 +1,14 @@
+using System.Collections.Generic;
 using Cybevia.DFe.Interop.Interfaces.MDFe;
 
 namespace Cybevia.DFe.Interop.Classes.MDFe
 {
     /// <summary>
-    /// Toll voucher group; disp is never created here and stays null until a caller sets it.
+    /// Toll voucher group; disp starts as an empty list.
     /// </summary>
     public class MDFeValePed : IMDFeValePed 
     {
-        public IMDFeDisp disp { get; set; }
+        public List<IMDFeDisp> disp { get; set; } = new List<IMDFeDisp>();
+        public int? categCombVeic { get; set; }
     }
 }

@@ -30,6 +30,7 @@ namespace Cybevia.DFe.Interop.Interfaces.MDFe
             MDFeTipoEmitenteEnum tpEmit { get; set; }
             MDFeModalEnum modal { get; set; }
             DFeTipoEmissaoEnum tpEmis { get; set; }
+            DFeTipoTransportadorEnum tpTransp { get; set; }
             /// <summary>
             /// The cities where cargo is loaded.
             /// </summary>

@@ -1,12 +1,13 @@
+using System.Collections.Generic;
 namespace Cybevia.DFe.Interop.Interfaces.MDFe
 {
     /// <summary>
-    /// The toll voucher of a manifest, wrapping one supplier record.
+    /// The toll voucher of a manifest, holding its supplier records.
     /// </summary>
     public interface IMDFeValePed
     {
         #region Propriedades
-            IMDFeDisp disp { get; set; }
+            List<IMDFeDisp> disp { get; set; }
         #endregion Propriedades
     }
 }

@@ -8,5 +8,7 @@ namespace Cybevia.NFe.Interop.Classes.NFe
         public string xContato { get; set; }
         public string email { get; set; }
         public string fone { get; set; }
+        public string idCSRT { get; set; }
+        public string hashCSRT { get; set; }
     }
 }

@@ -9,5 +9,7 @@ namespace Cybevia.NFe.Interop.Interfaces.NFe
         string xContato { get; set; }
         string email { get; set; }
         string fone { get; set; }
+        string idCSRT { get; set; }
+        string hashCSRT { get; set; }
     }
 }
