@@ -162,14 +162,14 @@ namespace Gestor
                             nf = RetornarSenhaCertificado.INSTANCE;
 
                             nf.Biblioteca = TipoBibliotecaEnum.libOpenSSL;
-                            nf.CaminhoCertificado = arqSalvar.FileName;
-                            nf.SenhaCertificado = formInputBox.Valor;
+                            nf.Certificado = arqSalvar.FileName;
+                            nf.CertificadoSenha = formInputBox.Valor;
                             // Reading this property triggers the certificate check; a wrong
                             // password or unreadable file throws and lands in the catch block, so
                             // the fields below are not updated.
                             bool validadeVerificada = nf.VerificarValidadeCertificado;
                             
-                            buttonEdit01.Text = nf.NomeCertificado;
+                            buttonEdit01.Text = nf.Certificado_Subject;
                             passwordEdit.Text = formInputBox.Valor;
                             cfg.CertificadoArquivo = Funcoes.ObterUmCertficado(arqSalvar.FileName);
                         }

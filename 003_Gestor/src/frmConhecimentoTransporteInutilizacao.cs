@@ -42,9 +42,9 @@ namespace Gestor
 
             // Nome is set only when the service returned a reply string; otherwise it keeps
             // whatever the library put there.
-            if (!string.IsNullOrEmpty(retorno.RetornoWSString))
+            if (!string.IsNullOrEmpty(retorno.XML))
             {
-                retorno.Nome = ObterRetorno(retorno.RetornoWSString);
+                retorno.Nome = ObterRetorno(retorno.XML);
             }
             return retorno;
         }
@@ -137,11 +137,11 @@ namespace Gestor
 
                     // The reply fields are copied onto the record whatever the status, so a
                     // rejected request is still saved with its cStat and message.
-                    inutilizacao.NumeroProtocolo = retorno.Protocolo;
-                    inutilizacao.DataRecibo = retorno.DataResp;
+                    inutilizacao.NumeroProtocolo = retorno.nProt;
+                    inutilizacao.DataRecibo = retorno.dhRecibo;
                     inutilizacao.CStat = retorno.cStat;
-                    inutilizacao.Msg = retorno.Msg;
-                    inutilizacao.RetornoXML = retorno.RetornoWSString;
+                    inutilizacao.Msg = retorno.xMotivo;
+                    inutilizacao.RetornoXML = retorno.XML;
                     inutilizacao.Id = retorno.Id;
 
                     // Hidden before the result box so the loading indicator does not stay over the
@@ -154,7 +154,7 @@ namespace Gestor
                         inutilizacao.Status = StatusNotaFiscalEnum.Inutilizada;
                     }
 
-                    var sucesso = MessageBox.Show(retorno.Msg, "Retorno", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    var sucesso = MessageBox.Show(retorno.xMotivo, "Retorno", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     // Saving happens after the user dismisses the reply box, and whether or not
                     // the service accepted the range.

@@ -55,10 +55,10 @@ namespace Gestor.Modelos
                             // Xml.
                             if ((StatusNotaFiscalEnum) retorno.Situacao == StatusNotaFiscalEnum.Autorizada)
                             {
-                                this.ProtocoloEnvio = retorno.ChaveRetorno;
-                                this.MsgEnvio = retorno.MotivoSituacao;
+                                this.ProtocoloEnvio = retorno.Recibo;
+                                this.MsgEnvio = retorno.Mensagem;
                                 this.TempoMedioEnvio = retorno.TempoMedio;
-                                this.Xml = retorno.Xml;
+                                this.Xml = retorno.XML;
                                 this.ChaveAcesso = Utilitario.ObterInformacaoXml(this.Xml, TipoInfoNF.ChaveAcesso);
                                 this.DataAutorizacaoSEFAZ = Convert.ToDateTime(Utilitario.ObterInformacaoXml(this.Xml, TipoInfoNF.DataAutorizacao));
                                 this.StatusNotaFiscal = StatusNotaFiscalEnum.Aprovada;
@@ -147,10 +147,10 @@ namespace Gestor.Modelos
                             // record only becomes Cancelada in that case.
                             if ((StatusNotaFiscalEnum) retorno.Situacao == StatusNotaFiscalEnum.Aprovada)
                             {
-                                this.ProtocoloCancelamento = retorno.ChaveRetorno;
-                                this.DataAutorizacaoSEFAZCancelamento = retorno.DataAutorizacao;
-                                this.MsgCancelamento = retorno.MotivoSituacao;
-                                this.XmlCancelamento = retorno.Xml;
+                                this.ProtocoloCancelamento = retorno.Recibo;
+                                this.DataAutorizacaoSEFAZCancelamento = retorno.ReciboDH;
+                                this.MsgCancelamento = retorno.Mensagem;
+                                this.XmlCancelamento = retorno.XML;
                                 this.XmlSefazCancelamento = retorno.XmlRetorno;
                                 this.StatusNotaFiscal = StatusNotaFiscalEnum.Cancelada;
                             }

@@ -238,7 +238,7 @@ namespace Gestor.Modelos
                     // ahead.
                     if (result != null)
                     {
-                        this.XMLDocumentoFiscal = result.txt;
+                        this.XMLDocumentoFiscal = result.XML;
                     }
                 }
 
@@ -272,7 +272,7 @@ namespace Gestor.Modelos
                     result = cte.XML();
                     if (result != null)
                     {
-                        this.XMLDocumentoFiscal = result.txt;
+                        this.XMLDocumentoFiscal = result.XML;
                     }
                 }
 

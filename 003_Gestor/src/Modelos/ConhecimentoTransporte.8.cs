@@ -37,7 +37,7 @@ namespace Gestor.Modelos
                     // field is changed or saved.
                     this.Numero = int.Parse(dfeConsultar.Numero);
                     this.Serie = dfeConsultar.Serie;
-                    this.Protocolo = dfeConsultar.Protocolo;
+                    this.Protocolo = dfeConsultar.Recibo;
                     this.DtEmissao = dfeConsultar.DataEmissao;
                     this.ValorTotal = dfeConsultar.ValorTotal;
 
@@ -52,7 +52,7 @@ namespace Gestor.Modelos
             {
                 // A key that belongs to a distributed document is not saved here; the caller is
                 // told to use the DFe lookup instead.
-                throw new Exception($"A chave de acesso consultada se refere a um DFe de distribuição (Retorno {dfeConsultar.CStat} - {dfeConsultar.XMotivoSefaz}).{Environment.NewLine}Utilize a consulta de DFe para obter maiores informações.");
+                throw new Exception($"A chave de acesso consultada se refere a um DFe de distribuição (Retorno {dfeConsultar.cStat} - {dfeConsultar.Mensagem}).{Environment.NewLine}Utilize a consulta de DFe para obter maiores informações.");
             }
 
             return operacao != TipoOperacaoConsultaDFe.Rejeicao;

@@ -546,16 +546,16 @@ namespace Gestor.Modelos
 					{
 						// Only statuses 135 and 136 copy the outcome onto this event. Any other
 						// non-null return is still saved and committed with the fields unchanged.
-						if (retornoCCe.CStat == 135 || retornoCCe.CStat == 136) // Evento registrado e vinculado a CTe
+						if (retornoCCe.cStat == 135 || retornoCCe.cStat == 136) // Evento registrado e vinculado a CTe
 						{
 							// This cast assumes StatusNotaFiscalEnum has members whose values
 							// match these codes. For example, 135 becomes the member with value
 							// 135.
-							this.Status = (Enums.StatusNotaFiscalEnum)retornoCCe.CStat;
+							this.Status = (Enums.StatusNotaFiscalEnum)retornoCCe.cStat;
 							this.TipoEvento = CTeTipoEvento.Autorizado;
-							this.Motivo = retornoCCe.XMotivo;
-							this.NumeroProtocolo = retornoCCe.CStat.ToString();
-							this.DataHoraProtocolo = retornoCCe.DhRegEvento.EscreverDataCCe();
+							this.Motivo = retornoCCe.Mensagem;
+							this.NumeroProtocolo = retornoCCe.cStat.ToString();
+							this.DataHoraProtocolo = retornoCCe.ReciboDH.EscreverDataCCe();
 							this.XML = cteXML?.Nome;
 							this.TextoEvento = retornoCCe.XEvento;
 							this.ChaveEvento = retornoCCe.Id;

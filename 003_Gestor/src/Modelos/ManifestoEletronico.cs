@@ -220,11 +220,11 @@ namespace Gestor.Modelos
 					if (mdfeRetorno.cStat != null)
 					{
 						frmManifestoEletronicoConsultaView consultaView = new frmManifestoEletronicoConsultaView();
-						consultaView.txtChaveAcesso.Text = mdfeRetorno.ChaveAcesso;
+						consultaView.txtChaveAcesso.Text = mdfeRetorno.MDFeChave;
 						consultaView.txtProcotoco.Text = mdfeRetorno.Protocolo;
-						consultaView.txtWs.Text = mdfeRetorno.XMLEnvio;
-						consultaView.txtWsRetorno.Text = mdfeRetorno.XMLRetorno;
-						consultaView.txtStatus.Text = mdfeRetorno.Status;
+						consultaView.txtWs.Text = mdfeRetorno.RetWS;
+						consultaView.txtWsRetorno.Text = mdfeRetorno.RetornoWS;
+						consultaView.txtStatus.Text = mdfeRetorno.XMotivo;
 						consultaView.txtCstat.Text = mdfeRetorno.cStat;
 
 						// Cancelling the dialog returns false and leaves this entity unchanged.
@@ -234,9 +234,9 @@ namespace Gestor.Modelos
 							// Convert.ToInt32 throws on a non-numeric cStat; the catch below turns
 							// that into an error message and a false result.
 							cStat = Convert.ToInt32(mdfeRetorno.cStat);
-							ChaveAcesso = mdfeRetorno.ChaveAcesso;
-							XML = mdfeRetorno.XML;
-							RetornoWS = mdfeRetorno.Status;
+							ChaveAcesso = mdfeRetorno.MDFeChave;
+							XML = mdfeRetorno.XML_MDFe;
+							RetornoWS = mdfeRetorno.XMotivo;
 							codigoStatus = mdfeRetorno.cStat;
 
 							// Only the listed codes are mapped to Aprovado or Denegado; any other
@@ -268,7 +268,7 @@ namespace Gestor.Modelos
 					}
 				}
 				throw new Exception(
-					"Resposta invalida do servidor MDFe" + (mdfeRetorno != null ? mdfeRetorno.Status : null));
+					"Resposta invalida do servidor MDFe" + (mdfeRetorno != null ? mdfeRetorno.XMotivo : null));
 			}
 			catch (Exception ex2)
 			{
@@ -297,13 +297,13 @@ namespace Gestor.Modelos
 
 				// The access key is generated and stored in ChaveAcessoEnvio before sending, so a
 				// later ConsultarMDFeEnvio can query it if the reply is lost.
-				mdfe.GerarChaveAcesso();
+				mdfe.GerarMDFe();
 				ChaveAcessoEnvio = mdfe.ChaveAcesso;
 
-				retornoMDFE = mdfe.EnviarMDFERetorno();
+				retornoMDFE = mdfe.Enviar();
 				if (retornoMDFE != null)
 				{
-					XMLOriginal = retornoMDFE.XMLEnvio;
+					XMLOriginal = retornoMDFE.XML;
 				}
 
 				// Saves the key and sent XML before the result is inspected, so they survive a
@@ -315,22 +315,22 @@ namespace Gestor.Modelos
 
 				if (retorno.cStat == 100)
 				{
-					Protocolo = retorno.nProt;
-					ProtocoloDH = retorno.DHRecbto;
+					Protocolo = retorno.Recibo;
+					ProtocoloDH = retorno.ReciboDH;
 					cStat = retorno.cStat;
 					ChaveAcesso = retorno.ChaveAcesso;
 					// The pending send key is cleared once approval is recorded, since the
 					// definitive key now sits in ChaveAcesso.
 					ChaveAcessoEnvio = "";
-					XML = retorno.CorpoXmlRetorno;
-					RetornoWS = retorno.Erros;
+					XML = retorno.XML;
+					RetornoWS = retorno.Mensagem;
 					Status = StatusNotaFiscalEnum.Aprovado;
 
 					Save();
 					retornoMDFe = true;
 				}
 				else
-					throw new Exception(retorno.Erros);
+					throw new Exception(retorno.Mensagem);
 			}
 			catch (Exception ex)
 			{
@@ -366,7 +366,7 @@ namespace Gestor.Modelos
 				transaction = session.BeginTransaction();
 				try
 				{
-					retorno = mdfe.SefazCancelar(
+					retorno = mdfe.CancelarMDFe(
 						JustificativaCancelamento,
 						ChaveAcesso,
 						Protocolo,
@@ -385,9 +385,9 @@ namespace Gestor.Modelos
 						if (retorno.cStat == 135)
 						{
 							ChaveAcessoCancelamento = retorno.ChaveAcesso;
-							ProtocoloCancelamento = retorno.Protocolo;
-							ProtocoloDHCancelamento = retorno.Data;
-							RetornoWSCancelamento = retorno.Motivo;
+							ProtocoloCancelamento = retorno.Recibo;
+							ProtocoloDHCancelamento = retorno.ReciboDH;
+							RetornoWSCancelamento = retorno.Mensagem;
 							XMLCancelamento = retorno.XML;
 							Status = StatusNotaFiscalEnum.Cancelado;
 						}

@@ -31,10 +31,10 @@ namespace Gestor.Util
                     // spacing is exempt, and this check wins over the consumer flag. A null
                     // registration would throw here.
                     if ((correntista.GerarNota == BibliotecaInfo.BooleanChar.SimChar) && (correntista.Inscricao_Estadual.Trim().ToUpper() == "ISENTO"))
-                        return DFeIndIEDestEnum.NaoContribuinte;
+                        return DFeIndIEDestEnum.inNaoContribuinte;
 
                     if (correntista.Correntista_Consumidor)
-                        return DFeIndIEDestEnum.Consumidor;
+                        return DFeIndIEDestEnum.inConsumidor;
 
                     if (correntista.GerarNota == BibliotecaInfo.BooleanChar.SimChar)
                     {
@@ -42,12 +42,12 @@ namespace Gestor.Util
                         // customer that is neither exempt nor a consumer is classed as taxpayer.
                         bool tomador_e_contribuinte = correntista.Contribuinte_Substituicao ? true : correntista.Contribuinte_ICMS;
 
-                        return DFeIndIEDestEnum.Contribuinte;
+                        return DFeIndIEDestEnum.inContribuinte;
                     }
                 }
                 // Reached when no customer matches, or when it is not a consumer and not flagged
                 // for invoicing.
-                return DFeIndIEDestEnum.ContribuinteNaoInformado;
+                return DFeIndIEDestEnum.inContribuinteNaoInformado;
             }
 
             // These states use the same rules, but an unmatched customer falls through to the
@@ -61,14 +61,14 @@ namespace Gestor.Util
                 if (correntista != null)
                 {
                     if ((correntista.GerarNota == BibliotecaInfo.BooleanChar.SimChar) && (correntista.Inscricao_Estadual.Trim().ToUpper() == "ISENTO"))
-                        return DFeIndIEDestEnum.NaoContribuinte;
+                        return DFeIndIEDestEnum.inNaoContribuinte;
                     else if (correntista.Correntista_Consumidor)
-                        return DFeIndIEDestEnum.Consumidor;
+                        return DFeIndIEDestEnum.inConsumidor;
                     else if (correntista.GerarNota == BibliotecaInfo.BooleanChar.SimChar)
                     {
                         bool tomador_e_contribuinte = correntista.Contribuinte_Substituicao ? true : correntista.Contribuinte_ICMS;
 
-                        return DFeIndIEDestEnum.Contribuinte;
+                        return DFeIndIEDestEnum.inContribuinte;
                     }
                 }
             }
@@ -82,14 +82,14 @@ namespace Gestor.Util
                 if (correntista != null)
                 {
                     if ((correntista.GerarNota == BibliotecaInfo.BooleanChar.SimChar) && (correntista.Inscricao_Estadual.Trim().ToUpper() == "ISENTO"))
-                        return DFeIndIEDestEnum.NaoContribuinte;
+                        return DFeIndIEDestEnum.inNaoContribuinte;
                     else if (correntista.Correntista_Consumidor)
-                        return DFeIndIEDestEnum.Consumidor;
+                        return DFeIndIEDestEnum.inConsumidor;
                     else if (correntista.GerarNota == BibliotecaInfo.BooleanChar.SimChar)
                     {
                         bool tomador_e_contribuinte = correntista.Contribuinte_Substituicao ? true : correntista.Contribuinte_ICMS;
 
-                        return DFeIndIEDestEnum.Contribuinte;
+                        return DFeIndIEDestEnum.inContribuinte;
                     }
                 }
             }
@@ -103,21 +103,21 @@ namespace Gestor.Util
                 if (correntista != null)
                 {
                     if ((correntista.GerarNota == BibliotecaInfo.BooleanChar.SimChar) && (correntista.Inscricao_Estadual.Trim().ToUpper() == "ISENTO"))
-                        return DFeIndIEDestEnum.NaoContribuinte;
+                        return DFeIndIEDestEnum.inNaoContribuinte;
                     else if (correntista.Correntista_Consumidor)
-                        return DFeIndIEDestEnum.Consumidor;
+                        return DFeIndIEDestEnum.inConsumidor;
                     else if (correntista.GerarNota == BibliotecaInfo.BooleanChar.SimChar)
                     {
                         bool tomador_e_contribuinte = correntista.Contribuinte_Substituicao ? true : correntista.Contribuinte_ICMS;
 
-                        return DFeIndIEDestEnum.Contribuinte;
+                        return DFeIndIEDestEnum.inContribuinte;
                     }
                 }
             }
 
             // Default for every state not listed above and for customers that match none of the
             // rules.
-            return DFeIndIEDestEnum.ContribuinteNaoInformado;
+            return DFeIndIEDestEnum.inContribuinteNaoInformado;
         }
 
         /// <summary>

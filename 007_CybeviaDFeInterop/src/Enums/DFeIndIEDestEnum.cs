@@ -7,6 +7,8 @@ namespace Cybevia.DFe.Interop.Enums
     {
         inContribuinte,
         inIsento,
-        inNaoContribuinte
+        inNaoContribuinte,
+        inConsumidor,
+        inContribuinteNaoInformado
     }
 }

@@ -137,6 +137,19 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
 
         public string Serie { get; set; }
 
+        /// <summary>
+        /// The access key read from the Id of the generated XML (Id="MDFe" plus 44 digits); null
+        /// before GerarMDFe.
+        /// </summary>
+        public string ChaveAcesso
+        {
+            get
+            {
+                var i = XML == null ? -1 : XML.IndexOf("Id=\"MDFe");
+                return i < 0 ? null : XML.Substring(i + 8, 44);
+            }
+        }
+
         public string UFWebServices
         {
             get;
