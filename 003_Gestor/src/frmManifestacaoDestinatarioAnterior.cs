@@ -100,7 +100,7 @@ namespace Gestor
 
                                 manifestacao.VersaoDistribuicao = nfeChave.VersaoDistribuicao;
 
-                                manifestacao.ChaveAcesso = nfeChave.ChaveAcesso;
+                                manifestacao.ChaveAcesso = nfeChave.chNFe;
 
                                 manifestacao.Binario = nfeChave.Binario;
 

@@ -18,22 +18,22 @@ namespace Gestor.Modelos
             DateTime DataEmissao = DateTime.MinValue;
             int CodigoNumerico = 0;
 
-            Nota.Emissor.CRT = Convert.ToInt32(Configuracao.Geral.Nfe.CRT);
+            Nota.Emit.CRT = Convert.ToInt32(Configuracao.Geral.Nfe.CRT);
 
-            Nota.InfoAdicional.InfoComplementar.Add("Autorizo o envio de XML e PDF por e-mail a contabilidade: " + Configuracao.Fiscal.Nfe.InfoContComercial.Email);
+            Nota.InfAdic.InfoComplementar.Add("Autorizo o envio de XML e PDF por e-mail a contabilidade: " + Configuracao.Fiscal.Nfe.InfoContComercial.Email);
 
-            INFeIde NotaFiscalIdentificacao = Nota.Identificacao;
+            INFeIde NotaFiscalIdentificacao = Nota.Ide;
             DataEmissao = DateTime.Now;
             NotaFiscalIdentificacao.DataEmissao = new SuperNF.Extras.SuperDateTime(ref DataEmissao);
 
             this.XML = NotaFiscalIdentificacao.ToXmlString();
-            CodigoNumerico = NotaFiscalIdentificacao.CodigoNumerico;
+            CodigoNumerico = NotaFiscalIdentificacao.cNF;
             // The key is the numeric code followed by the emission type, e.g. code 12345678 and
             // type 1 give "123456781".
-            this.Chave = CodigoNumerico.ToString() + NotaFiscalIdentificacao.tpEmissao;
+            this.Chave = CodigoNumerico.ToString() + NotaFiscalIdentificacao.tpEmis;
             this.Status = StatusNotaFiscalEnum.Emitindo;
 
-            this.Emitente = Nota.Emissor.ToXml();
+            this.Emitente = Nota.Emit.ToXml();
             this.ChaveAcesso = this.Chave;
             this.MensagemVersaoAnterior = StringTable.GetString(543251);
             this.Enviado = StringTable.GetString(593115);
