@@ -13,6 +13,7 @@ using System.Xml;
 using DFe.Classes.Entidades;
 using DFe.Classes.Flags;
 using DFe.Utils;
+using DFe.Utils.Assinatura;
 using NFe.Classes;
 using NFe.Classes.Protocolo;
 using NFe.Classes.Servicos.Consulta;
@@ -379,11 +380,11 @@ namespace NFe.Servicos
             long.TryParse(nsu, out var nsuPedido);
             var ret = new retDistDFeInt { versao = "1.01", tpAmb = _cfg.tpAmb, verAplic = VerAplic, dhResp = DateTimeOffset.Now };
             var destinadas = Directory.GetFiles(Pasta("nfe"), "*.xml").OrderBy(f => f)
-                .Select(f => new { Arquivo = f, Nsu = NsuDoArquivo(f), Proc = CarregarProc(f).DocumentElement })
+                .Select(f => new Guardado { Arquivo = f, Nsu = NsuDoArquivo(f), Proc = CarregarProc(f).DocumentElement })
                 .Where(d => (Texto(Filho(Filho(d.Proc, "NFe"), "infNFe"), "dest", "CNPJ") ?? Texto(Filho(Filho(d.Proc, "NFe"), "infNFe"), "dest", "CPF")) == documento)
                 .ToList();
             var maximo = destinadas.Count == 0 ? 0 : destinadas.Max(d => d.Nsu);
-            IEnumerable<dynamic> escolhidas;
+            IEnumerable<Guardado> escolhidas;
             if (!string.IsNullOrEmpty(chave))
                 escolhidas = destinadas.Where(d => Path.GetFileNameWithoutExtension(d.Arquivo).EndsWith(chave));
             else if (nsuPedido > 0)
@@ -392,7 +393,7 @@ namespace NFe.Servicos
                 escolhidas = destinadas.Where(d => d.Nsu > ultimo).Take(50);
             var lista = escolhidas.ToList();
             ret.maxNSU = maximo;
-            ret.ultNSU = lista.Count == 0 ? Math.Max(ultimo, 0) : (long)lista.Last().Nsu;
+            ret.ultNSU = lista.Count == 0 ? Math.Max(ultimo, 0) : lista.Last().Nsu;
             if (lista.Count == 0)
             {
                 ret.cStat = 137;
@@ -402,8 +403,15 @@ namespace NFe.Servicos
             }
             ret.cStat = 138;
             ret.xMotivo = "Documento localizado";
-            ret.loteDistDFeInt = lista.Select(d => Documento((string)d.Arquivo, (long)d.Nsu, (XmlElement)d.Proc, documento)).ToArray();
+            ret.loteDistDFeInt = lista.Select(d => Documento(d.Arquivo, d.Nsu, d.Proc, documento)).ToArray();
             return ret;
+        }
+
+        private class Guardado
+        {
+            public string Arquivo;
+            public long Nsu;
+            public XmlElement Proc;
         }
 
         /// <summary>The full document once the recipient has manifested on it, its summary (resNFe) before.</summary>

@@ -14,6 +14,7 @@ using System.Xml;
 using DFe.Classes.Entidades;
 using DFe.Classes.Flags;
 using DFe.Utils;
+using DFe.Utils.Assinatura;
 using NFe.Classes;
 using NFe.Classes.Protocolo;
 using NFe.Classes.Servicos.Consulta;

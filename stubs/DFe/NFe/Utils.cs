@@ -12,6 +12,7 @@ using System.Xml;
 using DFe.Classes.Entidades;
 using DFe.Classes.Flags;
 using DFe.Utils;
+using DFe.Utils.Assinatura;
 using NFe.Classes.Informacoes.Identificacao.Tipos;
 
 namespace NFe.Utils
@@ -187,64 +188,6 @@ namespace NFe.Utils.NFe
         }
     }
 
-    /// <summary>The access key of the fiscal documents and its check digit (module 11).</summary>
-    public static class ChaveFiscal
-    {
-        public static string Gerar(Estado cUF, DateTimeOffset dhEmi, string documento, ModeloDocumento mod, int serie, long numero, int tpEmis, string codigo)
-        {
-            var doc = new string((documento ?? "").Where(char.IsDigit).ToArray()).PadLeft(14, '0');
-            var semDv = ((int)cUF).ToString("00") + dhEmi.ToString("yyMM") + doc + ((int)mod).ToString("00")
-                        + serie.ToString("000") + numero.ToString("000000000") + tpEmis.ToString("0")
-                        + (codigo ?? "").PadLeft(8, '0').Substring(0, 8);
-            return semDv + DigitoVerificador(semDv);
-        }
-
-        public static int DigitoVerificador(string chaveSemDv)
-        {
-            int soma = 0, peso = 2;
-            for (int i = chaveSemDv.Length - 1; i >= 0; i--)
-            {
-                soma += (chaveSemDv[i] - '0') * peso;
-                peso = peso == 9 ? 2 : peso + 1;
-            }
-            var resto = soma % 11;
-            return resto < 2 ? 0 : 11 - resto;
-        }
-    }
-
-    /// <summary>XML signature (enveloped, C14N, RSA-SHA1) of the element with the given Id.</summary>
-    public static class AssinaturaDigital
-    {
-        public static XmlElement Assinar(XmlDocument doc, string id, X509Certificate2 certificado)
-        {
-            var chave = certificado.GetRSAPrivateKey() ?? (RSA)certificado.PrivateKey;
-            if (chave == null)
-                throw new Exception("O certificado digital não tem chave privada.");
-            var signed = new SignedXml(doc) { SigningKey = chave };
-            signed.SignedInfo.CanonicalizationMethod = SignedXml.XmlDsigC14NTransformUrl;
-            signed.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA1Url;
-            var referencia = new Reference("#" + id) { DigestMethod = SignedXml.XmlDsigSHA1Url };
-            referencia.AddTransform(new XmlDsigEnvelopedSignatureTransform());
-            referencia.AddTransform(new XmlDsigC14NTransform());
-            signed.AddReference(referencia);
-            var keyInfo = new KeyInfo();
-            keyInfo.AddClause(new KeyInfoX509Data(certificado));
-            signed.KeyInfo = keyInfo;
-            signed.ComputeSignature();
-            return signed.GetXml();
-        }
-
-        /// <summary>True when the document's Signature is valid for the element with the given Id.</summary>
-        public static bool Verificar(XmlDocument doc, XmlElement assinatura, string id)
-        {
-            if (assinatura == null) return false;
-            var signed = new SignedXml(doc);
-            signed.LoadXml(assinatura);
-            if (signed.SignedInfo.References.Count != 1 || ((Reference)signed.SignedInfo.References[0]).Uri != "#" + id)
-                return false;
-            return signed.CheckSignature();
-        }
-    }
 }
 
 namespace NFe.Utils.InformacoesSuplementares
@@ -277,5 +220,73 @@ namespace NFe.Utils.InformacoesSuplementares
 
         private static string UrlBase(global::NFe.Classes.NFe nfe) =>
             "http://nfce." + nfe.infNFe.ide.cUF.ToString().ToLower() + ".autorizador.local";
+    }
+}
+
+namespace DFe.Utils
+{
+    using DFe.Classes.Entidades;
+    using DFe.Classes.Flags;
+
+    /// <summary>The access key of the fiscal documents and its check digit (module 11).</summary>
+    public static class ChaveFiscal
+    {
+        public static string Gerar(Estado cUF, DateTimeOffset dhEmi, string documento, ModeloDocumento mod, int serie, long numero, int tpEmis, string codigo)
+        {
+            var doc = new string((documento ?? "").Where(char.IsDigit).ToArray()).PadLeft(14, '0');
+            var semDv = ((int)cUF).ToString("00") + dhEmi.ToString("yyMM") + doc + ((int)mod).ToString("00")
+                        + serie.ToString("000") + numero.ToString("000000000") + tpEmis.ToString("0")
+                        + (codigo ?? "").PadLeft(8, '0').Substring(0, 8);
+            return semDv + DigitoVerificador(semDv);
+        }
+
+        public static int DigitoVerificador(string chaveSemDv)
+        {
+            int soma = 0, peso = 2;
+            for (int i = chaveSemDv.Length - 1; i >= 0; i--)
+            {
+                soma += (chaveSemDv[i] - '0') * peso;
+                peso = peso == 9 ? 2 : peso + 1;
+            }
+            var resto = soma % 11;
+            return resto < 2 ? 0 : 11 - resto;
+        }
+    }
+}
+
+namespace DFe.Utils.Assinatura
+{
+    /// <summary>XML signature (enveloped, C14N, RSA-SHA1) of the element with the given Id.</summary>
+    public static class AssinaturaDigital
+    {
+        public static XmlElement Assinar(XmlDocument doc, string id, X509Certificate2 certificado)
+        {
+            var chave = certificado.GetRSAPrivateKey() ?? (RSA)certificado.PrivateKey;
+            if (chave == null)
+                throw new Exception("O certificado digital não tem chave privada.");
+            var signed = new SignedXml(doc) { SigningKey = chave };
+            signed.SignedInfo.CanonicalizationMethod = SignedXml.XmlDsigC14NTransformUrl;
+            signed.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA1Url;
+            var referencia = new Reference("#" + id) { DigestMethod = SignedXml.XmlDsigSHA1Url };
+            referencia.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+            referencia.AddTransform(new XmlDsigC14NTransform());
+            signed.AddReference(referencia);
+            var keyInfo = new KeyInfo();
+            keyInfo.AddClause(new KeyInfoX509Data(certificado));
+            signed.KeyInfo = keyInfo;
+            signed.ComputeSignature();
+            return signed.GetXml();
+        }
+
+        /// <summary>True when the document's Signature is valid for the element with the given Id.</summary>
+        public static bool Verificar(XmlDocument doc, XmlElement assinatura, string id)
+        {
+            if (assinatura == null) return false;
+            var signed = new SignedXml(doc);
+            signed.LoadXml(assinatura);
+            if (signed.SignedInfo.References.Count != 1 || ((Reference)signed.SignedInfo.References[0]).Uri != "#" + id)
+                return false;
+            return signed.CheckSignature();
+        }
     }
 }
