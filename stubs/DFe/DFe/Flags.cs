@@ -43,22 +43,4 @@ namespace DFe.Classes.Entidades
         [XmlEnum("51")] MT = 51, [XmlEnum("52")] GO = 52, [XmlEnum("53")] DF = 53,
         [XmlEnum("91")] AN = 91, [XmlEnum("99")] EX = 99, [XmlEnum("0")] ND = 0
     }
-
-    public static class EstadoHelper
-    {
-        public static Estado ObterEstado(string sigla) => (Estado)Enum.Parse(typeof(Estado), sigla.Trim().ToUpper());
-    }
-}
-
-namespace DFe.Classes.Extensoes
-{
-    using DFe.Classes.Entidades;
-
-    public static class ExtEstado
-    {
-        /// <summary>The state of a two-letter sign; the receiver is only there to reach the method.</summary>
-        public static Estado SiglaParaEstado(this Estado estado, string sigla) => EstadoHelper.ObterEstado(sigla);
-
-        public static string GetSiglaUfString(this Estado estado) => estado.ToString();
-    }
 }

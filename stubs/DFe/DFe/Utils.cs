@@ -143,6 +143,18 @@ namespace DFe.Utils
         public static string TpAmbParaString(this TipoAmbiente tipo) => tipo == TipoAmbiente.Producao ? "Produção" : "Homologação";
     }
 
+    public static class EstadoHelper
+    {
+        public static Estado ObterEstado(string sigla) => (Estado)Enum.Parse(typeof(Estado), sigla.Trim().ToUpper());
+    }
+
+    public static class ExtXml
+    {
+        /// <summary>The first child element of the node with that (local) name, or null.</summary>
+        public static XmlElement XmlSelectElement(this XmlNode node, string nome) =>
+            node?.ChildNodes.OfType<XmlElement>().FirstOrDefault(e => e.LocalName == nome);
+    }
+
     public static class Conversor
     {
         public static Estado stringParaEstado(Estado padrao, string sigla) =>

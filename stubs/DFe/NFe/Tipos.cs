@@ -4,6 +4,8 @@ using System.Xml.Serialization;
 
 namespace NFe.Classes.Informacoes.Identificacao.Tipos
 {
+    public enum TipoOperacao { tpEntrada = 0, tpSaida = 1 }
+
     public enum TipoNFe { [XmlEnum("0")] tnEntrada = 0, [XmlEnum("1")] tnSaida = 1 }
 
     public enum FinalidadeNFe
