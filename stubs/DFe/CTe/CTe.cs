@@ -116,15 +116,18 @@ namespace CTe.Classes.Informacoes.Identificacao
         public byte? indGlobalizado { get; set; }
         public long cMunEnv { get; set; }
         public string xMunEnv { get; set; }
-        public Estado UFEnv { get; set; }
+        [XmlIgnore] public Estado UFEnv { get; set; }
+        [XmlElement("UFEnv")] public string ProxyUFEnv { get => UFEnv.ToString(); set => UFEnv = (Estado)Enum.Parse(typeof(Estado), value); }
         public modal modal { get; set; }
         public tpServ tpServ { get; set; }
         public long cMunIni { get; set; }
         public string xMunIni { get; set; }
-        public Estado UFIni { get; set; }
+        [XmlIgnore] public Estado UFIni { get; set; }
+        [XmlElement("UFIni")] public string ProxyUFIni { get => UFIni.ToString(); set => UFIni = (Estado)Enum.Parse(typeof(Estado), value); }
         public long cMunFim { get; set; }
         public string xMunFim { get; set; }
-        public Estado UFFim { get; set; }
+        [XmlIgnore] public Estado UFFim { get; set; }
+        [XmlElement("UFFim")] public string ProxyUFFim { get => UFFim.ToString(); set => UFFim = (Estado)Enum.Parse(typeof(Estado), value); }
         public retira retira { get; set; }
         public indIEToma indIEToma { get; set; }
         public tomaBase3 toma3 { get; set; }
@@ -162,7 +165,8 @@ namespace CTe.Classes.Informacoes.Identificacao
         public long cMun { get; set; }
         public string xMun { get; set; }
         public long? CEP { get; set; }
-        public Estado UF { get; set; }
+        [XmlIgnore] public Estado UF { get; set; }
+        [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
         public string xPais { get; set; }
     }
@@ -204,7 +208,8 @@ namespace CTe.Classes.Informacoes.Emitente
         public long cMun { get; set; }
         public string xMun { get; set; }
         public long? CEP { get; set; }
-        public Estado UF { get; set; }
+        [XmlIgnore] public Estado UF { get; set; }
+        [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public string fone { get; set; }
     }
 }
@@ -230,7 +235,8 @@ namespace CTe.Classes.Informacoes.Remetente
         public long cMun { get; set; }
         public string xMun { get; set; }
         public long? CEP { get; set; }
-        public Estado UF { get; set; }
+        [XmlIgnore] public Estado UF { get; set; }
+        [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
         public string xPais { get; set; }
     }
@@ -257,7 +263,8 @@ namespace CTe.Classes.Informacoes.Expedidor
         public long cMun { get; set; }
         public string xMun { get; set; }
         public long? CEP { get; set; }
-        public Estado UF { get; set; }
+        [XmlIgnore] public Estado UF { get; set; }
+        [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
         public string xPais { get; set; }
     }
@@ -284,7 +291,8 @@ namespace CTe.Classes.Informacoes.Recebedor
         public long cMun { get; set; }
         public string xMun { get; set; }
         public long? CEP { get; set; }
-        public Estado UF { get; set; }
+        [XmlIgnore] public Estado UF { get; set; }
+        [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
         public string xPais { get; set; }
     }
@@ -311,7 +319,8 @@ namespace CTe.Classes.Informacoes.Destinatario
         public long cMun { get; set; }
         public string xMun { get; set; }
         public long? CEP { get; set; }
-        public Estado UF { get; set; }
+        [XmlIgnore] public Estado UF { get; set; }
+        [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
         public string xPais { get; set; }
     }
@@ -523,7 +532,8 @@ namespace CTe.Classes.Informacoes.infCTeNormal.infModals.rodoviarioOS
         public string placa { get; set; }
         public int? renavam { get; set; }
         public int tara { get; set; }
-        public Estado UF { get; set; }
+        [XmlIgnore] public Estado UF { get; set; }
+        [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public tpCar tpCar { get; set; }
         public tpProp tpProp { get; set; }
         public tpRod tpRod { get; set; }
@@ -540,7 +550,8 @@ namespace CTe.Classes.Informacoes.infCTeNormal.infModals.rodoviarioOS
         public string RNTRC { get; set; }
         public string xNome { get; set; }
         public string IE { get; set; }
-        public Estado UF { get; set; }
+        [XmlIgnore] public Estado UF { get; set; }
+        [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public tpPropProp tpProp { get; set; }
     }
 }

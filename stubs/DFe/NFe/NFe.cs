@@ -206,7 +206,8 @@ namespace NFe.Classes.Informacoes.Emitente
         public string xBairro { get; set; }
         public long cMun { get; set; }
         public string xMun { get; set; }
-        public Estado UF { get; set; }
+        [XmlIgnore] public Estado UF { get; set; }
+        [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public string CEP { get; set; }
         public int? cPais { get; set; }
         public string xPais { get; set; }
