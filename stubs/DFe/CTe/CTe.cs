@@ -130,7 +130,8 @@ namespace CTe.Classes.Informacoes.Identificacao
         [XmlElement("UFFim")] public string ProxyUFFim { get => UFFim.ToString(); set => UFFim = (Estado)Enum.Parse(typeof(Estado), value); }
         public retira retira { get; set; }
         public indIEToma indIEToma { get; set; }
-        public tomaBase3 toma3 { get; set; }
+        [XmlIgnore] public tomaBase3 toma3 { get; set; }
+        [XmlElement("toma3")] public tomaBase3 ProxyToma3 { get => toma3 == null ? null : new tomaBase3 { toma = toma3.toma }; set => toma3 = value; }
         public toma4 toma4 { get; set; }
 
         public bool ShouldSerializeindGlobalizado() => indGlobalizado == 1;

@@ -195,7 +195,7 @@ namespace CTe.Servicos.EnviarCte
         public retConsReciCTe RetConsReciCTe { get; }
     }
 
-    /// <summary>Signs (when unsigned) and sends a CT-e, then queries the receipt.</summary>
+    /// <summary>Signs (when unsigned) and sends a CT-e, then (earlier layouts) queries the receipt.</summary>
     public class ServicoEnviarCte
     {
         public RetornoEnviarCte Enviar(int lote, global::CTe.Classes.CTe cte, ConfiguracaoCTe configuracao = null)
@@ -205,7 +205,11 @@ namespace CTe.Servicos.EnviarCte
                 global::CTe.Classes.Assinador.AssinarCteV300(cte, configuracao.Certificado.ObterCertificado());
             var prot = AutorizadorCTe.Autorizar(FuncoesXml.ClasseParaXmlString(cte), configuracao.tpAmb);
             var recibo = ((int)configuracao.cUF).ToString("00") + DateTime.Now.ToString("yyMMddHHmmssfff");
-            var ret = new retEnviCte { versao = "4.00", tpAmb = configuracao.tpAmb, cStat = 103, xMotivo = "Lote recebido com sucesso", infRec = new infRecCte { nRec = recibo, tMed = 1 } };
+            // Layout 4.00 is authorised synchronously: the answer carries the CT-e's own status. Earlier
+            // layouts answer with the lot's receipt.
+            var ret = cte.infCte.versao == versao.ve400
+                ? new retEnviCte { versao = "4.00", tpAmb = configuracao.tpAmb, cStat = prot.infProt.cStat, xMotivo = prot.infProt.xMotivo }
+                : new retEnviCte { versao = cte.infCte.versao.Texto(), tpAmb = configuracao.tpAmb, cStat = 103, xMotivo = "Lote recebido com sucesso", infRec = new infRecCte { nRec = recibo, tMed = 1 } };
             var consulta = new retConsReciCTe { versao = "4.00", tpAmb = configuracao.tpAmb, nRec = recibo, cStat = 104, xMotivo = "Lote processado", protCTe = { prot } };
             return new RetornoEnviarCte(ret, consulta);
         }
