@@ -98,7 +98,8 @@ namespace CTe.Classes.Informacoes.Identificacao
     public class ide
     {
         public Estado cUF { get; set; }
-        public int cCT { get; set; }
+        [XmlIgnore] public int cCT { get; set; }
+        [XmlElement("cCT")] public string ProxyCCT { get => cCT.ToString("00000000"); set => cCT = int.Parse(value); }
         public int CFOP { get; set; }
         public string natOp { get; set; }
         public ModeloDocumento mod { get; set; }
@@ -165,7 +166,8 @@ namespace CTe.Classes.Informacoes.Identificacao
         public string xBairro { get; set; }
         public long cMun { get; set; }
         public string xMun { get; set; }
-        public long? CEP { get; set; }
+        [XmlIgnore] public long? CEP { get; set; }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
@@ -208,7 +210,8 @@ namespace CTe.Classes.Informacoes.Emitente
         public string xBairro { get; set; }
         public long cMun { get; set; }
         public string xMun { get; set; }
-        public long? CEP { get; set; }
+        [XmlIgnore] public long? CEP { get; set; }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public string fone { get; set; }
@@ -235,7 +238,8 @@ namespace CTe.Classes.Informacoes.Remetente
         public string xBairro { get; set; }
         public long cMun { get; set; }
         public string xMun { get; set; }
-        public long? CEP { get; set; }
+        [XmlIgnore] public long? CEP { get; set; }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
@@ -263,7 +267,8 @@ namespace CTe.Classes.Informacoes.Expedidor
         public string xBairro { get; set; }
         public long cMun { get; set; }
         public string xMun { get; set; }
-        public long? CEP { get; set; }
+        [XmlIgnore] public long? CEP { get; set; }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
@@ -291,7 +296,8 @@ namespace CTe.Classes.Informacoes.Recebedor
         public string xBairro { get; set; }
         public long cMun { get; set; }
         public string xMun { get; set; }
-        public long? CEP { get; set; }
+        [XmlIgnore] public long? CEP { get; set; }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
@@ -319,7 +325,8 @@ namespace CTe.Classes.Informacoes.Destinatario
         public string xBairro { get; set; }
         public long cMun { get; set; }
         public string xMun { get; set; }
-        public long? CEP { get; set; }
+        [XmlIgnore] public long? CEP { get; set; }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
