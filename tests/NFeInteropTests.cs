@@ -6,6 +6,8 @@ using Xunit;
 
 namespace Tests
 {
+    using MDFe = Cybevia.DFe.Interop.Classes.MDFe.MDFe;
+
     public class NFeInteropTests
     {
         [Fact]
