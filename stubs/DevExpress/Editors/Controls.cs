@@ -25,8 +25,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
     public enum ShowDropDown { Never, SingleClick, DoubleClick }
     public enum SpinStyles { Vertical, Horizontal }
-    public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
-    public enum VistaCalendarViewStyle { Default, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8, QuarterView = 16, All = 31 }
     public enum NullValuePromptShowMode { Default, NoInput, Always }
 
     public class EditorButtonImageOptions

@@ -827,6 +827,7 @@ namespace DevExpress.XtraEditors
         CheckBox CheckBox => (CheckBox)InnerControl;
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
+        public event QueryCheckStateByValueEventHandler QueryCheckStateByValue { add { Properties.QueryCheckStateByValue += value; } remove { Properties.QueryCheckStateByValue -= value; } }
         protected internal override void OnPropertiesChanged()
         {
             if (CheckBox == null || Properties == null) return;

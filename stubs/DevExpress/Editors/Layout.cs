@@ -64,6 +64,7 @@ namespace DevExpress.XtraLayout
         public OptionsToolTip OptionsToolTip { get; } = new OptionsToolTip();
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public bool StartNewLine { get; set; }
+        public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public bool ShowInCustomizationForm { get; set; } = true;
         public object Tag { get; set; }
         public LayoutControlGroup Parent { get; internal set; }
@@ -142,6 +143,8 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool AllowDrawBackground { get; set; } = true;
         public bool ExpandButtonVisible { get; set; }
+        public GroupElementLocation ExpandButtonLocation { get; set; }
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
         public bool Expanded { get; set; } = true;
         public LayoutMode LayoutMode { get; set; }
         public TextAlignModeGroup TextAlignMode { get; set; }

@@ -13,6 +13,7 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Repository
 {
+    public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
     public enum GridLookUpSearchMode { AutoFilter, AutoComplete, AutoSearch, AutoFilterRowUseFindPanel, None }
     public enum GridLookUpViewType { Default, GridView, BandedView, AdvBandedView, TileView, LayoutView, WinExplorerView }
 
@@ -655,7 +656,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         PictureSizeMode sizeMode;
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
-        public DefaultBoolean ShowMenu { get; set; } = DefaultBoolean.Default;
+        public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
         public Size SvgImageSize { get; set; }

@@ -59,6 +59,12 @@ namespace DevExpress.Utils
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public Image Image { get; set; }
         public ContentAlignment ImageAlign { get; set; }
+        public FontStyle FontStyleDelta { get { return fontStyleDelta; } set { fontStyleDelta = value; if (value != FontStyle.Regular) Font = new Font(Font, Font.Style | value); } }
+        FontStyle fontStyleDelta;
+        public int FontSizeDelta { get { return fontSizeDelta; } set { fontSizeDelta = value; if (value != 0) Font = new Font(Font.FontFamily, Math.Max(1, Font.Size + value), Font.Style); } }
+        int fontSizeDelta;
+        public void FillRectangle(Drawing.GraphicsCache cache, Rectangle bounds) { if (!backColor.IsEmpty) cache.FillRectangle(backColor, bounds); }
+        public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds) { using (var b = new SolidBrush(foreColor.IsEmpty ? SystemColors.ControlText : foreColor)) cache.Graphics.DrawString(text, Font, b, bounds); }
         public TextOptions TextOptions { get; } = new TextOptions();
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public string Name { get; set; }
@@ -368,6 +374,7 @@ namespace DevExpress.Utils.Svg
             return new Bitmap(Math.Max(1, (int)(Width * scale)), Math.Max(1, (int)(Height * scale)));
         }
         public static implicit operator SvgImage(byte[] data) { return data == null ? null : new SvgImage(new MemoryStream(data)); }
+        public static implicit operator Image(SvgImage svg) { return svg?.Render(null, 1); }
     }
     public class SvgBitmap
     {
@@ -456,18 +463,61 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.Utils.MVVM
 {
-    // Holds the view model type a view is bound to and creates its instance on demand.
+    using System.Linq.Expressions;
+    using DevExpress.Mvvm;
+    using DevExpress.Mvvm.POCO;
+
+    // Holds a view's view model (a POCO view model of ViewModelType), its services and the bindings of
+    // control properties to view model properties (kept in step when the view model notifies a change).
     public class MVVMContext : Component
     {
         object viewModel;
+        readonly ServiceContainer services = new ServiceContainer(null);
         public MVVMContext() { }
         public MVVMContext(IContainer container) { container?.Add(this); }
-        public Control ContainerControl { get; set; }
+        public ContainerControl ContainerControl { get; set; }
         public Type ViewModelType { get; set; }
-        public object ViewModel { get { return viewModel ?? (viewModel = ViewModelType == null ? null : Activator.CreateInstance(ViewModelType)); } }
-        public void SetViewModel(Type type, object vm) { ViewModelType = type; viewModel = vm; }
-        public TViewModel GetViewModel<TViewModel>() { return (TViewModel)ViewModel; }
-        public void RegisterService(object service) { }
+        public object ViewModel
+        {
+            get
+            {
+                if (viewModel == null && ViewModelType != null) SetViewModel(ViewModelType, ViewModelSource.Create(ViewModelType));
+                return viewModel;
+            }
+        }
+        public void SetViewModel(Type type, object vm)
+        {
+            ViewModelType = type; viewModel = vm;
+            if (vm is ISupportServices s && s.ServiceContainer is ServiceContainer sc) sc.Parent = services;
+            else if (vm != null) { var c = vm.GetServiceContainer() as ServiceContainer; if (c != null) c.Parent = services; }
+        }
+        public TViewModel GetViewModel<TViewModel>()
+        {
+            if (viewModel == null && ViewModelType == null) ViewModelType = typeof(TViewModel);
+            return (TViewModel)ViewModel;
+        }
+        public void RegisterService(object service) { services.RegisterService(service); }
+        public void RegisterService(string key, object service) { services.RegisterService(key, service); }
+        public T GetService<T>() where T : class { return services.GetService<T>(); }
+        public void SetBinding<TTarget, TValue>(TTarget target, Expression<Func<TTarget, TValue>> targetProperty, string sourcePropertyName)
+        {
+            var member = (targetProperty.Body as MemberExpression ?? (targetProperty.Body as UnaryExpression)?.Operand as MemberExpression)?.Member as System.Reflection.PropertyInfo;
+            var vm = ViewModel;
+            if (member == null || vm == null) return;
+            var source = vm.GetType().GetProperty(sourcePropertyName);
+            if (source == null) return;
+            Action update = () =>
+            {
+                object v = source.GetValue(vm);
+                if (v != null && !member.PropertyType.IsInstanceOfType(v))
+                {
+                    try { v = member.PropertyType == typeof(DefaultBoolean) ? (Convert.ToBoolean(v) ? DefaultBoolean.True : DefaultBoolean.False) : Convert.ChangeType(v, member.PropertyType); } catch { return; }
+                }
+                member.SetValue(target, v);
+            };
+            update();
+            PropertyChangedHub.Subscribe(vm, (s, e) => { if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == sourcePropertyName) update(); });
+        }
     }
 }
 
