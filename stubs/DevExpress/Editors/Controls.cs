@@ -89,8 +89,8 @@ namespace DevExpress.XtraEditors.Controls
                 if (!string.IsNullOrEmpty(Caption)) return Caption;
                 switch (Kind)
                 {
-                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: case ButtonPredefines.SpinDown: return "\u25BE";
-                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "\u25B4";
+                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: case ButtonPredefines.SpinDown: return "v";
+                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "^";
                     case ButtonPredefines.Plus: return "+";
                     case ButtonPredefines.Minus: return "-";
                     case ButtonPredefines.Delete: case ButtonPredefines.Close: case ButtonPredefines.Clear: return "x";
@@ -98,7 +98,7 @@ namespace DevExpress.XtraEditors.Controls
                     case ButtonPredefines.OK: return "ok";
                     case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "<";
                     case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return ">";
-                    case ButtonPredefines.Redo: case ButtonPredefines.Undo: return "\u21BB";
+                    case ButtonPredefines.Redo: case ButtonPredefines.Undo: return "<-";
                     case ButtonPredefines.Glyph: return Image == null && ImageOptions.SvgImage == null ? "..." : "";
                     default: return "...";
                 }

@@ -130,6 +130,8 @@ namespace DevExpress.XtraEditors
             if (InnerControl != null && !InnerControl.Focused && InnerControl.CanFocus) InnerControl.Focus();
         }
         public override bool Focused => base.Focused || (InnerControl != null && InnerControl.ContainsFocus);
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); PerformLayout(); }
+        protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
 
         public bool EnterMoveNextControl { get; set; }
         public bool IsModified { get; set; }
@@ -291,8 +293,20 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var tb = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D };
-            tb.TextChanged += (s, e) => OnInnerTextChanged();
+            tb.TextChanged += (s, e) => { if (!Syncing && ApplyCasing(tb)) return; OnInnerTextChanged(); };
             return tb;
+        }
+        // Text put into the box by other means than the keyboard gets the casing too; true when it was changed.
+        bool ApplyCasing(TextBox tb)
+        {
+            var casing = Properties.CharacterCasing;
+            if (casing == CharacterCasing.Normal) return false;
+            string t = casing == CharacterCasing.Upper ? tb.Text.ToUpper() : tb.Text.ToLower();
+            if (t == tb.Text) return false;
+            int start = tb.SelectionStart, length = tb.SelectionLength;
+            tb.Text = t;
+            tb.Select(Math.Min(start, t.Length), Math.Min(length, Math.Max(0, t.Length - start)));
+            return true;
         }
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected TextBox TextBox => InnerControl as TextBox;
@@ -370,10 +384,14 @@ namespace DevExpress.XtraEditors
                 var eb = b;
                 var btn = new Button
                 {
-                    Text = b.Image == null ? b.GlyphText : "", Image = b.Image, Enabled = b.Enabled && Enabled, Margin = Padding.Empty,
+                    Image = b.Image, Enabled = b.Enabled && Enabled, Margin = Padding.Empty, Padding = Padding.Empty,
                     Width = b.Width > 0 ? b.Width : 20, Height = Math.Max(18, Height), TabStop = false, Tag = b,
                     FlatStyle = FlatStyle.Standard
                 };
+                string glyph = b.Image == null ? b.GlyphText : "";
+                btn.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, glyph, btn.Font, btn.ClientRectangle, btn.Enabled ? btn.ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding | TextFormatFlags.SingleLine);
+                if (!string.IsNullOrEmpty(b.ToolTip)) new ToolTip().SetToolTip(btn, b.ToolTip);
                 btn.Click += (s, e) => PerformClick(eb);
                 buttonPanel.Controls.Add(btn);
             }
@@ -738,8 +756,10 @@ namespace DevExpress.XtraEditors
         protected override bool ShowsButton(EditorButton b) { return false; }
         public SpinEdit()
         {
-            var up = new Button { Text = "\u25B4", Dock = DockStyle.Right, Width = 18, TabStop = false };
-            var down = new Button { Text = "\u25BE", Dock = DockStyle.Right, Width = 18, TabStop = false };
+            var up = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false };
+            var down = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false };
+            up.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, "+", up.Font, up.ClientRectangle, up.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+            down.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, "-", down.Font, down.ClientRectangle, down.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
             up.Click += (s, e) => Step(1);
             down.Click += (s, e) => Step(-1);
             Controls.Add(up); Controls.Add(down);
@@ -776,7 +796,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var tb = (TextBox)base.CreateInnerControl();
-            tb.Multiline = true; tb.AcceptsReturn = true; tb.ScrollBars = ScrollBars.Vertical; tb.WordWrap = true;
+            tb.Multiline = true; tb.AutoSize = false; tb.AcceptsReturn = true; tb.ScrollBars = ScrollBars.Vertical; tb.WordWrap = true;
             return tb;
         }
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
@@ -814,13 +834,15 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var cb = new CheckBox { AutoSize = false, UseVisualStyleBackColor = true };
-            cb.CheckStateChanged += (s, e) =>
+            EventHandler changed = (s, e) =>
             {
                 if (Syncing) return;
                 IsModified = true;
                 var p = Properties;
                 SetEditValue(cb.CheckState == CheckState.Checked ? p.ValueChecked : cb.CheckState == CheckState.Indeterminate ? p.ValueGrayed : p.ValueUnchecked, false);
             };
+            cb.CheckStateChanged += changed;
+            cb.CheckedChanged += changed;
             return cb;
         }
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
