@@ -427,7 +427,7 @@ namespace DevExpress.XtraEditors
     // A button editor with a drop-down (shown by ShowPopup or the Combo/DropDown button).
     public class PopupBaseEdit : ButtonEdit
     {
-        ToolStripDropDown dropDown;
+        Form dropDown;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
         public event CloseUpEventHandler CloseUp;
@@ -435,7 +435,7 @@ namespace DevExpress.XtraEditors
         public event CancelEventHandler QueryPopUp;
         public event CancelEventHandler QueryCloseUp;
         public event EventHandler Popup;
-        public bool IsPopupOpen => dropDown != null && dropDown.Visible;
+        public virtual bool IsPopupOpen => dropDown != null && dropDown.Visible;
 
         // The control shown in the drop-down; null when this editor has none.
         protected virtual Control CreatePopupControl() { return null; }
@@ -444,6 +444,7 @@ namespace DevExpress.XtraEditors
         {
             if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) ShowPopup();
         }
+        // The drop-down is a borderless window under the editor; leaving it cancels, Escape too.
         public virtual void ShowPopup()
         {
             if (Properties.ReadOnly) return;
@@ -452,29 +453,40 @@ namespace DevExpress.XtraEditors
             if (q.Cancel || !Properties.RaiseQueryPopUp(this)) return;
             var popup = CreatePopupControl();
             if (popup == null) return;
-            dropDown?.Dispose();
-            dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
-            var host = new ToolStripControlHost(popup) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = popup.Size };
-            dropDown.Items.Add(host);
-            dropDown.Show(this, new Point(0, Height));
+            CloseDropDown();
+            var pref = popup.GetPreferredSize(Size.Empty);
+            var size = new Size(Math.Max(popup.Width, pref.Width), Math.Max(popup.Height, pref.Height));
+            var form = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, KeyPreview = true, ClientSize = size };
+            popup.Location = Point.Empty;
+            form.Controls.Add(popup);
+            form.Location = PointToScreen(new Point(0, Height));
+            form.Deactivate += (s, e) => { if (dropDown == form) BeginInvoke(new Action(() => { if (dropDown == form) ClosePopup(false); })); };
+            form.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) { e.Handled = true; ClosePopup(false); } else if (e.KeyCode == Keys.Enter) { e.Handled = true; ClosePopup(true); } };
+            dropDown = form;
+            var owner = FindForm();
+            if (owner != null) form.Show(owner); else form.Show();
             Popup?.Invoke(this, EventArgs.Empty);
             Properties.RaisePopup(this);
+        }
+        void CloseDropDown()
+        {
+            var f = dropDown; dropDown = null;
+            if (f != null && !f.IsDisposed) { f.Close(); f.Dispose(); }
         }
         public void ClosePopup() { ClosePopup(true); }
         public void CancelPopup() { ClosePopup(false); }
         protected void ClosePopup(bool accept)
         {
             if (dropDown == null) return;
-            Control popup = dropDown.Items.Count > 0 ? ((ToolStripControlHost)dropDown.Items[0]).Control : null;
+            Control popup = dropDown.Controls.Count > 0 ? dropDown.Controls[0] : null;
             var e = new CloseUpEventArgs(accept && popup != null ? GetPopupValue(popup) : EditValue, accept);
-            dropDown.Close();
-            dropDown = null;
+            CloseDropDown();
             CloseUp?.Invoke(this, e);
             Properties.RaiseCloseUp(this, e);
             Closed?.Invoke(this, EventArgs.Empty);
             if (e.AcceptValue) { IsModified = true; EditValue = e.Value; }
         }
-        protected override void Dispose(bool disposing) { if (disposing) dropDown?.Dispose(); base.Dispose(disposing); }
+        protected override void Dispose(bool disposing) { if (disposing) CloseDropDown(); base.Dispose(disposing); }
     }
 
     // The common part of the list editors, on a WinForms ComboBox: EditValue is the value of the chosen item
@@ -569,6 +581,7 @@ namespace DevExpress.XtraEditors
             set { EditValue = ItemValue(value); }
         }
         public override void ShowPopup() { if (ComboBox != null) ComboBox.DroppedDown = true; else base.ShowPopup(); }
+        public override bool IsPopupOpen => ComboBox != null ? ComboBox.DroppedDown : base.IsPopupOpen;
         public override void SelectAll() { if (ComboBox != null && ComboBox.DropDownStyle == ComboBoxStyle.DropDown) ComboBox.SelectAll(); }
     }
 

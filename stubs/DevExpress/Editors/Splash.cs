@@ -59,7 +59,8 @@ namespace DevExpress.XtraSplashScreen
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            TextRenderer.DrawText(e.Graphics, "\u231B", new Font(Font.FontFamily, 20), new Rectangle(0, Height / 2 - 30, Width, 40), Color.DimGray, TextFormatFlags.HorizontalCenter);
+            using (var b = new SolidBrush(Color.DimGray))
+                for (int i = -1; i <= 1; i++) e.Graphics.FillEllipse(b, Width / 2 + i * 14 - 4, Height / 2 - 8, 8, 8);
             painter?.Draw(e.Graphics, ClientRectangle);
         }
         public void Close() { var p = Parent; p?.Controls.Remove(this); Dispose(); }
