@@ -109,6 +109,7 @@ namespace DevExpress.XtraEditors
     {
         public XtraForm()
         {
+            if (AppearanceObject.HasDefaultFont) Font = AppearanceObject.DefaultFont;
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -128,6 +129,7 @@ namespace DevExpress.XtraEditors
     {
         public XtraUserControl()
         {
+            if (AppearanceObject.HasDefaultFont) Font = AppearanceObject.DefaultFont;
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -189,7 +191,6 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public DevExpress.XtraEditors.ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; } }
-        public Image ImageAlignment { get; set; }
         void ApplyImage()
         {
             base.Image = ImageOptions.Image;
@@ -369,7 +370,6 @@ namespace DevExpress.XtraEditors
     {
         DevExpress.Utils.Svg.SvgImage svg;
         public DevExpress.Utils.Svg.SvgImage SvgImage { get { return svg; } set { svg = value; Image = value?.Render(null, 1); } }
-        public SvgImageSizeMode SizeMode2 { get; set; }
         public new SvgImageSizeMode SizeMode
         {
             get { return sizeMode; }
@@ -431,7 +431,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceSelected { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
         public HighlightStyle HighlightedItemStyle { get; set; }
-        public HorzAlignment HotTrackItems { get; set; }
         public bool HotTrackSelectMode { get; set; }
         public IStyleController StyleController { get; set; }
         public int ItemCount => Items.Count;
@@ -612,7 +611,6 @@ namespace DevExpress.XtraEditors
             }
         }
         public List<int> CheckedIndices { get { var l = new List<int>(); for (int i = 0; i < Items.Count; i++) if (Items[i].CheckState == CheckState.Checked) l.Add(i); return l; } }
-        public void Refresh2() { Rebuild(); }
         public void BeginUpdate() { Items.BeginUpdate(); }
         public void EndUpdate() { Items.EndUpdate(); }
     }

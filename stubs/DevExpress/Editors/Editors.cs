@@ -1038,7 +1038,6 @@ namespace DevExpress.XtraEditors
         }
         public void Increment(int value) { Position += value; }
         public void PerformStep() { Position = Math.Min(Properties.Maximum, Position + Properties.Step); }
-        public void Reset2() { Position = Properties.Minimum; }
         public override string Text { get { return Position.ToString(); } set { } }
     }
     public class MarqueeProgressBarControl : ProgressBarControl

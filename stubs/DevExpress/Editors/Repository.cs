@@ -144,11 +144,9 @@ namespace DevExpress.XtraEditors.Repository
                         }
                     }
                 }
-                foreach (Delegate d in GetEventDelegates(source)) { }
             }
             finally { EndUpdate(); }
         }
-        static IEnumerable<Delegate> GetEventDelegates(RepositoryItem item) { yield break; }
         protected override void Dispose(bool disposing) { IsDisposed = true; base.Dispose(disposing); }
     }
 
@@ -398,8 +396,6 @@ namespace DevExpress.XtraEditors.Repository
         public SearchMode SearchMode { get; set; } = SearchMode.AutoComplete;
         public int AutoSearchColumnIndex { get; set; }
         public bool CaseSensitiveSearch { get; set; }
-        public HighlightStyle HeaderClickMode { get; set; }
-        public DefaultBoolean AllowNullInputLookUp { get; set; }
         public void PopulateColumns() { }
         public event EventHandler ListChanged;
     }

@@ -127,7 +127,6 @@ namespace DevExpress.XtraTab
         public TabButtonShowMode HeaderButtonsShowMode { get; set; }
         public DefaultBoolean ShowTabHeader { get; set; }
         public DefaultBoolean ShowHeaderFocus { get; set; }
-        public DefaultBoolean MultiLine2 { get; set; }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();

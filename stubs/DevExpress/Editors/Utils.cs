@@ -48,7 +48,10 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         Font font;
-        public static Font DefaultFont { get; set; } = Control.DefaultFont;
+        static Font defaultFont;
+        // The font of all appearances that set none; once set, forms and user controls of the stand-in start with it.
+        public static Font DefaultFont { get { return defaultFont ?? Control.DefaultFont; } set { defaultFont = value; } }
+        internal static bool HasDefaultFont => defaultFont != null;
         public event EventHandler Changed;
         public Font Font { get { return font ?? DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
         Color foreColor, backColor;

@@ -130,9 +130,9 @@ namespace DevExpress.XtraWizard
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            if (e.Control is BaseWizardPage p) { BeginInvokeMove(p); }
+            // pages added to the control itself (as designers do) move into the page area
+            if (e.Control is BaseWizardPage p) { Controls.Remove(p); if (!Pages.Contains(p)) Pages.Add(p); }
         }
-        void BeginInvokeMove(BaseWizardPage p) { Controls.Remove(p); if (!Pages.Contains(p)) Pages.Add(p); }
         public BaseWizardPage SelectedPage
         {
             get { return selected; }
