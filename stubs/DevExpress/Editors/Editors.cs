@@ -497,7 +497,12 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false };
-            cb.SelectedIndexChanged += (s, e) => { if (!Syncing) { IsModified = true; SetEditValue(cb.SelectedIndex >= 0 ? ItemAt(cb.SelectedIndex) : null, false); } };
+            cb.SelectedIndexChanged += (s, e) =>
+            {
+                if (Syncing) return;
+                if (base.Properties.ReadOnly) { UpdateInner(); return; }
+                IsModified = true; SetEditValue(cb.SelectedIndex >= 0 ? ItemAt(cb.SelectedIndex) : null, false);
+            };
             cb.TextChanged += (s, e) => { if (!Syncing && cb.DropDownStyle == ComboBoxStyle.DropDown && cb.SelectedIndex < 0) { IsModified = true; SetEditValue(ParseInnerText(cb.Text), false); } };
             cb.DropDown += (s, e) => { OnDropDownOpening(); };
             cb.DropDownClosed += (s, e) => OnDropDownClosed();
@@ -526,7 +531,6 @@ namespace DevExpress.XtraEditors
                 try
                 {
                     cb.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-                    cb.Enabled = true;
                     cb.BeginUpdate();
                     cb.Items.Clear();
                     foreach (var i in ItemsList) cb.Items.Add(ItemText(i));
@@ -537,7 +541,6 @@ namespace DevExpress.XtraEditors
                 finally { Syncing = old; }
             }
             base.OnPropertiesChanged();
-            if (cb != null) cb.Enabled = !Properties.ReadOnly || true;
         }
         protected int IndexOfValue(object value)
         {

@@ -250,7 +250,9 @@ namespace DevExpress.XtraLayout
 
     public class OptionsView
     {
-        public DefaultBoolean IsReadOnly { get; set; }
+        DefaultBoolean isReadOnly;
+        internal event EventHandler Changed;
+        public DefaultBoolean IsReadOnly { get { return isReadOnly; } set { isReadOnly = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool AllowHotTrack { get; set; }
         public bool UseDefaultDragAndDropRendering { get; set; }
         public bool ShareLookAndFeelWithChildren { get; set; } = true;
@@ -275,7 +277,27 @@ namespace DevExpress.XtraLayout
         LayoutControlGroup root;
         readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
         int initCount; bool arranging;
-        public LayoutControl() { AutoScroll = true; Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false }; }
+        readonly Dictionary<DevExpress.XtraEditors.BaseEdit, bool> ownReadOnly = new Dictionary<DevExpress.XtraEditors.BaseEdit, bool>();
+        public LayoutControl()
+        {
+            AutoScroll = true;
+            Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
+            OptionsView.Changed += (s, e) => ApplyReadOnly();
+        }
+        // OptionsView.IsReadOnly = True makes every editor of the layout read-only; otherwise each keeps its own setting.
+        void ApplyReadOnly()
+        {
+            bool force = OptionsView.IsReadOnly == DefaultBoolean.True;
+            foreach (Control c in Controls)
+            {
+                var be = c as DevExpress.XtraEditors.BaseEdit;
+                if (be == null) continue;
+                bool own;
+                if (force) { if (!ownReadOnly.ContainsKey(be)) ownReadOnly[be] = be.Properties.ReadOnly; be.Properties.ReadOnly = true; }
+                else if (ownReadOnly.TryGetValue(be, out own)) { be.Properties.ReadOnly = own; ownReadOnly.Remove(be); }
+            }
+        }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (OptionsView.IsReadOnly == DefaultBoolean.True) ApplyReadOnly(); }
         public LayoutControlGroup Root
         {
             get { return root; }
@@ -426,11 +448,5 @@ namespace DevExpress.XtraDataLayout
         public string DataMember { get; set; }
         public bool AutoRetrieveFields { get; set; }
         public void RetrieveFields() { }
-        protected override void OnCreateControl()
-        {
-            base.OnCreateControl();
-            if (OptionsView.IsReadOnly == DefaultBoolean.True)
-                foreach (Control c in Controls) if (c is DevExpress.XtraEditors.BaseEdit be) be.Properties.ReadOnly = true;
-        }
     }
 }
