@@ -45,7 +45,7 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
-        public static DefaultBoolean SmartTextWrap { get; set; }
+        public static DefaultBoolean SmartTextWrap { get; set; } = DefaultBoolean.Default;
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
@@ -118,7 +118,7 @@ namespace DevExpress.XtraEditors
         public Color ActiveGlowColor { get; set; }
         public Color InactiveGlowColor { get; set; }
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
-        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
+        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; } = DefaultBoolean.Default;
         public bool AllowFormSkin { get; set; } = true;
         public bool AllowMdiBar { get; set; }
         public string HtmlText { get { return Text; } set { Text = value; } }
@@ -188,7 +188,7 @@ namespace DevExpress.XtraEditors
         public bool AllowGlyphSkinning { get; set; }
         public bool ShowFocusRectangle { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
-        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; } = DefaultBoolean.Default;
         public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public DevExpress.XtraEditors.ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; } }
         void ApplyImage()

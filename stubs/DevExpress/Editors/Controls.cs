@@ -355,7 +355,7 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get; set; } = true;
         public HorzAlignment Alignment { get; set; }
         public Data.ColumnSortOrder SortOrder { get; set; }
-        public DefaultBoolean AllowSort { get; set; }
+        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
     }
     public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
     {

@@ -50,7 +50,7 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; } = DefaultBoolean.Default;
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
         public virtual IStyleController StyleController { get; set; }
         public Utils.Menu.IDXMenuManager MenuManager { get; set; }

@@ -87,7 +87,7 @@ namespace DevExpress.XtraLayout
             }
         }
     }
-    public class OptionsToolTip { public string ToolTip { get; set; } public string ToolTipTitle { get; set; } public DefaultBoolean AllowHtmlString { get; set; } }
+    public class OptionsToolTip { public string ToolTip { get; set; } public string ToolTipTitle { get; set; } public DefaultBoolean AllowHtmlString { get; set; } = DefaultBoolean.Default; }
     public class ImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } public int ImageIndex { get; set; } = -1; }
     public class SizeConstraintsOptions { }
 
@@ -140,7 +140,7 @@ namespace DevExpress.XtraLayout
         internal LayoutControl OwnerControl { get; set; }
         internal TabbedControlGroup TabbedParent { get; set; }
         public bool GroupBordersVisible { get; set; } = true;
-        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; } = DefaultBoolean.Default;
         public bool AllowDrawBackground { get; set; } = true;
         public bool ExpandButtonVisible { get; set; }
         public GroupElementLocation ExpandButtonLocation { get; set; }
@@ -239,7 +239,7 @@ namespace DevExpress.XtraLayout
         }
         public int SelectedTabPageIndex { get { return selected == null ? -1 : TabPages.IndexOf(selected); } set { SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null; } }
         public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
-        public DefaultBoolean ShowTabHeader { get; set; }
+        public DefaultBoolean ShowTabHeader { get; set; } = DefaultBoolean.Default;
         public bool MultiLine { get; set; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         public event LayoutTabPageChangingEventHandler SelectedPageChanging;
@@ -250,7 +250,7 @@ namespace DevExpress.XtraLayout
 
     public class OptionsView
     {
-        DefaultBoolean isReadOnly;
+        DefaultBoolean isReadOnly = DefaultBoolean.Default;
         internal event EventHandler Changed;
         public DefaultBoolean IsReadOnly { get { return isReadOnly; } set { isReadOnly = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool AllowHotTrack { get; set; }

@@ -32,7 +32,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
         public bool Enabled { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
-        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; } = DefaultBoolean.Default;
         public bool UseReadOnlyAppearance { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public string AccessibleName { get; set; }
@@ -157,8 +157,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class AdvancedModeOptions
     {
-        public DefaultBoolean AllowCaretAnimation { get; set; }
-        public DefaultBoolean AllowSelectionAnimation { get; set; }
+        public DefaultBoolean AllowCaretAnimation { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowSelectionAnimation { get; set; } = DefaultBoolean.Default;
         public string Label { get; set; }
     }
 
@@ -185,17 +185,17 @@ namespace DevExpress.XtraEditors.Repository
         public string NullValuePrompt { get { return nullValuePrompt; } set { nullValuePrompt = value; OnPropertiesChanged(); } }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public NullValuePromptShowMode ShowNullValuePromptWhenFocused { get; set; }
-        public DefaultBoolean AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
         public bool ValidateOnEnterKey { get; set; }
         public bool HideSelection { get; set; } = true;
         public bool CausesValidation { get; set; } = true;
-        public DefaultBoolean UseAdvancedMode { get; set; }
+        public DefaultBoolean UseAdvancedMode { get; set; } = DefaultBoolean.Default;
         public AdvancedModeOptions AdvancedModeOptions { get; } = new AdvancedModeOptions();
         public Image ContextImage { get; set; }
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
         public bool UseMaskAsDisplayFormat { get { return Mask.UseMaskAsDisplayFormat; } set { Mask.UseMaskAsDisplayFormat = value; } }
         public HorzAlignment TextAlignment { get; set; }
-        public DefaultBoolean XlsxFormatString { get; set; }
+        public DefaultBoolean XlsxFormatString { get; set; } = DefaultBoolean.Default;
 
         protected override string FormatValue(object value)
         {
@@ -257,7 +257,7 @@ namespace DevExpress.XtraEditors.Repository
         public KeyShortcut CloseUpKey { get; set; }
         public bool ImmediatePopup { get; set; }
         public ResizeMode PopupResizeMode { get; set; }
-        public DefaultBoolean ShowPopupShadow { get; set; }
+        public DefaultBoolean ShowPopupShadow { get; set; } = DefaultBoolean.Default;
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public event CloseUpEventHandler CloseUp;
         public event EventHandler Closed;
@@ -474,14 +474,14 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime NullDate { get; set; } = DateTime.MinValue;
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
-        public DefaultBoolean CalendarTimeEditing { get; set; }
+        public DefaultBoolean CalendarTimeEditing { get; set; } = DefaultBoolean.Default;
         public CalendarView CalendarView { get; set; }
         public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
+        public DefaultBoolean VistaDisplayMode { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean VistaEditTime { get; set; } = DefaultBoolean.Default;
         public bool ShowClear { get; set; } = true;
         public bool ShowToday { get; set; } = true;
-        public DefaultBoolean ShowWeekNumbers { get; set; }
+        public DefaultBoolean ShowWeekNumbers { get; set; } = DefaultBoolean.Default;
         public override object ParseText(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;
@@ -510,7 +510,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTimeEdit() { Mask.MaskType = MaskType.DateTime; Mask.EditMask = "T"; }
         public TimeEditStyle TimeEditStyle { get; set; }
-        public DefaultBoolean ShowDropDown { get; set; }
+        public DefaultBoolean ShowDropDown { get; set; } = DefaultBoolean.Default;
         public override object ParseText(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;
@@ -636,7 +636,7 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
         public bool EnableFocusRect { get; set; }
-        public DefaultBoolean AllowAsyncSelection { get; set; }
+        public DefaultBoolean AllowAsyncSelection { get; set; } = DefaultBoolean.Default;
         public HorzAlignment GlyphAlignment { get; set; }
         public RadioGroupItemsLayout ItemsLayout { get; set; }
         public event GetItemEnabledEventHandler GetItemEnabled;
@@ -657,7 +657,7 @@ namespace DevExpress.XtraEditors.Repository
         public PictureStoreMode PictureStoreMode { get; set; }
         public Size SvgImageSize { get; set; }
         public bool AllowScrollViaMouseDrag { get; set; }
-        public DefaultBoolean AllowScrollOnMouseWheel { get; set; }
+        public DefaultBoolean AllowScrollOnMouseWheel { get; set; } = DefaultBoolean.Default;
         public bool AllowScrollViaMouseWheel { get; set; }
         public bool ShowScrollBars { get; set; }
         public bool ShowZoomSubMenu { get; set; }
@@ -667,7 +667,7 @@ namespace DevExpress.XtraEditors.Repository
         public float ZoomAccelerationFactor { get; set; } = 1;
         public int ZoomPercent { get; set; } = 100;
         public bool Stretch { get; set; }
-        public DefaultBoolean ShowEditMenuItem { get; set; }
+        public DefaultBoolean ShowEditMenuItem { get; set; } = DefaultBoolean.Default;
         public override string GetDisplayText(object editValue) { return ""; }
     }
     public class RepositoryItemImageEdit : RepositoryItemPictureEdit { }
@@ -700,7 +700,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowWebColors { get; set; } = true;
         public bool ShowCustomColors { get; set; } = true;
         public ColorDisplayFormat ColorAlignment { get; set; }
-        public DefaultBoolean AutomaticColorButtonCaption { get; set; }
+        public DefaultBoolean AutomaticColorButtonCaption { get; set; } = DefaultBoolean.Default;
         public Color AutomaticColor { get; set; }
         public bool ShowColorDialog { get; set; } = true;
         public bool StoreColorAsInteger { get; set; }
@@ -717,7 +717,7 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxExpandLines { get; set; }
         public bool ShowDropDown { get; set; }
         public TokenEditValueType EditValueType { get; set; }
-        public DefaultBoolean ShowRemoveTokenButtons { get; set; }
+        public DefaultBoolean ShowRemoveTokenButtons { get; set; } = DefaultBoolean.Default;
         public event TokenEditValidateTokenEventHandler ValidateToken;
         internal bool Validate(object sender, TokenEditValidateTokenEventArgs e)
         {

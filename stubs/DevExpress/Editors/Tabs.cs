@@ -59,8 +59,8 @@ namespace DevExpress.XtraTab
         public DevExpress.XtraEditors.SimpleButtonImageOptions ImageOptions { get; } = new DevExpress.XtraEditors.SimpleButtonImageOptions();
         public string Tooltip { get { return ToolTipText; } set { ToolTipText = value; } }
         public SuperToolTip SuperTip { get; set; }
-        public DefaultBoolean ShowCloseButton { get; set; }
-        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public DefaultBoolean ShowCloseButton { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowGlyphSkinning { get; set; } = DefaultBoolean.Default;
         public int TabPageWidth { get; set; }
         public TabPageImagePosition ImagePosition { get; set; }
     }
@@ -122,11 +122,11 @@ namespace DevExpress.XtraTab
         }
         TabHeaderLocation headerLocation;
         public TabOrientation HeaderOrientation { get; set; }
-        public DefaultBoolean HeaderAutoFill { get; set; }
+        public DefaultBoolean HeaderAutoFill { get; set; } = DefaultBoolean.Default;
         public TabButtons HeaderButtons { get; set; }
         public TabButtonShowMode HeaderButtonsShowMode { get; set; }
-        public DefaultBoolean ShowTabHeader { get; set; }
-        public DefaultBoolean ShowHeaderFocus { get; set; }
+        public DefaultBoolean ShowTabHeader { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean ShowHeaderFocus { get; set; } = DefaultBoolean.Default;
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();

@@ -188,7 +188,7 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
-        public DefaultBoolean AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; } = DefaultBoolean.Default;
         public int MaxWidth { get; set; }
         // The plain text of all items, line by line, as a standard tool tip shows it.
         public override string ToString() { return string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text ?? "")); }
