@@ -423,8 +423,10 @@ namespace DevExpress.XtraEditors
     public class GraphicsCacheWrapper : Utils.Drawing.GraphicsCache { public GraphicsCacheWrapper(Graphics g) : base(g) { } }
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         ListBoxDrawItemEventHandler drawItem;
         public ListBoxControl() { IntegralHeight = false; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -461,8 +463,10 @@ namespace DevExpress.XtraEditors
     public class ImageListBoxControl : ListBoxControl { public object ImageList { get; set; } }
 
     // A checked list of CheckedListBoxItem (or of the rows of DataSource), on a WinForms CheckedListBox.
-    public class CheckedListBoxControl : Control
+    public class CheckedListBoxControl : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         readonly CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, IntegralHeight = false, CheckOnClick = false };
         object dataSource; string displayMember = "", valueMember = "";
         readonly List<object> rows = new List<object>();
@@ -509,7 +513,8 @@ namespace DevExpress.XtraEditors
         public CheckStyles CheckStyle { get; set; }
         public CheckMode CheckMode { get; set; } = CheckMode.Multiple;
         public HighlightStyle HighlightedItemStyle { get; set; }
-        public SelectionMode SelectionMode { get { return list.SelectionMode; } set { list.SelectionMode = value == SelectionMode.None ? SelectionMode.One : value; } }
+        // A WinForms CheckedListBox selects one item at most; the mode asked for is kept.
+        public SelectionMode SelectionMode { get; set; } = SelectionMode.One;
         public Image PictureChecked { get; set; }
         public Image PictureUnchecked { get; set; }
         public BorderStyles BorderStyle { get; set; }

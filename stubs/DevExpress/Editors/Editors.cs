@@ -45,8 +45,10 @@ namespace DevExpress.XtraEditors
 
     public interface IStyleController { }
 
-    public class BaseControl : Control
+    public class BaseControl : Control, ISupportInitialize
     {
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
         public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
