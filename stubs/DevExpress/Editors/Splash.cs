@@ -63,7 +63,11 @@ namespace DevExpress.XtraSplashScreen
                 for (int i = -1; i <= 1; i++) e.Graphics.FillEllipse(b, Width / 2 + i * 14 - 4, Height / 2 - 8, 8, 8);
             painter?.Draw(e.Graphics, ClientRectangle);
         }
-        public void Close() { var p = Parent; p?.Controls.Remove(this); Dispose(); }
+        public void Close()
+        {
+            if (InvokeRequired) { Invoke(new Action(Close)); return; }
+            var p = Parent; p?.Controls.Remove(this); Dispose();
+        }
     }
 
     public class SplashScreenManager : Component
@@ -85,12 +89,22 @@ namespace DevExpress.XtraSplashScreen
 
         public void ShowWaitForm() { Open(parent, formType ?? typeof(DefaultWaitForm)); }
         public void CloseWaitForm() { CloseCore(); }
-        public void SetWaitFormCaption(string caption) { (form as XtraWaitForm.WaitForm)?.SetCaption(caption); }
-        public void SetWaitFormDescription(string description) { (form as XtraWaitForm.WaitForm)?.SetDescription(description); }
-        public void SendCommand(Enum cmd, object arg) { (form as XtraWaitForm.WaitForm)?.ProcessCommand(cmd, arg); (form as SplashScreen)?.ProcessCommand(cmd, arg); }
+        public void SetWaitFormCaption(string caption) { OnUi(() => (form as XtraWaitForm.WaitForm)?.SetCaption(caption)); }
+        public void SetWaitFormDescription(string description) { OnUi(() => (form as XtraWaitForm.WaitForm)?.SetDescription(description)); }
+        public void SendCommand(Enum cmd, object arg) { OnUi(() => { (form as XtraWaitForm.WaitForm)?.ProcessCommand(cmd, arg); (form as SplashScreen)?.ProcessCommand(cmd, arg); }); }
+
+        // Splash forms live on the thread of the application's first form; calls from other threads are passed there.
+        static void OnUi(Action action)
+        {
+            var main = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (main != null && main.IsHandleCreated && main.InvokeRequired) main.Invoke(action); else action();
+        }
 
         void Open(Form owner, Type type)
         {
+            if (owner != null && owner.IsHandleCreated && owner.InvokeRequired) { owner.Invoke(new Action(() => Open(owner, type))); return; }
+            var main = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (main != null && main.IsHandleCreated && main.InvokeRequired) { main.Invoke(new Action(() => Open(owner, type))); return; }
             CloseCore();
             form = (Form)Activator.CreateInstance(type);
             form.StartPosition = owner != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
@@ -108,6 +122,7 @@ namespace DevExpress.XtraSplashScreen
         void CloseCore()
         {
             if (form == null) return;
+            if (form.IsHandleCreated && form.InvokeRequired) { form.Invoke(new Action(CloseCore)); return; }
             var f = form; form = null;
             if (!f.IsDisposed) { f.Close(); f.Dispose(); }
             if (defaultManager == this) defaultManager = null;
@@ -151,6 +166,7 @@ namespace DevExpress.XtraSplashScreen
             Color? foreColor = null, int? opacity = null, Image image = null, IOverlayWindowPainter customPainter = null)
         {
             if (owner == null) return null;
+            if (owner.IsHandleCreated && owner.InvokeRequired) return (IOverlaySplashScreenHandle)owner.Invoke(new Func<IOverlaySplashScreenHandle>(() => ShowOverlayForm(owner, fadeIn, fadeOut, backColor, foreColor, opacity, image, customPainter)));
             var panel = new OverlayPanel(customPainter, backColor ?? Color.FromArgb(235, 235, 235)) { Bounds = owner.ClientRectangle, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom };
             owner.Controls.Add(panel);
             panel.BringToFront();
