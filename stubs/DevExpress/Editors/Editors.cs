@@ -114,8 +114,9 @@ namespace DevExpress.XtraEditors
             if (!e.Handled && e.KeyCode == Keys.Enter && e.Modifiers == Keys.None && EnterMoveNextControl && !(InnerControl is TextBox tb && tb.Multiline && tb.AcceptsReturn))
             {
                 e.Handled = e.SuppressKeyPress = true;
-                var form = FindForm();
-                (Parent ?? (Control)form)?.SelectNextControl(this, true, true, true, true);
+                // the next control after this editor's own inner controls
+                Control from = InnerControl ?? this;
+                ((Control)FindForm() ?? Parent)?.SelectNextControl(from, true, true, true, true);
             }
         }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); properties.RaiseKeyUp(this, e); }
