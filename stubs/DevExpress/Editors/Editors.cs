@@ -224,7 +224,8 @@ namespace DevExpress.XtraEditors
             if (!Syncing)
             {
                 IsModified = true;
-                SetEditValue(ParseInnerText(InnerControl.Text), false);
+                object value = ParseInnerText(InnerControl.Text);
+                if (value != RepositoryItemTextEdit.Unparsed) SetEditValue(value, false);
                 Modified?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -256,7 +257,9 @@ namespace DevExpress.XtraEditors
         protected virtual void SetTextCore(string value)
         {
             if (InnerControl == null) { base.Text = value; return; }
-            SetEditValue(ParseInnerText(value ?? ""), true);
+            object v = ParseInnerText(value ?? "");
+            if (v == RepositoryItemTextEdit.Unparsed) { InnerControl.Text = value ?? ""; return; }
+            SetEditValue(v, true);
         }
 
         // Puts the Properties onto the hosted control.
@@ -506,7 +509,13 @@ namespace DevExpress.XtraEditors
                 if (base.Properties.ReadOnly) { UpdateInner(); return; }
                 IsModified = true; SetEditValue(cb.SelectedIndex >= 0 ? ItemAt(cb.SelectedIndex) : null, false);
             };
-            cb.TextChanged += (s, e) => { if (!Syncing && cb.DropDownStyle == ComboBoxStyle.DropDown && cb.SelectedIndex < 0) { IsModified = true; SetEditValue(ParseInnerText(cb.Text), false); } };
+            cb.TextChanged += (s, e) =>
+            {
+                if (Syncing || cb.DropDownStyle != ComboBoxStyle.DropDown || cb.SelectedIndex >= 0) return;
+                IsModified = true;
+                object v = ParseInnerText(cb.Text);
+                if (v != RepositoryItemTextEdit.Unparsed) SetEditValue(v, false);
+            };
             cb.DropDown += (s, e) => { OnDropDownOpening(); };
             cb.DropDownClosed += (s, e) => OnDropDownClosed();
             return cb;

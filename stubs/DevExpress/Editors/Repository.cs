@@ -206,6 +206,8 @@ namespace DevExpress.XtraEditors.Repository
             }
             return base.FormatValue(value);
         }
+        // What ParseText gives for a text that is not (yet) a value of the mask: the editor keeps its value.
+        public static readonly object Unparsed = new object();
         // The value a typed text stands for: a number or date for numeric and date masks, else the text.
         public virtual object ParseText(string text)
         {
@@ -215,13 +217,14 @@ namespace DevExpress.XtraEditors.Repository
                 decimal d;
                 string t = text.Trim().Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "").Replace("%", "").Trim();
                 if (decimal.TryParse(t, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out d)) return d;
-                return text;
+                return Unparsed;
             }
             if (Mask.MaskType == MaskType.DateTime || Mask.MaskType == MaskType.DateTimeAdvancingCaret)
             {
                 DateTime dt;
                 if (string.IsNullOrWhiteSpace(text)) return null;
                 if (DateTime.TryParse(text, out dt)) return dt;
+                return Unparsed;
             }
             return text;
         }
@@ -491,7 +494,7 @@ namespace DevExpress.XtraEditors.Repository
             if (!string.IsNullOrEmpty(Mask.EditMask) && Mask.EditMask.Length > 1 &&
                 DateTime.TryParseExact(text.Trim(), Mask.EditMask, null, System.Globalization.DateTimeStyles.None, out dt)) return dt;
             if (DateTime.TryParse(text, out dt)) return dt;
-            return null;
+            return Unparsed;
         }
         protected override string FormatValue(object value)
         {
@@ -517,7 +520,7 @@ namespace DevExpress.XtraEditors.Repository
             DateTime dt; TimeSpan ts;
             if (DateTime.TryParse(text, out dt)) return dt;
             if (TimeSpan.TryParse(text, out ts)) return DateTime.Today.Add(ts);
-            return null;
+            return Unparsed;
         }
         protected override string FormatValue(object value)
         {
@@ -548,7 +551,7 @@ namespace DevExpress.XtraEditors.Repository
             decimal d;
             if (string.IsNullOrWhiteSpace(text)) return 0m;
             if (decimal.TryParse(text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out d)) return Clamp(d);
-            return 0m;
+            return Unparsed;
         }
         internal decimal Clamp(decimal d)
         {
