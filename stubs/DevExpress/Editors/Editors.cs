@@ -126,7 +126,13 @@ namespace DevExpress.XtraEditors
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); properties.RaiseMouseDown(this, e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); properties.RaiseMouseUp(this, e); }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this); }
+        protected override void OnLeave(EventArgs e)
+        {
+            // text that never became a value is put back to the value's text
+            if (InnerControl != null && !Syncing && ParseInnerText(InnerControl.Text) == RepositoryItemTextEdit.Unparsed) UpdateInner();
+            base.OnLeave(e);
+            properties.RaiseLeave(this);
+        }
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
