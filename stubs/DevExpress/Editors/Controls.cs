@@ -263,8 +263,7 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); base.Add(i); return i; }
         public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); base.Add(i); return i; }
         public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, description, state, enabled); base.Add(i); return i; }
-        public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
-        public CheckedListBoxItem LookupById(object value) { return this[value]; }
+        public CheckedListBoxItem LookupById(object value) { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; }
         public List<object> GetCheckedValues() { var l = new List<object>(); foreach (var i in this) if (i.CheckState == CheckState.Checked) l.Add(i.Value); return l; }
         public void BeginUpdate() { Silent = true; }
         public void EndUpdate() { Silent = false; Notify(); }

@@ -1127,7 +1127,7 @@ namespace DevExpress.XtraEditors
     public class TokenEditTokenCollection : System.Collections.ObjectModel.Collection<TokenEditToken>
     {
         public void AddRange(TokenEditToken[] tokens) { foreach (var t in tokens) Add(t); }
-        public TokenEditToken this[object value] { get { foreach (var t in this) if (Equals(t.Value, value)) return t; return null; } }
+        public TokenEditToken GetTokenByValue(object value) { foreach (var t in this) if (Equals(t.Value, value)) return t; return null; }
     }
     public class TokenEditValidateTokenEventArgs : EventArgs
     {
@@ -1167,7 +1167,7 @@ namespace DevExpress.XtraEditors
             {
                 var l = new List<TokenEditToken>();
                 foreach (var p in Convert.ToString(EditValue).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-                    l.Add(Properties.Tokens[p.Trim()] ?? new TokenEditToken(p.Trim()));
+                    l.Add(Properties.Tokens.GetTokenByValue(p.Trim()) ?? new TokenEditToken(p.Trim()));
                 return l;
             }
         }

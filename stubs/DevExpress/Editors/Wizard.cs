@@ -87,9 +87,11 @@ namespace DevExpress.XtraWizard
         public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) Add(p); }
         protected override void InsertItem(int index, BaseWizardPage item)
         {
+            if (Contains(item)) return;
             base.InsertItem(index, item);
             if (item.Parent != owner.PageHost) owner.PageHost.Controls.Add(item);
             if (owner.SelectedPage == null) owner.SelectedPage = item;
+            owner.UpdateButtons();
         }
     }
 
@@ -112,10 +114,12 @@ namespace DevExpress.XtraWizard
             cancel.Click += (s, e) => { var a = new CancelEventArgs(); CancelClick?.Invoke(this, a); if (!a.Cancel) FindForm()?.Close(); };
         }
         public WizardPageCollection Pages { get; }
-        public string NextText { get { return next.Text; } set { next.Text = value; } }
+        string nextText = "Next >";
+        public string NextText { get { return nextText; } set { nextText = value; UpdateButtons(); } }
         public string PreviousText { get { return back.Text; } set { back.Text = value; } }
         public string CancelText { get { return cancel.Text; } set { cancel.Text = value; } }
-        public string FinishText { get; set; } = "Finish";
+        string finishText = "Finish";
+        public string FinishText { get { return finishText; } set { finishText = value; UpdateButtons(); } }
         public WizardStyle WizardStyle { get; set; }
         public Image Image { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
@@ -157,7 +161,7 @@ namespace DevExpress.XtraWizard
             int i = SelectedPageIndex;
             back.Enabled = i > 0 && (selected?.AllowBack ?? true);
             bool last = i == Pages.Count - 1;
-            next.Text = last ? FinishText : next.Text == FinishText ? "Next >" : next.Text;
+            next.Text = last ? FinishText : nextText;
             next.Enabled = selected == null || (last ? selected.AllowFinish : selected.AllowNext);
             cancel.Enabled = selected?.AllowCancel ?? true;
         }
