@@ -149,7 +149,6 @@ namespace DevExpress.XtraEditors
         public bool InplaceType { get; set; }
         public ErrorIconAlignment ErrorIconAlignment { get; set; } = ErrorIconAlignment.MiddleRight;
         public Image ErrorIcon { get; set; }
-        public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
 
         public string ErrorText
         {
