@@ -148,6 +148,7 @@ namespace DevExpress.XtraEditors
         public BorderStyles BorderStyle { get; set; }
         public bool InplaceType { get; set; }
         public ErrorIconAlignment ErrorIconAlignment { get; set; } = ErrorIconAlignment.MiddleRight;
+        public void ReadOnly(bool readOnly) { properties.ReadOnly = readOnly; }
         public Image ErrorIcon { get; set; }
 
         public string ErrorText
