@@ -734,6 +734,8 @@ namespace DevExpress.XtraEditors
     {
         public NavigatorCustomButton() { ButtonType = NavigatorButtonType.Custom; }
         public NavigatorCustomButton(int imageIndex, string hint) : this() { ImageIndex = imageIndex; Hint = hint; }
+        public NavigatorCustomButton(int imageIndex, int index) : this() { ImageIndex = imageIndex; Index = index; }
+        public int Index { get; set; } = -1;
         public NavigatorCustomButton(int imageIndex, int index, bool enabled, bool visible, string hint, object tag) : this(imageIndex, hint) { Enabled = enabled; Visible = visible; Tag = tag; }
         public NavigatorCustomButton(int imageIndex, string hint, object tag) : this(imageIndex, hint) { Tag = tag; }
         public ButtonsPanelControl.ButtonImageOptions ImageOptions { get; } = new ButtonsPanelControl.ButtonImageOptions();
