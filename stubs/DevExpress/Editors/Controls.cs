@@ -25,8 +25,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
     public enum ShowDropDown { Never, SingleClick, DoubleClick }
     public enum SpinStyles { Vertical, Horizontal }
-    public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
-    public enum VistaCalendarViewStyle { Default, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8, QuarterView = 16, All = 31 }
     public enum NullValuePromptShowMode { Default, NoInput, Always }
 
     public class EditorButtonImageOptions
@@ -91,8 +89,8 @@ namespace DevExpress.XtraEditors.Controls
                 if (!string.IsNullOrEmpty(Caption)) return Caption;
                 switch (Kind)
                 {
-                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: case ButtonPredefines.SpinDown: return "\u25BE";
-                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "\u25B4";
+                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: case ButtonPredefines.SpinDown: return "v";
+                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "^";
                     case ButtonPredefines.Plus: return "+";
                     case ButtonPredefines.Minus: return "-";
                     case ButtonPredefines.Delete: case ButtonPredefines.Close: case ButtonPredefines.Clear: return "x";
@@ -100,7 +98,7 @@ namespace DevExpress.XtraEditors.Controls
                     case ButtonPredefines.OK: return "ok";
                     case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "<";
                     case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return ">";
-                    case ButtonPredefines.Redo: case ButtonPredefines.Undo: return "\u21BB";
+                    case ButtonPredefines.Redo: case ButtonPredefines.Undo: return "<-";
                     case ButtonPredefines.Glyph: return Image == null && ImageOptions.SvgImage == null ? "..." : "";
                     default: return "...";
                 }
@@ -265,8 +263,7 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); base.Add(i); return i; }
         public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); base.Add(i); return i; }
         public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, description, state, enabled); base.Add(i); return i; }
-        public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
-        public CheckedListBoxItem LookupById(object value) { return this[value]; }
+        public CheckedListBoxItem LookupById(object value) { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; }
         public List<object> GetCheckedValues() { var l = new List<object>(); foreach (var i in this) if (i.CheckState == CheckState.Checked) l.Add(i.Value); return l; }
         public void BeginUpdate() { Silent = true; }
         public void EndUpdate() { Silent = false; Notify(); }
@@ -357,7 +354,7 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get; set; } = true;
         public HorzAlignment Alignment { get; set; }
         public Data.ColumnSortOrder SortOrder { get; set; }
-        public DefaultBoolean AllowSort { get; set; }
+        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
     }
     public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
     {

@@ -13,6 +13,7 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Repository
 {
+    public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
     public enum GridLookUpSearchMode { AutoFilter, AutoComplete, AutoSearch, AutoFilterRowUseFindPanel, None }
     public enum GridLookUpViewType { Default, GridView, BandedView, AdvBandedView, TileView, LayoutView, WinExplorerView }
 
@@ -31,7 +32,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
         public bool Enabled { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
-        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; } = DefaultBoolean.Default;
         public bool UseReadOnlyAppearance { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public string AccessibleName { get; set; }
@@ -143,11 +144,9 @@ namespace DevExpress.XtraEditors.Repository
                         }
                     }
                 }
-                foreach (Delegate d in GetEventDelegates(source)) { }
             }
             finally { EndUpdate(); }
         }
-        static IEnumerable<Delegate> GetEventDelegates(RepositoryItem item) { yield break; }
         protected override void Dispose(bool disposing) { IsDisposed = true; base.Dispose(disposing); }
     }
 
@@ -158,8 +157,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class AdvancedModeOptions
     {
-        public DefaultBoolean AllowCaretAnimation { get; set; }
-        public DefaultBoolean AllowSelectionAnimation { get; set; }
+        public DefaultBoolean AllowCaretAnimation { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowSelectionAnimation { get; set; } = DefaultBoolean.Default;
         public string Label { get; set; }
     }
 
@@ -186,17 +185,17 @@ namespace DevExpress.XtraEditors.Repository
         public string NullValuePrompt { get { return nullValuePrompt; } set { nullValuePrompt = value; OnPropertiesChanged(); } }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public NullValuePromptShowMode ShowNullValuePromptWhenFocused { get; set; }
-        public DefaultBoolean AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
         public bool ValidateOnEnterKey { get; set; }
         public bool HideSelection { get; set; } = true;
         public bool CausesValidation { get; set; } = true;
-        public DefaultBoolean UseAdvancedMode { get; set; }
+        public DefaultBoolean UseAdvancedMode { get; set; } = DefaultBoolean.Default;
         public AdvancedModeOptions AdvancedModeOptions { get; } = new AdvancedModeOptions();
         public Image ContextImage { get; set; }
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
         public bool UseMaskAsDisplayFormat { get { return Mask.UseMaskAsDisplayFormat; } set { Mask.UseMaskAsDisplayFormat = value; } }
         public HorzAlignment TextAlignment { get; set; }
-        public DefaultBoolean XlsxFormatString { get; set; }
+        public DefaultBoolean XlsxFormatString { get; set; } = DefaultBoolean.Default;
 
         protected override string FormatValue(object value)
         {
@@ -207,6 +206,8 @@ namespace DevExpress.XtraEditors.Repository
             }
             return base.FormatValue(value);
         }
+        // What ParseText gives for a text that is not (yet) a value of the mask: the editor keeps its value.
+        public static readonly object Unparsed = new object();
         // The value a typed text stands for: a number or date for numeric and date masks, else the text.
         public virtual object ParseText(string text)
         {
@@ -216,13 +217,14 @@ namespace DevExpress.XtraEditors.Repository
                 decimal d;
                 string t = text.Trim().Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "").Replace("%", "").Trim();
                 if (decimal.TryParse(t, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out d)) return d;
-                return text;
+                return Unparsed;
             }
             if (Mask.MaskType == MaskType.DateTime || Mask.MaskType == MaskType.DateTimeAdvancingCaret)
             {
                 DateTime dt;
                 if (string.IsNullOrWhiteSpace(text)) return null;
                 if (DateTime.TryParse(text, out dt)) return dt;
+                return Unparsed;
             }
             return text;
         }
@@ -258,7 +260,7 @@ namespace DevExpress.XtraEditors.Repository
         public KeyShortcut CloseUpKey { get; set; }
         public bool ImmediatePopup { get; set; }
         public ResizeMode PopupResizeMode { get; set; }
-        public DefaultBoolean ShowPopupShadow { get; set; }
+        public DefaultBoolean ShowPopupShadow { get; set; } = DefaultBoolean.Default;
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public event CloseUpEventHandler CloseUp;
         public event EventHandler Closed;
@@ -397,8 +399,6 @@ namespace DevExpress.XtraEditors.Repository
         public SearchMode SearchMode { get; set; } = SearchMode.AutoComplete;
         public int AutoSearchColumnIndex { get; set; }
         public bool CaseSensitiveSearch { get; set; }
-        public HighlightStyle HeaderClickMode { get; set; }
-        public DefaultBoolean AllowNullInputLookUp { get; set; }
         public void PopulateColumns() { }
         public event EventHandler ListChanged;
     }
@@ -477,14 +477,14 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime NullDate { get; set; } = DateTime.MinValue;
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
-        public DefaultBoolean CalendarTimeEditing { get; set; }
+        public DefaultBoolean CalendarTimeEditing { get; set; } = DefaultBoolean.Default;
         public CalendarView CalendarView { get; set; }
         public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
+        public DefaultBoolean VistaDisplayMode { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean VistaEditTime { get; set; } = DefaultBoolean.Default;
         public bool ShowClear { get; set; } = true;
         public bool ShowToday { get; set; } = true;
-        public DefaultBoolean ShowWeekNumbers { get; set; }
+        public DefaultBoolean ShowWeekNumbers { get; set; } = DefaultBoolean.Default;
         public override object ParseText(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;
@@ -494,7 +494,7 @@ namespace DevExpress.XtraEditors.Repository
             if (!string.IsNullOrEmpty(Mask.EditMask) && Mask.EditMask.Length > 1 &&
                 DateTime.TryParseExact(text.Trim(), Mask.EditMask, null, System.Globalization.DateTimeStyles.None, out dt)) return dt;
             if (DateTime.TryParse(text, out dt)) return dt;
-            return null;
+            return Unparsed;
         }
         protected override string FormatValue(object value)
         {
@@ -513,14 +513,14 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTimeEdit() { Mask.MaskType = MaskType.DateTime; Mask.EditMask = "T"; }
         public TimeEditStyle TimeEditStyle { get; set; }
-        public DefaultBoolean ShowDropDown { get; set; }
+        public DefaultBoolean ShowDropDown { get; set; } = DefaultBoolean.Default;
         public override object ParseText(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;
             DateTime dt; TimeSpan ts;
             if (DateTime.TryParse(text, out dt)) return dt;
             if (TimeSpan.TryParse(text, out ts)) return DateTime.Today.Add(ts);
-            return null;
+            return Unparsed;
         }
         protected override string FormatValue(object value)
         {
@@ -551,7 +551,7 @@ namespace DevExpress.XtraEditors.Repository
             decimal d;
             if (string.IsNullOrWhiteSpace(text)) return 0m;
             if (decimal.TryParse(text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out d)) return Clamp(d);
-            return 0m;
+            return Unparsed;
         }
         internal decimal Clamp(decimal d)
         {
@@ -639,7 +639,7 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
         public bool EnableFocusRect { get; set; }
-        public DefaultBoolean AllowAsyncSelection { get; set; }
+        public DefaultBoolean AllowAsyncSelection { get; set; } = DefaultBoolean.Default;
         public HorzAlignment GlyphAlignment { get; set; }
         public RadioGroupItemsLayout ItemsLayout { get; set; }
         public event GetItemEnabledEventHandler GetItemEnabled;
@@ -655,12 +655,12 @@ namespace DevExpress.XtraEditors.Repository
     {
         PictureSizeMode sizeMode;
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
-        public DefaultBoolean ShowMenu { get; set; } = DefaultBoolean.Default;
+        public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
         public Size SvgImageSize { get; set; }
         public bool AllowScrollViaMouseDrag { get; set; }
-        public DefaultBoolean AllowScrollOnMouseWheel { get; set; }
+        public DefaultBoolean AllowScrollOnMouseWheel { get; set; } = DefaultBoolean.Default;
         public bool AllowScrollViaMouseWheel { get; set; }
         public bool ShowScrollBars { get; set; }
         public bool ShowZoomSubMenu { get; set; }
@@ -670,7 +670,7 @@ namespace DevExpress.XtraEditors.Repository
         public float ZoomAccelerationFactor { get; set; } = 1;
         public int ZoomPercent { get; set; } = 100;
         public bool Stretch { get; set; }
-        public DefaultBoolean ShowEditMenuItem { get; set; }
+        public DefaultBoolean ShowEditMenuItem { get; set; } = DefaultBoolean.Default;
         public override string GetDisplayText(object editValue) { return ""; }
     }
     public class RepositoryItemImageEdit : RepositoryItemPictureEdit { }
@@ -703,7 +703,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowWebColors { get; set; } = true;
         public bool ShowCustomColors { get; set; } = true;
         public ColorDisplayFormat ColorAlignment { get; set; }
-        public DefaultBoolean AutomaticColorButtonCaption { get; set; }
+        public DefaultBoolean AutomaticColorButtonCaption { get; set; } = DefaultBoolean.Default;
         public Color AutomaticColor { get; set; }
         public bool ShowColorDialog { get; set; } = true;
         public bool StoreColorAsInteger { get; set; }
@@ -720,7 +720,7 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxExpandLines { get; set; }
         public bool ShowDropDown { get; set; }
         public TokenEditValueType EditValueType { get; set; }
-        public DefaultBoolean ShowRemoveTokenButtons { get; set; }
+        public DefaultBoolean ShowRemoveTokenButtons { get; set; } = DefaultBoolean.Default;
         public event TokenEditValidateTokenEventHandler ValidateToken;
         internal bool Validate(object sender, TokenEditValidateTokenEventArgs e)
         {
