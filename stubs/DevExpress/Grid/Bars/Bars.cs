@@ -15,7 +15,6 @@ namespace DevExpress.XtraBars
     [Flags] public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
     public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
     [Flags] public enum BarLinkUserDefines { None = 0, Caption = 1, Glyph = 2, PaintStyle = 4, KeyTip = 8, Width = 16 }
-    public enum BarItemBorderStyle { None, Single, Raised, Lowered }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -192,7 +191,7 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
-        public BarItemBorderStyle Border { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
         public bool AutoSize { get; set; } = true;
         public int Width { get; set; }
 
@@ -359,7 +358,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Keeps the bars and items of a form and lays the bars out on the form.</summary>
-    public class BarManager : Component, ISupportInitialize
+    public class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         int initCount;
         Control form;
@@ -372,6 +371,7 @@ namespace DevExpress.XtraBars
         public BarDockControls DockControls { get; }
         public Control Form { get => form; set { form = value; Arrange(); } }
         public int MaxItemId { get; set; }
+        public int MaxId { get => MaxItemId; set => MaxItemId = value; }
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public object Images { get; set; }

@@ -59,6 +59,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginDataUpdate() => BeginUpdate();
         public void EndDataUpdate() => EndUpdate();
         public virtual void RefreshData() { }
+        public virtual int RowCount => 0;
+        public void Refresh() { RefreshData(); Invalidate(); }
         public void LayoutChanged() => RaiseLayout();
         public void Invalidate() => grid?.Grid.Invalidate();
         public bool Focus() => grid != null && grid.Grid.Focus();
@@ -133,7 +135,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public virtual int RowCount => List?.Count ?? 0;
+        public override int RowCount => List?.Count ?? 0;
         public int DataRowCount => RowCount;
 
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
@@ -147,6 +149,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? List[rowHandle] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
+        public object FocusedRowObject => GetFocusedRow();
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
 
         readonly Dictionary<(object, GridColumn), object> unboundValues = new Dictionary<(object, GridColumn), object>();

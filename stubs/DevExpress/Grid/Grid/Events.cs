@@ -195,6 +195,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         readonly Dictionary<GridColumn, Control> byColumn = new Dictionary<GridColumn, Control>();
         public Control this[GridColumn column] => byColumn.TryGetValue(column, out var c) ? c : null;
+        public Control this[string name] => Find(c => c.Name == name);
         internal void Add(GridColumn column, Control c) { byColumn[column] = c; Add(c); }
     }
 

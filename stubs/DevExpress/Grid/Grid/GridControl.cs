@@ -74,7 +74,7 @@ namespace DevExpress.XtraGrid
         public BaseView DefaultView => mainView;
         public Repository.ViewRepositoryCollection ViewCollection { get; }
         public Repository.ViewRepositoryCollection Views => ViewCollection;
-        public GridRepositoryItems RepositoryItems { get; } = new GridRepositoryItems();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public GridEmbeddedNavigator EmbeddedNavigator { get; } = new GridEmbeddedNavigator();
         public bool UseEmbeddedNavigator { get; set; }
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
@@ -141,11 +141,6 @@ namespace DevExpress.XtraGrid
                 base.OnDataError(false, e);
             }
         }
-    }
-
-    public class GridRepositoryItems : Collection<DevExpress.XtraEditors.Repository.RepositoryItem>
-    {
-        public void AddRange(DevExpress.XtraEditors.Repository.RepositoryItem[] items) { foreach (var i in items) Add(i); }
     }
 
     public class NavigatorButtonState

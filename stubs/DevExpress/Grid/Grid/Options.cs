@@ -175,8 +175,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool SmartDetailExpand { get; set; } = true;
     }
 
-    public class GridViewAppearances
+    public class GridViewAppearances : System.Collections.Generic.IEnumerable<AppearanceObject>
     {
+        public System.Collections.Generic.IEnumerator<AppearanceObject> GetEnumerator()
+        {
+            foreach (var p in GetType().GetProperties())
+                if (p.GetValue(this) is AppearanceObject a) yield return a;
+        }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();

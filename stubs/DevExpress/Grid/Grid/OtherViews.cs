@@ -32,9 +32,14 @@ namespace DevExpress.XtraGrid.Views.Layout
     public class LayoutViewField : DevExpress.XtraLayout.LayoutControlItem
     {
         public int EditorPreferredWidth { get; set; }
+        public Image Image { get; set; }
     }
 
-    public class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup { }
+    public class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup
+    {
+        public GroupElementLocation ExpandButtonLocation { get; set; }
+        public DevExpress.XtraLayout.OptionsItemText OptionsItemText { get; } = new DevExpress.XtraLayout.OptionsItemText();
+    }
 
     public class LayoutViewAppearances
     {
@@ -176,6 +181,7 @@ namespace DevExpress.XtraGrid.Views.Layout.ViewInfo
     {
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public bool InCard { get; internal set; }
+        public bool InRow => InCard;
         public bool InRowCell { get; internal set; }
         public bool InField => InRowCell;
         public GridColumn Column { get; internal set; }

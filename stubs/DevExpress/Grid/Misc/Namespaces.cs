@@ -56,3 +56,8 @@ namespace DevExpress.XtraGrid.Card.ViewInfo
 {
     public class CardHitInfo { }
 }
+
+namespace DevExpress.XtraBars.Docking2010.Customization
+{
+    public class FlyoutDialog { }
+}
