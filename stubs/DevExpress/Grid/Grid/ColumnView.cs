@@ -193,7 +193,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal string GetDisplayText(GridColumn column, int rowHandle, object value)
         {
-            string text = column.DisplayFormat.GetDisplayText(value);
+            // the column's own format first, else the text its editor would show (lookups show DisplayMember)
+            string text = column.ColumnEdit != null && column.DisplayFormat.FormatType == DevExpress.Utils.FormatType.None
+                ? column.ColumnEdit.GetDisplayText(value) : column.DisplayFormat.GetDisplayText(value);
             var e = new CustomColumnDisplayTextEventArgs(column, rowHandle, value, text);
             CustomColumnDisplayText?.Invoke(this, e);
             return e.DisplayText;
@@ -489,7 +491,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 var type = p?.PropertyType ?? col.UnboundType switch { DevExpress.Data.UnboundColumnType.Boolean => typeof(bool), _ => typeof(object) };
                 DataGridViewColumn dc;
                 var t = Nullable.GetUnderlyingType(type) ?? type;
-                if (t == typeof(bool) || col.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn { ThreeState = t != typeof(bool) || type != t };
+                if (col.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit ce && t != typeof(bool)) dc = new DataGridViewCheckBoxColumn { TrueValue = ce.ValueChecked, FalseValue = ce.ValueUnchecked, IndeterminateValue = ce.ValueGrayed };
+                else if (t == typeof(bool) || col.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn { ThreeState = type != t };
                 else if (typeof(Image).IsAssignableFrom(t) || t == typeof(byte[])) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
                 else dc = new DataGridViewTextBoxColumn();
                 col.columnType = type;
