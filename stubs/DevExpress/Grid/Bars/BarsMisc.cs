@@ -87,7 +87,9 @@ namespace DevExpress.XtraBars.Navigation
             // keep the order the pages were given in
             var order = Pages.Count > 0 ? Pages.ToList() : Controls.OfType<NavigationPageBase>().ToList();
             int at = TabPages.Cast<TabPage>().Count(t => order.IndexOf(t as NavigationPageBase) < order.IndexOf(page));
+            var current = SelectedTab;
             TabPages.Insert(at, page);
+            if (current != null) SelectedTab = current;
         }
     }
 }

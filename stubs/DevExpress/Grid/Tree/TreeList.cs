@@ -220,7 +220,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode Add(object nodeData)
         {
             var node = new TreeListNode(tree, parent, nodeData as object[] ?? new[] { nodeData });
-            Add(node);
+            base.Add(node);
             return node;
         }
 
