@@ -137,6 +137,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public override int RowCount => List?.Count ?? 0;
         public int DataRowCount => RowCount;
+        public bool IsEmpty => RowCount == 0;
 
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);

@@ -213,6 +213,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ShowingPopupEditFormEventArgs(int rowHandle, Form editForm, EditFormBindableControls controls) { RowHandle = rowHandle; EditForm = editForm; BindableControls = controls; }
         public int RowHandle { get; }
         public Form EditForm { get; }
+        public Form PopupEditForm => EditForm;
         public EditFormBindableControls BindableControls { get; }
     }
     public delegate void ShowingPopupEditFormEventHandler(object sender, ShowingPopupEditFormEventArgs e);
