@@ -28,7 +28,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Tag { get; set; }
         public bool IsInitializing { get; private set; }
         public virtual bool IsEditing => false;
-        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
+        public virtual DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
 
         internal bool IsShown => grid != null && grid.MainView == this && grid.Parent != null;
 
@@ -72,7 +72,8 @@ namespace DevExpress.XtraGrid.Views.Base
         int focusedHandle = GridControl.InvalidRowHandle;
         readonly HashSet<int> selected = new HashSet<int>();
         GridColumn focusedColumn;
-        bool rowDirty, raisingFocus;
+        bool raisingFocus;
+        int dirtyRow = GridControl.InvalidRowHandle;
 
         protected ColumnView() { Columns = new GridColumnCollection(this); }
 
@@ -87,6 +88,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ActiveFilterEnabled { get; set; } = true;
         public string FindFilterText { get; set; }
         public override bool IsEditing => IsShown && GridControl.Grid.IsCurrentCellInEditMode;
+        public override DevExpress.XtraEditors.BaseEdit ActiveEditor => editorShown ? cellEditor : null;
+        CellEditor cellEditor;
+        bool editorShown;
+
+        /// <summary>Stands for the in-place editor of the cell being edited: it follows the cell's text box.</summary>
+        class CellEditor : DevExpress.XtraEditors.TextEdit
+        {
+            internal Control Target;
+            public override void SelectAll() { (Target as TextBoxBase)?.SelectAll(); }
+        }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
@@ -223,7 +234,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (p == null || p.IsReadOnly) return;
                 p.SetValue(target, ConvertTo(value, p.PropertyType));
             }
-            rowDirty = true;
+            if (rowHandle == FocusedRowHandle) dirtyRow = rowHandle;
             RefreshRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value, row));
         }
@@ -259,7 +270,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 focusedHandle = value;
                 var g = Shown;
                 var cm = GridControl?.GetCurrencyManager();
-                if (cm != null && IsValidRowHandle(value) && cm.Position != value) cm.Position = value;
+                if (g == null && cm != null && IsValidRowHandle(value) && cm.Position != value) cm.Position = value;
                 if (g != null && value >= 0 && value < g.Rows.Count)
                 {
                     var col = g.CurrentCell?.ColumnIndex ?? FirstShownColumn(g);
@@ -357,7 +368,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!IsValidRowHandle(h)) return true;
             if (!RaiseValidateRow(h)) return false;
             GridControl?.GetCurrencyManager()?.EndCurrentEdit();
-            rowDirty = false;
+            dirtyRow = GridControl.InvalidRowHandle;
             RowUpdated?.Invoke(this, new RowObjectEventArgs(h, GetRow(h)));
             return true;
         }
@@ -366,7 +377,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             Shown?.CancelEdit();
             GridControl?.GetCurrencyManager()?.CancelCurrentEdit();
-            rowDirty = false;
+            dirtyRow = GridControl.InvalidRowHandle;
             RefreshData();
         }
 
@@ -393,7 +404,7 @@ namespace DevExpress.XtraGrid.Views.Base
             FocusedRowHandle = h;
         }
 
-        internal virtual void OnNewRow(int rowHandle) { rowDirty = true; }
+        internal virtual void OnNewRow(int rowHandle) { dirtyRow = rowHandle; }
 
         public void DeleteRow(int rowHandle)
         {
@@ -525,8 +536,6 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CurrentCellChanged += (s, e) => { if (IsShown) OnCurrentCellChanged(); };
             g.CellValueChanged += (s, e) => { if (IsShown && e.RowIndex >= 0 && e.ColumnIndex >= 0) OnGridCellValueChanged(e.RowIndex, e.ColumnIndex); };
             g.CurrentCellDirtyStateChanged += (s, e) => { if (IsShown && g.IsCurrentCellDirty && g.CurrentCell != null) OnGridCellValueChanging(g.CurrentCell); };
-            g.RowValidating += (s, e) => { if (IsShown && rowDirty && e.RowIndex < RowCount && !g.Rows[e.RowIndex].IsNewRow) { if (!RaiseValidateRow(e.RowIndex)) e.Cancel = true; } };
-            g.RowValidated += (s, e) => { if (IsShown && rowDirty && e.RowIndex < RowCount) { rowDirty = false; RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, GetRow(e.RowIndex))); } };
             g.UserAddedRow += (s, e) => { if (IsShown) OnNewRow(e.Row.Index - 1); };
             g.UserDeletedRow += (s, e) => { if (IsShown) RowDeleted?.Invoke(this, new RowObjectEventArgs(e.Row.Index, e.Row.DataBoundItem)); };
             g.CellFormatting += (s, e) => { if (IsShown && e.RowIndex >= 0 && e.ColumnIndex >= 0) OnCellFormatting(g, e); };
@@ -537,7 +546,20 @@ namespace DevExpress.XtraGrid.Views.Base
                 ShowingEditor?.Invoke(this, c);
                 e.Cancel = c.Cancel;
             };
-            g.EditingControlShowing += (s, e) => { if (IsShown) ShownEditor?.Invoke(this, EventArgs.Empty); };
+            g.EditingControlShowing += (s, e) =>
+            {
+                if (!IsShown) return;
+                if (cellEditor == null) cellEditor = new CellEditor();
+                if (cellEditor.Target != e.Control)
+                {
+                    cellEditor.Target = e.Control;
+                    e.Control.TextChanged += (s2, e2) => { if (cellEditor.Target == s2 && editorShown) cellEditor.EditValue = ((Control)s2).Text; };
+                }
+                cellEditor.EditValue = g.CurrentCell?.Value;
+                editorShown = true;
+                ShownEditor?.Invoke(this, EventArgs.Empty);
+            };
+            g.CellEndEdit += (s, e) => editorShown = false;
             g.DoubleClick += (s, e) => { if (IsShown) RaiseDoubleClick(e); };
             g.Click += (s, e) => { if (IsShown) RaiseClick(e); };
             g.KeyDown += (s, e) => { if (IsShown) RaiseKeyDown(e); };
@@ -557,7 +579,22 @@ namespace DevExpress.XtraGrid.Views.Base
         void OnCurrentCellChanged()
         {
             var h = FocusedRowHandle;
-            if (h != lastRow) { var old = lastRow; lastRow = h; RaiseFocusedRowChanged(old, h); }
+            if (h != lastRow)
+            {
+                // leaving an edited row validates it; a refused row takes the focus back
+                if (dirtyRow == lastRow && IsValidRowHandle(lastRow))
+                {
+                    var edited = lastRow;
+                    if (!RaiseValidateRow(edited))
+                    {
+                        if (bound.IsHandleCreated) bound.BeginInvoke(new Action(() => FocusedRowHandle = edited));
+                        return;
+                    }
+                    dirtyRow = GridControl.InvalidRowHandle;
+                    RowUpdated?.Invoke(this, new RowObjectEventArgs(edited, GetRow(edited)));
+                }
+                var old = lastRow; lastRow = h; RaiseFocusedRowChanged(old, h);
+            }
             var c = FocusedColumn;
             if (c != lastColumn) { var old = lastColumn; lastColumn = c; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(old, c)); }
         }
@@ -578,7 +615,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void OnGridCellValueChanged(int rowIndex, int columnIndex)
         {
             var col = bound.Columns[columnIndex].Tag as GridColumn;
-            rowDirty = true;
+            dirtyRow = rowIndex;
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowIndex, col, GetRowCellValue(rowIndex, col), GetRow(rowIndex)));
         }
 
