@@ -26,7 +26,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string PaintStyleName { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public object Tag { get; set; }
-        public bool IsInitializing { get; private set; }
+        public bool IsInitializing { get; protected set; }
         public virtual bool IsEditing => false;
         public virtual DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
 
@@ -464,24 +464,23 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---- columns ----
 
         /// <summary>Adds a column for each field of the data source.</summary>
-        public void PopulateColumns()
-        {
-            Columns.Clear();
-            int i = 0;
-            foreach (PropertyDescriptor p in Properties)
-            {
-                if (!p.IsBrowsable) continue;
-                Columns.Add(new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = p.DisplayName, Visible = true, VisibleIndex = i++ });
-            }
-        }
+        public void PopulateColumns() => PopulateColumns(Properties);
 
-        public void PopulateColumns(object dataSource)
+        public void PopulateColumns(object dataSource) => PopulateColumns(ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(dataSource) ?? dataSource));
+
+        void PopulateColumns(PropertyDescriptorCollection props)
         {
-            Columns.Clear();
-            var list = ListBindingHelper.GetList(dataSource) as IList;
-            int i = 0;
-            foreach (PropertyDescriptor p in ListBindingHelper.GetListItemProperties(list ?? dataSource))
-                Columns.Add(new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = p.DisplayName, Visible = true, VisibleIndex = i++ });
+            var was = IsInitializing;
+            IsInitializing = true;
+            try
+            {
+                Columns.Clear();
+                int i = 0;
+                foreach (PropertyDescriptor p in props)
+                    if (p.IsBrowsable) Columns.Add(new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = p.DisplayName, Visible = true, VisibleIndex = i++ });
+            }
+            finally { IsInitializing = was; }
+            OnColumnsChanged();
         }
 
         internal void CheckColumns()

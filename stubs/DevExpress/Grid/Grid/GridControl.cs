@@ -49,10 +49,10 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get => dataSource;
-            set { dataSource = value; OnDataChanged(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+            set { dataSource = value; populate = true; OnDataChanged(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
         }
 
-        public string DataMember { get => dataMember; set { dataMember = value ?? ""; OnDataChanged(); } }
+        public string DataMember { get => dataMember; set { dataMember = value ?? ""; populate = true; OnDataChanged(); } }
 
         public BaseView MainView
         {
@@ -66,6 +66,7 @@ namespace DevExpress.XtraGrid
                     value.GridControl = this;
                     if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
                 }
+                populate = true;
                 OnDataChanged();
             }
         }
@@ -100,7 +101,7 @@ namespace DevExpress.XtraGrid
         internal CurrencyManager GetCurrencyManager()
         {
             if (dataSource == null) return null;
-            try { return (CurrencyManager)(BindingContext ?? (bindingContext ??= new BindingContext()))[dataSource, dataMember]; }
+            try { return (BindingContext ?? (bindingContext ??= new BindingContext()))[dataSource, dataMember] as CurrencyManager; }
             catch (ArgumentException) { return null; }
         }
         BindingContext bindingContext;
@@ -108,14 +109,23 @@ namespace DevExpress.XtraGrid
         /// <summary>Binds the data grid to the data source and lays out the main view's columns.</summary>
         internal void OnDataChanged()
         {
-            if (updateCount > 0) return;
+            if (updateCount > 0 || binding) return;
+            binding = true;
+            try { Bind(); }
+            finally { binding = false; }
+        }
+        bool binding, populate;
+
+        void Bind()
+        {
             var view = mainView as ColumnView;
-            view?.CheckColumns();
+            // a view without columns gets one per field when it first meets its data (as the designer's grid does)
+            if (populate && view != null && dataSource != null) { populate = false; view.CheckColumns(); }
             Grid.DataSource = null;
             Grid.Columns.Clear();
             if (view == null) return;
             view.BuildGridColumns(Grid);
-            if (dataSource != null)
+            if (dataSource != null && GetCurrencyManager() != null)
             {
                 Grid.DataMember = dataMember;
                 Grid.DataSource = dataSource;
@@ -126,7 +136,7 @@ namespace DevExpress.XtraGrid
 
         internal void OnColumnsChanged(ColumnView view)
         {
-            if (updateCount > 0 || view != mainView || Grid.Columns.Count == 0 && view.Columns.Count == 0) return;
+            if (updateCount > 0 || binding || view != mainView || Grid.Columns.Count == 0 && view.Columns.Count == 0) return;
             var current = Grid.CurrentCell?.RowIndex ?? -1;
             OnDataChanged();
             if (current >= 0 && current < Grid.Rows.Count) view.FocusedRowHandle = current;
