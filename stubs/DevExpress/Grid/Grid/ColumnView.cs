@@ -172,7 +172,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var row = GetRow(rowHandle);
             if (row == null || column == null) return null;
-            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound)
+            if (IsUnbound(column))
             {
                 var e = new CustomColumnDataEventArgs(column, rowHandle, row, null, true);
                 CustomUnboundColumnData?.Invoke(this, e);
@@ -182,6 +182,10 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return ReadField(row, column.FieldName);
         }
+
+        /// <summary>A column whose values come from the CustomUnboundColumnData event (or are kept here) rather than from a field.</summary>
+        bool IsUnbound(GridColumn column) =>
+            column.UnboundType != DevExpress.Data.UnboundColumnType.Bound || string.IsNullOrEmpty(column.FieldName) || Properties.Find(column.FieldName.Split('.')[0], true) == null && List?.Count > 0 && TypeDescriptor.GetProperties(List[0]).Find(column.FieldName.Split('.')[0], true) == null;
 
         internal object ReadField(object row, string fieldName)
         {
@@ -219,7 +223,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var row = GetRow(rowHandle);
             if (row == null || column == null) return;
-            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound)
+            if (IsUnbound(column))
             {
                 var e = new CustomColumnDataEventArgs(column, rowHandle, row, value, false);
                 CustomUnboundColumnData?.Invoke(this, e);
