@@ -225,6 +225,7 @@ namespace DevExpress.XtraBars
             ToolStripDropDownItem t = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
             t.DropDownOpening += (s, e) =>
             {
+                BarManager.Forget(t.DropDownItems);
                 t.DropDownItems.Clear();
                 BarManager.Fill(t.DropDownItems, ItemLinks, true);
             };
@@ -327,7 +328,7 @@ namespace DevExpress.XtraBars
         public int Offset { get; set; }
         public Point FloatLocation { get; set; }
         public OptionsBar OptionsBar { get; } = new OptionsBar();
-        public bool Visible { get => visible; set { visible = value; if (strip != null) strip.Visible = value; } }
+        public bool Visible { get => visible; set { visible = value; if (strip != null) { strip.Visible = value; Manager?.Arrange(); } } }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
 
@@ -343,6 +344,7 @@ namespace DevExpress.XtraBars
                     : Manager?.MainMenu == this ? new MenuStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
                 strip.Dock = System.Windows.Forms.DockStyle.Top;
             }
+            BarManager.Forget(strip.Items);
             strip.Items.Clear();
             BarManager.Fill(strip.Items, ItemLinks, strip is MenuStrip);
             strip.Visible = visible;
@@ -390,6 +392,11 @@ namespace DevExpress.XtraBars
         public void EndInit() { if (initCount > 0) initCount--; Arrange(); }
         public void BeginUpdate() => initCount++;
         public void EndUpdate() => EndInit();
+
+        internal static void Forget(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem t in items) (t.Tag as BarItemLink)?.Item.Forget(t);
+        }
 
         internal static void Fill(ToolStripItemCollection target, IEnumerable<BarItemLink> links, bool inMenu)
         {
@@ -453,7 +460,7 @@ namespace DevExpress.XtraBars
 
         public void ShowPopup(Point screenPoint)
         {
-            menu?.Dispose();
+            if (menu != null) { BarManager.Forget(menu.Items); menu.Dispose(); }
             menu = new ContextMenuStrip();
             BarManager.Fill(menu.Items, ItemLinks, true);
             menu.Show(screenPoint);
