@@ -32,11 +32,9 @@ namespace DevExpress.XtraBars
         public Image Image { get => image; set { image = value; Changed?.Invoke(); } }
         public Image LargeImage { get => largeImage; set { largeImage = value; Changed?.Invoke(); } }
         public Image DisabledImage { get; set; }
-        public Image DisabledLargeImage { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
     }
 
     /// <summary>One placement of an item in a bar, sub menu or popup menu.</summary>
@@ -110,8 +108,6 @@ namespace DevExpress.XtraBars
         public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
         public int ImageIndex { get; set; } = -1;
         public BarItemPaintStyle PaintStyle { get; set; }
-        public object SuperTip { get; set; }
-        public Keys ItemShortcut { get; set; }
         public BarItemLinkCollection Links { get; } = new BarItemLinkCollection();
 
         public event ItemClickEventHandler ItemClick;
@@ -168,9 +164,6 @@ namespace DevExpress.XtraBars
     {
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
-        public bool Down { get; set; }
-        public BarButtonStyle ButtonStyle { get; set; }
-        public bool AllowAllUp { get; set; }
         public int GroupIndex { get; set; }
     }
 
@@ -302,8 +295,6 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; } = true;
         public bool DrawDragBorder { get; set; } = true;
         public bool MultiLine { get; set; }
-        public bool DrawBorder { get; set; } = true;
-        public bool AllowDelete { get; set; }
     }
 
     /// <summary>A tool bar, main menu or status bar; shown as a ToolStrip in the dock control of its side.</summary>
@@ -376,12 +367,8 @@ namespace DevExpress.XtraBars
         public int MaxId { get => MaxItemId; set => MaxItemId = value; }
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
-        public object Images { get; set; }
         public object LargeImages { get; set; }
-        public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public object Controller { get; set; }
-        public bool ShowFullMenus { get; set; }
         public BarItemLinkCollection ItemLinks => Bars.Count > 0 ? Bars[0].ItemLinks : new BarItemLinkCollection();
 
         public event ItemClickEventHandler ItemClick;
@@ -468,6 +455,5 @@ namespace DevExpress.XtraBars
 
         public void ShowPopup(BarManager manager, Point screenPoint) { Manager = manager; ShowPopup(screenPoint); }
 
-        public void HidePopup() => menu?.Close();
     }
 }

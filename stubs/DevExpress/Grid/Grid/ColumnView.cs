@@ -40,8 +40,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event EventHandler Layout;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
 
         internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
         internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
@@ -56,12 +54,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void EndInit() { IsInitializing = false; if (IsShown) grid.OnDataChanged(); }
         public void BeginUpdate() => grid?.BeginUpdate();
         public void EndUpdate() => grid?.EndUpdate();
-        public void BeginDataUpdate() => BeginUpdate();
-        public void EndDataUpdate() => EndUpdate();
         public virtual void RefreshData() { }
         public virtual int RowCount => 0;
         public void Refresh() { RefreshData(); Invalidate(); }
-        public void LayoutChanged() => RaiseLayout();
         public void Invalidate() => grid?.Grid.Invalidate();
         public bool Focus() => grid != null && grid.Grid.Focus();
     }
@@ -86,7 +81,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public string ActiveFilterString { get; set; } = "";
         public bool ActiveFilterEnabled { get; set; } = true;
-        public string FindFilterText { get; set; }
         public override bool IsEditing => IsShown && GridControl.Grid.IsCurrentCellInEditMode;
         public override DevExpress.XtraEditors.BaseEdit ActiveEditor => editorShown ? cellEditor : null;
         CellEditor cellEditor;
@@ -116,7 +110,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         public event EventHandler EndSorting;
-        public event EventHandler ColumnFilterChanged;
         public event EventHandler DataSourceChanged;
 
         DataGridView Shown => IsShown ? GridControl.Grid : null;
@@ -153,10 +146,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public bool IsGroupRow(int rowHandle) => false;
         public int GetRowHandle(int dataSourceIndex) => IsValidRowHandle(dataSourceIndex) ? dataSourceIndex : GridControl.InvalidRowHandle;
-        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
-        public int GetVisibleRowHandle(int index) => GetRowHandle(index);
 
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? List[rowHandle] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
@@ -307,13 +297,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public object FocusedValue => FocusedColumn == null ? null : GetRowCellValue(FocusedRowHandle, FocusedColumn);
-        public object EditingValue { get; set; }
 
-        public void MoveFirst() { if (RowCount > 0) FocusedRowHandle = 0; }
         public void MoveLast() { if (RowCount > 0) FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { if (FocusedRowHandle + 1 < RowCount) FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
-        public void MoveBy(int delta) { var h = Math.Max(0, Math.Min(RowCount - 1, FocusedRowHandle + delta)); if (RowCount > 0) FocusedRowHandle = h; }
 
         public int[] GetSelectedRows()
         {
@@ -326,7 +311,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int SelectedRowsCount => GetSelectedRows().Length;
         public int GetSelectedRowsCount() => SelectedRowsCount;
-        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
 
         public void SelectRow(int rowHandle)
         {
@@ -355,7 +339,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool PostEditor() { var g = Shown; if (g != null && g.IsCurrentCellDirty) return g.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
         public void CloseEditor() { var g = Shown; if (g != null && g.IsCurrentCellInEditMode) g.EndEdit(); }
-        public void HideEditor() => Shown?.CancelEdit();
         public void ShowEditor()
         {
             var e = new CancelEventArgs();

@@ -16,19 +16,15 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowShowHide { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool ShowCaption { get; set; } = true;
-        public bool TabStop { get; set; } = true;
     }
 
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     public class GridColumn
@@ -68,22 +64,18 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
-        public DevExpress.XtraEditors.Repository.RepositoryItem RealColumnEdit => ColumnEdit;
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public string UnboundExpression { get; set; }
         public FixedStyle Fixed { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
         public int GroupIndex { get; set; } = -1;
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
-        public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
-        public DevExpress.Utils.DefaultBoolean AllowSummaryMenu { get; set; }
 
         public string GetCaption() => !string.IsNullOrEmpty(caption) ? caption : SplitName(fieldName);
 
@@ -168,6 +160,5 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>
     {
         public void AddRange(GridColumnSortInfo[] infos) { foreach (var i in infos) Add(i); }
-        public void ClearAndAddRange(GridColumnSortInfo[] infos) { Clear(); AddRange(infos); }
     }
 }

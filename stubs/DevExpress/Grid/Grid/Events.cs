@@ -103,7 +103,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public Rectangle Bounds { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool Handled { get; set; }
-        public void DefaultDraw() { }
     }
 
     public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
@@ -238,7 +237,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class ColumnHeaderCustomDrawEventArgs : DevExpress.XtraGrid.Views.Base.CustomDrawEventArgs
     {
         public GridColumn Column { get; set; }
-        public GridColumnInfoArgs Info { get; } = new GridColumnInfoArgs();
     }
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 
@@ -262,10 +260,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public Point HitPoint { get; internal set; }
         public bool InRow => HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column;
-        public bool InDataRow => InRow && RowHandle >= 0;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
 
     public class GridColumnInfo

@@ -72,17 +72,12 @@ namespace DevExpress.XtraGrid
         }
 
         public BaseView FocusedView { get => mainView; set => MainView = value; }
-        public BaseView DefaultView => mainView;
         public Repository.ViewRepositoryCollection ViewCollection { get; }
         public Repository.ViewRepositoryCollection Views => ViewCollection;
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public GridEmbeddedNavigator EmbeddedNavigator { get; } = new GridEmbeddedNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
-        public bool ShowOnlyPredefinedDetails { get; set; }
-        public object LookAndFeel { get; } = new object();
-        public bool IsUpdating => updateCount > 0;
 
         public event EventHandler DataSourceChanged;
         public event KeyEventHandler ProcessGridKey;
@@ -186,8 +181,6 @@ namespace DevExpress.XtraGrid
         public Padding Padding { get; set; }
         public bool Enabled { get; set; } = true;
         public string ToolTip { get; set; }
-        public string TextStringFormat { get; set; }
-        public event EventHandler<NavigatorButtonClickEventArgs> ButtonClick;
     }
 
     public class NavigatorButtonClickEventArgs : EventArgs
@@ -198,7 +191,6 @@ namespace DevExpress.XtraGrid
     public class GridLevelNode
     {
         public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
 
@@ -218,7 +210,6 @@ namespace DevExpress.XtraGrid
     {
         public string Name { get; set; }
         public GridColumn Column { get; set; }
-        public GridColumn ColumnApplyTo { get; set; }
         public bool ApplyToRow { get; set; }
         public bool Enabled { get; set; } = true;
         public object Rule { get; set; }

@@ -22,25 +22,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
         public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
-        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
-        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
         public DrawFocusRectStyle DrawFocusRectStyle { get => FocusRectStyle; set => FocusRectStyle = value; }
         public int DetailHeight { get; set; } = 350;
         public int RowHeight { get; set; } = -1;
         public int MinRowHeight { get; set; }
         public int FixedLineWidth { get; set; } = 2;
-        public int ColumnPanelRowHeight { get; set; } = -1;
-        public int FooterPanelHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
-        public int LevelIndent { get; set; } = -1;
-        public int PreviewIndent { get; set; } = -1;
-        public int HorzScrollStep { get; set; }
         public string NewItemRowText { get; set; }
-        public string GroupFormat { get; set; }
-        public string PreviewFieldName { get; set; }
         public GridSummaryItemCollection GroupSummary { get; } = new GridSummaryItemCollection();
         public int GroupCount { get; set; }
 
@@ -49,25 +38,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellClickEventHandler RowCellClick;
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;
-        public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowCellCustomDrawEventHandler RowCellCustomDraw;
-        public event RowObjectCustomDrawEventHandler CustomDrawRowIndicator;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event EditFormPreparedEventHandler EditFormPrepared;
-        public event ShowingPopupEditFormEventHandler ShowingPopupEditForm;
-        public event EditFormShowingEventHandler EditFormShowing;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
-        public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
 
         public void ClearGrouping() { foreach (var c in Columns) c.GroupIndex = -1; GroupCount = 0; }
-        public void ClearSorting() { SortInfo.Clear(); }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
         public void ShowFindPanel() => OptionsFind.AlwaysVisible = true;
-        public void HideFindPanel() => OptionsFind.AlwaysVisible = false;
-        public void ShowCustomization() { }
-        public void MakeRowVisible(int rowHandle) { FocusedRowHandle = rowHandle; }
         public override void AddNewRow() => base.AddNewRow();
 
         public void BestFitColumns()

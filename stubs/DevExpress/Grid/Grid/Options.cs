@@ -11,34 +11,22 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
         public bool AllowIncrementalSearch { get; set; }
-        public bool AutoExpandAllGroups { get; set; }
-        public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool AllowExpandCollapse { get; set; } = true;
         public bool AllowRuntimeCustomization { get; set; } = true;
         public DevExpress.XtraGrid.Views.Grid.GridEditingMode EditingMode { get; set; }
-        public DefaultBoolean AllowFixedGroups { get; set; }
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool SmartVertScrollBar { get; set; } = true;
     }
 
     public class GridOptionsSelection
     {
         public bool MultiSelect { get; set; }
-        public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool InvertSelection { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
         public int CheckBoxSelectorColumnWidth { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
-        public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
     }
 
     public class OptionsLayoutColumns
@@ -58,7 +46,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool StoreDataSettings { get; set; } = true;
         public bool StoreFormatRules { get; set; }
         public bool StoreVisualOptions { get; set; } = true;
-        public string LayoutVersion { get; set; }
     }
 
     public class ColumnViewOptionsFilter
@@ -66,9 +53,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowMRUFilterList { get; set; } = true;
         public bool AllowColumnMRUFilterList { get; set; } = true;
         public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowFilterIncrementalSearch { get; set; } = true;
-        public DefaultBoolean ShowAllTableValuesInFilterPopup { get; set; }
-        public int ColumnFilterPopupMaxRecordsCount { get; set; }
     }
 
     public class ColumnViewOptionsView
@@ -101,15 +85,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowDetailButtons { get; set; } = true;
         public bool ShowGroupedColumns { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
-        public DefaultBoolean ShowHorizontalLines { get; set; }
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool AllowCellMerge { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
-        public bool RowAutoHeight { get; set; }
-        public bool ShowPreview { get; set; }
-        public bool AutoCalcPreviewLineCount { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 
@@ -117,26 +97,18 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool AllowGroup { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
     }
 
     public class GridOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
     }
 
     public class GridOptionsNavigation
     {
         public bool EnterMoveNextColumn { get; set; }
-        public bool AutoFocusNewRow { get; set; }
-        public bool AutoMoveRowFocus { get; set; } = true;
     }
 
     public class GridOptionsEditForm
@@ -144,35 +116,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int EditFormColumnCount { get; set; } = 3;
         public string FormCaptionFormat { get; set; }
         public int PopupEditFormWidth { get; set; }
-        public DefaultBoolean ShowOnDoubleClick { get; set; }
-        public DefaultBoolean ShowOnEnterKey { get; set; }
-        public DefaultBoolean ShowOnF2Key { get; set; }
     }
 
     public class GridOptionsFind
     {
         public bool AlwaysVisible { get; set; }
-        public bool AllowFindPanel { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
-        public bool ShowFindButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
-        public int FindDelay { get; set; }
-        public string FindNullPrompt { get; set; }
     }
 
     public class GridOptionsPrint
     {
-        public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
     }
 
     public class GridOptionsDetail
     {
-        public bool EnableMasterViewMode { get; set; } = true;
-        public bool ShowDetailTabs { get; set; } = true;
-        public bool AllowZoomDetail { get; set; } = true;
-        public bool SmartDetailExpand { get; set; } = true;
     }
 
     public class GridViewAppearances : System.Collections.Generic.IEnumerable<AppearanceObject>
@@ -186,20 +142,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
         public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
-        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
-        public AppearanceObject Preview { get; } = new AppearanceObject();
     }
 }

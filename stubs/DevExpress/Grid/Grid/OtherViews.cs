@@ -45,13 +45,10 @@ namespace DevExpress.XtraGrid.Views.Layout
     {
         public AppearanceObject FieldCaption { get; } = new AppearanceObject();
         public AppearanceObject FieldValue { get; } = new AppearanceObject();
-        public AppearanceObject FieldEditingValue { get; } = new AppearanceObject();
         public AppearanceObject Card { get; } = new AppearanceObject();
-        public AppearanceObject CardCaption { get; } = new AppearanceObject();
         public AppearanceObject FocusedCardCaption { get; } = new AppearanceObject();
         public AppearanceObject SelectedCardCaption { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionCardCaption { get; } = new AppearanceObject();
-        public AppearanceObject ViewBackground { get; } = new AppearanceObject();
     }
 
     public class LayoutViewOptionsCustomization
@@ -104,7 +101,6 @@ namespace DevExpress.XtraGrid.Views.Layout
         public bool ShowHeaderPanel { get; set; } = true;
         public bool ShowCardCaption { get; set; } = true;
         public bool ShowCardExpandButton { get; set; } = true;
-        public bool ShowCardLines { get; set; } = true;
     }
 
     public class LayoutViewOptionsBehavior : ColumnViewOptionsBehavior { }
@@ -183,7 +179,6 @@ namespace DevExpress.XtraGrid.Views.Layout.ViewInfo
         public bool InCard { get; internal set; }
         public bool InRow => InCard;
         public bool InRowCell { get; internal set; }
-        public bool InField => InRowCell;
         public GridColumn Column { get; internal set; }
     }
 }
@@ -195,7 +190,6 @@ namespace DevExpress.XtraGrid.Views.Layout.Events
         public LayoutViewCardStyleEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public BorderStyle CardBorderStyle { get; set; }
     }
     public delegate void LayoutViewCardStyleEventHandler(object sender, LayoutViewCardStyleEventArgs e);
 }
@@ -207,9 +201,7 @@ namespace DevExpress.XtraGrid.Views.Tile
     public class TileViewItemElementAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
         public AppearanceObject Selected { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
     }
 
     public class TileItemElementImageOptions
@@ -217,7 +209,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public DevExpress.XtraEditors.TileItemContentAlignment ImageAlignment { get; set; }
         public DevExpress.XtraEditors.TileItemImageScaleMode ImageScaleMode { get; set; }
         public Image Image { get; set; }
-        public Size ImageSize { get; set; }
     }
 
     /// <summary>A piece of a tile: text or image taken from a column.</summary>
@@ -249,7 +240,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public Orientation Orientation { get; set; }
         public Padding Padding { get; set; }
         public int RowCount { get; set; }
-        public int ColumnCount { get; set; }
     }
 
     public class TileViewItem
@@ -302,8 +292,6 @@ namespace DevExpress.XtraGrid.Views.Tile
     public class GridColumnsSet
     {
         public GridColumn GroupColumn { get; set; }
-        public GridColumn BackgroundImageColumn { get; set; }
-        public GridColumn CheckedColumn { get; set; }
     }
 }
 
@@ -316,19 +304,15 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public GridColumn TextColumn { get; set; }
         public GridColumn DescriptionColumn { get; set; }
         public GridColumn GroupColumn { get; set; }
-        public GridColumn SmallImageColumn { get; set; }
         public GridColumn MediumImageColumn { get; set; }
         public GridColumn LargeImageColumn { get; set; }
         public GridColumn ExtraLargeImageColumn { get; set; }
-        public GridColumn CheckBoxColumn { get; set; }
     }
 
     public class WinExplorerViewOptionsView : ColumnViewOptionsView
     {
         public WinExplorerViewStyle Style { get; set; }
         public DevExpress.Utils.Drawing.ImageLayoutMode ImageLayoutMode { get; set; }
-        public bool ShowExpandCollapseButtons { get; set; }
-        public bool DrawCheckedItemsAsSelected { get; set; }
     }
 
     public class WinExplorerViewHitInfo
@@ -347,7 +331,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public object SmallImages { get; set; }
         public object MediumImages { get; set; }
         public object LargeImages { get; set; }
-        public object ExtraLargeImages { get; set; }
         public int GroupCount { get; set; }
 
         internal override IEnumerable<GridColumn> ShownColumns()

@@ -105,7 +105,6 @@ namespace DevExpress.XtraNavBar
     public class OptionsNavPane
     {
         public int ExpandedWidth { get; set; }
-        public bool ShowExpandButton { get; set; } = true;
     }
 
     /// <summary>Groups shown as bold headings, each followed by its items as links.</summary>
@@ -126,8 +125,6 @@ namespace DevExpress.XtraNavBar
         public NavBarGroup ActiveGroup { get; set; }
         public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
         public object View { get; set; }
-        public object PaintStyleKind { get; set; }
-        public object LinkSelectionMode { get; set; }
 
         public void BeginInit() => initCount++;
         public void EndInit() { if (initCount > 0) initCount--; Rebuild(); }
@@ -211,15 +208,9 @@ namespace DevExpress.XtraVerticalGrid
 
         public VGridRows Rows { get; }
         public int RowCount => Rows.Count;
-        public int RowHeaderWidth { get; set; } = 100;
-        public ScrollVisibility ScrollBarVisibility { get; set; } = ScrollVisibility.Auto;
-        public int RecordWidth { get; set; } = 100;
         public object DataSource { get; set; }
 
         public event Events.CellValueChangedEventHandler CellValueChanged;
-        public event Events.RowChangedEventHandler RowChanged;
-        public event Events.ValidateRecordEventHandler ValidatingRecord;
-        public event Events.RecordObjectEventHandler RecordObjectChanged;
 
         public void BeginInit() { }
         public void EndInit() => Rebuild();

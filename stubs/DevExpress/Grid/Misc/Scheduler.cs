@@ -32,7 +32,6 @@ namespace DevExpress.XtraScheduler
         public string Location { get; set; }
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
-        public bool AllDay { get; set; }
         public CustomFieldCollection CustomFields { get; } = new CustomFieldCollection();
     }
 
@@ -52,7 +51,6 @@ namespace DevExpress.XtraScheduler
 
     public class FetchAppointmentsEventArgs : EventArgs
     {
-        public bool ForceReloadAppointments { get; set; }
     }
     public delegate void FetchAppointmentsEventHandler(object sender, FetchAppointmentsEventArgs e);
 
@@ -79,8 +77,6 @@ namespace DevExpress.XtraScheduler
         public AppointmentStorage Appointments { get; }
 
         public event PersistentObjectsEventHandler AppointmentsChanged;
-        public event PersistentObjectsEventHandler AppointmentsInserted;
-        public event PersistentObjectsEventHandler AppointmentsDeleted;
         public event FetchAppointmentsEventHandler FetchAppointments;
         internal event EventHandler Changed;
 

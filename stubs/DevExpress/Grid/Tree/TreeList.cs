@@ -17,8 +17,6 @@ namespace DevExpress.XtraTreeList
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowIndeterminateCheckState { get; set; }
-        public bool AllowRecursiveNodeChecking { get; set; }
-        public bool PopulateServiceColumns { get; set; }
         public bool DragNodes { get; set; }
     }
 
@@ -27,9 +25,6 @@ namespace DevExpress.XtraTreeList
         public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
         public NodeCheckBoxStyle RootCheckBoxStyle { get; set; }
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowColumns { get; set; } = true;
-        public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
     }
 
     public class CheckNodeEventArgs : EventArgs
@@ -108,8 +103,6 @@ namespace DevExpress.XtraTreeList
         public int TreeLevelWidth { get => View.Indent; set => View.Indent = Math.Max(value, 1); }
         public int MinWidth { get; set; }
         public object DataSource { get; set; }
-        public string KeyFieldName { get; set; }
-        public string ParentFieldName { get; set; }
 
         public Nodes.TreeListNode FocusedNode
         {
@@ -139,14 +132,11 @@ namespace DevExpress.XtraTreeList
         public void EndInit() => ApplyOptions();
         public void BeginUpdate() => View.BeginUpdate();
         public void EndUpdate() => View.EndUpdate();
-        public void BeginUnboundLoad() => View.BeginUpdate();
-        public void EndUnboundLoad() => View.EndUpdate();
         public void ExpandAll() => View.ExpandAll();
         public void CollapseAll() => View.CollapseAll();
         public void BestFitColumns() { }
         public void RefreshDataSource() => RefreshTexts(Nodes);
         public override void Refresh() { RefreshTexts(Nodes); base.Refresh(); }
-        public void ClearNodes() => Nodes.Clear();
 
         /// <summary>All nodes, parents before their children.</summary>
         public List<Nodes.TreeListNode> GetNodeList()
