@@ -45,7 +45,7 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
-        public static DefaultBoolean SmartTextWrap { get; set; }
+        public static DefaultBoolean SmartTextWrap { get; set; } = DefaultBoolean.Default;
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
@@ -109,6 +109,7 @@ namespace DevExpress.XtraEditors
     {
         public XtraForm()
         {
+            if (AppearanceObject.HasDefaultFont) Font = AppearanceObject.DefaultFont;
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -117,7 +118,7 @@ namespace DevExpress.XtraEditors
         public Color ActiveGlowColor { get; set; }
         public Color InactiveGlowColor { get; set; }
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
-        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
+        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; } = DefaultBoolean.Default;
         public bool AllowFormSkin { get; set; } = true;
         public bool AllowMdiBar { get; set; }
         public string HtmlText { get { return Text; } set { Text = value; } }
@@ -128,6 +129,7 @@ namespace DevExpress.XtraEditors
     {
         public XtraUserControl()
         {
+            if (AppearanceObject.HasDefaultFont) Font = AppearanceObject.DefaultFont;
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -186,10 +188,9 @@ namespace DevExpress.XtraEditors
         public bool AllowGlyphSkinning { get; set; }
         public bool ShowFocusRectangle { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
-        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; } = DefaultBoolean.Default;
         public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public DevExpress.XtraEditors.ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; } }
-        public Image ImageAlignment { get; set; }
         void ApplyImage()
         {
             base.Image = ImageOptions.Image;
@@ -369,7 +370,6 @@ namespace DevExpress.XtraEditors
     {
         DevExpress.Utils.Svg.SvgImage svg;
         public DevExpress.Utils.Svg.SvgImage SvgImage { get { return svg; } set { svg = value; Image = value?.Render(null, 1); } }
-        public SvgImageSizeMode SizeMode2 { get; set; }
         public new SvgImageSizeMode SizeMode
         {
             get { return sizeMode; }
@@ -423,15 +423,16 @@ namespace DevExpress.XtraEditors
     public class GraphicsCacheWrapper : Utils.Drawing.GraphicsCache { public GraphicsCacheWrapper(Graphics g) : base(g) { } }
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         ListBoxDrawItemEventHandler drawItem;
         public ListBoxControl() { IntegralHeight = false; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceSelected { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
         public HighlightStyle HighlightedItemStyle { get; set; }
-        public HorzAlignment HotTrackItems { get; set; }
         public bool HotTrackSelectMode { get; set; }
         public IStyleController StyleController { get; set; }
         public int ItemCount => Items.Count;
@@ -462,8 +463,10 @@ namespace DevExpress.XtraEditors
     public class ImageListBoxControl : ListBoxControl { public object ImageList { get; set; } }
 
     // A checked list of CheckedListBoxItem (or of the rows of DataSource), on a WinForms CheckedListBox.
-    public class CheckedListBoxControl : Control
+    public class CheckedListBoxControl : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         readonly CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, IntegralHeight = false, CheckOnClick = false };
         object dataSource; string displayMember = "", valueMember = "";
         readonly List<object> rows = new List<object>();
@@ -510,7 +513,8 @@ namespace DevExpress.XtraEditors
         public CheckStyles CheckStyle { get; set; }
         public CheckMode CheckMode { get; set; } = CheckMode.Multiple;
         public HighlightStyle HighlightedItemStyle { get; set; }
-        public SelectionMode SelectionMode { get { return list.SelectionMode; } set { list.SelectionMode = value == SelectionMode.None ? SelectionMode.One : value; } }
+        // A WinForms CheckedListBox selects one item at most; the mode asked for is kept.
+        public SelectionMode SelectionMode { get; set; } = SelectionMode.One;
         public Image PictureChecked { get; set; }
         public Image PictureUnchecked { get; set; }
         public BorderStyles BorderStyle { get; set; }
@@ -612,7 +616,6 @@ namespace DevExpress.XtraEditors
             }
         }
         public List<int> CheckedIndices { get { var l = new List<int>(); for (int i = 0; i < Items.Count; i++) if (Items[i].CheckState == CheckState.Checked) l.Add(i); return l; } }
-        public void Refresh2() { Rebuild(); }
         public void BeginUpdate() { Items.BeginUpdate(); }
         public void EndUpdate() { Items.EndUpdate(); }
     }
@@ -731,6 +734,8 @@ namespace DevExpress.XtraEditors
     {
         public NavigatorCustomButton() { ButtonType = NavigatorButtonType.Custom; }
         public NavigatorCustomButton(int imageIndex, string hint) : this() { ImageIndex = imageIndex; Hint = hint; }
+        public NavigatorCustomButton(int imageIndex, int index) : this() { ImageIndex = imageIndex; Index = index; }
+        public int Index { get; set; } = -1;
         public NavigatorCustomButton(int imageIndex, int index, bool enabled, bool visible, string hint, object tag) : this(imageIndex, hint) { Enabled = enabled; Visible = visible; Tag = tag; }
         public NavigatorCustomButton(int imageIndex, string hint, object tag) : this(imageIndex, hint) { Tag = tag; }
         public ButtonsPanelControl.ButtonImageOptions ImageOptions { get; } = new ButtonsPanelControl.ButtonImageOptions();

@@ -45,12 +45,14 @@ namespace DevExpress.XtraEditors
 
     public interface IStyleController { }
 
-    public class BaseControl : Control
+    public class BaseControl : Control, ISupportInitialize
     {
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
         public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; } = DefaultBoolean.Default;
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
         public virtual IStyleController StyleController { get; set; }
         public Utils.Menu.IDXMenuManager MenuManager { get; set; }
@@ -112,8 +114,9 @@ namespace DevExpress.XtraEditors
             if (!e.Handled && e.KeyCode == Keys.Enter && e.Modifiers == Keys.None && EnterMoveNextControl && !(InnerControl is TextBox tb && tb.Multiline && tb.AcceptsReturn))
             {
                 e.Handled = e.SuppressKeyPress = true;
-                var form = FindForm();
-                (Parent ?? (Control)form)?.SelectNextControl(this, true, true, true, true);
+                // the next control after this editor's own inner controls
+                Control from = InnerControl ?? this;
+                ((Control)FindForm() ?? Parent)?.SelectNextControl(from, true, true, true, true);
             }
         }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); properties.RaiseKeyUp(this, e); }
@@ -123,7 +126,13 @@ namespace DevExpress.XtraEditors
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); properties.RaiseMouseDown(this, e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); properties.RaiseMouseUp(this, e); }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this); }
+        protected override void OnLeave(EventArgs e)
+        {
+            // text that never became a value is put back to the value's text
+            if (InnerControl != null && !Syncing && ParseInnerText(InnerControl.Text) == RepositoryItemTextEdit.Unparsed) UpdateInner();
+            base.OnLeave(e);
+            properties.RaiseLeave(this);
+        }
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
@@ -139,8 +148,8 @@ namespace DevExpress.XtraEditors
         public BorderStyles BorderStyle { get; set; }
         public bool InplaceType { get; set; }
         public ErrorIconAlignment ErrorIconAlignment { get; set; } = ErrorIconAlignment.MiddleRight;
+        public void ReadOnly(bool readOnly) { properties.ReadOnly = readOnly; }
         public Image ErrorIcon { get; set; }
-        public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
 
         public string ErrorText
         {
@@ -221,7 +230,8 @@ namespace DevExpress.XtraEditors
             if (!Syncing)
             {
                 IsModified = true;
-                SetEditValue(ParseInnerText(InnerControl.Text), false);
+                object value = ParseInnerText(InnerControl.Text);
+                if (value != RepositoryItemTextEdit.Unparsed) SetEditValue(value, false);
                 Modified?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -253,7 +263,9 @@ namespace DevExpress.XtraEditors
         protected virtual void SetTextCore(string value)
         {
             if (InnerControl == null) { base.Text = value; return; }
-            SetEditValue(ParseInnerText(value ?? ""), true);
+            object v = ParseInnerText(value ?? "");
+            if (v == RepositoryItemTextEdit.Unparsed) { InnerControl.Text = value ?? ""; return; }
+            SetEditValue(v, true);
         }
 
         // Puts the Properties onto the hosted control.
@@ -427,7 +439,7 @@ namespace DevExpress.XtraEditors
     // A button editor with a drop-down (shown by ShowPopup or the Combo/DropDown button).
     public class PopupBaseEdit : ButtonEdit
     {
-        ToolStripDropDown dropDown;
+        Form dropDown;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
         public event CloseUpEventHandler CloseUp;
@@ -435,7 +447,7 @@ namespace DevExpress.XtraEditors
         public event CancelEventHandler QueryPopUp;
         public event CancelEventHandler QueryCloseUp;
         public event EventHandler Popup;
-        public bool IsPopupOpen => dropDown != null && dropDown.Visible;
+        public virtual bool IsPopupOpen => dropDown != null && dropDown.Visible;
 
         // The control shown in the drop-down; null when this editor has none.
         protected virtual Control CreatePopupControl() { return null; }
@@ -444,6 +456,7 @@ namespace DevExpress.XtraEditors
         {
             if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) ShowPopup();
         }
+        // The drop-down is a borderless window under the editor; leaving it cancels, Escape too.
         public virtual void ShowPopup()
         {
             if (Properties.ReadOnly) return;
@@ -452,29 +465,40 @@ namespace DevExpress.XtraEditors
             if (q.Cancel || !Properties.RaiseQueryPopUp(this)) return;
             var popup = CreatePopupControl();
             if (popup == null) return;
-            dropDown?.Dispose();
-            dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
-            var host = new ToolStripControlHost(popup) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = popup.Size };
-            dropDown.Items.Add(host);
-            dropDown.Show(this, new Point(0, Height));
+            CloseDropDown();
+            var pref = popup.GetPreferredSize(Size.Empty);
+            var size = new Size(Math.Max(popup.Width, pref.Width), Math.Max(popup.Height, pref.Height));
+            var form = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, KeyPreview = true, ClientSize = size };
+            popup.Location = Point.Empty;
+            form.Controls.Add(popup);
+            form.Location = PointToScreen(new Point(0, Height));
+            form.Deactivate += (s, e) => { if (dropDown == form) BeginInvoke(new Action(() => { if (dropDown == form) ClosePopup(false); })); };
+            form.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) { e.Handled = true; ClosePopup(false); } else if (e.KeyCode == Keys.Enter) { e.Handled = true; ClosePopup(true); } };
+            dropDown = form;
+            var owner = FindForm();
+            if (owner != null) form.Show(owner); else form.Show();
             Popup?.Invoke(this, EventArgs.Empty);
             Properties.RaisePopup(this);
+        }
+        void CloseDropDown()
+        {
+            var f = dropDown; dropDown = null;
+            if (f != null && !f.IsDisposed) { f.Close(); f.Dispose(); }
         }
         public void ClosePopup() { ClosePopup(true); }
         public void CancelPopup() { ClosePopup(false); }
         protected void ClosePopup(bool accept)
         {
             if (dropDown == null) return;
-            Control popup = dropDown.Items.Count > 0 ? ((ToolStripControlHost)dropDown.Items[0]).Control : null;
+            Control popup = dropDown.Controls.Count > 0 ? dropDown.Controls[0] : null;
             var e = new CloseUpEventArgs(accept && popup != null ? GetPopupValue(popup) : EditValue, accept);
-            dropDown.Close();
-            dropDown = null;
+            CloseDropDown();
             CloseUp?.Invoke(this, e);
             Properties.RaiseCloseUp(this, e);
             Closed?.Invoke(this, EventArgs.Empty);
             if (e.AcceptValue) { IsModified = true; EditValue = e.Value; }
         }
-        protected override void Dispose(bool disposing) { if (disposing) dropDown?.Dispose(); base.Dispose(disposing); }
+        protected override void Dispose(bool disposing) { if (disposing) CloseDropDown(); base.Dispose(disposing); }
     }
 
     // The common part of the list editors, on a WinForms ComboBox: EditValue is the value of the chosen item
@@ -485,8 +509,19 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false };
-            cb.SelectedIndexChanged += (s, e) => { if (!Syncing) { IsModified = true; SetEditValue(cb.SelectedIndex >= 0 ? ItemAt(cb.SelectedIndex) : null, false); } };
-            cb.TextChanged += (s, e) => { if (!Syncing && cb.DropDownStyle == ComboBoxStyle.DropDown && cb.SelectedIndex < 0) { IsModified = true; SetEditValue(ParseInnerText(cb.Text), false); } };
+            cb.SelectedIndexChanged += (s, e) =>
+            {
+                if (Syncing) return;
+                if (base.Properties.ReadOnly) { UpdateInner(); return; }
+                IsModified = true; SetEditValue(cb.SelectedIndex >= 0 ? ItemAt(cb.SelectedIndex) : null, false);
+            };
+            cb.TextChanged += (s, e) =>
+            {
+                if (Syncing || cb.DropDownStyle != ComboBoxStyle.DropDown || cb.SelectedIndex >= 0) return;
+                IsModified = true;
+                object v = ParseInnerText(cb.Text);
+                if (v != RepositoryItemTextEdit.Unparsed) SetEditValue(v, false);
+            };
             cb.DropDown += (s, e) => { OnDropDownOpening(); };
             cb.DropDownClosed += (s, e) => OnDropDownClosed();
             return cb;
@@ -514,7 +549,6 @@ namespace DevExpress.XtraEditors
                 try
                 {
                     cb.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-                    cb.Enabled = true;
                     cb.BeginUpdate();
                     cb.Items.Clear();
                     foreach (var i in ItemsList) cb.Items.Add(ItemText(i));
@@ -525,7 +559,6 @@ namespace DevExpress.XtraEditors
                 finally { Syncing = old; }
             }
             base.OnPropertiesChanged();
-            if (cb != null) cb.Enabled = !Properties.ReadOnly || true;
         }
         protected int IndexOfValue(object value)
         {
@@ -569,6 +602,7 @@ namespace DevExpress.XtraEditors
             set { EditValue = ItemValue(value); }
         }
         public override void ShowPopup() { if (ComboBox != null) ComboBox.DroppedDown = true; else base.ShowPopup(); }
+        public override bool IsPopupOpen => ComboBox != null ? ComboBox.DroppedDown : base.IsPopupOpen;
         public override void SelectAll() { if (ComboBox != null && ComboBox.DropDownStyle == ComboBoxStyle.DropDown) ComboBox.SelectAll(); }
     }
 
@@ -1025,7 +1059,6 @@ namespace DevExpress.XtraEditors
         }
         public void Increment(int value) { Position += value; }
         public void PerformStep() { Position = Math.Min(Properties.Maximum, Position + Properties.Step); }
-        public void Reset2() { Position = Properties.Minimum; }
         public override string Text { get { return Position.ToString(); } set { } }
     }
     public class MarqueeProgressBarControl : ProgressBarControl
@@ -1094,7 +1127,7 @@ namespace DevExpress.XtraEditors
     public class TokenEditTokenCollection : System.Collections.ObjectModel.Collection<TokenEditToken>
     {
         public void AddRange(TokenEditToken[] tokens) { foreach (var t in tokens) Add(t); }
-        public TokenEditToken this[object value] { get { foreach (var t in this) if (Equals(t.Value, value)) return t; return null; } }
+        public TokenEditToken GetTokenByValue(object value) { foreach (var t in this) if (Equals(t.Value, value)) return t; return null; }
     }
     public class TokenEditValidateTokenEventArgs : EventArgs
     {
@@ -1134,7 +1167,7 @@ namespace DevExpress.XtraEditors
             {
                 var l = new List<TokenEditToken>();
                 foreach (var p in Convert.ToString(EditValue).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-                    l.Add(Properties.Tokens[p.Trim()] ?? new TokenEditToken(p.Trim()));
+                    l.Add(Properties.Tokens.GetTokenByValue(p.Trim()) ?? new TokenEditToken(p.Trim()));
                 return l;
             }
         }

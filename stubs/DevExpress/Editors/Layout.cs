@@ -87,7 +87,7 @@ namespace DevExpress.XtraLayout
             }
         }
     }
-    public class OptionsToolTip { public string ToolTip { get; set; } public string ToolTipTitle { get; set; } public DefaultBoolean AllowHtmlString { get; set; } }
+    public class OptionsToolTip { public string ToolTip { get; set; } public string ToolTipTitle { get; set; } public DefaultBoolean AllowHtmlString { get; set; } = DefaultBoolean.Default; }
     public class ImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } public int ImageIndex { get; set; } = -1; }
     public class SizeConstraintsOptions { }
 
@@ -140,7 +140,7 @@ namespace DevExpress.XtraLayout
         internal LayoutControl OwnerControl { get; set; }
         internal TabbedControlGroup TabbedParent { get; set; }
         public bool GroupBordersVisible { get; set; } = true;
-        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; } = DefaultBoolean.Default;
         public bool AllowDrawBackground { get; set; } = true;
         public bool ExpandButtonVisible { get; set; }
         public GroupElementLocation ExpandButtonLocation { get; set; }
@@ -239,7 +239,7 @@ namespace DevExpress.XtraLayout
         }
         public int SelectedTabPageIndex { get { return selected == null ? -1 : TabPages.IndexOf(selected); } set { SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null; } }
         public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
-        public DefaultBoolean ShowTabHeader { get; set; }
+        public DefaultBoolean ShowTabHeader { get; set; } = DefaultBoolean.Default;
         public bool MultiLine { get; set; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         public event LayoutTabPageChangingEventHandler SelectedPageChanging;
@@ -250,7 +250,9 @@ namespace DevExpress.XtraLayout
 
     public class OptionsView
     {
-        public DefaultBoolean IsReadOnly { get; set; }
+        DefaultBoolean isReadOnly = DefaultBoolean.Default;
+        internal event EventHandler Changed;
+        public DefaultBoolean IsReadOnly { get { return isReadOnly; } set { isReadOnly = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool AllowHotTrack { get; set; }
         public bool UseDefaultDragAndDropRendering { get; set; }
         public bool ShareLookAndFeelWithChildren { get; set; } = true;
@@ -275,7 +277,27 @@ namespace DevExpress.XtraLayout
         LayoutControlGroup root;
         readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
         int initCount; bool arranging;
-        public LayoutControl() { AutoScroll = true; Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false }; }
+        readonly Dictionary<DevExpress.XtraEditors.BaseEdit, bool> ownReadOnly = new Dictionary<DevExpress.XtraEditors.BaseEdit, bool>();
+        public LayoutControl()
+        {
+            AutoScroll = true;
+            Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
+            OptionsView.Changed += (s, e) => ApplyReadOnly();
+        }
+        // OptionsView.IsReadOnly = True makes every editor of the layout read-only; otherwise each keeps its own setting.
+        void ApplyReadOnly()
+        {
+            bool force = OptionsView.IsReadOnly == DefaultBoolean.True;
+            foreach (Control c in Controls)
+            {
+                var be = c as DevExpress.XtraEditors.BaseEdit;
+                if (be == null) continue;
+                bool own;
+                if (force) { if (!ownReadOnly.ContainsKey(be)) ownReadOnly[be] = be.Properties.ReadOnly; be.Properties.ReadOnly = true; }
+                else if (ownReadOnly.TryGetValue(be, out own)) { be.Properties.ReadOnly = own; ownReadOnly.Remove(be); }
+            }
+        }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (OptionsView.IsReadOnly == DefaultBoolean.True) ApplyReadOnly(); }
         public LayoutControlGroup Root
         {
             get { return root; }
@@ -426,11 +448,5 @@ namespace DevExpress.XtraDataLayout
         public string DataMember { get; set; }
         public bool AutoRetrieveFields { get; set; }
         public void RetrieveFields() { }
-        protected override void OnCreateControl()
-        {
-            base.OnCreateControl();
-            if (OptionsView.IsReadOnly == DefaultBoolean.True)
-                foreach (Control c in Controls) if (c is DevExpress.XtraEditors.BaseEdit be) be.Properties.ReadOnly = true;
-        }
     }
 }
