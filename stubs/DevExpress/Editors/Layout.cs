@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -334,6 +335,33 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup AddGroup(string text) { return root.AddGroup(text); }
         public LayoutControlItem AddItem(string text, Control control) { if (control.Parent != this) Controls.Add(control); return root.AddItem(text, control); }
         protected override void OnCreateControl() { base.OnCreateControl(); Arrange(); }
+
+        // A group with borders is drawn as a frame around its items' controls and captions, its text on top.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (root == null) return;
+            foreach (var item in new BaseLayoutItem[] { root }.Concat(root.Flatten()))
+            {
+                var g = item as LayoutControlGroup;
+                if (g == null || g.TabbedParent != null || !g.GroupBordersVisible || !g.ShownInTree) continue;
+                Rectangle bounds = Rectangle.Empty;
+                foreach (var i in g.Flatten())
+                {
+                    var li = i as LayoutControlItem;
+                    if (li?.Control == null || !li.Control.Visible) continue;
+                    var r = li.Control.Bounds;
+                    Label cap;
+                    if (captions.TryGetValue(li, out cap) && cap.Visible) r = Rectangle.Union(r, cap.Bounds);
+                    bounds = bounds.IsEmpty ? r : Rectangle.Union(bounds, r);
+                }
+                if (bounds.IsEmpty) continue;
+                int head = g.TextVisible && !string.IsNullOrEmpty(g.Text) ? Font.Height + 4 : 0;
+                var frame = new Rectangle(bounds.X - 6, bounds.Y - 6 - head, bounds.Width + 12, bounds.Height + 12 + head);
+                using (var pen = new Pen(SystemColors.ControlDark)) e.Graphics.DrawRectangle(pen, frame);
+                if (head > 0) TextRenderer.DrawText(e.Graphics, g.Text, Font, new Point(frame.X + 4, frame.Y + 2), ForeColor);
+            }
+        }
 
         // Shows each item's caption beside its control, hides the controls of hidden items and unselected tab pages.
         internal void Arrange()
