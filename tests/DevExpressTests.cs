@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -14,18 +13,12 @@ namespace Tests
 
         // The justification box of the NF-e event screens: what is typed is upper-cased and counted
         // against the limits, the count shown red while under the minimum and green from it on.
-        // The control is looked up by name: it joins the build once the part's left-out list is
-        // regenerated.
         [Fact]
         public void Justificativa_is_upper_cased_and_counted_red_under_the_minimum_and_green_from_it()
         {
-            var tipo = Assembly.Load("Gestor").GetType("Gestor.Controles.CustomMemoEdit");
-            Assert.NotNull(tipo);
             using (var form = new Form())
             {
-                var caixa = (Control)System.Activator.CreateInstance(tipo);
-                tipo.GetProperty("MinLength").SetValue(caixa, 15);
-                tipo.GetProperty("MaxLength").SetValue(caixa, 255);
+                var caixa = new Gestor.Controles.CustomMemoEdit { MinLength = 15, MaxLength = 255 };
                 form.Controls.Add(caixa);
                 form.Show();
                 Application.DoEvents();
