@@ -1,0 +1,140 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace Gestor.Controles
+{
+    /// <summary>
+    /// Controle de filtro por período: uma lista de períodos prontos e as datas inicial e final, que o usuário pode alterar.
+    /// </summary>
+    public class FiltroPeriodo : XtraUserControl
+    {
+        private static readonly string[] Periodos = { "Hoje", "Esta semana", "Este mês", "Mês anterior", "Este ano" };
+
+        private GroupControl grpPeriodo;
+        private ComboBoxEdit cboPeriodo;
+        private DateEdit dtInicial;
+        private DateEdit dtFinal;
+        private LabelControl lblAte;
+
+        public FiltroPeriodo()
+        {
+            InitializeComponent();
+            this.cboPeriodo.Properties.Items.AddRange(Periodos);
+            this.IndicePeriodo = 0;
+        }
+
+        public string Titulo
+        {
+            get { return grpPeriodo.Text; }
+            set { grpPeriodo.Text = value; }
+        }
+
+        /// <summary>
+        /// Índice do período pronto selecionado; ao mudar, as datas inicial e final passam a ser as do período.
+        /// </summary>
+        public int IndicePeriodo
+        {
+            get { return cboPeriodo.SelectedIndex; }
+            set { cboPeriodo.SelectedIndex = value; }
+        }
+
+        public int Periodo
+        {
+            get { return IndicePeriodo; }
+            set { IndicePeriodo = value; }
+        }
+
+        public DateTime DataInicial
+        {
+            get { return dtInicial.DateTime.Date; }
+            set { dtInicial.DateTime = value; }
+        }
+
+        public DateTime DataFinal
+        {
+            get { return dtFinal.DateTime.Date; }
+            set { dtFinal.DateTime = value; }
+        }
+
+        public DateTime DataInicio
+        {
+            get { return DataInicial; }
+            set { DataInicial = value; }
+        }
+
+        public DateTime DataFim
+        {
+            get { return DataFinal; }
+            set { DataFinal = value; }
+        }
+
+        private void cboPeriodo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DateTime hoje = DateTime.Today;
+            switch (cboPeriodo.SelectedIndex)
+            {
+                case 0:
+                    DataInicial = hoje;
+                    DataFinal = hoje;
+                    break;
+                case 1:
+                    DataInicial = hoje.AddDays(-(int)hoje.DayOfWeek);
+                    DataFinal = DataInicial.AddDays(6);
+                    break;
+                case 2:
+                    DataInicial = new DateTime(hoje.Year, hoje.Month, 1);
+                    DataFinal = DataInicial.AddMonths(1).AddDays(-1);
+                    break;
+                case 3:
+                    DataInicial = new DateTime(hoje.Year, hoje.Month, 1).AddMonths(-1);
+                    DataFinal = DataInicial.AddMonths(1).AddDays(-1);
+                    break;
+                case 4:
+                    DataInicial = new DateTime(hoje.Year, 1, 1);
+                    DataFinal = new DateTime(hoje.Year, 12, 31);
+                    break;
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            this.grpPeriodo = new GroupControl();
+            this.cboPeriodo = new ComboBoxEdit();
+            this.dtInicial = new DateEdit();
+            this.dtFinal = new DateEdit();
+            this.lblAte = new LabelControl();
+            this.grpPeriodo.SuspendLayout();
+            this.SuspendLayout();
+            this.grpPeriodo.Controls.Add(this.cboPeriodo);
+            this.grpPeriodo.Controls.Add(this.dtInicial);
+            this.grpPeriodo.Controls.Add(this.lblAte);
+            this.grpPeriodo.Controls.Add(this.dtFinal);
+            this.grpPeriodo.Dock = DockStyle.Fill;
+            this.grpPeriodo.Name = "grpPeriodo";
+            this.grpPeriodo.Text = "Período";
+            this.cboPeriodo.Location = new System.Drawing.Point(8, 26);
+            this.cboPeriodo.Name = "cboPeriodo";
+            this.cboPeriodo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cboPeriodo.Size = new System.Drawing.Size(226, 20);
+            this.cboPeriodo.TabIndex = 0;
+            this.cboPeriodo.SelectedIndexChanged += new EventHandler(this.cboPeriodo_SelectedIndexChanged);
+            this.dtInicial.Location = new System.Drawing.Point(8, 52);
+            this.dtInicial.Name = "dtInicial";
+            this.dtInicial.Size = new System.Drawing.Size(100, 20);
+            this.dtInicial.TabIndex = 1;
+            this.lblAte.Location = new System.Drawing.Point(114, 55);
+            this.lblAte.Name = "lblAte";
+            this.lblAte.Text = "até";
+            this.dtFinal.Location = new System.Drawing.Point(134, 52);
+            this.dtFinal.Name = "dtFinal";
+            this.dtFinal.Size = new System.Drawing.Size(100, 20);
+            this.dtFinal.TabIndex = 2;
+            this.Controls.Add(this.grpPeriodo);
+            this.Name = "FiltroPeriodo";
+            this.Size = new System.Drawing.Size(242, 82);
+            this.grpPeriodo.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}
