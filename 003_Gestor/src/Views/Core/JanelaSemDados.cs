@@ -40,6 +40,11 @@ namespace Gestor.Views.Core
             this.DialogResult = resultado;
         }
 
+        public void DialogResultOk(DialogResult resultado)
+        {
+            this.SetDialogResult(resultado);
+        }
+
         /// <summary>
         /// Executa a ação com o cursor de espera. Uma falha sobe com a mensagem informada (quando houver)
         /// e a exceção original como InnerException.
