@@ -1,4 +1,5 @@
 using Dapper;
+using Gestor.Classes;
 using Gestor.Enums;
 using Gestor.Models.Core;
 using Gestor.Models.Pessoas;
@@ -17,7 +18,7 @@ namespace Gestor.Controllers.Core
 {
     /// <summary>
     /// Base data-access controller. Every query resolves a table name from the model type and runs
-    /// on the connection returned by ConexaoDB.ObterConexao().
+    /// on the connection returned by Conexao.GetConexao().
     /// </summary>
     public class CRUDController : ICRUDController
     {
@@ -39,7 +40,7 @@ namespace Gestor.Controllers.Core
         /// </summary> 
         public T Get<T>(int id)
         {
-            return ConexaoDB.ObterConexao().Get<T>(id);
+            return Conexao.GetConexao().Get<T>(id);
         }
 
         // <summary>
@@ -62,7 +63,7 @@ namespace Gestor.Controllers.Core
             }
             // COUNT always returns a single row, so FirstOrDefault yields the count, which is 0 on
             // an empty table.
-            return ConexaoDB.ObterConexao().Query<int>(sql, param, transacao).FirstOrDefault();
+            return Conexao.GetConexao().Query<int>(sql, param, transacao).FirstOrDefault();
         }
 
         // <summary>
@@ -78,7 +79,7 @@ namespace Gestor.Controllers.Core
                 sql += string.Concat(" ", filtro);
             }
             // SUM over no rows returns NULL.
-            return ConexaoDB.ObterConexao().Query<decimal>(sql, param, transacao).FirstOrDefault();
+            return Conexao.GetConexao().Query<decimal>(sql, param, transacao).FirstOrDefault();
         }
 
 
@@ -94,12 +95,12 @@ namespace Gestor.Controllers.Core
         /// </summary> 
         public T Get<T>(string filtro, object param)
         {
-            return ConexaoDB.ObterConexao().Get<T>(filtro, param);
+            return Conexao.GetConexao().Get<T>(filtro, param);
         }
 
         public IEnumerable<T> GetAll<T>(string filtro = "", object param = null)
         {
-            return ConexaoDB.ObterConexao().GetAll<T>(filtro, param);
+            return Conexao.GetConexao().GetAll<T>(filtro, param);
         }
         #endregion
 
@@ -135,7 +136,7 @@ namespace Gestor.Controllers.Core
 
             bool usarNovaTransacao = false;
 
-            var transacaoBanco = ConexaoDB.ObterConexao();
+            var transacaoBanco = Conexao.GetConexao();
             // Opens its own transaction only when the caller passes none. In that case this method
             // commits or rolls back. Otherwise the caller owns the transaction.
             if (transacao == null)
@@ -154,7 +155,7 @@ namespace Gestor.Controllers.Core
                     string insert = "delete from {0} where id = @id".FormatConsulta(nomeTabela);
 
                     // The @id parameter is bound from the record's id property.
-                    ConexaoDB.ObterConexao().Execute(insert, cadaRegistro, transacao);
+                    Conexao.GetConexao().Execute(insert, cadaRegistro, transacao);
 
                     // The log is written per record inside the loop, so it is written before the
                     // commit.
@@ -206,7 +207,7 @@ namespace Gestor.Controllers.Core
 
             string insert = "delete from {0} where id = @id".FormatConsulta(nomeTabela);
 
-            int quantidadeLinhasAfetadas = ConexaoDB.ObterConexao().Execute(insert, registro, transacao);
+            int quantidadeLinhasAfetadas = Conexao.GetConexao().Execute(insert, registro, transacao);
 
             if (!ignorarLog)
             {
@@ -223,7 +224,7 @@ namespace Gestor.Controllers.Core
         /// </summary>
         public virtual void Atualizar(ModeloBase registro, IDbTransaction transacao = null, bool ignorarLog = false)
         {
-            ConexaoDB.ObterConexao().Atualizar(registro, this, transacao, ignorarLog);
+            Conexao.GetConexao().Atualizar(registro, this.IgnorarCampoId, transacao, ignorarLog);
         }
 
         /// <summary>
@@ -240,7 +241,7 @@ namespace Gestor.Controllers.Core
         /// </summary>
         public virtual void Inserir(ModeloBase registro, IDbTransaction transacao = null, bool ignorarLog = false)
         {
-            ConexaoDB.ObterConexao().Inserir(registro, this, transacao, ignorarLog);
+            Conexao.GetConexao().Inserir(registro, this.IgnorarCampoId, transacao, ignorarLog);
         }
 
         /// <summary>
@@ -248,7 +249,7 @@ namespace Gestor.Controllers.Core
         /// </summary>
         public virtual void Salvar(ModeloBase registro, IDbTransaction transacao = null, bool ignorarLog = false)
         {
-            ConexaoDB.ObterConexao().Salvar(registro, this, transacao, ignorarLog);
+            Conexao.GetConexao().Salvar(registro, this.IgnorarCampoId, transacao, ignorarLog);
         }
 
         #endregion
@@ -259,7 +260,7 @@ namespace Gestor.Controllers.Core
         /// </summary>
         public RetornoPermissao SolicitarLiberacao(string rotina, Pessoa funcionario = null, TipoPermissaoEnum tipoPermissao = TipoPermissaoEnum.Liberar, string descricaoLiberacao = "", string tabela = "", int idRegistro = 0, string descAdicionalLog = "", bool exibirLiberacao = true)
         {
-            return ConexaoDB.ObterConexao().SolicitarLiberacao(rotina, funcionario, tipoPermissao, descricaoLiberacao, tabela, idRegistro, descAdicionalLog, exibirLiberacao);
+            return new Permissao.PermissaoController().SolicitarLiberacao(rotina, funcionario, tipoPermissao, descricaoLiberacao, tabela, idRegistro, descAdicionalLog, exibirLiberacao);
         }
 
         /// <summary>
@@ -313,7 +314,7 @@ namespace Gestor.Controllers.Core
             }
 
             // MAX is read as int, so this is only meant for integer columns.
-            return ConexaoDB.ObterConexao().Query<int>(sql, param, transacao).FirstOrDefault();
+            return Conexao.GetConexao().Query<int>(sql, param, transacao).FirstOrDefault();
         }
     }
 }
