@@ -16,6 +16,7 @@ using System.Windows.Forms;
 
 namespace Gestor
 {
+    using Estado = DFe.Classes.Entidades.Estado;
     /// <summary>
     /// Module flags and MDFe settings are process-wide static state, shared by every form that
     /// reads them.

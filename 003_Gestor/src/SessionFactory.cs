@@ -411,7 +411,7 @@ namespace Gestor
                 {
                     // Each statement is followed by "; " and a line break, e.g. "ALTER TABLE t
                     // ...; " then a new line.
-                    strSQL += string.Format("{1}; {0}", Environment.NewLine, sql);
+                    strSQL += string.Format("{1}; {0}", System.Environment.NewLine, sql);
                 };
                 // The callback receives each generated statement, and the statements are also
                 // executed against the database.

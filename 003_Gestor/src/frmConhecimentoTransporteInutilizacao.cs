@@ -17,7 +17,7 @@ namespace Gestor
     {
         public static CTeRetornoEvento InutilizarCTe(ConhecimentoTransporteInutilizacao CTeInutilizacao)
         {
-            CTe cte = new CTe();
+            Cybevia.DFe.Interop.Classes.CTe.CTe cte = new Cybevia.DFe.Interop.Classes.CTe.CTe();
             cte.CertificadoArquivo = AppInfo.Configuracao.CertificadoArquivo;
 
             // Any AmbienteCTe value other than "P", including null or empty, sends the request to

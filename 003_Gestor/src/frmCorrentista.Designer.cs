@@ -298,7 +298,7 @@ namespace Gestor
       }
     }
 
-    private void OnGrupoItemChecked(object sender, ItemCheckEventArgs e)
+    private void OnGrupoItemChecked(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
     {
       Correntista a1 = null;
       try

@@ -18,6 +18,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace Gestor
 {
+    using Expression = System.Linq.Expressions.Expression;
     public partial class frmMovimento : Gestor.Padrao.JanelaPadrao
     {
         private System.ComponentModel.IContainer components;
@@ -26,7 +27,7 @@ namespace Gestor
         private DevExpress.XtraEditors.GroupControl groupControlMovimento;
         private DevExpress.XtraEditors.TextEdit ValorEdit;
         private System.Windows.Forms.Label labelCodigo;
-        private DevExpress.XtraEditors.SearchLookUpEdit CorrentistaLookUp;
+        private DevExpress.XtraEditors.GridLookUpEdit CorrentistaLookUp;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewCorrentista;
         private System.Windows.Forms.Label labelCorrentista;
         private DevExpress.XtraGrid.GridControl gridControlPrincipal;
@@ -56,24 +57,24 @@ namespace Gestor
         private DevExpress.XtraEditors.GroupControl groupControlCorrentista;
         private DevExpress.XtraEditors.TextEdit textEditNomeCorrentista;
         private System.Windows.Forms.Label labelNomeCorrentista;
-        private DevExpress.XtraBars.BarLargeButtonItem barButtonItemSalvar;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSalvar;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnNomeCorrentista;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnCodigoCorrentista;
-        private DevExpress.XtraBars.BarLargeButtonItem barButtonItemNovo;
-        private DevExpress.XtraBars.BarLargeButtonItem barButtonItemExcluir;
-        private DevExpress.XtraBars.BarLargeButtonItem barButtonItemCancelar;
-        private DevExpress.XtraBars.BarLargeButtonItem barButtonItemImprimir;
-        private DevExpress.XtraBars.BarLargeButtonItem BotaoAtualizar;
-        private DevExpress.XtraBars.BarLargeButtonItem BotaoExcluir;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemNovo;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemExcluir;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemCancelar;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemImprimir;
+        private DevExpress.XtraBars.BarButtonItem BotaoAtualizar;
+        private DevExpress.XtraBars.BarButtonItem BotaoExcluir;
         private System.Windows.Forms.Label labelCorrentistaBusca;
-        private DevExpress.XtraEditors.SearchLookUpEdit ContaCorrenteLookUp;
+        private DevExpress.XtraEditors.GridLookUpEdit ContaCorrenteLookUp;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewFuncionario;
         private System.Windows.Forms.BindingSource FuncionariosBindingSource;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnNomeFuncionario;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnCodigoFuncionario;
         private DevExpress.XtraEditors.LabelControl labelControlPeriodo;
         private DevExpress.XtraEditors.LabelControl labelControlStatus;
-        private DevExpress.XtraBars.BarLargeButtonItem barButtonItemRemover;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemRemover;
 
         #region Construtor
 
@@ -179,7 +180,7 @@ namespace Gestor
                 flag2 = flag;
                 Singletons.Sentinel060.Invoke(BotaoExcluir, (flag2 ? 1 : 0) == Singletons.IntConstants.GetIndex(136992));
                 Singletons.Sentinel060.Invoke(BotaoAtualizar, (flag2 ? 1 : 0) == Singletons.IntConstants.GetIndex(136996));
-                DevExpress.XtraBars.BarLargeButtonItem barLargeButtonItem = barButtonItemRemover;
+                DevExpress.XtraBars.BarButtonItem barLargeButtonItem = barButtonItemRemover;
                 int id;
                 // The remove button is shown only when three things hold together: a movement is
                 // selected, it has the given status, and the application configuration allows it.

@@ -13,6 +13,7 @@ using System.Xml.Serialization;
 
 namespace Gestor.Controllers
 {
+    using Estado = DFe.Classes.Entidades.Estado;
     public partial class CTeController
     {
 

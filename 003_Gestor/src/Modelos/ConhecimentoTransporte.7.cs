@@ -223,7 +223,7 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual void Imprimir(bool cancelada = false)
         {
-            CTe cte = default;
+            Cybevia.DFe.Interop.Classes.CTe.CTe cte = default;
             IDFeRetornoGetXML result = default;
 
             try
@@ -261,7 +261,7 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual void ImprimirPdf(bool cancelada = false, string path = "")
         {
-            CTe cte = default;
+            Cybevia.DFe.Interop.Classes.CTe.CTe cte = default;
             IDFeRetornoGetXML result = default;
 
             try

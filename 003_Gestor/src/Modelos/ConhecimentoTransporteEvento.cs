@@ -523,7 +523,7 @@ namespace Gestor.Modelos
 		{
 			// These are declared outside the try so the outer catch can log them. Any of them may
 			// still be null there if the failure happened early.
-			CTe cteXML = null;
+			Cybevia.DFe.Interop.Classes.CTe.CTe cteXML = null;
 			NHibernate.ISession session = null;
 			NHibernate.ITransaction transaction = null;
 

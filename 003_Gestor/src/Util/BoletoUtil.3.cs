@@ -6,6 +6,8 @@ using Singletons;
 
 namespace Gestor.Ferramentas
 {
+    using Banco = Boleto2Net.Banco;
+    using Boleto = Boleto2Net.Boleto;
     public static partial class BoletoUtil
     {
         /// <summary>

@@ -15,6 +15,7 @@ using Gestor.Modelos;
 
 namespace Gestor.Ferramentas
 {
+    using Estado = DFe.Classes.Entidades.Estado;
     public static partial class NFeUtil
     {
         public static TributoTipoMovimentacao RetornarTributoTipoMov(Modelos.Tributo tributo, Modelos.TipoMovimentacao tipoMovimentacao)

@@ -17,10 +17,10 @@ namespace Gestor.Ferramentas
 {
     public static partial class NFeUtil
     {
-        public static CTe RetornarCTeCartaCorrecao(ConhecimentoTransporteEvento cceCTE)
+        public static Cybevia.DFe.Interop.Classes.CTe.CTe RetornarCTeCartaCorrecao(ConhecimentoTransporteEvento cceCTE)
         {
             String cnpjSomenteNumeros = "";
-            CTe cte = null;
+            Cybevia.DFe.Interop.Classes.CTe.CTe cte = null;
 
             try
             {
@@ -35,7 +35,7 @@ namespace Gestor.Ferramentas
                     cnpjSomenteNumeros = AppInfo.Configuracao.Cnpj;
                 }
 
-                cte = new CTe();
+                cte = new Cybevia.DFe.Interop.Classes.CTe.CTe();
                 cte.Empresa = AppInfo.Configuracao.Empresa;
                 // InformacoesCTe is built with the CNPJ chosen above, so the event is issued under
                 // the document's company rather than under the configured Empresa set just before.

@@ -96,7 +96,7 @@ namespace Gestor.Views.Servico {
         private SearchLookUpEdit cdeInfoAdicional;
         private GridView searchLookUpEditInfoAdicionalView;
         private GridColumn gridColumn16;
-        private VGridControl vGridControl1;
+        private VGridControl verticalGridControl1;
         private LayoutControlItem layoutControlItem16;
         private LayoutControlItem layoutControlItem17;
         private GridColumn gridColumn17;
