@@ -1,16 +1,16 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Gestor.Classes;
+using Gestor.Enums;
 
 namespace Gestor.Controles
 {
     /// <summary>
-    /// Controle de filtro por período: uma lista de períodos prontos e as datas inicial e final, que o usuário pode alterar.
+    /// Controle de filtro por período: os períodos de TipoPeriodoEnum e as datas inicial e final, que o usuário pode alterar.
     /// </summary>
     public class FiltroPeriodo : XtraUserControl
     {
-        private static readonly string[] Periodos = { "Hoje", "Esta semana", "Este mês", "Mês anterior", "Este ano" };
-
         private GroupControl grpPeriodo;
         private ComboBoxEdit cboPeriodo;
         private DateEdit dtInicial;
@@ -20,7 +20,8 @@ namespace Gestor.Controles
         public FiltroPeriodo()
         {
             InitializeComponent();
-            this.cboPeriodo.Properties.Items.AddRange(Periodos);
+            foreach (TipoPeriodoEnum periodo in Enum.GetValues(typeof(TipoPeriodoEnum)))
+                this.cboPeriodo.Properties.Items.Add(RetornoFiltroPeriodo.GetDadosPeriodo(periodo).Texto);
             this.IndicePeriodo = 0;
         }
 
@@ -31,7 +32,7 @@ namespace Gestor.Controles
         }
 
         /// <summary>
-        /// Índice do período pronto selecionado; ao mudar, as datas inicial e final passam a ser as do período.
+        /// Índice em TipoPeriodoEnum do período selecionado; ao mudar, as datas inicial e final passam a ser as do período.
         /// </summary>
         public int IndicePeriodo
         {
@@ -71,30 +72,11 @@ namespace Gestor.Controles
 
         private void cboPeriodo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DateTime hoje = DateTime.Today;
-            switch (cboPeriodo.SelectedIndex)
-            {
-                case 0:
-                    DataInicial = hoje;
-                    DataFinal = hoje;
-                    break;
-                case 1:
-                    DataInicial = hoje.AddDays(-(int)hoje.DayOfWeek);
-                    DataFinal = DataInicial.AddDays(6);
-                    break;
-                case 2:
-                    DataInicial = new DateTime(hoje.Year, hoje.Month, 1);
-                    DataFinal = DataInicial.AddMonths(1).AddDays(-1);
-                    break;
-                case 3:
-                    DataInicial = new DateTime(hoje.Year, hoje.Month, 1).AddMonths(-1);
-                    DataFinal = DataInicial.AddMonths(1).AddDays(-1);
-                    break;
-                case 4:
-                    DataInicial = new DateTime(hoje.Year, 1, 1);
-                    DataFinal = new DateTime(hoje.Year, 12, 31);
-                    break;
-            }
+            if (cboPeriodo.SelectedIndex < 0)
+                return;
+            RetornoFiltroPeriodo dados = RetornoFiltroPeriodo.GetDadosPeriodo((TipoPeriodoEnum)cboPeriodo.SelectedIndex);
+            DataInicial = dados.DataInicial;
+            DataFinal = dados.DataFinal;
         }
 
         private void InitializeComponent()

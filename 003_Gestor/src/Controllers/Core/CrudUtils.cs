@@ -1,6 +1,3 @@
-using System.Globalization;
-using System.Text;
-
 namespace Gestor.Controllers.Core
 {
     public static class CrudUtils
@@ -10,15 +7,7 @@ namespace Gestor.Controllers.Core
         /// </summary>
         public static string RemoveAccents(this string texto)
         {
-            if (texto == null)
-                return null;
-            var sb = new StringBuilder();
-            foreach (var c in texto.Normalize(NormalizationForm.FormD))
-            {
-                if (CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark)
-                    sb.Append(c);
-            }
-            return sb.ToString().Normalize(NormalizationForm.FormC);
+            return texto.RemoverAcentuacao();
         }
     }
 }
