@@ -1,0 +1,33 @@
+// Stand-in for the Stimulsoft Reports engine (the host that loads the plug-in), which can't be had here.
+using Stimulsoft.Report.Dictionary;
+
+namespace Stimulsoft.Report
+{
+    /// <summary>A report: here only its dictionary of databases, data sources and data.</summary>
+    public class StiReport
+    {
+        public StiDictionary Dictionary { get; } = new StiDictionary();
+    }
+
+    public enum StiRetrieveColumnsMode
+    {
+        SchemaOnly,
+        KeyInfo
+    }
+
+    /// <summary>Engine-wide options.</summary>
+    public static class StiOptions
+    {
+        public static class Engine
+        {
+            /// <summary>How columns are read from a stored procedure: schema only, or with key information.</summary>
+            public static StiRetrieveColumnsMode RetriveColumnsMode { get; set; } = StiRetrieveColumnsMode.SchemaOnly;
+
+            /// <summary>When set, errors met while connecting data are logged and not rethrown.</summary>
+            public static bool HideExceptions { get; set; }
+
+            /// <summary>When set, errors are not shown to the user.</summary>
+            public static bool HideMessages { get; set; }
+        }
+    }
+}
