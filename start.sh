@@ -14,6 +14,6 @@ scripts/setup.sh
 [ -f "$exe" ] || dotnet build Suite.slnx -c Release -nologo -v q -clp:ErrorsOnly
 scripts/db.sh
 python3 stubs/ConsultaServer/server.py & export CONSULTA_URL=http://127.0.0.1:18090
-export MONO_IOMAP=all LC_ALL=C.UTF-8
+export LC_ALL=C.UTF-8
 export LD_LIBRARY_PATH="$PWD/stubs/native/build${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 if [ -n "${DISPLAY:-}" ]; then exec mono "$exe" "$@"; else exec xvfb-run -a mono "$exe" "$@"; fi

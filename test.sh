@@ -7,7 +7,7 @@ scripts/setup.sh
 dotnet build Suite.slnx -c Release -nologo -v q -clp:ErrorsOnly
 scripts/db.sh
 python3 stubs/ConsultaServer/server.py & export CONSULTA_URL=http://127.0.0.1:18090
-export MONO_IOMAP=all LC_ALL=C.UTF-8
+export LC_ALL=C.UTF-8
 export LD_LIBRARY_PATH="$PWD/stubs/native/build${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 mkdir -p TestResults

@@ -1,4 +1,3 @@
-using CentralGestor.IntegracaoMobile;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.UserSkins;

@@ -8,7 +8,7 @@ using System.Drawing;
 namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
-    public class UserLookAndFeel
+    public class UserLookAndFeel : DevExpress.Skins.ISkinProvider
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel(null);
         string skinName = "DevExpress Style";
@@ -54,6 +54,8 @@ namespace DevExpress.LookAndFeel
 
 namespace DevExpress.Skins
 {
+    // What holds a skin name (a look-and-feel); SVG palettes are taken from it.
+    public interface ISkinProvider { string SkinName { get; } }
     public class SkinContainer
     {
         public SkinContainer(string name) { SkinName = name; }

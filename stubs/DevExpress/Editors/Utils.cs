@@ -45,6 +45,8 @@ namespace DevExpress.Utils
         public bool UseImage { get; set; }
     }
 
+    // The appearance painters use when a control gives none.
+    public static class PaintAppearance { public static AppearanceObject Default { get; } = new AppearanceObject(); }
     public class AppearanceObject
     {
         Font font;
@@ -389,6 +391,14 @@ namespace DevExpress.Utils.Svg
         public Image Render(object palette) { return image.Render(palette, 1); }
         public Image Render(Size size, object palette) { return new Bitmap(Math.Max(1, size.Width), Math.Max(1, size.Height)); }
         public Image Render(object palette, double scale) { return image.Render(palette, scale); }
+        public Image Render(ISvgPaletteProvider palette, ref SizeF size, DefaultBoolean a, DefaultBoolean b) { size = new SizeF((float)image.Width, (float)image.Height); return image.Render(palette, 1); }
+    }
+    // The colours an SVG is drawn with; the blank rendering here uses none of them.
+    public interface ISvgPaletteProvider { }
+    public static class SvgPaletteHelper
+    {
+        class Palette : ISvgPaletteProvider { }
+        public static ISvgPaletteProvider GetSvgPalette(DevExpress.Skins.ISkinProvider provider, DevExpress.Utils.Drawing.ObjectState state) { return new Palette(); }
     }
 }
 
@@ -437,6 +447,18 @@ namespace DevExpress.Utils.Extensions
 
 namespace DevExpress.Utils.Drawing
 {
+    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+    // Draws a text glyph (the letters of a name on a rounded box) in place of an image.
+    public static class StubPainter
+    {
+        public static void DrawImage(AppearanceObject appearance, GraphicsCache cache, StubGlyphOptions options, string text, Rectangle bounds, DevExpress.Skins.ISkinProvider provider, ObjectState state)
+        {
+            appearance.FillRectangle(cache, bounds);
+            using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+            using (var brush = new SolidBrush(appearance.ForeColor.IsEmpty ? SystemColors.ControlText : appearance.ForeColor))
+                cache.DrawString(text, appearance.Font, brush, bounds, format);
+        }
+    }
     public enum GlyphTextSymbolCount { One, Two, Three, Four, Five, SixSymbols = 6 }
     public enum ImageLayoutMode { Default, Stretch, ZoomInside, ZoomOutside, MiddleCenter, TopLeft, Squeeze }
     public enum GlyphBackgroundType { Ellipse, Rectangle, RoundedRect }
