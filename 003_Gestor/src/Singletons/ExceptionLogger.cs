@@ -24,6 +24,32 @@ namespace Singletons
         public static void HandleException(Exception ex, params object[] dados) { Registrar("HandleException", ex, dados); }
         public static void DefaultException(Exception ex, params object[] dados) { Registrar("DefaultException", ex, dados); }
         public static void CatchPadrao(Exception ex, params object[] dados) { Registrar("CatchPadrao", ex, dados); }
+        public static void LogErrorWith3Values(Exception ex, params object[] dados) { Registrar("LogErrorWith3Values", ex, dados); }
+        public static void LogErrorWith5Values(Exception ex, params object[] dados) { Registrar("LogErrorWith5Values", ex, dados); }
+        public static void LogErrorWith6Values(Exception ex, params object[] dados) { Registrar("LogErrorWith6Values", ex, dados); }
+        public static void LogErrorWithState(Exception ex, params object[] dados) { Registrar("LogErrorWithState", ex, dados); }
+        public static void LogErrorWithLocals(Exception ex, params object[] dados) { Registrar("LogErrorWithLocals", ex, dados); }
+        public static void LogErrorArgs(Exception ex, params object[] dados) { Registrar("LogErrorArgs", ex, dados); }
+        public static void LogDetailedError(Exception ex, params object[] dados) { Registrar("LogDetailedError", ex, dados); }
+        public static void LogConversionError(Exception ex, params object[] dados) { Registrar("LogConversionError", ex, dados); }
+        public static void LogItemError(Exception ex, params object[] dados) { Registrar("LogItemError", ex, dados); }
+        public static void LogKeyError(Exception ex, params object[] dados) { Registrar("LogKeyError", ex, dados); }
+        public static void LogLoadError(Exception ex, params object[] dados) { Registrar("LogLoadError", ex, dados); }
+        public static void LogPrivateMethodError(Exception ex, params object[] dados) { Registrar("LogPrivateMethodError", ex, dados); }
+        public static void LogQueryError(Exception ex, params object[] dados) { Registrar("LogQueryError", ex, dados); }
+        public static void LogReleaseError(Exception ex, params object[] dados) { Registrar("LogReleaseError", ex, dados); }
+        public static void LogRowStyleError(Exception ex, params object[] dados) { Registrar("LogRowStyleError", ex, dados); }
+        public static void LogSaveXmlError(Exception ex, params object[] dados) { Registrar("LogSaveXmlError", ex, dados); }
+        public static void LogTransactionError(Exception ex, params object[] dados) { Registrar("LogTransactionError", ex, dados); }
+        public static void LogExceptionWithValues(Exception ex, params object[] dados) { Registrar("LogExceptionWithValues", ex, dados); }
+        public static void LogExceptionWithLocals(Exception ex, params object[] dados) { Registrar("LogExceptionWithLocals", ex, dados); }
+        public static void LogEditException(Exception ex, params object[] dados) { Registrar("LogEditException", ex, dados); }
+        public static void LogKeyHandlerException(Exception ex, params object[] dados) { Registrar("LogKeyHandlerException", ex, dados); }
+        public static void LogPopupException(Exception ex, params object[] dados) { Registrar("LogPopupException", ex, dados); }
+        public static void LogQueryException(Exception ex, params object[] dados) { Registrar("LogQueryException", ex, dados); }
+        public static void LogStateException(Exception ex, params object[] dados) { Registrar("LogStateException", ex, dados); }
+        public static void LogEvent(Exception ex, params object[] dados) { Registrar("LogEvent", ex, dados); }
+        public static void CatchPadraoDetalhado(Exception ex, params object[] dados) { Registrar("CatchPadraoDetalhado", ex, dados); }
 
         private static void Registrar(string origem, Exception ex, object[] dados)
         {

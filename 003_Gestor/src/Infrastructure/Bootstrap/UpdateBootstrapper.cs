@@ -36,10 +36,10 @@ namespace Gestor.Infrastructure.Bootstrap
                     .CreateSQLQuery("select prop_value from propertybag where prop_key = 'update_atualizarPara'")
                     .FutureValue<long>().Value;
 
-                // VerificadorAtualizacao decides whether to update, to record the running
+                // UpdateDecision decides whether to update, to record the running
                 // revision, or to do nothing, based on the installed and recorded revisions.
-                AcaoAtualizacao acao = VerificadorAtualizacao.Verificar(AppInfo.Revisao, atualizarPara);
-                if (acao == AcaoAtualizacao.Atualizar)
+                AcaoAtualizacao acao = UpdateDecision.Decidir(AppInfo.Revisao, atualizarPara);
+                if (acao == AcaoAtualizacao.AtualizacaoDisponivel)
                 {
                     // The splash is closed before asking, so the question is not left behind it.
                     SplashHelper.Fechar();
@@ -87,7 +87,7 @@ namespace Gestor.Infrastructure.Bootstrap
                         }
                     }
                 }
-                else if (acao == AcaoAtualizacao.RegistrarVersao)
+                else if (acao == AcaoAtualizacao.AtualizarVersaoBanco)
                 {
                     // Records the running revision as the target, so later startups compare
                     // against it.

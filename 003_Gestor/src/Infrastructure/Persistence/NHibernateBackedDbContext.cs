@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Gestor.Abstractions;
 using Gestor.Repositorios;
+using Singletons;
 
 namespace Gestor.Infrastructure.Persistence
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Gestor.Modelos;
 using Gestor.Repositorios;
+using Singletons;
 
 namespace Gestor.Infrastructure.Persistence
 {

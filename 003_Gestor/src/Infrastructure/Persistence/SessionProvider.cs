@@ -1,5 +1,6 @@
 using System;
 using Gestor.Repositorios;
+using Singletons;
 using NHibernate;
 
 namespace Gestor.Infrastructure.Persistence

@@ -7,8 +7,8 @@ namespace Gestor.Classes.Boleto.Banco
         }
 
         /// <summary>
-        /// Any code other than "104", "748" or "756", including null or an empty string, yields
-        /// BancoBrasil, so an unknown bank never causes an error here.
+        /// Any code other than "104" or "748", including "756", null or an empty string, yields
+        /// this class's own base mapping, so an unknown bank never causes an error here.
         /// </summary>
         public static IBanco GetBanco(string codigo)
         {
@@ -19,9 +19,9 @@ namespace Gestor.Classes.Boleto.Banco
                 case "748":
                     return new BancoSicredi();
                 case "756":
-                    return new BancoSicoob();
+                    return new Banco();
                 default:
-                    return new BancoBrasil();
+                    return new Banco();
             }
         }
 

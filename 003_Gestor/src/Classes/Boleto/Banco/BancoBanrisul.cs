@@ -25,7 +25,7 @@ namespace Gestor.Classes.Boleto.Banco
                 case "9": //Baixa
                     return TipoOcorrenciaEnum.BaixaTitulo;
                 default:  //Diversos
-                    return TipoOcorrenciaEnum.DiversasOcorrencias;
+                    return TipoOcorrenciaEnum.Outros;
             }
         }
 
