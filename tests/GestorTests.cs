@@ -1,0 +1,84 @@
+using Gestor.Infrastructure.Bootstrap;
+using Gestor.Infrastructure.Persistence;
+using MySql.Data.MySqlClient;
+using Xunit;
+using Bancos = Gestor.Classes.Boleto.Banco;
+
+namespace Tests
+{
+    public class GestorTests
+    {
+        private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
+
+        [Fact]
+        public void Update_decision_offers_the_update_when_the_database_is_ahead_and_records_the_revision_when_the_app_is()
+        {
+            Assert.Equal(AcaoAtualizacao.AtualizacaoDisponivel, UpdateDecision.Decidir(10, 12));
+            Assert.Equal(AcaoAtualizacao.AtualizarVersaoBanco, UpdateDecision.Decidir(12, 10));
+            Assert.Equal(AcaoAtualizacao.Nenhuma, UpdateDecision.Decidir(12, 12));
+        }
+
+        [Fact]
+        public void Return_occurrence_codes_are_read_by_the_table_of_the_bank_chosen_by_its_code()
+        {
+            // "26" confirms entry only at Caixa, "97" is a partial settlement only at Sicredi and
+            // "32" a write-off only in the base table that Sicoob and unknown banks use.
+            Assert.Equal(Bancos.TipoOcorrenciaEnum.ConfirmacaoEntrada, Bancos.Banco.GetBanco("104").GetTipoOcorrencia("26"));
+            Assert.Equal(Bancos.TipoOcorrenciaEnum.Outros, Bancos.Banco.GetBanco("748").GetTipoOcorrencia("26"));
+            Assert.Equal(Bancos.TipoOcorrenciaEnum.LiquidacaoParcial, Bancos.Banco.GetBanco("748").GetTipoOcorrencia("97"));
+            Assert.Equal(Bancos.TipoOcorrenciaEnum.Outros, Bancos.Banco.GetBanco("104").GetTipoOcorrencia("97"));
+            Assert.Equal(Bancos.TipoOcorrenciaEnum.BaixaTitulo, Bancos.Banco.GetBanco("756").GetTipoOcorrencia("32"));
+            Assert.Equal(Bancos.TipoOcorrenciaEnum.BaixaTitulo, Bancos.Banco.GetBanco("001").GetTipoOcorrencia("32"));
+            Assert.Equal(Bancos.TipoOcorrenciaEnum.Outros, Bancos.Banco.GetBanco("748").GetTipoOcorrencia("32"));
+        }
+
+        private static long Contar(MySqlConnection cx)
+        {
+            return (long)new MySqlCommand("SELECT COUNT(*) FROM gestor_scoped_test.itens", cx).ExecuteScalar();
+        }
+
+        private static void Inserir(ScopedDbContext ctx)
+        {
+            var cmd = (MySqlCommand)ctx.Connection.CreateCommand();
+            cmd.Transaction = (MySqlTransaction)ctx.Transaction;
+            cmd.CommandText = "INSERT INTO gestor_scoped_test.itens (nome) VALUES (@nome)";
+            cmd.Parameters.AddWithValue("@nome", "item");
+            cmd.ExecuteNonQuery();
+        }
+
+        [Fact]
+        public void Scoped_context_commits_or_discards_the_work_done_in_its_transaction_on_the_callers_connection()
+        {
+            using (var cx = new MySqlConnection(Servidor))
+            {
+                cx.Open();
+                foreach (string sql in new[]
+                {
+                    "DROP DATABASE IF EXISTS gestor_scoped_test",
+                    "CREATE DATABASE gestor_scoped_test",
+                    "CREATE TABLE gestor_scoped_test.itens (id INT AUTO_INCREMENT PRIMARY KEY, nome VARCHAR(20)) ENGINE=InnoDB",
+                })
+                    new MySqlCommand(sql, cx).ExecuteNonQuery();
+
+                var ctx = new ScopedDbContext(cx);
+                ctx.BeginTransaction();
+                Inserir(ctx);
+                ctx.Rollback();
+                Assert.Equal(0, Contar(cx));
+
+                ctx.BeginTransaction();
+                Inserir(ctx);
+                ctx.Commit();
+                Assert.Equal(1, Contar(cx));
+
+                // Work left open when the context is disposed is rolled back, and the caller's
+                // connection stays open.
+                ctx.BeginTransaction();
+                Inserir(ctx);
+                ctx.Dispose();
+                Assert.Equal(System.Data.ConnectionState.Open, cx.State);
+                Assert.Equal(1, Contar(cx));
+            }
+        }
+    }
+}
