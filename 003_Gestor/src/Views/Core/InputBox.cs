@@ -181,7 +181,7 @@ namespace Gestor.Views.Core
         }
 
         /// <summary>
-        /// Blocks until the dialog closes; Input is set only on OK, so after Cancel or closing with
+        /// Blocks until the dialog closes; Text is set only on OK, so after Cancel or closing with
         /// the title-bar button the caller sees Result without the typed text.
         /// </summary>
         public static InputBoxResult Show(bool isPassword, string msg = "")
@@ -206,7 +206,7 @@ namespace Gestor.Views.Core
                     InputBoxResult boxResult = new InputBoxResult();
                     boxResult.Result = result;
                     // Text is read before the finally block disposes the dialog and its controls.
-                    boxResult.Input = dialog.txtMessage.Text;
+                    boxResult.Text = dialog.txtMessage.Text;
                     return boxResult;
                 }
                 InputBoxResult on = new InputBoxResult();
