@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Gestor.Views.Core;
 using Gestor.Infrastructure.Bootstrap;
 using Gestor.Infrastructure.Persistence;
 using MySql.Data.MySqlClient;
@@ -79,6 +83,38 @@ namespace Tests
                 Assert.Equal(System.Data.ConnectionState.Open, cx.State);
                 Assert.Equal(1, Contar(cx));
             }
+        }
+
+        // The input dialog: OK gives back the typed text, masked while typed when it is a password;
+        // closing it gives back no text.
+        [Fact]
+        public void Input_box_gives_back_the_typed_text_on_ok_and_none_when_closed()
+        {
+            InputBoxResult Responder(bool senha, string botao, Action<TextBox> conferir)
+            {
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var caixa = Application.OpenForms.OfType<InputBox>().FirstOrDefault();
+                    if (caixa == null) return;
+                    timer.Stop();
+                    var texto = caixa.Controls.OfType<TextBox>().Single();
+                    texto.Text = "segredo123";
+                    conferir(texto);
+                    caixa.Controls.OfType<Button>().Single(b => b.Name == botao).PerformClick();
+                };
+                timer.Start();
+                try { return InputBox.Show(senha, "Senha do certificado"); }
+                finally { timer.Dispose(); }
+            }
+
+            InputBoxResult ok = Responder(true, "btnOk", t => Assert.Equal('*', t.PasswordChar));
+            Assert.Equal(DialogResult.OK, ok.Result);
+            Assert.Equal("segredo123", ok.Text);
+
+            InputBoxResult fechado = Responder(false, "btnCloseMessage", t => Assert.Equal('\0', t.PasswordChar));
+            Assert.Equal(DialogResult.Cancel, fechado.Result);
+            Assert.Null(fechado.Text);
         }
     }
 }

@@ -213,7 +213,7 @@ namespace Tests
                     new Thread(() => { for (int i = 0; i < 600; i++) { Thread.Sleep(100);
                         try { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Text == ""Cybevia - Atualização do sistema"") {
                             foreach (FieldInfo c in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)) if (c.FieldType == typeof(string)) Console.WriteLine(c.GetValue(f));
-                            Environment.Exit(3); } } catch (InvalidOperationException) { } } Environment.Exit(4); }) { IsBackground = true }.Start();
+                            Environment.Exit(3); } } catch (Exception) { } } Environment.Exit(4); }) { IsBackground = true }.Start();
                     Assembly.LoadFrom(a[0]).EntryPoint.Invoke(null, new object[] { new[] { a[1] } }); } }", "System.Windows.Forms.dll", "System.Core.dll");
 
             int saida;

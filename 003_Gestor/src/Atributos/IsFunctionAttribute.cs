@@ -1,4 +1,3 @@
-using Gestor.Models.Core;
 using System;
 
 namespace Gestor.Atributos
