@@ -55,6 +55,20 @@ namespace Tests
             Assert.Equal("CNPJ inválido", Assert.Throws<Exception>(() => new ConsultaDados().ConsultaCNPJWS("123")).Message);
         }
 
+        // The Receita look-ups need a captcha image, written to a file for the user to read, and the
+        // service's answer; a refusal comes back as an exception with the service's message.
+        [Fact]
+        public void Captcha_look_ups_write_the_image_and_raise_the_service_refusal()
+        {
+            var consulta = new ConsultaDados();
+            string imagem = consulta.GerarCaptchaCNPJ();
+            Assert.True(new FileInfo(imagem).Length > 0);
+            File.Delete(imagem);
+            var erro = Assert.Throws<Exception>(() => consulta.ConsultarCPF("12345678909", "01/01/1980", "abcde"));
+            Assert.False(string.IsNullOrEmpty(erro.Message));
+            Assert.DoesNotContain("|", erro.Message);
+        }
+
         [Fact]
         public void ConsultarSintegra_reads_the_state_page_and_a_missing_taxpayer()
         {

@@ -37,6 +37,31 @@ namespace Tests
             Assert.Contains("<CFOP>5102</CFOP>", nfe.XmlNfe);
         }
 
+        // After sending, the NF-e's events come back as the library reports them: cancellation and
+        // correction letter through the inner event of lot 128, voiding and service status as they are.
+        [Fact]
+        public void NFe_events_cancellation_correction_voiding_and_status_are_read_from_the_library()
+        {
+            var nfe = new SuperNF.NFe { Certificado = "cert.pfx", UFWebServices = "PB" };
+            string chave = "25261212345678000199550010000003211123456787";
+
+            var cancelamento = nfe.CancelarNFe(chave, "12345678000199", "2026-12-13T11:00:00-03:00", "ERRO NA DIGITACAO DO PEDIDO", "325261212345678", "<NFe/>");
+            Assert.Equal(135, cancelamento.cStat);
+            Assert.False(string.IsNullOrEmpty(cancelamento.nProt));
+            Assert.Contains("<tpEvento>110111</tpEvento>", cancelamento.XML);
+
+            var carta = nfe.CartaCorrecao("<NFe/>", chave, "12345678000199", "2", "2026-12-13T11:00:00-03:00", "ENDERECO DE ENTREGA CORRIGIDO");
+            Assert.Equal(135, carta.cStat);
+            Assert.Contains("<nSeqEvento>2</nSeqEvento>", carta.XML);
+
+            var inutilizacao = nfe.InutilizarNumeracao("12345678000199", "26", "1", "55", "10", "12", "NUMERACAO PULADA NO SISTEMA");
+            Assert.Equal(102, inutilizacao.cStat);
+            Assert.False(string.IsNullOrEmpty(inutilizacao.nProt));
+            Assert.Contains("<nNFIni>10</nNFIni>", inutilizacao.XML);
+
+            Assert.Equal(107, nfe.StatusServico().cStat);
+        }
+
         [Fact]
         public void NFSe_is_sent_through_the_native_library()
         {
@@ -71,6 +96,24 @@ namespace Tests
             Assert.Equal(44, retorno.ChaveAcesso.Length);
             Assert.Contains("<chNFe>25261212345678000199550010000003211123456787</chNFe>", retorno.XML);
             Assert.Contains("<vCarga>1500.50</vCarga>", retorno.XML);
+        }
+
+        // An authorised MDF-e is cancelled or closed through the library's event reply.
+        [Fact]
+        public void MDFe_cancellation_and_closing_read_the_event_reply()
+        {
+            var mdfe = new MDFe { Certificado = "cert.pfx", UFWebServices = "PB" };
+            mdfe.Emit.CNPJ = "12345678000199";
+            string chave = "25261212345678000199580010000000121012345678";
+
+            var cancelamento = mdfe.CancelarMDFe("VIAGEM NAO REALIZADA PELO VEICULO", chave, "325261200000012", "12.345.678/0001-99", "PB", "");
+            Assert.Equal(135, cancelamento.cStat);
+            Assert.Equal(chave, cancelamento.ChaveAcesso);
+            Assert.Contains("<tpEvento>110111</tpEvento>", cancelamento.XML);
+
+            var encerramento = mdfe.Encerrar(chave, "325261200000012", 26, 2611606);
+            Assert.Equal(135, encerramento.cStat);
+            Assert.Contains("<tpEvento>110112</tpEvento>", encerramento.XML);
         }
     }
 }
