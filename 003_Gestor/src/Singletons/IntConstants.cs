@@ -1,0 +1,15 @@
+namespace Singletons
+{
+    /// <summary>
+    /// Tabela de números ocultos: os valores que os índices representam estão ocultos e não fazem parte do
+    /// primeiro commit. Cada índice devolve o padrão do tipo (0).
+    /// </summary>
+    public static class IntConstants
+    {
+        public static int GetIndex(int indice) { return 0; }
+        public static int GetValue(int indice) { return 0; }
+        public static float GetFloat(int indice) { return 0f; }
+        public static float GetSingle(int indice) { return 0f; }
+        public static double GetDouble(int indice) { return 0d; }
+    }
+}
