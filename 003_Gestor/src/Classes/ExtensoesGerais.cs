@@ -1,0 +1,91 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Singletons;
+
+namespace Gestor
+{
+    /// <summary>
+    /// Extensões de exceção com que telas e classes registram o erro capturado antes de relançá-lo:
+    /// todas repassam a Singletons.ExceptionLogger.
+    /// </summary>
+    public static class ExcecaoExt
+    {
+        public static void Log(this Exception ex, params object[] dados) { ExceptionLogger.Log(ex, dados); }
+        public static void LogError(this Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static void ToLog(this Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static void GravarArquivoLog(this Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static void MostrarTelaErro(this Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static void ExceptionHandler(this Exception ex, params object[] dados) { ExceptionLogger.HandleException(ex, dados); }
+        public static void ManipularExcecao(this Exception ex, params object[] dados) { ExceptionLogger.HandleException(ex, dados); }
+        public static void TratarErro(this Exception ex, params object[] dados) { ExceptionLogger.HandleException(ex, dados); }
+        public static void Tratar(this Exception ex, params object[] dados) { ExceptionLogger.HandleException(ex, dados); }
+
+        /// <summary>
+        /// Mensagem da exceção mais interna (a que deu origem ao erro).
+        /// </summary>
+        public static string ObterMensagemInternaExcecao(this Exception ex)
+        {
+            while (ex.InnerException != null) ex = ex.InnerException;
+            return ex.Message;
+        }
+    }
+
+    /// <summary>
+    /// Extensões de texto e número que os chamadores usam sob estes nomes.
+    /// </summary>
+    public static class TextoExt
+    {
+        public static bool IsEmpty(this string texto) { return string.IsNullOrEmpty(texto); }
+        public static bool IsNull(this string texto) { return string.IsNullOrEmpty(texto); }
+        public static bool EstaVazio(this string texto) { return string.IsNullOrWhiteSpace(texto); }
+        public static bool IsNullOrDbNull(this string texto) { return string.IsNullOrEmpty(texto); }
+
+        public static string FormatConsulta(this string formato, params object[] args) { return string.Format(formato, args); }
+        public static string Fi(this string formato, params object[] args) { return string.Format(formato, args); }
+        public static string Trocar(this string texto, string antigo, string novo) { return texto.Replace(antigo, novo); }
+        public static string CombinarPath(this string caminho, string complemento) { return Path.Combine(caminho, complemento); }
+
+        /// <summary>
+        /// Só os dígitos do texto (CNPJ, CPF, CEP, telefone).
+        /// </summary>
+        public static string SomenteNumeros(this string texto) { return texto == null ? string.Empty : new string(texto.Where(char.IsDigit).ToArray()); }
+        public static string ToNumeroString(this string texto) { return texto.SomenteNumeros(); }
+
+        /// <summary>
+        /// Acrescenta o complemento ao texto quando ele tem conteúdo.
+        /// </summary>
+        public static string AddComSeNaoNuloOuVazio(this string texto, string complemento)
+        {
+            return string.IsNullOrEmpty(complemento) ? texto : texto + complemento;
+        }
+
+        /// <summary>
+        /// Converte o texto numérico (vírgula ou ponto decimal); o que não converte fica 0.
+        /// </summary>
+        public static bool ConvertStringNumericaInDecimal(this string texto, out decimal valor)
+        {
+            return decimal.TryParse((texto ?? string.Empty).Replace(".", "").Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out valor);
+        }
+
+        // Textos e números ocultos chamados pelo número: devolvem o padrão do tipo (ver Singletons.StringTable).
+        public static string FormatComTexto(this string indice, params object[] args) { return StringTable.GetString(int.Parse(indice)); }
+        public static int? ParaInt(this string indice) { return IntConstants.GetIndex(int.Parse(indice)); }
+
+        /// <summary>
+        /// Trunca ou arredonda o valor nas casas decimais pedidas.
+        /// </summary>
+        public static decimal ToTruncar(this decimal valor, int decimais = 2, bool truncar = true)
+        {
+            if (!truncar) return Math.Round(valor, decimais);
+
+            var pow = (decimal)Math.Pow(10.0, decimais);
+            return Math.Truncate(pow * valor) / pow;
+        }
+
+        public static XmlNode MontarNodo(this XmlNode nodo, string nome) { return nodo == null ? null : nodo[nome]; }
+        public static XmlNode GetConteudo(this XmlNode nodo, string nome) { return nodo == null ? null : nodo[nome]; }
+    }
+}

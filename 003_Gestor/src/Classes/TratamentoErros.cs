@@ -1,0 +1,123 @@
+using System;
+using System.Windows.Forms;
+using Singletons;
+
+// Nomes sob os quais as telas e classes registram a exceção capturada antes de relançá-la:
+// todos fazem o mesmo trabalho de Singletons.ExceptionLogger, ao qual repassam.
+namespace Gestor
+{
+    public static class VerificadorDeErro
+    {
+        public static void RegistrarErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+
+    public static class ALog
+    {
+        public static void Add(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+
+    public static class LogExcecoes
+    {
+        public static void EscreverNoLogDeExcecoes(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static void EscreverNoLogDeExcecoes(string texto) { System.Diagnostics.Trace.TraceInformation(texto); }
+    }
+
+    public static class LogError
+    {
+        public static void Salvar(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+
+    public static class ManipuladorErro
+    {
+        public static class ExceptionHandler
+        {
+            public static void TrataErro(Exception ex, params object[] dados) { ExceptionLogger.HandleException(ex, dados); }
+        }
+    }
+
+    public class ControleExcecoes
+    {
+        public static readonly ControleExcecoes Instancia = new ControleExcecoes();
+        public void TratarExcecao(Exception ex, params object[] dados) { ExceptionLogger.HandleException(ex, dados); }
+    }
+
+    public static class ErrorMessageHandler
+    {
+        public static void CatchMessageExtendedStack(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static void RethrowMessageExtendedStack(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+
+    public static class Excessoes
+    {
+        public static void ExibirMensagemRuntimeExceptionGUI(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+
+    public static class Auxiliar
+    {
+        public static void LogFalha(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static void ExceptionLog(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static bool StringEhVazio(string texto) { return string.IsNullOrWhiteSpace(texto); }
+    }
+
+    public static class Comum
+    {
+        public static void TratarErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static bool VerificaSeNuloOuVazio(string texto) { return string.IsNullOrWhiteSpace(texto); }
+
+        public static class Util
+        {
+            public static void LogDeErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        }
+    }
+
+    public static partial class Funcoes
+    {
+        public static void TratarException(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static void Mensagens(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static void CriarLogDeErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+        public static void ExibirMensagemErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+
+        /// <summary>
+        /// Mostra a mensagem ao usuário com o erro capturado (o erro não segue adiante).
+        /// </summary>
+        public static DialogResult MensagemDeErroCatch(Exception ex, string mensagem)
+        {
+            ExceptionLogger.LogError(ex, mensagem);
+            return MessageBox.Show(mensagem + Environment.NewLine + ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+}
+
+namespace Gestor.IO
+{
+    public class LogErro
+    {
+        public void Incluir(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+
+        public static void Gravar(string mensagem, string detalhe) { System.Diagnostics.Trace.TraceError("{0} {1}", mensagem, detalhe); }
+    }
+}
+
+namespace Gestor.Classes
+{
+    public static class TratarErro
+    {
+        public static void ExibirMensagem(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+}
+
+namespace Gestor.Utilitarios
+{
+    public static class GerarLogExcecoes
+    {
+        public static void GeraLog(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+}
+
+namespace Gestor.Utilidades.TratamentoErros
+{
+    public static class TratamentoGeralErros
+    {
+        public static void TratarErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+}
