@@ -64,5 +64,17 @@ namespace Gestor
             sql = sql + Environment.NewLine;
             File.AppendAllText(logSQL, sql);
         }
+
+        // Registro da exceção capturada, sob os nomes que os chamadores usam (repassa a
+        // Singletons.ExceptionLogger; quem chama relança a exceção).
+        public static void GravarErro(Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
+        public static void GravarErros(Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
+        public static void TratarErro(Exception ex, params object[] dados) { Singletons.ExceptionLogger.HandleException(ex, dados); }
+        public static void Exception(Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogException(ex, dados); }
+        public static void ConsigirPegarLog(Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
+
+        // Mensagens de depuração e erro no modelo de texto do Serilog.
+        public static void Debug(string mensagem, params object[] valores) { Serilog.Log.Debug(mensagem, valores); }
+        public static void Error(string mensagem, params object[] valores) { Serilog.Log.Error(mensagem, valores); }
     }
 }

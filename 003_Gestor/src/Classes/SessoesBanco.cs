@@ -1,0 +1,115 @@
+using System;
+using System.Data;
+using MySql.Data.MySqlClient;
+using NHibernate;
+
+// Nomes sob os quais os chamadores pedem a sessão NHibernate ou a conexão do banco: todos são a
+// sessão compartilhada de SessionFactory (GetSession), uma sessão nova (OpenSession) ou a conexão
+// Dapper de Conexao (GetConexao), aos quais repassam.
+namespace Gestor
+{
+    public static class Sessao
+    {
+        public static ISession Current => SessionFactory.GetSession();
+        public static ISession getInstance() { return SessionFactory.GetSession(); }
+        public static ISession ObterSessaoAtual() { return SessionFactory.GetSession(); }
+        public static ISession ObterAtual() { return SessionFactory.GetSession(); }
+        public static ISession Obter() { return SessionFactory.GetSession(); }
+        public static ISession RetornaSessao() { return SessionFactory.GetSession(); }
+        public static ISession OpenSession() { return SessionFactory.OpenSession(); }
+        public static ISession FabricarSessao() { return SessionFactory.OpenSession(); }
+
+        public static ITransaction BeginTransaction() { return Current.BeginTransaction(); }
+        public static ICriteria CreateCriteria<T>() where T : class { return Current.CreateCriteria<T>(); }
+        public static ICriteria CreateCriteria(Type tipo) { return Current.CreateCriteria(tipo); }
+        public static IQueryOver<T, T> QueryOver<T>() where T : class { return Current.QueryOver<T>(); }
+        public static ISQLQuery CreateSQLQuery(string sql) { return Current.CreateSQLQuery(sql); }
+        public static T Get<T>(object id) { return Current.Get<T>(id); }
+        public static object Save(object registro) { return Current.Save(registro); }
+        public static void SaveOrUpdate(object registro) { Current.SaveOrUpdate(registro); }
+        public static void SalvarOuAlterar(object registro) { Current.SaveOrUpdate(registro); }
+        public static void Update(object registro) { Current.Update(registro); }
+        public static void Delete(object registro) { Current.Delete(registro); }
+        public static void Refresh(object registro) { Current.Refresh(registro); }
+        public static void Flush() { Current.Flush(); }
+    }
+
+    public static class SessionManager
+    {
+        public static ISession CurrentSession => SessionFactory.GetSession();
+        public static ISession GetCurrentSession() { return SessionFactory.GetSession(); }
+        public static ISession GetSession(object origem = null) { return SessionFactory.GetSession(); }
+        public static ISession OpenSession() { return SessionFactory.OpenSession(); }
+        public static ISession ObterNovaSession() { return SessionFactory.OpenSession(); }
+        public static void Current(Action<ISession> acao) { SessionFactory.ExecutarEmTransacao(acao); }
+    }
+
+    public class SessaoAtual
+    {
+        public static ISession Instance => SessionFactory.GetSession();
+        public static ISession Atual => SessionFactory.GetSession();
+        public static ISession RepositorioGenerico() { return SessionFactory.GetSession(); }
+        public static IQueryOver<T, T> QueryOver<T>() where T : class { return SessionFactory.GetSession().QueryOver<T>(); }
+        public static ICriteria CreateCriteria<T>() where T : class { return SessionFactory.GetSession().CreateCriteria<T>(); }
+    }
+
+    public static class NHibernateDAO
+    {
+        public static ISession GetSession() { return SessionFactory.GetSession(); }
+        public static IDbConnection GetConnection() { return SessionFactory.GetSession().Connection; }
+    }
+
+    public static class DaoFactory
+    {
+        public static ISessionFactory SessionFactory => Gestor.SessionFactory.GetFactory();
+        public static ISession AbrirSessao() { return Gestor.SessionFactory.OpenSession(); }
+        public static MySqlConnection AbrirConexaoFB() { return Gestor.SessionFactory.MysqlConnection(); }
+    }
+
+    public static class CDbConnection
+    {
+        public static IDbConnection GetInstance() { return Conexao.GetConexao(); }
+        public static IDbTransaction GetTransaction(IDbConnection conexao) { return conexao.BeginTransaction(); }
+    }
+
+    public static class Db
+    {
+        public static ISession Session => SessionFactory.GetSession();
+        public static ISession session => SessionFactory.GetSession();
+        public static ISession NHibernateSession => SessionFactory.GetSession();
+        public static IDbConnection Connection => Conexao.GetConexao();
+        public static string ConnectionString => Conexao.GetCurrentConnectionString();
+        public static IDbConnection GetConnection() { return Conexao.GetConexao(); }
+
+        /// <summary>
+        /// Conexão nova e aberta, do chamador.
+        /// </summary>
+        public static IDbConnection NewConnection(string connectionString = null)
+        {
+            var conexao = new MySqlConnection(connectionString ?? Conexao.GetCurrentConnectionString());
+            conexao.Open();
+            return conexao;
+        }
+    }
+}
+
+namespace Gestor.Modelos
+{
+    public class NHibernateHelper
+    {
+        public static NHibernateHelper Instancia { get; } = new NHibernateHelper();
+        public static NHibernateHelper Manager => Instancia;
+        public static ISessionFactory Fabrica => SessionFactory.GetFactory();
+        public static ISession Sessao => SessionFactory.GetSession();
+        public static ISession CurrentSession => SessionFactory.GetSession();
+        public static ISession GetCurrentSession() { return SessionFactory.GetSession(); }
+        public static ISession CarregarSession() { return SessionFactory.GetSession(); }
+        public static ISession ObterSessao() { return SessionFactory.GetSession(); }
+        public static ISession ConfigurarNHibernate() { return SessionFactory.GetSession(); }
+        public static ISession OpenSession() { return SessionFactory.OpenSession(); }
+        public static ISession CriarSessao() { return SessionFactory.OpenSession(); }
+        public static ISession CreateSession() { return SessionFactory.OpenSession(); }
+
+        public ISession Current => SessionFactory.GetSession();
+    }
+}
