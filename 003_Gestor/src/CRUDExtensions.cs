@@ -174,7 +174,7 @@ namespace Gestor
             registro.ValidarModelo(resultadosValicacaoCustomizada);
             // Attribute errors and custom errors are merged so the caller receives them all in a
             // single exception.
-            resultadosValicacao.AddRange(resultadosValicacaoCustomizada.Resultados);
+            resultadosValicacao.AddRange(resultadosValicacaoCustomizada.Results);
 
             if (resultadosValicacao.Count > 0)
             {

@@ -26,7 +26,7 @@ namespace Gestor
         {
             // Falls back to the stored DadosConexao when there is no connection or its
             // ConnectionString is null or empty.
-            if (Conn != null) { if (Check.IsNullOrEmpty(Conn.ConnectionString)) { return GetCurrentConnectionStringFromConfig(); } else { return GetCurrentConnectionStringFromConnection(); } } else { return GetCurrentConnectionStringFromConfig(); }
+            if (Conn != null) { if (string.IsNullOrEmpty(Conn.ConnectionString)) { return GetCurrentConnectionStringFromConfig(); } else { return GetCurrentConnectionStringFromConnection(); } } else { return GetCurrentConnectionStringFromConfig(); }
         }
 
         public static string GetCurrentConnectionStringFromConfig()
@@ -60,7 +60,7 @@ namespace Gestor
             string connStr = "Server={0}; Port={1};Uid=root; SslMode=Preferred".Fi(servidor, porta);
             // With an empty database name no database is selected, which lets CriarBancoDados
             // connect before the schema exists.
-            if (!Check.IsNullOrEmpty(nomeDB))
+            if (!string.IsNullOrEmpty(nomeDB))
             {
                 connStr += "; database=" + nomeDB;
             }
@@ -83,7 +83,7 @@ namespace Gestor
             }
             catch (Exception)
             {
-                "Erro na criação do banco de dados".ExibirMensagem_DialogResult(TipoMensagem.ERRO);
+                System.Windows.Forms.MessageBox.Show("Erro na criação do banco de dados", string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -145,7 +145,7 @@ namespace Gestor
         {
             try
             {
-                PropriedadesConexao.SetDadosConexao(dadosConexao);
+                DadosConexao = dadosConexao;
 
                 // The main connection must open before the log work, since a failure here is what
                 // routes to the schema creation path below.
@@ -162,9 +162,9 @@ namespace Gestor
             }
             catch (Exception err)
             {
-                // Only for the ControllerExtrair.SCHEMA database does this error lead to running
+                // Only for the SessionFactory.BancoDados database does this error lead to running
                 // the update scripts and retrying; every other failure is rethrown.
-                if (err.HResult == -2147467259 && dadosConexao.BancoDados == ControllerExtrair.SCHEMA)//Erro que o banco de dados não existe
+                if (err.HResult == -2147467259 && dadosConexao.BancoDados == SessionFactory.BancoDados)//Erro que o banco de dados não existe
                 {
 
                     AdaptarDB(dadosConexao.Servidor, dadosConexao.BancoDados, dadosConexao.Porta);
@@ -217,7 +217,7 @@ namespace Gestor
                     .WithScriptsEmbeddedInAssembly(assembly, s => s.StartsWith("Gestor.Controller.Banco.Scripts.Versoes.") && s.EndsWith(".sql"))
                     .WithTransaction()
                     .LogToAutodetectedLog()
-                    .WithExecutionTimeout(60.Segundos())
+                    .WithExecutionTimeout(TimeSpan.FromSeconds(60))
                     .Build();
 
                 string logConexao = "{0}_log".Fi(bancoDados);
@@ -227,7 +227,7 @@ namespace Gestor
                     .WithScriptsEmbeddedInAssembly(Assembly.GetExecutingAssembly(), s => s.StartsWith("Gestor.Controller.Log.Scripts.") && s.EndsWith(".sql"))
                     .WithTransaction()
                     .LogToAutodetectedLog()
-                    .WithExecutionTimeout(60.Segundos())
+                    .WithExecutionTimeout(TimeSpan.FromSeconds(60))
                     .Build();
 
                 // The notice form is modal, so the upgrade only starts after the user closes it.
@@ -259,7 +259,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Mensagens.MsgOk(("Erro ao atualizar o banco de dados. " + ex.Message).Capitalizar(), "Atualização do banco de dados");
+                System.Windows.Forms.MessageBox.Show(("Erro ao atualizar o banco de dados. " + ex.Message).Capitalize(), "Atualização do banco de dados");
             }
         }
 

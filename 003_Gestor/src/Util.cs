@@ -90,7 +90,7 @@ namespace Gestor
             {
                 var chave = c.GetCustomAttributes(true).Where(x => x is ChaveINIAttribute).SingleOrDefault() as ChaveINIAttribute;
 
-                ini.WriteString(secao.Nome ?? "", chave.Nome, c.GetValue(registro)?.ToString());
+                ini.WriteString(secao.Secao ?? "", chave.Chave, c.GetValue(registro)?.ToString());
             }
         }
 
@@ -127,7 +127,7 @@ namespace Gestor
                 {
                     var chave = c.GetCustomAttributes(true).Where(x => x is ChaveINIAttribute).SingleOrDefault() as ChaveINIAttribute;
 
-                    ini.WriteString($"{StringExt.Get(27953)}{secao.Nome}{registros}", chave.Nome, c.GetValue(registro)?.ToString());
+                    ini.WriteString($"{StringExt.Get(27953)}{secao.Secao}{registros}", chave.Chave, c.GetValue(registro)?.ToString());
 
                 }
 
@@ -150,14 +150,14 @@ namespace Gestor
 
             var chaves = ReflectionExt.GetPropriedadesComAtributo<ChaveINIAttribute>(classe);
 
-            var nomeSecao = secao.Nome ?? "";
+            var nomeSecao = secao.Secao ?? "";
 
             var registro = (T)Activator.CreateInstance(classe);
             foreach (var c in chaves)
             {
                 var chave = c.GetCustomAttributes(true).Where(x => x is ChaveINIAttribute).SingleOrDefault() as ChaveINIAttribute;
 
-                var value = ini.ReadString(nomeSecao, chave.Nome);
+                var value = ini.ReadString(nomeSecao, chave.Chave);
 
                 c.SetValue(registro, value.Convert(c.PropertyType));
             }
@@ -188,14 +188,14 @@ namespace Gestor
             for (int i = 1; i <= numerooRegistros; i += 1)
             {
 
-                var nomeSecao = $"{StringExt.Get(27953)}{secao.Nome}{i}";
+                var nomeSecao = $"{StringExt.Get(27953)}{secao.Secao}{i}";
                 var registro = (T)Activator.CreateInstance(classe);
                 chavesID.ForEach(x => x.SetValue(registro, i.ToString()));
                 foreach (var c in chaves)
                 {
                     var chave = c.GetCustomAttributes(true).Where(x => x is ChaveINIAttribute).SingleOrDefault() as ChaveINIAttribute;
 
-                    var value = ini.ReadString(nomeSecao, chave.Nome);
+                    var value = ini.ReadString(nomeSecao, chave.Chave);
 
                     c.SetValue(registro, value.Convert(c.PropertyType));
                 }
@@ -208,7 +208,7 @@ namespace Gestor
 
         public static bool ExisteDB(string nomeDB, IDbConnection conexao = null)
         {
-            conexao ??= new AppSistemaGestor().Conexao.Conectar();
+            conexao ??= Conexao.GetConexao();
 
             var sql = StringExt.Get(28130);
 

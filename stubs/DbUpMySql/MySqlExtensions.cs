@@ -36,5 +36,11 @@ namespace DbUp
             builder.Configure(c => c.Journal = new MySqlTableJournal(() => c.ConnectionManager, () => c.Log, schema, "schemaversions"));
             return builder;
         }
+
+        /// <summary>The log choice of earlier dbup-core versions (gone from 6.x): the trace log.</summary>
+        public static UpgradeEngineBuilder LogToAutodetectedLog(this UpgradeEngineBuilder builder)
+        {
+            return builder.LogToTrace();
+        }
     }
 }

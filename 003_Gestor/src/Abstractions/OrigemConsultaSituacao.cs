@@ -7,5 +7,6 @@ public enum OrigemConsultaSituacao
 {
     Direta = 0,
     Duplicidade = 1,
-    FalhaRetornoEnvio = 2
+    FalhaRetornoEnvio = 2,
+    Desconhecida = 3
 }

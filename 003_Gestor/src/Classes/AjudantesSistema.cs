@@ -53,3 +53,19 @@ namespace Gestor
         public static Modelos.Correntista UsuarioAcesso => AppInfo.Funcionario;
     }
 }
+
+namespace Gestor
+{
+    public static class AutenticacaoSenha
+    {
+        /// <summary>
+        /// Abre a tela de senha do funcionário e a devolve fechada, com o resultado e o funcionário.
+        /// </summary>
+        public static Views.Permissao.frmAutenticacaoSenha ExibirTela()
+        {
+            var frm = new Views.Permissao.frmAutenticacaoSenha();
+            frm.ShowDialog();
+            return frm;
+        }
+    }
+}

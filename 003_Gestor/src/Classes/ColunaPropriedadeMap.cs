@@ -37,6 +37,10 @@ namespace Gestor.Classes
         public bool IgnorarUpdate { get => _ignorarUpdate; set => _ignorarUpdate = value; }
         public bool IgnorarInsert { get => _ignorarInsert; set => _ignorarInsert = value; }
         public bool IsFunction { get => _isFunction; set => _isFunction = value; }
+        /// <summary>
+        /// Coluna calculada pelo banco ([IsFunction]): lida, nunca gravada.
+        /// </summary>
+        public bool SomenteLeitura => IsFunction;
         #endregion
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -85,7 +86,45 @@ namespace Gestor
             return Math.Truncate(pow * valor) / pow;
         }
 
+        public static string PathCombine(this string caminho, string complemento) { return Path.Combine(caminho, complemento); }
+        public static string Concatenar(this string texto, string complemento) { return string.Concat(texto, complemento); }
+        public static bool Exists(this string caminho) { return Directory.Exists(caminho) || File.Exists(caminho); }
+        public static DirectoryInfo DirInfo(this string caminho) { return new DirectoryInfo(caminho); }
+        public static string ReadFile(this string caminho) { return File.ReadAllText(caminho); }
+
+        /// <summary>
+        /// Grava o conteúdo no arquivo, criando a pasta dele quando falta.
+        /// </summary>
+        public static void SaveFile(this string caminho, string conteudo)
+        {
+            var pasta = Path.GetDirectoryName(caminho);
+            if (!string.IsNullOrEmpty(pasta)) Directory.CreateDirectory(pasta);
+            File.WriteAllText(caminho, conteudo);
+        }
+
+        public static ulong ToUInt64(this string texto) { return ulong.TryParse(texto, out var valor) ? valor : 0; }
+        public static bool TryConvert(this string texto, out decimal valor) { return texto.ConvertStringNumericaInDecimal(out valor); }
+
         public static XmlNode MontarNodo(this XmlNode nodo, string nome) { return nodo == null ? null : nodo[nome]; }
         public static XmlNode GetConteudo(this XmlNode nodo, string nome) { return nodo == null ? null : nodo[nome]; }
+    }
+
+    public static class ValorExt
+    {
+        /// <summary>
+        /// Converte o texto lido para o tipo da propriedade (ConvertExt.CheckAndConvert).
+        /// </summary>
+        public static object Convert(this string texto, Type tipo) { return texto.CheckAndConvert(tipo); }
+    }
+
+    public static class ConexaoExt
+    {
+        /// <summary>
+        /// Abre a conexão quando ainda não está aberta.
+        /// </summary>
+        public static void OpenConnection(this IDbConnection conexao)
+        {
+            if (conexao.State != ConnectionState.Open) conexao.Open();
+        }
     }
 }

@@ -91,6 +91,14 @@ namespace Gestor
             return conexao;
         }
     }
+
+    /// <summary>
+    /// A conexão Dapper do programa (Conexao.GetConexao) sob o nome AppBanco.Conexao.
+    /// </summary>
+    public static class AppBanco
+    {
+        public static System.Data.IDbConnection Conexao => Gestor.Conexao.GetConexao();
+    }
 }
 
 namespace Gestor.Modelos

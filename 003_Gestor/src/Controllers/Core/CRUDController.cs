@@ -1,3 +1,4 @@
+using Gestor.Abstractions;
 using Dapper;
 using Gestor.Classes;
 using Gestor.Enums;
@@ -127,7 +128,7 @@ namespace Gestor.Controllers.Core
                 var nomeTipoModelo = tipoModelo.NomeTipoModelo();
                 // One permission request covers the whole batch and carries only the first
                 // record's id.
-                var retorno = this.SolicitarLiberacao(nomeTipoModelo, null, TipoPermissaoEnum.Apagar, "Apagar registros.", nomeTabela, registroT.ObterId());
+                var retorno = this.SolicitarLiberacao(nomeTipoModelo, null, TipoPermissaoEnum.Excluir, "Apagar registros.", nomeTabela, registroT.ObterId());
 
                 if (!retorno.Liberado)
                 {
@@ -195,7 +196,7 @@ namespace Gestor.Controllers.Core
             if (validarPermissao)
             {
                 var nomeTipoModelo = tipoModelo.NomeTipoModelo();
-                var retorno = this.SolicitarLiberacao(nomeTipoModelo, null, TipoPermissaoEnum.Apagar, "Apagar registros.", nomeTabela, registro.ObterId());
+                var retorno = this.SolicitarLiberacao(nomeTipoModelo, null, TipoPermissaoEnum.Excluir, "Apagar registros.", nomeTabela, registro.ObterId());
 
                 if (!retorno.Liberado)
                 {
@@ -301,7 +302,7 @@ namespace Gestor.Controllers.Core
                 titulo = "Não foi possível execute a operação solicitada.";
             }
 
-            variaveisGlobais.ExibirMensagemErro(titulo, mensagem);
+            System.Windows.Forms.MessageBox.Show(mensagem, titulo, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         }
 
         public int Max<T>(string campo, string filtro, object param, IDbTransaction transacao = null)

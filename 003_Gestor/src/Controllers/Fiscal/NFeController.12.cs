@@ -1,3 +1,4 @@
+using Gestor.Abstractions;
 using System;
 using System.Runtime;
 

@@ -1,3 +1,4 @@
+using Gestor.Abstractions;
 using DFe.Classes.Flags;
 using Gestor.Enums;
 using Gestor.Enums.Situacao;
