@@ -34,6 +34,11 @@ namespace Gestor
         public static void Flush() { Current.Flush(); }
     }
 
+    public static class HibernateSession
+    {
+        public static ISession Current => SessionFactory.GetSession();
+    }
+
     public static class SessionManager
     {
         public static ISession CurrentSession => SessionFactory.GetSession();

@@ -121,3 +121,11 @@ namespace Gestor.Utilidades.TratamentoErros
         public static void TratarErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
     }
 }
+
+namespace Gestor.Biblioteca.Utilidades
+{
+    public static class FuncoesUteis
+    {
+        public static void LogarErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+}

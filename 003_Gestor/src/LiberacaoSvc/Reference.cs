@@ -221,3 +221,17 @@ namespace Gestor.LiberacaoSvc {
 }
 
 #pragma warning restore 1591
+
+namespace Gestor.LiberacaoSvc
+{
+    /// <summary>
+    /// Retorno da liberação de terminal (LiberarTerminal*), só com os membros que o programa lê.
+    /// </summary>
+    [System.Runtime.Serialization.DataContractAttribute(Name = "RetornoLiberacao", Namespace = "http://schemas.datacontract.org/2004/07/LiberacaoApp")]
+    public class RetornoLiberacao
+    {
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool Liberado { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Mensagem { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Serial { get; set; }
+    }
+}
