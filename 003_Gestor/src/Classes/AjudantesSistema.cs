@@ -7,7 +7,7 @@ using System.Windows.Forms;
 // o programa já tem (pasta de instalação, Config.txt, conexão nova, funcionário da sessão).
 namespace Gestor
 {
-    public static class Uteis
+    public static partial class Uteis
     {
         /// <summary>
         /// Pasta de onde o programa foi iniciado (a pasta de instalação compartilhada na rede).
@@ -37,35 +37,6 @@ namespace Gestor
                     return texto.Substring(partes[1].Length + 1);
             }
             return string.Empty;
-        }
-    }
-
-    public static class BancoDados
-    {
-        /// <summary>
-        /// Conexão nova e aberta com o banco atual; quem chama a fecha.
-        /// </summary>
-        public static IDbConnection ObterConexao() { return Db.NewConnection(); }
-    }
-
-    public static class Acesso
-    {
-        public static Modelos.Correntista UsuarioAcesso => AppInfo.Funcionario;
-    }
-}
-
-namespace Gestor
-{
-    public static class AutenticacaoSenha
-    {
-        /// <summary>
-        /// Abre a tela de senha do funcionário e a devolve fechada, com o resultado e o funcionário.
-        /// </summary>
-        public static Views.Permissao.frmAutenticacaoSenha ExibirTela()
-        {
-            var frm = new Views.Permissao.frmAutenticacaoSenha();
-            frm.ShowDialog();
-            return frm;
         }
     }
 }

@@ -1,0 +1,45 @@
+// Conversões e arredondamentos que os chamadores pedem sob estes nomes: todos fazem o trabalho de
+// ConvertExt / TextoExt (texto digitado com vírgula decimal; truncar ou arredondar nas casas dadas).
+namespace Gestor
+{
+    public static class Conversao
+    {
+        public static decimal Arredondar(decimal valor, int decimais, bool truncar) { return valor.ToTruncar(decimais, truncar); }
+    }
+
+    public static class Utilitario
+    {
+        public static decimal Arredondar(decimal valor, int decimais, bool truncar) { return valor.ToTruncar(decimais, truncar); }
+    }
+
+    public static class Conversor
+    {
+        public static bool TentarConverter(string texto, out decimal valor) { return texto.ConvertStringNumericaInDecimal(out valor); }
+        public static decimal DecimalParaDecimal(decimal? valor) { return valor ?? 0; }
+    }
+
+    public static class Validacao
+    {
+        public static bool validarDecimal(string texto, out decimal valor) { return texto.ConvertStringNumericaInDecimal(out valor); }
+        public static bool IsNullOrEmpty(string texto) { return string.IsNullOrEmpty(texto); }
+    }
+
+    public static partial class Uteis
+    {
+        public static bool ConverterDecimal(string texto, out decimal valor) { return texto.ConvertStringNumericaInDecimal(out valor); }
+
+        /// <summary>
+        /// Põe o complemento no lugar do %s da mensagem.
+        /// </summary>
+        public static string FormatarTexto(string mensagem, string complemento) { return mensagem.Replace("%s", complemento); }
+    }
+}
+
+namespace Gestor.Helpers
+{
+    public static class ConvertHelper
+    {
+        public static decimal ConverterValor(string texto) { texto.ConvertStringNumericaInDecimal(out var valor); return valor; }
+        public static bool ConverterValor(string texto, out decimal valor) { return texto.ConvertStringNumericaInDecimal(out valor); }
+    }
+}
