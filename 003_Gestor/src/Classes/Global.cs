@@ -1,15 +1,20 @@
 namespace Gestor
 {
     /// <summary>
-    /// Registro de erros e conversão pedidos sob o nome Global; repassa a Log e a Funcoes.
+    /// Registro de erros, pasta do programa e conversão pedidos sob o nome Global.
     /// </summary>
     public static class Global
     {
-        public static void GravarErro(System.Exception ex, params object[] dados) { Gestor.Log.GravarErro(ex, dados); }
+        public static void GravarErro(System.Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
+
+        /// <summary>
+        /// Pasta de onde o programa foi iniciado (a instalação, com a pasta resources).
+        /// </summary>
+        public static string CaminhoBase => System.Windows.Forms.Application.StartupPath;
 
         public static class Log
         {
-            public static void GravarErros(System.Exception ex, params object[] dados) { Gestor.Log.GravarErros(ex, dados); }
+            public static void GravarErros(System.Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
         }
 
         public static class Conversor

@@ -34,6 +34,19 @@ namespace Gestor
         public static void Flush() { Current.Flush(); }
     }
 
+    public static class NHibernateSession
+    {
+        public static ISession GetCurrent() { return SessionFactory.GetSession(); }
+        public static ISession GetCurrentSession() { return SessionFactory.GetSession(); }
+        public static ISession AbrirSessao() { return SessionFactory.OpenSession(); }
+    }
+
+    public static class NH
+    {
+        public static ISession Sessao => SessionFactory.GetSession();
+        public static ISession CriarSessao() { return SessionFactory.OpenSession(); }
+    }
+
     public static class HibernateSession
     {
         public static ISession Current => SessionFactory.GetSession();

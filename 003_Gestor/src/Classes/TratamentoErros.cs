@@ -129,3 +129,19 @@ namespace Gestor.Biblioteca.Utilidades
         public static void LogarErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
     }
 }
+
+namespace Gestor
+{
+    public static class Functions
+    {
+        public static void ReportError(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+}
+
+namespace FENNOREL.Erros
+{
+    public static class Functions
+    {
+        public static void ReportError(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+}

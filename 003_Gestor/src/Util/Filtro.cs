@@ -16,7 +16,7 @@ namespace Gestor.Ferramentas {
                     _arquivo = new ArquivoINI(_caminho);
                 }
 
-                return _arquivo.ValueForKeyInSection(nomePesquisa, "Filtro");
+                return _arquivo.Ler(nomePesquisa, "Filtro");
             } catch (Exception ex) {
                 Functions.ReportError(ex, nomePesquisa);
                 throw;

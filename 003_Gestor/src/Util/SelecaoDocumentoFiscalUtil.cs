@@ -59,7 +59,7 @@ namespace Gestor.Ferramentas
             // related object rather than one on the document itself.
             colunas.Add(new ColunaSelecao("Pessoa.Nome", "Cliente", 220, FormatoColunaSelecao.Texto));
             colunas.Add(new ColunaSelecao("DataEmissao", "Data Emissão", 80, FormatoColunaSelecao.Texto));
-            colunas.Add(new ColunaSelecao("ValorTotal", "Valor", 70, FormatoColunaSelecao.DecimalMoeda));
+            colunas.Add(new ColunaSelecao("ValorTotal", "Valor", 70, FormatoColunaSelecao.Valor));
             // At 280 this is the widest column of the invoice list.
             colunas.Add(new ColunaSelecao("NotasDevolvidasChave", "Notas (Chaves)", 280, FormatoColunaSelecao.Texto));
             colunas.Add(new ColunaSelecao("ChaveAcessoOriginal", "Nfe Original", 100, FormatoColunaSelecao.Texto));
@@ -79,7 +79,7 @@ namespace Gestor.Ferramentas
             colunas.Add(new ColunaSelecao("NotaFiscal.Pessoa.Nome", "Destinatário", 200, FormatoColunaSelecao.Texto));
             colunas.Add(new ColunaSelecao("NotaFiscal.Municipio", "Cidade de Entrega", 150, FormatoColunaSelecao.Texto));
             colunas.Add(new ColunaSelecao("DataEmissao", "Data Emissão", 80, FormatoColunaSelecao.Texto));
-            colunas.Add(new ColunaSelecao("ValorTotal", "Valor", 70, FormatoColunaSelecao.DecimalMoeda));
+            colunas.Add(new ColunaSelecao("ValorTotal", "Valor", 70, FormatoColunaSelecao.Valor));
 
             return colunas;
         }

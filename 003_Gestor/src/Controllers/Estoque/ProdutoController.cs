@@ -48,5 +48,18 @@ namespace Gestor.Controllers.Estoque
             }
             return CDbConnection.GetInstance().Query<Produto>(sql);
         }
+
+        /// <summary>
+        /// Produtos ativos com estoque no mínimo ou abaixo dele (colunas do mapeamento de Produto).
+        /// </summary>
+        private static string ObterStrSql()
+        {
+            return "SELECT * FROM produto WHERE inativo = 0 AND estoque <= estoque_minimo";
+        }
+
+        private static List<T> CriarLista<T>()
+        {
+            return new List<T>();
+        }
     }
 }

@@ -60,7 +60,7 @@ namespace Gestor.Infrastructure.Persistence
                 // is read below.
                 Sessao.Flush();
 
-                return entity.Id();
+                return entity.Id;
             }
             catch (Exception ex) { throw; }
         }

@@ -48,7 +48,7 @@ namespace Gestor.Infrastructure.Persistence
                 {
                     // No null check here: a null store passed to the constructor only surfaces
                     // when the flag selects it.
-                    return FeatureFlags.Enabled(FlagDapper) ? _dapper : _nhibernate;
+                    return FeatureFlags.Current.IsEnabled(FlagDapper) ? _dapper : _nhibernate;
                 }
                 catch (Exception ex)
                 {
