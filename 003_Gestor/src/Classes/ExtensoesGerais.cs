@@ -105,6 +105,12 @@ namespace Gestor
         public static ulong ToUInt64(this string texto) { return ulong.TryParse(texto, out var valor) ? valor : 0; }
         public static bool TryConvert(this string texto, out decimal valor) { return texto.ConvertStringNumericaInDecimal(out valor); }
 
+        /// <summary>
+        /// Arredonda nas casas pedidas, ou trunca quando pedido.
+        /// </summary>
+        public static decimal Arredondar(this decimal valor, int decimais, bool truncar = false) { return valor.ToTruncar(decimais, truncar); }
+        public static bool EstaNuloOuBranco(this string texto) { return string.IsNullOrWhiteSpace(texto); }
+
         public static XmlNode MontarNodo(this XmlNode nodo, string nome) { return nodo == null ? null : nodo[nome]; }
         public static XmlNode GetConteudo(this XmlNode nodo, string nome) { return nodo == null ? null : nodo[nome]; }
     }

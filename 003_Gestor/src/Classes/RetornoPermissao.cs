@@ -30,5 +30,10 @@ namespace Gestor.Classes
             get { return this._usuario; }
             set { this._usuario = value; }
         }
+
+        /// <summary>
+        /// Texto da liberação: o nome de quem liberou, ou o motivo de não ter sido liberada.
+        /// </summary>
+        public string Mensagem { get; set; } = string.Empty;
     }
 }

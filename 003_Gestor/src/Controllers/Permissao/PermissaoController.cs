@@ -33,7 +33,7 @@ namespace Gestor.Controllers.Permissao
         public override void Salvar(ModeloBase registro, IDbTransaction transacao = null, bool ignorarLog = false)
         {
             var model = registro;
-            var conn = ConfiguracaoBanco.ConexaoPadrao();
+            var conn = Conexao.GetConexao();
             transacao = conn.BeginTransaction();
             try
             {
@@ -62,7 +62,7 @@ namespace Gestor.Controllers.Permissao
             {
                 sql += $" and Tipo = @Tipo";
             }
-            return ConfiguracaoBanco.ConexaoPadrao().Query<GrupoUsuarioPermissao>(sql, new { @GrupoUsuarioId = grupoUsuarioId, @Tipo = tipoPermissao }).ToList();
+            return Conexao.GetConexao().Query<GrupoUsuarioPermissao>(sql, new { @GrupoUsuarioId = grupoUsuarioId, @Tipo = tipoPermissao }).ToList();
         }
         public bool VerificarPermissao(string rotina, TipoPermissaoEnum tipoPermissao, Pessoa funcionario = null, bool confirmarOperacao = false)
         {
@@ -107,7 +107,7 @@ namespace Gestor.Controllers.Permissao
         {
 
             var retPadrao = new RetornoPermissao();
-            retPadrao.Concluido = true;
+            retPadrao.Liberado = true;
             retPadrao.Mensagem = string.Empty;
             if (string.IsNullOrWhiteSpace(descricaoLiberacao))
             {
@@ -122,7 +122,7 @@ namespace Gestor.Controllers.Permissao
             if (liberado)
             {
                 var retLiberado = new RetornoPermissao();
-                retLiberado.Concluido = true;
+                retLiberado.Liberado = true;
                 retLiberado.Mensagem = funcionario.Nome;
                 return retLiberado;
             }
@@ -142,7 +142,7 @@ namespace Gestor.Controllers.Permissao
                                 AdicionarLog(tabela, "Desconto", ref idRegistro, $"{mensagem} - Usuario {funcionario} - {descAdicionalLog}");
                             }
 
-                            retPadrao.Concluido = confirm;
+                            retPadrao.Liberado = confirm;
                             retPadrao.Mensagem = mensagem;
                         }
                         else
@@ -157,7 +157,7 @@ namespace Gestor.Controllers.Permissao
                     else
                     {
                         var retNaoLiberado = new RetornoPermissao();
-                        retNaoLiberado.Concluido = false;
+                        retNaoLiberado.Liberado = false;
                         retNaoLiberado.Mensagem = "Ação Não liberada!";
                         return retNaoLiberado;
                     }
@@ -166,7 +166,7 @@ namespace Gestor.Controllers.Permissao
             else
             {
                 var retNaoLiberado = new RetornoPermissao();
-                retNaoLiberado.Concluido = false;
+                retNaoLiberado.Liberado = false;
                 retNaoLiberado.Mensagem = "Ação Não liberada!";
                 return retNaoLiberado;
             }
