@@ -57,6 +57,22 @@ namespace Gestor
         public static ISession Current => SessionFactory.GetSession();
     }
 
+    public static class Session
+    {
+        public static ISessionFactory SessionFactory => Gestor.SessionFactory.GetFactory();
+        public static System.Data.Common.DbConnection Connection => Gestor.SessionFactory.GetSession().Connection;
+        public static ITransaction BeginTransaction() { return Sessao.BeginTransaction(); }
+        public static ICriteria CreateCriteria<T>() where T : class { return Sessao.CreateCriteria<T>(); }
+        public static IQueryOver<T, T> QueryOver<T>() where T : class { return Sessao.QueryOver<T>(); }
+        public static T Get<T>(object id) { return Sessao.Get<T>(id); }
+        public static object Save(object registro) { return Sessao.Save(registro); }
+        public static void Update(object registro) { Sessao.Update(registro); }
+        public static void Delete(object registro) { Sessao.Delete(registro); }
+        public static object Merge(object registro) { return Sessao.Current.Merge(registro); }
+        public static void Evict(object registro) { Sessao.Current.Evict(registro); }
+        public static void Flush() { Sessao.Flush(); }
+    }
+
     public static class SessionManager
     {
         public static ISession CurrentSession => SessionFactory.GetSession();
