@@ -73,6 +73,17 @@ namespace Gestor
         public static void Flush() { Sessao.Flush(); }
     }
 
+    /// <summary>
+    /// Acesso a dados Dapper dos controllers fiscais: conexão nova, empresa em uso e o SELECT da tabela do modelo.
+    /// </summary>
+    public static class AcessoDados
+    {
+        public static int EmpresaId => AppInfo.Configuracao.Empresa.Id;
+        public static IDbConnection NewConnection() { return Db.NewConnection(); }
+        public static string TabelaSistema(Type tipo) { return tipo.ObterNomeTabela(); }
+        public static string SelectSQLBuilder(string filtro, string tabela, string colunas) { return $"SELECT {colunas} FROM {tabela} {filtro}"; }
+    }
+
     public static class SessionManager
     {
         public static ISession CurrentSession => SessionFactory.GetSession();

@@ -254,6 +254,14 @@ namespace Gestor.Controllers.Core
             Conexao.GetConexao().Salvar(registro, this.IgnorarCampoId, transacao, ignorarLog);
         }
 
+        /// <summary>
+        /// Salvar sob o nome que os controllers usam; log diz se a operação vai para o log.
+        /// </summary>
+        public void Save(ModeloBase registro, IDbTransaction transacao = null, bool log = true)
+        {
+            Salvar(registro, transacao, !log);
+        }
+
         #endregion
 
         /// <summary>

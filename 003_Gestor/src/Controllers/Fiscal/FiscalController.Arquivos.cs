@@ -1,0 +1,24 @@
+using System.IO.Compression;
+using System.Windows.Forms;
+
+namespace Gestor.Controllers.Fiscal
+{
+    public partial class FiscalController
+    {
+        /// <summary>
+        /// Pasta do programa, onde ficam os arquivos exportados quando nenhuma é informada.
+        /// </summary>
+        protected string CaminhoBaseApp()
+        {
+            return Application.StartupPath;
+        }
+
+        /// <summary>
+        /// Compacta a pasta inteira no arquivo zip dado.
+        /// </summary>
+        protected void Compactar(string diretorio, string arquivoZip)
+        {
+            ZipFile.CreateFromDirectory(diretorio, arquivoZip);
+        }
+    }
+}
