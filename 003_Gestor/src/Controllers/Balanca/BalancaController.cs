@@ -23,7 +23,7 @@ namespace Gestor.Controllers.Balanca
 
             string strSql = "SELECT " + propertyLeitStr + " FROM gestor_balanca.auto_config";
 
-            return Conexao.GetConexao().Query<Gestor.Models.Balanca.BalancaAutoConfig>(strSql);
+            return this.conexao.Query<Gestor.Models.Balanca.BalancaAutoConfig>(strSql);
         }
     }
 }

@@ -31,6 +31,14 @@ namespace Gestor.Controllers.Core
 
         public bool IgnorarCampoId { get => ignorarCampoId; set => ignorarCampoId = value; }
 
+        /// <summary>
+        /// A conexão compartilhada (Conexao.GetConexao) sob os nomes que os controllers usam.
+        /// </summary>
+        protected IDbConnection _Conexao => Conexao.GetConexao();
+        protected IDbConnection Conn => Conexao.GetConexao();
+        protected IDbConnection Connection => Conexao.GetConexao();
+        protected IDbConnection conexao => Conexao.GetConexao();
+
         public virtual void ValidarModel(ModeloBase registro)
         {
             registro.Validar();

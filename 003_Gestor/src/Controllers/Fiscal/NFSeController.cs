@@ -1,3 +1,4 @@
+using Gestor.Controllers.Sistema;
 using Dapper;
 using FastReport;
 using Gestor.Classes.NFSe;

@@ -1,3 +1,4 @@
+using Gestor.Controllers.Sistema;
 using Gestor.Abstractions;
 using DFe.Classes.Flags;
 using Gestor.Enums;
