@@ -1,3 +1,5 @@
+using Singletons;
+
 namespace Gestor
 {
     public partial class frmPedidoCompra : Gestor.Padrao.JanelaPadrao

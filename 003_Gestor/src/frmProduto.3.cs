@@ -5,6 +5,7 @@ using Gestor.Modelos;
 using NFe.Classes.Informacoes.Detalhe;
 using System.IO;
 using MDFe.Utils.MDFe;
+using Singletons;
 
 namespace Gestor
 {

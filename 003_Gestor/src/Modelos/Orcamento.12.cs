@@ -4,6 +4,7 @@ using Gestor.Interfaces;
 using MySql.Data.MySqlClient;
 using NHibernate.Criterion;
 using System;
+using Singletons;
 
 namespace Gestor.Modelos
 {

@@ -7,7 +7,7 @@ namespace Singletons
     /// Registra as exceções capturadas pelas telas e classes; quem chama relança a exceção depois de registrar.
     /// O primeiro dado costuma ser o objeto onde a falha ocorreu.
     /// </summary>
-    public static class ExceptionLogger
+    public static partial class ExceptionLogger
     {
         public static void Log(Exception ex, params object[] dados) { Registrar("Log", ex, dados); }
         public static void LogError(Exception ex, params object[] dados) { Registrar("LogError", ex, dados); }

@@ -4,7 +4,7 @@ namespace Singletons
     /// Tabela de números ocultos: os valores que os índices representam estão ocultos e não fazem parte do
     /// primeiro commit. Cada índice devolve o padrão do tipo (0).
     /// </summary>
-    public static class IntConstants
+    public static partial class IntConstants
     {
         public static int GetIndex(int indice) { return 0; }
         public static int GetValue(int indice) { return 0; }

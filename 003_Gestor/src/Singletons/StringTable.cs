@@ -4,7 +4,7 @@ namespace Singletons
     /// Tabela de textos ocultos: os valores que os números representam estão ocultos e não fazem parte do
     /// primeiro commit. Cada número devolve o padrão do tipo (null).
     /// </summary>
-    public static class StringTable
+    public static partial class StringTable
     {
         public static string GetString(int indice) { return null; }
     }

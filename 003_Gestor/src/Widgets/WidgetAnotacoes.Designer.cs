@@ -5,6 +5,7 @@ using Gestor.Atributos;
 using Gestor.Controllers.Sistema;
 using Gestor.Interfaces;
 using Gestor.Dto.Dashboard;
+using Singletons;
 
 namespace Gestor.Widgets
 {

@@ -18,6 +18,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Singletons;
 
 namespace Gestor.Controllers.Sistema
 {

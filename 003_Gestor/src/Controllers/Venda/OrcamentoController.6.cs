@@ -24,6 +24,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
+using Singletons;
 
 namespace Gestor.Controllers.Venda
 {

@@ -1,0 +1,159 @@
+// Proxies de chamadas ocultas (C).
+// Os alvos destas chamadas estão ocultos e não fazem parte do primeiro commit: cada membro tem só a assinatura
+// que os chamadores pedem e, onde nem o nome nem os chamadores dizem o que faz, lança Oculto.Chamada.
+using System;
+using Singletons;
+
+namespace Singletons
+{
+    internal static partial class Cache
+    {
+        public static dynamic Usuario => throw Oculto.Chamada("Cache.Usuario");
+    }
+
+    internal static partial class CaptionReader
+    {
+        public static dynamic Invoke(object a0) => throw Oculto.Chamada("CaptionReader.Invoke");
+    }
+
+    internal static partial class CellValueChangedSubscriber
+    {
+        public static void Invoke(object a0, global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler a1) => throw Oculto.Chamada("CellValueChangedSubscriber.Invoke");
+    }
+
+    internal static partial class CobaltDelta
+    {
+        public static void Invoke(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.Columns.GridColumn a1) => throw Oculto.Chamada("CobaltDelta.Invoke");
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.Columns.GridColumn a1) => throw Oculto.Chamada("CobaltDelta.c093289eb3e7cb49de9f810e3c8fb32ca");
+    }
+
+    internal static partial class CobaltGrove
+    {
+        public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("CobaltGrove.Invoke");
+    }
+
+    internal static partial class CobaltHarbor
+    {
+        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("CobaltHarbor.Invoke");
+    }
+
+    internal static partial class CobaltMesa
+    {
+        public static dynamic GetMessage() => throw Oculto.Chamada("CobaltMesa.GetMessage");
+    }
+
+    internal static partial class CollectionAdder
+    {
+        public static void Add(object a0, object a1) => throw Oculto.Chamada("CollectionAdder.Add");
+    }
+
+    internal static partial class ColumnOptionSetter
+    {
+        public static void Apply(object a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.Apply");
+        public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.Invoke");
+        public static void SetOption(global::DevExpress.XtraGrid.Columns.GridColumn a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.SetOption");
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Columns.GridColumn a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.c093289eb3e7cb49de9f810e3c8fb32ca");
+    }
+
+    internal static partial class ColumnSortConfigurer
+    {
+        public static void Configure(global::DevExpress.XtraGrid.Views.Grid.GridView a0, string a1, string a2) => throw Oculto.Chamada("ColumnSortConfigurer.Configure");
+        public static void Invoke(global::DevExpress.XtraGrid.Views.Grid.GridView a0, string a1, string a2) => throw Oculto.Chamada("ColumnSortConfigurer.Invoke");
+        public static void c579af201a053d118931ef6c56b60d873(global::DevExpress.XtraGrid.Views.Grid.GridView a0, string a1, string a2) => throw Oculto.Chamada("ColumnSortConfigurer.c579af201a053d118931ef6c56b60d873");
+    }
+
+    internal static partial class ConexaoSEFASingleton
+    {
+        public static dynamic GetInstance() => throw Oculto.Chamada("ConexaoSEFASingleton.GetInstance");
+    }
+
+    internal static partial class ConexaoSingleton
+    {
+        public static dynamic Instance => throw Oculto.Chamada("ConexaoSingleton.Instance");
+    }
+
+    internal static partial class ConfigHolder15
+    {
+        public static object Invoke(object a0) => throw Oculto.Chamada("ConfigHolder15.Invoke");
+    }
+
+    internal static partial class ConfigHolder17
+    {
+        public static object Invoke(object a0) => throw Oculto.Chamada("ConfigHolder17.Invoke");
+    }
+
+    internal static partial class ConfigHolder23
+    {
+        public static object Invoke(object a0) => throw Oculto.Chamada("ConfigHolder23.Invoke");
+    }
+
+    internal static partial class ConfigurationDateGetter
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("ConfigurationDateGetter.Call");
+    }
+
+    internal static partial class ConfigurationFlagReader
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("ConfigurationFlagReader.Call");
+    }
+
+    internal static partial class ConnectionHolder
+    {
+        public static dynamic Banco => throw Oculto.Chamada("ConnectionHolder.Banco");
+        public static dynamic Conexao => throw Oculto.Chamada("ConnectionHolder.Conexao");
+        public static dynamic Current => throw Oculto.Chamada("ConnectionHolder.Current");
+    }
+
+    internal static partial class ControlCheckedSetter
+    {
+        public static void Call(global::System.Windows.Forms.Label a0, bool a1) => throw Oculto.Chamada("ControlCheckedSetter.Call");
+        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("ControlCheckedSetter.Invoke");
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraEditors.TextEdit a0, object a1) => throw Oculto.Chamada("ControlCheckedSetter.c093289eb3e7cb49de9f810e3c8fb32ca");
+    }
+
+    internal static partial class ControlVisibleGetter
+    {
+        public static bool Invoke(global::System.Windows.Forms.Label a0) => throw Oculto.Chamada("ControlVisibleGetter.Invoke");
+    }
+
+    internal static partial class ControlsAccessor
+    {
+        public static dynamic Apply(object a0) => throw Oculto.Chamada("ControlsAccessor.Apply");
+        public static dynamic Call(object a0) => throw Oculto.Chamada("ControlsAccessor.Call");
+        public static dynamic Execute(object a0) => throw Oculto.Chamada("ControlsAccessor.Execute");
+        public static dynamic GetControls(object a0) => throw Oculto.Chamada("ControlsAccessor.GetControls");
+        public static dynamic GetFormControls(object a0) => throw Oculto.Chamada("ControlsAccessor.GetFormControls");
+        public static dynamic Invoke(object a0) => throw Oculto.Chamada("ControlsAccessor.Invoke");
+        public static dynamic c579af201a053d118931ef6c56b60d873(object a0) => throw Oculto.Chamada("ControlsAccessor.c579af201a053d118931ef6c56b60d873");
+    }
+
+    internal static partial class CopperFalcon
+    {
+        public static dynamic Invoke(object a0) => throw Oculto.Chamada("CopperFalcon.Invoke");
+    }
+
+    internal static partial class CopperIsland
+    {
+        public static dynamic Invoke(object a0) => throw Oculto.Chamada("CopperIsland.Invoke");
+    }
+
+    internal static partial class CrestRoute
+    {
+        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("CrestRoute.Invoke");
+    }
+
+    internal static partial class CrestSentinel
+    {
+        public static dynamic Invoke(object a0) => throw Oculto.Chamada("CrestSentinel.Invoke");
+    }
+
+    internal static partial class cdfc91acce741c5d70c0ff4cb7bd97be2
+    {
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1) => throw Oculto.Chamada("cdfc91acce741c5d70c0ff4cb7bd97be2.c093289eb3e7cb49de9f810e3c8fb32ca");
+    }
+
+    internal static partial class ce490d3a92b3ed7798b4154ed2e58ed91
+    {
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1) => throw Oculto.Chamada("ce490d3a92b3ed7798b4154ed2e58ed91.c093289eb3e7cb49de9f810e3c8fb32ca");
+    }
+}

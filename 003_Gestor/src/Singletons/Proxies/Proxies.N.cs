@@ -1,0 +1,48 @@
+// Proxies de chamadas ocultas (N).
+// Os alvos destas chamadas estão ocultos e não fazem parte do primeiro commit: cada membro tem só a assinatura
+// que os chamadores pedem e, onde nem o nome nem os chamadores dizem o que faz, lança Oculto.Chamada.
+using System;
+using Singletons;
+
+namespace Singletons
+{
+    internal static partial class NFeTextHolder
+    {
+        public static dynamic Invoke(global::SuperNF.NFe a0) => throw Oculto.Chamada("NFeTextHolder.Invoke");
+    }
+
+    internal static partial class Naftas
+    {
+        public static void Apply(object a0) => throw Oculto.Chamada("Naftas.Apply");
+    }
+
+    internal static partial class Neon
+    {
+        public static int Invoke(object a0) => throw Oculto.Chamada("Neon.Invoke");
+    }
+
+    internal static partial class Newel
+    {
+        public static int c093289eb3e7cb49de9f810e3c8fb32ca(global::MDFe.Classes.Retorno.MDFeConsultaNaoEncerrado.MDFeRetConsMDFeNao a0) => throw Oculto.Chamada("Newel.c093289eb3e7cb49de9f810e3c8fb32ca");
+    }
+
+    internal static partial class NotaFiscalStateChecker
+    {
+        public static void Invoke(object a0, bool a1, bool a2, bool a3) => throw Oculto.Chamada("NotaFiscalStateChecker.Invoke");
+    }
+
+    internal static partial class NotaMessageHolder
+    {
+        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("NotaMessageHolder.Invoke");
+    }
+
+    internal static partial class NotaNumberHolder
+    {
+        public static void Invoke(object a0, int a1) => throw Oculto.Chamada("NotaNumberHolder.Invoke");
+    }
+
+    internal static partial class NotaTextHolder
+    {
+        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("NotaTextHolder.Invoke");
+    }
+}

@@ -1,0 +1,23 @@
+// Proxies de chamadas ocultas (U).
+// Os alvos destas chamadas estão ocultos e não fazem parte do primeiro commit: cada membro tem só a assinatura
+// que os chamadores pedem e, onde nem o nome nem os chamadores dizem o que faz, lança Oculto.Chamada.
+using System;
+using Singletons;
+
+namespace Singletons
+{
+    internal static partial class Utils
+    {
+        public static dynamic CarregarImagemArray(object a0) => throw Oculto.Chamada("Utils.CarregarImagemArray");
+        public static bool EhVazioOuEspacoBranco(string a0) => throw Oculto.Chamada("Utils.EhVazioOuEspacoBranco");
+        public static dynamic Global => throw Oculto.Chamada("Utils.Global");
+        public static dynamic Mensagem => throw Oculto.Chamada("Utils.Mensagem");
+        public static void SetModelParameters(object a0, object a1) => throw Oculto.Chamada("Utils.SetModelParameters");
+        public static dynamic String => throw Oculto.Chamada("Utils.String");
+    }
+
+    internal static partial class Utopia
+    {
+        public static dynamic Invoke(object a0) => throw Oculto.Chamada("Utopia.Invoke");
+    }
+}
