@@ -221,10 +221,10 @@ namespace Singletons
 
     internal static partial class AutoScaleModeSetter
     {
-        public static void Call(object a0, global::System.Windows.Forms.AutoScaleMode a1) => throw Oculto.Chamada("AutoScaleModeSetter.Call");
-        public static void Execute(object a0, global::System.Windows.Forms.AutoScaleMode a1) => throw Oculto.Chamada("AutoScaleModeSetter.Execute");
-        public static void Invoke(object a0, global::System.Windows.Forms.AutoScaleMode a1) => throw Oculto.Chamada("AutoScaleModeSetter.Invoke");
-        public static void SetAutoScaleMode(object a0, global::System.Windows.Forms.AutoScaleMode a1) => throw Oculto.Chamada("AutoScaleModeSetter.SetAutoScaleMode");
-        public static void c579af201a053d118931ef6c56b60d873(object a0, global::System.Windows.Forms.AutoScaleMode a1) => throw Oculto.Chamada("AutoScaleModeSetter.c579af201a053d118931ef6c56b60d873");
+        public static void Call(global::System.Windows.Forms.ContainerControl a0, global::System.Windows.Forms.AutoScaleMode a1) { a0.AutoScaleMode = a1; }
+        public static void Execute(global::System.Windows.Forms.ContainerControl a0, global::System.Windows.Forms.AutoScaleMode a1) { a0.AutoScaleMode = a1; }
+        public static void Invoke(global::System.Windows.Forms.ContainerControl a0, global::System.Windows.Forms.AutoScaleMode a1) { a0.AutoScaleMode = a1; }
+        public static void SetAutoScaleMode(global::System.Windows.Forms.ContainerControl a0, global::System.Windows.Forms.AutoScaleMode a1) { a0.AutoScaleMode = a1; }
+        public static void c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.ContainerControl a0, global::System.Windows.Forms.AutoScaleMode a1) { a0.AutoScaleMode = a1; }
     }
 }

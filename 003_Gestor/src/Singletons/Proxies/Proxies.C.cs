@@ -118,13 +118,13 @@ namespace Singletons
 
     internal static partial class ControlsAccessor
     {
-        public static dynamic Apply(object a0) => throw Oculto.Chamada("ControlsAccessor.Apply");
-        public static dynamic Call(object a0) => throw Oculto.Chamada("ControlsAccessor.Call");
-        public static dynamic Execute(object a0) => throw Oculto.Chamada("ControlsAccessor.Execute");
-        public static dynamic GetControls(object a0) => throw Oculto.Chamada("ControlsAccessor.GetControls");
-        public static dynamic GetFormControls(object a0) => throw Oculto.Chamada("ControlsAccessor.GetFormControls");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("ControlsAccessor.Invoke");
-        public static dynamic c579af201a053d118931ef6c56b60d873(object a0) => throw Oculto.Chamada("ControlsAccessor.c579af201a053d118931ef6c56b60d873");
+        public static global::System.Windows.Forms.Control.ControlCollection Apply(global::System.Windows.Forms.Control a0) => a0.Controls;
+        public static global::System.Windows.Forms.Control.ControlCollection Call(global::System.Windows.Forms.Control a0) => a0.Controls;
+        public static global::System.Windows.Forms.Control.ControlCollection Execute(global::System.Windows.Forms.Control a0) => a0.Controls;
+        public static global::System.Windows.Forms.Control.ControlCollection GetControls(global::System.Windows.Forms.Control a0) => a0.Controls;
+        public static global::System.Windows.Forms.Control.ControlCollection GetFormControls(global::System.Windows.Forms.Control a0) => a0.Controls;
+        public static global::System.Windows.Forms.Control.ControlCollection Invoke(global::System.Windows.Forms.Control a0) => a0.Controls;
+        public static global::System.Windows.Forms.Control.ControlCollection c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.Control a0) => a0.Controls;
     }
 
     internal static partial class CopperFalcon

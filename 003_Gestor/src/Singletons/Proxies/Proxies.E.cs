@@ -30,7 +30,7 @@ namespace Singletons
 
     internal static partial class ExceptionFactory
     {
-        public static global::System.Exception CreateException(object a0) => throw Oculto.Chamada("ExceptionFactory.CreateException");
+        public static global::System.Exception CreateException(string a0) => new Exception(a0);
     }
 
     internal static partial class ExecuteArgsMethodSetter

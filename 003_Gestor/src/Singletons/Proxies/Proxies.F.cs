@@ -45,13 +45,13 @@ namespace Singletons
 
     internal static partial class FrostyJasper
     {
-        public static void Apply(object a0, string a1) => throw Oculto.Chamada("FrostyJasper.Apply");
-        public static void Call(object a0, string a1) => throw Oculto.Chamada("FrostyJasper.Call");
-        public static void Execute(object a0, string a1) => throw Oculto.Chamada("FrostyJasper.Execute");
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("FrostyJasper.Invoke");
+        public static void Apply(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
+        public static void Call(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
+        public static void Execute(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
+        public static void Invoke(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
         public static void SetFormName(object a0, string a1) => throw Oculto.Chamada("FrostyJasper.SetFormName");
-        public static void SetName(object a0, string a1) => throw Oculto.Chamada("FrostyJasper.SetName");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, string a1) => throw Oculto.Chamada("FrostyJasper.c093289eb3e7cb49de9f810e3c8fb32ca");
-        public static void c579af201a053d118931ef6c56b60d873(object a0, string a1) => throw Oculto.Chamada("FrostyJasper.c579af201a053d118931ef6c56b60d873");
+        public static void SetName(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
+        public static void c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
     }
 }

@@ -23,10 +23,10 @@ namespace Singletons
 
     internal static partial class GridOptionsAccessor
     {
-        public static dynamic Apply(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("GridOptionsAccessor.Apply");
-        public static dynamic GetOptionsView(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("GridOptionsAccessor.GetOptionsView");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("GridOptionsAccessor.Invoke");
-        public static dynamic c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("GridOptionsAccessor.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static global::DevExpress.XtraGrid.Views.Grid.GridOptionsView Apply(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => a0.OptionsView;
+        public static global::DevExpress.XtraGrid.Views.Grid.GridOptionsView GetOptionsView(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => a0.OptionsView;
+        public static global::DevExpress.XtraGrid.Views.Grid.GridOptionsView Invoke(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => a0.OptionsView;
+        public static global::DevExpress.XtraGrid.Views.Grid.GridOptionsView c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => a0.OptionsView;
     }
 
     internal static partial class GridRefresher

@@ -226,9 +226,9 @@ namespace Singletons
 
     internal static partial class Holder0564
     {
-        public static dynamic Apply(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => throw Oculto.Chamada("Holder0564.Apply");
-        public static dynamic GetProperties(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => throw Oculto.Chamada("Holder0564.GetProperties");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("Holder0564.Invoke");
+        public static global::DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit Apply(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.Properties;
+        public static global::DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit GetProperties(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.Properties;
+        public static global::DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit Invoke(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.Properties;
     }
 
     internal static partial class Holder0574
@@ -254,7 +254,6 @@ namespace Singletons
     internal static partial class Holder0615
     {
         public static dynamic GetItems(object a0) => throw Oculto.Chamada("Holder0615.GetItems");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("Holder0615.Invoke");
     }
 
     internal static partial class Holder0654
@@ -429,9 +428,9 @@ namespace Singletons
 
     internal static partial class Holder1166
     {
-        public static void Apply(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle a1) => throw Oculto.Chamada("Holder1166.Apply");
-        public static void Invoke(object a0, global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle a1) => throw Oculto.Chamada("Holder1166.Invoke");
-        public static void SetFocusRectStyle(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle a1) => throw Oculto.Chamada("Holder1166.SetFocusRectStyle");
+        public static void Apply(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle a1) { a0.FocusRectStyle = a1; }
+        public static void Invoke(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle a1) { a0.FocusRectStyle = a1; }
+        public static void SetFocusRectStyle(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle a1) { a0.FocusRectStyle = a1; }
     }
 
     internal static partial class Holder1168
@@ -589,8 +588,8 @@ namespace Singletons
 
     internal static partial class Holder1417
     {
-        public static dynamic GetDataBindings(object a0) => throw Oculto.Chamada("Holder1417.GetDataBindings");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("Holder1417.Invoke");
+        public static global::System.Windows.Forms.ControlBindingsCollection GetDataBindings(global::System.Windows.Forms.Control a0) => a0.DataBindings;
+        public static global::System.Windows.Forms.ControlBindingsCollection Invoke(global::System.Windows.Forms.Control a0) => a0.DataBindings;
     }
 
     internal static partial class Holder1423

@@ -115,10 +115,10 @@ namespace Singletons
 
     internal static partial class InstanceHolder0165
     {
-        public static void Apply(object a0, int a1) => throw Oculto.Chamada("InstanceHolder0165.Apply");
-        public static void Invoke(object a0, int a1) => throw Oculto.Chamada("InstanceHolder0165.Invoke");
-        public static void SetTabIndex(object a0, int a1) => throw Oculto.Chamada("InstanceHolder0165.SetTabIndex");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, int a1) => throw Oculto.Chamada("InstanceHolder0165.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void Apply(global::System.Windows.Forms.Control a0, int a1) { a0.TabIndex = a1; }
+        public static void Invoke(global::System.Windows.Forms.Control a0, int a1) { a0.TabIndex = a1; }
+        public static void SetTabIndex(global::System.Windows.Forms.Control a0, int a1) { a0.TabIndex = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control a0, int a1) { a0.TabIndex = a1; }
     }
 
     internal static partial class InstanceHolder0178
@@ -670,10 +670,10 @@ namespace Singletons
 
     internal static partial class InstanceHolder0972
     {
-        public static void Apply(object a0, string a1) => throw Oculto.Chamada("InstanceHolder0972.Apply");
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("InstanceHolder0972.Invoke");
-        public static void SetEditValue(object a0, object a1) => throw Oculto.Chamada("InstanceHolder0972.SetEditValue");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraEditors.TextEdit a0, string a1) => throw Oculto.Chamada("InstanceHolder0972.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void Apply(global::DevExpress.XtraEditors.BaseEdit a0, object a1) { a0.EditValue = a1; }
+        public static void Invoke(global::DevExpress.XtraEditors.BaseEdit a0, object a1) { a0.EditValue = a1; }
+        public static void SetEditValue(global::DevExpress.XtraEditors.BaseEdit a0, object a1) { a0.EditValue = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraEditors.BaseEdit a0, object a1) { a0.EditValue = a1; }
     }
 
     internal static partial class InstanceHolder0982
@@ -837,11 +837,6 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("InstanceHolder12014.Invoke");
     }
 
-    internal static partial class InstanceHolder1202
-    {
-        public static object GetStatus(object a0) => throw Oculto.Chamada("InstanceHolder1202.GetStatus");
-    }
-
     internal static partial class InstanceHolder1203
     {
         public static dynamic GetSelectedRows(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("InstanceHolder1203.GetSelectedRows");
@@ -935,8 +930,8 @@ namespace Singletons
 
     internal static partial class InstanceHolder130
     {
-        public static void Invoke(object a0, global::DevExpress.XtraEditors.LabelAutoSizeMode a1) => throw Oculto.Chamada("InstanceHolder130.Invoke");
-        public static void SetAutoSizeMode(global::DevExpress.XtraEditors.LabelControl a0, global::DevExpress.XtraEditors.LabelAutoSizeMode a1) => throw Oculto.Chamada("InstanceHolder130.SetAutoSizeMode");
+        public static void Invoke(global::DevExpress.XtraEditors.LabelControl a0, global::DevExpress.XtraEditors.LabelAutoSizeMode a1) { a0.AutoSizeMode = a1; }
+        public static void SetAutoSizeMode(global::DevExpress.XtraEditors.LabelControl a0, global::DevExpress.XtraEditors.LabelAutoSizeMode a1) { a0.AutoSizeMode = a1; }
     }
 
     internal static partial class InstanceHolder1309
@@ -946,10 +941,10 @@ namespace Singletons
 
     internal static partial class InstanceHolder131
     {
-        public static void Apply(object a0, int a1) => throw Oculto.Chamada("InstanceHolder131.Apply");
-        public static void Invoke(object a0, int a1) => throw Oculto.Chamada("InstanceHolder131.Invoke");
-        public static void SetVisibleIndex(global::DevExpress.XtraGrid.Columns.GridColumn a0, int a1) => throw Oculto.Chamada("InstanceHolder131.SetVisibleIndex");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Columns.GridColumn a0, int a1) => throw Oculto.Chamada("InstanceHolder131.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void Apply(global::DevExpress.XtraGrid.Columns.GridColumn a0, int a1) { a0.VisibleIndex = a1; }
+        public static void Invoke(global::DevExpress.XtraGrid.Columns.GridColumn a0, int a1) { a0.VisibleIndex = a1; }
+        public static void SetVisibleIndex(global::DevExpress.XtraGrid.Columns.GridColumn a0, int a1) { a0.VisibleIndex = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Columns.GridColumn a0, int a1) { a0.VisibleIndex = a1; }
     }
 
     internal static partial class InstanceHolder1313
@@ -989,9 +984,9 @@ namespace Singletons
 
     internal static partial class InstanceHolder136
     {
-        public static void Apply(object a0, string a1) => throw Oculto.Chamada("InstanceHolder136.Apply");
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("InstanceHolder136.Invoke");
-        public static void SetFieldName(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) => throw Oculto.Chamada("InstanceHolder136.SetFieldName");
+        public static void Apply(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) { a0.FieldName = a1; }
+        public static void Invoke(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) { a0.FieldName = a1; }
+        public static void SetFieldName(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) { a0.FieldName = a1; }
     }
 
     internal static partial class InstanceHolder1372
@@ -1055,9 +1050,9 @@ namespace Singletons
     {
         public static dynamic Apply(global::DevExpress.XtraEditors.TextEdit a0) => throw Oculto.Chamada("InstanceHolder148.Apply");
         public static dynamic Call(global::DevExpress.XtraEditors.TextEdit a0) => throw Oculto.Chamada("InstanceHolder148.Call");
-        public static dynamic GetEditValue(global::DevExpress.XtraEditors.TextEdit a0) => throw Oculto.Chamada("InstanceHolder148.GetEditValue");
-        public static dynamic GetText(object a0) => throw Oculto.Chamada("InstanceHolder148.GetText");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("InstanceHolder148.Invoke");
+        public static object GetEditValue(global::DevExpress.XtraEditors.BaseEdit a0) => a0.EditValue;
+        public static string GetText(global::System.Windows.Forms.Control a0) => a0.Text;
+        public static string Invoke(global::System.Windows.Forms.Control a0) => a0.Text;
         public static dynamic c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraEditors.TextEdit a0) => throw Oculto.Chamada("InstanceHolder148.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
@@ -1152,11 +1147,6 @@ namespace Singletons
     internal static partial class InternalHolder008
     {
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("InternalHolder008.Invoke");
-    }
-
-    internal static partial class InternalHolder010
-    {
-        public static dynamic OpenSession() => throw Oculto.Chamada("InternalHolder010.OpenSession");
     }
 
     internal static partial class InternalHolder017

@@ -111,9 +111,4 @@ namespace Singletons
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("ProxyHolder08.Invoke");
     }
-
-    internal static partial class PurchaseOrderLinker
-    {
-        public static void SetPedidoCompra(object a0, object a1) => throw Oculto.Chamada("PurchaseOrderLinker.SetPedidoCompra");
-    }
 }

@@ -385,7 +385,7 @@ namespace Singletons
 
     internal static partial class Sentinel082
     {
-        public static int GetSelectedIndex(global::DevExpress.XtraEditors.ComboBoxEdit a0) => throw Oculto.Chamada("Sentinel082.GetSelectedIndex");
+        public static int GetSelectedIndex(global::DevExpress.XtraEditors.ComboListEditBase a0) => a0.SelectedIndex;
     }
 
     internal static partial class Sentinel0832
@@ -484,10 +484,10 @@ namespace Singletons
 
     internal static partial class Sentinel1412
     {
-        public static void Apply(object a0, global::System.Drawing.Point a1) => throw Oculto.Chamada("Sentinel1412.Apply");
-        public static void Invoke(object a0, global::System.Drawing.Point a1) => throw Oculto.Chamada("Sentinel1412.Invoke");
-        public static void SetLocation(object a0, global::System.Drawing.Point a1) => throw Oculto.Chamada("Sentinel1412.SetLocation");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, global::System.Drawing.Point a1) => throw Oculto.Chamada("Sentinel1412.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void Apply(global::System.Windows.Forms.Control a0, global::System.Drawing.Point a1) { a0.Location = a1; }
+        public static void Invoke(global::System.Windows.Forms.Control a0, global::System.Drawing.Point a1) { a0.Location = a1; }
+        public static void SetLocation(global::System.Windows.Forms.Control a0, global::System.Drawing.Point a1) { a0.Location = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control a0, global::System.Drawing.Point a1) { a0.Location = a1; }
     }
 
     internal static partial class SentinelHolder02
@@ -510,11 +510,6 @@ namespace Singletons
         public static dynamic c579af201a053d118931ef6c56b60d873(decimal a0, decimal a1) => throw Oculto.Chamada("SentinelHolder110.c579af201a053d118931ef6c56b60d873");
     }
 
-    internal static partial class SentinelHolder12
-    {
-        public static dynamic GetFaturas(object a0) => throw Oculto.Chamada("SentinelHolder12.GetFaturas");
-    }
-
     internal static partial class SentinelHolder122
     {
         public static void Invoke(object a0, global::DevExpress.XtraBars.BarItemVisibility a1) => throw Oculto.Chamada("SentinelHolder122.Invoke");
@@ -527,8 +522,8 @@ namespace Singletons
 
     internal static partial class SentinelHolder126
     {
-        public static dynamic GetAppearance(global::DevExpress.XtraEditors.LabelControl a0) => throw Oculto.Chamada("SentinelHolder126.GetAppearance");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SentinelHolder126.Invoke");
+        public static global::DevExpress.Utils.AppearanceObject GetAppearance(global::DevExpress.XtraEditors.LabelControl a0) => a0.Appearance;
+        public static global::DevExpress.Utils.AppearanceObject Invoke(global::DevExpress.XtraEditors.LabelControl a0) => a0.Appearance;
     }
 
     internal static partial class SentinelHolder14
@@ -543,10 +538,10 @@ namespace Singletons
 
     internal static partial class SentinelHolder67
     {
-        public static void Apply(object a0, object a1) => throw Oculto.Chamada("SentinelHolder67.Apply");
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SentinelHolder67.Invoke");
-        public static void SetText(object a0, string a1) => throw Oculto.Chamada("SentinelHolder67.SetText");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, string a1) => throw Oculto.Chamada("SentinelHolder67.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void Apply(global::System.Windows.Forms.Control a0, string a1) { a0.Text = a1; }
+        public static void Invoke(global::System.Windows.Forms.Control a0, string a1) { a0.Text = a1; }
+        public static void SetText(global::System.Windows.Forms.Control a0, string a1) { a0.Text = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control a0, string a1) { a0.Text = a1; }
     }
 
     internal static partial class SentinelHolder88
@@ -566,8 +561,8 @@ namespace Singletons
 
     internal static partial class ServiceHolder016
     {
-        public static int GetRowCount(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("ServiceHolder016.GetRowCount");
-        public static int c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("ServiceHolder016.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static int GetRowCount(global::DevExpress.XtraGrid.Views.Base.BaseView a0) => a0.RowCount;
+        public static int c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Views.Base.BaseView a0) => a0.RowCount;
     }
 
     internal static partial class ServiceHolder021
@@ -588,9 +583,9 @@ namespace Singletons
 
     internal static partial class ServiceHolder035
     {
-        public static void Apply(object a0, string a1) => throw Oculto.Chamada("ServiceHolder035.Apply");
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("ServiceHolder035.Invoke");
-        public static void SetName(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) => throw Oculto.Chamada("ServiceHolder035.SetName");
+        public static void Apply(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) { a0.Name = a1; }
+        public static void Invoke(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) { a0.Name = a1; }
+        public static void SetName(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) { a0.Name = a1; }
     }
 
     internal static partial class ServiceHolder044
@@ -714,7 +709,6 @@ namespace Singletons
 
     internal static partial class SharedHolder127
     {
-        public static dynamic GetId(object a0) => throw Oculto.Chamada("SharedHolder127.GetId");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SharedHolder127.Invoke");
     }
 
@@ -750,9 +744,9 @@ namespace Singletons
 
     internal static partial class SharedSingleton097
     {
-        public static void Apply(object a0, string a1) => throw Oculto.Chamada("SharedSingleton097.Apply");
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("SharedSingleton097.Invoke");
-        public static void SetCaption(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) => throw Oculto.Chamada("SharedSingleton097.SetCaption");
+        public static void Apply(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) { a0.Caption = a1; }
+        public static void Invoke(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) { a0.Caption = a1; }
+        public static void SetCaption(global::DevExpress.XtraGrid.Columns.GridColumn a0, string a1) { a0.Caption = a1; }
     }
 
     internal static partial class SharedSingleton118
@@ -889,11 +883,6 @@ namespace Singletons
         public static dynamic Invoke(global::System.IO.MemoryStream a0) => throw Oculto.Chamada("SingletonHolder00910.Invoke");
     }
 
-    internal static partial class SingletonHolder0099
-    {
-        public static void SetTitulo(object a0, object a1) => throw Oculto.Chamada("SingletonHolder0099.SetTitulo");
-    }
-
     internal static partial class SingletonHolder01012
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder01012.Invoke");
@@ -942,9 +931,9 @@ namespace Singletons
 
     internal static partial class SingletonHolder0111
     {
-        public static dynamic Apply(object a0) => throw Oculto.Chamada("SingletonHolder0111.Apply");
-        public static dynamic GetProperties(global::DevExpress.XtraEditors.TextEdit a0) => throw Oculto.Chamada("SingletonHolder0111.GetProperties");
-        public static dynamic c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraEditors.TextEdit a0) => throw Oculto.Chamada("SingletonHolder0111.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Apply(global::DevExpress.XtraEditors.TextEdit a0) => a0.Properties;
+        public static global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit GetProperties(global::DevExpress.XtraEditors.TextEdit a0) => a0.Properties;
+        public static global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraEditors.TextEdit a0) => a0.Properties;
     }
 
     internal static partial class SingletonHolder01113
@@ -954,10 +943,10 @@ namespace Singletons
 
     internal static partial class SingletonHolder01117
     {
-        public static void Apply(global::System.Windows.Forms.BindingSource a0, object a1) => throw Oculto.Chamada("SingletonHolder01117.Apply");
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder01117.Invoke");
-        public static void SetDataSource(global::System.Windows.Forms.BindingSource a0, object a1) => throw Oculto.Chamada("SingletonHolder01117.SetDataSource");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.BindingSource a0, object a1) => throw Oculto.Chamada("SingletonHolder01117.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void Apply(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
+        public static void Invoke(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
+        public static void SetDataSource(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
     }
 
     internal static partial class SingletonHolder01120
@@ -972,7 +961,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder01223
     {
-        public static void SetText(global::System.Windows.Forms.Label a0, object a1) => throw Oculto.Chamada("SingletonHolder01223.SetText");
+        public static void SetText(global::System.Windows.Forms.Control a0, string a1) { a0.Text = a1; }
     }
 
     internal static partial class SingletonHolder01321
@@ -1058,10 +1047,10 @@ namespace Singletons
 
     internal static partial class SingletonHolder01913
     {
-        public static void Apply(object a0, bool a1) => throw Oculto.Chamada("SingletonHolder01913.Apply");
-        public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("SingletonHolder01913.Invoke");
-        public static void SetEnabled(global::DevExpress.XtraEditors.TextEdit a0, bool a1) => throw Oculto.Chamada("SingletonHolder01913.SetEnabled");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraEditors.TextEdit a0, bool a1) => throw Oculto.Chamada("SingletonHolder01913.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void Apply(global::System.Windows.Forms.Control a0, bool a1) { a0.Enabled = a1; }
+        public static void Invoke(global::System.Windows.Forms.Control a0, bool a1) { a0.Enabled = a1; }
+        public static void SetEnabled(global::System.Windows.Forms.Control a0, bool a1) { a0.Enabled = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control a0, bool a1) { a0.Enabled = a1; }
     }
 
     internal static partial class SingletonHolder0198
@@ -1096,11 +1085,11 @@ namespace Singletons
 
     internal static partial class SingletonHolder02319
     {
-        public static void Call(object a0, global::System.Drawing.SizeF a1) => throw Oculto.Chamada("SingletonHolder02319.Call");
-        public static void Execute(object a0, global::System.Drawing.SizeF a1) => throw Oculto.Chamada("SingletonHolder02319.Execute");
-        public static void Invoke(object a0, global::System.Drawing.SizeF a1) => throw Oculto.Chamada("SingletonHolder02319.Invoke");
-        public static void SetAutoScaleDimensions(object a0, global::System.Drawing.SizeF a1) => throw Oculto.Chamada("SingletonHolder02319.SetAutoScaleDimensions");
-        public static void c579af201a053d118931ef6c56b60d873(object a0, global::System.Drawing.SizeF a1) => throw Oculto.Chamada("SingletonHolder02319.c579af201a053d118931ef6c56b60d873");
+        public static void Call(global::System.Windows.Forms.ContainerControl a0, global::System.Drawing.SizeF a1) { a0.AutoScaleDimensions = a1; }
+        public static void Execute(global::System.Windows.Forms.ContainerControl a0, global::System.Drawing.SizeF a1) { a0.AutoScaleDimensions = a1; }
+        public static void Invoke(global::System.Windows.Forms.ContainerControl a0, global::System.Drawing.SizeF a1) { a0.AutoScaleDimensions = a1; }
+        public static void SetAutoScaleDimensions(global::System.Windows.Forms.ContainerControl a0, global::System.Drawing.SizeF a1) { a0.AutoScaleDimensions = a1; }
+        public static void c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.ContainerControl a0, global::System.Drawing.SizeF a1) { a0.AutoScaleDimensions = a1; }
     }
 
     internal static partial class SingletonHolder0232
@@ -1157,10 +1146,10 @@ namespace Singletons
 
     internal static partial class SingletonHolder02725
     {
-        public static object Call(global::System.Windows.Forms.BindingSource a0) => throw Oculto.Chamada("SingletonHolder02725.Call");
-        public static object GetCurrent(global::System.Windows.Forms.BindingSource a0) => throw Oculto.Chamada("SingletonHolder02725.GetCurrent");
+        public static object Call(global::System.Windows.Forms.BindingSource a0) => a0.Current;
+        public static object GetCurrent(global::System.Windows.Forms.BindingSource a0) => a0.Current;
         public static object Invoke(global::System.Windows.Forms.BindingSource a0) => throw Oculto.Chamada("SingletonHolder02725.Invoke");
-        public static dynamic c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.BindingSource a0) => throw Oculto.Chamada("SingletonHolder02725.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static object c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.BindingSource a0) => a0.Current;
     }
 
     internal static partial class SingletonHolder02811
@@ -1369,11 +1358,11 @@ namespace Singletons
 
     internal static partial class SingletonHolder0415
     {
-        public static void Call(object a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("SingletonHolder0415.Call");
-        public static void Execute(object a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("SingletonHolder0415.Execute");
-        public static void Invoke(object a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("SingletonHolder0415.Invoke");
-        public static void SetClientSize(object a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("SingletonHolder0415.SetClientSize");
-        public static void c579af201a053d118931ef6c56b60d873(object a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("SingletonHolder0415.c579af201a053d118931ef6c56b60d873");
+        public static void Call(global::System.Windows.Forms.Control a0, global::System.Drawing.Size a1) { a0.ClientSize = a1; }
+        public static void Execute(global::System.Windows.Forms.Control a0, global::System.Drawing.Size a1) { a0.ClientSize = a1; }
+        public static void Invoke(global::System.Windows.Forms.Control a0, global::System.Drawing.Size a1) { a0.ClientSize = a1; }
+        public static void SetClientSize(global::System.Windows.Forms.Control a0, global::System.Drawing.Size a1) { a0.ClientSize = a1; }
+        public static void c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.Control a0, global::System.Drawing.Size a1) { a0.ClientSize = a1; }
     }
 
     internal static partial class SingletonHolder04210
@@ -1383,7 +1372,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder04220
     {
-        public static dynamic GetDateTime(global::DevExpress.XtraEditors.DateEdit a0) => throw Oculto.Chamada("SingletonHolder04220.GetDateTime");
+        public static global::System.DateTime GetDateTime(global::DevExpress.XtraEditors.DateEdit a0) => a0.DateTime;
     }
 
     internal static partial class SingletonHolder0423
@@ -1732,9 +1721,9 @@ namespace Singletons
 
     internal static partial class SingletonHolder07213
     {
-        public static dynamic GetEditValue(object a0) => throw Oculto.Chamada("SingletonHolder07213.GetEditValue");
+        public static object GetEditValue(global::DevExpress.XtraEditors.BaseEdit a0) => a0.EditValue;
         public static object GetSelectedDataRow(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => throw Oculto.Chamada("SingletonHolder07213.GetSelectedDataRow");
-        public static object Invoke(global::DevExpress.XtraEditors.LookUpEdit a0) => throw Oculto.Chamada("SingletonHolder07213.Invoke");
+        public static object Invoke(global::DevExpress.XtraEditors.BaseEdit a0) => a0.EditValue;
     }
 
     internal static partial class SingletonHolder07217
@@ -2027,9 +2016,9 @@ namespace Singletons
 
     internal static partial class SingletonHolder09518
     {
-        public static dynamic Apply(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("SingletonHolder09518.Apply");
-        public static dynamic GetOptionsSelection(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("SingletonHolder09518.GetOptionsSelection");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder09518.Invoke");
+        public static global::DevExpress.XtraGrid.Views.Base.GridOptionsSelection Apply(global::DevExpress.XtraGrid.Views.Base.ColumnView a0) => a0.OptionsSelection;
+        public static global::DevExpress.XtraGrid.Views.Base.GridOptionsSelection GetOptionsSelection(global::DevExpress.XtraGrid.Views.Base.ColumnView a0) => a0.OptionsSelection;
+        public static global::DevExpress.XtraGrid.Views.Base.GridOptionsSelection Invoke(global::DevExpress.XtraGrid.Views.Base.ColumnView a0) => a0.OptionsSelection;
     }
 
     internal static partial class SingletonHolder0952
@@ -2540,10 +2529,10 @@ namespace Singletons
 
     internal static partial class SingletonHolder12615
     {
-        public static dynamic Apply(global::System.Exception a0) => throw Oculto.Chamada("SingletonHolder12615.Apply");
+        public static string Apply(global::System.Exception a0) => a0.Message;
         public static dynamic GetErrorMessage(global::System.Exception a0) => throw Oculto.Chamada("SingletonHolder12615.GetErrorMessage");
-        public static dynamic GetMessage(global::System.Exception a0) => throw Oculto.Chamada("SingletonHolder12615.GetMessage");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder12615.Invoke");
+        public static string GetMessage(global::System.Exception a0) => a0.Message;
+        public static string Invoke(global::System.Exception a0) => a0.Message;
     }
 
     internal static partial class SingletonHolder12619
@@ -2906,10 +2895,10 @@ namespace Singletons
 
     internal static partial class SingletonHolder422
     {
-        public static void Apply(object a0, bool a1) => throw Oculto.Chamada("SingletonHolder422.Apply");
-        public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("SingletonHolder422.Invoke");
-        public static void SetAutoSize(global::System.Windows.Forms.Label a0, bool a1) => throw Oculto.Chamada("SingletonHolder422.SetAutoSize");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Label a0, bool a1) => throw Oculto.Chamada("SingletonHolder422.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void Apply(global::System.Windows.Forms.Control a0, bool a1) { a0.AutoSize = a1; }
+        public static void Invoke(global::System.Windows.Forms.Control a0, bool a1) { a0.AutoSize = a1; }
+        public static void SetAutoSize(global::System.Windows.Forms.Control a0, bool a1) { a0.AutoSize = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control a0, bool a1) { a0.AutoSize = a1; }
     }
 
     internal static partial class SingletonHolder424
@@ -2931,9 +2920,9 @@ namespace Singletons
 
     internal static partial class SingletonHolder473
     {
-        public static void Apply(global::DevExpress.XtraGrid.Views.Grid.GridView a0, string a1) => throw Oculto.Chamada("SingletonHolder473.Apply");
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("SingletonHolder473.Invoke");
-        public static void SetName(global::DevExpress.XtraGrid.Views.Grid.GridView a0, string a1) => throw Oculto.Chamada("SingletonHolder473.SetName");
+        public static void Apply(global::DevExpress.XtraGrid.Views.Base.BaseView a0, string a1) { a0.Name = a1; }
+        public static void Invoke(global::DevExpress.XtraGrid.Views.Base.BaseView a0, string a1) { a0.Name = a1; }
+        public static void SetName(global::DevExpress.XtraGrid.Views.Base.BaseView a0, string a1) { a0.Name = a1; }
     }
 
     internal static partial class SingletonHolder53
@@ -3051,10 +3040,10 @@ namespace Singletons
 
     internal static partial class Slot001
     {
-        public static void Apply(object a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("Slot001.Apply");
-        public static void Invoke(object a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("Slot001.Invoke");
-        public static void SetSize(object a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("Slot001.SetSize");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("Slot001.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void Apply(global::System.Windows.Forms.Control a0, global::System.Drawing.Size a1) { a0.Size = a1; }
+        public static void Invoke(global::System.Windows.Forms.Control a0, global::System.Drawing.Size a1) { a0.Size = a1; }
+        public static void SetSize(global::System.Windows.Forms.Control a0, global::System.Drawing.Size a1) { a0.Size = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control a0, global::System.Drawing.Size a1) { a0.Size = a1; }
     }
 
     internal static partial class Slot007
@@ -3157,9 +3146,9 @@ namespace Singletons
 
     internal static partial class SlotHolder051
     {
-        public static global::DevExpress.XtraGrid.Columns.GridColumnCollection Apply(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("SlotHolder051.Apply");
-        public static global::DevExpress.XtraGrid.Columns.GridColumnCollection GetColumns(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("SlotHolder051.GetColumns");
-        public static global::DevExpress.XtraGrid.Columns.GridColumnCollection Invoke(object a0) => throw Oculto.Chamada("SlotHolder051.Invoke");
+        public static global::DevExpress.XtraGrid.Columns.GridColumnCollection Apply(global::DevExpress.XtraGrid.Views.Base.ColumnView a0) => a0.Columns;
+        public static global::DevExpress.XtraGrid.Columns.GridColumnCollection GetColumns(global::DevExpress.XtraGrid.Views.Base.ColumnView a0) => a0.Columns;
+        public static global::DevExpress.XtraGrid.Columns.GridColumnCollection Invoke(global::DevExpress.XtraGrid.Views.Base.ColumnView a0) => a0.Columns;
     }
 
     internal static partial class SlotHolder055
@@ -3179,11 +3168,11 @@ namespace Singletons
 
     internal static partial class SlotHolder074
     {
-        public static object Apply(global::System.Windows.Forms.KeyEventArgs a0) => throw Oculto.Chamada("SlotHolder074.Apply");
-        public static object Call(global::System.Windows.Forms.KeyEventArgs a0) => throw Oculto.Chamada("SlotHolder074.Call");
-        public static object GetKeyCode(global::System.Windows.Forms.KeyEventArgs a0) => throw Oculto.Chamada("SlotHolder074.GetKeyCode");
-        public static object Invoke(global::System.Windows.Forms.KeyEventArgs a0) => throw Oculto.Chamada("SlotHolder074.Invoke");
-        public static object c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.KeyEventArgs a0) => throw Oculto.Chamada("SlotHolder074.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static global::System.Windows.Forms.Keys Apply(global::System.Windows.Forms.KeyEventArgs a0) => a0.KeyCode;
+        public static global::System.Windows.Forms.Keys Call(global::System.Windows.Forms.KeyEventArgs a0) => a0.KeyCode;
+        public static global::System.Windows.Forms.Keys GetKeyCode(global::System.Windows.Forms.KeyEventArgs a0) => a0.KeyCode;
+        public static global::System.Windows.Forms.Keys Invoke(global::System.Windows.Forms.KeyEventArgs a0) => a0.KeyCode;
+        public static global::System.Windows.Forms.Keys c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.KeyEventArgs a0) => a0.KeyCode;
     }
 
     internal static partial class SlotHolder082
@@ -3585,11 +3574,11 @@ namespace Singletons
 
     internal static partial class StringEmptyChecker
     {
-        public static bool Call(object a0) => throw Oculto.Chamada("StringEmptyChecker.Call");
-        public static bool Execute(object a0) => throw Oculto.Chamada("StringEmptyChecker.Execute");
-        public static bool Invoke(object a0) => throw Oculto.Chamada("StringEmptyChecker.Invoke");
-        public static bool IsEmpty(object a0) => throw Oculto.Chamada("StringEmptyChecker.IsEmpty");
-        public static bool c579af201a053d118931ef6c56b60d873(object a0) => throw Oculto.Chamada("StringEmptyChecker.c579af201a053d118931ef6c56b60d873");
+        public static bool Call(string a0) => string.IsNullOrEmpty(a0);
+        public static bool Execute(string a0) => string.IsNullOrEmpty(a0);
+        public static bool Invoke(string a0) => string.IsNullOrEmpty(a0);
+        public static bool IsEmpty(string a0) => string.IsNullOrEmpty(a0);
+        public static bool c579af201a053d118931ef6c56b60d873(string a0) => string.IsNullOrEmpty(a0);
     }
 
     internal static partial class StringPadder

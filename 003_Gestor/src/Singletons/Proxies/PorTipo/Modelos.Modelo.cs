@@ -1,0 +1,13 @@
+// Proxies de chamadas ocultas cujas assinaturas nomeiam Modelos.Modelo.
+// Os alvos destas chamadas estão ocultos e não fazem parte do primeiro commit: cada membro tem só a assinatura
+// que os chamadores pedem e, onde nem o nome nem os chamadores dizem o que faz, lança Oculto.Chamada.
+using System;
+using Singletons;
+
+namespace Singletons
+{
+    internal static partial class SharedHolder127
+    {
+        public static int GetId(global::Gestor.Modelos.Modelo a0) => a0.Id;
+    }
+}
