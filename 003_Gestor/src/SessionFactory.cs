@@ -41,7 +41,7 @@ namespace Gestor
         public static string Porta;
         public static string BancoDados = "bradavik";
         private static string PathUpdate = string.Format(@"{0}Updates\", Globals.CombinePath(AppInfo.AppPath, @"Script\"));
-        public static TipoBancoEnum TipoBanco = TipoBancoEnum.MySql;
+        public static TipoBancoEnum TipoBanco = TipoBancoEnum.MySQL;
 
         /// <summary>
         /// Config.txt is read on every call. For any TipoBanco other than MySql the result is an
@@ -59,7 +59,7 @@ namespace Gestor
             connectionStringFinal = "";
 
             arquivoINI = new ArquivoINI(Globals.CombinePath(AppInfo.AppPath, "Config.txt"));
-            if (TipoBanco == TipoBancoEnum.MySql)
+            if (TipoBanco == TipoBancoEnum.MySQL)
             {
 
                 adicionais = arquivoINI.RetornarValorDaChave("DB", "Adicionais");
@@ -232,14 +232,14 @@ namespace Gestor
             // The static ConnectionString is overwritten on every call.
             ConnectionString = RetornarConnectionString(true);
 
-            if (TipoBanco == TipoBancoEnum.MySql)
+            if (TipoBanco == TipoBancoEnum.MySQL)
             {
 
                 configuracao = MySQLConfiguration.Standard
                      .ConnectionString(ConnectionString);
             }
 
-            else if (TipoBanco == TipoBancoEnum.MicrosoftSQL)
+            else if (TipoBanco == TipoBancoEnum.SQLServer)
             {
 
                 configuracao = MsSqlConfiguration.MsSql2012
@@ -502,7 +502,7 @@ namespace Gestor
 
             if (!String.IsNullOrEmpty(filtro))
             {
-                criterio.Add(Restrictions.Sql(filtro));
+                criterio.Add(Expression.Sql(filtro));
             }
 
             return criterio.List();

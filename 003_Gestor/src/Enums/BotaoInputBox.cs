@@ -7,6 +7,7 @@ namespace Gestor.Enums
     {
         OK,
         CANCELAR,
-        OKCANCELAR
+        OKCANCELAR,
+        Ambos
     }
 }

@@ -38,6 +38,7 @@ namespace Gestor.Enums
         teCTeAutorizado,
         teMDFeAutorizado,
         tePrestDesacordo,
-        teGTV
+        teGTV,
+        Autorizado
     }
 }

@@ -7,6 +7,7 @@ namespace Gestor.Enums
     {
         TACAgregado,
         TACIndependente,
-        Outros
+        Outros,
+        Nenhum
     }
 }

@@ -7,6 +7,7 @@ namespace Gestor.Enums
         /// </summary>
         SemDocumento = 1,
         NFe = 2,
-        NFProdutor = 3
+        NFProdutor = 3,
+        NotaFiscal = 4
     }
 }

@@ -9,6 +9,8 @@ namespace Gestor.Enums
         /// Starts at 1, so a default value of 0 matches no member.
         /// </summary>
         Servidor = 1,
-        Online = 2
+        Online = 2,
+        FTP = 3,
+        Local = 4
     }
 }

@@ -8,6 +8,8 @@ namespace Gestor.Enums
     {
         ImpressoraPadraoWindows,
         VisualizarEmTela,
-        SelecaoUsuario
+        SelecaoUsuario,
+        Arquivo,
+        Impressora
     }
 }

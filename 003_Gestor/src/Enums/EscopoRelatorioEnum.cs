@@ -6,6 +6,7 @@ namespace Gestor.Enums
         /// Starts at 1, so a default value of 0 matches no member.
         /// </summary>
         Global = 1,
-        Local = 2
+        Local = 2,
+        Geral = 3
     }
 }

@@ -8,6 +8,8 @@ namespace Gestor.Enums
         Normal = 1,
         Complementar = 2,
         Ajuste = 3,
-        Devolucao = 4
+        Devolucao = 4,
+        _1_NFe_Normal = 5,
+        finalidade_consumidor_final = 6
     }
 }

@@ -7,6 +7,10 @@ namespace Gestor.Enums
         /// </summary>
         ComRegistro = 1,
         SemRegistro = 2,
-        DebitoAutomatico = 3
+        DebitoAutomatico = 3,
+        Cadastrado = 4,
+        Registrado = 5,
+        SemCadastro = 6,
+        TradicionalComRegistro = 7
     }
 }

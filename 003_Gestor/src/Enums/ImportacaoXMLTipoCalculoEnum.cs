@@ -7,6 +7,11 @@ namespace Gestor.Enums
         /// </summary>
         NaoAlterar = 1,
         AlterarCustoLucro = 2,
-        AlterarCustoVenda = 3
+        AlterarCustoVenda = 3,
+        NENHUM = 4,
+        Padrao = 5,
+        TOTAL_NOTA = 6,
+        VALOR_DOLAR = 7,
+        VALOR_PADRAO = 8
     }
 }

@@ -11,6 +11,15 @@ namespace Gestor.Enums
         Teleatendimento = 4,
         EntregaDomicilio = 5,
         PresencialForaEstabelecimento = 6,
-        Outros = 7
+        Outros = 7,
+        NaoSeAplica = 8,
+        Nenhum = 9,
+        OperacaoEntregaDomicilio = 10,
+        OperacaoInternet = 11,
+        OperacaoPresencial = 12,
+        OperacaoPresencialForaEstabelecimento = 13,
+        OperacaoTeleatendimento = 14,
+        PresencialLocal = 15,
+        _0_NaoSeAplica = 16
     }
 }

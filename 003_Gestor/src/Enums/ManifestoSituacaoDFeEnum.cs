@@ -8,6 +8,7 @@ namespace Gestor.Enums
         Autorizado = 1,
         Denegado = 2,
         Cancelado = 3,
-        Encerrado = 4
+        Encerrado = 4,
+        Autorizada = 5
     }
 }

@@ -8,6 +8,7 @@ namespace Gestor.Enums
         MargemValorAgregado = 1,
         Pauta = 2,
         PrecoTabelado = 3,
-        ValorOperacao = 4
+        ValorOperacao = 4,
+        modalidade_bc_margem_valor_agregado = 5
     }
 }

@@ -11,6 +11,7 @@ namespace Gestor.Enums
         ListaNeutra = 4,
         MargemValorAgregado = 5,
         Pauta = 6,
-        ValorOperacao = 7
+        ValorOperacao = 7,
+        modalidade_bc_st_margem_valor_agregado = 8
     }
 }

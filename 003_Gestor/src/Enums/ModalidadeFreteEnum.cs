@@ -10,6 +10,14 @@ namespace Gestor.Enums
         ContaTerceiros = 3,
         ProprioContaRemetente = 4,
         ProprioContaDestinatario = 5,
-        SemFrete = 6
+        SemFrete = 6,
+        CIF = 7,
+        Destinatario = 8,
+        FOB = 9,
+        Remetente = 10,
+        SemCobrancaFrete = 11,
+        Terceiros = 12,
+        _0_PorContaEmitente = 13,
+        _9_SemFrete = 14
     }
 }

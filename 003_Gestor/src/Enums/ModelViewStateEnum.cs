@@ -15,5 +15,8 @@ namespace Gestor.Enums
         /// reordered.
         /// </summary>
         ExitQueued = 1,
+        Edicao = 2,
+        Inclusao = 3,
+        PesquisaSelecao = 4
     }
 }

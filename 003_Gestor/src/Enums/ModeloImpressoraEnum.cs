@@ -6,6 +6,8 @@ namespace Gestor.Enums
     public enum ModeloImpressoraEnum
     {
         Nenhum,
-        Elgin
+        Elgin,
+        Daruma,
+        NaoDefinido
     }
 }

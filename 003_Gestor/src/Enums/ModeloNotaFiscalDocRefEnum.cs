@@ -10,6 +10,10 @@ namespace Gestor.Enums
         Produtor = 3,
         NFe = 4,
         NFCe = 5,
-        CTe = 6
+        CTe = 6,
+        CF = 7,
+        SemModelo = 8,
+        mod01 = 9,
+        mod02 = 10
     }
 }

@@ -10,6 +10,13 @@ namespace Gestor.Enums
         NFSe = 3,
         CTe = 4,
         CTeOS = 5,
-        MDFe = 6
+        MDFe = 6,
+        ICMS = 7,
+        IPI = 8,
+        ISSQN = 9,
+        Modelo55 = 10,
+        Modelo65 = 11,
+        SAT = 12,
+        Transporte_de_Cargas = 13
     }
 }

@@ -6,6 +6,12 @@ namespace Gestor.Enums
     public enum OrigemBaixaEnum
     {
         ReceberPagar,
-        Orcamento
+        Orcamento,
+        CadastroPagar,
+        ConciliacaoBancaria,
+        Internalizacao,
+        Lote,
+        PDV,
+        Retorno
     }
 }

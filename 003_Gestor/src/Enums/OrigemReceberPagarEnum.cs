@@ -6,6 +6,9 @@ namespace Gestor.Enums
     public enum OrigemReceberPagarEnum
     {
         Orcamento,
-        MovimentacaoEstoque
+        MovimentacaoEstoque,
+        Contrato,
+        Manual,
+        Venda
     }
 }

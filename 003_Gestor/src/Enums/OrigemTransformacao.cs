@@ -6,6 +6,8 @@ namespace Gestor.Enums
     public enum OrigemTransformacao
     {
         Automatica,
-        Tranformacao
+        Tranformacao,
+        ORCAMENTO,
+        Venda
     }
 }

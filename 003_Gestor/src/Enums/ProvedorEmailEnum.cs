@@ -9,6 +9,7 @@ namespace Gestor.Enums
         Outro = 0,
         GMail = 1,
         Cybevia = 2,
-        Outlook = 3
+        Outlook = 3,
+        PadraoOrganizacao = 4
     }
 }

@@ -8,6 +8,8 @@ namespace Gestor.Enums
         Pendente,
         Devolvido,
         Juridico,
-        Compensado
+        Compensado,
+        Depositado,
+        Repassado
     }
 }

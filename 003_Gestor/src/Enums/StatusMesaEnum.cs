@@ -6,6 +6,7 @@ namespace Gestor.Enums
     public enum StatusMesaEnum
     {
         Aberto,
-        Fechado
+        Fechado,
+        Iniciado
     }
 }

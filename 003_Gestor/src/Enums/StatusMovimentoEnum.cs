@@ -6,6 +6,8 @@ namespace Gestor.Enums
     public enum StatusMovimentoEnum
     {
         Aberto,
-        Fechado
+        Fechado,
+        Ativo,
+        Inativo
     }
 }

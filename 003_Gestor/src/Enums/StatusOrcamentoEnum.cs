@@ -15,6 +15,25 @@ namespace Gestor.Enums
         Confirmado,
         Devolvido,
         Condicional,
-        SemFinanceiro
+        SemFinanceiro,
+        Aberta,
+        AguardandoPagamento,
+        Aprovado,
+        Ativo,
+        Concluido,
+        Efetivado,
+        EmEspera,
+        Estornado,
+        FATURAR,
+        Fechado,
+        Final,
+        FinalizadoAguardandoFinanceiro,
+        Orcado,
+        ParcialmenteDevolvido,
+        Pedido,
+        PorPagamento,
+        RESERVADO,
+        Reprovado,
+        Transformado
     }
 }

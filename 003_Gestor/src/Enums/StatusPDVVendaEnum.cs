@@ -7,6 +7,7 @@ namespace Gestor.Enums
     {
         Aberto,
         Finalizada,
-        Cancelada
+        Cancelada,
+        Finalizado
     }
 }

@@ -7,6 +7,14 @@ namespace Gestor.Enums
     {
         Aberto,
         EmAndamento,
-        Finalizado
+        Finalizado,
+        AguardandoLiberacao,
+        AguardandoRegistroNoERP,
+        Cancelado,
+        Concluido,
+        Deletado,
+        EnviandoParaErp,
+        EstoqueDisponivel,
+        Novo
     }
 }

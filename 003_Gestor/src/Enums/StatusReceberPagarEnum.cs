@@ -11,6 +11,23 @@ namespace Gestor.Enums
         Recebido,
         Pago,
         PagoParcial,
-        Cancelado        
+        Cancelado,
+        ABoleto,
+        Aberto,
+        ApuradoContabilmente,
+        Baixada,
+        Baixado,
+        BaixadoParcialmente,
+        Desconsiderado,
+        Ignorada,
+        Ok,
+        OkIgnorada,
+        PagoRecebido,
+        Pago_Parcialmente,
+        Pendente,
+        PendenteProcessamento,
+        Quitada,
+        Quitado,
+        Remessa        
     }
 }

@@ -6,6 +6,7 @@ namespace Gestor.Enums
     public enum StatusReparcelamentoRenegociacaoEnum
     {
         Aberto = 0,
-        Confirmado = 1
+        Confirmado = 1,
+        Finalizado = 2
     }
 }

@@ -6,6 +6,10 @@ namespace Gestor.Enums
     public enum StatusRetirarEnum
     {
         EmAberto,
-        Processado
+        Processado,
+        Aberto,
+        Aguardando,
+        Emitido,
+        ParcialFinalizado
     }
 }

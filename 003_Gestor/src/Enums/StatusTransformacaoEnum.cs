@@ -9,6 +9,18 @@ namespace Gestor.Enums
         Transformado,
         Programado,
         Iniciado,
-        TransformadoAutomatico
+        TransformadoAutomatico,
+        Aberta,
+        EDITADA,
+        EFETIVADA,
+        ERRO,
+        EmEspera,
+        EmTransMetrologica,
+        FalhouT,
+        Finalizada,
+        GERADO,
+        PROCESSADA,
+        Processado,
+        SucessoT
     }
 }

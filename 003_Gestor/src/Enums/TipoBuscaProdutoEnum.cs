@@ -6,6 +6,7 @@ namespace Gestor.Enums
     public enum TipoBuscaProdutoEnum
     {
         Produto,
-        Composicao
+        Composicao,
+        Normal
     }
 }

@@ -13,6 +13,8 @@ namespace Gestor.Enums
         Valor = 0,
         
         [Description("Porcentagem (%)")]
-        Percentual = 1
+        Percentual = 1,
+        Original = 2,
+        PRO_RATA_DIA = 3
     }
 }

@@ -8,6 +8,10 @@ namespace Gestor.Enums
         Percentual,
         Valor,
         AliquotaZero,
-        Isento,                
+        Isento,
+        ALIQUOTA_BASICA,
+        Automatico,
+        NAO_TRIBUTADO,
+        PREDUZIDO                
     }
 }

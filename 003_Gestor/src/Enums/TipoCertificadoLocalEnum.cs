@@ -10,6 +10,7 @@ namespace Gestor.Enums
         [Display(Name = "Repositório")]
         Repositorio = 1,
         [Display(Name = "Arquivo")]
-        Arquivo = 2
+        Arquivo = 2,
+        LocalArquivo = 3
     }
 }

@@ -8,6 +8,9 @@ namespace Gestor.Enums
         Nenhum,
         ValorFixo,
         ValorEntrega,
-        ValorFixoValorEntrega
+        ValorFixoValorEntrega,
+        Entrega,
+        Venda,
+        VendaEntrega
     }
 }

@@ -7,6 +7,16 @@ namespace Gestor.Enums
     {
         ContaCaixa,
         ContaBancaria,
-        GatewayPagamento
+        GatewayPagamento,
+        BANCARIA,
+        BANCO,
+        BoletoBancario,
+        CAIXA,
+        Caixa,
+        CarteiraBoleto,
+        CarteiraDinheiro,
+        Cobranca,
+        CorrenteBanco,
+        Indefinida
     }
 }

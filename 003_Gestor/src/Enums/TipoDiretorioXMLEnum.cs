@@ -8,6 +8,11 @@ namespace Gestor.Enums
         Autorizados = 0,
         Cancelados = 1,
         Eventos = 2,
-        Docs = 3
+        Docs = 3,
+        Autorizadas = 4,
+        CANCELADO = 5,
+        ENVIADOS = 6,
+        Envio = 7,
+        Retorno = 8
     }
 }

@@ -6,6 +6,15 @@ namespace Gestor.Enums
     public enum TipoDocumentoEnum
     {
         CNPJ,
-        CPF
+        CPF,
+        Agendamento,
+        CTe,
+        ContasPagar,
+        ContasReceber,
+        Estrangeiro,
+        OutroDocumento,
+        Pagar,
+        Receber,
+        ReceberConta
     }
 }

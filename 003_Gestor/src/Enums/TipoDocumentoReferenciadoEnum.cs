@@ -9,6 +9,12 @@ namespace Gestor.Enums
         Produtor, 
         CTe, 
         NF, 
-        Cupom 
+        Cupom,
+        CupomFiscalModelo2D,
+        NFProdutor,
+        NFeImpressa,
+        NotaFiscalEletronica,
+        NotaFiscalModelo1_1A,
+        OutrosDocumentosFiscais 
     }
 }

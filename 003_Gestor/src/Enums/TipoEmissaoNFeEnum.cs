@@ -12,6 +12,15 @@ namespace Gestor.Enums
         FSDA = 5,
         SVCAN = 6,
         SVCRS = 7,
-        OffLine = 8
+        OffLine = 8,
+        ContingenciaEpec = 9,
+        ContingenciaFsDa = 10,
+        ContingenciaFsIa = 11,
+        ContingenciaOffLine = 12,
+        ContingenciaScan = 13,
+        ContingenciaSvcAn = 14,
+        ContingenciaSvcRs = 15,
+        _1_Normal = 16,
+        teOffLine = 17
     }
 }

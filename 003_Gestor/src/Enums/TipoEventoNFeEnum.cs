@@ -10,6 +10,7 @@ namespace Gestor.Enums
         Cancelamento = 2,
         Substituicao = 3,
         Epec = 4,
-        Autorizacao = 99
+        Autorizacao = 99,
+        GENERICO_CCE = 100
     }
 }

@@ -7,6 +7,9 @@ namespace Gestor.Enums
     {
         Diretorio,
         Compactado,
-        Ambos
+        Ambos,
+        assinados,
+        autorizados,
+        todos
     }
 }

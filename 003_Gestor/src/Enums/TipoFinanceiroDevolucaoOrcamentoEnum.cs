@@ -10,6 +10,9 @@ namespace Gestor.Enums
         [Display(Name = "Gerar crédito")]
         GerarCredito = 1,
         [Display(Name = "Devolução do valor pago")]
-        DevolucaoValor = 2
+        DevolucaoValor = 2,
+        DevolverValorParaRecompra = 3,
+        EmbaixarTitulo = 4,
+        GerarTituloFinanceiroParaSaida = 5
     }
 }

@@ -12,6 +12,14 @@ namespace Gestor.Enums
         Paisagem = 3,
         Simplificado = 4,
         NFCe = 5,
-        MsgEletronica = 6
+        MsgEletronica = 6,
+        DANFENFC_e = 7,
+        DANFENFC_eEmMsgEletronica = 8,
+        DANFE_NFCe = 9,
+        DANFSeDetalhado = 10,
+        DANFSeFatura = 11,
+        Danfe_Normal_Retrato = 12,
+        SemGeracaoDeDanfe = 13,
+        SimplificadoRetrato = 14
     }
 }

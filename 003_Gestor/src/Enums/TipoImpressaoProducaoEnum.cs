@@ -11,6 +11,9 @@ namespace Gestor.Enums
         [Display(Name = "Nao agrupar")]
         NaoAgrupar = 1,
         [Display(Name = "Modo ficha")]
-        ModoFicha = 2
+        ModoFicha = 2,
+        AoFinalizarSeparacao = 3,
+        ParaSeparacao = 4,
+        PedidoDiretamente = 5
     }
 }

@@ -14,6 +14,9 @@ namespace Gestor.Enums
         NUMERONOTAFISCAL = 5,
         TIPOEMISSAO = 6,
         CODIGONOTAFISCAL = 7,
-        DIGITOVERIFICADOR = 8
+        DIGITOVERIFICADOR = 8,
+        ChaveAcesso = 9,
+        DataAutorizacao = 10,
+        Desconhecido = 11
     }
 }

@@ -9,6 +9,8 @@ namespace Gestor.Enums
     {
         Corrido = 1,
         Fixo = 2,
-        Personalizado = 3
+        Personalizado = 3,
+        Dias = 4,
+        Nenhum = 5
     }
 }

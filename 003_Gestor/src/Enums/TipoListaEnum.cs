@@ -8,6 +8,10 @@ namespace Gestor.Enums
     public enum TipoListaEnum
     {
         Listagem,
-        SelecaoRegistro
+        SelecaoRegistro,
+        Padrao,
+        PagarESepara,
+        SELECAO,
+        Selecao
     }
 }

@@ -12,6 +12,27 @@ namespace Gestor.Enums
         Telefone9Digitos,
         Telefone8Digitos,
         CEP,
-        Placa
+        Placa,
+        CEST,
+        Celular,
+        ChaveAcesso,
+        CnpjCpf,
+        CpfCnpj,
+        Decimal,
+        Decimal3,
+        Decimal4,
+        Duas_Casas,
+        EMAIL,
+        Email,
+        Moeda,
+        Monetario,
+        NCM,
+        Numerico,
+        RNTRC,
+        Real,
+        Rg,
+        Telefone,
+        Valor,
+        qtd
     }
 }

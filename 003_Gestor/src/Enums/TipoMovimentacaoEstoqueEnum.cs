@@ -6,6 +6,7 @@ namespace Gestor.Enums
     public enum TipoMovimentacaoEstoqueEnum
     {
         Compra = 0,
-        Ajuste = 1
+        Ajuste = 1,
+        Entrada = 2
     }
 }

@@ -8,6 +8,8 @@ namespace Gestor.Enums
     public enum TipoNFeEnum
     {
         Entrada = 1,
-        Saida = 2
+        Saida = 2,
+        _0_Entrada = 3,
+        _1_Saida = 4
     }
 }

@@ -6,6 +6,8 @@ namespace Gestor.Enums
     public enum TipoNotaFiscalEnum
     {
         Entrada = 0,
-        Saida = 1
+        Saida = 1,
+        Fatura = 2,
+        Servico = 3
     }
 }

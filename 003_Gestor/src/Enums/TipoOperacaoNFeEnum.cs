@@ -9,6 +9,13 @@ namespace Gestor.Enums
     {
         Interna = 1,
         Interestadual = 2,
-        Exterior = 3
+        Exterior = 3,
+        ENTRADA = 4,
+        NFeEntrada = 5,
+        NFeEstadualSaida = 6,
+        NFeInterestadualSaida = 7,
+        SAIDA = 8,
+        SERVICO = 9,
+        _1_Interna = 10
     }
 }

@@ -12,6 +12,14 @@ namespace Gestor.Enums
         Balcao = 1,
         Entrega = 2,
         Comanda = 3,
-        Mesa = 4
+        Mesa = 4,
+        Balca = 5,
+        CalculoTerca = 6,
+        Delivery = 7,
+        Encomenda = 8,
+        Orcamento = 9,
+        OrcamentoNFeNFCeAutomatico = 10,
+        Pedido = 11,
+        PedidoSeparacaoAutomatico = 12
     }
 }

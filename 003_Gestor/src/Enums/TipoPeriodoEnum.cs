@@ -12,6 +12,11 @@ namespace Gestor.Enums
         ProximaSemana,
         EsteMes,
         ProximoMes,
-        EsteAno
+        EsteAno,
+        Ano,
+        Mes,
+        Semana,
+        Semestre,
+        Trimestre
     }
 }

@@ -6,6 +6,9 @@ namespace Gestor.Enums
     public enum TipoPessoaEnum
     {
         Fisica,
-        Juridica
+        Juridica,
+        Estrangeiro,
+        PessoaFisica,
+        PessoaJuridica
     }
 }

@@ -9,7 +9,10 @@ namespace Gestor.Enums
     public enum TipoReceberPagarEnum
     {
         Receber,
-        Pagar
+        Pagar,
+        CONTASPAGAR,
+        ContasReceber,
+        Recebido
     }
 
     /// <summary>
@@ -26,13 +29,17 @@ namespace Gestor.Enums
     {
         ICMS,
         PIS,
-        COFINS
+        COFINS,
+        Venda
     }
 
     public enum TipoRelatorioEnum
     {
         Versao,
-        Personalizado
+        Personalizado,
+        Customizado,
+        Habilitado,
+        Normal
     }
 
     public enum TipoRelatorioNFCeEnum
@@ -44,7 +51,9 @@ namespace Gestor.Enums
     public enum TipoRotinaEnum
     {
         Tabela,
-        Rotina
+        Rotina,
+        Operacao,
+        Tela
     }
 
     /// <summary>
@@ -68,7 +77,8 @@ namespace Gestor.Enums
         Petrocard,
         Credishop,
         TicketCar,
-        ConvCard
+        ConvCard,
+        SEM_GERENCIADOR
     }
 
     /// <summary>
@@ -112,7 +122,25 @@ namespace Gestor.Enums
         [System.ComponentModel.DataAnnotations.Display(Name = "Vale-combustível")]
         ValeCombustivel = 19,
         [System.ComponentModel.DataAnnotations.Display(Name = "Outro")]
-        Outro = 20
+        Outro = 20,
+        Ambos = 21,
+        CARTAOCREDITO = 22,
+        CARTAOLOJA = 23,
+        CONTABANCARIA = 24,
+        CRIADOPORDEV = 25,
+        Credito = 26,
+        DUPLICATAMERCANTIL = 27,
+        DUPLICATASERVICO = 28,
+        NENHUM = 29,
+        OUTROS = 30,
+        Protocolo = 31,
+        Receber = 32,
+        TED = 33,
+        TICKET = 34,
+        Transferencia = 35,
+        VALEALIMENTACAO = 36,
+        VALETRANSPORTE = 37,
+        ValeCredito = 38
     }
 
     /// <summary>
@@ -124,7 +152,18 @@ namespace Gestor.Enums
         Suprimento,
         Sangria,
         Fechamento,
-        Transferencia
+        Transferencia,
+        Comum,
+        Conta,
+        ContaAContaMovimento,
+        ContaAContaTitulo,
+        ContaCorrente,
+        Desconhecido,
+        Entrada,
+        Indevido,
+        Manual,
+        Normal,
+        SuprimentoCaixa
     }
 
     public enum TipoTrocaDevolucaoEnum

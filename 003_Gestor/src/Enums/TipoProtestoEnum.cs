@@ -6,6 +6,7 @@ namespace Gestor.Enums
     public enum TipoProtestoEnum
     {
         DiasUteis = 1,
-        DiasCorrido = 2
+        DiasCorrido = 2,
+        Nenhum = 3
     }
 }

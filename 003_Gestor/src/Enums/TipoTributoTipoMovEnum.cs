@@ -5,6 +5,9 @@ namespace Gestor.Enums
         /// <summary>
         /// Implicit values make Entrada zero, so a default instance reads as an entry.
         /// </summary>
-        Entrada, Saida
+        Entrada, Saida,
+        Compra,
+        ICMS,
+        Venda
     }
 }

@@ -142,7 +142,7 @@ namespace Gestor.Modelos
                     }
                     else
                     {
-                        this.RemetenteTipoDoc = TipoDocumentoEnum.Cpf;
+                        this.RemetenteTipoDoc = TipoDocumentoEnum.CPF;
                         // Unlike the fields below, the document is always overwritten. When the
                         // party has no CNPJ, a string table entry is used in its place.
                         this.RemetenteCNPJCPF = (!string.IsNullOrEmpty(value.CNPJ) ? value.CNPJ : Singletons.StringTable.GetString(94352));

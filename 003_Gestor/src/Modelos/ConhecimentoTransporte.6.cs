@@ -270,12 +270,12 @@ namespace Gestor.Modelos
                         case TipoPessoaEnum.Juridica:
                             this.Destinatario = this.destinatario.RazaoSocial.IsNullOrEmpty() ? this.Destinatario
                                                 : this.destinatario.RazaoSocial;
-                            this.TipoDocumento = TipoDocumentoEnum.Cnpj;
+                            this.TipoDocumento = TipoDocumentoEnum.CNPJ;
                             break;
                         // Every type other than Juridica is treated as CPF, and a missing name
                         // becomes "Consumidor".
                         default:
-                            this.TipoDocumento = TipoDocumentoEnum.Cpf;
+                            this.TipoDocumento = TipoDocumentoEnum.CPF;
 
                             if (!this.destinatario.NomeCliente.IsNullOrEmpty())
                                 this.Destinatario = this.destinatario.NomeCliente;

@@ -17,6 +17,14 @@ namespace Gestor.Modelos
 
         public Log() { }
 
+        /// <summary>
+        /// Grava uma entrada de auditoria na base de log (SessionFactory.GetSessionLog).
+        /// </summary>
+        public static void Gerar(string tabela, string codigoRegistro, string operacao, string observacao)
+        {
+            SessionFactory.GetSessionLog().Insert(new Log { Tabela = tabela, CodigoRegistro = codigoRegistro, Operacao = operacao, Observacao = observacao, Usuario = AppInfo.Funcionario?.Usuario, DataHora = DateTime.Now });
+        }
+
         public virtual String Tabela
         {
             get => _tabela;

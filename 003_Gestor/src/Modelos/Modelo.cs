@@ -55,12 +55,14 @@ namespace Gestor.Modelos
             ISession conexao = null;
             try
             {
-                conexao = Banco.Conexao();
-                object resultado = Banco.Salvar(conexao, this);
+                conexao = SessionFactory.GetSession();
+                OnSalvar();
+                conexao.SaveOrUpdate(this);
 
                 // With flush false, the change stays pending in the session until a later flush.
                 if (flush)
-                    Banco.Flush(conexao);
+                    conexao.Flush();
+                OnSalvou();
 
                 return true;
             }
@@ -77,7 +79,7 @@ namespace Gestor.Modelos
             try
             {
                 // Id is reset so the duplicate does not carry the source record's identifier.
-                Object duplicado = Banco.ObjetoClone(this);
+                Object duplicado = this.MemberwiseClone();
                 (duplicado as Modelo).Id = 0;
                 return duplicado;
             }
@@ -85,6 +87,19 @@ namespace Gestor.Modelos
             {
                 throw;
             }
+        }
+
+        public virtual Type ObterTipo()
+        {
+            return NHibernateUtil.GetClass(this);
+        }
+
+        /// <summary>
+        /// Registra no trace a exceção de um acesso a propriedade, com os valores envolvidos.
+        /// </summary>
+        public virtual void WriteTrace(Exception ex, params object[] valores)
+        {
+            System.Diagnostics.Trace.WriteLine(string.Format("{0}: {1} [{2}]", NomeModelo, ex, string.Join("; ", valores)));
         }
 
         public virtual void GerarLog(string tabela, string operacao, string observacao, string codigoRegistro = "")

@@ -58,6 +58,11 @@ namespace Gestor.Modelos
             set { uuid = value; }
         }
 
+        /// <summary>
+        ///   Tipo da base em que o registro está (vazio na retaguarda); não é gravado.
+        /// </summary>
+        public virtual string TipoBase { get; set; }
+
         #endregion
 
         #region Métodos
@@ -69,7 +74,7 @@ namespace Gestor.Modelos
         {
             try
             {
-                if (AppInfo.Configuracao)
+                if (AppInfo.Configuracao?.HabilitarSincronizacaoOfflinePDV == true)
                 {
 
                     var criterio = Sessao.CreateCriteria(ObterTipo());
@@ -107,7 +112,7 @@ namespace Gestor.Modelos
             {
                 // AtualizarSequencia checks AppInfo.Configuracao again itself, so the sequence is
                 // only refreshed when the setting is on.
-                if (AppInfo.Configuracao)
+                if (AppInfo.Configuracao?.HabilitarSincronizacaoOfflinePDV == true)
                 {
                     AtualizarSequencia();
                 }
@@ -135,7 +140,7 @@ namespace Gestor.Modelos
         {
             try
             {
-                if (AppInfo.Configuracao)
+                if (AppInfo.Configuracao?.HabilitarSincronizacaoOfflinePDV == true)
                 {
                     
                     // Runs after the save so that Id has been assigned; the record is then updated

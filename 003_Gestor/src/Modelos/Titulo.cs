@@ -29,7 +29,7 @@ namespace Gestor.Modelos
         /// A record whose type is never set reports DINHEIRO, which both GetIndPag and GetTpag then
         /// map through their switch.
         /// </summary>
-        private TipoTituloEnum tipoTitulo = TipoTituloEnum.DINHEIRO;
+        private TipoTituloEnum tipoTitulo = TipoTituloEnum.Dinheiro;
 
         #endregion
 
@@ -427,7 +427,7 @@ namespace Gestor.Modelos
         {
             // Initialized before the try so the catch block always has a value to log, even if
             // reading TipoTitulo throws.
-            TipoTituloEnum tipoTitulo = TipoTituloEnum.DINHEIRO;
+            TipoTituloEnum tipoTitulo = TipoTituloEnum.Dinheiro;
             try
             {
                 tipoTitulo = TipoTitulo;
@@ -443,20 +443,20 @@ namespace Gestor.Modelos
                         return 0; // Dinheiro
                     case TipoTituloEnum.VALETRANSPORTE:
                         return 1; // Parcelado
-                    case TipoTituloEnum.VALEREFEICAO:
+                    case TipoTituloEnum.ValeRefeicao:
                         return 1; // Parcelado
                     case TipoTituloEnum.VALEALIMENTACAO:
                         return 1; // Parcelado
-                    case TipoTituloEnum.VALECOMBUSTIVEL:
+                    case TipoTituloEnum.ValeCombustivel:
                         return 1; // Parcelado
-                    case TipoTituloEnum.BOLETO:
+                    case TipoTituloEnum.Boleto:
                         return 1; // Parcelado
                     case TipoTituloEnum.DUPLICATAMERCANTIL:
                         return 1; // Parcelado
                     case TipoTituloEnum.DUPLICATASERVICO:
                         return 1; // Parcelado
                     case TipoTituloEnum.CARTAOCREDITO:
-                    case TipoTituloEnum.CARTAODEBITO:
+                    case TipoTituloEnum.CartaoDebito:
                     case TipoTituloEnum.CARTAOLOJA:
                         return 0; // Dinheiro
                     case TipoTituloEnum.CRIADOPORDEV:
@@ -482,7 +482,7 @@ namespace Gestor.Modelos
         {
             // Initialized before the try so the catch block always has a value to log, even if
             // reading TipoTitulo throws.
-            TipoTituloEnum tipoTitulo = TipoTituloEnum.DINHEIRO;
+            TipoTituloEnum tipoTitulo = TipoTituloEnum.Dinheiro;
             try
             {
                 tipoTitulo = TipoTitulo;
@@ -497,13 +497,13 @@ namespace Gestor.Modelos
                         return 16; // Depósito bancário
                     case TipoTituloEnum.VALETRANSPORTE:
                         return 13;
-                    case TipoTituloEnum.VALEREFEICAO:
+                    case TipoTituloEnum.ValeRefeicao:
                         return 10; // Vale alimentação
                     case TipoTituloEnum.VALEALIMENTACAO:
                         return 11;
-                    case TipoTituloEnum.VALECOMBUSTIVEL:
+                    case TipoTituloEnum.ValeCombustivel:
                         return 12;
-                    case TipoTituloEnum.BOLETO:
+                    case TipoTituloEnum.Boleto:
                         return 15; // Boleto bancário
                     case TipoTituloEnum.DUPLICATAMERCANTIL:
                         return 15; // Boleto bancário
@@ -511,7 +511,7 @@ namespace Gestor.Modelos
                         return 15; // Boleto bancário
                     case TipoTituloEnum.CARTAOCREDITO:
                         return 3;
-                    case TipoTituloEnum.CARTAODEBITO:
+                    case TipoTituloEnum.CartaoDebito:
                         return 4; // Cartão de debito
                     case TipoTituloEnum.CARTAOLOJA:
                         return 5; // Crédito em loja

@@ -10,6 +10,7 @@ namespace Gestor.Enums.Logs
 		/// </summary>
 		Padrao = 0,
 
-		Autorizacao = 1
+		Autorizacao = 1,
+		Error = 2
 	}
 }

@@ -8,6 +8,10 @@ namespace Gestor.Enums.Situacao
     public enum ConciliacaoBancoTipoDocEnum
     {
         Pagar = 1,
-        Receber = 2
+        Receber = 2,
+        ChequeSaida = 3,
+        Deposito = 4,
+        Entrada = 5,
+        Saida = 6
     }
 }

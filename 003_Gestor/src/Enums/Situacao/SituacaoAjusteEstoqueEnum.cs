@@ -6,6 +6,8 @@ namespace Gestor.Enums.Situacao
     public enum SituacaoAjusteEstoqueEnum
     {
         Aberto = 1,
-        Confirmado = 2
+        Confirmado = 2,
+        Em_Aberto = 3,
+        Pendente = 4
     }
 }

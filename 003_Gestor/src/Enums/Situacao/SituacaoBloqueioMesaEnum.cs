@@ -9,6 +9,10 @@ namespace Gestor.Enums.Situacao
     {
         Nenhum = 1,
         Fechamento = 2,
-        Reserva = 3
+        Reserva = 3,
+        Bloqueada = 4,
+        DESBLOQUEADO = 5,
+        Desbloqueada = 6,
+        Livre = 7
     }
 }

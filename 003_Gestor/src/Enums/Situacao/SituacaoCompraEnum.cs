@@ -8,6 +8,9 @@ namespace Gestor.Enums.Situacao
     public enum SituacaoCompraEnum
     {
         Aberto = 1,
-        Confirmado = 2
+        Confirmado = 2,
+        Aberta = 3,
+        Estornado = 4,
+        Finalizado = 5
     }
 }

@@ -7,6 +7,8 @@ namespace Gestor.Enums.Situacao
     {
         Conciliado = 1,
         NaoConciliado = 2,
-        Duplicado = 3
+        Duplicado = 3,
+        Normal = 4,
+        Pendente = 5
     }
 }

@@ -7,6 +7,8 @@ namespace Gestor.Enums.Situacao
     {
         Aberto = 1,
         Conciliado = 2,
-        Cancelado = 3
+        Cancelado = 3,
+        Pendente = 4,
+        Processada = 5
     }
 }

@@ -7,6 +7,10 @@ namespace Gestor.Enums.Situacao
     {
         Aberto = 1,
         Confirmado = 2,
-        Cancelado = 3
+        Cancelado = 3,
+        Aprovacao = 4,
+        Ativo = 5,
+        Novo = 6,
+        Vigente = 7
     }
 }

@@ -8,6 +8,8 @@ namespace Gestor.Enums.Situacao
     public enum SituacaoImportacaoXMLEnum
     {
         Aberto = 1,
-        Confirmado = 2
+        Confirmado = 2,
+        Pendente = 3,
+        xmlEnviado = 4
     }
 }

@@ -8,6 +8,7 @@ namespace Gestor.Enums.Situacao
     public enum SituacaoMovimentoEnum
     {
         Aberto = 1,
-        Fechado = 2
+        Fechado = 2,
+        EmAberto = 3
     }
 }

@@ -9,5 +9,10 @@ namespace Gestor.Enums.Situacao
         Autorizado = 2,
         Processando = 3,
         Cancelado = 4,
+        Autorizada = 5,
+        Cancelacao = 6,
+        Cancelada = 7,
+        Digitacao = 8,
+        Erro = 9
     }
 }

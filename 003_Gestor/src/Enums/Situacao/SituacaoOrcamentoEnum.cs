@@ -12,6 +12,11 @@ namespace Gestor.Enums.Situacao
         Cancelado = 3,
         Confirmado = 4,
         Devolvido = 5,
-        Fechamento = 6
+        Fechamento = 6,
+        Encomenda = 7,
+        ORCAMENTO_EM_ABERTO = 8,
+        Orcamento = 9,
+        Pendente = 10,
+        SituacaoHistFaturado = 11
     }
 }

@@ -10,6 +10,15 @@ namespace Gestor.Enums.Situacao
         Aberto = 1,
         Parcial = 2,
         Baixado = 3,
-        Cancelado = 4
+        Cancelado = 4,
+        AReceber = 5,
+        BaixadaParcialmnete = 6,
+        BaixadoNegociacao = 7,
+        BaixadoNegociado = 8,
+        ContasAtraso = 9,
+        EM_ABERTO = 10,
+        PAGO = 11,
+        PAGO_PARCIALMENTE = 12,
+        Pendente = 13
     }
 }

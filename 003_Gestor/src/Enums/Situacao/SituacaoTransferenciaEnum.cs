@@ -7,5 +7,9 @@ namespace Gestor.Enums.Situacao
     {
         Aberto = 1,
         Confirmado = 2,
+        Baixada = 3,
+        Pendente = 4,
+        TransferenciaEstornada = 5,
+        TransferenciaLancada = 6
     }
 }

@@ -8,6 +8,9 @@ namespace Gestor.Enums.Situacao
         Aberto = 1,
         Disponivel = 2,
         Estornado = 3,
-        Utilizado = 4
+        Utilizado = 4,
+        AFaturar = 5,
+        Situacao01 = 6,
+        Situacao02 = 7
     }
 }

@@ -78,6 +78,18 @@ namespace Gestor.Models.Core
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
 
+        // Outros nomes com que os modelos avisam a alteração de uma propriedade: todos chegam a OnPropertyChanged.
+        internal void NotifyPropertyChanged([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
+        internal void AdicionarModificado([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
+        internal void Alterado([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
+        internal void NotificarPropertyChanged([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
+        internal void OnChanged([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
+        internal void PropertyHasChanged([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
+        internal void PropriedadeAlterada([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
+        internal void AddCampoAlterado([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
+        internal void AlterarRegistro([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
+        internal void DoPropertyChanged([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
+
         public virtual Object Clone()
         {
             return this.MemberwiseClone();

@@ -1,3 +1,4 @@
+using Gestor.Classes;
 using Gestor.Controllers.Core;
 using Gestor.Models.Cadastros;
 using Gestor.Models.Core;
@@ -74,6 +75,17 @@ namespace Gestor.Models.Core
         {
             return Util.GetEnumIndex<T>(obj);
         }
+
+        // Nomes com que o CRUDController e o CRUDExtensions chamam os membros acima e os de Modelo.
+        public int ObterId() => Id;
+        public void DefinirId(int id) => Id = id;
+        public Type ObterTipo() => GetType();
+        public string ObterNomeTabela() => ObterTipo().ObterNomeTabela();
+        public void Validar() => CRUDExtensions.ValidarModel(this);
+        public void ValidarModelo(ValidationContextResults context) => ValidarModel(context);
+        public void OnBeforeDelete(CRUDController controller) => PreExcluir(controller);
+        public void AposSalvar() => PosSalvar();
+        public string GerarInsertSQL(CRUDController controller) => CRUDExtensions.GerarInstrucaoInsert(this, controller.IgnorarCampoId);
 
         // Obsoleto, usar o método utilizando o tipo, suporte abaixo para não quebrar código
         public void GetEnumIndex(System.Enum obj)

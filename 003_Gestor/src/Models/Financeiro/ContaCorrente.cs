@@ -19,7 +19,7 @@ namespace Gestor.Models.Financeiro
         {
             TipoConta = TipoContaCorrenteEnum.CarteiraDinheiro;
             FormaCadastramento = FormaCadastramentoBoletoEnum.Registrado;
-            LayoutRemessa = LayoutRemessaEnum.Cnab400;
+            LayoutRemessa = LayoutRemessaEnum.CNAB400;
             TipoProtesto = TipoProtestoEnum.Nenhum;
         }
         private TipoContaCorrenteEnum _TipoConta;

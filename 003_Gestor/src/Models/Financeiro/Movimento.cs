@@ -19,7 +19,7 @@ namespace Gestor.Models.Financeiro
         /// </summary>
         public Movimento()
         {
-            this.Situacao = SituacaoMovimentoEnum.ABERTO;
+            this.Situacao = SituacaoMovimentoEnum.Aberto;
             this.DataAbertura = DateTime.Now;
             // The time is kept as separate display text in the current culture's short format,
             // apart from DataAbertura, which holds the full timestamp.

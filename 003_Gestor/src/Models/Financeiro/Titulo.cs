@@ -64,8 +64,8 @@ namespace Gestor.Models.Financeiro
         /// </summary>
         public int TipoNfeIndex
         {
-            get { return (int)TipoTitulo - (int)TipoTituloEnum.DINHEIRO; }
-            set { TipoTitulo = (TipoTituloEnum)(value + (int)TipoTituloEnum.DINHEIRO); }
+            get { return (int)TipoTitulo - (int)TipoTituloEnum.Dinheiro; }
+            set { TipoTitulo = (TipoTituloEnum)(value + (int)TipoTituloEnum.Dinheiro); }
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace Gestor.Models.Financeiro
         /// </summary>
         public Titulo()
         {
-            TipoTitulo = TipoTituloEnum.DINHEIRO;
+            TipoTitulo = TipoTituloEnum.Dinheiro;
             TipoRecebimento = TipoRecebimentoEnum.AVista;
         }
 

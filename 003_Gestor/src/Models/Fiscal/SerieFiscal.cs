@@ -134,7 +134,7 @@ namespace Gestor.Models.Fiscal
             // any series number. Example: series 899 passes, 900 fails.
             if (this.Modelo == ModeloSerieFiscalEnum.ICMS
                 || this.Modelo == ModeloSerieFiscalEnum.SAT
-                || this.Modelo == ModeloSerieFiscalEnum.NFC_e
+                || this.Modelo == ModeloSerieFiscalEnum.NFCe
                 || this.Modelo == ModeloSerieFiscalEnum.IPI
                 || this.Modelo
                 == ModeloSerieFiscalEnum.Transporte_de_Cargas)
@@ -226,7 +226,7 @@ namespace Gestor.Models.Fiscal
                 new TipoSerieFiscal
                 {
                     Descricao = "NFC-e",
-                    Modelo = ModeloSerieFiscalEnum.NFC_e,
+                    Modelo = ModeloSerieFiscalEnum.NFCe,
                     Codigo = 65
                 },
                 new TipoSerieFiscal
