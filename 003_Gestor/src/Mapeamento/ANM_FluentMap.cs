@@ -20,7 +20,7 @@ namespace Gestor.Mapeamento
             
             // Backtick quoting keeps the exact table name.
             this.Table("`Animal`");
-			this.EntityCache(NHibernate.Cache.CacheUsage.NonStrictReadWrite);
+			this.Cache.NonStrictReadWrite();
 		}
 	 }
    public class AnimalRacaMap :ClassMap<AnimalRaca> 
@@ -33,7 +33,7 @@ namespace Gestor.Mapeamento
              
             this.Table("`AnimalRaca`");
 			// Breeds share the nonstrict cache, so edits may show late.
-			this.EntityCache(NHibernate.Cache.CacheUsage.NonStrictReadWrite);
+			this.Cache.NonStrictReadWrite();
 		}
 	 }
 	 }

@@ -7,7 +7,7 @@ namespace Gestor.Mapeamento
     /// Fluent NHibernate discovers this mapping for the Log entity; column names default to the
     /// property names.
     /// </summary>
-    public class LogMap : ClassMap<Log>
+    public class LogMap : ClassMap<Gestor.Modelos.Log>
     {
         public LogMap()
         {

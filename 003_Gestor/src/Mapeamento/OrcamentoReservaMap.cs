@@ -9,7 +9,7 @@ namespace Gestor.Mapeamento
         {
             this.Id(x => x.Id);
             // Status is stored through the custom enum type rather than the default enum mapping.
-            this.Map(x => x.Status).CustomType<OrcamentoReservaStatus>();
+            this.Map(x => x.Status).CustomType<Gestor.Enums.StatusReservaEnum>();
             this.Map(x => x.Data);
             this.Map(x => x.CriadoPor);
             this.Map(x => x.CriadoEm);

@@ -19,24 +19,24 @@ namespace Gestor.Mapeamento
             // Stock is read-only here: NHibernate never inserts or updates ESTOQUE, so stock
             // changes made on the entity are not persisted through this mapping. Values load
             // rounded to four decimals.
-            base.Map(x => x.Estoque, "ESTOQUE").Custom<Arredondador4CasasDecimaisUserType>().Not.Update().Not.Insert();
-            base.Map(x => x.EstoqueMinimo, "ESTOQUE_MINIMO").Custom<Arredondador4CasasDecimaisUserType>().Not.Update().Not.Insert();
+            base.Map(x => x.Estoque, "ESTOQUE").CustomType<Arredondador4CasasDecimaisUserType>().Not.Update().Not.Insert();
+            base.Map(x => x.EstoqueMinimo, "ESTOQUE_MINIMO").CustomType<Arredondador4CasasDecimaisUserType>().Not.Update().Not.Insert();
             base.Map(x => x.Inativo, "INATIVO");
             base.Map(x => x.Marca, "MARCA");
-            base.Map(x => x.MargemLucro, "MARGEM_LUCRO").Custom<Arredondador2CasasDecimaisUserType>();
+            base.Map(x => x.MargemLucro, "MARGEM_LUCRO").CustomType<Arredondador2CasasDecimaisUserType>();
             base.Map(x => x.NCM, "NCM_CODIGO");
             // Purchase and cost prices keep more decimals (seven and eight) than the sale price
             // (two), so derived costs are not truncated before the sale price is computed from
             // them.
-            base.Map(x => x.ValorCompra, "PCOMPRA").Custom<Arredondador7CasasDecimaisUserType>();
-            base.Map(x => x.PercentualCusto, "PERC_CUSTO").Custom<Arredondador2CasasDecimaisUserType>();
-            base.Map(x => x.ValorCusto, "PCUSTO").Custom<Arredondador8CasasDecimaisUserType>();
+            base.Map(x => x.ValorCompra, "PCOMPRA").CustomType<Arredondador7CasasDecimaisUserType>();
+            base.Map(x => x.PercentualCusto, "PERC_CUSTO").CustomType<Arredondador2CasasDecimaisUserType>();
+            base.Map(x => x.ValorCusto, "PCUSTO").CustomType<Arredondador8CasasDecimaisUserType>();
             // Sale price is rounded to two decimals on load and save, e.g. 10.125 is never kept
             // with three places.
-            base.Map(x => x.ValorVenda, "PVENDA").Custom<Arredondador2CasasDecimaisUserType>();
+            base.Map(x => x.ValorVenda, "PVENDA").CustomType<Arredondador2CasasDecimaisUserType>();
             // Loaded for display only; NOME_EXTRA is never written by this mapping.
             base.Map(x => x.DescricaoCompleta, "NOME_EXTRA").Access.CamelCaseField(Prefix.Underscore).Not.Insert().Not.Update();
-            base.Map(x => x.ItemListaServico, "ITEM_LISTA_SERVICOS").Access.CamelCaseField(Prefix.Underscore).Fetch.Select();
+            base.Map(x => x.ItemListaServico, "ITEM_LISTA_SERVICOS").Access.CamelCaseField(Prefix.Underscore);
             // The sync sequence and back-office code are read-only here and never written through
             // this entity.
             base.Map(x => x.SequenciaSincronizacao, "ID_RETAGUARDA").Access.CamelCaseField(Prefix.Underscore).Not.Insert().Not.Update();
@@ -119,7 +119,7 @@ namespace Gestor.Mapeamento
             // References key on PRODUTO_ID, unlike the other collections, which key on
             // PRODUTO_CODIGO.
             base.HasMany<ProdutoReferencia>(x => x.Referencias).KeyColumn("PRODUTO_ID").Access.CamelCaseField(Prefix.Underscore).Cascade.AllDeleteOrphan().AsBag();
-            base.Map(x => x.PrecoPautaProduto, "PRECOPAUTAPRODUTO").Custom<Arredondador2CasasDecimaisUserType>();
+            base.Map(x => x.PrecoPautaProduto, "PRECOPAUTAPRODUTO").CustomType<Arredondador2CasasDecimaisUserType>();
             // Reserved stock is read-only here, like ESTOQUE.
             base.Map(x => x.EstoqueReservado, "ESTOQUERESERVADO").Access.CamelCaseField(Prefix.Underscore).Not.Update().Not.Insert();
             base.Map(x => x.ExigirSelecaoTecnico, "EXIGIR_SELECAO_TECNICO").Access.CamelCaseField(Prefix.Underscore);

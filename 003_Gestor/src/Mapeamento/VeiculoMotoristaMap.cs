@@ -19,7 +19,7 @@ namespace Gestor.Mapeamento
             this.Table("`VeiculoMotorista`");
 			// Cached entities may be stale briefly after an update, since nonstrict read-write
 			// takes no cache locks.
-			this.EntityCache(NHibernate.Cache.CacheUsage.NonStrictReadWrite);
+			this.Cache.NonStrictReadWrite();
 		}
 	 }
 	 }

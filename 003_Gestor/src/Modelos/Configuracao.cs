@@ -3915,5 +3915,11 @@ namespace Gestor.Modelos
 
 			}
 		}
+
+		/// <summary>
+		/// Pasta da base de relatórios (SessionFactory.GetSessionRelatorios) e se os relatórios já foram atualizados na versão da base.
+		/// </summary>
+		public virtual string CaminhoRelatorios { get; set; }
+		public virtual bool AtualizouRelatorios { get; set; }
 	}
 }
