@@ -44,7 +44,7 @@ namespace Gestor
                     MessageBox.Show(StringTable.GetString(233042), StringTable.GetString(229016), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                if (orcamento.Itens.Where(i => i.Quantidade > 0).Count() == 0)
+                if (orcamento.Items.Where(i => i.Quantidade > 0).Count() == 0)
                 {
                     MessageBox.Show(StringTable.GetString(233121), StringTable.GetString(229016), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

@@ -37,7 +37,7 @@ namespace Gestor
             // conversion is refused.
             BackupOrcamento.BuscarBackup(this).Salvar(orcamento);
 
-            if (orcamento.Itens.Count == 0)
+            if (orcamento.Items.Count == 0)
             {
                 MessageBox.Show(@"Não é possível converter um orçamento sem itens em venda¡",
                     @"Gestor",
@@ -212,7 +212,7 @@ namespace Gestor
             // Early returns above the try skip it.
             var ListaProdutos = new List<Produto>();
 
-            foreach (var itOrcamento in orcamento.Itens)
+            foreach (var itOrcamento in orcamento.Items)
             {
                 // Only products with EncomendaProduto above zero are offered for supplier
                 // ordering; a product appearing on several items is added once per item.
@@ -241,7 +241,7 @@ namespace Gestor
             {
                 _frmTransformacao = new frmTransformacao(orcamento.CondicaoPagamento);
 
-                foreach (var item in orcamento.Itens)
+                foreach (var item in orcamento.Items)
                 {
                     _frmTransformacao.AdicionarParcela(item.Produto, item.Quantidade);
                 }
@@ -256,7 +256,7 @@ namespace Gestor
             {
                 _frmTransformacao = new frmTransformacao(orcamento.CondicaoPagamento);
 
-                foreach (var item in orcamento.Itens)
+                foreach (var item in orcamento.Items)
                 {
                     if (item.Produto.ControlaEstoque)
                     {

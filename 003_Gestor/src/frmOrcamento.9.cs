@@ -256,7 +256,7 @@ namespace Gestor
                 {//inicio validação
                     // Only items with a nonzero quantity count. A budget made only of
                     // zero-quantity items gets the empty-budget warning instead of being printed.
-                    if (o.Itens.Where(i => i.ValorQuantidade != 0).Count() > 0)
+                    if (o.Items.Where(i => i.ValorQuantidade != 0).Count() > 0)
                     {//inicio validação
                         // The report template is looked up by the fixed name "Orçamento".
                         r = RelatorioInfo.GetByNome("Orçamento");

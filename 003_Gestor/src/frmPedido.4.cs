@@ -282,7 +282,7 @@ namespace Gestor
             Orcamento orcamento = bsDados.DataSource as Orcamento;
 
             // Assumes the data source is an Orcamento; a null value would throw here.
-            if (orcamento.Itens.Count == 0)
+            if (orcamento.Items.Count == 0)
             {
                 XtraMessageBox.Show(UtilizarResource.OrcamentoVendaSemProdutoInformado,
                     UtilizarResource.RelatorioVendas,

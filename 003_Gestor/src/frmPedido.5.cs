@@ -12,7 +12,7 @@ namespace Gestor
         /// </summary>
         private OrcamentoItem FindItemByProduct(Orcamento orcamento)
         {
-            using (var enumerator = orcamento.Itens.GetEnumerator())
+            using (var enumerator = orcamento.Items.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {

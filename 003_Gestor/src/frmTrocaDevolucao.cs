@@ -111,7 +111,7 @@ namespace Gestor
                 this.Devolucao = new OrcamentoDevolucao();
                 this.Devolucao.Orcamento = this.Orcamento;
 
-                IList<OrcamentoItem> itensOrcamento = this.Orcamento.Itens;
+                IList<OrcamentoItem> itensOrcamento = this.Orcamento.Items;
 
                 try
                 {

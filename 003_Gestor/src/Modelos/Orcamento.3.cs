@@ -75,7 +75,7 @@ namespace Gestor.Modelos
 
       int numeroItem = 0;
       // Item numbers start at 1 and count only the active lines, so they have no gaps.
-      foreach (OrcamentoItem Item in this.Itens.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal))
+      foreach (OrcamentoItem Item in this.Items.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal))
       {
         numeroItem += 1;
         // A product without NCM aborts the whole invoice and names the product in the message.
@@ -136,8 +136,8 @@ namespace Gestor.Modelos
         nota.Itens.Add(notaItem);
       }
 
-      nota.ValorProdutos = this.Itens.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal).Sum(oi => oi.ValorTotal);
-      nota.BaseCalculoIcms = this.Itens.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal).Sum(oi => oi.Valor);
+      nota.ValorProdutos = this.Items.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal).Sum(oi => oi.ValorTotal);
+      nota.BaseCalculoIcms = this.Items.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal).Sum(oi => oi.Valor);
       if (this.FormaPagamento == FormaPagamento.APrazo)
       {
         decimal fretePersonalizado = nota.Itens.Sum(ni => ni.ValorFrete);
@@ -150,11 +150,11 @@ namespace Gestor.Modelos
           valorFrete = fretePersonalizado / this.Pagamentos.Count;
         }
         int parcelaItem = 1;
-        decimal valorAbatimento = this.Itens.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal).Sum(oi => oi.ValorAbatimento);
+        decimal valorAbatimento = this.Items.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal).Sum(oi => oi.ValorAbatimento);
         // Share of the quote billed by the active lines, as a percentage rounded to 2 places. For
         // example, active lines worth 900 on a 1000 quote give 90.00, and each installment is
         // scaled by that share.
-        decimal percentualFaturado = (this.Itens.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal).Sum(oi => oi.ValorTotal) * 100 / this.ValorTotal).Arredondar(2);
+        decimal percentualFaturado = (this.Items.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal).Sum(oi => oi.ValorTotal) * 100 / this.ValorTotal).Arredondar(2);
 
         foreach (OrcamentoPagamento Item in this.Pagamentos)
         {

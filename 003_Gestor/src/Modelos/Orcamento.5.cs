@@ -18,18 +18,18 @@ namespace Gestor.Modelos
 
             try
             {
-                this.ValorImpostoImportacaoRatear = this.Itens.Sum(i => i.ValorImpostoImportacaoRatear);
-                this.ValorTotalProdutosRateado = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotalProdutosRateado);
-                this.ValorTotalServicosRateado = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotalServicosRateado);
-                this.ValorTotalProdutos = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotalProdutos);
-                this.ValorTotal = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotal);
-                this.ValorTotalDesconto = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorDesconto);
-                valorProdutosFinal = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotalProdutosRateado);
+                this.ValorImpostoImportacaoRatear = this.Items.Sum(i => i.ValorImpostoImportacaoRatear);
+                this.ValorTotalProdutosRateado = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotalProdutosRateado);
+                this.ValorTotalServicosRateado = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotalServicosRateado);
+                this.ValorTotalProdutos = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotalProdutos);
+                this.ValorTotal = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotal);
+                this.ValorTotalDesconto = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorDesconto);
+                valorProdutosFinal = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotalProdutosRateado);
                 // ValorTotal starts as the items' ValorTotal and then adds the apportioned product
                 // value; for example 100 in items plus 20 apportioned gives 120 before discounts
                 // and freight.
                 this.ValorTotal = this.ValorTotal + valorProdutosFinal;
-                descontoOrcamento = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorDescontoRateado);
+                descontoOrcamento = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorDescontoRateado);
                 this.ValorTotal = this.ValorTotal - descontoOrcamento;
                 this.ValorTotal = this.ValorTotal - this.ValorDescontoRateio;
                 this.ValorTotal = this.ValorTotal + this.ValorFreteRateio;
@@ -51,11 +51,11 @@ namespace Gestor.Modelos
                 // Change is worked out from ValorPago and the ValorTotal rounded just above, so it
                 // follows the rounded figure.
                 this.ValorTroco = Singletons.SingletonHolder11626.Invoke((object)(this.ValorPago - this.ValorTotal), Singletons.IntConstants.GetIndex(279616), Singletons.IntConstants.GetIndex(279620) != 0);
-                this.ValorCustoTotal = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorCusto * i.Quantidade);
-                this.ValorIPI = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorIPIRateado);
-                this.ValorPISSubstituto = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorPISSubstitutoRateado);
-                this.ValorCOFINSSubstituto = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorCOFINSSubstitutoRateado);
-                this.ValorTotalEncargos = this.Itens.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotalEncargos);
+                this.ValorCustoTotal = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorCusto * i.Quantidade);
+                this.ValorIPI = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorIPIRateado);
+                this.ValorPISSubstituto = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorPISSubstitutoRateado);
+                this.ValorCOFINSSubstituto = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorCOFINSSubstitutoRateado);
+                this.ValorTotalEncargos = this.Items.Where(i => i.ProdutoSubstituido == null).Sum(i => i.ValorTotalEncargos);
                 // Change is never left negative: if payments are 80 against a total of 100, the
                 // difference of -20 becomes 0.
                 if (this.ValorTroco < 0)

@@ -56,7 +56,7 @@ namespace Gestor.Modelos
                 // new row.
                 ordemServico.Itens.Clear();
 
-                foreach (var item in this.Itens)
+                foreach (var item in this.Items)
                 {
                     var ordemServicoItem = new OrdemServicoItem();
 
@@ -165,7 +165,7 @@ namespace Gestor.Modelos
 
             try
             {
-                foreach (var item in this.Itens)
+                foreach (var item in this.Items)
                 {
                     sessao.Delete(item);
                 }

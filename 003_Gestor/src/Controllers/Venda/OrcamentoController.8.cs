@@ -19,7 +19,7 @@ namespace Gestor.Controllers.Venda
             using (IDbConnection db = Database.Connection())
             using (IDbTransaction transaction = db.BeginTransaction())
             {
-                foreach (OrcamentoItem orcamentoItem in orcamento.Itens)
+                foreach (OrcamentoItem orcamentoItem in orcamento.Items)
                 {
                     orcamentoItem.BCST = 0;
                     db.Update(orcamentoItem, transaction);
