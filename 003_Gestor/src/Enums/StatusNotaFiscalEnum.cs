@@ -56,6 +56,8 @@ namespace Gestor.Enums
         PendenteProcessamento,
         Rejeitada,
         Transmitida,
-        status_nota_fiscal_novo
+        status_nota_fiscal_novo,
+        EmCancelamento,
+        EmAutorizacao
     }
 }

@@ -8,6 +8,7 @@ namespace Gestor.Enums
         Aberto,
         Finalizada,
         Cancelada,
-        Finalizado
+        Finalizado,
+        Aberta
     }
 }

@@ -10,6 +10,7 @@ namespace Gestor.Enums
         Ambos,
         assinados,
         autorizados,
-        todos
+        todos,
+        NFeCTe
     }
 }

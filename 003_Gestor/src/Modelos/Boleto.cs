@@ -87,7 +87,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -99,7 +99,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -115,7 +115,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -127,7 +127,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -143,7 +143,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -155,7 +155,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -171,7 +171,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -183,7 +183,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -199,7 +199,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -211,7 +211,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -227,7 +227,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -239,7 +239,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -255,7 +255,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -267,7 +267,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -283,7 +283,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Log.GravarErro(ex, this);
+					Gestor.Log.GravarErro(ex, this);
 					throw;
 				}
 			}
@@ -295,7 +295,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Log.GravarErro(ex, this, value);
+					Gestor.Log.GravarErro(ex, this, value);
 					throw;
 				}
 			}
@@ -311,7 +311,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -323,7 +323,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -339,7 +339,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -351,7 +351,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -367,7 +367,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -379,7 +379,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -395,7 +395,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -407,7 +407,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -423,7 +423,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -435,7 +435,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -451,7 +451,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -463,7 +463,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -479,7 +479,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -491,7 +491,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -507,7 +507,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -519,7 +519,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -535,7 +535,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -547,7 +547,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -566,7 +566,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -578,7 +578,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -594,7 +594,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -606,7 +606,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -622,7 +622,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -634,7 +634,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -650,7 +650,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -662,7 +662,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -678,7 +678,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -690,7 +690,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -706,7 +706,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -718,7 +718,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -734,7 +734,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -746,7 +746,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -762,7 +762,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -774,7 +774,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -790,7 +790,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -802,7 +802,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -822,7 +822,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -834,7 +834,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -853,7 +853,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -865,7 +865,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -881,7 +881,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -893,7 +893,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -928,7 +928,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, s);
+                    Gestor.Log.GravarErro(ex, this, s);
                     throw;
                 }
             }
@@ -954,7 +954,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -973,7 +973,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this);
+                    Gestor.Log.GravarErro(ex, this);
                     throw;
                 }
             }
@@ -985,7 +985,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Log.GravarErro(ex, this, value);
+                    Gestor.Log.GravarErro(ex, this, value);
                     throw;
                 }
             }
@@ -1028,7 +1028,7 @@ namespace Gestor.Modelos
             }
             catch (Exception ex)
             {
-                Log.GravarErro(ex, this, dataVencimento, boletoRemessaInstrucao);
+                Gestor.Log.GravarErro(ex, this, dataVencimento, boletoRemessaInstrucao);
                 throw;
             }
         }
@@ -1059,7 +1059,7 @@ namespace Gestor.Modelos
             }
             catch (Exception ex)
             {
-                Log.GravarErro(ex, this, valor, boletoRemessaInstrucao);
+                Gestor.Log.GravarErro(ex, this, valor, boletoRemessaInstrucao);
                 throw;
             }
         }

@@ -131,7 +131,7 @@ namespace Gestor.Controllers.Fiscal
 
                 // ITENS
                 int nItem = 10;
-                foreach (OrcamentoItem item in orcamento.Items)
+                foreach (OrcamentoItem item in orcamento.ListaItens)
                 {
                     // incrementar o número do item
                     nItem += 10;

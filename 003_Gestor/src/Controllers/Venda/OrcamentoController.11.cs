@@ -128,7 +128,7 @@ namespace Gestor.Controllers.Venda
                     itemMutavel.ValorTotalItem = Math.Round(itemMutavel.ValorMercadoriaRateada - itemMutavel.ValorDescontoItem, 2);
                     item.ValorMercadoriaRateada = Math.Round(item.Quantidade * item.ValorMercadoriaUnitario, 2);
                     item.ValorTotalItem = Math.Round(item.ValorMercadoriaRateada - item.ValorDescontoItem, 2);
-                    mesaDestino.Items.Add(itemMutavel);
+                    mesaDestino.ListaItens.Add(itemMutavel);
                     // Taken from QuantidadeMutavel before it is reset on the next line; swapping
                     // these two lines would leave the fiscal quantity unchanged.
                     item.QuantidadeFiscal = item.QuantidadeFiscal - item.QuantidadeMutavel;

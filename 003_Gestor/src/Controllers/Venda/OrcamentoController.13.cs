@@ -78,21 +78,21 @@ namespace Gestor.Controllers.Venda
                     throw new Exception($"O orçamento referente a mesa {mesa} não possui itens!");
                 }
 
-                mesaOrigemOrcamento.Items = itens;
+                mesaOrigemOrcamento.ListaItens = itens;
 
                 orcamentosOrigem.Add(mesaOrigemOrcamento);
             }
 
             foreach (var mesaOrigemOrcamento in orcamentosOrigem)
             {
-                foreach (var item in mesaOrigemOrcamento.Items)
+                foreach (var item in mesaOrigemOrcamento.ListaItens)
                 {
                     // Marking the full quantity as returned removes the items from the source
                     // order once they are copied to the destination.
                     item.QuantidadeDevolvida = item.Quantidade;
                 }
 
-                OrcamentoItemController.SaveItem(this, mesaOrigemOrcamento, mesaDestinoOrcamento, mesaOrigemOrcamento.Items);
+                OrcamentoItemController.SaveItem(this, mesaOrigemOrcamento, mesaDestinoOrcamento, mesaOrigemOrcamento.ListaItens);
 
                 mesaOrigemOrcamento.Situacao = SituacaoOrcamentoEnum.Devolvido;
 

@@ -72,7 +72,7 @@ namespace Gestor.Controllers.Venda
             // Sums cBenMod over the quote's items with the same product, then scales by the new
             // item's MIpiAliq. With no such items the sum is zero, so only the product's own
             // percentage decides whether approval is asked.
-            var totalComprado = orcamento.Items.Where(f => f.idProduto == item.idProduto).Sum(f => f.cBenMod) * item.MIpiAliq;
+            var totalComprado = orcamento.ListaItens.Where(f => f.idProduto == item.idProduto).Sum(f => f.cBenMod) * item.MIpiAliq;
             if (App.Acesso.ControlaNivel)
             {
                 if (!produto.utilizarMaoDeObraAVista)
@@ -142,7 +142,7 @@ namespace Gestor.Controllers.Venda
                 // The in-memory list is changed only after the commit, so a failed insert never
                 // leaves the item in orcamento.Itens.
                 orcamento.CriarListaItens();
-                orcamento.Items.Add(item);
+                orcamento.ListaItens.Add(item);
             }
             catch (Exception ex)
             {
@@ -204,10 +204,10 @@ namespace Gestor.Controllers.Venda
             if (orcamento.id <= 0)
                 return;
 
-            orcamento.Items.Clear();
-            orcamento.Items.AddRange(ListaItens(orcamento.id));
+            orcamento.ListaItens.Clear();
+            orcamento.ListaItens.AddRange(ListaItens(orcamento.id));
             // popular a lista de descricao de impressao
-            foreach (var item in orcamento.Items)
+            foreach (var item in orcamento.ListaItens)
             {
                 // Opens one query per item to gather its print descriptions; they are appended to
                 // whatever DescricoesImpressao already holds.

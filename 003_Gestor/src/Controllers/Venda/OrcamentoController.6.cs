@@ -104,7 +104,7 @@ namespace Gestor.Controllers.Venda
                 // throws.
                 if (orcamento.Frete > decimal.Zero)
                 {
-                    foreach (var item in orcamento.Items)
+                    foreach (var item in orcamento.ListaItens)
                     {
                         var totalSemDespesas = orcamento.TotalOrcamento - orcamento.OutrasDespesas;
                         var porcentagem = NumeroUtilitario.Arredondar(item.ValorTotalItem * 100 / totalSemDespesas, 2, true);
@@ -118,14 +118,14 @@ namespace Gestor.Controllers.Venda
                     // goes to the item with the largest share, so the shares always add up to the
                     // freight exactly. Example: three equal items at 33.33% of freight 10 get 3.33
                     // each, and 0.01 goes to one of them.
-                    var somaValorRateio = orcamento.Frete - orcamento.Items.Sum(x => x.AdicionarCampoValorRateioCusto);
+                    var somaValorRateio = orcamento.Frete - orcamento.ListaItens.Sum(x => x.AdicionarCampoValorRateioCusto);
 
-                    var itemUltimo = orcamento.Items.OrderByDescending(x => x.AdicionarCampoValorRateioCusto).FirstOrDefault();
+                    var itemUltimo = orcamento.ListaItens.OrderByDescending(x => x.AdicionarCampoValorRateioCusto).FirstOrDefault();
 
                     itemUltimo.AdicionarCampoValorRateioCusto += somaValorRateio;
                     itemUltimo.ValorTotalItem -= somaValorRateio;
 
-                    foreach (var item in orcamento.Items)
+                    foreach (var item in orcamento.ListaItens)
                         Update("UpdateOrcamentoValorRateioItem", item, transacao);
                 }
 
@@ -134,7 +134,7 @@ namespace Gestor.Controllers.Venda
                 // the same way as for freight, and the discount share is added to the item total.
                 if (orcamento.DescontoTotal > decimal.Zero)
                 {
-                    foreach (var item in orcamento.Items)
+                    foreach (var item in orcamento.ListaItens)
                     {
                         var porcentagem = NumeroUtilitario.Arredondar(item.ValorTotalItem * 100 / orcamento.TotalOrcamento, 2, true);
 
@@ -143,14 +143,14 @@ namespace Gestor.Controllers.Venda
                         item.ValorTotalItem = item.ValorTotalItem + item.AdicionarCampoValorRateioDesconto;
                     }
 
-                    var somaValorRateio = orcamento.DescontoTotal - orcamento.Items.Sum(x => x.AdicionarCampoValorRateioDesconto);
+                    var somaValorRateio = orcamento.DescontoTotal - orcamento.ListaItens.Sum(x => x.AdicionarCampoValorRateioDesconto);
 
-                    var itemUltimo = orcamento.Items.OrderByDescending(x => x.AdicionarCampoValorRateioDesconto).FirstOrDefault();
+                    var itemUltimo = orcamento.ListaItens.OrderByDescending(x => x.AdicionarCampoValorRateioDesconto).FirstOrDefault();
 
                     itemUltimo.AdicionarCampoValorRateioDesconto += somaValorRateio;
                     itemUltimo.ValorTotalItem += somaValorRateio;
 
-                    foreach (var item in orcamento.Items)
+                    foreach (var item in orcamento.ListaItens)
                         Update("UpdateOrcamentoValorRateioItem", item, transacao);
                 }
 

@@ -19,7 +19,7 @@ namespace Gestor.Controllers.Venda
             using (IDbConnection db = Database.Connection())
             using (IDbTransaction transaction = db.BeginTransaction())
             {
-                foreach (OrcamentoItem orcamentoItem in orcamento.Items)
+                foreach (OrcamentoItem orcamentoItem in orcamento.ListaItens)
                 {
                     orcamentoItem.BCST = 0;
                     db.Update(orcamentoItem, transaction);

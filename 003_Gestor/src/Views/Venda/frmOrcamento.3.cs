@@ -141,7 +141,7 @@ namespace Gestor.Views.Venda
             // The badge only shows while the items button is visible and the quote has at least
             // one item; every other case hides it.
             if (btnItens.Visibility == BarItemVisibility.Always) {
-                int quantidadeItens = this.RegistroAtual<Orcamento>().Items.Count;
+                int quantidadeItens = this.RegistroAtual<Orcamento>().ListaItens.Count;
                 if (quantidadeItens > 0) {
                     badgeItens.Properties.Text = quantidadeItens.ToString();
                     badgeItens.Visible = true;

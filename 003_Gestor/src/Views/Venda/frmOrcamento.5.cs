@@ -111,7 +111,7 @@ namespace Gestor.Views.Venda {
         Orcamento orcamento = RegistroAtual<Orcamento>();
         NotaFiscal notaFiscal = null;
         if (orcamento != null) {
-          if (orcamento.Items.Count == 0) {
+          if (orcamento.ListaItens.Count == 0) {
             throw new Exception(c1d0d7703bec83a1e54304bdb9b8966a5(62338));
           }
           if (!controller.ExisteRegistros<SerieFiscal>(c1d0d7703bec83a1e54304bdb9b8966a5(62433), new { id = orcamento.EmpresaId }, c1d0d7703bec83a1e54304bdb9b8966a5(9691))) {
@@ -148,7 +148,7 @@ namespace Gestor.Views.Venda {
       try {
         Orcamento orcamento = RegistroAtual<Orcamento>();
         if (orcamento != null) {
-          if (orcamento.Items.Count == 0) {
+          if (orcamento.ListaItens.Count == 0) {
             throw new Exception(c1d0d7703bec83a1e54304bdb9b8966a5(62883));
           }
           NotaFiscal notaFiscals = controller.Get<NotaFiscal>(c1d0d7703bec83a1e54304bdb9b8966a5(62976), orcamento);
