@@ -36,7 +36,7 @@ namespace Gestor
 			// here.
 			lblQuantidade.Text = Convert.ToString(devolucao.Orcamento.Id);
 			lblProduto.Text = devolucao.Orcamento.Total.ToString("n2");
-			lblVendedor.Text = devolucao.Total.ToString("n2");
+			lblVendedor.Text = devolucao.ValorDevolucao.ToString("n2");
 			// Loads every Receber whose Venda is this sale's Orcamento. An empty result leaves the
 			// grid with no rows, and the dialog still opens.
 			IList<Modelos.Receber> receber = Instancia.Get<ISession>().CreateCriteria<Modelos.Receber>().Add(Restrictions.Eq("Venda", devolucao.Orcamento)).List<Modelos.Receber>();

@@ -135,7 +135,7 @@ namespace Gestor
                         // exchange.
                         itemTroca.TipoDevolucaoTroca = TipoDevolucaoTrocaEnum.Devolucao;
 
-                        this.Devolucao.Itens.Add(itemTroca);
+                        this.Devolucao.Items.Add(itemTroca);
                     }
                 }
                 finally
@@ -146,10 +146,10 @@ namespace Gestor
                 }
 
                 // Only items with a positive exchange/return balance are shown, so items already
-                // fully exchanged or returned stay in Devolucao.Itens but are not listed. The
+                // fully exchanged or returned stay in Devolucao.Items but are not listed. The
                 // result is a lazy LINQ query, so the filter runs again each time the grid
                 // enumerates it.
-                this.gridItems.DataSource = this.Devolucao.Itens
+                this.gridItems.DataSource = this.Devolucao.Items
                     .Where(i => i.SaldoTroOuDev > 0);
             }
             catch (Exception ex)

@@ -34,8 +34,8 @@ namespace Gestor.Mapeamento
             Map(x => x.NossoNumeroFormatado);
             Map(x => x.CarteiraFormatado);
             Map(x => x.CodigoBarras);
-            // Status is stored through the BoletoStatus user type, not as a plain column value.
-            Map(x => x.Status).CustomType<BoletoStatus>();
+            // Status is stored as its StatusBoletoEnum value.
+            Map(x => x.Status).CustomType<Gestor.Enums.StatusBoletoEnum>();
             Map(x => x.DataPagamento).Nullable();
             // The column must always hold a value, so a Boleto without one cannot be saved.
             Map(x => x.BoletoConfirmado).Update().Not.Nullable();

@@ -14,7 +14,7 @@ namespace Gestor.Mapeamento
             Map(x => x.Titular);
             Map(x => x.Inativo);
             Map(x => x.Saldo);
-            Map(x => x.TipoContaCorrente).CustomType<TipoContaCorrente>();
+            Map(x => x.TipoContaCorrente).CustomType<Gestor.Enums.TipoContaCorrenteEnum>();
             Map(x => x.Carteira);
             Map(x => x.CodigoBeneficiario);
             Map(x => x.Modalidade);
@@ -26,10 +26,10 @@ namespace Gestor.Mapeamento
             Map(x => x.Usuario);
             Map(x => x.ChaveAPI);
             Map(x => x.AmbienteTestes);
-            // Both instruction columns are mapped as enums and declared NOT NULL, so an account
+            // Both instruction columns are declared NOT NULL, so an account
             // must always carry a value for each.
-            Map(x => x.Instrucao1).CustomType<TipoInstrucaoBoleto>().Not.Nullable();
-            Map(x => x.Instrucao2).CustomType<TipoInstrucaoBoleto>().Not.Nullable();
+            Map(x => x.Instrucao1).Not.Nullable();
+            Map(x => x.Instrucao2).Not.Nullable();
             // MEDIUMTEXT is a MySQL column type, so schema generation from this map targets MySQL;
             // other databases will reject it.
             Map(x => x.Mensagem).CustomSqlType("MEDIUMTEXT");

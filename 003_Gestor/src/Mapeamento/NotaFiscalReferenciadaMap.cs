@@ -7,7 +7,7 @@ namespace Gestor.Mapeamento
     /// FluentNHibernate mapping for NotaFiscalReferenciada; unspecified table and column names
     /// follow the active naming conventions.
     /// </summary>
-    public class NotaFiscalReferenciadaMap : ClassMap<NotaFiscalReferenciada>
+    public class NotaFiscalReferenciadaMap : ClassMap<Gestor.Modelos.NotaFiscalReferenciada>
     {
         public NotaFiscalReferenciadaMap()
         {

@@ -43,18 +43,18 @@ namespace Gestor.Mapeamento
             Map(x => x.Impresso);
             // Precision(12, 3) allows twelve digits with three after the point, so the largest
             // stored value is 999999999.999.
-            Map(x => x.PesoBruto).Precision(12, 3);
-            Map(x => x.PesoLiquido).Precision(12, 3);
-            Map(x => x.ValorDescontoVenda).Precision(12, 3);
+            Map(x => x.PesoBruto).Precision(12).Scale(3);
+            Map(x => x.PesoLiquido).Precision(12).Scale(3);
+            Map(x => x.ValorDescontoVenda).Precision(12).Scale(3);
             Map(x => x.Data);
             Map(x => x.Hora);
-            Map(x => x.ValorPago).Precision(12, 3);
-            Map(x => x.QtdePago).Precision(12, 3);
-            Map(x => x.ValorCompraProduto).Precision(12, 3);
-            Map(x => x.ValorFreteProduto).Precision(12, 3);
-            Map(x => x.ValorImpostosProduto).Precision(12, 3);
-            Map(x => x.ValorOutrasDespesasProduto).Precision(12, 3);
-            Map(x => x.ValorSeguroProduto).Precision(12, 3);
+            Map(x => x.ValorPago).Precision(12).Scale(3);
+            Map(x => x.QtdePago).Precision(12).Scale(3);
+            Map(x => x.ValorCompraProduto).Precision(12).Scale(3);
+            Map(x => x.ValorFreteProduto).Precision(12).Scale(3);
+            Map(x => x.ValorImpostosProduto).Precision(12).Scale(3);
+            Map(x => x.ValorOutrasDespesasProduto).Precision(12).Scale(3);
+            Map(x => x.ValorSeguroProduto).Precision(12).Scale(3);
             Map(x => x.PercentualComissao);
             Map(x => x.PercentualComissaoProduto);
             References(x => x.Funcionario);

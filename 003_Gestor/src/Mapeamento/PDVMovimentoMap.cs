@@ -27,11 +27,11 @@ namespace Gestor.Mapeamento
             // receivable rows. Fetch.Select loads them with a separate query. Suprimentos and
             // Sangrias below get the default cascade, so their rows must be saved and deleted on
             // their own.
-            HasMany(x => x.Titulos).KeyColumn(nameof(PDVMovimentoTitulo.PDVMovimento)).Fetch.Select().Cascade.AllDeleteOrphan();
-            // The key column is named after the child's PDVMovimento property, so it has to match
+            HasMany(x => x.Titulos).KeyColumn(nameof(PDVMovimentoTitulo.Movimento) + "_id").Fetch.Select().Cascade.AllDeleteOrphan();
+            // The key column is named after the child's Movimento reference column, so it has to match
             // the column that property's reference maps to.
-            HasMany(x => x.Suprimentos).KeyColumn(nameof(PDVSuprimento.PDVMovimento));
-            HasMany(x => x.Sangrias).KeyColumn(nameof(PDVSangria.PDVMovimento));
+            HasMany(x => x.Suprimentos).KeyColumn(nameof(PDVSuprimento.Movimento) + "_id");
+            HasMany(x => x.Sangrias).KeyColumn(nameof(PDVSangria.Movimento) + "_id");
         }
     }
 }

@@ -8,19 +8,19 @@ namespace Gestor.Mapeamento
 
         public RelatorioMap()
         {
-            Id(x => x.Id).Column(nameof(x.Id));
-            Map(x => x.Descricao).Column(nameof(x.Descricao));
-            References(x => x.RelatorioPai).Column(nameof(x.RelatorioPai));
-            Map(x => x.ConteudoRelatorio).Column(nameof(x.ConteudoRelatorio));
+            Id(x => x.Id).Column(nameof(Relatorio.Id));
+            Map(x => x.Descricao).Column(nameof(Relatorio.Descricao));
+            References(x => x.RelatorioPai).Column(nameof(Relatorio.RelatorioPai));
+            Map(x => x.ConteudoRelatorio).Column(nameof(Relatorio.ConteudoRelatorio));
             // Children are found by the "Relatorio" column, while the parent reference is stored
             // in "RelatorioPai", so the two sides of this hierarchy use different columns.
             HasMany(x => x.Subrelatorios).KeyColumn("Relatorio");
-            Map(x => x.CodigoInterno).Column(nameof(x.CodigoInterno));
-            Map(x => x.Diretorio).Column(nameof(x.Diretorio));
+            Map(x => x.CodigoInterno).Column(nameof(Relatorio.CodigoInterno));
+            Map(x => x.Diretorio).Column(nameof(Relatorio.Diretorio));
             // Default "0" applies only to schema generated from this mapping.
-            Map(x => x.VisivelGerenciador).Column(nameof(x.VisivelGerenciador)).Default("0");
-            Map(x => x.DestinoImpressao).Column(nameof(x.DestinoImpressao));
-            Map(x => x.TipoRelatorio).Column(nameof(x.TipoRelatorio)).Default("0");
+            Map(x => x.VisivelGerenciador).Column(nameof(Relatorio.VisivelGerenciador)).Default("0");
+            Map(x => x.DestinoImpressao).Column(nameof(Relatorio.DestinoImpressao));
+            Map(x => x.TipoRelatorio).Column(nameof(Relatorio.TipoRelatorio)).Default("0");
             Cache.ReadWrite();
             // Updates write only changed columns, so saving a report leaves untouched content
             // unwritten.

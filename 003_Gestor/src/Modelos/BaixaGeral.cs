@@ -31,6 +31,16 @@ namespace Gestor.Modelos
 		public virtual decimal ValorMulta { get; set; }
 
 		public virtual decimal ValorJuros { get; set; }
+		public virtual decimal ValorAbatimento { get; set; }
+		public virtual decimal ValorOutrosAcrescimos { get; set; }
+		public virtual string Observacao { get; set; }
+		public virtual decimal JurosCalculado { get; set; }
+		public virtual DateTime? DataJuros { get; set; }
+		public virtual decimal MultaCalculado { get; set; }
+		public virtual DateTime? DataMulta { get; set; }
+		public virtual int PontoSelecionado { get; set; }
+		public virtual string FormaPagamento { get; set; }
+		public virtual int FormaSelecionada { get; set; }
 		#endregion
 	}
 }

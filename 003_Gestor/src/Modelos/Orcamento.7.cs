@@ -20,7 +20,7 @@ namespace Gestor.Modelos
             {
                 // Only items flagged ReceberDevolucao move stock or split lines, but the value at
                 // line 62 and the refund amounts sum every item of the return.
-                itensDevolucao = devolucao.OrcamentoDevolucaoItens.Where(x => x.ReceberDevolucao == true).ToList();
+                itensDevolucao = devolucao.Items.Where(x => x.ReceberDevolucao == true).ToList();
                 ISession session = OrcamentoService.Instancia.Conectar();
                 transaction = session.BeginTransaction();
                 foreach (var itemDevolucao in itensDevolucao)
@@ -64,7 +64,7 @@ namespace Gestor.Modelos
                     session.Update(itemDevolucao.OrcamentoItem);
                     session.Update(itemDevolucao);
                 }
-                ValorDevolvido = ValorDevolvido + devolucao.OrcamentoDevolucaoItens.Sum(x => x.Subtotal);
+                ValorDevolvido = ValorDevolvido + devolucao.Items.Sum(x => x.Subtotal);
                 CalcularTotais();
                 if ((from item in OrcamentoItens
                      where Convert.ToDecimal(item.QuantidadeMovimentacao) != item.Quantidade || item.OrcamentoItemDevolucaosRelacionados.Any(i => i.OrcamentoNfItemDevolvido.OrcamentoNfDevolucao.Status == StatusNotaFiscalEnum.Emitida || i.OrcamentoNfItemDevolvido.OrcamentoNfDevolucao.Status == StatusNotaFiscalEnum.EmDigitacao || i.OrcamentoNfItemDevolvido.OrcamentoNfDevolucao.Status == StatusNotaFiscalEnum.NaoAutorizada || i.OrcamentoNfItemDevolvido.OrcamentoNfDevolucao.Status == StatusNotaFiscalEnum.Cancelada)
@@ -79,7 +79,7 @@ namespace Gestor.Modelos
                 if (!AppInfo.Configuracao.DevolverValorIntegral)
                 {
                     IList<Receber> receberPrevisoes = session.CreateCriteria<Receber>().Add(Restrictions.Eq("Orcamento", this)).List<Receber>();
-                    decimal valorTotalOrcamentoParcial = devolucao.OrcamentoDevolucaoItens.Sum(x => x.Subtotal);
+                    decimal valorTotalOrcamentoParcial = devolucao.Items.Sum(x => x.Subtotal);
                     List<Receber> previsoesOrdenadasPorVencimento = receberPrevisoes.Where(x => x.BaixadoIdApp == null).ToList();
                     valorTotalOrcamentoParcial = ComputeRemainingValue(valorTotalOrcamentoParcial, previsoesOrdenadasPorVencimento);
                     if (valorTotalOrcamentoParcial > 0)
@@ -91,7 +91,7 @@ namespace Gestor.Modelos
                             ValeCredito valeCredito = CreateCreditVoucher(valorTotalOrcamentoParcial, Cliente, funcionarioDevolucao, "Pré-venda", devolucao.Id);
                             if ((valeCredito != null))
                             {
-                                devolucao.ValeCreditoGerado = valeCredito;
+                                devolucao.ValeCredito = valeCredito;
                             }
                             valorTotalOrcamentoParcial = Math.Abs(valorTotalOrcamentoParcial);
                         } else
@@ -104,13 +104,13 @@ namespace Gestor.Modelos
                     // With DevolverValorIntegral set, the whole return subtotal is issued with no
                     // offset against pending receivables.
                     IList<Receber> receberPrevisoes = session.CreateCriteria<Receber>().Add(Restrictions.Eq("Orcamento", this)).List<Receber>();
-                    decimal valorTotalOrcamentoParcial = devolucao.OrcamentoDevolucaoItens.Sum(x => x.Subtotal);
+                    decimal valorTotalOrcamentoParcial = devolucao.Items.Sum(x => x.Subtotal);
                     if (devolucao.IsOrcamento())
                     {
                         ValeCredito valeCredito = CreateCreditVoucher(valorTotalOrcamentoParcial, Cliente, funcionarioDevolucao, "Pré-venda", devolucao.Id);
                         if ((valeCredito != null))
                         {
-                            devolucao.ValeCreditoGerado = valeCredito;
+                            devolucao.ValeCredito = valeCredito;
                         }
                         valorTotalOrcamentoParcial = Math.Abs(valorTotalOrcamentoParcial);
                     } else
@@ -126,7 +126,7 @@ namespace Gestor.Modelos
                     OrcamentoNotasService.Instancia.CancelarOrcamentoNotas(devolucao, devolucao.OrcamentoNotasCanceladas);
                     bool resultadoCancelarNota = OrcamentoNotasService.Instancia.CancelarNota(devolucao.Id, false, false, false);
                 }
-                devolucao.Usuario = AppInfo.Funcionario;
+                devolucao.Funcionario = AppInfo.Funcionario;
                 // The return is saved again after its user and any generated voucher are set.
                 session.SaveOrUpdate(devolucao);
                 if (this.OrcamentoItens.Any())
