@@ -1,6 +1,7 @@
 namespace Gestor.Mapeamento.ImportacoesXml
 {
     using FluentNHibernate.Mapping;
+    using Gestor.Modelos;
 
     public class ImportacaoXmlMap
         : ClassMap<ImportacaoXml>

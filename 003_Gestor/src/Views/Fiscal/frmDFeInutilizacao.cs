@@ -86,9 +86,9 @@ namespace Gestor.Views.Fiscal
 
                 // A zero company id counts as unset and is filled with the company currently
                 // selected.
-                if (registro.IdEmpresa == 0)
+                if (registro.EmpresaId == 0)
                 {
-                    registro.IdEmpresa = Gestor.Master.EmpresaAtual.Id;
+                    registro.EmpresaId = Gestor.Master.EmpresaAtual.Id;
                 }
             }
 
