@@ -136,7 +136,7 @@ namespace Gestor
         cbTipo.Properties.Items.AddRange(Cidade.ListaUF);
         UpdateLabelsAndMask();
         gridContas.limparAgrupamento();
-        cepEdit.modoMascara(TipoMascaraEnum.Cep);
+        cepEdit.modoMascara(TipoMascaraEnum.CEP);
         phoneEdit.modoMascara(TipoMascaraEnum.Telefone);
         documentEdit.modoMascara(TipoMascaraEnum.CpfCnpj);
         rgEdit.modoMascara(TipoMascaraEnum.Rg);

@@ -72,8 +72,8 @@ namespace Gestor
                             var statusPermitidos = Restrictions.Disjunction();
                             statusPermitidos.Add(Restrictions.Eq("status", StatusNotaFiscalEnum.FATURADA));
                             statusPermitidos.Add(Restrictions.Eq("status", StatusNotaFiscalEnum.PAGO));
-                            statusPermitidos.Add(Restrictions.Eq("status", StatusNotaFiscalEnum.CANCELADA));
-                            statusPermitidos.Add(Restrictions.Eq("status", StatusNotaFiscalEnum.DENEGADA));
+                            statusPermitidos.Add(Restrictions.Eq("status", StatusNotaFiscalEnum.Cancelada));
+                            statusPermitidos.Add(Restrictions.Eq("status", StatusNotaFiscalEnum.Denegada));
                             statusPermitidos.Add(Restrictions.Eq("status", StatusNotaFiscalEnum.PENDENTE_IMPRESSAO));
 
                             // The number may be stored zero-padded to nine digits or unpadded, so
@@ -113,12 +113,12 @@ namespace Gestor
                                 desc_status = "NF não faturada";
                                 status_federal = "NF não faturada";
                             }
-                            else if (notaFiscal.status == StatusNotaFiscalEnum.CANCELADA)
+                            else if (notaFiscal.status == StatusNotaFiscalEnum.Cancelada)
                             {
                                 desc_status = "NF CANCELADA";
                                 status_federal = "NF CANCELADA";
                             }
-                            else if (notaFiscal.status == StatusNotaFiscalEnum.DENEGADA)
+                            else if (notaFiscal.status == StatusNotaFiscalEnum.Denegada)
                             {
                                 desc_status = "Nf DENEGADA";
                                 status_federal = "NF DENEGADA";

@@ -51,7 +51,7 @@ namespace Gestor
                 }
 
                 notaFiscal = Sessao.RetornaSessao().QueryOver<NotaFiscal>()
-                    .Where(n => n.Orcamento == orcamento && (n.Status == StatusNotaFiscal.Autorizada || n.Status == StatusNotaFiscal.EmDigitacao))
+                    .Where(n => n.Orcamento == orcamento && (n.Status == Enums.StatusNotaFiscalEnum.Autorizada || n.Status == Enums.StatusNotaFiscalEnum.EmDigitacao))
                     .Take(1)
                     .SingleOrDefault<NotaFiscal>();
                 if (notaFiscal != null)
@@ -61,7 +61,7 @@ namespace Gestor
                     return;
                 }
 
-                if (orcamento.Status != StatusOrcamento.Aberto && orcamento.Status != StatusOrcamento.Aprovado && orcamento.Status != StatusOrcamento.Pendente)
+                if (orcamento.Status != Enums.StatusOrcamentoEnum.Aberto && orcamento.Status != Enums.StatusOrcamentoEnum.Aprovado && orcamento.Status != Enums.StatusOrcamentoEnum.Pendente)
                 {
                     MessageBox.Show(StringTable.GetString(233362), StringTable.GetString(229016), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

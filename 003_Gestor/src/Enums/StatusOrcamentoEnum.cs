@@ -34,6 +34,12 @@ namespace Gestor.Enums
         PorPagamento,
         RESERVADO,
         Reprovado,
-        Transformado
+        Transformado,
+        AGUARDANDO,
+        AguardandoNota,
+        EM_ABERTO,
+        EM_EDICAO,
+        Pendente,
+        TODOS
     }
 }

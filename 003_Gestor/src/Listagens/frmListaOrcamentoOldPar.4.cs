@@ -22,19 +22,19 @@ namespace Gestor.Listagens
             // rules; nothing here sets it back to true when a status is chosen again.
             if (cmbStatus.EditValue == null)
                 dataSet.EnforceConstraints = false;
-            else if (cmbStatus.EditValue.ToString() == StatusOrcamento.TODOS.GetEnumDescription())
+            else if (cmbStatus.EditValue.ToString() == Enums.StatusOrcamentoEnum.TODOS.GetEnumDescription())
             {
             }
-            else if (cmbStatus.EditValue.ToString() == StatusOrcamento.CONCLUIDO.GetEnumDescription())
+            else if (cmbStatus.EditValue.ToString() == Enums.StatusOrcamentoEnum.Concluido.GetEnumDescription())
             {
             }
-            else if (cmbStatus.EditValue.ToString() == StatusOrcamento.EM_ABERTO.GetEnumDescription())
+            else if (cmbStatus.EditValue.ToString() == Enums.StatusOrcamentoEnum.EM_ABERTO.GetEnumDescription())
             {
             }
-            else if (cmbStatus.EditValue.ToString() == StatusOrcamento.CANCELADO.GetEnumDescription())
+            else if (cmbStatus.EditValue.ToString() == Enums.StatusOrcamentoEnum.Cancelado.GetEnumDescription())
             {
             }
-            else if (cmbStatus.EditValue.ToString() == StatusOrcamento.FECHADO.GetEnumDescription())
+            else if (cmbStatus.EditValue.ToString() == Enums.StatusOrcamentoEnum.Fechado.GetEnumDescription())
             {
             }
         }

@@ -174,7 +174,7 @@ namespace Gestor.Listagens
 			// The status combo starts on the closed description; only a null value changes
 			// anything in the handler below, so this assignment leaves EnforceConstraints as it
 			// was.
-			cmbStatus.EditValue = StatusOrcamento.FECHADO.GetEnumDescription();
+			cmbStatus.EditValue = Enums.StatusOrcamentoEnum.Fechado.GetEnumDescription();
 		}
 
 		private void btnPesquisar_Click(object sender, EventArgs e)

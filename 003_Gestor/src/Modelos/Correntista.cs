@@ -172,6 +172,11 @@ namespace Gestor.Modelos
             }
         }
 
+        /// <summary>
+        /// Nome com que as telas e os relatórios leem e gravam a razão social.
+        /// </summary>
+        public virtual String Nome { get => RazaoSocial; set => RazaoSocial = value; }
+
         public virtual String RazaoSocial
         {
             get

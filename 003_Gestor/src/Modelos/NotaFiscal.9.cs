@@ -130,7 +130,7 @@ namespace Gestor.Modelos
 			{
 				// Invoices that were sent, authorized or cancelled are never deleted, so no
 				// database work starts for them.
-				if (Status == StatusNotaFiscal.Enviada || Status == StatusNotaFiscal.Autorizada || Status == StatusNotaFiscal.Cancelada)
+				if (Status == Enums.StatusNotaFiscalEnum.Enviada || Status == Enums.StatusNotaFiscalEnum.Autorizada || Status == Enums.StatusNotaFiscalEnum.Cancelada)
 					throw new Gestor.Excecoes.ExcecaoGestor(Utilitario.Localizacao("Modelos/NotaFiscal.cs", 845));
 
 				ISession sessao = NHibernateHelper.CriarSessao();

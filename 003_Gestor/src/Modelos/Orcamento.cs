@@ -91,7 +91,7 @@ namespace Gestor.Modelos
             DataEmissao = ConversorUtil.ConverterDataHora(DateTime.Now, false);
             // Status and pre-sale defaults are read from IntConstants rather than written here, so
             // changing those constants changes every new quote.
-            StatusOrcamento = (StatusOrcamentoEnum)IntConstants.GetIndex(280508);
+            Status = (StatusOrcamentoEnum)IntConstants.GetIndex(280508);
             PreVenda = IntConstants.GetIndex(280512) != 0;
             // Configuration may not be loaded yet, so the distributor is copied only when both the
             // configuration and its DistribuidoraPetroleo are present; otherwise the property

@@ -106,7 +106,7 @@ namespace Gestor.Modelos
 		public static Produto CarregarProduto(int codigoProduto){
 			return SessoesDB.criar()
 				.CreateCriteria<Produto>()
-				.Add(Restrictions.Eq("Codigo", codigoProduto))
+				.Add(Restrictions.Eq("Id", codigoProduto))
 				.UniqueResult<Produto>();
 		}
 		

@@ -7,6 +7,11 @@ namespace Gestor.Modelos
 {
     public partial class Produto : ModeloSincronizacao, IRegistroExclusao, ISelecaoRegistro
     {
+        /// <summary>
+        /// Código do produto, como as telas o leem: o próprio Id.
+        /// </summary>
+        public virtual int Codigo { get => Id; set => Id = value; }
+
         private IList<ProdutoComposicao> composicoes;
         private string descricaoCompleta;
         private IList<ProdutoDescricaoAdicional> descricaoAdicionais;

@@ -793,7 +793,7 @@ where tbcompostosubproduto.idproduto = @idproduto";
                     var orcamento = DaoFactory.AbrirSessao().Get<Orcamento>(this.NumeroDocumentoOrigem);
                     if (orcamento != null)
                     {
-                        if (orcamento.Status == StatusOrcamento.AGUARDANDO || orcamento.Status == StatusOrcamento.EM_EDICAO)
+                        if (orcamento.Status == StatusOrcamentoEnum.AGUARDANDO || orcamento.Status == StatusOrcamentoEnum.EM_EDICAO)
                         {
                             throw new Exception("Origem da transformação não está finalizada.");
                         }

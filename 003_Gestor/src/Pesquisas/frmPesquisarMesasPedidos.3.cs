@@ -54,7 +54,7 @@ namespace Gestor.Pesquisas {
                     // Items are read by position, so the checked list must keep ABERTO, RESERVADO
                     // and FATURAR as its first three entries in that order.
                     if (checkedComboStatuses.Properties.Items[0].CheckState == CheckState.Checked) {
-                        statusFiltro.Add(Restrictions.Eq("Status", StatusOrcamentoEnum.ABERTO));
+                        statusFiltro.Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Aberto));
                     }
                     if (checkedComboStatuses.Properties.Items[1].CheckState == CheckState.Checked) {
                         statusFiltro.Add(Restrictions.Eq("Status", StatusOrcamentoEnum.RESERVADO));

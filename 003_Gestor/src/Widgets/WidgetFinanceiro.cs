@@ -100,7 +100,7 @@ namespace Gestor.Widgets
             // AtualizarDadosFiltroPeriodo writes to dropDownButton1, which only exists after the
             // designer code runs.
             InitializeComponent();
-            AtualizarDadosFiltroPeriodo(TipoPeriodoEnum.HOJE);
+            AtualizarDadosFiltroPeriodo(TipoPeriodoEnum.Hoje);
 
             // Each WPF item is bound to its view model after the first load is requested. The
             // panel-to-model pairing does not follow the field names: the "CapitalEmpresa" host

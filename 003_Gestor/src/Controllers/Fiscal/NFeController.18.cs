@@ -37,7 +37,7 @@ namespace Gestor.Controllers.Fiscal
         {
             // Only quotes in the Aguardando Nota status can be invoiced. Any other status stops
             // here before any dialog is shown.
-            if (orcamento.StatusOrcamento != StatusOrcamento.AguardandoNota)
+            if (orcamento.StatusOrcamento != StatusOrcamentoEnum.AguardandoNota)
             {
                 throw new Exception("Só é possível emitir uma NFC-e se o Orcamento estiver com o status Aguardando Nota");
             }

@@ -68,8 +68,8 @@ namespace Gestor.Controllers.Fiscal
                 // response is still processed below.
                 try
                 {
-                    CriarProcEventoNFe(retornoEvento.EnvioStr, "-env-canc", ModeloSerieFiscalEnum.NFE, TipoDiretorioXMLEnum.CANCELADO, cnpj, false);
-                    CriarProcEventoNFe(retornoEvento.RetornoStr, "-ret-canc", ModeloSerieFiscalEnum.NFE, TipoDiretorioXMLEnum.CANCELADO, cnpj, false);
+                    CriarProcEventoNFe(retornoEvento.EnvioStr, "-env-canc", ModeloSerieFiscalEnum.NFe, TipoDiretorioXMLEnum.CANCELADO, cnpj, false);
+                    CriarProcEventoNFe(retornoEvento.RetornoStr, "-ret-canc", ModeloSerieFiscalEnum.NFe, TipoDiretorioXMLEnum.CANCELADO, cnpj, false);
                 }
                 catch(Exception ex)
                 {
@@ -149,7 +149,7 @@ namespace Gestor.Controllers.Fiscal
                         if (procEventoCancelamento != null)
                         {
                             string nomeArquivo = procEventoCancelamento.evento.infEvento.chNFe + "-procEventoNFe";
-                            CriarProcEventoNFe(FuncoesXml.ClasseParaXmlString(procEventoCancelamento), nomeArquivo, ModeloSerieFiscalEnum.NFE, TipoDiretorioXMLEnum.CANCELADO, cnpj, false);
+                            CriarProcEventoNFe(FuncoesXml.ClasseParaXmlString(procEventoCancelamento), nomeArquivo, ModeloSerieFiscalEnum.NFe, TipoDiretorioXMLEnum.CANCELADO, cnpj, false);
                         }
                     }
                     catch (Exception ex)

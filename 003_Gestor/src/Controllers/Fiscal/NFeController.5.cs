@@ -11,10 +11,10 @@ namespace Gestor.Controllers.Fiscal
 
         public int ModeloParaCodigo(ModeloSerieFiscalEnum modelo)
         {
-            if (modelo == ModeloSerieFiscalEnum.NFE)
+            if (modelo == ModeloSerieFiscalEnum.NFe)
                 return 55;
 
-            if (modelo == ModeloSerieFiscalEnum.NFCE)
+            if (modelo == ModeloSerieFiscalEnum.NFCe)
                 return 65;
 
             // Only NFE and NFCE map to a code, so any other model stops the lookup.

@@ -430,7 +430,7 @@ namespace Gestor.Controllers.Venda
             valeCredito.Origem = origem;
             valeCredito.OrigemCodigo = origemCodigo;
             valeCredito.ClienteId = clienteId;
-            valeCredito.SituacaoValeCreditoId = Gestor.Enums.Situacao.SituacaoValeCreditoEnum.ABERTO;
+            valeCredito.SituacaoValeCreditoId = Gestor.Enums.Situacao.SituacaoValeCreditoEnum.Aberto;
 
             // The voucher is saved before it is returned, so the caller receives the saved
             // instance.

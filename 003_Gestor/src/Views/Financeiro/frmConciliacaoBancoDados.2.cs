@@ -45,7 +45,7 @@ namespace Gestor.Views.Financeiro
                                     Descricao = receber.Descricao,
                                     Valor = receber.Valor,
                                     DataVencimento = receber.DataVencimento,
-                                    TipoDoc = ConciliacaoBancoTipoDocEnum.RECEBER,
+                                    TipoDoc = ConciliacaoBancoTipoDocEnum.Receber,
                                     Data = item.Data,
                                     Documento = receber.Documento,
                                     IDReceber = receber.ID,

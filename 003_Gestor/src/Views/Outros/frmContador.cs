@@ -12,9 +12,9 @@ namespace Gestor.Views.Outros
 
             // The last argument matches each field's digit count: CNPJ 14, CPF 11, CEP 8, and
             // phone 11 with area code.
-            Utilidades.Formatacao.CriarMascaraDinamica(txtCnpj, TipoMascaraEnum.Cnpj, 14);
-            Utilidades.Formatacao.CriarMascaraDinamica(txtCpf, TipoMascaraEnum.Cpf, 11);
-            Utilidades.Formatacao.CriarMascaraDinamica(txtCep, TipoMascaraEnum.Cep, 8);
+            Utilidades.Formatacao.CriarMascaraDinamica(txtCnpj, TipoMascaraEnum.CNPJ, 14);
+            Utilidades.Formatacao.CriarMascaraDinamica(txtCpf, TipoMascaraEnum.CPF, 11);
+            Utilidades.Formatacao.CriarMascaraDinamica(txtCep, TipoMascaraEnum.CEP, 8);
             Utilidades.Formatacao.CriarMascaraDinamica(txtTelefone, TipoMascaraEnum.Telefone, 11);
             Utilidades.Formatacao.CriarMascaraDinamica(txtCelular, TipoMascaraEnum.Telefone, 11);
 

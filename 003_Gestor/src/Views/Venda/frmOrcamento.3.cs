@@ -243,7 +243,7 @@ namespace Gestor.Views.Venda
             Orcamento orcamento = this.RegistroAtual<Orcamento>();
             // A missing record or a Pending quote always unlocks the fields, whatever the caller
             // asked; the customer lookup stays locked when the customer is chosen on inclusion.
-            if (orcamento == null || orcamento.StatusOrcamento == StatusOrcamento.Pendente) {
+            if (orcamento == null || orcamento.StatusOrcamento == Enums.StatusOrcamentoEnum.Pendente) {
                 travar = false;
                 lkpPessoa.Enabled = !Globais.Configuracoes.Orcamento_SolicitarCliente;
             }
@@ -272,7 +272,7 @@ namespace Gestor.Views.Venda
         #region "Ações"
         private void frmOrcamentoImprimir() {
             // Finalized quotes print through their own report; others print as a plain quote.
-            if (this.RegistroAtual<Orcamento>().StatusOrcamento == StatusOrcamento.Finalizado) {
+            if (this.RegistroAtual<Orcamento>().StatusOrcamento == Enums.StatusOrcamentoEnum.Finalizado) {
                 ImprimirOrcamentoFinalizado();
             } else {
                 ImprimirOrcamento();
