@@ -8,7 +8,7 @@ namespace Gestor.Modelos
 	/// </summary>
 	public class PedidoItemComposicao : Modelo
 	{
-		private PedidoItem _item;
+		private OrcamentoItem _item;
 		private Produto _composicao;
 		private decimal _valorComposicao;
 
@@ -18,7 +18,7 @@ namespace Gestor.Modelos
 		/// Members are virtual so NHibernate can build lazy-loading proxies; a non-virtual member
 		/// would break proxying.
 		/// </summary>
-		public virtual PedidoItem Item
+		public virtual OrcamentoItem Item
 		{
 			get { try { return _item; } catch (Exception ex) { A.I.RegistrarErro(ex, this); throw; } }
 			set { try { _item = value; } catch (Exception ex) { A.I.RegistrarErro(ex, this, value); throw; } }

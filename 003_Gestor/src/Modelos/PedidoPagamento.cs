@@ -8,7 +8,7 @@ namespace Gestor.Modelos
 	/// </summary>
 	public class PedidoPagamento : Modelo
 	{
-		private Pedido _pedido;
+		private Orcamento _pedido;
 		private Titulo _titulo;
 		private decimal _valor;
 
@@ -17,7 +17,7 @@ namespace Gestor.Modelos
 		/// </summary>
 		public PedidoPagamento() { }
 
-		public virtual Pedido Pedido
+		public virtual Orcamento Pedido
 		{
 			get { try { return _pedido; } catch (Exception ex) { A.I.RegistrarErro(ex, this); throw; } }
 			set { try { _pedido = value; } catch (Exception ex) { A.I.RegistrarErro(ex, this, value); throw; } }
