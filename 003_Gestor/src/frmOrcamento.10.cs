@@ -44,14 +44,14 @@ namespace Gestor
                     MessageBox.Show(StringTable.GetString(233042), StringTable.GetString(229016), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                if (orcamento.Itens.Where(i => i.Quantidade > 0).Count() == 0)
+                if (orcamento.Items.Where(i => i.Quantidade > 0).Count() == 0)
                 {
                     MessageBox.Show(StringTable.GetString(233121), StringTable.GetString(229016), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
 
                 notaFiscal = Sessao.RetornaSessao().QueryOver<NotaFiscal>()
-                    .Where(n => n.Orcamento == orcamento && (n.Status == StatusNotaFiscal.Autorizada || n.Status == StatusNotaFiscal.EmDigitacao))
+                    .Where(n => n.Orcamento == orcamento && (n.Status == Enums.StatusNotaFiscalEnum.Autorizada || n.Status == Enums.StatusNotaFiscalEnum.EmDigitacao))
                     .Take(1)
                     .SingleOrDefault<NotaFiscal>();
                 if (notaFiscal != null)
@@ -61,7 +61,7 @@ namespace Gestor
                     return;
                 }
 
-                if (orcamento.Status != StatusOrcamento.Aberto && orcamento.Status != StatusOrcamento.Aprovado && orcamento.Status != StatusOrcamento.Pendente)
+                if (orcamento.Status != Enums.StatusOrcamentoEnum.Aberto && orcamento.Status != Enums.StatusOrcamentoEnum.Aprovado && orcamento.Status != Enums.StatusOrcamentoEnum.Pendente)
                 {
                     MessageBox.Show(StringTable.GetString(233362), StringTable.GetString(229016), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
