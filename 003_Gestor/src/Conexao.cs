@@ -195,6 +195,11 @@ namespace Gestor
             return Conn;
         }
 
+        public static IDbConnection ObterConexao()
+        {
+            return GetConexao();
+        }
+
         public static IDbConnection GetConexaoLog()
         {
             // Each call returns a new open connection that the caller owns and must dispose.

@@ -27,6 +27,8 @@ namespace Gestor
         /// <summary>
         /// Mensagem da exceção mais interna (a que deu origem ao erro).
         /// </summary>
+        public static string ParaStringSimples(this Exception ex) { return ex.Message; }
+
         public static string ObterMensagemInternaExcecao(this Exception ex)
         {
             while (ex.InnerException != null) ex = ex.InnerException;
@@ -42,6 +44,7 @@ namespace Gestor
         public static bool IsEmpty(this string texto) { return string.IsNullOrEmpty(texto); }
         public static bool IsNull(this string texto) { return string.IsNullOrEmpty(texto); }
         public static bool EstaVazio(this string texto) { return string.IsNullOrWhiteSpace(texto); }
+        public static bool Vazio(this string texto) { return string.IsNullOrWhiteSpace(texto); }
         public static bool IsNullOrDbNull(this string texto) { return string.IsNullOrEmpty(texto); }
 
         public static string FormatConsulta(this string formato, params object[] args) { return string.Format(formato, args); }

@@ -4,6 +4,8 @@ using System;
 using System.Data;
 namespace Gestor.Ferramentas
 {
+    using Log = Gestor.Modelos.Log;
+
     public static class LogUtil
     {
         /// <summary>

@@ -98,8 +98,8 @@ namespace Gestor.Ferramentas
             {
                 return new RetornoPermissao
                 {
-                    PermissaoLiberada = true,
-                    FuncionarioSenha = funcionario.CPF
+                    Liberado = true,
+                    Usuario = funcionario.CPF
                 };
             }
 
@@ -110,13 +110,13 @@ namespace Gestor.Ferramentas
             {
                 return new RetornoPermissao
                 {
-                    PermissaoLiberada = true,
-                    FuncionarioSenha = frmPermissaoAcesso.Usuario
+                    Liberado = true,
+                    Usuario = frmPermissaoAcesso.Usuario
                 };
             }
             return new RetornoPermissao
             {
-                PermissaoLiberada = false,
+                Liberado = false,
             };
         }
 
@@ -237,13 +237,13 @@ namespace Gestor.Ferramentas
             {
                 return new RetornoPermissao
                 {
-                    PermissaoLiberada = true,
-                    FuncionarioSenha = frmPermissaoAcesso.Usuario
+                    Liberado = true,
+                    Usuario = frmPermissaoAcesso.Usuario
                 };
             }
             return new RetornoPermissao
             {
-                PermissaoLiberada = false,
+                Liberado = false,
             };
         }
     }
