@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Boleto2Net;
+using Cybevia.Boleto.Interop.Enums;
 using Gestor.Modelos;
 using Boleto = Gestor.Modelos.Boleto;
 

@@ -1,5 +1,6 @@
 using Boleto2Net;
 using Gestor.Classes.Boleto.Banco;
+using Cybevia.Boleto.Interop.Enums;
 using Gestor.Models.Financeiro;
 using System;
 

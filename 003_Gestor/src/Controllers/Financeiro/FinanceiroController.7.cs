@@ -2,6 +2,7 @@ using Boleto2Net;
 using Dapper;
 using Gestor.Classes.Boleto;
 using Gestor.Classes.Boleto.Banco;
+using Cybevia.Boleto.Interop.Enums;
 using Gestor.Controllers.Core;
 using Gestor.Models.Core;
 using Gestor.Models.Financeiro;

@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using Gestor.Classes;
 using Gestor.Classes.Boleto;
 using Gestor.Classes.Boleto.Banco;
+using Cybevia.Boleto.Interop.Enums;
 using Gestor.Controllers.Core;
 using Gestor.Enums;
 using Gestor.Models.Financeiro;

@@ -1,3 +1,5 @@
+using Cybevia.Boleto.Interop.Enums;
+
 namespace Gestor.Classes.Boleto.Banco
 {
     public class Banco : IBanco

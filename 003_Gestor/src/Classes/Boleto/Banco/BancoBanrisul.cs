@@ -1,3 +1,5 @@
+using Cybevia.Boleto.Interop.Enums;
+
 using Boleto2Net;
 
 

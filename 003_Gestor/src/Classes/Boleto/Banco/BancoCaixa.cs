@@ -1,3 +1,5 @@
+using Cybevia.Boleto.Interop.Enums;
+
 namespace Gestor.Classes.Boleto.Banco
 {
     /// <summary>

@@ -1,3 +1,5 @@
+using Cybevia.Boleto.Interop.Enums;
+
 namespace Gestor.Classes.Boleto.Banco
 {
     /// <summary>
@@ -12,40 +14,4 @@ namespace Gestor.Classes.Boleto.Banco
         /// <returns></returns>
         TipoOcorrenciaEnum GetTipoOcorrencia(string codigoOcorrencia);
     }
-
-    /// <summary>
-    /// Enumerador do tipo de ocorrência do Boleto, caso seja retorno.
-    /// </summary>
-    public enum TipoOcorrenciaEnum
-    {
-        /// <summary>
-        /// Confirmação de entrada do boleto.
-        /// </summary>
-        ConfirmacaoEntrada,
-        /// <summary>
-        /// Liquidação normal do título.
-        /// </summary>
-        LiquidacaoNormal,
-        /// <summary>
-        /// Liquidação parcial do título.
-        /// </summary>
-        LiquidacaoParcial,
-        /// <summary>
-        /// Baixa do título.
-        /// </summary>
-        BaixaTitulo,
-        /// <summary>
-        /// Baixa solicitada.
-        /// </summary>
-        BaixaSolicitada,
-        /// <summary>
-        /// Liquidação do título em cartório.
-        /// </summary>
-        LiquidacaoCartorio,
-        /// <summary>
-        /// The catch-all that every bank mapping returns for codes it does not recognise.
-        /// </summary>
-        Outros
-    }
-
 }
