@@ -7,6 +7,7 @@ using Cybevia.SINPED.Interop.Classes.SPED;
 using Cybevia.SINPED.Interop.Enums;
 using Cybevia.SINPED.Interop.Interfaces.SPED;
 using NHibernate.Criterion;
+using AppServices = Singletons;
 
 namespace Gestor.Ferramentas
 {

@@ -8,6 +8,7 @@ using Cybevia.SINPED.Interop.Classes;
 using Cybevia.SINPED.Interop.Classes.FCont;
 using Cybevia.SINPED.Interop.Classes.SPED;
 using Singletons;
+using AppServices = Singletons;
 
 namespace Gestor.Ferramentas
 {
