@@ -6,6 +6,7 @@ using NHibernate;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using Singletons;
+using Cybevia.Utils;
 
 namespace Gestor
 {

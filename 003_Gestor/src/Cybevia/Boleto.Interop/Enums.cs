@@ -49,3 +49,6 @@ namespace Cybevia.Boleto.Interop.Enums
         SemRegistro
     }
 }
+
+// Namespace que o Gestor importa (NotaFiscal.13) sem usar os seus membros.
+namespace Cybevia.Boleto.Interop.Enuns { internal static class Enuns { } }
