@@ -7,6 +7,7 @@ using Gestor.Infrastructure.Persistence;
 using MySql.Data.MySqlClient;
 using Xunit;
 using Bancos = Gestor.Classes.Boleto.Banco;
+using Cybevia.Boleto.Interop.Enums;
 
 namespace Tests
 {
@@ -27,13 +28,13 @@ namespace Tests
         {
             // "26" confirms entry only at Caixa, "97" is a partial settlement only at Sicredi and
             // "32" a write-off only in the base table that Sicoob and unknown banks use.
-            Assert.Equal(Bancos.TipoOcorrenciaEnum.ConfirmacaoEntrada, Bancos.Banco.GetBanco("104").GetTipoOcorrencia("26"));
-            Assert.Equal(Bancos.TipoOcorrenciaEnum.Outros, Bancos.Banco.GetBanco("748").GetTipoOcorrencia("26"));
-            Assert.Equal(Bancos.TipoOcorrenciaEnum.LiquidacaoParcial, Bancos.Banco.GetBanco("748").GetTipoOcorrencia("97"));
-            Assert.Equal(Bancos.TipoOcorrenciaEnum.Outros, Bancos.Banco.GetBanco("104").GetTipoOcorrencia("97"));
-            Assert.Equal(Bancos.TipoOcorrenciaEnum.BaixaTitulo, Bancos.Banco.GetBanco("756").GetTipoOcorrencia("32"));
-            Assert.Equal(Bancos.TipoOcorrenciaEnum.BaixaTitulo, Bancos.Banco.GetBanco("001").GetTipoOcorrencia("32"));
-            Assert.Equal(Bancos.TipoOcorrenciaEnum.Outros, Bancos.Banco.GetBanco("748").GetTipoOcorrencia("32"));
+            Assert.Equal(TipoOcorrenciaEnum.ConfirmacaoEntrada, Bancos.Banco.GetBanco("104").GetTipoOcorrencia("26"));
+            Assert.Equal(TipoOcorrenciaEnum.Outros, Bancos.Banco.GetBanco("748").GetTipoOcorrencia("26"));
+            Assert.Equal(TipoOcorrenciaEnum.LiquidacaoParcial, Bancos.Banco.GetBanco("748").GetTipoOcorrencia("97"));
+            Assert.Equal(TipoOcorrenciaEnum.Outros, Bancos.Banco.GetBanco("104").GetTipoOcorrencia("97"));
+            Assert.Equal(TipoOcorrenciaEnum.BaixaTitulo, Bancos.Banco.GetBanco("756").GetTipoOcorrencia("32"));
+            Assert.Equal(TipoOcorrenciaEnum.BaixaTitulo, Bancos.Banco.GetBanco("001").GetTipoOcorrencia("32"));
+            Assert.Equal(TipoOcorrenciaEnum.Outros, Bancos.Banco.GetBanco("748").GetTipoOcorrencia("32"));
         }
 
         private static long Contar(MySqlConnection cx)

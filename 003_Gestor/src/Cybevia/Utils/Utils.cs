@@ -1,6 +1,4 @@
 using System;
-using System.Windows.Forms;
-using NHibernate;
 using Singletons;
 
 namespace Cybevia.Utils
@@ -23,15 +21,6 @@ namespace Cybevia.Utils
         public static void Registrar(Exception ex, params object[] dados)
         {
             ExceptionLogger.Log(ex, dados);
-        }
-    }
-
-    public static class DAOHelper
-    {
-        /// <summary>A sessão do NHibernate da tela (a sessão atual do Gestor).</summary>
-        public static ISession ObterSessao(Control tela)
-        {
-            return Gestor.SessionFactory.GetSession();
         }
     }
 }
