@@ -26,7 +26,7 @@ namespace Gestor.Ferramentas
             }
             catch (Exception ex)
             {
-                MensagemUtil.exibirErro(ex);
+                ErroPadrao.Show(ex);
                 // Rethrow keeps the original stack trace and lets the caller abort file generation
                 // after the user sees the message.
                 throw;

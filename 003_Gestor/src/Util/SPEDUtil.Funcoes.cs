@@ -18,7 +18,7 @@ namespace Gestor.Ferramentas
         private static DateTime periodoInicial;
         private static DateTime periodoFinal;
         private static SpedFiscal arquivoSped = null;
-        private static ISession sessao = FabricaSessao.CriarSessao();
+        private static ISession sessao = SessionFactory.OpenSession();
         private static List<RegistroValidacaoSPED> registrosValidacao = null;
 
         /// <summary>
@@ -35,9 +35,9 @@ namespace Gestor.Ferramentas
                     List<RegistroValidacaoSPED> listaValidacao = registrosValidacao;
                     RegistroValidacaoSPED reg = new RegistroValidacaoSPED();
 
-                    reg.CodRegDanfe = codigoRegistro;
-                    reg.Modelo = modelo;
-                    reg.Menssagem = mensagem;
+                    reg.CodigoRegistro = codigoRegistro;
+                    reg.ModeloRegistro = modelo;
+                    reg.Mensagem = mensagem;
 
                     listaValidacao.Add(reg);
 

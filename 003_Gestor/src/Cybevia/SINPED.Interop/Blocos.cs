@@ -53,4 +53,24 @@ namespace Cybevia.SINPED.Interop.Classes.SPED.Fiscal
     {
         public Registro9001 Registro9001 { get; } = new Registro9001();
     }
+
+    /// <summary>Bloco G (CIAP): só a abertura.</summary>
+    public class BlocoGFiscal
+    {
+        public RegistroAbertura RegistroG001 { get; } = new RegistroAbertura("G001");
+    }
+
+    /// <summary>Bloco H: o inventário (H005) e os seus itens (H010).</summary>
+    public class BlocoHFiscal
+    {
+        public RegistroAbertura RegistroH001 { get; } = new RegistroAbertura("H001");
+        public RegistroH005 RegistroH005 { get; } = new RegistroH005();
+        public List<RegistroH010> RegistrosH010 { get; } = new List<RegistroH010>();
+    }
+
+    /// <summary>Bloco K (produção e estoque): só a abertura.</summary>
+    public class BlocoKFiscal
+    {
+        public RegistroAbertura RegistroK001 { get; } = new RegistroAbertura("K001");
+    }
 }

@@ -270,6 +270,29 @@ namespace Cybevia.SINPED.Interop.Classes.SPED
         public decimal Deb_Esp_St { get; set; }
     }
 
+    public class RegistroH005 : RegistroSped
+    {
+        public RegistroH005() : base("H005") { }
+        public DateTime Dt_Inv { get; set; }
+        public decimal Vl_Inv { get; set; }
+        public string Mot_Inv { get; set; }
+    }
+
+    public class RegistroH010 : RegistroSped
+    {
+        public RegistroH010() : base("H010") { }
+        public string Cod_Item { get; set; }
+        public string Unid { get; set; }
+        [SpedCampo(Decimais = 3)] public decimal Qtd { get; set; }
+        [SpedCampo(Decimais = 6)] public decimal Vl_Unit { get; set; }
+        public decimal Vl_Item { get; set; }
+        public string Ind_Prop { get; set; }
+        public string Cod_Part { get; set; }
+        public string Txt_Compl { get; set; }
+        public string Cod_Cta { get; set; }
+        public decimal Vl_Item_Ir { get; set; }
+    }
+
     public class Registro9001 : RegistroSped
     {
         public Registro9001() : base("9001") { }

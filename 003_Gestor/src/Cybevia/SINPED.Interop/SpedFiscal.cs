@@ -18,6 +18,9 @@ namespace Cybevia.SINPED.Interop.Classes.SPED
         public Bloco0Fiscal Bloco0 { get; } = new Bloco0Fiscal();
         public BlocoCFiscal BlocoC { get; } = new BlocoCFiscal();
         public BlocoEFiscal BlocoE { get; } = new BlocoEFiscal();
+        public BlocoGFiscal BlocoG { get; } = new BlocoGFiscal();
+        public BlocoHFiscal BlocoH { get; } = new BlocoHFiscal();
+        public BlocoKFiscal BlocoK { get; } = new BlocoKFiscal();
         public Bloco9Fiscal Bloco9 { get; } = new Bloco9Fiscal();
         public string CaminhoArquivo { get; set; } = "SpedFiscal.txt";
 
@@ -31,12 +34,15 @@ namespace Cybevia.SINPED.Interop.Classes.SPED
             var e116 = BlocoE.RegistroE116.Vl_Or != 0m ? new RegistroSped[] { (RegistroSped)BlocoE.RegistroE116 } : new RegistroSped[0];
             Bloco(linhas, "E", BlocoE.RegistroE001, new RegistroSped[] { (RegistroSped)BlocoE.RegistroE100, (RegistroSped)BlocoE.RegistroE110 }, e116,
                 BlocoE.RegistrosE200.Cast<RegistroE200>().SelectMany(e200 => new RegistroSped[] { e200, e200.RegistroE210 }));
+            Bloco(linhas, "G", BlocoG.RegistroG001);
+            var h = BlocoH.RegistroH001.IndMov == IndMovEnum.BlocoComDados ? new RegistroSped[] { BlocoH.RegistroH005 } : new RegistroSped[0];
+            Bloco(linhas, "H", BlocoH.RegistroH001, h, BlocoH.RegistrosH010);
+            Bloco(linhas, "K", BlocoK.RegistroK001);
 
             linhas.Add(Bloco9.Registro9001);
             var contagem = linhas.GroupBy(r => r.Reg).Select(g => new Registro9900 { Reg_Blc = g.Key, Qtd_Reg_Blc = g.Count() }).ToList();
-            foreach (var reg in new[] { "9001", "9900", "9990", "9999" }.Skip(1))
+            foreach (var reg in new[] { "9900", "9990", "9999" })
                 contagem.Add(new Registro9900 { Reg_Blc = reg, Qtd_Reg_Blc = 1 });
-            contagem.Single(r => r.Reg_Blc == "9001").Qtd_Reg_Blc = 1;
             contagem.Single(r => r.Reg_Blc == "9900").Qtd_Reg_Blc = contagem.Count;
             linhas.AddRange(contagem);
             linhas.Add(new RegistroEncerramento("9990") { Qtd_Lin = contagem.Count + 3 });
