@@ -74,7 +74,7 @@ namespace Gestor.Ferramentas
                 // messages are shown instead, so the method returns false.
                 if (GestorConfig.gerarSPED == true)
                 {
-                    LogUtil.Log(Configurador.strPastaSPEDEFD);
+                    LogUtil.GerarLogTXT(Configurador.strPastaSPEDEFD);
 
                     arquivoSped.GravarArquivoSpedFiscal();
     

@@ -22,7 +22,20 @@ namespace Cybevia.SINPED.Interop.Classes.SPED
         public BlocoHFiscal BlocoH { get; } = new BlocoHFiscal();
         public BlocoKFiscal BlocoK { get; } = new BlocoKFiscal();
         public Bloco9Fiscal Bloco9 { get; } = new Bloco9Fiscal();
-        public string CaminhoArquivo { get; set; } = "SpedFiscal.txt";
+        /// <summary>Onde o arquivo é gravado; sem caminho, na pasta do Configurador.</summary>
+        public string CaminhoArquivo { get; set; }
+
+        /// <summary>Configuração da biblioteca: a pasta dos arquivos da EFD.</summary>
+        public static class Configurador
+        {
+            public static string strPastaSPEDEFD = "";
+        }
+
+        /// <summary>Configuração do Gestor: false só valida os registros, sem gravar o arquivo.</summary>
+        public static class GestorConfig
+        {
+            public static bool gerarSPED = true;
+        }
 
         public void GravarArquivoSpedFiscal()
         {
@@ -48,7 +61,7 @@ namespace Cybevia.SINPED.Interop.Classes.SPED
             linhas.Add(new RegistroEncerramento("9990") { Qtd_Lin = contagem.Count + 3 });
             linhas.Add(new RegistroEncerramento("9999") { Qtd_Lin = linhas.Count + 1 });
 
-            File.WriteAllText(CaminhoArquivo, string.Concat(linhas.Select(r => r.ToString())), Encoding.GetEncoding("ISO-8859-1"));
+            File.WriteAllText(CaminhoArquivo ?? Path.Combine(Configurador.strPastaSPEDEFD, "SpedFiscal.txt"), string.Concat(linhas.Select(r => r.ToString())), Encoding.GetEncoding("ISO-8859-1"));
         }
 
         /// <summary>Abertura, registros e encerramento do bloco, que conta as suas linhas.</summary>
