@@ -37,7 +37,8 @@ namespace Cybevia.Boleto.Interop
         {
             var titulo = (TituloBoleto)CriarNovoTituloBoleto();
             titulo.NumeroDocumento = boleto.NumeroDocumento;
-            titulo.NossoNumero = boleto.NossoNumero;
+            // Sem nosso número, o título usa o número do documento (a sequência da conta).
+            titulo.NossoNumero = string.IsNullOrEmpty(boleto.NossoNumero) ? boleto.NumeroDocumento : boleto.NossoNumero;
             titulo.DataVencimento = boleto.DataVencimento;
             titulo.ValorDocumento = boleto.ValorDocumento;
             titulo.InstrucoesCaixa = Boleto.Instrucao1;
