@@ -1,29 +1,5 @@
 namespace Cybevia.Boleto.Interop.Enums
 {
-    /// <summary>
-    /// Tipo de ocorrência do título, lida do retorno ou pedida na remessa. Os sete primeiros são os
-    /// que os bancos de Gestor.Classes.Boleto.Banco devolvem; os outros são os das remessas e
-    /// baixas.
-    /// </summary>
-    public enum TipoOcorrenciaEnum
-    {
-        ConfirmacaoEntrada,
-        LiquidacaoNormal,
-        LiquidacaoParcial,
-        BaixaTitulo,
-        BaixaSolicitada,
-        LiquidacaoCartorio,
-        Outros,
-        Liquidacao,
-        LiquidacaoAposBaixa,
-        Baixado,
-        LiquidacaoAtravesDeCartorio,
-        Prorrogacao,
-        EntradaConfirmada,
-        AlterarVencimentoTituloNotificar,
-        AlterarValorTitulo
-    }
-
     public enum PessoaCedente
     {
         Fisica,

@@ -15,3 +15,52 @@ namespace Gestor.Classes.Boleto.Banco
         TipoOcorrenciaEnum GetTipoOcorrencia(string codigoOcorrencia);
     }
 }
+
+namespace Cybevia.Boleto.Interop.Enums
+{
+
+    /// <summary>
+    /// Enumerador do tipo de ocorrência do Boleto, caso seja retorno.
+    /// </summary>
+    public enum TipoOcorrenciaEnum
+    {
+        /// <summary>
+        /// Confirmação de entrada do boleto.
+        /// </summary>
+        ConfirmacaoEntrada,
+        /// <summary>
+        /// Liquidação normal do título.
+        /// </summary>
+        LiquidacaoNormal,
+        /// <summary>
+        /// Liquidação parcial do título.
+        /// </summary>
+        LiquidacaoParcial,
+        /// <summary>
+        /// Baixa do título.
+        /// </summary>
+        BaixaTitulo,
+        /// <summary>
+        /// Baixa solicitada.
+        /// </summary>
+        BaixaSolicitada,
+        /// <summary>
+        /// Liquidação do título em cartório.
+        /// </summary>
+        LiquidacaoCartorio,
+        /// <summary>
+        /// The catch-all that every bank mapping returns for codes it does not recognise.
+        /// </summary>
+        Outros,
+        // Ocorrências das remessas e das baixas da biblioteca de boletos.
+        Liquidacao,
+        LiquidacaoAposBaixa,
+        Baixado,
+        LiquidacaoAtravesDeCartorio,
+        Prorrogacao,
+        EntradaConfirmada,
+        AlterarVencimentoTituloNotificar,
+        AlterarValorTitulo
+    }
+
+}
