@@ -133,7 +133,7 @@ namespace Cybevia.Boleto.Interop
             {
                 var gerado = RetornaBoleto(titulo);
                 if (gerarArquivo || GerarArquivo)
-                    File.WriteAllLines(Path.Combine(DiretorioRemessa ?? "", "BOLETO-" + gerado.NossoNumero + ".txt"), new[]
+                    File.WriteAllLines(Path.Combine(DiretorioRemessa ?? "", "BOLETO-" + (string.IsNullOrEmpty(titulo.NossoNumero) ? titulo.NumeroDocumento : titulo.NossoNumero) + ".txt"), new[]
                     {
                         CedenteNome, titulo.Sacado?.Nome, titulo.NumeroDocumento, gerado.NossoNumeroBoleto,
                         titulo.DataVencimento.ToString("dd/MM/yyyy"), titulo.ValorDocumento.ToString("N2"),

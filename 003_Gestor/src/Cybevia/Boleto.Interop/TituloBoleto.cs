@@ -61,7 +61,6 @@ namespace Cybevia.Boleto.Interop
         public decimal TarifaPorBoleto { get; set; }
         public decimal ValorOutrosCreditos { get; set; }
         public decimal VlOutrasRetencoes { get; set; }
-        public string CodigoInstrucao { get; set; }
         public ParametrosTitulo Parametros { get; } = new ParametrosTitulo();
         public ISacadoBoleto Sacado { get; set; } = new SacadoBoleto();
         public OcorrenciaBoleto Ocorrencia { get; set; }
@@ -97,7 +96,8 @@ namespace Cybevia.Boleto.Interop
         public void PercentualJuroMora(string percentual) { Dados.ValorJuros = Dados.ValorTitulo * Valor(percentual) / 100m; }
         public void DataDesconto(DateTime data) { Dados.DataDesconto = data; }
         public void DataMulta(DateTime data) { Dados.DataMulta = data; }
-        public void CodigoInstrucao(object codigo) { Dados.CodigoInstrucao = Convert.ToString(codigo); }
+        /// <summary>Instrução ao banco (alteração de vencimento, de valor ...).</summary>
+        public void CodigoInstrucao(TipoOcorrenciaEnum codigo) { Dados.Ocorrencia = new OcorrenciaBoleto { Tipo = codigo }; }
 
         static decimal Valor(string texto)
         {
