@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cybevia.SINPED.Interop.Classes.SPED;
 using Cybevia.SINPED.Interop.Enums;
 using Cybevia.SINPED.Interop.Interfaces.SPED;
 using Cybevia.SINPED.Interop.Interfaces.SpedFiscal;
+using Gestor.Enums;
 using Gestor.Modelos;
 
 namespace Gestor.Ferramentas
@@ -110,6 +112,95 @@ namespace Gestor.Ferramentas
         {
             public InventarioItem item;
             internal bool Matches(Registro0200 r) => r.Cod_Item == item.Produto.Id.ToString();
+        }
+        // Conversões dos cadastros e itens lidos do banco em registros do arquivo.
+        private sealed class DelegateCache
+        {
+            public static readonly DelegateCache Handlers = new DelegateCache();
+
+            /// <summary>Participante (0150): o código é o do correntista; CNPJ ou CPF conforme a pessoa.</summary>
+            internal Registro0150 CorrentistaToRegistro0150(Correntista c)
+            {
+                bool juridica = c.TipoPessoa == TipoPessoaEnum.Juridica;
+                return new Registro0150
+                {
+                    Cod_Part = c.Id.ToString(),
+                    Nome = string.IsNullOrEmpty(c.RazaoSocial) ? c.NomeFantasia : c.RazaoSocial,
+                    Cod_Pais = c.Pais != null ? c.Pais.Codigo : "1058",
+                    Cnpj = juridica ? Digitos(c.CPF_CNPJ) : "",
+                    Cpf = juridica ? "" : Digitos(c.CPF_CNPJ),
+                    Ie = juridica ? Digitos(c.RG_IE) : "",
+                    Cod_Mun = c.CodigoIbgeCidade,
+                    End = c.Logradouro,
+                    Num = c.Numero,
+                    Compl = c.Complemento,
+                    Bairro = c.NomeBairro
+                };
+            }
+
+            /// <summary>Instituição financeira como participante (0150).</summary>
+            internal Registro0150 InstituicaoToRegistro0150(InstituicaoFinanceira i)
+            {
+                return new Registro0150
+                {
+                    Cod_Part = i.Id.ToString(),
+                    Nome = i.Nome,
+                    Cod_Pais = i.Pais != null ? i.Pais.Codigo : "1058",
+                    Cnpj = Digitos(i.CNPJ),
+                    Ie = Digitos(i.IE),
+                    Cod_Mun = i.CodigoIbgeCidade,
+                    Suframa = i.SUFRAMA,
+                    End = i.Logradouro,
+                    Num = i.Numero,
+                    Compl = i.Complemento,
+                    Bairro = i.Bairro
+                };
+            }
+
+            internal Registro0190 UnidadeToRegistro0190(Gestor.Modelos.Estoque.Unidade u)
+            {
+                return new Registro0190 { Unid = u.Sigla, Descr = u.Descricao };
+            }
+
+            /// <summary>Item (0200): mercadoria para revenda, com NCM e alíquota do produto.</summary>
+            internal Registro0200 ProdutoToRegistro0200(Produto p)
+            {
+                return new Registro0200
+                {
+                    Cod_Item = p.Id.ToString(),
+                    Descr_Item = p.Descricao,
+                    Cod_Barra = p.CodigoBarra,
+                    Unid_Inv = p.Unidade != null ? p.Unidade.Sigla : "",
+                    Tipo_Item = TipoItemEnum.MercadoriaRevenda,
+                    Cod_Ncm = p.NCM,
+                    Aliq_Icms = p.AliquotaICMS
+                };
+            }
+
+            /// <summary>Os itens da nota somam-se em um C190 por CST, CFOP e alíquota do ICMS.</summary>
+            internal Tuple<string, string, decimal> SelectC190GroupKey(NotaFiscalItem item)
+            {
+                return Tuple.Create(item.CST, item.CFOP, item.AliquotaICMS);
+            }
+
+            /// <summary>C190 do grupo; o valor da operação soma o dos itens, o ICMS ST e o IPI.</summary>
+            internal RegistroC190 CreateRegistroC190(IGrouping<Tuple<string, string, decimal>, NotaFiscalItem> grupo)
+            {
+                return new RegistroC190
+                {
+                    Cst_Icms = grupo.Key.Item1,
+                    Cfop = grupo.Key.Item2,
+                    Aliq_Icms = grupo.Key.Item3,
+                    Vl_Opr = grupo.Sum(i => i.ValorTotal + i.ValorICMSST + i.ValorIPI),
+                    Vl_Bc_Icms = grupo.Sum(i => i.BaseICMS),
+                    Vl_Icms = grupo.Sum(i => i.ValorICMS),
+                    Vl_Bc_Icms_St = grupo.Sum(i => i.BaseICMSST),
+                    Vl_Icms_St = grupo.Sum(i => i.ValorICMSST),
+                    Vl_Ipi = grupo.Sum(i => i.ValorIPI)
+                };
+            }
+
+            static string Digitos(string texto) => new string((texto ?? "").Where(char.IsDigit).ToArray());
         }
     }
 }
