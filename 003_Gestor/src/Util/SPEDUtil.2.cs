@@ -8,6 +8,7 @@ using Cybevia.SINPED.Interop.Enums;
 using Cybevia.SINPED.Interop.Interfaces.SPED;
 using NHibernate.Criterion;
 using Singletons;
+using AppServices = Singletons;
 
 namespace Gestor.Ferramentas
 {
