@@ -1,6 +1,7 @@
 // Stand-in for FastReport (report engine), the real one can't be had here: a plain renderer.
 // It loads the .frx XML, binds the registered data and parameters into the text objects
-// ([Source.Field] and [Parameter] expressions, data bands repeated per row) and hands the
+// ([Source.Field] and [Parameter] expressions, data bands repeated per row; the SQL of MySQL
+// table data sources runs on Prepare with its command parameters) and hands the
 // resulting lines to the exports (plain PDF, RTF, PNG) and to a plain preview window.
 using System;
 using System.Collections;
@@ -86,7 +87,19 @@ namespace FastReport
             {
                 var nome = (string)el.Attribute("Name");
                 if (el.Name.LocalName.EndsWith("DataConnection"))
-                    Dictionary.Connections.Add(new DataConnectionBase { Name = nome ?? "", ConnectionString = (string)el.Attribute("ConnectionString") ?? "" });
+                {
+                    var conexao = el.Name.LocalName == "MySqlDataConnection" ? new MySqlDataConnection() : new DataConnectionBase();
+                    conexao.Name = nome ?? "";
+                    conexao.ConnectionString = (string)el.Attribute("ConnectionString") ?? "";
+                    Dictionary.Connections.Add(conexao);
+                    foreach (var t in el.Elements("TableDataSource"))
+                    {
+                        var tabela = new TableDataSource { Name = (string)t.Attribute("Name") ?? "", SelectCommand = (string)t.Attribute("SelectCommand") ?? "", Connection = conexao };
+                        foreach (var p in t.Elements("CommandParameter"))
+                            tabela.Parameters.Add(new CommandParameter { Name = (string)p.Attribute("Name") ?? "", Expression = (string)p.Attribute("Expression") ?? "" });
+                        Dictionary.DataSources.Add(tabela);
+                    }
+                }
                 else if (el.Name.LocalName == "Parameter" && nome != null && !parametros.ContainsKey(nome))
                     parametros[nome] = (string)el.Attribute("Expression");
                 else if (nome != null && el.Name.LocalName.EndsWith("Object"))
@@ -153,6 +166,9 @@ namespace FastReport
         public bool Prepare()
         {
             PreparedPages.Clear();
+            foreach (var tabela in Dictionary.DataSources.OfType<TableDataSource>())
+                if (tabela.Enabled && tabela.Connection is MySqlDataConnection mysql && !string.IsNullOrEmpty(tabela.SelectCommand))
+                    mysql.Preencher(tabela, e => { var v = Calcular(e, new Dictionary<string, object>()); object p; return parametros.TryGetValue(e.Trim('[', ']'), out p) ? p : v; });
             foreach (var pagina in documento.Root.Elements().Where(e => e.Name.LocalName.EndsWith("Page")))
             {
                 var linhas = new List<string>();

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Gestor.Controles
 {
-    public class CheckedComboBoxFilter : UserControl
+    public partial class CheckedComboBoxFilter : UserControl
     {
         private Type _modelo;
         private string[] _camposFiltrar;
@@ -86,7 +86,7 @@ namespace Gestor.Controles
                     return;
                 }
 
-                frmMultiSelecaoRegistro = new frmMultiSelecaoRegistro(this.Modelo, this.FiltroFixo, null, this.CamposFiltrar);
+                frmMultiSelecaoRegistro = new frmMultiSelecaoRegistro(this.Modelo, this.CamposFiltrar, null, this.FiltroFixo);
 
                 if (frmMultiSelecaoRegistro.ShowDialog() == DialogResult.OK)
                 {

@@ -70,6 +70,43 @@ namespace Gestor.Controles
             set { DataFinal = value; }
         }
 
+        // Os nomes com que as telas escolhem o período (o índice em TipoPeriodoEnum).
+        public int Intervalo { get => IndicePeriodo; set => IndicePeriodo = value; }
+        public int TipoIntervalo { get => IndicePeriodo; set => IndicePeriodo = value; }
+        public int TipoPeriodo { get => IndicePeriodo; set => IndicePeriodo = value; }
+        public int PeriodoPadrao { get => IndicePeriodo; set => IndicePeriodo = value; }
+        public int FiltroPadrao { get => IndicePeriodo; set => IndicePeriodo = value; }
+        public int IdListaFiltroPeriodo { get => IndicePeriodo; set => IndicePeriodo = value; }
+
+        /// <summary>Os últimos dias até hoje: 0 é só hoje.</summary>
+        public int Dias
+        {
+            get { return (DataFinal - DataInicial).Days; }
+            set { DataInicial = DateTime.Today.AddDays(-value); DataFinal = DateTime.Today; }
+        }
+
+        public int DiasPadrao { get => Dias; set => Dias = value; }
+        public int IntervaloDias { get => Dias; set => Dias = value; }
+
+        // Os nomes com que as telas leem as datas.
+        public DateTime PeriodoInicial => DataInicial;
+        public DateTime PeriodoFinal => DataFinal;
+        public DateTime PeriodoInicio => DataInicial;
+        public DateTime PeriodoFim => DataFinal;
+        public DateTime Inicio => DataInicial;
+        public DateTime Fim => DataFinal;
+        public DateTime FiltroDe => DataInicial;
+        public DateTime FiltroAte => DataFinal;
+        public DateTime DataTermino => DataFinal;
+        public DateTime DataInicialDate() { return DataInicial; }
+        public DateTime DataFinalDate() { return DataFinal; }
+
+        /// <summary>Nome da tela que usa o filtro.</summary>
+        public string TelaChamada { get; set; }
+
+        /// <summary>Parâmetros que o relatório da tela recebe além do período.</summary>
+        public string[] ParametrosExtrasGestao { get; set; }
+
         private void cboPeriodo_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cboPeriodo.SelectedIndex < 0)

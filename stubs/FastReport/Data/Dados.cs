@@ -1,5 +1,6 @@
 // Stand-in for FastReport (report engine), the real one can't be had here: the report's
-// dictionary (connections and registered data sources).
+// dictionary (connections, registered data sources, and the table data sources of a MySQL
+// connection, whose SelectCommand runs on Prepare with its command parameters).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,7 +15,37 @@ namespace FastReport.Data
         public string ConnectionString { get; set; } = "";
     }
 
-    public class MySqlDataConnection : DataConnectionBase { }
+    public class MySqlDataConnection : DataConnectionBase
+    {
+        /// <summary>Runs the table's SelectCommand with its parameters and keeps the rows.</summary>
+        internal void Preencher(TableDataSource tabela, Func<string, object> calcular)
+        {
+            using (var conexao = new MySql.Data.MySqlClient.MySqlConnection(ConnectionString))
+            using (var comando = new MySql.Data.MySqlClient.MySqlCommand(tabela.SelectCommand, conexao))
+            {
+                foreach (var p in tabela.Parameters)
+                    comando.Parameters.AddWithValue(p.Name, p.Value ?? (string.IsNullOrEmpty(p.Expression) ? null : calcular(p.Expression)));
+                var dados = new DataTable(tabela.Name);
+                new MySql.Data.MySqlClient.MySqlDataAdapter(comando).Fill(dados);
+                tabela.Linhas = dados.Rows;
+            }
+        }
+    }
+
+    public class CommandParameter
+    {
+        public string Name { get; set; } = "";
+        public string Expression { get; set; } = "";
+        public object Value { get; set; }
+    }
+
+    /// <summary>A table of a connection: its rows come from SelectCommand when the report is prepared.</summary>
+    public class TableDataSource : DataSourceBase
+    {
+        public string SelectCommand { get; set; } = "";
+        public List<CommandParameter> Parameters { get; } = new List<CommandParameter>();
+        internal DataConnectionBase Connection { get; set; }
+    }
 
     public class ConnectionCollection : List<DataConnectionBase> { }
 
