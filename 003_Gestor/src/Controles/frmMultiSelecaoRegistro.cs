@@ -23,7 +23,7 @@ namespace Gestor.Controles {
             CamposFiltros = camposFiltros;
             FiltroFixo = filtroFixo;
 
-            ISession sessao = SessionProvider.Instance.Sessao;
+            ISession sessao = Gestor.Infrastructure.Persistence.SessionProvider.Current.GetSession();
             ICriteria criteria = sessao.CreateCriteria(Modelo);
 
             if (!string.IsNullOrWhiteSpace(FiltroFixo)) {

@@ -1,0 +1,64 @@
+using System;
+using System.Windows.Forms;
+
+namespace Gestor
+{
+    /// <summary>
+    /// A tela de espera (frmAguarde) das operações demoradas: mostrada sobre a tela que chama e
+    /// fechada ao fim; Executar a mostra enquanto a ação roda.
+    /// </summary>
+    public static class Aguarde
+    {
+        private static frmAguarde tela;
+
+        public static void Mostrar(Form dono, string mensagem)
+        {
+            Fechar(dono);
+            tela = new frmAguarde { Mensagem = mensagem };
+            if (dono != null)
+                tela.StartPosition = FormStartPosition.CenterParent;
+            tela.Show(dono);
+            tela.Refresh();
+        }
+
+        public static void Fechar(Form dono)
+        {
+            if (tela == null)
+                return;
+            tela.Close();
+            tela.Dispose();
+            tela = null;
+        }
+
+        public static void Executar(Form dono, Action acao, string mensagem)
+        {
+            Mostrar(dono, mensagem);
+            try
+            {
+                acao();
+            }
+            finally
+            {
+                Fechar(dono);
+            }
+        }
+
+        public static void mostrar(Form dono, string mensagem) { Mostrar(dono, mensagem); }
+        public static void fechar() { Fechar(null); }
+    }
+
+    /// <summary>A tela de espera com o progresso de um processamento em andamento (Aguarde).</summary>
+    public static class ProgressoForm
+    {
+        public static void AbrirFormComEspera(Form dono, string mensagem) { Aguarde.Mostrar(dono, mensagem); }
+        public static void AtualizarMensagem(string mensagem) { Aguarde.Mostrar(null, mensagem); }
+        public static void FecharFormComEspera() { Aguarde.Fechar(null); }
+    }
+
+    /// <summary>A tela de espera de um processamento (Aguarde).</summary>
+    public static class ProcessingDialog
+    {
+        public static void IniciarProcessamento(Form dono, string mensagem) { Aguarde.Mostrar(dono, mensagem); }
+        public static void FecharProcessamento() { Aguarde.Fechar(null); }
+    }
+}

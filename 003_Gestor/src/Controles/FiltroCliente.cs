@@ -1,0 +1,90 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Gestor.Infrastructure.Persistence;
+using Gestor.Models.Pessoas;
+using NHibernate.Criterion;
+
+namespace Gestor.Controles
+{
+    /// <summary>
+    /// Filtro de clientes de uma caixa de texto: o GridFiltro com as pessoas cuja razão social
+    /// contém o texto digitado; o registro escolhido fica em RegistroSelecionado.
+    /// </summary>
+    public class FiltroCliente : GridFiltro
+    {
+        private Action acaoAoClicar;
+
+        public FiltroCliente()
+        {
+            var view = new GridView();
+            var grid = new GridControl { Dock = DockStyle.Fill, MainView = view };
+            view.GridControl = grid;
+            view.Columns.AddVisible("RazaoSocial", "Razão social");
+            view.Columns.AddVisible("NomeFantasia", "Nome fantasia");
+            view.Columns.AddVisible("CNPJ_CPF", "CNPJ/CPF");
+            view.OptionsBehavior.Editable = false;
+            Controls.Add(grid);
+            Size = new System.Drawing.Size(450, 200);
+            Grid = grid;
+            OnSelecionarRegistro += (sender, e, registro) =>
+            {
+                RegistroSelecionado = registro;
+                acaoAoClicar?.Invoke();
+            };
+        }
+
+        public FiltroCliente(Form formulario, TextEdit controle, Keys atalhoPesquisa) : this()
+        {
+            AtalhoPesquisaCompleta = atalhoPesquisa;
+            Parent = formulario;
+            VincularFiltro(controle);
+            Visible = false;
+            BringToFront();
+            TabStop = false;
+        }
+
+        public FiltroCliente(TextEdit controle, bool permitirCadastro, bool permitirEdicao, bool permitirExclusao, string titulo)
+            : this(controle.FindForm(), controle, Keys.None)
+        {
+            PermitirCadastro = permitirCadastro;
+            PermitirEdicao = permitirEdicao;
+            PermitirExclusao = permitirExclusao;
+            Titulo = titulo;
+        }
+
+        public event SelecionarRegistroHandler SelecionarRegistro
+        {
+            add { OnSelecionarRegistro += value; }
+            remove { OnSelecionarRegistro -= value; }
+        }
+
+        public bool PermitirCadastro { get; set; }
+        public bool PermitirEdicao { get; set; }
+        public bool PermitirExclusao { get; set; }
+        public string Titulo { get; set; }
+        public object RegistroSelecionado { get; private set; }
+
+        /// <summary>Ação chamada quando um cliente é escolhido.</summary>
+        public void aoClicar(Action acao)
+        {
+            acaoAoClicar = acao;
+        }
+
+        /// <summary>Mostra a lista com todos os clientes.</summary>
+        public void Exibir()
+        {
+            AplicarFiltro(string.Empty);
+        }
+
+        public override object CarregarRegistros(string textoFiltro)
+        {
+            return SessionProvider.Current.GetSession().QueryOver<Pessoa>()
+                .WhereRestrictionOn(p => p.RazaoSocial).IsInsensitiveLike(textoFiltro ?? string.Empty, MatchMode.Anywhere)
+                .OrderBy(p => p.RazaoSocial).Asc
+                .List();
+        }
+    }
+}
