@@ -200,7 +200,7 @@ namespace Singletons
             {
                 // Forwards the COM event to the owning JSObject; any exception from its handlers
                 // is logged with both arguments and then rethrown to the COM caller.
-                OBJECT.wrap_InvokeEvent_OnExecuteMethod(Sender, Method);
+                OBJECT.RaiseExecuteMethod(Sender, Method);
             } catch (Exception exception)
             {
                 ExceptionLogger.LogMethodError(exception, this, Sender, Method);
@@ -218,7 +218,7 @@ namespace Singletons
             {
                 // Property-change events take the same path as method events; a failure is logged
                 // with Sender and Prop before being rethrown.
-                OBJECT.wrap_InvokeEvent_OnPropertyChange(Sender, Prop);
+                OBJECT.RaisePropertyChange(Sender, Prop);
             } catch (Exception exception)
             {
                 ExceptionLogger.LogMethodError(exception, this, Sender, Prop);
