@@ -5,7 +5,7 @@ namespace Gestor.Utilitarios
     /// <summary>
     /// Accumulates condition text in call order. Each call appends, and nothing is ever removed.
     /// </summary>
-    public class FiltroSQL
+    public partial class FiltroSQL
     {
         private enum TipoCondicao { Or, And };
         private string condicoes = string.Empty;

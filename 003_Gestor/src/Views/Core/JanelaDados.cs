@@ -31,7 +31,7 @@ using System.Windows.Media;
 
 namespace Gestor.Views.Core
 {
-    public class JanelaDados : DevExpress.XtraEditors.XtraForm
+    public partial class JanelaDados : DevExpress.XtraEditors.XtraForm
     {
         #region Atributos
 
@@ -133,7 +133,7 @@ namespace Gestor.Views.Core
                 // With no current record there is nothing to compare, so the form never counts as
                 // changed.
                 if (this.RegistroAtual<Gestor.Models.Core.ModeloBase>() == null) return false;
-                return this.RegistroAtual<Gestor.Models.Core.ModeloBase>().DadosAlterados();
+                return this.RegistroAtual<Gestor.Models.Core.ModeloBase>().DadosAlterados;
             }
         }
 
@@ -586,7 +586,7 @@ namespace Gestor.Views.Core
                             {
                                 if (frm.ShowDialog() == DialogResult.OK)
                                 {
-                                    itensRel.Add(frm.RetornarRelatorio());
+                                    itensRel.Add(frm.ConfiguracaoRelatorioItem);
                                 }
                                 else
                                 {
