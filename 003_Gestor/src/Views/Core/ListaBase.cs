@@ -229,7 +229,7 @@ namespace Gestor.Views.Core
                 }
                 else if (this.TipoViewInclusao.BaseType == typeof(JanelaDadosView))
                 {
-                    (janela as JanelaDadosView).ViewModel.NovoRegistro();
+                    (janela as JanelaDadosView).ViewModel.Inserir();
                 }
 
                 janela.Show();
@@ -266,9 +266,9 @@ namespace Gestor.Views.Core
                 }
                 else if (form is JanelaDadosView objJanelaDadosView)
                 {
-                    objJanelaDadosView.ViewModel.ModeloAtivo = modelo;
+                    objJanelaDadosView.ViewModel.Registro = modelo;
                     objJanelaDadosView.PrepararFormulario();
-                    objJanelaDadosView.ViewModel.CarregarRegistro();
+                    objJanelaDadosView.CarregarRegistro();
                 }
 
                 form.Show();
