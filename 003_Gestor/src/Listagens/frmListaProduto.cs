@@ -13,7 +13,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Gestor.Views.Core;
-using static Gestor.Shared.Shared;
 using Gestor.Models;
 using NFe.Danfe.Base;
 using NFe.Classes.Informacoes;

@@ -1359,5 +1359,1140 @@ namespace Gestor.Properties {
                 return ((DevExpress.Utils.Svg.SvgImage)(obj));
             }
         }
+        
+        public static string AString10534 {
+            get {
+                return ResourceManager.GetString("AString10534", resourceCulture);
+            }
+        }
+                public static string AString116931 {
+            get {
+                return ResourceManager.GetString("AString116931", resourceCulture);
+            }
+        }
+                public static string AString12310 {
+            get {
+                return ResourceManager.GetString("AString12310", resourceCulture);
+            }
+        }
+                public static string AString183318 {
+            get {
+                return ResourceManager.GetString("AString183318", resourceCulture);
+            }
+        }
+                public static string AString183369 {
+            get {
+                return ResourceManager.GetString("AString183369", resourceCulture);
+            }
+        }
+                public static string AString183434 {
+            get {
+                return ResourceManager.GetString("AString183434", resourceCulture);
+            }
+        }
+                public static string AString183545 {
+            get {
+                return ResourceManager.GetString("AString183545", resourceCulture);
+            }
+        }
+                public static string AString183600 {
+            get {
+                return ResourceManager.GetString("AString183600", resourceCulture);
+            }
+        }
+                public static string AString183633 {
+            get {
+                return ResourceManager.GetString("AString183633", resourceCulture);
+            }
+        }
+                public static string AString29717 {
+            get {
+                return ResourceManager.GetString("AString29717", resourceCulture);
+            }
+        }
+                public static string AString54873 {
+            get {
+                return ResourceManager.GetString("AString54873", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap Adicionar {
+            get {
+                object obj = ResourceManager.GetObject("Adicionar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Ajuda16 {
+            get {
+                object obj = ResourceManager.GetObject("Ajuda16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Ajuda32 {
+            get {
+                object obj = ResourceManager.GetObject("Ajuda32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Alterar {
+            get {
+                object obj = ResourceManager.GetObject("Alterar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap BancoDados {
+            get {
+                object obj = ResourceManager.GetObject("BancoDados", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Banner2 {
+            get {
+                object obj = ResourceManager.GetObject("Banner2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Cancel {
+            get {
+                object obj = ResourceManager.GetObject("Cancel", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Cancel_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Cancel_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Cancelado {
+            get {
+                object obj = ResourceManager.GetObject("Cancelado", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Cancelar {
+            get {
+                object obj = ResourceManager.GetObject("Cancelar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string CancelarConhecimentoTransporte {
+            get {
+                return ResourceManager.GetString("CancelarConhecimentoTransporte", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap CancelarManifestacao {
+            get {
+                object obj = ResourceManager.GetObject("CancelarManifestacao", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Clonar {
+            get {
+                object obj = ResourceManager.GetObject("Clonar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Concluido {
+            get {
+                object obj = ResourceManager.GetObject("Concluido", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Concluir {
+            get {
+                object obj = ResourceManager.GetObject("Concluir", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string ConfirmarConhecimentoTransporte {
+            get {
+                return ResourceManager.GetString("ConfirmarConhecimentoTransporte", resourceCulture);
+            }
+        }
+                public static string ContaPagar {
+            get {
+                return ResourceManager.GetString("ContaPagar", resourceCulture);
+            }
+        }
+                public static string ContaReceber {
+            get {
+                return ResourceManager.GetString("ContaReceber", resourceCulture);
+            }
+        }
+                public static string Contas_Pagar {
+            get {
+                return ResourceManager.GetString("Contas_Pagar", resourceCulture);
+            }
+        }
+                public static string Contas_Receber {
+            get {
+                return ResourceManager.GetString("Contas_Receber", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap CorrecaoNotaFiscal {
+            get {
+                object obj = ResourceManager.GetObject("CorrecaoNotaFiscal", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Detalhes {
+            get {
+                object obj = ResourceManager.GetObject("Detalhes", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Editar {
+            get {
+                object obj = ResourceManager.GetObject("Editar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Enviar {
+            get {
+                object obj = ResourceManager.GetObject("Enviar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string Erro_Aplicacao {
+            get {
+                return ResourceManager.GetString("Erro_Aplicacao", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap Excluir {
+            get {
+                object obj = ResourceManager.GetObject("Excluir", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Exportar {
+            get {
+                object obj = ResourceManager.GetObject("Exportar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Fechar {
+            get {
+                object obj = ResourceManager.GetObject("Fechar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap FinalizarEntrada {
+            get {
+                object obj = ResourceManager.GetObject("FinalizarEntrada", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap FinalizarRegistro {
+            get {
+                object obj = ResourceManager.GetObject("FinalizarRegistro", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string Financeiro_EstornarTodas {
+            get {
+                return ResourceManager.GetString("Financeiro_EstornarTodas", resourceCulture);
+            }
+        }
+                public static string Financeiro_MudouSituacaoBaixa {
+            get {
+                return ResourceManager.GetString("Financeiro_MudouSituacaoBaixa", resourceCulture);
+            }
+        }
+                public static string GET_FluxoCaixa {
+            get {
+                return ResourceManager.GetString("GET_FluxoCaixa", resourceCulture);
+            }
+        }
+                public static System.Drawing.Icon Icone {
+            get {
+                object obj = ResourceManager.GetObject("Icone", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap IconeFinanceiro1 {
+            get {
+                object obj = ResourceManager.GetObject("IconeFinanceiro1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap IconeFinanceiro2 {
+            get {
+                object obj = ResourceManager.GetObject("IconeFinanceiro2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap IconeFinanceiro3 {
+            get {
+                object obj = ResourceManager.GetObject("IconeFinanceiro3", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap ImageProduto {
+            get {
+                object obj = ResourceManager.GetObject("ImageProduto", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap ImagemTopo {
+            get {
+                object obj = ResourceManager.GetObject("ImagemTopo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Imprimir {
+            get {
+                object obj = ResourceManager.GetObject("Imprimir", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap ImprimirDesabilitado {
+            get {
+                object obj = ResourceManager.GetObject("ImprimirDesabilitado", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage InativarSenha {
+            get {
+                object obj = ResourceManager.GetObject("InativarSenha", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Incluir {
+            get {
+                object obj = ResourceManager.GetObject("Incluir", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Logotipo {
+            get {
+                object obj = ResourceManager.GetObject("Logotipo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string MSGDownloadXMLNFe {
+            get {
+                return ResourceManager.GetString("MSGDownloadXMLNFe", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap Manifestar {
+            get {
+                object obj = ResourceManager.GetObject("Manifestar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Mesa {
+            get {
+                object obj = ResourceManager.GetObject("Mesa", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Montar {
+            get {
+                object obj = ResourceManager.GetObject("Montar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap NotaFiscal {
+            get {
+                object obj = ResourceManager.GetObject("NotaFiscal", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Novo {
+            get {
+                object obj = ResourceManager.GetObject("Novo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap OK {
+            get {
+                object obj = ResourceManager.GetObject("OK", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Ok {
+            get {
+                object obj = ResourceManager.GetObject("Ok", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Pesquisar {
+            get {
+                object obj = ResourceManager.GetObject("Pesquisar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Reabrir {
+            get {
+                object obj = ResourceManager.GetObject("Reabrir", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Receber {
+            get {
+                object obj = ResourceManager.GetObject("Receber", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Remover {
+            get {
+                object obj = ResourceManager.GetObject("Remover", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Retirar {
+            get {
+                object obj = ResourceManager.GetObject("Retirar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Salvar {
+            get {
+                object obj = ResourceManager.GetObject("Salvar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Search_16 {
+            get {
+                object obj = ResourceManager.GetObject("Search_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Search_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Search_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap SelecionarTodos {
+            get {
+                object obj = ResourceManager.GetObject("SelecionarTodos", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap SemFoto {
+            get {
+                object obj = ResourceManager.GetObject("SemFoto", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Sincronizar {
+            get {
+                object obj = ResourceManager.GetObject("Sincronizar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap ToqueIniciar {
+            get {
+                object obj = ResourceManager.GetObject("ToqueIniciar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap VOA {
+            get {
+                object obj = ResourceManager.GetObject("VOA", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Validado {
+            get {
+                object obj = ResourceManager.GetObject("Validado", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Voltar {
+            get {
+                object obj = ResourceManager.GetObject("Voltar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap XML_Arquivo16 {
+            get {
+                object obj = ResourceManager.GetObject("XML_Arquivo16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap Xml {
+            get {
+                object obj = ResourceManager.GetObject("Xml", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap _1372337191_Checkmark {
+            get {
+                object obj = ResourceManager.GetObject("_1372337191_Checkmark", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap _1372337213_Error {
+            get {
+                object obj = ResourceManager.GetObject("_1372337213_Error", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string _1700Atencao_ {
+            get {
+                return ResourceManager.GetString("_1700Atencao_", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap _669091_remove_icon_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("_669091_remove_icon_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string _7723troca_de_nomenclatura__clie__57185user_warnin {
+            get {
+                return ResourceManager.GetString("_7723troca_de_nomenclatura__clie__57185user_warnin", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap add_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("add_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage adicionar {
+            get {
+                object obj = ResourceManager.GetObject("adicionar", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap anterior {
+            get {
+                object obj = ResourceManager.GetObject("anterior", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap apply_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("apply_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap arrowleft2_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("arrowleft2_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap atualizar {
+            get {
+                object obj = ResourceManager.GetObject("atualizar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap backup_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("backup_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap baixar_estoque_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("baixar_estoque_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string btnCancelarPedido__Name {
+            get {
+                return ResourceManager.GetString("btnCancelarPedido__Name", resourceCulture);
+            }
+        }
+                public static string btnCancelarPedido__Text {
+            get {
+                return ResourceManager.GetString("btnCancelarPedido__Text", resourceCulture);
+            }
+        }
+                public static string btnConfimarPedido__Name {
+            get {
+                return ResourceManager.GetString("btnConfimarPedido__Name", resourceCulture);
+            }
+        }
+                public static string btnConfimarPedido__Text {
+            get {
+                return ResourceManager.GetString("btnConfimarPedido__Text", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap btn_cancelar {
+            get {
+                object obj = ResourceManager.GetObject("btn_cancelar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap btn_confirmar {
+            get {
+                object obj = ResourceManager.GetObject("btn_confirmar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap cancel {
+            get {
+                object obj = ResourceManager.GetObject("cancel", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap cancel_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("cancel_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage cancelar {
+            get {
+                object obj = ResourceManager.GetObject("cancelar", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap cancelar_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("cancelar_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap cart_delete {
+            get {
+                object obj = ResourceManager.GetObject("cart_delete", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap checkOk {
+            get {
+                object obj = ResourceManager.GetObject("checkOk", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap checkout_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("checkout_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap clear_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("clear_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap closeImage {
+            get {
+                object obj = ResourceManager.GetObject("closeImage", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string colExcluir__Caption {
+            get {
+                return ResourceManager.GetString("colExcluir__Caption", resourceCulture);
+            }
+        }
+                public static string colExcluir__Name {
+            get {
+                return ResourceManager.GetString("colExcluir__Name", resourceCulture);
+            }
+        }
+                public static string colProduto__Caption {
+            get {
+                return ResourceManager.GetString("colProduto__Caption", resourceCulture);
+            }
+        }
+                public static string colProduto__FieldName {
+            get {
+                return ResourceManager.GetString("colProduto__FieldName", resourceCulture);
+            }
+        }
+                public static string colProduto__Name {
+            get {
+                return ResourceManager.GetString("colProduto__Name", resourceCulture);
+            }
+        }
+                public static string colValorUnitario__Caption {
+            get {
+                return ResourceManager.GetString("colValorUnitario__Caption", resourceCulture);
+            }
+        }
+                public static string colValorUnitario__FieldName {
+            get {
+                return ResourceManager.GetString("colValorUnitario__FieldName", resourceCulture);
+            }
+        }
+                public static string colValorUnitario__Name {
+            get {
+                return ResourceManager.GetString("colValorUnitario__Name", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap confirm_64 {
+            get {
+                object obj = ResourceManager.GetObject("confirm_64", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap confirmar {
+            get {
+                object obj = ResourceManager.GetObject("confirmar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string ctrlConfirmarPedido__Name {
+            get {
+                return ResourceManager.GetString("ctrlConfirmarPedido__Name", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap delete {
+            get {
+                object obj = ResourceManager.GetObject("delete", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap delete_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("delete_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap detailsImage {
+            get {
+                object obj = ResourceManager.GetObject("detailsImage", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap document_check_icon_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("document_check_icon_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap edit_document_icon_new_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("edit_document_icon_new_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap envelope_prop3 {
+            get {
+                object obj = ResourceManager.GetObject("envelope_prop3", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap error {
+            get {
+                object obj = ResourceManager.GetObject("error", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap exportar_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("exportar_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap fechar {
+            get {
+                object obj = ResourceManager.GetObject("fechar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap filtrar {
+            get {
+                object obj = ResourceManager.GetObject("filtrar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string fiscal_impressao_nfce_modelo_padrao_texto {
+            get {
+                return ResourceManager.GetString("fiscal_impressao_nfce_modelo_padrao_texto", resourceCulture);
+            }
+        }
+                public static string grdPedidos__Name {
+            get {
+                return ResourceManager.GetString("grdPedidos__Name", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap iatencao {
+            get {
+                object obj = ResourceManager.GetObject("iatencao", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap icon_form_img_historico {
+            get {
+                object obj = ResourceManager.GetObject("icon_form_img_historico", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap icone_lixeiro16As {
+            get {
+                object obj = ResourceManager.GetObject("icone_lixeiro16As", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap imesa {
+            get {
+                object obj = ResourceManager.GetObject("imesa", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage importar {
+            get {
+                object obj = ResourceManager.GetObject("importar", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage importar_xml {
+            get {
+                object obj = ResourceManager.GetObject("importar_xml", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage impressora {
+            get {
+                object obj = ResourceManager.GetObject("impressora", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap imprimir {
+            get {
+                object obj = ResourceManager.GetObject("imprimir", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap incluir {
+            get {
+                object obj = ResourceManager.GetObject("incluir", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap info {
+            get {
+                object obj = ResourceManager.GetObject("info", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap information {
+            get {
+                object obj = ResourceManager.GetObject("information", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string lblAtendente__Name {
+            get {
+                return ResourceManager.GetString("lblAtendente__Name", resourceCulture);
+            }
+        }
+                public static string lblAtendente__Text {
+            get {
+                return ResourceManager.GetString("lblAtendente__Text", resourceCulture);
+            }
+        }
+                public static string lblMesa__Name {
+            get {
+                return ResourceManager.GetString("lblMesa__Name", resourceCulture);
+            }
+        }
+                public static string lblMesa__Text {
+            get {
+                return ResourceManager.GetString("lblMesa__Text", resourceCulture);
+            }
+        }
+                public static string lblTitleAtendente__Name {
+            get {
+                return ResourceManager.GetString("lblTitleAtendente__Name", resourceCulture);
+            }
+        }
+                public static string lblTitleAtendente__Text {
+            get {
+                return ResourceManager.GetString("lblTitleAtendente__Text", resourceCulture);
+            }
+        }
+                public static string lblTitleMesa__Name {
+            get {
+                return ResourceManager.GetString("lblTitleMesa__Name", resourceCulture);
+            }
+        }
+                public static string lblTitleMesa__Text {
+            get {
+                return ResourceManager.GetString("lblTitleMesa__Text", resourceCulture);
+            }
+        }
+                public static string lblTitleTotal__Name {
+            get {
+                return ResourceManager.GetString("lblTitleTotal__Name", resourceCulture);
+            }
+        }
+                public static string lblTitleTotal__Text {
+            get {
+                return ResourceManager.GetString("lblTitleTotal__Text", resourceCulture);
+            }
+        }
+                public static string lblTitle__Name {
+            get {
+                return ResourceManager.GetString("lblTitle__Name", resourceCulture);
+            }
+        }
+                public static string lblTitle__Text {
+            get {
+                return ResourceManager.GetString("lblTitle__Text", resourceCulture);
+            }
+        }
+                public static string lblTitulo__Name {
+            get {
+                return ResourceManager.GetString("lblTitulo__Name", resourceCulture);
+            }
+        }
+                public static string lblTitulo__Text {
+            get {
+                return ResourceManager.GetString("lblTitulo__Text", resourceCulture);
+            }
+        }
+                public static string lblTotal__Name {
+            get {
+                return ResourceManager.GetString("lblTotal__Name", resourceCulture);
+            }
+        }
+                public static string lblTotal__Text {
+            get {
+                return ResourceManager.GetString("lblTotal__Text", resourceCulture);
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage limpar {
+            get {
+                object obj = ResourceManager.GetObject("limpar", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap loading {
+            get {
+                object obj = ResourceManager.GetObject("loading", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap logoCybevia_sem_fundo {
+            get {
+                object obj = ResourceManager.GetObject("logoCybevia_sem_fundo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap melvavik {
+            get {
+                object obj = ResourceManager.GetObject("melvavik", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap modo_funcionamento {
+            get {
+                object obj = ResourceManager.GetObject("modo_funcionamento", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage ok {
+            get {
+                object obj = ResourceManager.GetObject("ok", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap pasta_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("pasta_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap pasta_adicionar {
+            get {
+                object obj = ResourceManager.GetObject("pasta_adicionar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap pedido_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("pedido_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap permissoes {
+            get {
+                object obj = ResourceManager.GetObject("permissoes", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap pesquisa {
+            get {
+                object obj = ResourceManager.GetObject("pesquisa", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap pesquisar {
+            get {
+                object obj = ResourceManager.GetObject("pesquisar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap pesquisar_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("pesquisar_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap primeiro {
+            get {
+                object obj = ResourceManager.GetObject("primeiro", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage printer {
+            get {
+                object obj = ResourceManager.GetObject("printer", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap proximo {
+            get {
+                object obj = ResourceManager.GetObject("proximo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap relatorio_adicionar {
+            get {
+                object obj = ResourceManager.GetObject("relatorio_adicionar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap relatorio_editar {
+            get {
+                object obj = ResourceManager.GetObject("relatorio_editar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap relatorio_excluir {
+            get {
+                object obj = ResourceManager.GetObject("relatorio_excluir", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage remover {
+            get {
+                object obj = ResourceManager.GetObject("remover", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static string repItem__Name {
+            get {
+                return ResourceManager.GetString("repItem__Name", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap report {
+            get {
+                object obj = ResourceManager.GetObject("report", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap restore_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("restore_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap sair {
+            get {
+                object obj = ResourceManager.GetObject("sair", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage salvar {
+            get {
+                object obj = ResourceManager.GetObject("salvar", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap save_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("save_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage search {
+            get {
+                object obj = ResourceManager.GetObject("search", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap search_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("search_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap search_icon_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("search_icon_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static DevExpress.Utils.Svg.SvgImage selecionar {
+            get {
+                object obj = ResourceManager.GetObject("selecionar", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap send {
+            get {
+                object obj = ResourceManager.GetObject("send", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string strFontSemBold {
+            get {
+                return ResourceManager.GetString("strFontSemBold", resourceCulture);
+            }
+        }
+                public static string strFormatoAtendente {
+            get {
+                return ResourceManager.GetString("strFormatoAtendente", resourceCulture);
+            }
+        }
+                public static string strRecebimentoGeradoPelaVenda {
+            get {
+                return ResourceManager.GetString("strRecebimentoGeradoPelaVenda", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap teclado {
+            get {
+                object obj = ResourceManager.GetObject("teclado", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap tick {
+            get {
+                object obj = ResourceManager.GetObject("tick", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap ultimo {
+            get {
+                object obj = ResourceManager.GetObject("ultimo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap value_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("value_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static string vwPedidos__Name {
+            get {
+                return ResourceManager.GetString("vwPedidos__Name", resourceCulture);
+            }
+        }
+                public static System.Drawing.Bitmap webdev__23_ {
+            get {
+                object obj = ResourceManager.GetObject("webdev__23_", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+                public static System.Drawing.Bitmap xml_pendente {
+            get {
+                object obj = ResourceManager.GetObject("xml_pendente", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
