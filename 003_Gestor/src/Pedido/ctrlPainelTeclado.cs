@@ -241,7 +241,7 @@ namespace Gestor.Pedido
             // 
             this.buttonEdit_6_0.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonEdit_6_0.Appearance.Options.UseFont = true;
-            this.buttonEdit_6_0.Image = global::Gestor.Pedido.Properties.Resources.Confirmar;
+            this.buttonEdit_6_0.Image = global::Gestor.Properties.Resources.Confirmar;
             this.buttonEdit_6_0.Location = new System.Drawing.Point(345, 15);
             this.buttonEdit_6_0.Name = "buttonEdit_6_0";
             this.buttonEdit_6_0.Size = new System.Drawing.Size(105, 105);
@@ -253,7 +253,7 @@ namespace Gestor.Pedido
             // 
             this.buttonEdit_P.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonEdit_P.Appearance.Options.UseFont = true;
-            this.buttonEdit_P.Image = global::Gestor.Pedido.Properties.Resources.Limpar;
+            this.buttonEdit_P.Image = global::Gestor.Properties.Resources.Limpar;
             this.buttonEdit_P.Location = new System.Drawing.Point(235, 345);
             this.buttonEdit_P.Name = "buttonEdit_P";
             this.buttonEdit_P.Size = new System.Drawing.Size(105, 105);
@@ -274,7 +274,7 @@ namespace Gestor.Pedido
             // 
             this.buttonEdit_B.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonEdit_B.Appearance.Options.UseFont = true;
-            this.buttonEdit_B.Image = global::Gestor.Pedido.Properties.Resources.Cancelar;
+            this.buttonEdit_B.Image = global::Gestor.Properties.Resources.Cancelar;
             this.buttonEdit_B.Location = new System.Drawing.Point(345, 345);
             this.buttonEdit_B.Name = "buttonEdit_B";
             this.buttonEdit_B.Size = new System.Drawing.Size(105, 210);

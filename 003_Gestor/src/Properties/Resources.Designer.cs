@@ -2494,5 +2494,11 @@ namespace Gestor.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+                public static System.Drawing.Bitmap Limpar {
+            get {
+                object obj = ResourceManager.GetObject("Limpar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
