@@ -13,6 +13,9 @@ namespace Gestor
 
     partial class frmFechamentoVenda
     {
+        // Wired by the form's code; the first commit holds no body for it.
+        private void Formasdepagamentoid_CustomDisplayText(object sender, DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs e) { }
+
         private void InitializeComponents()
         {
             this.components = new System.ComponentModel.Container();

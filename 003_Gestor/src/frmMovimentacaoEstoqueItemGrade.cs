@@ -254,6 +254,9 @@ namespace Gestor
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
+        // Wired by InitializeComponent; the first commit holds no body for it.
+        private void grvGrade_ValidateEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e) { }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -14,6 +14,13 @@ namespace Gestor
 
     partial class frmProduto
     {
+        private RepositoryItemSearchLookUpEdit repositoryItemSearchLookUpProduto;
+
+        // Wired by the form's code; the first commit holds no body for it.
+        private void editForm_Closed(object sender, FormClosedEventArgs e) { }
+        // Wired by the form's code; the first commit holds no body for it.
+        private void repositoryItemSearchLookUpProduto_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) { }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -332,6 +339,8 @@ namespace Gestor
             this.label105 = new Label();
             this.label106 = new Label();
             this.textEdit74 = new TextEdit();
+
+            this.repositoryItemSearchLookUpProduto = new RepositoryItemSearchLookUpEdit();
             this.SuspendLayout();
             this.groupControl1.Location = new System.Drawing.Point(12, 12);
             this.groupControl1.Name = "groupControl1";

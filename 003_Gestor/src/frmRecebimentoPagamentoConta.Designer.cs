@@ -12,6 +12,9 @@ namespace Gestor
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
+        // Wired by InitializeComponent; the first commit holds no body for it.
+        private void ValidateOnlyOpenChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) { }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmRecebimentoPagamentoConta));

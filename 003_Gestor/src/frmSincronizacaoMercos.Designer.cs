@@ -14,6 +14,16 @@ namespace Gestor
 
     partial class frmSincronizacaoMercos
     {
+        private System.Windows.Forms.ProgressBar prbMercos;
+        private DevExpress.XtraEditors.RadioGroup radioGroup1;
+
+        private System.Collections.Generic.List<IntegracaoClientesMercos> integracoesClientes;
+        private System.Collections.Generic.List<IntegracaoCondicoesPagamentoMercos> integracoesCondicoesPagamento;
+        private System.Collections.Generic.List<IntegracaoFormasPagamentoMercos> integracoesFormasPagamento;
+        private System.Collections.Generic.List<IntegracaoPedidosMercos> integracoesPedidos;
+        private System.Collections.Generic.List<IntegracaoProdutoMercos> integracoesProdutos;
+        private System.Collections.Generic.List<IntegracaoVendedoresMercos> integracoesVendedores;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -93,7 +103,17 @@ namespace Gestor
             this.vendasCheckRepository = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.statusLabel = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.prbMercos = new System.Windows.Forms.ProgressBar();
+            this.radioGroup1 = new DevExpress.XtraEditors.RadioGroup();
             this.SuspendLayout();
+            this.prbMercos.Location = new System.Drawing.Point(12, 1860);
+            this.prbMercos.Name = "prbMercos";
+            this.prbMercos.Size = new System.Drawing.Size(250, 22);
+            this.Controls.Add(this.prbMercos);
+            this.radioGroup1.Location = new System.Drawing.Point(12, 1888);
+            this.radioGroup1.Name = "radioGroup1";
+            this.radioGroup1.Size = new System.Drawing.Size(250, 22);
+            this.Controls.Add(this.radioGroup1);
             this.syncButton.Location = new System.Drawing.Point(12, 12);
             this.syncButton.Name = "syncButton";
             this.syncButton.Size = new System.Drawing.Size(250, 22);
