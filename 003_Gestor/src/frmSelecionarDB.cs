@@ -48,7 +48,7 @@ namespace Gestor
         {
             try
             {
-                var dadosConexoes = DadosConexaoExtensao.LerConexoes();
+                var dadosConexoes = DadosConexao.listarTodos();
 
                 var query = cbConexoes.Properties.Items;
 

@@ -279,6 +279,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public event EventHandler ListChanged;
         bool silent;
+        public new int Add(object item) { base.Add(item); return Count - 1; }
         public void AddRange(object[] items) { silent = true; foreach (var i in items) Add(i); silent = false; Notify(); }
         public void AddRange(ICollection items) { silent = true; foreach (var i in items) Add(i); silent = false; Notify(); }
         public void BeginUpdate() { silent = true; }

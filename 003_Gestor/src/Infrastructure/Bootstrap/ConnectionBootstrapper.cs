@@ -36,7 +36,7 @@ namespace Gestor.Infrastructure.Bootstrap
             var bancosDados = DadosConexao.listarTodos();
             // A match from the command-line arguments or the registry user key is used as is, and
             // no selection dialog appears.
-            var dadosConexao = DadosConexao.BuscarDadosConexao(bancosDados, contexto.Argumentos, chave);
+            var dadosConexao = DadosConexao.BuscarDadosConexao(bancosDados, contexto.Args, chave);
 
             // The selection dialog appears only when databases are listed and none of them
             // matched.
@@ -69,8 +69,8 @@ namespace Gestor.Infrastructure.Bootstrap
             // These values must be set before ConfigurarPersistencia, because the session factory
             // is built from them.
             SessionFactory.Servidor = dadosConexao.Servidor;
-            SessionFactory.BancoDados = dadosConexao.Banco;
-            SessionFactory.Porta = dadosConexao.Porta;
+            SessionFactory.BancoDados = dadosConexao.BancoDados;
+            SessionFactory.Porta = dadosConexao.Porta.ToString();
 
             DadosConexaoResolvida = dadosConexao;
 
@@ -86,7 +86,7 @@ namespace Gestor.Infrastructure.Bootstrap
         {
             try
             {
-                SessionFactory.GetSessionFactory();
+                SessionFactory.GetFactory();
             }
             catch (Exception exception)
             {

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using Gestor.Abstractions;
 using Gestor.Services;
+using Gestor.Ferramentas;
 using NHibernate;
 
 
@@ -27,7 +28,7 @@ namespace Gestor.Infrastructure.Bootstrap
                 CrashLogger.LogInfo("[Update] Iniciando verificação de atualização...");
 
                 int revisaoAtual = 0;
-                var versao = AppInfo.Versao.Split(new[] { '.' });
+                var versao = AppInfo.VersaoApp.Split(new[] { '.' });
                 bool releaseCandidate = int.TryParse(versao[versao.Length - 1], out revisaoAtual);
 
                 // FutureValue reads the first column of the first row as a long; the property bag
@@ -38,12 +39,12 @@ namespace Gestor.Infrastructure.Bootstrap
 
                 // UpdateDecision decides whether to update, to record the running
                 // revision, or to do nothing, based on the installed and recorded revisions.
-                AcaoAtualizacao acao = UpdateDecision.Decidir(AppInfo.Revisao, atualizarPara);
+                AcaoAtualizacao acao = UpdateDecision.Decidir(AppInfo.NumRevisao, atualizarPara);
                 if (acao == AcaoAtualizacao.AtualizacaoDisponivel)
                 {
                     // The splash is closed before asking, so the question is not left behind it.
-                    SplashHelper.Fechar();
-                    if (BootstrapUi.Current.Perguntar(string.Format("Há uma nova versão disponível (revisão {1}). Revisão instalada: {0}. Deseja atualizar agora?", AppInfo.Revisao, atualizarPara), "Atualização disponível") == RespostaDialogo.Sim)
+                    Splash.FecharPainel();
+                    if (Shell.Current.Confirmar(string.Format("Há uma nova versão disponível (revisão {1}). Revisão instalada: {0}. Deseja atualizar agora?", AppInfo.NumRevisao, atualizarPara), "Atualização disponível"))
                     {
                         string arquivoUpdate = "Update_" + atualizarPara + ".zip";
                         if (string.IsNullOrWhiteSpace(AppInfo.Configuracao.PastaAtualizacao))
@@ -79,7 +80,7 @@ namespace Gestor.Infrastructure.Bootstrap
                             aplicador.Dispose();
                             // This point is reached only after the updater has started, and the
                             // app exits with code 0.
-                            BootstrapUi.Current.Encerrar(0);
+                            Shell.Current.Exit(0);
                         }
                         else
                         {
@@ -93,14 +94,14 @@ namespace Gestor.Infrastructure.Bootstrap
                     // against it.
                     Sessao.CurrentSession
                         .CreateSQLQuery("update propertybag set prop_value = :revisao where prop_key = 'update_atualizarPara'")
-                        .SetParameter("revisao", AppInfo.Revisao)
+                        .SetParameter("revisao", AppInfo.NumRevisao)
                         .ExecuteUpdate();
                 }
             }
             catch (Exception ex)
             {
-                SplashHelper.Fechar();
-                BootstrapUi.Current.MostrarErro(ex.Message, "Erro na atualização automática");
+                Splash.FecharPainel();
+                Shell.Current.MostrarErro(ex.Message, "Erro na atualização automática");
             }
         }
     }

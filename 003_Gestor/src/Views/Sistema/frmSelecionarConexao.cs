@@ -67,9 +67,9 @@ namespace Gestor.Views.Sistema
             var conexoes = Gestor.Util.LerRegistrosINI<DadosConexao>(Path.GetFullPath("conexoes.ini"));
 
             cmbConexao.Properties.DataSource = conexoes;
-            // Preselects the first entry flagged IsDefault; with no such entry, or an empty list,
+            // Preselects the first entry flagged Padrao; with no such entry, or an empty list,
             // FirstOrDefault yields null and nothing is selected.
-            cmbConexao.EditValue = conexoes.FirstOrDefault(c => c.IsDefault);
+            cmbConexao.EditValue = conexoes.FirstOrDefault(c => c.Padrao);
         }
 
         protected override void Dispose(bool disposing)
