@@ -65,8 +65,13 @@ namespace Gestor
 
             new ReportBootstrapper().Executar(contexto);
 
+            // Sem nenhum usuário na base, o usuário padrão é criado (Correntista.CriarUsuarioPadrao).
+            if (UnitOfWork.CurrentSession.QueryOver<Modelos.Correntista>().Where(c => c.Usuario != null).RowCount() == 0)
+                Modelos.Correntista.CriarUsuarioPadrao();
+
             using (var login = new frmLoginInterface7())
-                login.ShowDialog();
+                if (login.ShowDialog() == DialogResult.OK)
+                    AppInfo.Funcionario = login.Funcionario;
 
             return AppInfo.Funcionario != null;
         }

@@ -90,19 +90,19 @@ namespace Gestor
         private void DrawTitle(Graphics g)
         {
             // The title and captions are passed x = 290, which is the right edge of the panel.
-            c4a96ceae731083698f0bd64511aa6033(g, 290f, 200f, 24f,
+            DesenharIcone64(g, 290f, 200f, 24f,
                 Color.FromArgb(255, 240, 236, 255), Color.White);
 
             using (Font loadingTexto = new Font("Gilroy-Regular", 9f, FontStyle.Bold))
-                c999d5fad010aedafe099d8ff147127e8(g, "Carregando...", loadingTexto, Color.White,
+                DesenharTextoEspacado(g, "Carregando...", loadingTexto, Color.White,
                     290f, 240f, 0f);
 
             using (Font versaoLabel = new Font("Gilroy-Regular", 5.2f))
-                c999d5fad010aedafe099d8ff147127e8(g, "Versão: " + ccb38478334a5996cc106d01bbdc53f9d, versaoLabel,
+                DesenharTextoEspacado(g, "Versão: " + ccb38478334a5996cc106d01bbdc53f9d, versaoLabel,
                     c15f204e29d5867170603f6fc29ee079c, 290f, 400f, 0f);
 
             using (Font labelBasic = new Font("Gilroy-Regular", 7f))
-                c999d5fad010aedafe099d8ff147127e8(g, "Busca Grátis", labelBasic,
+                DesenharTextoEspacado(g, "Busca Grátis", labelBasic,
                     c15f204e29d5867170603f6fc29ee079c, 290f, 420f, 0f);
         }
     }

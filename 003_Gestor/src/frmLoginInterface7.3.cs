@@ -20,7 +20,7 @@ namespace Gestor
                 int left = area.Left - spread / 4;
                 int top = area.Top + 4 + spread / 2;
                 int width = area.Width + spread;
-                using (GraphicsPath shadowPath = c0486d3460f09836e350eb8f7554ca363(new Rectangle(left, top, width, area.Height + spread), 8 + spread / 2))
+                using (GraphicsPath shadowPath = CriarRetanguloArredondado(new Rectangle(left, top, width, area.Height + spread), 8 + spread / 2))
                 using (SolidBrush shadowBrush = new SolidBrush(Color.FromArgb(24, 32, 36, 39)))
                 {
                     graphics.FillPath(shadowBrush, shadowPath);
@@ -29,7 +29,7 @@ namespace Gestor
 
             // The card keeps radius 8, which matches the shadow only at spread 0, so the shadow
             // corners always look slightly softer than the card's.
-            using (GraphicsPath cardPath = c0486d3460f09836e350eb8f7554ca363(c70922419f64777952f9beb19d34d6877, 8))
+            using (GraphicsPath cardPath = CriarRetanguloArredondado(c70922419f64777952f9beb19d34d6877, 8))
             {
                 using (SolidBrush cardBrush = new SolidBrush(cdf5a111a7ba6546ddf94622a09a01620))
                 {
@@ -47,7 +47,7 @@ namespace Gestor
 
             using (Font titleFont = new Font("Microsoft Sans Serif", 28f))
             {
-                c999d5fad010aedafe099d8ff147127e8(graphics, "Registro", titleFont, c508510619b647e53b447392210b5047c, x, 32f, 420f);
+                DesenharTextoEspacado(graphics, "Registro", titleFont, c508510619b647e53b447392210b5047c, x, 32f, 420f);
             }
 
             using (Font versionFont = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular))
@@ -60,8 +60,8 @@ namespace Gestor
 
             using (Font textFont = new Font("Microsoft Sans Serif", 13f))
             {
-                c999d5fad010aedafe099d8ff147127e8(graphics, "Versão Teste", textFont, cdd660be84a376b19437a1e2f0be4cb85, x, 105f, 420f);
-                c999d5fad010aedafe099d8ff147127e8(graphics, "Registrado para", textFont, cdd660be84a376b19437a1e2f0be4cb85, x, 128f, 420f);
+                DesenharTextoEspacado(graphics, "Versão Teste", textFont, cdd660be84a376b19437a1e2f0be4cb85, x, 105f, 420f);
+                DesenharTextoEspacado(graphics, "Registrado para", textFont, cdd660be84a376b19437a1e2f0be4cb85, x, 128f, 420f);
             }
 
             // The holder's name is drawn only when it has visible characters; otherwise the space

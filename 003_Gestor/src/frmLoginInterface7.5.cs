@@ -37,7 +37,7 @@ namespace Gestor
                 pen.EndCap = LineCap.Round;
                 pen.LineJoin = LineJoin.Round;
 
-                using (GraphicsPath path = CreateRoundedRectanglePath(new RectangleF(rect.X + rect.Width * 0.2f, rect.Y + rect.Height * 0.45f, rect.Width * 0.6f, rect.Height * 0.45f), 2f))
+                using (GraphicsPath path = CriarRetanguloArredondado(new RectangleF(rect.X + rect.Width * 0.2f, rect.Y + rect.Height * 0.45f, rect.Width * 0.6f, rect.Height * 0.45f), 2f))
                 {
                     g.DrawPath(pen, path);
                 }

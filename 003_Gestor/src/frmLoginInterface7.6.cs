@@ -85,7 +85,7 @@ namespace Gestor
                     {
                         cc294ced2ed020b38be07deb757db473c.Caixa.Text = "<usuario>";
                         cf59d196cfa8653da82377d268c68bfea.Caixa.Text = "<senha>";
-                        Execute();
+                        ValidarLogin();
                     }
                 }
             }
@@ -99,7 +99,7 @@ namespace Gestor
                 // Enter in either field logs in, the same as the action button.
                 if (e.KeyCode == Keys.Enter)
                 {
-                    Execute();
+                    ValidarLogin();
                 }
             }
             catch (Exception ex) { ErrorMessageHandler.CatchMessageExtendedStack(ex, this, sender, e); throw; }
@@ -109,7 +109,7 @@ namespace Gestor
         {
             try
             {
-                Execute();
+                ValidarLogin();
             }
             catch (Exception ex) { ErrorMessageHandler.CatchMessageExtendedStack(ex, this, sender, e); throw; }
         }
@@ -192,7 +192,7 @@ namespace Gestor
                     g.SmoothingMode = SmoothingMode.AntiAlias;
                     // The path is one pixel smaller than the panel so the rounded edge is not
                     // clipped on the right and bottom.
-                    using (path = CreateControlsPanelPath(new Rectangle(0, 0, Width - 1, Height - 1), 10))
+                    using (path = CriarRetanguloArredondado(new Rectangle(0, 0, Width - 1, Height - 1), 10))
                     using (brush = new SolidBrush(FieldBackColor))
                         g.FillPath(brush, path);
                     // A 20 x 20 icon box at X 12, centred vertically; with a height of 44 it
@@ -200,11 +200,11 @@ namespace Gestor
                     boxRect = new Rectangle(12, (Height - 20) / 2, 20, 20);
                     if (style == PanelStyle.Username)
                     {
-                        DrawUsernameIcon(g, boxRect, IconColor);
+                        DrawUserIcon(g, boxRect, IconColor);
                         // Return here so the username field never also draws the password icon.
                         return;
                     }
-                    DrawPasswordIcon(g, boxRect, IconColor);
+                    DrawLockIcon(g, boxRect, IconColor);
                 }
                 catch (Exception ex) { ErrorMessageHandler.RethrowMessageExtendedStack(ex, this, sender, e, g, boxRect, path, brush); throw; }
             }

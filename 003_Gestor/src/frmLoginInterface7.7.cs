@@ -24,7 +24,7 @@ namespace Gestor
                 // One pixel is subtracted from each dimension so the rounded outline stays inside
                 // the client area.
                 var rect = new Rectangle(0, 0, Width - 1, Height - 1);
-                using (var path = CriarCaminhoArredondado(rect, 8))
+                using (var path = CriarRetanguloArredondado(rect, 8))
                 {
                     using (var background = new System.Drawing.SolidBrush(topColor))
                     {
@@ -74,7 +74,7 @@ namespace Gestor
                     }
                     // The icon sits 12 px right of the measured text and is centered vertically in
                     // an 80 x 80 box.
-                    DesenharIconeSeta(graphics, new Rectangle((int)(left + measured.Width + 12), (Height - 80) / 2, 80, 80), System.Drawing.Color.White);
+                    DrawArrowIcon(graphics, new Rectangle((int)(left + measured.Width + 12), (Height - 80) / 2, 80, 80), System.Drawing.Color.White);
                 }
             }
 

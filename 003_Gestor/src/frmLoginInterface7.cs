@@ -176,16 +176,16 @@ namespace Gestor
 
             graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
 
-            c33c5d2a979f12507679b0ac443a736c2(graphics);
+            DrawBackground(graphics);
 
-            cf0fc4b4bb31e25fbb7c8a00cc4246e65(graphics);
+            DrawTitle(graphics);
 
-            cfeda913a71a60713114a3117179e48db(graphics);
+            DrawRegistrationCard(graphics);
 
             // The success drawing is painted only after login has concluded.
             if (cfca2982f14681eea50c4532a7087b7c1)
             {
-                c0a09415fec9aaaf6724cc599615c0407(graphics);
+                DrawSuccessOverlay(graphics);
             }
         }
 

@@ -85,14 +85,14 @@ namespace Gestor
         {
             // These are declared outside the try so the catch can pass them to the error handler;
             // if the failure comes before they are assigned, they reach it as null, null and 0.
-            frmLogin loginForm = default(frmLogin);
+            frmLoginInterface7 loginForm = default(frmLoginInterface7);
             Form[] children = default(Form[]);
             int index = default(int);
             try
             {
                 if (XtraMessageBox.Show("Deseja trocar o funcionário logado?", "Aviso!!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    loginForm = new frmLogin();
+                    loginForm = new frmLoginInterface7();
                     try
                     {
                         if (loginForm.ShowDialog() == DialogResult.OK)

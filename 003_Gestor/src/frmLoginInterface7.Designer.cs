@@ -1,0 +1,299 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Gestor.Modelos;
+
+namespace Gestor
+{
+    public partial class frmLoginInterface7
+    {
+        internal enum PanelStyle
+        {
+            Username,
+            Password
+        }
+
+        private static readonly Color c508510619b647e53b447392210b5047c = Color.FromArgb(31, 55, 74);
+        private static readonly Color C_AZUL_CONFIRMAR_V7_0 = Color.FromArgb(0, 122, 204);
+        private static readonly Color PanelBackColor = Color.White;
+        private static readonly Color FieldBackColor = Color.FromArgb(240, 243, 245);
+        private static readonly Color FieldTextColor = Color.FromArgb(31, 55, 74);
+        private static readonly Color IconColor = Color.FromArgb(120, 134, 145);
+        private const string FieldFontName = "Microsoft Sans Serif";
+
+        private readonly Color cdf5a111a7ba6546ddf94622a09a01620 = Color.White;
+        private readonly Color cda928470b526ca52b2df3c834bb91a10 = Color.FromArgb(120, 134, 145);
+        private readonly Color cdd660be84a376b19437a1e2f0be4cb85 = Color.FromArgb(80, 94, 105);
+        private readonly Color c15f204e29d5867170603f6fc29ee079c = Color.FromArgb(200, 240, 236, 255);
+
+        /// <summary>
+        /// Área do cartão à direita do painel; o texto e os campos ficam dentro dela.
+        /// </summary>
+        private readonly Rectangle c70922419f64777952f9beb19d34d6877 = new Rectangle(306, 16, 258, 416);
+
+        private ExternalFieldPanel cc294ced2ed020b38be07deb757db473c;
+        private ExternalFieldPanel cf59d196cfa8653da82377d268c68bfea;
+        private BotaoEntrarV7 ce7b9c456586ffaeb07482fd818123590;
+        private c056fb48e4c1dba862ac6d974cd40e558 cfe1ff5374cba5af970de7ba3ed0acf1d;
+        private Timer cb7142eafbdfe2986132f3f056d06951a;
+
+        private bool cc4e8cc0cfe2b8aac7494d9ff1449de24;
+        private bool cfca2982f14681eea50c4532a7087b7c1;
+        private bool cb635988ee63fbc636f283f4df7f5ff43;
+        private Point c2ca527050d47682c1f963e7fc91a3d0d;
+        private string cf04718418bfa02e852888f7915afd0bb;
+
+        private string ccb38478334a5996cc106d01bbdc53f9d;
+        private string cb7c76a6002d3261a9cdf8d4f00b59006;
+        private string ca9db3ab201a2c65980b6b3d00fd6b162;
+        private string c12f6f15b8cbd30976de8ab7d2f57a46a;
+
+        /// <summary>
+        /// O funcionário autenticado; null até o login ser concluído.
+        /// </summary>
+        public Correntista Funcionario { get; private set; }
+
+        public frmLoginInterface7()
+        {
+            _loadTimer = new Timer();
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.cc294ced2ed020b38be07deb757db473c = new ExternalFieldPanel(PanelStyle.Username, false, 206);
+            this.cf59d196cfa8653da82377d268c68bfea = new ExternalFieldPanel(PanelStyle.Password, true, 206);
+            this.ce7b9c456586ffaeb07482fd818123590 = new BotaoEntrarV7();
+            this.cfe1ff5374cba5af970de7ba3ed0acf1d = new c056fb48e4c1dba862ac6d974cd40e558();
+            this.cb7142eafbdfe2986132f3f056d06951a = new Timer();
+            this.SuspendLayout();
+            // usuário
+            this.cc294ced2ed020b38be07deb757db473c.Location = new Point(332, 250);
+            this.cc294ced2ed020b38be07deb757db473c.Name = "txtUsuario";
+            this.cc294ced2ed020b38be07deb757db473c.Caixa.KeyDown += new KeyEventHandler(this.Caixa_KeyDown);
+            // senha
+            this.cf59d196cfa8653da82377d268c68bfea.Location = new Point(332, 304);
+            this.cf59d196cfa8653da82377d268c68bfea.Name = "txtSenha";
+            this.cf59d196cfa8653da82377d268c68bfea.Caixa.KeyDown += new KeyEventHandler(this.Caixa_KeyDown);
+            // entrar
+            this.ce7b9c456586ffaeb07482fd818123590.Location = new Point(332, 364);
+            this.ce7b9c456586ffaeb07482fd818123590.Name = "btnEntrar";
+            this.ce7b9c456586ffaeb07482fd818123590.Size = new Size(206, 44);
+            this.ce7b9c456586ffaeb07482fd818123590.Click += new EventHandler(this.FormLogin_Login);
+            // fechar
+            this.cfe1ff5374cba5af970de7ba3ed0acf1d.Location = new Point(540, 22);
+            this.cfe1ff5374cba5af970de7ba3ed0acf1d.Name = "btnFechar";
+            this.cfe1ff5374cba5af970de7ba3ed0acf1d.Click += new EventHandler(this.FecharLogin);
+            // timer do login
+            this.cb7142eafbdfe2986132f3f056d06951a.Tick += new EventHandler(this.TimerLogin_Tick);
+            // frmLoginInterface7
+            this.BackColor = Color.FromArgb(240, 243, 245);
+            this.ClientSize = new Size(580, 448);
+            this.Controls.Add(this.cc294ced2ed020b38be07deb757db473c);
+            this.Controls.Add(this.cf59d196cfa8653da82377d268c68bfea);
+            this.Controls.Add(this.ce7b9c456586ffaeb07482fd818123590);
+            this.Controls.Add(this.cfe1ff5374cba5af970de7ba3ed0acf1d);
+            this.DoubleBuffered = true;
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.KeyPreview = true;
+            this.Name = "frmLoginInterface7";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Login";
+            this.Load += new EventHandler(this.CarregarFormulario);
+            this.Load += new EventHandler(this.FormLogin_DebugAutoLogin);
+            this.Shown += new EventHandler(this.FormLoginNew_Shown);
+            this.KeyDown += new KeyEventHandler(this.OnKeyDown);
+            this.MouseDown += new MouseEventHandler(this.FormLogin_MouseDown);
+            this.MouseMove += new MouseEventHandler(this.FormLogin_MouseMove);
+            this.MouseUp += new MouseEventHandler(this.FormLogin_MouseUp);
+            this.ResumeLayout(false);
+        }
+
+        private void FecharLogin(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// Guarda o funcionário autenticado; quem abriu o login o publica em AppInfo.Funcionario.
+        /// </summary>
+        private void cb8b6e40c9f8c79003fb640e8204e515e(Correntista correntista)
+        {
+            Funcionario = correntista;
+        }
+
+        /// <summary>
+        /// Com o login concluído os campos somem, e só o sinal de sucesso fica na tela.
+        /// </summary>
+        private void c4c92a5101bb288d82806d2e0f65fb30a(bool concluido)
+        {
+            SetCardsVisible(!concluido);
+        }
+
+        private string cc0db912b1eb8509dc061cb911dec03e3()
+        {
+            return "Versão " + ccb38478334a5996cc106d01bbdc53f9d;
+        }
+
+        /// <summary>
+        /// Versão e dados da empresa registrada, desenhados no cartão.
+        /// </summary>
+        private void ObterConfigLocalInicial()
+        {
+            ccb38478334a5996cc106d01bbdc53f9d = AppInfo.VersaoApp;
+            var configuracao = AppInfo.Configuracao;
+            if (configuracao != null)
+            {
+                cb7c76a6002d3261a9cdf8d4f00b59006 = configuracao.RazaoSocial;
+                ca9db3ab201a2c65980b6b3d00fd6b162 = configuracao.CnpjCpf;
+                c12f6f15b8cbd30976de8ab7d2f57a46a = configuracao.NomeFantasia;
+            }
+        }
+
+        private void SetCanvasCenterLocation()
+        {
+            CenterToScreen();
+        }
+
+        private void OpenHelp()
+        {
+            using (var ajuda = new frmAssistentAjuda())
+                ajuda.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Contexto do fechamento: o timer criado no login concluído fecha o formulário com OK.
+        /// </summary>
+        private sealed class c335483b4d2e2ce9016957a8082b93813
+        {
+            public frmLoginInterface7 cb62ecdabd13fa1187f1a82b227e8ca68;
+            public Timer cb0df9c606fa76a9138f0de5bbbc4cb48;
+
+            public void c066688da6ad12ce6faac376845e441a6(object sender, EventArgs e)
+            {
+                cb0df9c606fa76a9138f0de5bbbc4cb48.Stop();
+                cb0df9c606fa76a9138f0de5bbbc4cb48.Dispose();
+                cb62ecdabd13fa1187f1a82b227e8ca68.DialogResult = DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// Botão de fechar: um círculo com um X que clareia ao passar o mouse.
+        /// </summary>
+        internal sealed partial class c056fb48e4c1dba862ac6d974cd40e558
+        {
+            private float c38d5361fcf669c5f0a5ab961ff5d3eff;
+            private bool cf4c7096a0ba6db73d64cd3c8c21c6b1e;
+            private readonly Timer c114f724a8782f1eaa1e271fd20b4aea2 = new Timer { Interval = 15 };
+
+            public c056fb48e4c1dba862ac6d974cd40e558()
+            {
+                Size = new Size(28, 28);
+                BackColor = Color.Transparent;
+                Cursor = Cursors.Hand;
+                SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.SupportsTransparentBackColor, true);
+                MouseEnter += cacfc19d0b0301912b20dd7f582f03b37;
+                MouseLeave += ce05c0b51eefb033872d7c96fc66ab19a;
+                c114f724a8782f1eaa1e271fd20b4aea2.Tick += cffb8ca4c63ffda7c25a9d835ec2c577c;
+            }
+        }
+
+        internal sealed partial class BotaoEntrarV7
+        {
+            private bool cf4c7096a0ba6db73d64cd3c8c21c6b1e;
+            private bool c5a6f9f657aaa40f214649706e942fe3a;
+            private int c60c5d3a7a57ef49bcbf2709012cdec9e;
+            private bool ocupado;
+            private readonly Timer timerAnimacao = new Timer { Interval = 30 };
+
+            public BotaoEntrarV7()
+            {
+                Cursor = Cursors.Hand;
+                SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer, true);
+                MouseEnter += BotaoMouseEnter;
+                MouseLeave += BotaoMouseLeave;
+                MouseDown += BotaoMouseDown;
+                MouseUp += BotaoMouseUp;
+                timerAnimacao.Tick += TimerAnimacaoTick;
+            }
+
+            /// <summary>
+            /// Ocupado: o botão mostra o círculo girando no lugar do texto.
+            /// </summary>
+            public bool cf1b865d13a244c1b61c21b9f0eb0bcfa
+            {
+                get { return ocupado; }
+                set
+                {
+                    ocupado = value;
+                    if (value)
+                        timerAnimacao.Start();
+                    else
+                        timerAnimacao.Stop();
+                    Invalidate();
+                }
+            }
+        }
+
+        internal sealed partial class PainelIconeV7
+        {
+            private void PainelMouseEnter(object sender, EventArgs e)
+            {
+                _hover = true;
+                _timer.Start();
+            }
+
+            private void PainelMouseLeave(object sender, EventArgs e)
+            {
+                _hover = false;
+                _timer.Start();
+            }
+
+            private void TimerAnimacaoTick(object sender, EventArgs e)
+            {
+                float alvo = _hover ? 1f : 0f;
+                _progresso += (alvo - _progresso) * 0.2f;
+                if (Math.Abs(alvo - _progresso) < 0.01f)
+                {
+                    _progresso = alvo;
+                    _timer.Stop();
+                }
+                BackColor = MisturarCores(C_AZUL_CONFIRMAR_V7_0, Color.White, _progresso * 0.15f);
+            }
+        }
+
+        internal sealed partial class ActionButtonPanel
+        {
+            private void ActionButtonPanel_MouseEnter(object sender, EventArgs e)
+            {
+                isHovered = true;
+                Invalidate();
+            }
+
+            private void ActionButtonPanel_MouseLeave(object sender, EventArgs e)
+            {
+                isHovered = false;
+                isPressed = false;
+                Invalidate();
+            }
+
+            private void ActionButtonPanel_MouseDown(object sender, MouseEventArgs e)
+            {
+                isPressed = true;
+                Invalidate();
+            }
+
+            private void ActionButtonPanel_MouseUp(object sender, MouseEventArgs e)
+            {
+                isPressed = false;
+                Invalidate();
+            }
+
+            private void Timer_Tick(object sender, EventArgs e)
+            {
+                animationStep = (animationStep + 1) % 360;
+                Invalidate();
+            }
+        }
+    }
+}
