@@ -52,7 +52,7 @@ using System.Xml.Serialization;
 
 namespace Gestor
 {
-    public static class Util
+    public static partial class Util
     {
         #region Attributes
 

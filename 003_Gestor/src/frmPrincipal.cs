@@ -38,7 +38,7 @@ namespace Gestor
 				{
 					if (_tela.GetType().Equals(typeof(frmPesquisar)))
 					{
-						if ((_tela as frmPesquisar).GetType().GenericTypeArguments[0].Equals(tipoJanela))
+						if ((_tela as frmPesquisar).TipoJanela.Equals(tipoJanela))
 						{
 							_tela.Focus();
 							return;
@@ -54,16 +54,15 @@ namespace Gestor
 					}
 				}
 
-				// tipoJanela must derive from frmPesquisar and have a constructor that accepts
-				// modelo's type. If not, the creation or the cast throws, and the error is
-				// reported and rethrown.
-				var pesquisa = (frmPesquisar)Activator.CreateInstance(tipoJanela, modelo);
+				// The search lists modelo's records (its static ListarTodos) and opens tipoJanela,
+				// a JanelaPadrao, to edit them.
+				var pesquisa = new frmPesquisar(tipoJanela, modelo);
 
-				pesquisa.PermitirIncluir = permitirInclusao;
-				pesquisa.PermitirAlterar = permitirEdicao;
-				pesquisa.PermitirExcluir = permitirExclusao;
+				pesquisa.PermitirInclusao = permitirInclusao;
+				pesquisa.PermitirEdicao = permitirEdicao;
+				pesquisa.PermitirExclusao = permitirExclusao;
 
-				pesquisa.PaiPrincipal = this;
+				pesquisa.MdiParent = this;
 				pesquisa.Text = Util.BuscarTraducao(Idioma.GetHashCode(), textoJanela);
 
 				// The two overloads attach different close handlers.
@@ -88,7 +87,7 @@ namespace Gestor
 				{
 					if (_tela.GetType().Equals(typeof(frmPesquisar)))
 					{
-						if ((_tela as frmPesquisar).GetType().GenericTypeArguments[0].Equals(tipoJanela))
+						if ((_tela as frmPesquisar).TipoJanela.Equals(tipoJanela))
 						{
 							_tela.Focus();
 							return;
@@ -104,15 +103,14 @@ namespace Gestor
 					}
 				}
 
-				// Same rule as the other overload, but with nomeTabela as the constructor
-				// argument.
-				var pesquisa = (frmPesquisar)Activator.CreateInstance(tipoJanela, nomeTabela);
+				// Same as the other overload, but the records come from the entity nomeTabela.
+				var pesquisa = new frmPesquisar(tipoJanela, nomeTabela);
 
-				pesquisa.PermitirIncluir = permitirInclusao;
-				pesquisa.PermitirAlterar = permitirEdicao;
-				pesquisa.PermitirExcluir = permitirExclusao;
+				pesquisa.PermitirInclusao = permitirInclusao;
+				pesquisa.PermitirEdicao = permitirEdicao;
+				pesquisa.PermitirExclusao = permitirExclusao;
 
-				pesquisa.PaiPrincipal = this;
+				pesquisa.MdiParent = this;
 				pesquisa.Text = Util.BuscarTraducao(Idioma.GetHashCode(), textoJanela);
 
 				pesquisa.FormClosed += HandleFormClosedFinal;
