@@ -117,7 +117,7 @@ namespace Gestor
 
         private void OpenProductSubgroupForm(object sender, EventArgs e)
         {
-            AbrirFormulario(typeof(frmSubgrupoProduto), typeof(SubgrupoProduto), "Subgrupo Produto - Cadastro", true, false, false);
+            AbrirFormulario(typeof(Views.Estoque.frmProdutoSubgrupo), typeof(SubgrupoProduto), "Subgrupo Produto - Cadastro", true, false, false);
         }
 
         private void EmptyActionHandler(object sender, EventArgs e)

@@ -185,7 +185,7 @@ namespace Gestor
 
         private void OpenBank(object sender, EventArgs e)
         {
-            frmBanco.Visualizar(this, typeof(frmBanco), StringTable.GetString(57601), StringTable.GetString(57096), true, true, true);
+            frmInstituicaoFinanceira.Visualizar(this, typeof(frmInstituicaoFinanceira), StringTable.GetString(57601), StringTable.GetString(57096), true, true, true);
         }
 
         private void OpenBoletoSearch(object sender, EventArgs e)

@@ -15,6 +15,7 @@ using Cybevia.NFe.Interop;
 using Cybevia.SINPED.Interop;
 using Newtonsoft.Json;
 using Singletons;
+using Gestor.Views.Outros;
 using System;
 using System.ComponentModel;
 using System.Data;
