@@ -1,14 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Configuration;
-using System.IO;
-using System.Linq;
 using Gestor.Atributos;
 
 namespace Gestor
 {
     [SecaoINI( "conexao" )]
-    public class DadosConexao
+    public partial class DadosConexao
     {
         /// <summary>
         /// Defaults come from app settings and are overwritten by INI keys when those are loaded.
@@ -41,29 +38,6 @@ namespace Gestor
 
         [ChaveINI( "porta" )]
         public Int32 Porta { get; set; }
-
-        /// <summary>
-        /// As conexões gravadas em conexoes.ini, o mesmo arquivo que frmSelecionarConexao lê.
-        /// </summary>
-        public static List<DadosConexao> listarTodos()
-        {
-            return Util.LerRegistrosINI<DadosConexao>(Path.GetFullPath("conexoes.ini"));
-        }
-
-        /// <summary>
-        /// A conexão cujo código ou descrição é um dos argumentos, senão a da chave do registro;
-        /// null quando nenhuma confere.
-        /// </summary>
-        public static DadosConexao BuscarDadosConexao(List<DadosConexao> bancosDados, IReadOnlyList<string> argumentos, string chave)
-        {
-            foreach (var nome in argumentos.Concat(new[] { chave }).Where(n => !String.IsNullOrEmpty(n)))
-            {
-                var dados = bancosDados.FirstOrDefault(d => d.Codigo == nome || d.Descricao == nome);
-                if (dados != null)
-                    return dados;
-            }
-            return null;
-        }
 
         public override String ToString()
         {
