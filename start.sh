@@ -4,7 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 case "${1:-}" in
-  Gestor) exe=003_Gestor/bin/Release/Gestor.exe ;;
+  Gestor) exe=003_Gestor/bin/Release/Gestor.exe  # the database type the installer writes to HKCU\Software\Gestor (Mono keeps it in ~/.mono)
+    r=~/.mono/registry/CurrentUser/software/gestor; [ -f $r/values.xml ] || { mkdir -p $r; echo '<values><value name="TipoBancoUsado" type="string">MySql</value></values>' > $r/values.xml; } ;;
   CentralGestor) exe=001_CentralGestor/bin/Release/CentralGestor.exe ;;
   GallaNor) exe=008_GallaNor/bin/Release/GallaNor.exe ;;
   *) echo "usage: $0 Gestor|CentralGestor|GallaNor [arguments]" >&2; exit 2 ;;
