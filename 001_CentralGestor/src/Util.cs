@@ -17,6 +17,7 @@ using Amazon.S3.Model;
 using System.Security;
 using Microsoft.Win32;
 
+using DadosConexao = Gestor.Classes.DadosConexao;
 namespace CentralGestor
 {
     /// <summary>
@@ -117,7 +118,9 @@ namespace CentralGestor
 
                     List<UploadPartResponse> uploadResponses = new List<UploadPartResponse>();
                     // The region is fixed to sa-east-1 (São Paulo).
-                    IAmazonS3 s3Client = new AmazonS3Client(RegionEndpoint.SAEast1);
+                    // S3_URL points the upload at a local endpoint (stubs/CentralServer) instead of Amazon's.
+                    string s3Url = Environment.GetEnvironmentVariable("S3_URL");
+                    IAmazonS3 s3Client = s3Url != null ? new AmazonS3Client(new AmazonS3Config { ServiceURL = s3Url, ForcePathStyle = true }) : new AmazonS3Client(RegionEndpoint.SAEast1);
 
                     var putRequest = new PutObjectRequest
                     {

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using Gestor.Modelos;
 using Timer = System.Threading.Timer;
 
+using DadosConexao = Gestor.Classes.DadosConexao;
 namespace CentralGestor.Workers
 {
     /// <summary>

@@ -65,7 +65,7 @@ namespace CentralGestor.Workers
             if (produtos.Count > 0)
             {
                 AddLog(string.Format("IntegracaoMobileWorker: {0} produto(s) a ser(em) enviado(s)", produtos.Count));
-                MobileClient client = new MobileClient(new BasicHttpBinding(), new EndpointAddress("http://mobile.servidor.example/Mobile.svc"));
+                MobileClient client = new MobileClient(new BasicHttpBinding(), new EndpointAddress(Environment.GetEnvironmentVariable("MOBILE_URL") ?? "http://mobile.servidor.example/Mobile.svc"));
                 // A product without Unidade is sent with an empty sigla.
                 CentralGestor.IntegracaoMobile.Produto[] array = produtos.Select(p => new CentralGestor.IntegracaoMobile.Produto() { CodigoBarra = p.CodigoBarra, Descricao = p.Descricao, ValorVenda = p.ValorVenda, Estoque = p.Estoque, CodigoRetaguarda = p.CodigoRetaguarda, Unidade = p.Unidade != null ? p.Unidade.Sigla : "", Id = p.Id }).ToArray();
                 RetornoMobile retorno = client.CadastrarProdutos("", "01", array);

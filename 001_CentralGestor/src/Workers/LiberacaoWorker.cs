@@ -9,6 +9,7 @@ using Gestor.Modelos;
 using Gestor;
 using Gestor.Classes;
 
+using DadosConexao = Gestor.Classes.DadosConexao;
 namespace CentralGestor.Workers
 {
     public class LiberacaoWorker : Workers.Worker
@@ -69,7 +70,7 @@ namespace CentralGestor.Workers
                     }
 
 
-                    LiberacaoClient liberacaoClient = new LiberacaoClient(new BasicHttpBinding(), new EndpointAddress("http://liberacao.cybevia.example/Liberacao.svc"));
+                    LiberacaoClient liberacaoClient = new LiberacaoClient(new BasicHttpBinding(), new EndpointAddress(Environment.GetEnvironmentVariable("LIBERACAO_URL") ?? "http://liberacao.cybevia.example/Liberacao.svc"));
 
                     List<Terminal> terminais = Util.GetTerminais(connectionString);
 

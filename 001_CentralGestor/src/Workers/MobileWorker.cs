@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;
 
+using DadosConexao = Gestor.Classes.DadosConexao;
 namespace CentralGestor.Workers
 {
     public class MobileWorker : Worker
