@@ -1,6 +1,8 @@
 using CentralGestor.Workers;
 using DevExpress.XtraEditors;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -8,14 +10,21 @@ namespace CentralGestor
 {
     /// <summary>
     /// Janela principal da Central (Program a abre; não estava no primeiro commit): inicia o acesso remoto
-    /// numa thread de fundo e mostra o log do worker. Os demais workers ficam fora do build enquanto o
-    /// que usam do Gestor não compila.
+    /// numa thread de fundo e os workers, cada um conferindo as próprias configurações (central_config.ini,
+    /// lista de conexões do Gestor), e mostra as linhas de log que eles geram.
     /// </summary>
     public class frmPrincipal : XtraForm
     {
+        /// <summary>
+        /// Util.ParamReiniciarApp liga antes de Application.Restart (reinício pedido pelas configurações).
+        /// </summary>
+        public static bool ForcarFechamento = false;
+
         private readonly MemoEdit txtLog = new MemoEdit { Dock = DockStyle.Fill };
         private readonly System.Windows.Forms.Timer tmrLog = new System.Windows.Forms.Timer { Interval = 1000 };
         private readonly ServidorRemotoWorker servidorRemoto = new ServidorRemotoWorker();
+        private readonly List<Worker> workers = new List<Worker>();
+        private readonly List<string> log = new List<string>();
 
         public frmPrincipal()
         {
@@ -34,9 +43,28 @@ namespace CentralGestor
             tmrLog.Start();
         }
 
+        /// <summary>
+        /// Um worker que falha ao ser criado ou iniciado deixa o erro no log e não impede os demais.
+        /// </summary>
+        private void IniciarWorker(Func<Worker> criar)
+        {
+            try
+            {
+                Worker worker = criar();
+                worker.OnLog += (sender, e, txtLog) => { lock (log) log.Add(txtLog); };
+                workers.Add(worker);
+                worker.IniciarWorker();
+            }
+            catch (Exception ex)
+            {
+                lock (log) log.Add("Erro ao iniciar worker: " + ex.Message);
+            }
+        }
+
         private void AtualizarLog()
         {
-            txtLog.Text = string.Join(Environment.NewLine, servidorRemoto.GetLog());
+            lock (log) txtLog.Text = string.Join(Environment.NewLine, servidorRemoto.GetLog().Concat(log));
         }
+
     }
 }

@@ -1,5 +1,4 @@
 using Gestor.Classes;
-using Gestor.Mobile;
 using Gestor.Modelos;
 using Newtonsoft.Json;
 using System.Collections.Generic;
