@@ -5,7 +5,7 @@ using Gestor.Atributos;
 namespace Gestor
 {
     [SecaoINI( "conexao" )]
-    public class DadosConexao
+    public partial class DadosConexao
     {
         /// <summary>
         /// Defaults come from app settings and are overwritten by INI keys when those are loaded.

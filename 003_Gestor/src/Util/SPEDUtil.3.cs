@@ -8,6 +8,7 @@ using Cybevia.SINPED.Interop.Classes;
 using Cybevia.SINPED.Interop.Classes.FCont;
 using Cybevia.SINPED.Interop.Classes.SPED;
 using Singletons;
+using AppServices = Singletons;
 
 namespace Gestor.Ferramentas
 {
@@ -25,7 +26,7 @@ namespace Gestor.Ferramentas
             }
             catch (Exception ex)
             {
-                MensagemUtil.exibirErro(ex);
+                ErroPadrao.Show(ex);
                 // Rethrow keeps the original stack trace and lets the caller abort file generation
                 // after the user sees the message.
                 throw;
