@@ -37,7 +37,7 @@ namespace Gestor
                 Operacao = operacao,
                 Registro = registro,
                 Historico = historico,
-                Usuario = Acesso.UsuarioAcesso == null ? null : Acesso.UsuarioAcesso.Nome,
+                Usuario = AppInfo.Funcionario == null ? null : AppInfo.Funcionario.Nome,
                 Data = DateTime.Now
             }).ContinueWith(t =>
             {

@@ -1,6 +1,6 @@
 using System.Data;
 
-// Usuário da sessão, conexão nova e tela de senha, sob os nomes que Log.cs e CRUDController pedem.
+// Conexão nova e tela de senha, sob os nomes que Log.cs e CRUDController pedem.
 namespace Gestor
 {
     public static class BancoDados
@@ -9,11 +9,6 @@ namespace Gestor
         /// Conexão nova e aberta com o banco atual; quem chama a fecha.
         /// </summary>
         public static IDbConnection ObterConexao() { return Db.NewConnection(); }
-    }
-
-    public static class Acesso
-    {
-        public static Modelos.Correntista UsuarioAcesso => AppInfo.Funcionario;
     }
 
     public static class AutenticacaoSenha

@@ -1,20 +1,10 @@
-namespace Gestor
+namespace Gestor.Encryption
 {
     /// <summary>
-    /// Criptografia de senhas e números de série sob o nome que as telas usam: é a de CryptoExt.
+    /// Decifra o número de série do certificado: é Gestor.Criptografia (CryptoExt).
     /// </summary>
     public static class Criptografia
     {
-        public static string Criptografar(string texto) { return texto.Encrypt(); }
-        public static string Descriptografar(string texto) { return texto.Decrypt(); }
-        public static string Decriptar(string texto) { return texto.Decrypt(); }
-    }
-}
-
-namespace Gestor.Encryption
-{
-    public static class Criptografia
-    {
-        public static string Decriptar(string texto) { return Gestor.Criptografia.Decriptar(texto); }
+        public static string Decriptar(string texto) { return Gestor.Criptografia.Descriptografar(texto); }
     }
 }

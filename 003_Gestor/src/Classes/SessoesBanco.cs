@@ -47,11 +47,6 @@ namespace Gestor
         public static ISession CriarSessao() { return SessionFactory.OpenSession(); }
     }
 
-    public static class UnitOfWork
-    {
-        public static ISession CurrentSession => SessionFactory.GetSession();
-    }
-
     public static class HibernateSession
     {
         public static ISession Current => SessionFactory.GetSession();
