@@ -1,10 +1,20 @@
-namespace Gestor.Encryption
+namespace Gestor
 {
     /// <summary>
-    /// Decifra o número de série do certificado: é Gestor.Criptografia (CryptoExt).
+    /// Criptografia de senhas e números de série sob o nome que as telas usam: é a de CryptoExt.
     /// </summary>
     public static class Criptografia
     {
-        public static string Decriptar(string texto) { return Gestor.Criptografia.Descriptografar(texto); }
+        public static string Criptografar(string texto) { return texto.Encrypt(); }
+        public static string Descriptografar(string texto) { return texto.Decrypt(); }
+        public static string Decriptar(string texto) { return texto.Decrypt(); }
+    }
+}
+
+namespace Gestor.Encryption
+{
+    public static class Criptografia
+    {
+        public static string Decriptar(string texto) { return Gestor.Criptografia.Decriptar(texto); }
     }
 }
