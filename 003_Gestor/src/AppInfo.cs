@@ -39,6 +39,16 @@ namespace Gestor
 
         public static Impressora.ImpressoraNF ImpressoraNF = null;
 
+        /// <summary>
+        /// Pasta da instalação (Config.txt, Script\, resources\).
+        /// </summary>
+        public static string AppPath => Application.StartupPath;
+
+        /// <summary>
+        /// Id de um registro que ainda não foi gravado (os modelos começam com Id 0).
+        /// </summary>
+        public const int IDRegistroSemID = 0;
+
         public static int NumRevisao
         {
             get
@@ -64,7 +74,7 @@ namespace Gestor
 
                 try
                 {
-                    DataSource = Conexoes.Conexao?.GetBuilder().DataSource;
+                    DataSource = Conexoes.Conexao?.GetBuilder().Server;
 
                     // True when the connection targets this machine: "localhost", the loopback
                     // address, the configured local server name, or the literal host name

@@ -195,6 +195,11 @@ namespace Gestor
             return Conn;
         }
 
+        /// <summary>
+        /// A conexão principal como está (null antes de Inicializar), sem abri-la.
+        /// </summary>
+        public static IDbConnection ConexaoAtual => Conn;
+
         public static IDbConnection ObterConexao()
         {
             return GetConexao();

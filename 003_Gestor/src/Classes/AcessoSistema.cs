@@ -1,16 +1,9 @@
+using System;
 using System.Data;
 
-// Conexão nova e tela de senha, sob os nomes que Log.cs e CRUDController pedem.
+// Tela de senha e acesso a dados dos controllers fiscais, sob os nomes que Log.cs e CRUDController pedem.
 namespace Gestor
 {
-    public static class BancoDados
-    {
-        /// <summary>
-        /// Conexão nova e aberta com o banco atual; quem chama a fecha.
-        /// </summary>
-        public static IDbConnection ObterConexao() { return Db.NewConnection(); }
-    }
-
     public static class AutenticacaoSenha
     {
         /// <summary>
@@ -22,5 +15,16 @@ namespace Gestor
             frm.ShowDialog();
             return frm;
         }
+    }
+
+    /// <summary>
+    /// Acesso a dados Dapper dos controllers fiscais: conexão nova, empresa em uso e o SELECT da tabela do modelo.
+    /// </summary>
+    public static class AcessoDados
+    {
+        public static int EmpresaId => AppInfo.Configuracao.Empresa.Id;
+        public static IDbConnection NewConnection() { return Db.NewConnection(); }
+        public static string TabelaSistema(Type tipo) { return tipo.ObterNomeTabela(); }
+        public static string SelectSQLBuilder(string filtro, string tabela, string colunas) { return $"SELECT {colunas} FROM {tabela} {filtro}"; }
     }
 }

@@ -128,6 +128,11 @@ namespace Gestor
 
     public static class ConexaoExt
     {
+        public static MySql.Data.MySqlClient.MySqlConnectionStringBuilder GetBuilder(this IDbConnection conexao)
+        {
+            return new MySql.Data.MySqlClient.MySqlConnectionStringBuilder(conexao.ConnectionString);
+        }
+
         /// <summary>
         /// Abre a conexão quando ainda não está aberta.
         /// </summary>

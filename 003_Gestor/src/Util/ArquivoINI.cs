@@ -25,6 +25,14 @@ namespace Gestor.Ferramentas
             catch (Exception e) { ExceptionLogger.LogExecuteException(e, this, Secao, Chave, Valor); throw; }
         }
 
+        /// <summary>
+        /// Valor da chave na seção, lido do arquivo pelo próprio programa (vazio quando não há).
+        /// </summary>
+        public string RetornarValorDaChave(string secao, string chave)
+        {
+            return new IniFile(path).ReadString(secao, chave);
+        }
+
         public string Ler(string Secao, string Chave)
         {
             // Declared outside the try so the catch can log the buffer; it is still null if

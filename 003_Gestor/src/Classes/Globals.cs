@@ -1,0 +1,48 @@
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+
+namespace Gestor
+{
+    public static class Globals
+    {
+        public static string CombinePath(string caminho, string complemento) { return Path.Combine(caminho, complemento); }
+    }
+
+    /// <summary>
+    /// Caixa de mensagem de SessionFactory e das telas de caixa.
+    /// </summary>
+    public static class Msg
+    {
+        public static DialogResult Mostrar(string mensagem, string titulo = "", MessageBoxButtons botoes = MessageBoxButtons.OK, MessageBoxIcon icone = MessageBoxIcon.None)
+        {
+            return MessageBox.Show(mensagem, titulo, botoes, icone);
+        }
+    }
+
+    /// <summary>
+    /// Criação dos bancos do programa no servidor da configuração (SessionFactory).
+    /// </summary>
+    public static class UtilSQL
+    {
+        public static bool CriaSchema(string nome)
+        {
+            using (var conexao = new MySqlConnection(SessionFactory.RetornarConnectionString(false)))
+            {
+                conexao.Open();
+                using (var comando = conexao.CreateCommand())
+                {
+                    comando.CommandText = "CREATE DATABASE IF NOT EXISTS `" + nome.Replace("`", "``") + "` DEFAULT CHARACTER SET utf8";
+                    comando.ExecuteNonQuery();
+                }
+            }
+            return true;
+        }
+
+        public static void CriarDatabase()
+        {
+            CriaSchema(SessionFactory.BancoDados);
+        }
+    }
+}
