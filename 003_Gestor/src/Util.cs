@@ -254,11 +254,11 @@ namespace Gestor
                 }
 
 
-                var cidade = AppBanco.Conexao.Get<Cidade>(retorno.Municipio);
+                var cidade = AppBanco.Conexao.Get<Cidade>(StringExt.Get(29343), new { Nome = retorno.Municipio });
 
                 if (cidade != null)
                 {
-                    retorno.SetIdMunicipio(cidade);
+                    retorno.Cidade = cidade;
                 }
 
                 return retorno;
@@ -427,12 +427,12 @@ namespace Gestor
                     var retorno = JsonConvert.DeserializeObject<RetornoConsultaCEP>(client.GetAsync($"{StringExt.Get(29279)}{cep}{StringExt.Get(29330)}").Result.Content.ReadAsStringAsync().Result);
                     if (!retorno.Erro)
                     {
-                        if (!retorno.Localidade.IsEmpty())
+                        if (!retorno.CidadeNome.IsEmpty())
                         {
-                            var cidade = AppBanco.Conexao.Get<Models.Cadastros.Cidade>(StringExt.Get(29343), new { Nome = retorno.Localidade });
+                            var cidade = AppBanco.Conexao.Get<Models.Cadastros.Cidade>(StringExt.Get(29343), new { Nome = retorno.CidadeNome });
                             if (cidade != null)
                             {
-                                retorno.IdCidadeIBGE = cidade.CodigoIBGE;
+                                retorno.CidadeId = cidade.Id;
                             }
                         }
 
