@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Threading;
 using DFe.Classes.Entidades;
 using Gestor;
+using Gestor.Abstractions;
 using Gestor.Enums;
 using Xunit;
 
@@ -56,6 +57,29 @@ namespace Tests
             Assert.Equal(ModeloImpressoraEnum.Nenhum, "Epson".CheckAndConvert(typeof(ModeloImpressoraEnum)));
             Assert.Equal(Estado.RS, "rs".EstadoSigla());
             Assert.Throws<Exception>(() => "XX".EstadoSigla());
+        }
+
+        [Fact]
+        public void Sefaz_status_100_is_authorised_a_listed_or_negative_code_refused_and_an_unknown_one_indeterminate()
+        {
+            Assert.Equal(ClassificacaoRetornoSefaz.Autorizado, ClassificadorRetornoSefaz.Classificar(100));
+            Assert.Equal(ClassificacaoRetornoSefaz.NaoAutorizado, ClassificadorRetornoSefaz.Classificar(999));
+            Assert.Equal(ClassificacaoRetornoSefaz.NaoAutorizado, ClassificadorRetornoSefaz.Classificar(-1));
+            Assert.Equal(ClassificacaoRetornoSefaz.Indeterminado, ClassificadorRetornoSefaz.Classificar(0));
+            Assert.Equal(ClassificacaoRetornoSefaz.Indeterminado, ClassificadorRetornoSefaz.Classificar(204));
+        }
+
+        [Fact]
+        public void An_unconfirmed_rejection_asks_for_a_new_query_instead_of_a_correction()
+        {
+            var confirmada = new RejeicaoSefazException(539, "Duplicidade de NF-e");
+            var naoConfirmada = new RejeicaoSefazException(0, " ", new Exception("timeout"));
+
+            Assert.Contains("(cStat 539)", confirmada.Message);
+            Assert.Contains("Corrija os dados", confirmada.Message);
+            Assert.DoesNotContain("cStat", naoConfirmada.Message);
+            Assert.Contains("deve ser consultada novamente", naoConfirmada.Message);
+            Assert.DoesNotContain("Retorno recebido", naoConfirmada.Message);
         }
 
         [Fact]
