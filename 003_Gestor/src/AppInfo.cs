@@ -40,6 +40,14 @@ namespace Gestor
         public static Impressora.ImpressoraNF ImpressoraNF = null;
 
         /// <summary>
+        /// Registro das exceções das telas (Singletons.ExceptionLogger), sob o nome globalErro.
+        /// </summary>
+        public static class globalErro
+        {
+            public static void ErroHandel(Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogHandlerException(ex, dados); }
+        }
+
+        /// <summary>
         /// Pasta da instalação (Config.txt, Script\, resources\).
         /// </summary>
         public static string AppPath => Application.StartupPath;

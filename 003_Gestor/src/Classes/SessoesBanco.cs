@@ -85,6 +85,19 @@ namespace Gestor
         public static IDbConnection ObterConexao() { return Db.NewConnection(); }
     }
 
+    public static class ConexaoDataBase
+    {
+        public static IDbConnection GetConnection() { return Conexao.GetConexao(); }
+    }
+
+    public static class Transacoes
+    {
+        /// <summary>
+        /// Conexão nova e aberta, do chamador.
+        /// </summary>
+        public static IDbConnection NovaConexao() { return Db.NewConnection(); }
+    }
+
     public static class SessionManager
     {
         public static ISession CurrentSession => SessionFactory.GetSession();

@@ -38,6 +38,15 @@ namespace Gestor.Controllers.Core
         protected IDbConnection Conn => Conexao.GetConexao();
         protected IDbConnection Connection => Conexao.GetConexao();
         protected IDbConnection conexao => Conexao.GetConexao();
+        protected IDbConnection GetConnection() { return Conexao.GetConexao(); }
+
+        /// <summary>
+        /// Consulta na conexão compartilhada, na transação dada.
+        /// </summary>
+        protected IEnumerable<T> ExecuteQuery<T>(string sql, object param = null, IDbTransaction transacao = null)
+        {
+            return Conexao.GetConexao().Query<T>(sql, param, transacao);
+        }
 
         public virtual void ValidarModel(ModeloBase registro)
         {
