@@ -57,6 +57,11 @@ namespace Gestor
         /// </summary>
         public const int IDRegistroSemID = 0;
 
+        /// <summary>
+        /// Nomes dos módulos de impressão que entram na lista de permissões, além das telas.
+        /// </summary>
+        public static List<string> ListaModulosImpressao = new List<string>();
+
         public static int NumRevisao
         {
             get
