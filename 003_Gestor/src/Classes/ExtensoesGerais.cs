@@ -105,6 +105,10 @@ namespace Gestor
             File.WriteAllText(caminho, conteudo);
         }
 
+        /// <summary>
+        /// O número com o caractere dado à esquerda até o tamanho pedido (7 → "07").
+        /// </summary>
+        public static string PreencherNoInicio(this int numero, char caractere, int tamanho) { return numero.ToString().PadLeft(tamanho, caractere); }
         public static ulong ToUInt64(this string texto) { return ulong.TryParse(texto, out var valor) ? valor : 0; }
         public static bool TryConvert(this string texto, out decimal valor) { return texto.ConvertStringNumericaInDecimal(out valor); }
 

@@ -279,6 +279,21 @@ namespace Gestor.Controllers.Core
             Salvar(registro, transacao, !log);
         }
 
+        public void AddOrUpdate(ModeloBase registro, IDbTransaction transacao = null, bool log = true)
+        {
+            Salvar(registro, transacao, !log);
+        }
+
+        public void Insert(ModeloBase registro, IDbTransaction transacao = null, bool log = true)
+        {
+            Inserir(registro, transacao, !log);
+        }
+
+        protected static bool EhNuloOuVazio(string texto)
+        {
+            return string.IsNullOrWhiteSpace(texto);
+        }
+
         #endregion
 
         /// <summary>
