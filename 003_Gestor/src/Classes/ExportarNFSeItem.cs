@@ -38,6 +38,10 @@ namespace Gestor.Classes
             set { xml = value; }
         }
 
+        /// <summary>
+        /// Coluna da consulta de exportação: 1 nota emitida, 2 cancelamento.
+        /// </summary>
+        public int tipo { get; set; }
         #endregion Propriedades
     }
 }

@@ -38,6 +38,11 @@ namespace Gestor.Classes
             set { xml = value; }
         }
 
+        /// <summary>
+        /// Colunas da consulta de exportação: a chave de acesso (nome do arquivo) e a situação em texto.
+        /// </summary>
+        public string ChaveAcesso { get; set; }
+        public string Status { get; set; }
         #endregion Propriedades
     }
 }

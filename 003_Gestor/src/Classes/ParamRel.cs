@@ -21,5 +21,21 @@ namespace Gestor.Classes
         public string Nome { get => _nome; set => _nome = value; }
 
         public object Valor { get => _valor; set => _valor = value; }
+
+        /// <summary>
+        /// Cláusula SQL que o parâmetro acrescenta à consulta do relatório.
+        /// </summary>
+        public string ClausulaSQL { get; set; }
+
+        public void AdicionarParametroPersonalizado(string nome, object valor)
+        {
+            Nome = nome;
+            Valor = valor;
+        }
+
+        public void AdicionarClausulaSQLPersonalizada(string clausula)
+        {
+            ClausulaSQL = clausula;
+        }
     }
 }

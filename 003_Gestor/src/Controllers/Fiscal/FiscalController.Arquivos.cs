@@ -1,4 +1,5 @@
 using System.IO.Compression;
+using Gestor.Models.Fiscal;
 using System.Windows.Forms;
 
 namespace Gestor.Controllers.Fiscal
@@ -11,6 +12,14 @@ namespace Gestor.Controllers.Fiscal
         protected string CaminhoBaseApp()
         {
             return Application.StartupPath;
+        }
+
+        /// <summary>
+        /// Situação da NF-e da chave na SEFAZ (a consulta de distribuição pela chave).
+        /// </summary>
+        public ManifestacaoDFe ConsultarStatusNFe(int empresaId, string chaveAcesso)
+        {
+            return ManifestacaoDFeLocalizarDocumento(empresaId, chaveAcesso);
         }
 
         /// <summary>

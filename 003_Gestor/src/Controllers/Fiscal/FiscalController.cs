@@ -80,7 +80,7 @@ namespace Gestor.Controllers.Fiscal
             {
                 nfceDetVendaNormal = FastDanfeConfig.Default.NFCeDetalheVendaNormalDanfe150;
             }
-            byte[] logomarca = empresa != null ? Logomarca(empresa).ConteudoArquivo : null;
+            byte[] logomarca = empresa != null ? empresa.Logotipo : null;
             // config is read here without a null check, so a company without configuration throws
             // at this point.
             return ConfiguracaoDanfeNfce.ObterConfiguracaoPadraoVendaNormal(nfceDetVendaNormal, nfceDetVendaContigencia, logomarca, config.ImprimirDanfeNFCe == 0
@@ -96,7 +96,7 @@ namespace Gestor.Controllers.Fiscal
                 , FastDanfeConfig.Default.NFeProtocoloUsoCompl3
             );
 
-            configuracaoDanfeNfe.Logomarca = empresa != null ? Logomarca(empresa).ConteudoArquivo : null;
+            configuracaoDanfeNfe.Logomarca = empresa != null ? empresa.Logotipo : null;
             configuracaoDanfeNfe.MostrarDesconto = FastDanfeConfig.Default.NFeMostrarDesconto;
             configuracaoDanfeNfe.Cancelado = cancelado;
             configuracaoDanfeNfe.OcultarQuantidadeTipoCaixa = FastDanfeConfig.Default.NFeOcultarQuantidadeTipoCaixa;
@@ -690,11 +690,11 @@ namespace Gestor.Controllers.Fiscal
                 {
                     if (nota.Status.Equals("PROCESSADA"))
                     {
-                        resultado.Processadas++;
+                        resultado.TotalAutorizadas++;
                     }
                     else if (nota.Status.Equals("CANCELADA"))
                     {
-                        resultado.Canceladas++;
+                        resultado.TotalCanceladas++;
                     }
 
                     // Files are named by access key, so exporting the same period twice overwrites
@@ -774,10 +774,10 @@ namespace Gestor.Controllers.Fiscal
                     switch (item.tipo)
                     {
                         case 1:
-                            resultado.Processadas++;
+                            resultado.TotalAutorizadas++;
                             break;
                         case 2:
-                            resultado.Canceladas++;
+                            resultado.TotalCanceladas++;
                             break;
                     }
 
@@ -885,13 +885,13 @@ namespace Gestor.Controllers.Fiscal
 
             // The zip is created beside the working folder, which is then deleted so only the
             // archive remains.
-            arquivoZip.ArquivoZip = diretorio.CombinarPath(dir + ".zip");
-            Compactar(diretorioSalvar, arquivoZip.ArquivoZip);
+            arquivoZip.Arquivo = diretorio.CombinarPath(dir + ".zip");
+            Compactar(diretorioSalvar, arquivoZip.Arquivo);
             Directory.Delete(diretorioSalvar, true);
 
             if (!string.IsNullOrWhiteSpace(email))
             {
-                EnviarEmailXML(mes, ano, empresa.RazaoSocial, empresa.CNPJ, arquivoZip.ArquivoZip, email);
+                EnviarEmailXML(mes, ano, empresa.RazaoSocial, empresa.CNPJ, arquivoZip.Arquivo, email);
             }
         }
 
