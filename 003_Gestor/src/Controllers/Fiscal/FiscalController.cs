@@ -746,9 +746,9 @@ namespace Gestor.Controllers.Fiscal
 
             var relatorioController = new RelatorioController();
             var args = new GerarRelatorioArgs();
-            args.Codigo = "Relatorio_Resumo_NFe_e_NFCe_Exportados";
-            args.ConfiguracaoRelatorio = relatorioConfiguracao;
-            args.Params = new List<ParamRel> { parametroDataInicial, parametroDataFinal, parametroData };
+            args.CodigoRelatorio = "Relatorio_Resumo_NFe_e_NFCe_Exportados";
+            args.Configuracao = relatorioConfiguracao;
+            args.Parametros = new List<ParamRel> { parametroDataInicial, parametroDataFinal, parametroData };
             relatorioController.GerarRelatorio(args);
             return resultado;
         }
@@ -810,9 +810,9 @@ namespace Gestor.Controllers.Fiscal
 
             var relatorioController = new RelatorioController();
             var args = new GerarRelatorioArgs();
-            args.Codigo = "Relatorio_Resumo_NFe_e_NFCe_Exportados";
-            args.ConfiguracaoRelatorio = relatorioConfiguracao;
-            args.Params = new List<ParamRel> { parametroDataInicial, parametroDataFinal, inutilizados, parametroData };
+            args.CodigoRelatorio = "Relatorio_Resumo_NFe_e_NFCe_Exportados";
+            args.Configuracao = relatorioConfiguracao;
+            args.Parametros = new List<ParamRel> { parametroDataInicial, parametroDataFinal, inutilizados, parametroData };
             relatorioController.GerarRelatorio(args);
             return resultado;
         }
@@ -875,12 +875,12 @@ namespace Gestor.Controllers.Fiscal
 
             if (modelos.Contains("NFSe"))
             {
-                arquivoZip.NFSe = ExportarXMLNFSe(dataInicio, dataFim, diretorioSalvar);
+                arquivoZip.NFSeResult = ExportarXMLNFSe(dataInicio, dataFim, diretorioSalvar);
             }
 
             if (modelos.Contains("NFe"))
             {
-                arquivoZip.NFe = ExportarXMLNFe(dataInicio, dataFim, diretorioSalvar);
+                arquivoZip.NFeResult = ExportarXMLNFe(dataInicio, dataFim, diretorioSalvar);
             }
 
             // The zip is created beside the working folder, which is then deleted so only the
