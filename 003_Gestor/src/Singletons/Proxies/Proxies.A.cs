@@ -204,11 +204,6 @@ namespace Singletons
         public static dynamic Invoke(object a0, int a1, int a2) => throw Oculto.Chamada("AmbienteSelecionador.Invoke");
     }
 
-    internal static partial class AmountCache
-    {
-        public static dynamic Instance => throw Oculto.Chamada("AmountCache.Instance");
-    }
-
     internal static partial class AnchorMenu
     {
         public static void Invoke(global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer a0, ref global::System.Guid a1, ref global::System.Runtime.InteropServices.ComTypes.IConnectionPoint a2) => throw Oculto.Chamada("AnchorMenu.Invoke");

@@ -60,18 +60,6 @@ namespace Singletons
         public static dynamic Run() => throw Oculto.Chamada("DefaultHolder138.Run");
     }
 
-    internal static partial class DelegateCache
-    {
-        public static dynamic C175AmountK;
-        public static dynamic C175AmountL;
-        public static dynamic C175AmountM;
-        public static dynamic CustomDisplayTextHandler;
-        public static dynamic Handlers => throw Oculto.Chamada("DelegateCache.Handlers");
-        public static dynamic Instance => throw Oculto.Chamada("DelegateCache.Instance");
-        public static dynamic ItemPriceSelector;
-        public static dynamic ItemTotalSelector;
-    }
-
     internal static partial class DeltaSentinel
     {
         public static decimal GetTotal(object a0) => throw Oculto.Chamada("DeltaSentinel.GetTotal");

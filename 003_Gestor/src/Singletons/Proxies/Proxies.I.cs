@@ -66,7 +66,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder00712
     {
-        public static string? c093289eb3e7cb49de9f810e3c8fb32ca(string a0) => throw Oculto.Chamada("InstanceHolder00712.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static string c093289eb3e7cb49de9f810e3c8fb32ca(string a0) => a0.Trim();
     }
 
     internal static partial class InstanceHolder0082

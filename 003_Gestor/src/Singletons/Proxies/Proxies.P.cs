@@ -36,12 +36,6 @@ namespace Singletons
         public static global::SuperNF.NFe Execute(object a0) => throw Oculto.Chamada("PlateList.Execute");
     }
 
-    internal static partial class PredicateCache
-    {
-        public static dynamic DocumentPredicates => throw Oculto.Chamada("PredicateCache.DocumentPredicates");
-        public static dynamic Instance => throw Oculto.Chamada("PredicateCache.Instance");
-    }
-
     internal static partial class ProbeGrid
     {
         public static decimal Invoke(object a0) => throw Oculto.Chamada("ProbeGrid.Invoke");

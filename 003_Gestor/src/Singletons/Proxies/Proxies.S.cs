@@ -944,7 +944,7 @@ namespace Singletons
     internal static partial class SingletonHolder01117
     {
         public static void Apply(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
-        public static void Invoke(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
+        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder01117.Invoke");
         public static void SetDataSource(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
     }
@@ -2102,7 +2102,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder10121
     {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder10121.Invoke");
+        public static int Invoke(object a0) => throw Oculto.Chamada("SingletonHolder10121.Invoke");
     }
 
     internal static partial class SingletonHolder10128
@@ -3468,8 +3468,8 @@ namespace Singletons
 
     internal static partial class StaticHolder1304
     {
-        public static dynamic Call(ref decimal a0, string a1) => throw Oculto.Chamada("StaticHolder1304.Call");
         public static dynamic Call(ref object a0, string a1) => throw Oculto.Chamada("StaticHolder1304.Call");
+        public static dynamic Call(ref decimal a0, string a1) => throw Oculto.Chamada("StaticHolder1304.Call");
         public static dynamic Invoke(ref decimal a0, string a1) => throw Oculto.Chamada("StaticHolder1304.Invoke");
     }
 

@@ -1,0 +1,9 @@
+// Objeto de parâmetros de uma consulta cujos nomes estão ocultos e não fazem parte do primeiro commit: o nome da
+// propriedade que levaria o valor está oculto, por isso a construção lança Oculto.Chamada.
+namespace Singletons
+{
+    internal sealed class Holder<T>
+    {
+        public Holder(T valor) => throw Oculto.Chamada("Holder<T>");
+    }
+}
