@@ -7,6 +7,8 @@ namespace Gestor.Enums
     {
         Aberto,
         Finalizada,
-        Cancelada
+        Cancelada,
+        Finalizado,
+        Aberta
     }
 }
