@@ -184,6 +184,11 @@ namespace Singletons
         public static dynamic c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("AmberBeacon2.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
+    internal static partial class AmberHarbor3
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("AmberHarbor3.Call");
+    }
+
     internal static partial class AmberJasper
     {
         public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("AmberJasper.Invoke");
@@ -196,11 +201,12 @@ namespace Singletons
 
     internal static partial class AmberNimbus
     {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("AmberNimbus.Invoke");
+        public static dynamic Invoke(global::DevExpress.XtraEditors.MemoEdit a0) => throw Oculto.Chamada("AmberNimbus.Invoke");
     }
 
     internal static partial class AmbienteSelecionador
     {
+        public static dynamic Call(object a0, object a1, int a2) => throw Oculto.Chamada("AmbienteSelecionador.Call");
         public static dynamic Invoke(object a0, int a1, int a2) => throw Oculto.Chamada("AmbienteSelecionador.Invoke");
     }
 

@@ -8,6 +8,7 @@ namespace Singletons
 {
     internal static partial class BeaconSentinel
     {
+        public static bool Call(object a0) => throw Oculto.Chamada("BeaconSentinel.Call");
         public static bool Invoke(object a0) => throw Oculto.Chamada("BeaconSentinel.Invoke");
         public static bool MoveNext(object a0) => throw Oculto.Chamada("BeaconSentinel.MoveNext");
         public static bool c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("BeaconSentinel.c093289eb3e7cb49de9f810e3c8fb32ca");
@@ -15,7 +16,7 @@ namespace Singletons
 
     internal static partial class BindingSourceFactory
     {
-        public static dynamic Call(global::System.ComponentModel.IContainer a0) => throw Oculto.Chamada("BindingSourceFactory.Call");
+        public static global::System.Windows.Forms.BindingSource Call(global::System.ComponentModel.IContainer a0) => throw Oculto.Chamada("BindingSourceFactory.Call");
         public static global::System.Windows.Forms.BindingSource Create(global::System.ComponentModel.IContainer a0) => throw Oculto.Chamada("BindingSourceFactory.Create");
         public static global::System.Windows.Forms.BindingSource Invoke(global::System.ComponentModel.IContainer a0) => throw Oculto.Chamada("BindingSourceFactory.Invoke");
     }

@@ -6,6 +6,46 @@ using Singletons;
 
 namespace Singletons
 {
+    internal static partial class C100FieldWriter01
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("C100FieldWriter01.Call");
+    }
+
+    internal static partial class C100FieldWriter02
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("C100FieldWriter02.Call");
+    }
+
+    internal static partial class C100FieldWriter03
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("C100FieldWriter03.Call");
+    }
+
+    internal static partial class C100FieldWriter04
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("C100FieldWriter04.Call");
+    }
+
+    internal static partial class C170FieldWriter01
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("C170FieldWriter01.Call");
+    }
+
+    internal static partial class C170FieldWriter02
+    {
+        public static void Call(object a0, string a1) => throw Oculto.Chamada("C170FieldWriter02.Call");
+    }
+
+    internal static partial class C170FieldWriter03
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("C170FieldWriter03.Call");
+    }
+
+    internal static partial class C170FieldWriter04
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("C170FieldWriter04.Call");
+    }
+
     internal static partial class Cache
     {
         public static dynamic Usuario => throw Oculto.Chamada("Cache.Usuario");
@@ -18,7 +58,7 @@ namespace Singletons
 
     internal static partial class CellValueChangedSubscriber
     {
-        public static void Invoke(object a0, global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler a1) => throw Oculto.Chamada("CellValueChangedSubscriber.Invoke");
+        public static void Invoke(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler a1) => throw Oculto.Chamada("CellValueChangedSubscriber.Invoke");
     }
 
     internal static partial class CobaltDelta
@@ -49,8 +89,8 @@ namespace Singletons
 
     internal static partial class ColumnOptionSetter
     {
-        public static void Apply(object a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.Apply");
-        public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.Invoke");
+        public static void Apply(global::DevExpress.XtraGrid.Columns.GridColumn a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.Apply");
+        public static void Invoke(global::DevExpress.XtraGrid.Columns.GridColumn a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.Invoke");
         public static void SetOption(global::DevExpress.XtraGrid.Columns.GridColumn a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.SetOption");
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Columns.GridColumn a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.c093289eb3e7cb49de9f810e3c8fb32ca");
     }

@@ -14,7 +14,7 @@ namespace Singletons
     internal static partial class DateValueReader
     {
         public static dynamic Apply(global::DevExpress.XtraEditors.DateEdit a0) => throw Oculto.Chamada("DateValueReader.Apply");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("DateValueReader.Invoke");
+        public static dynamic Invoke(global::DevExpress.XtraEditors.DateEdit a0) => throw Oculto.Chamada("DateValueReader.Invoke");
     }
 
     internal static partial class DecimalComparer
@@ -43,11 +43,6 @@ namespace Singletons
     internal static partial class DefaultHolder078
     {
         public static void Invoke(string a0, string a1) => throw Oculto.Chamada("DefaultHolder078.Invoke");
-    }
-
-    internal static partial class DefaultHolder104
-    {
-        public static dynamic Call() => throw Oculto.Chamada("DefaultHolder104.Call");
     }
 
     internal static partial class DefaultHolder135
@@ -135,7 +130,7 @@ namespace Singletons
 
     internal static partial class DuskyBeacon2
     {
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("DuskyBeacon2.Invoke");
+        public static void Invoke(global::Sellalor.Thinfinity.IJSObject a0, string a1) => throw Oculto.Chamada("DuskyBeacon2.Invoke");
     }
 
     internal static partial class DuskyLantern

@@ -32,6 +32,11 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("FjordKeel.Invoke");
     }
 
+    internal static partial class FleetTracker
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("FleetTracker.Call");
+    }
+
     internal static partial class FormatTypeSetter
     {
         public static void Apply(object a0, global::DevExpress.Utils.FormatType a1) => throw Oculto.Chamada("FormatTypeSetter.Apply");

@@ -45,4 +45,9 @@ namespace Singletons
     {
         public static bool Call(global::DevExpress.XtraEditors.GroupControl a0) => throw Oculto.Chamada("GroupVisibilityReader.Call");
     }
+
+    internal static partial class GroveSentinel
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("GroveSentinel.Call");
+    }
 }

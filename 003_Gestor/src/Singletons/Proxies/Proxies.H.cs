@@ -8,7 +8,7 @@ namespace Singletons
 {
     internal static partial class HazelFalcon
     {
-        public static dynamic Call() => throw Oculto.Chamada("HazelFalcon.Call");
+        public static global::DevExpress.XtraEditors.MemoEdit Call() => throw Oculto.Chamada("HazelFalcon.Call");
     }
 
     internal static partial class Holder0024
@@ -16,10 +16,15 @@ namespace Singletons
         public static void Call(object a0, string a1) => throw Oculto.Chamada("Holder0024.Call");
     }
 
+    internal static partial class Holder003
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("Holder003.Call");
+    }
+
     internal static partial class Holder0043
     {
-        public static dynamic Apply(object a0) => throw Oculto.Chamada("Holder0043.Apply");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("Holder0043.Invoke");
+        public static dynamic Apply(global::DevExpress.XtraGrid.Columns.GridColumn a0) => throw Oculto.Chamada("Holder0043.Apply");
+        public static dynamic Invoke(global::DevExpress.XtraGrid.Columns.GridColumn a0) => throw Oculto.Chamada("Holder0043.Invoke");
     }
 
     internal static partial class Holder0067
@@ -50,7 +55,7 @@ namespace Singletons
 
     internal static partial class Holder0184
     {
-        public static void Invoke(object a0) => throw Oculto.Chamada("Holder0184.Invoke");
+        public static void Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("Holder0184.Invoke");
     }
 
     internal static partial class Holder0204
@@ -178,6 +183,7 @@ namespace Singletons
 
     internal static partial class Holder0502
     {
+        public static object Call(object a0) => throw Oculto.Chamada("Holder0502.Call");
         public static object Invoke(object a0) => throw Oculto.Chamada("Holder0502.Invoke");
         public static object c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("Holder0502.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
@@ -228,7 +234,7 @@ namespace Singletons
     {
         public static global::DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit Apply(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.Properties;
         public static global::DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit GetProperties(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.Properties;
-        public static global::DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit Invoke(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.Properties;
+        public static global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit Invoke(global::DevExpress.XtraEditors.GridLookUpEdit a0) => a0.Properties;
     }
 
     internal static partial class Holder0574
@@ -312,7 +318,7 @@ namespace Singletons
 
     internal static partial class Holder0823
     {
-        public static void Invoke(object a0, global::System.Windows.Forms.BindingSource a1) => throw Oculto.Chamada("Holder0823.Invoke");
+        public static void Invoke(global::DevExpress.XtraGrid.GridControl a0, global::System.Windows.Forms.BindingSource a1) => throw Oculto.Chamada("Holder0823.Invoke");
     }
 
     internal static partial class Holder0846
@@ -368,11 +374,6 @@ namespace Singletons
         public static void SetTotal(object a0, object a1) => throw Oculto.Chamada("Holder0986.SetTotal");
     }
 
-    internal static partial class Holder1012
-    {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("Holder1012.Invoke");
-    }
-
     internal static partial class Holder1014
     {
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("Holder1014.Invoke");
@@ -403,6 +404,11 @@ namespace Singletons
     internal static partial class Holder1083
     {
         public static bool IsTransactionActive(global::NHibernate.ITransaction a0) => throw Oculto.Chamada("Holder1083.IsTransactionActive");
+    }
+
+    internal static partial class Holder1096
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("Holder1096.Call");
     }
 
     internal static partial class Holder1107
@@ -458,7 +464,7 @@ namespace Singletons
 
     internal static partial class Holder1182
     {
-        public static bool Invoke(object a0, object a1) => throw Oculto.Chamada("Holder1182.Invoke");
+        public static bool Invoke(object a0, global::System.Delegate a1) => throw Oculto.Chamada("Holder1182.Invoke");
     }
 
     internal static partial class Holder1187
@@ -474,7 +480,7 @@ namespace Singletons
     internal static partial class Holder1212
     {
         public static global::DevExpress.XtraEditors.TextEdit Create() => throw Oculto.Chamada("Holder1212.Create");
-        public static dynamic Invoke() => throw Oculto.Chamada("Holder1212.Invoke");
+        public static global::DevExpress.XtraEditors.TextEdit Invoke() => throw Oculto.Chamada("Holder1212.Invoke");
         public static global::DevExpress.XtraEditors.TextEdit c579af201a053d118931ef6c56b60d873() => throw Oculto.Chamada("Holder1212.c579af201a053d118931ef6c56b60d873");
     }
 
@@ -502,7 +508,7 @@ namespace Singletons
     internal static partial class Holder1244
     {
         public static dynamic Apply(global::DevExpress.XtraGrid.GridControl a0) => throw Oculto.Chamada("Holder1244.Apply");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("Holder1244.Invoke");
+        public static dynamic Invoke(global::DevExpress.XtraGrid.GridControl a0) => throw Oculto.Chamada("Holder1244.Invoke");
     }
 
     internal static partial class Holder1252
@@ -517,9 +523,14 @@ namespace Singletons
 
     internal static partial class Holder1263
     {
-        public static dynamic Call() => throw Oculto.Chamada("Holder1263.Call");
+        public static global::DevExpress.XtraGrid.Columns.GridColumn Call() => throw Oculto.Chamada("Holder1263.Call");
         public static global::DevExpress.XtraGrid.Columns.GridColumn CreateGridColumn() => throw Oculto.Chamada("Holder1263.CreateGridColumn");
-        public static dynamic Invoke() => throw Oculto.Chamada("Holder1263.Invoke");
+        public static global::DevExpress.XtraGrid.Columns.GridColumn Invoke() => throw Oculto.Chamada("Holder1263.Invoke");
+    }
+
+    internal static partial class Holder1268
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("Holder1268.Call");
     }
 
     internal static partial class Holder1274
@@ -554,6 +565,11 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("Holder133.Invoke");
     }
 
+    internal static partial class Holder1332
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("Holder1332.Call");
+    }
+
     internal static partial class Holder1357
     {
         public static object c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("Holder1357.c093289eb3e7cb49de9f810e3c8fb32ca");
@@ -561,7 +577,7 @@ namespace Singletons
 
     internal static partial class Holder1362
     {
-        public static dynamic Call() => throw Oculto.Chamada("Holder1362.Call");
+        public static global::DevExpress.XtraBars.BarButtonItem Call() => throw Oculto.Chamada("Holder1362.Call");
     }
 
     internal static partial class Holder1366
@@ -581,9 +597,19 @@ namespace Singletons
         public static void SetChildIndex(object a0, object a1, int a2) => throw Oculto.Chamada("Holder1372.SetChildIndex");
     }
 
+    internal static partial class Holder1376
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("Holder1376.Call");
+    }
+
     internal static partial class Holder1377
     {
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("Holder1377.Invoke");
+    }
+
+    internal static partial class Holder1402
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("Holder1402.Call");
     }
 
     internal static partial class Holder1417
@@ -641,7 +667,7 @@ namespace Singletons
 
     internal static partial class Holder54
     {
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("Holder54.Invoke");
+        public static void Invoke(global::DevExpress.XtraNavBar.NavBarItem a0, string a1) => throw Oculto.Chamada("Holder54.Invoke");
     }
 
     internal static partial class Holder55
@@ -665,6 +691,11 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("Holder77.Invoke");
     }
 
+    internal static partial class Holder81
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("Holder81.Call");
+    }
+
     internal static partial class Holder91
     {
         public static dynamic Invoke() => throw Oculto.Chamada("Holder91.Invoke");
@@ -683,6 +714,6 @@ namespace Singletons
 
     internal static partial class HummockHolder
     {
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("HummockHolder.Invoke");
+        public static void Invoke(global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit a0, string a1) => throw Oculto.Chamada("HummockHolder.Invoke");
     }
 }

@@ -11,6 +11,11 @@ namespace Singletons
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("IdeNumberHolder.Invoke");
     }
 
+    internal static partial class InselbergHolder
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("InselbergHolder.Call");
+    }
+
     internal static partial class InstanceHolder0012
     {
         public static void Invoke(global::System.Collections.Generic.Dictionary<string, int> a0, string a1, int a2) => throw Oculto.Chamada("InstanceHolder0012.Invoke");
@@ -39,7 +44,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder0055
     {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("InstanceHolder0055.Invoke");
+        public static dynamic Invoke(global::DevExpress.XtraNavBar.NavBarGroup a0) => throw Oculto.Chamada("InstanceHolder0055.Invoke");
     }
 
     internal static partial class InstanceHolder00610
@@ -76,7 +81,12 @@ namespace Singletons
 
     internal static partial class InstanceHolder0088
     {
-        public static dynamic Invoke() => throw Oculto.Chamada("InstanceHolder0088.Invoke");
+        public static global::DevExpress.XtraTab.XtraTabPage Invoke() => throw Oculto.Chamada("InstanceHolder0088.Invoke");
+    }
+
+    internal static partial class InstanceHolder0093
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("InstanceHolder0093.Call");
     }
 
     internal static partial class InstanceHolder0096
@@ -90,6 +100,11 @@ namespace Singletons
     internal static partial class InstanceHolder0098
     {
         public static dynamic Invoke() => throw Oculto.Chamada("InstanceHolder0098.Invoke");
+    }
+
+    internal static partial class InstanceHolder0112
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("InstanceHolder0112.Call");
     }
 
     internal static partial class InstanceHolder01311
@@ -113,12 +128,22 @@ namespace Singletons
         public static dynamic c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("InstanceHolder0152.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
+    internal static partial class InstanceHolder0158
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("InstanceHolder0158.Call");
+    }
+
     internal static partial class InstanceHolder0165
     {
         public static void Apply(global::System.Windows.Forms.Control a0, int a1) { a0.TabIndex = a1; }
         public static void Invoke(global::System.Windows.Forms.Control a0, int a1) { a0.TabIndex = a1; }
         public static void SetTabIndex(global::System.Windows.Forms.Control a0, int a1) { a0.TabIndex = a1; }
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control a0, int a1) { a0.TabIndex = a1; }
+    }
+
+    internal static partial class InstanceHolder0169
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("InstanceHolder0169.Call");
     }
 
     internal static partial class InstanceHolder0178
@@ -148,7 +173,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder023
     {
-        public static dynamic Apply(object a0) => throw Oculto.Chamada("InstanceHolder023.Apply");
+        public static dynamic Apply(global::DevExpress.XtraGrid.Columns.GridColumn a0) => throw Oculto.Chamada("InstanceHolder023.Apply");
     }
 
     internal static partial class InstanceHolder02311
@@ -163,14 +188,14 @@ namespace Singletons
 
     internal static partial class InstanceHolder0237
     {
-        public static dynamic Call() => throw Oculto.Chamada("InstanceHolder0237.Call");
+        public static global::DevExpress.XtraEditors.GridLookUpEdit Call() => throw Oculto.Chamada("InstanceHolder0237.Call");
         public static global::DevExpress.XtraEditors.SearchLookUpEdit CreateSearchLookUpEdit() => throw Oculto.Chamada("InstanceHolder0237.CreateSearchLookUpEdit");
         public static global::DevExpress.XtraEditors.SearchLookUpEdit Invoke() => throw Oculto.Chamada("InstanceHolder0237.Invoke");
     }
 
     internal static partial class InstanceHolder0239
     {
-        public static dynamic Call() => throw Oculto.Chamada("InstanceHolder0239.Call");
+        public static global::DevExpress.XtraGrid.Views.Grid.GridView Call() => throw Oculto.Chamada("InstanceHolder0239.Call");
         public static global::DevExpress.XtraGrid.Views.Grid.GridView CreateGridView() => throw Oculto.Chamada("InstanceHolder0239.CreateGridView");
         public static global::DevExpress.XtraGrid.Views.Grid.GridView Invoke() => throw Oculto.Chamada("InstanceHolder0239.Invoke");
     }
@@ -255,7 +280,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder04112
     {
-        public static string Invoke(object a0) => throw Oculto.Chamada("InstanceHolder04112.Invoke");
+        public static string Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("InstanceHolder04112.Invoke");
     }
 
     internal static partial class InstanceHolder0436
@@ -316,7 +341,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder04911
     {
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("InstanceHolder04911.Invoke");
+        public static void Invoke(global::DevExpress.XtraGrid.Views.Grid.GridView a0, string a1) => throw Oculto.Chamada("InstanceHolder04911.Invoke");
     }
 
     internal static partial class InstanceHolder04912
@@ -400,7 +425,7 @@ namespace Singletons
     internal static partial class InstanceHolder0616
     {
         public static void Apply(object a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) => throw Oculto.Chamada("InstanceHolder0616.Apply");
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("InstanceHolder0616.Invoke");
+        public static void Invoke(object a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) => throw Oculto.Chamada("InstanceHolder0616.Invoke");
         public static void SetView(object a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) => throw Oculto.Chamada("InstanceHolder0616.SetView");
     }
 
@@ -451,7 +476,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder0663
     {
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("InstanceHolder0663.Invoke");
+        public static void Invoke(global::DevExpress.XtraGrid.GridControl a0, string a1) => throw Oculto.Chamada("InstanceHolder0663.Invoke");
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.GridControl a0, string a1) => throw Oculto.Chamada("InstanceHolder0663.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
@@ -483,7 +508,7 @@ namespace Singletons
     internal static partial class InstanceHolder0707
     {
         public static void Apply(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.GridControl a1) => throw Oculto.Chamada("InstanceHolder0707.Apply");
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("InstanceHolder0707.Invoke");
+        public static void Invoke(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.GridControl a1) => throw Oculto.Chamada("InstanceHolder0707.Invoke");
     }
 
     internal static partial class InstanceHolder07112
@@ -544,6 +569,11 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("InstanceHolder0778.Invoke");
     }
 
+    internal static partial class InstanceHolder0795
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("InstanceHolder0795.Call");
+    }
+
     internal static partial class InstanceHolder0796
     {
         public static void Invoke() => throw Oculto.Chamada("InstanceHolder0796.Invoke");
@@ -600,7 +630,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder0887
     {
-        public static void Apply(global::DevExpress.XtraTab.XtraTabControl a0, object a1) => throw Oculto.Chamada("InstanceHolder0887.Apply");
+        public static void Apply(global::DevExpress.XtraTab.XtraTabControl a0, global::DevExpress.XtraTab.XtraTabPage a1) => throw Oculto.Chamada("InstanceHolder0887.Apply");
         public static void Invoke(global::DevExpress.XtraTab.XtraTabControl a0, global::DevExpress.XtraTab.XtraTabPage a1) => throw Oculto.Chamada("InstanceHolder0887.Invoke");
     }
 
@@ -616,7 +646,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder0903
     {
-        public static void Invoke(object a0, int a1) => throw Oculto.Chamada("InstanceHolder0903.Invoke");
+        public static void Invoke(global::DevExpress.XtraGrid.Columns.GridColumn a0, int a1) => throw Oculto.Chamada("InstanceHolder0903.Invoke");
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Columns.GridColumn a0, global::DevExpress.Utils.DefaultBoolean a1) => throw Oculto.Chamada("InstanceHolder0903.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
@@ -629,13 +659,18 @@ namespace Singletons
     internal static partial class InstanceHolder0917
     {
         public static void Apply(object a0, global::System.Windows.Forms.BindingSource a1) => throw Oculto.Chamada("InstanceHolder0917.Apply");
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("InstanceHolder0917.Invoke");
+        public static void Invoke(object a0, global::System.Windows.Forms.BindingSource a1) => throw Oculto.Chamada("InstanceHolder0917.Invoke");
         public static void SetDataSource(object a0, global::System.Windows.Forms.BindingSource a1) => throw Oculto.Chamada("InstanceHolder0917.SetDataSource");
     }
 
     internal static partial class InstanceHolder0925
     {
         public static void Invoke(global::System.Runtime.InteropServices.ComTypes.IConnectionPoint a0, object a1, ref int a2) => throw Oculto.Chamada("InstanceHolder0925.Invoke");
+    }
+
+    internal static partial class InstanceHolder0926
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("InstanceHolder0926.Call");
     }
 
     internal static partial class InstanceHolder09311
@@ -722,9 +757,24 @@ namespace Singletons
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1) => throw Oculto.Chamada("InstanceHolder1033.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
+    internal static partial class InstanceHolder1042
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("InstanceHolder1042.Call");
+    }
+
     internal static partial class InstanceHolder1044
     {
         public static void Invoke(object a0, int a1) => throw Oculto.Chamada("InstanceHolder1044.Invoke");
+    }
+
+    internal static partial class InstanceHolder10513
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("InstanceHolder10513.Call");
+    }
+
+    internal static partial class InstanceHolder1055
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("InstanceHolder1055.Call");
     }
 
     internal static partial class InstanceHolder1065
@@ -734,7 +784,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder107
     {
-        public static dynamic Apply(object a0) => throw Oculto.Chamada("InstanceHolder107.Apply");
+        public static dynamic Apply(global::DevExpress.XtraGrid.Columns.GridColumn a0) => throw Oculto.Chamada("InstanceHolder107.Apply");
     }
 
     internal static partial class InstanceHolder10912
@@ -796,6 +846,11 @@ namespace Singletons
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("InstanceHolder1148.Invoke");
     }
 
+    internal static partial class InstanceHolder115
+    {
+        public static void Call(object a0, string a1) => throw Oculto.Chamada("InstanceHolder115.Call");
+    }
+
     internal static partial class InstanceHolder11510
     {
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1) => throw Oculto.Chamada("InstanceHolder11510.c093289eb3e7cb49de9f810e3c8fb32ca");
@@ -854,12 +909,17 @@ namespace Singletons
 
     internal static partial class InstanceHolder1218
     {
-        public static void Invoke(object a0, global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler a1) => throw Oculto.Chamada("InstanceHolder1218.Invoke");
+        public static void Invoke(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler a1) => throw Oculto.Chamada("InstanceHolder1218.Invoke");
     }
 
     internal static partial class InstanceHolder1226
     {
         public static void Call(object a0, decimal a1) => throw Oculto.Chamada("InstanceHolder1226.Call");
+    }
+
+    internal static partial class InstanceHolder1229
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("InstanceHolder1229.Call");
     }
 
     internal static partial class InstanceHolder12313
@@ -900,12 +960,17 @@ namespace Singletons
 
     internal static partial class InstanceHolder1252
     {
-        public static void Invoke(object a0, global::DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler a1) => throw Oculto.Chamada("InstanceHolder1252.Invoke");
+        public static void Invoke(global::DevExpress.XtraGrid.Views.Grid.GridView a0, global::DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler a1) => throw Oculto.Chamada("InstanceHolder1252.Invoke");
     }
 
     internal static partial class InstanceHolder1262
     {
         public static dynamic Invoke() => throw Oculto.Chamada("InstanceHolder1262.Invoke");
+    }
+
+    internal static partial class InstanceHolder1276
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("InstanceHolder1276.Call");
     }
 
     internal static partial class InstanceHolder1279
@@ -915,6 +980,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder128
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("InstanceHolder128.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("InstanceHolder128.Invoke");
     }
 
@@ -945,6 +1011,11 @@ namespace Singletons
         public static void Invoke(global::DevExpress.XtraGrid.Columns.GridColumn a0, int a1) { a0.VisibleIndex = a1; }
         public static void SetVisibleIndex(global::DevExpress.XtraGrid.Columns.GridColumn a0, int a1) { a0.VisibleIndex = a1; }
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraGrid.Columns.GridColumn a0, int a1) { a0.VisibleIndex = a1; }
+    }
+
+    internal static partial class InstanceHolder13110
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("InstanceHolder13110.Call");
     }
 
     internal static partial class InstanceHolder1313
@@ -979,7 +1050,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder1359
     {
-        public static void Invoke(object a0) => throw Oculto.Chamada("InstanceHolder1359.Invoke");
+        public static void Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("InstanceHolder1359.Invoke");
     }
 
     internal static partial class InstanceHolder136
@@ -1011,7 +1082,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder1406
     {
-        public static int Invoke(object a0, ref object a1) => throw Oculto.Chamada("InstanceHolder1406.Invoke");
+        public static int Invoke(object a0, ref global::Sellalor.Thinfinity.IJSObject a1) => throw Oculto.Chamada("InstanceHolder1406.Invoke");
     }
 
     internal static partial class InstanceHolder1407
@@ -1041,11 +1112,6 @@ namespace Singletons
         public static void Invoke(global::FiscalBr.EFDFiscal.BlocoC.RegistroC197 a0, object a1) => throw Oculto.Chamada("InstanceHolder14610.Invoke");
     }
 
-    internal static partial class InstanceHolder1464
-    {
-        public static dynamic Call() => throw Oculto.Chamada("InstanceHolder1464.Call");
-    }
-
     internal static partial class InstanceHolder148
     {
         public static dynamic Apply(global::DevExpress.XtraEditors.TextEdit a0) => throw Oculto.Chamada("InstanceHolder148.Apply");
@@ -1064,6 +1130,11 @@ namespace Singletons
     internal static partial class InstanceHolder1492
     {
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1, bool a2) => throw Oculto.Chamada("InstanceHolder1492.c093289eb3e7cb49de9f810e3c8fb32ca");
+    }
+
+    internal static partial class InstanceHolder172
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("InstanceHolder172.Call");
     }
 
     internal static partial class InstanceHolder182
@@ -1091,6 +1162,11 @@ namespace Singletons
         public static object Invoke(object a0) => throw Oculto.Chamada("InstanceHolder392.Invoke");
     }
 
+    internal static partial class InstanceHolder472
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("InstanceHolder472.Call");
+    }
+
     internal static partial class InstanceHolder5
     {
         public static global::DevExpress.XtraEditors.Controls.LookUpColumnInfo Call(string a0, string a1) => throw Oculto.Chamada("InstanceHolder5.Call");
@@ -1109,12 +1185,12 @@ namespace Singletons
 
     internal static partial class InstanceHolder692
     {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("InstanceHolder692.Invoke");
+        public static dynamic Invoke(global::DevExpress.XtraNavBar.NavBarControl a0) => throw Oculto.Chamada("InstanceHolder692.Invoke");
     }
 
     internal static partial class InstanceHolder70
     {
-        public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("InstanceHolder70.Invoke");
+        public static void Invoke(global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit a0, bool a1) => throw Oculto.Chamada("InstanceHolder70.Invoke");
     }
 
     internal static partial class InstanceHolder71
@@ -1131,6 +1207,11 @@ namespace Singletons
     {
         public static dynamic Apply(global::DevExpress.XtraEditors.LookUpEdit a0) => throw Oculto.Chamada("InstanceHolder84.Apply");
         public static dynamic Invoke(global::DevExpress.XtraEditors.LookUpEdit a0) => throw Oculto.Chamada("InstanceHolder84.Invoke");
+    }
+
+    internal static partial class InstanceHolder93
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("InstanceHolder93.Call");
     }
 
     internal static partial class InstanceHolder98
@@ -1184,14 +1265,29 @@ namespace Singletons
         public static void Invoke(global::DevExpress.XtraNavBar.NavBarItem a0, object a1) => throw Oculto.Chamada("ItemAppearanceSetter.Invoke");
     }
 
+    internal static partial class ItemCountReader
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("ItemCountReader.Call");
+    }
+
     internal static partial class ItemCounter
     {
         public static int Invoke(object a0) => throw Oculto.Chamada("ItemCounter.Invoke");
     }
 
+    internal static partial class ItemFieldReader01
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("ItemFieldReader01.Call");
+    }
+
     internal static partial class ItemHintSetter
     {
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("ItemHintSetter.Invoke");
+        public static void Invoke(global::DevExpress.XtraBars.BarButtonItem a0, string a1) => throw Oculto.Chamada("ItemHintSetter.Invoke");
+    }
+
+    internal static partial class ItemIdReader
+    {
+        public static int Call(object a0) => throw Oculto.Chamada("ItemIdReader.Call");
     }
 
     internal static partial class ItemSubtotalSource

@@ -8,7 +8,7 @@ namespace Singletons
 {
     internal static partial class LabelControlFactory
     {
-        public static dynamic Call() => throw Oculto.Chamada("LabelControlFactory.Call");
+        public static global::DevExpress.XtraEditors.LabelControl Call() => throw Oculto.Chamada("LabelControlFactory.Call");
         public static global::DevExpress.XtraEditors.LabelControl Create() => throw Oculto.Chamada("LabelControlFactory.Create");
     }
 
@@ -41,6 +41,11 @@ namespace Singletons
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1) => throw Oculto.Chamada("LexerContext.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
+    internal static partial class ListAppender
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("ListAppender.Call");
+    }
+
     internal static partial class ListConverter
     {
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("ListConverter.Invoke");
@@ -49,11 +54,6 @@ namespace Singletons
     internal static partial class LookUpColumnFactory
     {
         public static global::DevExpress.XtraEditors.Controls.LookUpColumnInfo Call() => throw Oculto.Chamada("LookUpColumnFactory.Call");
-    }
-
-    internal static partial class LucidDune
-    {
-        public static dynamic Call(object a0, global::DevExpress.XtraEditors.TextEdit a1, global::System.Windows.Forms.Keys a2) => throw Oculto.Chamada("LucidDune.Call");
     }
 
     internal static partial class LucidHarbor

@@ -86,8 +86,13 @@ namespace Singletons
 
     internal static partial class MarkerSlot043
     {
-        public static dynamic Call() => throw Oculto.Chamada("MarkerSlot043.Call");
+        public static global::DevExpress.XtraGrid.GridControl Call() => throw Oculto.Chamada("MarkerSlot043.Call");
         public static global::DevExpress.XtraGrid.GridControl Invoke() => throw Oculto.Chamada("MarkerSlot043.Invoke");
+    }
+
+    internal static partial class MarkerSlot047
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("MarkerSlot047.Call");
     }
 
     internal static partial class MarkerSlot057
@@ -132,6 +137,11 @@ namespace Singletons
         public static bool Invoke(object a0) => throw Oculto.Chamada("MarkerSlot101.Invoke");
     }
 
+    internal static partial class MarkerSlot103
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("MarkerSlot103.Call");
+    }
+
     internal static partial class MarkerSlot110
     {
         public static dynamic Apply(object a0, decimal a1) => throw Oculto.Chamada("MarkerSlot110.Apply");
@@ -165,12 +175,12 @@ namespace Singletons
 
     internal static partial class MenuTextSetter
     {
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("MenuTextSetter.Invoke");
+        public static void Invoke(global::System.Windows.Forms.ToolStripMenuItem a0, object a1) => throw Oculto.Chamada("MenuTextSetter.Invoke");
     }
 
     internal static partial class MethodCallbackInvoker
     {
-        public static void Invoke(object a0, object a1, object a2) => throw Oculto.Chamada("MethodCallbackInvoker.Invoke");
+        public static void Invoke(object a0, global::Sellalor.Thinfinity.IJSObject a1, object a2) => throw Oculto.Chamada("MethodCallbackInvoker.Invoke");
     }
 
     internal static partial class ModuleOpenerFive

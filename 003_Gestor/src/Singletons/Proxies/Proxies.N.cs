@@ -26,6 +26,26 @@ namespace Singletons
         public static int c093289eb3e7cb49de9f810e3c8fb32ca(global::MDFe.Classes.Retorno.MDFeConsultaNaoEncerrado.MDFeRetConsMDFeNao a0) => throw Oculto.Chamada("Newel.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
+    internal static partial class NotaFieldReader01
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("NotaFieldReader01.Call");
+    }
+
+    internal static partial class NotaFieldReader02
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("NotaFieldReader02.Call");
+    }
+
+    internal static partial class NotaFieldReader03
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("NotaFieldReader03.Call");
+    }
+
+    internal static partial class NotaFieldReader04
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("NotaFieldReader04.Call");
+    }
+
     internal static partial class NotaFiscalStateChecker
     {
         public static void Invoke(object a0, bool a1, bool a2, bool a3) => throw Oculto.Chamada("NotaFiscalStateChecker.Invoke");
@@ -44,5 +64,10 @@ namespace Singletons
     internal static partial class NotaTextHolder
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("NotaTextHolder.Invoke");
+    }
+
+    internal static partial class NotaTextReader
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("NotaTextReader.Call");
     }
 }

@@ -58,7 +58,7 @@ namespace Singletons
 
     internal static partial class PropertyChangeObjectSetter
     {
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("PropertyChangeObjectSetter.Invoke");
+        public static void Invoke(object a0, global::Sellalor.Thinfinity.IJSObject a1) => throw Oculto.Chamada("PropertyChangeObjectSetter.Invoke");
     }
 
     internal static partial class PropertyOptionsApplier
@@ -79,11 +79,6 @@ namespace Singletons
     internal static partial class ProxyHolder03
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("ProxyHolder03.Invoke");
-    }
-
-    internal static partial class ProxyHolder04
-    {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("ProxyHolder04.Invoke");
     }
 
     internal static partial class ProxyHolder05

@@ -6,6 +6,11 @@ using Singletons;
 
 namespace Singletons
 {
+    internal static partial class SalesPipeline
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SalesPipeline.Call");
+    }
+
     internal static partial class SelfHolder004
     {
         public static dynamic Call(string a0, object a1) => throw Oculto.Chamada("SelfHolder004.Call");
@@ -39,6 +44,11 @@ namespace Singletons
         public static void Invoke(object a0, decimal a1) => throw Oculto.Chamada("SelfHolder044.Invoke");
     }
 
+    internal static partial class SelfHolder097
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("SelfHolder097.Call");
+    }
+
     internal static partial class SelfHolder1072
     {
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SelfHolder1072.Invoke");
@@ -51,7 +61,7 @@ namespace Singletons
 
     internal static partial class SelfHolder1172
     {
-        public static void Invoke(object a0, global::DevExpress.XtraBars.ItemClickEventHandler a1) => throw Oculto.Chamada("SelfHolder1172.Invoke");
+        public static void Invoke(global::DevExpress.XtraBars.BarButtonItem a0, global::DevExpress.XtraBars.ItemClickEventHandler a1) => throw Oculto.Chamada("SelfHolder1172.Invoke");
     }
 
     internal static partial class SelfHolder118
@@ -62,7 +72,7 @@ namespace Singletons
     internal static partial class SelfHolder1242
     {
         public static global::DevExpress.XtraGrid.Repository.ViewRepositoryCollection Apply(global::DevExpress.XtraGrid.GridControl a0) => throw Oculto.Chamada("SelfHolder1242.Apply");
-        public static global::DevExpress.XtraGrid.Repository.ViewRepositoryCollection Invoke(object a0) => throw Oculto.Chamada("SelfHolder1242.Invoke");
+        public static global::DevExpress.XtraGrid.Repository.ViewRepositoryCollection Invoke(global::DevExpress.XtraGrid.GridControl a0) => throw Oculto.Chamada("SelfHolder1242.Invoke");
     }
 
     internal static partial class SelfHolder1272
@@ -93,7 +103,7 @@ namespace Singletons
     internal static partial class SelfHolder18
     {
         public static void Apply(global::DevExpress.XtraGrid.GridControl a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) => throw Oculto.Chamada("SelfHolder18.Apply");
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SelfHolder18.Invoke");
+        public static void Invoke(global::DevExpress.XtraGrid.GridControl a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) => throw Oculto.Chamada("SelfHolder18.Invoke");
     }
 
     internal static partial class SelfHolder35
@@ -114,6 +124,7 @@ namespace Singletons
     internal static partial class SelfHolder43
     {
         public static int Call(object a0) => throw Oculto.Chamada("SelfHolder43.Call");
+        public static int Invoke(object a0) => throw Oculto.Chamada("SelfHolder43.Invoke");
     }
 
     internal static partial class SelfHolder5
@@ -139,11 +150,6 @@ namespace Singletons
     internal static partial class SelfInstanceHolder008
     {
         public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("SelfInstanceHolder008.Invoke");
-    }
-
-    internal static partial class SelfInstanceHolder0132
-    {
-        public static bool Call(ref object a0) => throw Oculto.Chamada("SelfInstanceHolder0132.Call");
     }
 
     internal static partial class SelfInstanceHolder0192
@@ -198,7 +204,7 @@ namespace Singletons
 
     internal static partial class SelfInstanceHolder094
     {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SelfInstanceHolder094.Invoke");
+        public static global::Sellalor.Thinfinity.IJSEvents Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SelfInstanceHolder094.Invoke");
     }
 
     internal static partial class SelfInstanceHolder0952
@@ -218,6 +224,11 @@ namespace Singletons
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SelfInstanceHolder102.Invoke");
     }
 
+    internal static partial class SelfInstanceHolder1132
+    {
+        public static void Call(object a0, string a1) => throw Oculto.Chamada("SelfInstanceHolder1132.Call");
+    }
+
     internal static partial class SelfInstanceHolder1182
     {
         public static object Invoke(object a0) => throw Oculto.Chamada("SelfInstanceHolder1182.Invoke");
@@ -225,12 +236,12 @@ namespace Singletons
 
     internal static partial class SelfInstanceHolder120
     {
-        public static global::DevExpress.XtraBars.LinkPersistInfo Call(object a0) => throw Oculto.Chamada("SelfInstanceHolder120.Call");
+        public static global::DevExpress.XtraBars.LinkPersistInfo Call(global::DevExpress.XtraBars.BarButtonItem a0) => throw Oculto.Chamada("SelfInstanceHolder120.Call");
     }
 
     internal static partial class SelfInstanceHolder127
     {
-        public static dynamic Call() => throw Oculto.Chamada("SelfInstanceHolder127.Call");
+        public static global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Call() => throw Oculto.Chamada("SelfInstanceHolder127.Call");
     }
 
     internal static partial class SelfInstanceHolder131
@@ -294,6 +305,11 @@ namespace Singletons
         public static string ToDisplayString(object a0) => throw Oculto.Chamada("SelfTypedHolder030.ToDisplayString");
     }
 
+    internal static partial class SelfTypedHolder032
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SelfTypedHolder032.Call");
+    }
+
     internal static partial class SelfTypedHolder035
     {
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SelfTypedHolder035.Invoke");
@@ -304,9 +320,19 @@ namespace Singletons
         public static decimal? Invoke(object a0) => throw Oculto.Chamada("SelfTypedHolder050.Invoke");
     }
 
+    internal static partial class SelfTypedHolder079
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SelfTypedHolder079.Call");
+    }
+
     internal static partial class SelfTypedHolder090
     {
         public static void MapPropertyWithOptions(global::FluentNHibernate.Mapping.PropertyPart a0, string a1) => throw Oculto.Chamada("SelfTypedHolder090.MapPropertyWithOptions");
+    }
+
+    internal static partial class SelfTypedHolder096
+    {
+        public static void Call(global::NHibernate.Criterion.Disjunction a0, object a1) => throw Oculto.Chamada("SelfTypedHolder096.Call");
     }
 
     internal static partial class SelfTypedHolder097
@@ -383,15 +409,14 @@ namespace Singletons
         public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("Sentinel060.Invoke");
     }
 
+    internal static partial class Sentinel0762
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("Sentinel0762.Call");
+    }
+
     internal static partial class Sentinel082
     {
         public static int GetSelectedIndex(global::DevExpress.XtraEditors.ComboListEditBase a0) => a0.SelectedIndex;
-    }
-
-    internal static partial class Sentinel0832
-    {
-        public static object GetStatus(object a0) => throw Oculto.Chamada("Sentinel0832.GetStatus");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("Sentinel0832.Invoke");
     }
 
     internal static partial class Sentinel0852
@@ -406,7 +431,12 @@ namespace Singletons
 
     internal static partial class Sentinel096
     {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("Sentinel096.Invoke");
+        public static global::Sellalor.Thinfinity.IJSMethods Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("Sentinel096.Invoke");
+    }
+
+    internal static partial class Sentinel0972
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("Sentinel0972.Call");
     }
 
     internal static partial class Sentinel098
@@ -490,6 +520,11 @@ namespace Singletons
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control a0, global::System.Drawing.Point a1) { a0.Location = a1; }
     }
 
+    internal static partial class Sentinel1432
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("Sentinel1432.Call");
+    }
+
     internal static partial class SentinelHolder02
     {
         public static bool Invoke(object a0) => throw Oculto.Chamada("SentinelHolder02.Invoke");
@@ -498,6 +533,11 @@ namespace Singletons
     internal static partial class SentinelHolder10
     {
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1) => throw Oculto.Chamada("SentinelHolder10.c093289eb3e7cb49de9f810e3c8fb32ca");
+    }
+
+    internal static partial class SentinelHolder101
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SentinelHolder101.Call");
     }
 
     internal static partial class SentinelHolder107
@@ -531,9 +571,19 @@ namespace Singletons
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SentinelHolder14.Invoke");
     }
 
+    internal static partial class SentinelHolder55
+    {
+        public static void Call(object a0, string a1) => throw Oculto.Chamada("SentinelHolder55.Call");
+    }
+
     internal static partial class SentinelHolder64
     {
         public static int Invoke(object a0) => throw Oculto.Chamada("SentinelHolder64.Invoke");
+    }
+
+    internal static partial class SentinelHolder66
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SentinelHolder66.Call");
     }
 
     internal static partial class SentinelHolder67
@@ -552,6 +602,11 @@ namespace Singletons
     internal static partial class SentinelHolder93
     {
         public static string Invoke(object a0, string a1) => throw Oculto.Chamada("SentinelHolder93.Invoke");
+    }
+
+    internal static partial class SentinelHolder95
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("SentinelHolder95.Call");
     }
 
     internal static partial class SentinelHolder96
@@ -625,7 +680,7 @@ namespace Singletons
 
     internal static partial class ServiceHolder090
     {
-        public static void Invoke(object a0, int a1) => throw Oculto.Chamada("ServiceHolder090.Invoke");
+        public static void Invoke(global::DevExpress.XtraBars.BarButtonItem a0, int a1) => throw Oculto.Chamada("ServiceHolder090.Invoke");
     }
 
     internal static partial class ServiceHolder096
@@ -635,6 +690,7 @@ namespace Singletons
 
     internal static partial class ServiceHolder099
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("ServiceHolder099.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("ServiceHolder099.Invoke");
     }
 
@@ -676,6 +732,11 @@ namespace Singletons
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SharedHolder011.Invoke");
     }
 
+    internal static partial class SharedHolder015
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("SharedHolder015.Call");
+    }
+
     internal static partial class SharedHolder029
     {
         public static object Invoke(object a0) => throw Oculto.Chamada("SharedHolder029.Invoke");
@@ -689,6 +750,11 @@ namespace Singletons
     internal static partial class SharedHolder049
     {
         public static dynamic Invoke(global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection a0) => throw Oculto.Chamada("SharedHolder049.Invoke");
+    }
+
+    internal static partial class SharedHolder068
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SharedHolder068.Call");
     }
 
     internal static partial class SharedHolder080
@@ -714,6 +780,7 @@ namespace Singletons
 
     internal static partial class SharedHolder37
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SharedHolder37.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SharedHolder37.Invoke");
     }
 
@@ -727,11 +794,6 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SharedSingleton048.Invoke");
     }
 
-    internal static partial class SharedSingleton059
-    {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SharedSingleton059.Invoke");
-    }
-
     internal static partial class SharedSingleton064
     {
         public static void Invoke(object a0) => throw Oculto.Chamada("SharedSingleton064.Invoke");
@@ -740,6 +802,11 @@ namespace Singletons
     internal static partial class SharedSingleton092
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SharedSingleton092.Invoke");
+    }
+
+    internal static partial class SharedSingleton093
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SharedSingleton093.Call");
     }
 
     internal static partial class SharedSingleton097
@@ -757,6 +824,16 @@ namespace Singletons
     internal static partial class SharedSingleton130
     {
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SharedSingleton130.Invoke");
+    }
+
+    internal static partial class SharedSingleton135
+    {
+        public static object Call(object a0) => throw Oculto.Chamada("SharedSingleton135.Call");
+    }
+
+    internal static partial class SharedSingleton146
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SharedSingleton146.Call");
     }
 
     internal static partial class Singleton063
@@ -792,11 +869,6 @@ namespace Singletons
         public static object c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("SingletonHolder00122.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
-    internal static partial class SingletonHolder0017
-    {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder0017.Invoke");
-    }
-
     internal static partial class SingletonHolder002
     {
         public static dynamic Invoke(object a0, int a1) => throw Oculto.Chamada("SingletonHolder002.Invoke");
@@ -810,6 +882,11 @@ namespace Singletons
     internal static partial class SingletonHolder0022
     {
         public static void Execute() => throw Oculto.Chamada("SingletonHolder0022.Execute");
+    }
+
+    internal static partial class SingletonHolder00222
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder00222.Call");
     }
 
     internal static partial class SingletonHolder00314
@@ -855,6 +932,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder0064
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder0064.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder0064.Invoke");
     }
 
@@ -896,7 +974,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder01016
     {
-        public static dynamic Call() => throw Oculto.Chamada("SingletonHolder01016.Call");
+        public static global::DevExpress.XtraEditors.DateEdit Call() => throw Oculto.Chamada("SingletonHolder01016.Call");
         public static global::DevExpress.XtraEditors.DateEdit Invoke() => throw Oculto.Chamada("SingletonHolder01016.Invoke");
     }
 
@@ -907,9 +985,9 @@ namespace Singletons
 
     internal static partial class SingletonHolder0102
     {
-        public static void Apply(object a0, string a1) => throw Oculto.Chamada("SingletonHolder0102.Apply");
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("SingletonHolder0102.Invoke");
-        public static void SetDisplayMember(object a0, string a1) => throw Oculto.Chamada("SingletonHolder0102.SetDisplayMember");
+        public static void Apply(global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase a0, string a1) { a0.DisplayMember = a1; }
+        public static void Invoke(global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase a0, string a1) { a0.DisplayMember = a1; }
+        public static void SetDisplayMember(global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase a0, string a1) { a0.DisplayMember = a1; }
     }
 
     internal static partial class SingletonHolder01025
@@ -966,7 +1044,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder01321
     {
-        public static string Call(object a0) => throw Oculto.Chamada("SingletonHolder01321.Call");
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder01321.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder01321.Invoke");
     }
 
@@ -1095,7 +1173,7 @@ namespace Singletons
     internal static partial class SingletonHolder0232
     {
         public static global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Apply(object a0) => throw Oculto.Chamada("SingletonHolder0232.Apply");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder0232.Invoke");
+        public static dynamic Invoke(global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit a0) => throw Oculto.Chamada("SingletonHolder0232.Invoke");
     }
 
     internal static partial class SingletonHolder0234
@@ -1127,6 +1205,16 @@ namespace Singletons
     internal static partial class SingletonHolder0254
     {
         public static void Apply(object a0, global::DevExpress.XtraEditors.Controls.TextEditStyles a1) => throw Oculto.Chamada("SingletonHolder0254.Apply");
+    }
+
+    internal static partial class SingletonHolder02611
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder02611.Call");
+    }
+
+    internal static partial class SingletonHolder0265
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder0265.Call");
     }
 
     internal static partial class SingletonHolder02715
@@ -1164,7 +1252,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder02816
     {
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder02816.Invoke");
+        public static void Invoke(global::DevExpress.XtraBars.BarButtonItem a0, object a1) => throw Oculto.Chamada("SingletonHolder02816.Invoke");
     }
 
     internal static partial class SingletonHolder0288
@@ -1283,7 +1371,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder03712
     {
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder03712.Invoke");
+        public static void Invoke(object a0, global::Sellalor.Thinfinity.IJSObject a1) => throw Oculto.Chamada("SingletonHolder03712.Invoke");
     }
 
     internal static partial class SingletonHolder03717
@@ -1328,6 +1416,11 @@ namespace Singletons
         public static dynamic Format(string a0, object a1, object a2) => throw Oculto.Chamada("SingletonHolder03911.Format");
         public static dynamic Invoke(string a0, object a1, object a2) => throw Oculto.Chamada("SingletonHolder03911.Invoke");
         public static dynamic InvokeStatic(string a0, object a1, object a2) => throw Oculto.Chamada("SingletonHolder03911.InvokeStatic");
+    }
+
+    internal static partial class SingletonHolder03912
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder03912.Call");
     }
 
     internal static partial class SingletonHolder03919
@@ -1380,6 +1473,11 @@ namespace Singletons
         public static dynamic Invoke(global::DevExpress.XtraEditors.CheckedListBoxControl a0) => throw Oculto.Chamada("SingletonHolder0423.Invoke");
     }
 
+    internal static partial class SingletonHolder04411
+    {
+        public static void Call(object a0, string a1) => throw Oculto.Chamada("SingletonHolder04411.Call");
+    }
+
     internal static partial class SingletonHolder04421
     {
         public static dynamic Invoke(int a0, bool a1, object a2) => throw Oculto.Chamada("SingletonHolder04421.Invoke");
@@ -1388,6 +1486,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder04510
     {
+        public static int Call(object a0) => throw Oculto.Chamada("SingletonHolder04510.Call");
         public static int Invoke(object a0) => throw Oculto.Chamada("SingletonHolder04510.Invoke");
     }
 
@@ -1407,6 +1506,11 @@ namespace Singletons
         public static bool Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder0459.Invoke");
     }
 
+    internal static partial class SingletonHolder04612
+    {
+        public static global::NHibernate.Criterion.Disjunction Invoke() => throw Oculto.Chamada("SingletonHolder04612.Invoke");
+    }
+
     internal static partial class SingletonHolder04613
     {
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder04613.Invoke");
@@ -1415,6 +1519,11 @@ namespace Singletons
     internal static partial class SingletonHolder0462
     {
         public static dynamic Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder0462.Invoke");
+    }
+
+    internal static partial class SingletonHolder04622
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder04622.Call");
     }
 
     internal static partial class SingletonHolder0467
@@ -1487,8 +1596,14 @@ namespace Singletons
         public static int Call(object a0) => throw Oculto.Chamada("SingletonHolder0522.Call");
     }
 
+    internal static partial class SingletonHolder05321
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder05321.Call");
+    }
+
     internal static partial class SingletonHolder0533
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder0533.Call");
         public static global::System.DateTime Invoke(object a0) => throw Oculto.Chamada("SingletonHolder0533.Invoke");
     }
 
@@ -1497,9 +1612,19 @@ namespace Singletons
         public static dynamic Invoke(object a0, global::NHibernate.Transform.IResultTransformer a1) => throw Oculto.Chamada("SingletonHolder0534.Invoke");
     }
 
+    internal static partial class SingletonHolder0535
+    {
+        public static dynamic Invoke(string a0, global::System.DateTime a1, global::System.DateTime a2) => throw Oculto.Chamada("SingletonHolder0535.Invoke");
+    }
+
     internal static partial class SingletonHolder0536
     {
         public static void Apply(object a0, decimal a1) => throw Oculto.Chamada("SingletonHolder0536.Apply");
+    }
+
+    internal static partial class SingletonHolder05410
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder05410.Call");
     }
 
     internal static partial class SingletonHolder05425
@@ -1510,11 +1635,6 @@ namespace Singletons
     internal static partial class SingletonHolder0546
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder0546.Invoke");
-    }
-
-    internal static partial class SingletonHolder05515
-    {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder05515.Invoke");
     }
 
     internal static partial class SingletonHolder05516
@@ -1575,6 +1695,11 @@ namespace Singletons
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder0588.Invoke");
     }
 
+    internal static partial class SingletonHolder05912
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder05912.Call");
+    }
+
     internal static partial class SingletonHolder05922
     {
         public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("SingletonHolder05922.Invoke");
@@ -1598,6 +1723,16 @@ namespace Singletons
     internal static partial class SingletonHolder06125
     {
         public static dynamic Invoke() => throw Oculto.Chamada("SingletonHolder06125.Invoke");
+    }
+
+    internal static partial class SingletonHolder06224
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder06224.Call");
+    }
+
+    internal static partial class SingletonHolder0623
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder0623.Call");
     }
 
     internal static partial class SingletonHolder06312
@@ -1659,12 +1794,12 @@ namespace Singletons
 
     internal static partial class SingletonHolder06711
     {
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder06711.Invoke");
+        public static void Invoke(global::DevExpress.XtraBars.BarStaticItem a0, object a1) => throw Oculto.Chamada("SingletonHolder06711.Invoke");
     }
 
     internal static partial class SingletonHolder0677
     {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder0677.Invoke");
+        public static global::Sellalor.Thinfinity.IJSProperties Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SingletonHolder0677.Invoke");
     }
 
     internal static partial class SingletonHolder06815
@@ -1675,6 +1810,11 @@ namespace Singletons
     internal static partial class SingletonHolder06910
     {
         public static object Invoke(object a0) => throw Oculto.Chamada("SingletonHolder06910.Invoke");
+    }
+
+    internal static partial class SingletonHolder06911
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder06911.Call");
     }
 
     internal static partial class SingletonHolder06916
@@ -1689,7 +1829,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder0702
     {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder0702.Invoke");
+        public static global::Sellalor.Thinfinity.IJSObjects Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SingletonHolder0702.Invoke");
     }
 
     internal static partial class SingletonHolder0711
@@ -1821,14 +1961,15 @@ namespace Singletons
 
     internal static partial class SingletonHolder0808
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder0808.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder0808.Invoke");
     }
 
     internal static partial class SingletonHolder081
     {
-        public static global::DevExpress.XtraEditors.Controls.EditorButtonCollection Apply(object a0) => throw Oculto.Chamada("SingletonHolder081.Apply");
-        public static global::DevExpress.XtraEditors.Controls.EditorButtonCollection GetButtons(object a0) => throw Oculto.Chamada("SingletonHolder081.GetButtons");
-        public static global::DevExpress.XtraEditors.Controls.EditorButtonCollection Invoke(object a0) => throw Oculto.Chamada("SingletonHolder081.Invoke");
+        public static global::DevExpress.XtraEditors.Controls.EditorButtonCollection Apply(global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit a0) => a0.Buttons;
+        public static global::DevExpress.XtraEditors.Controls.EditorButtonCollection GetButtons(global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit a0) => a0.Buttons;
+        public static global::DevExpress.XtraEditors.Controls.EditorButtonCollection Invoke(global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit a0) => a0.Buttons;
     }
 
     internal static partial class SingletonHolder08110
@@ -1858,6 +1999,11 @@ namespace Singletons
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1) => throw Oculto.Chamada("SingletonHolder0817.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
+    internal static partial class SingletonHolder0818
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder0818.Call");
+    }
+
     internal static partial class SingletonHolder0820
     {
         public static global::SuperNF.Classes.NFeRetornoEvento Invoke(global::SuperNF.NFe a0, object a1) => throw Oculto.Chamada("SingletonHolder0820.Invoke");
@@ -1873,11 +2019,21 @@ namespace Singletons
         public static dynamic Invoke(object a0, int a1) => throw Oculto.Chamada("SingletonHolder084.Invoke");
     }
 
+    internal static partial class SingletonHolder08413
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder08413.Call");
+    }
+
     internal static partial class SingletonHolder08416
     {
         public static void Apply(object a0) => throw Oculto.Chamada("SingletonHolder08416.Apply");
         public static void Call(object a0) => throw Oculto.Chamada("SingletonHolder08416.Call");
         public static void LoadForm(object a0) => throw Oculto.Chamada("SingletonHolder08416.LoadForm");
+    }
+
+    internal static partial class SingletonHolder08423
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("SingletonHolder08423.Call");
     }
 
     internal static partial class SingletonHolder0845
@@ -1918,6 +2074,11 @@ namespace Singletons
     {
         public static void Call(object a0, string a1) => throw Oculto.Chamada("SingletonHolder08614.Call");
         public static void Invoke(object a0, string a1) => throw Oculto.Chamada("SingletonHolder08614.Invoke");
+    }
+
+    internal static partial class SingletonHolder088
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder088.Call");
     }
 
     internal static partial class SingletonHolder08810
@@ -1967,6 +2128,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder0905
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder0905.Call");
         public static object Invoke(object a0) => throw Oculto.Chamada("SingletonHolder0905.Invoke");
         public static dynamic c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("SingletonHolder0905.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
@@ -2009,6 +2171,11 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder0939.Invoke");
     }
 
+    internal static partial class SingletonHolder09415
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder09415.Call");
+    }
+
     internal static partial class SingletonHolder0947
     {
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1) => throw Oculto.Chamada("SingletonHolder0947.c093289eb3e7cb49de9f810e3c8fb32ca");
@@ -2035,7 +2202,7 @@ namespace Singletons
     internal static partial class SingletonHolder09525
     {
         public static dynamic Add(object a0, object a1) => throw Oculto.Chamada("SingletonHolder09525.Add");
-        public static global::NHibernate.ICriteria Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder09525.Call");
+        public static dynamic Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder09525.Call");
         public static dynamic Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder09525.Invoke");
     }
 
@@ -2046,18 +2213,30 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder09622.Invoke");
     }
 
+    internal static partial class SingletonHolder09710
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder09710.Call");
+    }
+
+    internal static partial class SingletonHolder09712
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder09712.Call");
+    }
+
     internal static partial class SingletonHolder09717
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder09717.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder09717.Invoke");
     }
 
     internal static partial class SingletonHolder09719
     {
-        public static void Apply(object a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("SingletonHolder09719.Apply");
+        public static void Apply(global::DevExpress.XtraTab.XtraTabPage a0, global::System.Drawing.Size a1) => throw Oculto.Chamada("SingletonHolder09719.Apply");
     }
 
     internal static partial class SingletonHolder09819
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder09819.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder09819.Invoke");
         public static dynamic c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("SingletonHolder09819.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
@@ -2243,11 +2422,16 @@ namespace Singletons
         public static void Execute() => throw Oculto.Chamada("SingletonHolder1092.Execute");
     }
 
+    internal static partial class SingletonHolder10921
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("SingletonHolder10921.Call");
+    }
+
     internal static partial class SingletonHolder10929
     {
         public static bool Call(object a0, string a1) => throw Oculto.Chamada("SingletonHolder10929.Call");
         public static bool Execute(object a0, string a1) => throw Oculto.Chamada("SingletonHolder10929.Execute");
-        public static bool Invoke(object a0, string a1) => throw Oculto.Chamada("SingletonHolder10929.Invoke");
+        public static bool Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder10929.Invoke");
         public static dynamic Run(object a0, string a1) => throw Oculto.Chamada("SingletonHolder10929.Run");
         public static bool c579af201a053d118931ef6c56b60d873(object a0, string a1) => throw Oculto.Chamada("SingletonHolder10929.c579af201a053d118931ef6c56b60d873");
     }
@@ -2256,6 +2440,11 @@ namespace Singletons
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder1093.Invoke");
         public static void Set(object a0, object a1) => throw Oculto.Chamada("SingletonHolder1093.Set");
+    }
+
+    internal static partial class SingletonHolder1094
+    {
+        public static void Call(object a0, string a1) => throw Oculto.Chamada("SingletonHolder1094.Call");
     }
 
     internal static partial class SingletonHolder110
@@ -2279,6 +2468,11 @@ namespace Singletons
         public static dynamic Invoke(global::SuperNF.Classes.NFeRetornoEvento a0) => throw Oculto.Chamada("SingletonHolder1109.Invoke");
     }
 
+    internal static partial class SingletonHolder11124
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("SingletonHolder11124.Call");
+    }
+
     internal static partial class SingletonHolder1118
     {
         public static dynamic c579af201a053d118931ef6c56b60d873() => throw Oculto.Chamada("SingletonHolder1118.c579af201a053d118931ef6c56b60d873");
@@ -2299,6 +2493,11 @@ namespace Singletons
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder11224.Invoke");
     }
 
+    internal static partial class SingletonHolder11226
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder11226.Call");
+    }
+
     internal static partial class SingletonHolder11228
     {
         public static void Call(object a0, global::System.EventHandler a1) => throw Oculto.Chamada("SingletonHolder11228.Call");
@@ -2311,14 +2510,20 @@ namespace Singletons
 
     internal static partial class SingletonHolder11311
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder11311.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder11311.Invoke");
+    }
+
+    internal static partial class SingletonHolder11316
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder11316.Call");
     }
 
     internal static partial class SingletonHolder11320
     {
-        public static dynamic Call() => throw Oculto.Chamada("SingletonHolder11320.Call");
+        public static global::System.Windows.Forms.Label Call() => throw Oculto.Chamada("SingletonHolder11320.Call");
         public static global::System.Windows.Forms.Label Create() => throw Oculto.Chamada("SingletonHolder11320.Create");
-        public static dynamic Invoke() => throw Oculto.Chamada("SingletonHolder11320.Invoke");
+        public static global::System.Windows.Forms.Label Invoke() => throw Oculto.Chamada("SingletonHolder11320.Invoke");
         public static global::System.Windows.Forms.Label c579af201a053d118931ef6c56b60d873() => throw Oculto.Chamada("SingletonHolder11320.c579af201a053d118931ef6c56b60d873");
     }
 
@@ -2330,6 +2535,11 @@ namespace Singletons
     internal static partial class SingletonHolder11325
     {
         public static void Call(global::System.Windows.Forms.PictureBox a0, object a1) => throw Oculto.Chamada("SingletonHolder11325.Call");
+    }
+
+    internal static partial class SingletonHolder11327
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("SingletonHolder11327.Call");
     }
 
     internal static partial class SingletonHolder11411
@@ -2362,6 +2572,11 @@ namespace Singletons
     {
         public static dynamic Call(string a0, string a1) => throw Oculto.Chamada("SingletonHolder1157.Call");
         public static string Read(string a0, string a1) => throw Oculto.Chamada("SingletonHolder1157.Read");
+    }
+
+    internal static partial class SingletonHolder11610
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder11610.Call");
     }
 
     internal static partial class SingletonHolder11625
@@ -2545,6 +2760,11 @@ namespace Singletons
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder12623.Invoke");
     }
 
+    internal static partial class SingletonHolder1272
+    {
+        public static int Call(object a0) => throw Oculto.Chamada("SingletonHolder1272.Call");
+    }
+
     internal static partial class SingletonHolder12725
     {
         public static dynamic Combine(object a0, object a1) => throw Oculto.Chamada("SingletonHolder12725.Combine");
@@ -2612,7 +2832,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder1322
     {
-        public static global::DevExpress.XtraEditors.Repository.RepositoryItemCollection Invoke(object a0) => throw Oculto.Chamada("SingletonHolder1322.Invoke");
+        public static global::DevExpress.XtraEditors.Repository.RepositoryItemCollection Invoke(global::DevExpress.XtraGrid.GridControl a0) => throw Oculto.Chamada("SingletonHolder1322.Invoke");
     }
 
     internal static partial class SingletonHolder13221
@@ -2662,21 +2882,26 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder13425.Invoke");
     }
 
+    internal static partial class SingletonHolder1344
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder1344.Call");
+    }
+
     internal static partial class SingletonHolder1348
     {
-        public static void Apply(object a0, string a1) => throw Oculto.Chamada("SingletonHolder1348.Apply");
-        public static void Invoke(object a0, string a1) => throw Oculto.Chamada("SingletonHolder1348.Invoke");
-        public static void SetNullText(object a0, string a1) => throw Oculto.Chamada("SingletonHolder1348.SetNullText");
+        public static void Apply(global::DevExpress.XtraEditors.Repository.RepositoryItem a0, string a1) { a0.NullText = a1; }
+        public static void Invoke(global::DevExpress.XtraEditors.Repository.RepositoryItem a0, string a1) { a0.NullText = a1; }
+        public static void SetNullText(global::DevExpress.XtraEditors.Repository.RepositoryItem a0, string a1) { a0.NullText = a1; }
     }
 
     internal static partial class SingletonHolder13517
     {
-        public static void Invoke(object a0, global::System.Windows.Forms.KeyEventHandler a1) => throw Oculto.Chamada("SingletonHolder13517.Invoke");
+        public static void Invoke(global::DevExpress.XtraGrid.GridControl a0, global::System.Windows.Forms.KeyEventHandler a1) => throw Oculto.Chamada("SingletonHolder13517.Invoke");
     }
 
     internal static partial class SingletonHolder13518
     {
-        public static int Invoke(object a0) => throw Oculto.Chamada("SingletonHolder13518.Invoke");
+        public static int Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SingletonHolder13518.Invoke");
     }
 
     internal static partial class SingletonHolder1355
@@ -2760,6 +2985,11 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder1421.Invoke");
     }
 
+    internal static partial class SingletonHolder14213
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("SingletonHolder14213.Call");
+    }
+
     internal static partial class SingletonHolder14225
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder14225.Invoke");
@@ -2829,7 +3059,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder1505
     {
-        public static void Invoke(object a0, object a1, object a2) => throw Oculto.Chamada("SingletonHolder1505.Invoke");
+        public static void Invoke(object a0, global::Sellalor.Thinfinity.IJSObject a1, object a2) => throw Oculto.Chamada("SingletonHolder1505.Invoke");
     }
 
     internal static partial class SingletonHolder163
@@ -2945,6 +3175,11 @@ namespace Singletons
         public static void BaseDispose(object a0, bool a1) => throw Oculto.Chamada("SingletonHolder632.BaseDispose");
     }
 
+    internal static partial class SingletonHolder65
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("SingletonHolder65.Call");
+    }
+
     internal static partial class SingletonHolder70
     {
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder70.Invoke");
@@ -3008,9 +3243,19 @@ namespace Singletons
         public static decimal Invoke(object a0) => throw Oculto.Chamada("SingletonHolder872.Invoke");
     }
 
+    internal static partial class SingletonHolder88
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder88.Call");
+    }
+
     internal static partial class SingletonHolder884
     {
         public static dynamic c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("SingletonHolder884.c093289eb3e7cb49de9f810e3c8fb32ca");
+    }
+
+    internal static partial class SingletonHolder903
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder903.Call");
     }
 
     internal static partial class SingletonHolder913
@@ -3031,11 +3276,6 @@ namespace Singletons
         public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder933.Call");
         public static object Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder933.Invoke");
         public static void Save(object a0, object a1) => throw Oculto.Chamada("SingletonHolder933.Save");
-    }
-
-    internal static partial class SingletonHolder963
-    {
-        public static dynamic Call(ref object a0) => throw Oculto.Chamada("SingletonHolder963.Call");
     }
 
     internal static partial class Slot001
@@ -3119,9 +3359,14 @@ namespace Singletons
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("Slot114.Invoke");
     }
 
+    internal static partial class Slot124
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("Slot124.Call");
+    }
+
     internal static partial class Slot125
     {
-        public static void Invoke(object a0, global::DevExpress.Utils.SuperToolTip a1) => throw Oculto.Chamada("Slot125.Invoke");
+        public static void Invoke(global::DevExpress.XtraBars.BarButtonItem a0, global::DevExpress.Utils.SuperToolTip a1) => throw Oculto.Chamada("Slot125.Invoke");
     }
 
     internal static partial class Slot132
@@ -3259,7 +3504,7 @@ namespace Singletons
 
     internal static partial class StaticHolder031
     {
-        public static void Invoke(object a0, string a1, object a2) => throw Oculto.Chamada("StaticHolder031.Invoke");
+        public static void Invoke(global::Sellalor.Thinfinity.IJSObject a0, string a1, global::Sellalor.Thinfinity.IJSArguments a2) => throw Oculto.Chamada("StaticHolder031.Invoke");
     }
 
     internal static partial class StaticHolder0322
@@ -3369,6 +3614,7 @@ namespace Singletons
 
     internal static partial class StaticHolder0922
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("StaticHolder0922.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("StaticHolder0922.Invoke");
     }
 
@@ -3415,6 +3661,11 @@ namespace Singletons
         public static void Invoke(global::System.Drawing.Image a0, global::System.IO.MemoryStream a1, object a2) => throw Oculto.Chamada("StaticHolder1143.Invoke");
     }
 
+    internal static partial class StaticHolder115
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("StaticHolder115.Call");
+    }
+
     internal static partial class StaticHolder1152
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("StaticHolder1152.Invoke");
@@ -3452,6 +3703,7 @@ namespace Singletons
 
     internal static partial class StaticHolder127
     {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("StaticHolder127.Call");
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("StaticHolder127.Invoke");
     }
 
@@ -3473,13 +3725,23 @@ namespace Singletons
         public static dynamic Invoke(ref decimal a0, string a1) => throw Oculto.Chamada("StaticHolder1304.Invoke");
     }
 
+    internal static partial class StaticHolder132
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("StaticHolder132.Call");
+    }
+
     internal static partial class StaticHolder1413
     {
-        public static void Apply(object a0) => throw Oculto.Chamada("StaticHolder1413.Apply");
+        public static void Apply(global::DevExpress.XtraTab.XtraTabPage a0) => throw Oculto.Chamada("StaticHolder1413.Apply");
         public static void Call(object a0) => throw Oculto.Chamada("StaticHolder1413.Call");
         public static void Invoke(object a0) => throw Oculto.Chamada("StaticHolder1413.Invoke");
         public static void PerformLayout(object a0) => throw Oculto.Chamada("StaticHolder1413.PerformLayout");
         public static void c579af201a053d118931ef6c56b60d873(object a0) => throw Oculto.Chamada("StaticHolder1413.c579af201a053d118931ef6c56b60d873");
+    }
+
+    internal static partial class StaticHolder1434
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("StaticHolder1434.Call");
     }
 
     internal static partial class StaticHolder145
@@ -3529,12 +3791,18 @@ namespace Singletons
     {
         public static dynamic Call(object a0) => throw Oculto.Chamada("StaticHolder50.Call");
         public static dynamic Execute(object a0) => throw Oculto.Chamada("StaticHolder50.Execute");
+        public static dynamic Invoke(object a0) => throw Oculto.Chamada("StaticHolder50.Invoke");
         public static dynamic c579af201a053d118931ef6c56b60d873(object a0) => throw Oculto.Chamada("StaticHolder50.c579af201a053d118931ef6c56b60d873");
     }
 
     internal static partial class StaticHolder58
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("StaticHolder58.Invoke");
+    }
+
+    internal static partial class StaticHolder64
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("StaticHolder64.Call");
     }
 
     internal static partial class StaticHolder78
@@ -3545,6 +3813,11 @@ namespace Singletons
     internal static partial class StaticHolder84
     {
         public static void Invoke(string a0) => throw Oculto.Chamada("StaticHolder84.Invoke");
+    }
+
+    internal static partial class StaticHolder85
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("StaticHolder85.Call");
     }
 
     internal static partial class StaticHolder98
@@ -3584,7 +3857,12 @@ namespace Singletons
     internal static partial class StringPadder
     {
         public static dynamic Apply(object a0, int a1, char a2) => throw Oculto.Chamada("StringPadder.Apply");
-        public static string Call(object a0, int a1, char a2) => throw Oculto.Chamada("StringPadder.Call");
+        public static dynamic Call(object a0, int a1, char a2) => throw Oculto.Chamada("StringPadder.Call");
         public static dynamic Invoke(object a0, int a1, char a2) => throw Oculto.Chamada("StringPadder.Invoke");
+    }
+
+    internal static partial class SupplierDirectory
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("SupplierDirectory.Call");
     }
 }

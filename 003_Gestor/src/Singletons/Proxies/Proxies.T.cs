@@ -16,19 +16,29 @@ namespace Singletons
         public static void Apply(global::DevExpress.XtraTab.XtraTabPageCollection a0, global::DevExpress.XtraTab.XtraTabPage[] a1) => throw Oculto.Chamada("TabPagesAdder.Apply");
     }
 
-    internal static partial class TagMenu
-    {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("TagMenu.Invoke");
-    }
-
     internal static partial class TarnHolder
     {
         public static void Invoke(global::FiscalBr.EFDFiscal.BlocoC.RegistroC197 a0, decimal a1) => throw Oculto.Chamada("TarnHolder.Invoke");
     }
 
+    internal static partial class TarnSentinel
+    {
+        public static void Call(object a0, object a1) => throw Oculto.Chamada("TarnSentinel.Call");
+    }
+
     internal static partial class TaxRateSetter
     {
         public static void Invoke(object a0, object a1) => throw Oculto.Chamada("TaxRateSetter.Invoke");
+    }
+
+    internal static partial class TextConverter
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("TextConverter.Call");
+    }
+
+    internal static partial class TokenCache2
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("TokenCache2.Call");
     }
 
     internal static partial class TooltipRouter

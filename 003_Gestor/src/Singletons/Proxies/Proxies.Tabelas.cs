@@ -6,11 +6,6 @@ using Singletons;
 
 namespace Singletons
 {
-    internal static partial class DelegateCache
-    {
-        public static dynamic Handlers => throw Oculto.Chamada("DelegateCache.Handlers");
-    }
-
     public static partial class ExceptionLogger
     {
         public static void AbrirMsgBox(Exception ex, params object[] dados) { Registrar("AbrirMsgBox", ex, dados); }

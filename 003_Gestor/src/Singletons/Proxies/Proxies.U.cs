@@ -8,12 +8,7 @@ namespace Singletons
 {
     internal static partial class Utils
     {
-        public static dynamic CarregarImagemArray(object a0) => throw Oculto.Chamada("Utils.CarregarImagemArray");
-        public static bool EhVazioOuEspacoBranco(string a0) => throw Oculto.Chamada("Utils.EhVazioOuEspacoBranco");
-        public static dynamic Global => throw Oculto.Chamada("Utils.Global");
-        public static dynamic Mensagem => throw Oculto.Chamada("Utils.Mensagem");
         public static void SetModelParameters(object a0, object a1) => throw Oculto.Chamada("Utils.SetModelParameters");
-        public static dynamic String => throw Oculto.Chamada("Utils.String");
     }
 
     internal static partial class Utopia

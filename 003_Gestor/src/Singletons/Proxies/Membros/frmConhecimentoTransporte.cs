@@ -7,6 +7,6 @@ namespace Gestor
 {
     partial class frmConhecimentoTransporte : global::Gestor.Padrao.JanelaPadrao
     {
-        internal dynamic c66f712df67200fe41e231d304062017d => throw Oculto.Chamada("frmConhecimentoTransporte.c66f712df67200fe41e231d304062017d");
+        internal object c66f712df67200fe41e231d304062017d => throw Oculto.Chamada("frmConhecimentoTransporte.c66f712df67200fe41e231d304062017d");
     }
 }

@@ -6,6 +6,11 @@ using Singletons;
 
 namespace Singletons
 {
+    internal static partial class Holder1012
+    {
+        public static global::Gestor.Modelos.InventarioItem Invoke(object a0) => throw Oculto.Chamada("Holder1012.Invoke");
+    }
+
     internal static partial class SharedSingleton139
     {
         public static global::System.Collections.Generic.IEnumerator<global::Gestor.Modelos.InventarioItem> Invoke(object a0) => throw Oculto.Chamada("SharedSingleton139.Invoke");

@@ -10,4 +10,9 @@ namespace Singletons
     {
         public static global::System.Collections.Generic.IEnumerator<global::Gestor.Modelos.MenuFavorito> Invoke(object a0) => throw Oculto.Chamada("InstanceHolder1468.Invoke");
     }
+
+    internal static partial class TagMenu
+    {
+        public static global::Gestor.Modelos.MenuFavorito Invoke(object a0) => throw Oculto.Chamada("TagMenu.Invoke");
+    }
 }

@@ -8,6 +8,7 @@ namespace Singletons
 {
     internal static partial class SharedHolder127
     {
+        public static int Call(global::Gestor.Modelos.Modelo a0) => a0.Id;
         public static int GetId(global::Gestor.Modelos.Modelo a0) => a0.Id;
     }
 }
