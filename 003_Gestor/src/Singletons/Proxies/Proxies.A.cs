@@ -8,8 +8,7 @@ internal static partial class A
 {
     internal static partial class I
     {
-        public static void RegistrarErro(global::System.Exception a0, object a1) => throw Oculto.Chamada("A.I.RegistrarErro");
-        public static void RegistrarErro(global::System.Exception a0, object a1, object a2) => throw Oculto.Chamada("A.I.RegistrarErro");
+        public static void RegistrarErro(Exception ex, params object[] dados) => ExceptionLogger.LogError(ex, dados);
     }
     internal static partial class c0b10964cda927c917e605981bec9ab2b
     {

@@ -153,7 +153,7 @@ namespace Singletons
 
     internal static partial class ControlVisibleGetter
     {
-        public static bool Invoke(global::System.Windows.Forms.Label a0) => throw Oculto.Chamada("ControlVisibleGetter.Invoke");
+        public static bool Invoke(global::System.Windows.Forms.Control a0) => a0.Visible;
     }
 
     internal static partial class ControlsAccessor

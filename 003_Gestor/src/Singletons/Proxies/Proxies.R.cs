@@ -43,6 +43,6 @@ namespace Singletons
 
     internal static partial class RightToLeftSetter
     {
-        public static void Apply(global::DevExpress.XtraEditors.TextEdit a0, global::System.Windows.Forms.RightToLeft a1) => throw Oculto.Chamada("RightToLeftSetter.Apply");
+        public static void Apply(global::System.Windows.Forms.Control a0, global::System.Windows.Forms.RightToLeft a1) { a0.RightToLeft = a1; }
     }
 }

@@ -3470,9 +3470,9 @@ namespace Singletons
 
     internal static partial class StartPositionSetter
     {
-        public static void Call(object a0, global::System.Windows.Forms.FormStartPosition a1) => throw Oculto.Chamada("StartPositionSetter.Call");
-        public static void Invoke(object a0, global::System.Windows.Forms.FormStartPosition a1) => throw Oculto.Chamada("StartPositionSetter.Invoke");
-        public static void c579af201a053d118931ef6c56b60d873(object a0, global::System.Windows.Forms.FormStartPosition a1) => throw Oculto.Chamada("StartPositionSetter.c579af201a053d118931ef6c56b60d873");
+        public static void Call(global::System.Windows.Forms.Form a0, global::System.Windows.Forms.FormStartPosition a1) { a0.StartPosition = a1; }
+        public static void Invoke(global::System.Windows.Forms.Form a0, global::System.Windows.Forms.FormStartPosition a1) { a0.StartPosition = a1; }
+        public static void c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.Form a0, global::System.Windows.Forms.FormStartPosition a1) { a0.StartPosition = a1; }
     }
 
     internal static partial class StaticHolder0123

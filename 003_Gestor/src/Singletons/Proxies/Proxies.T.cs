@@ -8,7 +8,7 @@ namespace Singletons
 {
     internal static partial class TabPagesAccessor
     {
-        public static global::DevExpress.XtraTab.XtraTabPageCollection Apply(global::DevExpress.XtraTab.XtraTabControl a0) => throw Oculto.Chamada("TabPagesAccessor.Apply");
+        public static global::DevExpress.XtraTab.XtraTabPageCollection Apply(global::DevExpress.XtraTab.XtraTabControl a0) => a0.TabPages;
     }
 
     internal static partial class TabPagesAdder
