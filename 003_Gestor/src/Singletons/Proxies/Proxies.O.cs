@@ -8,7 +8,6 @@ namespace Singletons
 {
     internal static partial class ORMCache
     {
-        public static dynamic GetConfiguracaoRelatorioList() => throw Oculto.Chamada("ORMCache.GetConfiguracaoRelatorioList");
         public static dynamic GetEmpresaSelecionada() => throw Oculto.Chamada("ORMCache.GetEmpresaSelecionada");
     }
 

@@ -858,8 +858,8 @@ namespace Singletons
     {
         public static void Invoke(object a0, ref decimal a1) => throw Oculto.Chamada("SingletonHolder00113.Invoke");
         public static bool InvokeStatic(object a0, ref decimal a1) => throw Oculto.Chamada("SingletonHolder00113.InvokeStatic");
-        public static void TryParse(object a0, ref decimal a1) => throw Oculto.Chamada("SingletonHolder00113.TryParse");
         public static void TryParse(object a0, ref object a1) => throw Oculto.Chamada("SingletonHolder00113.TryParse");
+        public static void TryParse(object a0, ref decimal a1) => throw Oculto.Chamada("SingletonHolder00113.TryParse");
         public static void TryParseDecimal(object a0, ref decimal a1) => throw Oculto.Chamada("SingletonHolder00113.TryParseDecimal");
     }
 
