@@ -38,7 +38,7 @@ namespace Singletons
 
     internal static partial class GridRowAccessor
     {
-        public static object GetRow(global::DevExpress.XtraGrid.Views.Grid.GridView a0, object a1) => throw Oculto.Chamada("GridRowAccessor.GetRow");
+        public static object GetRow(global::DevExpress.XtraGrid.Views.Grid.GridView a0, int a1) => a0.GetRow(a1);
     }
 
     internal static partial class GroupVisibilityReader

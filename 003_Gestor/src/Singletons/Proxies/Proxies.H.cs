@@ -110,7 +110,7 @@ namespace Singletons
         public static void Apply(object a0) => throw Oculto.Chamada("Holder0324.Apply");
         public static void Execute(object a0) => throw Oculto.Chamada("Holder0324.Execute");
         public static void Invoke(object a0) => throw Oculto.Chamada("Holder0324.Invoke");
-        public static void SuspendLayout(global::DevExpress.XtraEditors.GroupControl a0) => throw Oculto.Chamada("Holder0324.SuspendLayout");
+        public static void SuspendLayout(global::DevExpress.XtraEditors.GroupControl a0) => a0.SuspendLayout();
         public static void c579af201a053d118931ef6c56b60d873(object a0) => throw Oculto.Chamada("Holder0324.c579af201a053d118931ef6c56b60d873");
     }
 
@@ -173,7 +173,7 @@ namespace Singletons
     {
         public static void Call(object a0) => throw Oculto.Chamada("Holder049.Call");
         public static void Invoke(object a0) => throw Oculto.Chamada("Holder049.Invoke");
-        public static void SuspendLayout(object a0) => throw Oculto.Chamada("Holder049.SuspendLayout");
+        public static void SuspendLayout(global::DevExpress.XtraEditors.XtraForm a0) => a0.SuspendLayout();
     }
 
     internal static partial class Holder0493
@@ -267,7 +267,7 @@ namespace Singletons
         public static void Apply(object a0, bool a1) => throw Oculto.Chamada("Holder0654.Apply");
         public static void Execute(object a0, bool a1) => throw Oculto.Chamada("Holder0654.Execute");
         public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("Holder0654.Invoke");
-        public static void ResumeLayout(global::DevExpress.XtraEditors.GroupControl a0, bool a1) => throw Oculto.Chamada("Holder0654.ResumeLayout");
+        public static void ResumeLayout(global::DevExpress.XtraEditors.GroupControl a0, bool a1) => a0.ResumeLayout(a1);
         public static void c579af201a053d118931ef6c56b60d873(object a0, bool a1) => throw Oculto.Chamada("Holder0654.c579af201a053d118931ef6c56b60d873");
     }
 
@@ -650,7 +650,7 @@ namespace Singletons
 
     internal static partial class Holder27
     {
-        public static void ResetBindings(global::System.Windows.Forms.BindingSource a0, bool a1) => throw Oculto.Chamada("Holder27.ResetBindings");
+        public static void ResetBindings(global::System.Windows.Forms.BindingSource a0, bool a1) => a0.ResetBindings(a1);
     }
 
     internal static partial class Holder39

@@ -93,7 +93,7 @@ namespace Singletons
     {
         public static void Apply(global::DevExpress.XtraEditors.TextEdit a0) => throw Oculto.Chamada("InstanceHolder0096.Apply");
         public static void Call(object a0) => throw Oculto.Chamada("InstanceHolder0096.Call");
-        public static void Focus(object a0) => throw Oculto.Chamada("InstanceHolder0096.Focus");
+        public static bool Focus(global::DevExpress.XtraEditors.TextEdit a0) => a0.Focus();
         public static bool Invoke(object a0) => throw Oculto.Chamada("InstanceHolder0096.Invoke");
     }
 
@@ -807,7 +807,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder11010
     {
-        public static global::NHibernate.ITransaction BeginTransaction(object a0) => throw Oculto.Chamada("InstanceHolder11010.BeginTransaction");
+        public static global::NHibernate.ITransaction BeginTransaction(global::NHibernate.ISession a0) => a0.BeginTransaction();
     }
 
     internal static partial class InstanceHolder1110
@@ -894,7 +894,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder1203
     {
-        public static dynamic GetSelectedRows(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("InstanceHolder1203.GetSelectedRows");
+        public static int[] GetSelectedRows(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => a0.GetSelectedRows();
     }
 
     internal static partial class InstanceHolder1206

@@ -39,7 +39,7 @@ namespace Singletons
     internal static partial class Marker075
     {
         public static dynamic Invoke(object a0) => throw Oculto.Chamada("Marker075.Invoke");
-        public static dynamic Normalize(string a0) => throw Oculto.Chamada("Marker075.Normalize");
+        public static string Normalize(string a0) => a0.Normalize();
     }
 
     internal static partial class Marker091
@@ -190,7 +190,7 @@ namespace Singletons
 
     internal static partial class MoorHolder
     {
-        public static object GetFocusedRow(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => throw Oculto.Chamada("MoorHolder.GetFocusedRow");
+        public static object GetFocusedRow(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => a0.GetFocusedRow();
         public static object Invoke(object a0) => throw Oculto.Chamada("MoorHolder.Invoke");
     }
 

@@ -851,7 +851,7 @@ namespace Singletons
     {
         public static void Call(object a0, bool a1) => throw Oculto.Chamada("Singleton111.Call");
         public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("Singleton111.Invoke");
-        public static void ResumeLayout(object a0, bool a1) => throw Oculto.Chamada("Singleton111.ResumeLayout");
+        public static void ResumeLayout(global::DevExpress.XtraEditors.XtraForm a0, bool a1) => a0.ResumeLayout(a1);
     }
 
     internal static partial class SingletonHolder00113
@@ -1862,7 +1862,7 @@ namespace Singletons
     internal static partial class SingletonHolder07213
     {
         public static object GetEditValue(global::DevExpress.XtraEditors.BaseEdit a0) => a0.EditValue;
-        public static object GetSelectedDataRow(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => throw Oculto.Chamada("SingletonHolder07213.GetSelectedDataRow");
+        public static object GetSelectedDataRow(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.GetSelectedDataRow();
         public static object Invoke(global::DevExpress.XtraEditors.BaseEdit a0) => a0.EditValue;
     }
 
@@ -1974,7 +1974,6 @@ namespace Singletons
 
     internal static partial class SingletonHolder08110
     {
-        public static void Close(object a0) => throw Oculto.Chamada("SingletonHolder08110.Close");
         public static void Execute(object a0) => throw Oculto.Chamada("SingletonHolder08110.Execute");
         public static void Invoke(object a0) => throw Oculto.Chamada("SingletonHolder08110.Invoke");
     }
@@ -3275,7 +3274,7 @@ namespace Singletons
     {
         public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder933.Call");
         public static object Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder933.Invoke");
-        public static void Save(object a0, object a1) => throw Oculto.Chamada("SingletonHolder933.Save");
+        public static object Save(global::NHibernate.ISession a0, object a1) => a0.Save(a1);
     }
 
     internal static partial class Slot001
@@ -3578,7 +3577,6 @@ namespace Singletons
 
     internal static partial class StaticHolder0632
     {
-        public static object Clone(object a0) => throw Oculto.Chamada("StaticHolder0632.Clone");
         public static object CloneObject(object a0) => throw Oculto.Chamada("StaticHolder0632.CloneObject");
     }
 
@@ -3735,7 +3733,6 @@ namespace Singletons
         public static void Apply(global::DevExpress.XtraTab.XtraTabPage a0) => throw Oculto.Chamada("StaticHolder1413.Apply");
         public static void Call(object a0) => throw Oculto.Chamada("StaticHolder1413.Call");
         public static void Invoke(object a0) => throw Oculto.Chamada("StaticHolder1413.Invoke");
-        public static void PerformLayout(object a0) => throw Oculto.Chamada("StaticHolder1413.PerformLayout");
         public static void c579af201a053d118931ef6c56b60d873(object a0) => throw Oculto.Chamada("StaticHolder1413.c579af201a053d118931ef6c56b60d873");
     }
 

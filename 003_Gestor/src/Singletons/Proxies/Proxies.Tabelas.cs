@@ -26,10 +26,4 @@ namespace Singletons
         public static string UserComment;
         public static void c9a52bbb88e6ad13f1a5532e8296cdccb(Exception ex, params object[] dados) { Registrar("c9a52bbb88e6ad13f1a5532e8296cdccb", ex, dados); }
     }
-
-    public static partial class IntConstants
-    {
-        public static dynamic GetConstant(int a0) => throw Oculto.Chamada("IntConstants.GetConstant");
-        public static dynamic cd77bb08ea5e8fefc29800f5fd1f81177(int a0) => throw Oculto.Chamada("IntConstants.cd77bb08ea5e8fefc29800f5fd1f81177");
-    }
 }

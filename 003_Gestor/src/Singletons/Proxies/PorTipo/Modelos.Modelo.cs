@@ -11,4 +11,9 @@ namespace Singletons
         public static int Call(global::Gestor.Modelos.Modelo a0) => a0.Id;
         public static int GetId(global::Gestor.Modelos.Modelo a0) => a0.Id;
     }
+
+    internal static partial class StaticHolder0632
+    {
+        public static object Clone(global::Gestor.Modelos.Modelo a0) => a0.Clone();
+    }
 }
