@@ -330,7 +330,7 @@ namespace Gestor
                         // request.
                         notaFiscal.DataEnvio = notaFiscal.DataHoraSaidaEntrada;
 
-                        enumerator = notaFiscal.Itens.GetEnumerator();
+                        enumerator = notaFiscal.Items.GetEnumerator();
                         try
                         {
                             // Stock for every item is reversed before the authority cancellation.

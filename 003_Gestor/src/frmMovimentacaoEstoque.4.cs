@@ -210,7 +210,7 @@ namespace Gestor
 
           // Totals are recalculated after the item joins the collection so the saved movement
           // matches its lines.
-          movimentacao.Itens.Add(item);
+          movimentacao.Items.Add(item);
           movimentacao.CalcularTotais();
 
           this.Dao.Session().SaveOrUpdate(movimentacao);

@@ -43,7 +43,7 @@ namespace Gestor
             // longer numbers are shown in full.
             lblCodigoMovimentacao.Text = movEstoque.Id.ToString().PadLeft(6, '0');
 
-            foreach (MovimentacaoEstoqueItem lMItem in movEstoque.Itens)
+            foreach (MovimentacaoEstoqueItem lMItem in movEstoque.Items)
             {
                 // A product with variants yields one label line per colour and size entry, using
                 // that entry's quantity; without variants, the item's own quantity is used and

@@ -176,13 +176,13 @@ namespace Gestor
 
                 Session.Merge(item);
 
-                NotaFiscal.Itens.Add(item);
+                NotaFiscal.Items.Add(item);
 
                 // The total is recomputed over all items, including the new one, rounded to 2
                 // decimals. A zero-value item leaves the stored total unchanged.
                 if (item.ValorTotal != decimal.Zero)
                 {
-                    NotaFiscal.Valor = Calculo.Arredondar(NotaFiscal.Itens.Sum(itemNotaFiscal => itemNotaFiscal.ValorTotal), 2, true);
+                    NotaFiscal.Valor = Calculo.Arredondar(NotaFiscal.Items.Sum(itemNotaFiscal => itemNotaFiscal.ValorTotal), 2, true);
                 }
 
                 // CFOP is worked out after the item is added, so it reflects the full item list.

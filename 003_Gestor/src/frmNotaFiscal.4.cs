@@ -152,7 +152,7 @@ namespace Gestor
                                 // passed to DecimalUtils.Set with 2 and true; the edited item's
                                 // taxes are recalculated first so its new value is part of the
                                 // sum.
-                                notaFiscal.Valor = Cybevia.Utils.DecimalUtils.Set(notaFiscal.Itens.Sum(x => x.ValorOperacao), 2, true);
+                                notaFiscal.Valor = Cybevia.Utils.DecimalUtils.Set(notaFiscal.Items.Sum(x => x.ValorOperacao), 2, true);
                             }
 
                             notaFiscal.CalcularTotais();

@@ -217,7 +217,7 @@ namespace Gestor
             {
                 // Product search opens only when every listed field has text and the invoice has
                 // no items yet.
-                if (nf.Itens.Count == 0)
+                if (nf.Items.Count == 0)
                 {
                     ActiveControl = btnSearch;
                     SelectProduct();

@@ -82,10 +82,10 @@ namespace Gestor
         private void CarregarItensDestino()
         {
             this._linhas.Clear();
-            if (this._nfDestino == null || this._nfDestino.Itens == null)
+            if (this._nfDestino == null || this._nfDestino.Items == null)
                 return;
 
-            foreach (var item in this._nfDestino.Itens.OrderBy(i => i.Sequencia))
+            foreach (var item in this._nfDestino.Items.OrderBy(i => i.Sequencia))
             {
                 this._linhas.Add(new LinhaReferencia
                 {
@@ -190,7 +190,7 @@ namespace Gestor
                     return;
                 }
 
-                var itensRef = nfRef.Itens.ToList();
+                var itensRef = nfRef.Items.ToList();
                 if (itensRef.Count == 0)
                 {
                     this.MostrarMensagem("O documento selecionado não possui itens.", TipoMensagem.Erro);

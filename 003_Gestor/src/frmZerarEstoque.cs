@@ -104,7 +104,7 @@ namespace Gestor
                                     objMovimentacaoEstoqueItemAux.ProdutoQuantidadeDevsolver = objProdutoAuxVerificar.QuantidadeAtual * decimal.MinusOne;
                                     objMovimentacaoEstoqueItemAux.MovimentacaoEstoque = objMovimentacaoEstoqueAux;
 
-                                    objMovimentacaoEstoqueAux.Itens.Add(objMovimentacaoEstoqueItemAux);
+                                    objMovimentacaoEstoqueAux.Items.Add(objMovimentacaoEstoqueItemAux);
 
                                     session.Save(objMovimentacaoEstoqueItemAux);
 

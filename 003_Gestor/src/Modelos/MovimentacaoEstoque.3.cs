@@ -20,10 +20,10 @@ namespace Gestor.Modelos
         public virtual bool RecalcularMovimentacaoEstoque()
         {
             var x = this;
-            x.ValorProdutos = this.Itens.Sum(mei => mei.ValorTotalProdutos);
-            x.QuantidadeTotalItens = this.Itens.Sum(mei => mei.Quantidade);
-            x.ValorTotal = this.Itens.Sum(mei => mei.ValorTotal);
-            x.ValorCompra = this.Itens.Sum(mei => mei.ValorCompra);
+            x.ValorProdutos = this.Items.Sum(mei => mei.ValorTotalProdutos);
+            x.QuantidadeTotalItens = this.Items.Sum(mei => mei.Quantidade);
+            x.ValorTotal = this.Items.Sum(mei => mei.ValorTotal);
+            x.ValorCompra = this.Items.Sum(mei => mei.ValorCompra);
 
             return true;
         }
@@ -59,7 +59,7 @@ namespace Gestor.Modelos
             {
                 System.Diagnostics.Trace.WriteLine("default");
 
-                enumerator = this.Itens.GetEnumerator();
+                enumerator = this.Items.GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())

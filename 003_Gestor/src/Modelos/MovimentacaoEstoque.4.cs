@@ -15,7 +15,7 @@ namespace Gestor.Modelos
     {
         public virtual bool ConfirmarMovimentacao()
         {
-            if (Itens.Count() == 0)
+            if (Items.Count() == 0)
             {
                 var erro = MessageBox.Show(Mensagem.Comercial.PEDIDO_NAO_FINALIZADO, Mensagem.COMECE_CONFIGURACAO, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -41,7 +41,7 @@ namespace Gestor.Modelos
             {
                 Log.GravarLog(Mensagem.Comercial.LANCANDO_MOVIMENTACAO_ESTOQUE);
 
-                foreach (MovimentacaoEstoqueItem item in Itens.ToList())
+                foreach (MovimentacaoEstoqueItem item in Items.ToList())
                 {
                     if (TipoMovimentacao == TipoMovimentacaoEstoqueEnum.Entrada)
                     {
@@ -194,7 +194,7 @@ namespace Gestor.Modelos
                 }
                 transacao.Commit();
 
-                foreach (MovimentacaoEstoqueItem item in Itens.ToList())
+                foreach (MovimentacaoEstoqueItem item in Items.ToList())
                 {
                     session.Refresh(item.Produto);
                 }

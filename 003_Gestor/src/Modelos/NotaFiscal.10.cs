@@ -9,7 +9,7 @@ namespace Gestor.Modelos
 	{
 		public virtual void RatearDescontoItens()
 		{
-			foreach (var item in ItensNotaFiscal)
+			foreach (var item in Items)
 			{
 				// The share is scaled, rounded, and applied to the total in the next step. If
 				// ValorTotalProdutos is zero, the decimal division throws DivideByZeroException.
@@ -24,17 +24,17 @@ namespace Gestor.Modelos
 				// item. Adding the remaining difference makes the item shares add up to
 				// TotalDescontos despite the rounding of each share. The difference is itself
 				// rounded before it is added.
-				if (item == ItensNotaFiscal.Last())
+				if (item == Items.Last())
 				{
 					item.ValorDescontoRateado +=
-						(TotalDescontos - ItensNotaFiscal.Sum(i => i.ValorDescontoRateado)).Arredondar(IntConstants.GetIndex(282616), IntConstants.GetIndex(282620) != 0);
+						(TotalDescontos - Items.Sum(i => i.ValorDescontoRateado)).Arredondar(IntConstants.GetIndex(282616), IntConstants.GetIndex(282620) != 0);
 				}
 			}
 		}
 
 		public virtual void RatearFreteItens()
 		{
-			foreach (var item in ItensNotaFiscal)
+			foreach (var item in Items)
 			{
 				var x =
 					(item.Total*IntConstants.GetIndex(282624)/ValorTotalProdutos).Arredondar(IntConstants.GetIndex(282628), IntConstants.GetIndex(282632) != 0);
@@ -44,10 +44,10 @@ namespace Gestor.Modelos
 
 				// Same remainder rule as the discount: the last item absorbs whatever the rounded
 				// shares left over.
-				if (item == ItensNotaFiscal.Last())
+				if (item == Items.Last())
 				{
 					var valorRateadoAcumulado =
-						ItensNotaFiscal.Sum(i => i.ValorFreteRateado);
+						Items.Sum(i => i.ValorFreteRateado);
 					item.ValorFreteRateado += (TotalFrete - valorRateadoAcumulado).Arredondar(IntConstants.GetIndex(282648), IntConstants.GetIndex(282652) != 0);
 				}
 			}
@@ -163,7 +163,7 @@ namespace Gestor.Modelos
 
 		public virtual void RatearAcrescimoItens()
 		{
-			foreach (var item in ItensNotaFiscal)
+			foreach (var item in Items)
 			{
 				var x =
 					(item.Total*IntConstants.GetIndex(282720)/ValorTotalProdutos).Arredondar(IntConstants.GetIndex(282724), IntConstants.GetIndex(282728) != 0);
@@ -173,10 +173,10 @@ namespace Gestor.Modelos
 
 				// Same remainder rule: the last item absorbs the rounding leftover of
 				// TotalAcrescimo.
-				if (item == ItensNotaFiscal.Last())
+				if (item == Items.Last())
 				{
 					var acrescimoCalculado =
-						ItensNotaFiscal.Sum(i => i.AcrescimoRateado);
+						Items.Sum(i => i.AcrescimoRateado);
 					item.AcrescimoRateado +=
 						(TotalAcrescimo - acrescimoCalculado).Arredondar(IntConstants.GetIndex(282744), IntConstants.GetIndex(282748) != 0);
 				}

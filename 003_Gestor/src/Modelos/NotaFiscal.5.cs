@@ -33,16 +33,16 @@ namespace Gestor.Modelos
 			vlrtotalcreditoicmscompra = 0;
 			VlrTotalCreditoICMSReposicao = 0;
 
-			VlrTotalBruto = Itens.Sum(x => x.VlrTotalBrutoProd);
+			VlrTotalBruto = Items.Sum(x => x.VlrTotalBrutoProd);
 
 			if (AppInfo.Configuracao.SempreAjustarIcmsTotalOperacao)
 			{
 				// Rounded to the configured decimal places.
-				VlrIcmsTotalOperacao = Itens.Sum(x => x.VlrIcmsTotalOperacao).ToDecimal2(AppInfo.Configuracao.CasasDecimais, true);
+				VlrIcmsTotalOperacao = Items.Sum(x => x.VlrIcmsTotalOperacao).ToDecimal2(AppInfo.Configuracao.CasasDecimais, true);
 			}
 
 			var item = 0;
-			foreach (var notaFiscalItem in Itens)
+			foreach (var notaFiscalItem in Items)
 			{
 				item++;
 
@@ -59,27 +59,27 @@ namespace Gestor.Modelos
 
 				// Only the last item absorbs the difference between the invoice gross total and
 				// the summed item gross values.
-				if (item == Itens.Count())
+				if (item == Items.Count())
 				{
-					var valor = Itens.Sum(x => x.VlrTotalBrutoProd);
+					var valor = Items.Sum(x => x.VlrTotalBrutoProd);
 
 					var Diferenca = VlrTotalBruto - valor;
 					notaFiscalItem.VlrItemLiquido = (notaFiscalItem.VlrItemLiquido + Diferenca);
 				}
 			}
 
-			VlrTotalCalProd = Itens.Sum(x => x.VlrProdutosItem);
-			VlrTotalIpi = Itens.Sum(x => x.VlrIPI);
-			Vlrtotalpiscofins = Itens.Sum(x => x.Vlrtotalpiscofins);
-			vlrtotalfrete = Itens.Sum(x => x.VlrFrete);
-			vlrtotalsubst = Itens.Sum(x => x.VlrSubstitucao);
-			vlrtotalseguro = Itens.Sum(x => x.VlrSeguro);
-			vlrtotalprodt = Itens.Sum(x => x.VlrTotalDescontoItem);
-			vlrtotalIcms = Itens.Sum(x => x.VlrIcms);
-			uVlrTotalBonificadoPorItem = Itens.Sum(x => x.VlrTotalPorItemBonificado);
-			uVlrValorTotalBonificado = Itens.Sum(x => x.VlrTotalBonificado);
-			VlrDespesasAcessorias = Itens.Sum(x => x.VlrDespesasAcessorias);
-			VlrTotalOutrasDespesas = Itens.Sum(x => x.VlrTotalOutrasDespesas);
+			VlrTotalCalProd = Items.Sum(x => x.VlrProdutosItem);
+			VlrTotalIpi = Items.Sum(x => x.VlrIPI);
+			Vlrtotalpiscofins = Items.Sum(x => x.Vlrtotalpiscofins);
+			vlrtotalfrete = Items.Sum(x => x.VlrFrete);
+			vlrtotalsubst = Items.Sum(x => x.VlrSubstitucao);
+			vlrtotalseguro = Items.Sum(x => x.VlrSeguro);
+			vlrtotalprodt = Items.Sum(x => x.VlrTotalDescontoItem);
+			vlrtotalIcms = Items.Sum(x => x.VlrIcms);
+			uVlrTotalBonificadoPorItem = Items.Sum(x => x.VlrTotalPorItemBonificado);
+			uVlrValorTotalBonificado = Items.Sum(x => x.VlrTotalBonificado);
+			VlrDespesasAcessorias = Items.Sum(x => x.VlrDespesasAcessorias);
+			VlrTotalOutrasDespesas = Items.Sum(x => x.VlrTotalOutrasDespesas);
 
 			VlrTotalLiquido = (VlrTotalCalProd
 							 + VlrTotalIpi
@@ -90,15 +90,15 @@ namespace Gestor.Modelos
 							 + vlrtotalIcms
 							 + VlrDespesasAcessorias)
 							 - VlrDesconto;
-			VlrTotalServico = Itens.Sum(x => x.VlrServicoItem);
-			VlrTotIcmsDestinatario = Itens.Sum(x => x.VlrIcmsUfDestino);
+			VlrTotalServico = Items.Sum(x => x.VlrServicoItem);
+			VlrTotIcmsDestinatario = Items.Sum(x => x.VlrIcmsUfDestino);
 
 			// Bonus totals are reassigned only when at least one bonus item exists; otherwise the
 			// earlier values stay.
-			if (Itens.Count(x => x.EhItemBonificado()) > 0)
+			if (Items.Count(x => x.EhItemBonificado()) > 0)
             {
-				uVlrValorTotalBonificadoItem = Itens.Sum(x => x.VlrValorTotalBonificadoItem);
-				uVlrValorTotalBonificadoItemST = Itens.Sum(x => x.VlrBonificacaoItemSubstituicao);
+				uVlrValorTotalBonificadoItem = Items.Sum(x => x.VlrValorTotalBonificadoItem);
+				uVlrValorTotalBonificadoItemST = Items.Sum(x => x.VlrBonificacaoItemSubstituicao);
             }
 
 			AtualizarCorrentista(CPF_CNPJ);
@@ -122,8 +122,8 @@ namespace Gestor.Modelos
 
 			if (correntista != null && correntista.RecebeCreditoICMSSobreCompra)
 			{
-				vlrtotalcreditoicmscompra = Itens.Sum(x => x.vlrcreditoicmscompra);
-				VlrTotalCreditoICMSReposicao = Itens.Sum(x => x.VlrCreditoICMSReposicao);
+				vlrtotalcreditoicmscompra = Items.Sum(x => x.vlrcreditoicmscompra);
+				VlrTotalCreditoICMSReposicao = Items.Sum(x => x.VlrCreditoICMSReposicao);
 			}
 		}
     }

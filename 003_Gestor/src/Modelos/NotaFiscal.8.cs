@@ -86,7 +86,7 @@ namespace Gestor.Modelos
 
             if (ItemCode > 0)
             {
-                Item = this.Itens.Where(i => i.NUMERODOITEM == ItemCode).Take(1).SingleOrDefault();
+                Item = this.Items.Where(i => i.NUMERODOITEM == ItemCode).Take(1).SingleOrDefault();
                 if (Item != null)
                 {
                     strRetorno = string.Format(StringTable.GetString(594430), Item.Produto.CODIGO, Item.Produto.DESCRICAO, ItemCode);

@@ -98,7 +98,7 @@ namespace Gestor.Modelos
             DataEmissao = DateTime.Now.Date;
             // Every collection starts empty rather than null, so a new invoice can have items,
             // bills and references added at once without null checks.
-            ItensNotaFiscal = new List<NotaFiscalItem>();
+            Items = new List<NotaFiscalItem>();
             Faturas = new List<NotaFiscalFatura>();
             // This model value is only a fallback. It is overwritten by the description of the
             // configured default series when one is set below.

@@ -66,7 +66,7 @@ namespace Gestor.Modelos
 				// Each row's amount is Quantidade times ValorUnitario, computed here rather than
 				// read from the item; for example 3 at 12.50 prints 37.50. item.Produto must not
 				// be null.
-				foreach (var item in Itens)
+				foreach (var item in Items)
 				{
 					retorno += StringTable.GetString(553435);
 					retorno += string.Format(StringTable.GetString(553446), item.Produto.Codigo);

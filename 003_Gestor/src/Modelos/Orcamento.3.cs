@@ -133,14 +133,14 @@ namespace Gestor.Modelos
         notaItem.CodigoBarras = Item.Produto.CodigoBarras;
         // Runs after all rates and values are set, because taxes are computed from them.
         notaItem.CalcularImpostos();
-        nota.Itens.Add(notaItem);
+        nota.Items.Add(notaItem);
       }
 
       nota.ValorProdutos = this.Items.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal).Sum(oi => oi.ValorTotal);
       nota.BaseCalculoIcms = this.Items.Where(oi => oi.Situacao == OrcamentoItemSituacao.Normal).Sum(oi => oi.Valor);
       if (this.FormaPagamento == FormaPagamento.APrazo)
       {
-        decimal fretePersonalizado = nota.Itens.Sum(ni => ni.ValorFrete);
+        decimal fretePersonalizado = nota.Items.Sum(ni => ni.ValorFrete);
         decimal valorFrete = decimal.Zero;
         if (this.Pagamentos.Count > 0)
         {

@@ -51,7 +51,7 @@ namespace Gestor.Modelos
                 ordem.ValorSeguro = Totais.ValorSeguro;
                 ordem.ValorOutro = Totais.ValorOutro;
 
-                foreach (OrcamentoItem item in Itens)
+                foreach (OrcamentoItem item in Items)
                 {
                     OrdemServicoItem os_item = new OrdemServicoItem();
                     os_item.Produto = item.Produto;

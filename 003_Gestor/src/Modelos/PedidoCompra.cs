@@ -267,7 +267,7 @@ namespace Gestor.Modelos
             // the session below.
             mEstoqueItem.TuplaLivroFiscal = pedidoCompraItem.TuplaLivroFiscal;
 
-            movimentacaoEstoque.Itens.Add(mEstoqueItem);
+            movimentacaoEstoque.Items.Add(mEstoqueItem);
 
             // Salvo o tupla livro fiscal
             session.SaveOrUpdate(mEstoqueItem.TuplaLivroFiscal);

@@ -358,9 +358,9 @@ namespace Gestor.Ferramentas
                 {
                     // Notes without items still get totals and the owner override below. Only the
                     // item details are skipped.
-                    if (notaFiscal.Itens != null)
+                    if (notaFiscal.Items != null)
                     {
-                        foreach (var item in notaFiscal.Itens)
+                        foreach (var item in notaFiscal.Items)
                         {
                             // SingleOrDefault throws when more than one NCM shares the code. When
                             // none is found, the CEST stays unset.
@@ -530,7 +530,7 @@ namespace Gestor.Ferramentas
                             {
                                 // Every NFC-e item takes its exemption type from the first item of
                                 // the note, not from itself.
-                                nfeNfce.TipoIsencaoIcmsNFCe = notaFiscal.Itens.FirstOrDefault().TipoIsencaoIcms;
+                                nfeNfce.TipoIsencaoIcmsNFCe = notaFiscal.Items.FirstOrDefault().TipoIsencaoIcms;
                             }
                             nfe.NotasFiscaisDetalhadas.Add(det);
                         }

@@ -264,7 +264,7 @@ namespace Gestor.Controllers.Fiscal
 
                     // Sums values produced by RecalcularTributosItem, so items must be
                     // recalculated first.
-                    decimal valorTributo = notaFiscal.ItensNotaFiscal.Sum(n => n.ValorAproximadoTributos);
+                    decimal valorTributo = notaFiscal.Items.Sum(n => n.ValorAproximadoTributos);
 
                     if(valorTributo > 0)
                     {
