@@ -127,7 +127,7 @@ namespace Gestor
 
                     if (string.IsNullOrEmpty(tx_v_unit.Text))
                     {
-                        valor = _produto.PrecoVenda;
+                        valor = _produto.ValorVenda;
                         tx_v_unit.EditValue = valor.ToString("n2");
                     }
 
@@ -145,7 +145,7 @@ namespace Gestor
                         {
                             // The default discount is a money value taken from the product's
                             // percentage. For example, price 50.00 at 10% gives 5.00.
-                            valor = Funcoes.ArredondarDecimais(_produto.PrecoVenda * _produto.PercentualDesconto / 100, 2, false);
+                            valor = Funcoes.ArredondarDecimais(_produto.ValorVenda * _produto.PercentualDesconto / 100, 2, false);
                             desconto = valor.ToString("n2");
                         }
                         tx_v_desconto.EditValue = desconto;
@@ -424,7 +424,7 @@ namespace Gestor
                 }
 
                 notaFiscalItem.NCM = produto.NCM;
-                notaFiscalItem.CodigoBarras = produto.CodigoBarras;
+                notaFiscalItem.CodigoBarras = produto.CodigoBarra;
                 // Weights scale by the typed quantity only and ignore the unit factor. They are
                 // rounded to 3 places. For example, 0.25 kg × 3 = 0.750.
                 notaFiscalItem.PesoLiquido = Funcoes.ArredondarDecimais(produto.PesoLiquido * quantidade, 3, false);

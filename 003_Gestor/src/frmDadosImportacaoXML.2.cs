@@ -87,7 +87,7 @@ namespace Gestor
 
                         _AlterouValorUnitario = _Item.Produto.ValorUnitario != _Item.ValorUnitario;
 
-                        _AlterouPrecoVenda = _Item.Produto.PrecoVenda != _Item.PrecoVenda;
+                        _AlterouPrecoVenda = _Item.Produto.ValorVenda != _Item.PrecoVenda;
 
                         _AlterouValorSeguro = _Item.Produto.ValorSeguro != _Item.ValorSeguro;
 
@@ -238,11 +238,11 @@ namespace Gestor
                         this.textEditFreight.Properties.Appearance.BackColor = _CorIgual;
                     }
 
-                    if (_EntidadeXml.PrecoVenda > _EntidadeXml.Produto.PrecoVenda)
+                    if (_EntidadeXml.PrecoVenda > _EntidadeXml.Produto.ValorVenda)
                     {
                         this.firstTextEdit.Properties.Appearance.BackColor = _CorMaior;
                     }
-                    else if (_EntidadeXml.PrecoVenda < _EntidadeXml.Produto.PrecoVenda)
+                    else if (_EntidadeXml.PrecoVenda < _EntidadeXml.Produto.ValorVenda)
                     {
                         this.firstTextEdit.Properties.Appearance.BackColor = _CorMenor;
                     }

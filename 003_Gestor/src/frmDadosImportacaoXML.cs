@@ -190,7 +190,7 @@ namespace Gestor
 					{
 						Modelos.Produto produtoM = frmCad.CurrentObject as Modelos.Produto;
 						// An ID of 0 means the product was never saved, so it is not linked.
-						if (null == produtoM || 0 == produtoM.ID)
+						if (null == produtoM || 0 == produtoM.Id)
 						{
 							DialogResult dr = MessageBox.Show("Produto selecionado não existe, provavelmente o mesmo foi excluído! \r Por favor selecionar outro produto", "",
 							MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -200,7 +200,7 @@ namespace Gestor
 						{
 							// Reads the product again from the session to confirm the row still
 							// exists before linking it to the item.
-							var pr = NHibernateHelper.Sessao.Get<Gestor.Modelos.Produto>(produtoM.ID);
+							var pr = NHibernateHelper.Sessao.Get<Gestor.Modelos.Produto>(produtoM.Id);
 							if (null == pr)
 							{
 								var x = MessageBox.Show("O produto não está cadastrado no sistema: " + produto.ProdutoGestor);
@@ -235,7 +235,7 @@ namespace Gestor
 					{
 						// If the linked product no longer exists, the link is cleared and the edit
 						// is skipped.
-						if (NHibernateHelper.Sessao.Get<Gestor.Modelos.Produto>(produto.ProdutoGestor.ID) == null)
+						if (NHibernateHelper.Sessao.Get<Gestor.Modelos.Produto>(produto.ProdutoGestor.Id) == null)
 						{
 							MessageBox.Show("O produto não está cadastrado no sistema: " + produto.ProdutoGestor);
 							produto.ProdutoGestor = null;

@@ -111,7 +111,7 @@ namespace Gestor
                                 {
                                     CodigoInterno = (int)entidade.Codigo,
                                     Descricao = entidade.Descricao,
-                                    CodigoBarras = entidade.CodigoBarras,
+                                    CodigoBarras = entidade.CodigoBarra,
                                     Ncm = entidade.Ncm,
                                     ValorVenda = entidade.ValorVenda,
                                     Estoque = entidade.Estoque

@@ -25,10 +25,10 @@ namespace Gestor {
 
                     // Mode zero copies the stored values straight into the fields and stops.
                     if ((int)AppInfo.Configuracao.TipoCalculoPreco == 0) {
-                        textDetailStock.Text = produto.PrecoCusto.ToString(formato);
-                        textCategoryDescription.Text = produto.PrecoCusto.ToString(formato);
+                        textDetailStock.Text = produto.ValorCusto.ToString(formato);
+                        textCategoryDescription.Text = produto.ValorCusto.ToString(formato);
                         textFilterDescription.Text = produto.MargemLucro.ToString(formato);
-                        textDetailBarcode.Text = produto.PrecoVenda.ToString(formato);
+                        textDetailBarcode.Text = produto.ValorVenda.ToString(formato);
                         textDetailName.Text = produto.Desconto.ToString(formato);
                         referenceText.Text = produto.Preco.ToString(formato);
                         return;
@@ -42,13 +42,13 @@ namespace Gestor {
                         // The margin stays zero unless both the sale price and the cost are
                         // positive, which also keeps the division by cost from failing.
                         if (mPrecoVenda > 0) {
-                            if (produto.PrecoCusto > 0) {
-                                mMargem = mPrecoVenda * IntConstants.GetIndex(128360) / produto.PrecoCusto - IntConstants.GetIndex(128364);
+                            if (produto.ValorCusto > 0) {
+                                mMargem = mPrecoVenda * IntConstants.GetIndex(128360) / produto.ValorCusto - IntConstants.GetIndex(128364);
                             }
                         }
 
-                        textDetailStock.Text = produto.PrecoCusto.ToString(formato);
-                        textCategoryDescription.Text = produto.PrecoCusto.ToString(formato);
+                        textDetailStock.Text = produto.ValorCusto.ToString(formato);
+                        textCategoryDescription.Text = produto.ValorCusto.ToString(formato);
                         textFilterDescription.Text = Util.Arredondar(mMargem, mCasas, IntConstants.GetIndex(128368) != 0).ToString();
                         textDetailBarcode.Text = mPrecoVenda.ToString(formato);
                         textDetailName.Text = produto.Desconto.ToString(formato);

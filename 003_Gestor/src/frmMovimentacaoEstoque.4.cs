@@ -183,7 +183,7 @@ namespace Gestor
         try
         {
           // A new movement is saved first so the item can reference its generated ID.
-          if (movimentacao.ID == 0)
+          if (movimentacao.Id == 0)
           {
             this.Dao.Session().Save(movimentacao);
           }

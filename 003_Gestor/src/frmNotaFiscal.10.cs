@@ -93,7 +93,7 @@ namespace Gestor
                         // Only an invoice that has never been saved (ID 0) is validated before a
                         // reference is attached, so a new record must pass validation before it
                         // can own a reference row.
-                        if (notaFiscal.ID == 0)
+                        if (notaFiscal.Id == 0)
                         {
                             notaFiscal.Validar(false, false, false);
                         }

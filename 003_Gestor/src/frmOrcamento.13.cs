@@ -17,11 +17,11 @@ namespace Gestor
             if (orcamento == null) return;
             // The threshold comes from a shared constant table, so what counts as a saved quote
             // depends on that table.
-            if (orcamento.ID > Singletons.IntConstants.GetIndex(144372))
+            if (orcamento.Id > Singletons.IntConstants.GetIndex(144372))
             {
                 var session = DAO.ObterNovaSessao();
                 // A fresh session reloads the persisted quote rather than the form's edited copy.
-                var persistente = session.Get<Orcamento>(orcamento.ID);
+                var persistente = session.Get<Orcamento>(orcamento.Id);
 
                 // The quote may be gone from the database; then nothing more is done.
                 if (persistente is null) return;

@@ -80,9 +80,9 @@ namespace Gestor
                         if (selectedProduct != null && !ReferenceEquals(selectedProduct, frm.ProdutoPrincipal))
                         {
                             selectedProduct = frm.ProdutoPrincipal;
-                            productCodeEdit.Text = string.IsNullOrWhiteSpace(selectedProduct.CodigoBarras)
+                            productCodeEdit.Text = string.IsNullOrWhiteSpace(selectedProduct.CodigoBarra)
                                 ? selectedProduct.Codigo.ToString()
-                                : selectedProduct.CodigoBarras;
+                                : selectedProduct.CodigoBarra;
                         }
 
                         var listaProdutosComposicaoDoProduto = frm.ListaComposicoes;

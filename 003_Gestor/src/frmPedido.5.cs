@@ -17,7 +17,7 @@ namespace Gestor
                 while (enumerator.MoveNext())
                 {
                     var item = enumerator.Current;
-                    if (item.ValorUnitario == selectedProduct.PrecoVenda)
+                    if (item.ValorUnitario == selectedProduct.ValorVenda)
                     {
                         if (item.Quantidade != selectedProduct.UnidadedeEmbalagem)
                             continue;

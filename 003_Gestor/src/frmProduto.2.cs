@@ -124,7 +124,7 @@ namespace Gestor
             if (produto != null)
             {
                 produto.Descricao = item.Descricao;
-                produto.CodigoBarras = item.CodigoBarras;
+                produto.CodigoBarra = item.CodigoBarras;
                 produto.Codigo = item.Codigo;
                 produto.Ncm = item.Ncm;
                 produto.Cest = item.Cest;
@@ -170,7 +170,7 @@ namespace Gestor
             if (produto != null)
             {
                 produto.Descricao = produtoMercos.nome;
-                produto.CodigoBarras = produtoMercos.ean;
+                produto.CodigoBarra = produtoMercos.ean;
                 // A missing platform code leaves the product code null rather than an empty
                 // string.
                 produto.Codigo = produtoMercos.Codigo.HasValue ? produtoMercos.Codigo.Value.ToString() : null;

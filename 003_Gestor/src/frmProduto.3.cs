@@ -72,8 +72,8 @@ namespace Gestor
 
                     // A new product (ID 0) starts with its previous sale price equal to its
                     // current one.
-                    if (p.ID == 0)
-                        p.PrecoVendaAnterior = p.PrecoVenda;
+                    if (p.Id == 0)
+                        p.PrecoVendaAnterior = p.ValorVenda;
 
                     ProdutoDAO.Save(p);
                 }
@@ -111,14 +111,14 @@ namespace Gestor
 
                 if (PrecoAlterado)
                 {
-                    preco = p.PrecoVenda;
+                    preco = p.ValorVenda;
                     // The "0.00" format gives two decimals, and replacing the comma keeps the SQL
                     // decimal separator a dot in any culture. For example, 12,5 becomes "12.50".
                     cPreco = preco.ToString("0.00").Replace(',', '.');
-                    p.PrecoVendaAnterior = p.PrecoVenda;
+                    p.PrecoVendaAnterior = p.ValorVenda;
 
                     if (!Uteis.EmBranco(cPreco))
-                        ProdutoDAO.DataSession.CreateSQLQuery(string.Format("UPDATE produto_estabelecimento SET preco_venda = {0} WHERE produto_id = {1}", cPreco, p.ID)).ExecuteUpdate();
+                        ProdutoDAO.DataSession.CreateSQLQuery(string.Format("UPDATE produto_estabelecimento SET preco_venda = {0} WHERE produto_id = {1}", cPreco, p.Id)).ExecuteUpdate();
                 }
 
                 SetDadosFormOV(this, true);
@@ -134,7 +134,7 @@ namespace Gestor
 
                 // atualizar as metas/datacentro, quando existirem vínculos.
                 if (AppInfo.Configuracao.UsaDataCentro)
-                    ProdutoDAO.DataSession.CreateSQLQuery(string.Format("UPDATE datacentro SET atualizar = 1 WHERE produto_id = {0}", p.ID)).ExecuteUpdate();
+                    ProdutoDAO.DataSession.CreateSQLQuery(string.Format("UPDATE datacentro SET atualizar = 1 WHERE produto_id = {0}", p.Id)).ExecuteUpdate();
 
                 // gravar imagem na pasta
                 if (pictureImage.Image != null)
@@ -149,7 +149,7 @@ namespace Gestor
                         // The picture file is named after the product ID, so it must be read after
                         // Save, once a new product has its ID. For example, ID 42 is saved as
                         // "42.png" and replaces any earlier file with that name.
-                        iCodigo = p.ID;
+                        iCodigo = p.Id;
                         pictureImage.Image.Save(Path.Combine(AppInfo.Configuracao.PathProduto, iCodigo.ToString() + ".png"));
                     }
                 }
@@ -235,7 +235,7 @@ namespace Gestor
                 {
                     // The product's own ID is excluded from the count, so editing a product does
                     // not count it as a duplicate of itself.
-                    if (ProdutoDAO.ContarCodigo(p.Codigo, p.ID) > 0)
+                    if (ProdutoDAO.ContarCodigo(p.Codigo, p.Id) > 0)
                     {
                         codeEdit.Focus();
                         throw new Exception("Já existe outro produto cadastrado com este código!");

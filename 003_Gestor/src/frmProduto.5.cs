@@ -74,7 +74,7 @@ namespace Gestor
 
                 // The cost is written after the recalculation and committed again, so the product
                 // ends with both the margin and the cost from this screen.
-                produto.PrecoCusto = dCustoUnitario;
+                produto.ValorCusto = dCustoUnitario;
                 bsDados.EndEdit();
             }
             catch (Exception erro)
@@ -161,7 +161,7 @@ namespace Gestor
                     produto.Margem = 0;
                 }
                 RecalculateAllPrices(false);
-                produto.PrecoCusto = dCustoUnitario;
+                produto.ValorCusto = dCustoUnitario;
                 bsDados.EndEdit();
             }
         }

@@ -19,7 +19,7 @@ namespace Gestor
             Produto current = this.bsDados.Current as Produto;
             // Units are queried only for a product already stored, since an unsaved product has no
             // ID to filter by.
-            if ((current != null) && (current.ID > 0))
+            if ((current != null) && (current.Id > 0))
             {
                 IList<ProdutoUnidade> list = base.Sessao.CreateCriteria<ProdutoUnidade>().Add(Restrictions.Eq("Produto", current)).List<ProdutoUnidade>();
                 // When the query returns null the previous data source is kept.
@@ -104,11 +104,11 @@ namespace Gestor
                     }
                     // A new product has no ID yet, so it is saved first to give the unit row a
                     // parent to reference; this runs inside the transaction opened above.
-                    if (input.ID == 0)
+                    if (input.Id == 0)
                     {
                         input.Gravar(true);
                     }
-                    if (row.ID == 0)
+                    if (row.Id == 0)
                     {
                         row.Produto = input;
                         base.Sessao.Save(row);
@@ -242,11 +242,11 @@ namespace Gestor
                     }
                     // Same ordering as for units: the product must exist before a rate row can
                     // point to it.
-                    if (input.ID == 0)
+                    if (input.Id == 0)
                     {
                         input.Gravar(true);
                     }
-                    if (focusedRow.ID == 0)
+                    if (focusedRow.Id == 0)
                     {
                         focusedRow.Produto = input;
                         base.Sessao.Save(focusedRow);

@@ -88,7 +88,7 @@ namespace Gestor
                     {
                         PromocaoItem item = new PromocaoItem();
                         item.Produto = product;
-                        item.PrecoOriginal = product.PrecoVenda;
+                        item.PrecoOriginal = product.ValorVenda;
                         item.Ativo = true;
                         RecalculateItem(item);
                         promotion.Itens.Add(item);

@@ -163,17 +163,17 @@ namespace Gestor
             // Only a zero price is filled in, so a price typed into the row survives when the
             // promotion has no discount.
             if (novoItem.PrecoDe == Decimal.Zero)
-                novoItem.PrecoDe = novoItem.Produto.PrecoVenda;
+                novoItem.PrecoDe = novoItem.Produto.ValorVenda;
 
             // With a discount set, the price is always recomputed from the sale price, not from
             // the current item price. Example: sale price 19.99 at 15% gives a discount of 2.9985,
             // and 19.99 - 2.9985 = 16.9915, which rounds to 16.99.
             if(p.PorcDesconto != Decimal.Zero)
             {
-                decimal TotalDesc = ((novoItem.Produto.PrecoVenda / 100.0m) * p.PorcDesconto);
+                decimal TotalDesc = ((novoItem.Produto.ValorVenda / 100.0m) * p.PorcDesconto);
                 // Rounding to two places uses AwayFromZero, so a midpoint such as 10.005 becomes
                 // 10.01 rather than the banker's 10.00.
-                novoItem.PrecoDe = Decimal.Round(novoItem.Produto.PrecoVenda - TotalDesc, 2, MidpointRounding.AwayFromZero);
+                novoItem.PrecoDe = Decimal.Round(novoItem.Produto.ValorVenda - TotalDesc, 2, MidpointRounding.AwayFromZero);
             }
         }
 

@@ -132,7 +132,7 @@ namespace Gestor
                 Autenticar();
                 Gestor.ReplicacaoSvc.ReplicacaoGrupoProduto[] replicacaoGrupo = grupos.Select(grupo => new Gestor.ReplicacaoSvc.ReplicacaoGrupoProduto
                 {
-                    ID = grupo.ID,
+                    ID = grupo.Id,
                     Nome = grupo.Nome,
                     IDExterno = grupo.IDExterno,
                     Situacao = IntConstants.GetIndex(319428)
@@ -167,7 +167,7 @@ namespace Gestor
                 // 12 are sent, the stored value becomes 12 and the next run starts above 12. This
                 // runs only after the service call returns without throwing, so a failed call
                 // leaves the position unchanged and the same records are selected again next time.
-                sincronizacao.UltimoValor = produtos.Max(prod => prod.ID);
+                sincronizacao.UltimoValor = produtos.Max(prod => prod.Id);
                 // SaveOrUpdate inserts the sync record if ObterSincronizacao created it, or
                 // updates it otherwise. Flush writes it immediately, since no transaction wraps
                 // the send methods.
@@ -194,7 +194,7 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoUnidade>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarUnidades(chaveAcesso, token, replicacaoUnidade);
-                sincronizacao.UltimoValor = unidades.Max(unidd => unidd.ID);
+                sincronizacao.UltimoValor = unidades.Max(unidd => unidd.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
             }
@@ -218,7 +218,7 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoTributo>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarTributos(chaveAcesso, token, replicacaoTributo);
-                sincronizacao.UltimoValor = tributos.Max(trib => trib.ID);
+                sincronizacao.UltimoValor = tributos.Max(trib => trib.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
             }
@@ -242,7 +242,7 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoFamilia>()
                     .ToArray();
                 this.replicacaoClient.EnviarFamilias(chaveAcesso, token, replicacaoFamilia);
-                sincronizacao.UltimoValor = familias.Max(fam => fam.ID);
+                sincronizacao.UltimoValor = familias.Max(fam => fam.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
             }
@@ -269,7 +269,7 @@ namespace Gestor
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarFabricantes(chaveAcesso, token, replicacaoFabricante);
                 // Same rule as the other tables: the position becomes the highest manufacturer ID
                 // in this batch, and it is stored only after the call returns.
-                sincronizacao.UltimoValor = fabricantes.Max(fabr => fabr.ID);
+                sincronizacao.UltimoValor = fabricantes.Max(fabr => fabr.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
             }
@@ -296,7 +296,7 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoCorrentista>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarCorrentistas(chaveAcesso, token, replicacaoCorrentista);
-                sincronizacao.UltimoValor = correntistas.Max(corr => corr.ID);
+                sincronizacao.UltimoValor = correntistas.Max(corr => corr.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
             }
@@ -467,7 +467,7 @@ namespace Gestor
                         // Converter has already copied the remote ID. It is replaced here by the
                         // local ID found for the same IDExterno, so SaveOrUpdate updates the
                         // matching local row instead of using the other site's numbering.
-                        unidadeDestino.ID = (int)this.ObterIdLocal<Unidade>(unidade.IDExterno);
+                        unidadeDestino.Id = (int)this.ObterIdLocal<Unidade>(unidade.IDExterno);
                         InternalHolder010.OpenSession().SaveOrUpdate(unidadeDestino);
                     }
                     transaction.Commit();
@@ -503,7 +503,7 @@ namespace Gestor
                     {
                         GrupoProduto grupoDestino = new GrupoProduto();
                         var grupoparserado = Converter(grupo, grupoDestino);
-                        grupoDestino.ID = (int)this.ObterIdLocal<GrupoProduto>(grupo.IDExterno);
+                        grupoDestino.Id = (int)this.ObterIdLocal<GrupoProduto>(grupo.IDExterno);
                         InternalHolder010.OpenSession().SaveOrUpdate(grupoDestino);
                     }
                     transaction.Commit();
@@ -538,7 +538,7 @@ namespace Gestor
                     {
                         Tributo tributoDestino = new Tributo();
                         var tributoparserado = Converter(tributo, tributoDestino);
-                        tributoDestino.ID = (int)this.ObterIdLocal<Tributo>(tributo.IDExterno);
+                        tributoDestino.Id = (int)this.ObterIdLocal<Tributo>(tributo.IDExterno);
                         InternalHolder010.OpenSession().SaveOrUpdate(tributoDestino);
                     }
                     transaction.Commit();
@@ -571,7 +571,7 @@ namespace Gestor
                     {
                         Familia familiaDestino = new Familia();
                         var familiaparserada = Converter(familia, familiaDestino);
-                        familiaDestino.ID = (int)this.ObterIdLocal<Familia>(familia.IDExterno);
+                        familiaDestino.Id = (int)this.ObterIdLocal<Familia>(familia.IDExterno);
                         InternalHolder010.OpenSession().SaveOrUpdate(familiaDestino);
                     }
                     transaction.Commit();
@@ -604,7 +604,7 @@ namespace Gestor
                     {
                         Fabricante fabricanteDestino = new Fabricante();
                         var fabricanteparserado = Converter(fabricante, fabricanteDestino);
-                        fabricanteDestino.ID = (int)this.ObterIdLocal<Fabricante>(fabricante.IDExterno);
+                        fabricanteDestino.Id = (int)this.ObterIdLocal<Fabricante>(fabricante.IDExterno);
                         InternalHolder010.OpenSession().SaveOrUpdate(fabricanteDestino);
                     }
                     transaction.Commit();
@@ -655,7 +655,7 @@ namespace Gestor
                         produtoDestino.Correntista = ObterPorIdExterno(typeof(Correntista), produto.IDExternoCorrentista) as Correntista;
                         // The local ID is resolved last, after all references are set, so the
                         // saved entity targets the existing row for this IDExterno.
-                        produtoDestino.ID = (int)this.ObterIdLocal<Produto>(produto.IDExterno);
+                        produtoDestino.Id = (int)this.ObterIdLocal<Produto>(produto.IDExterno);
                         InternalHolder010.OpenSession().SaveOrUpdate(produtoDestino);
                     }
                     transaction.Commit();

@@ -39,12 +39,12 @@ namespace Gestor
             internal bool MatchesZeroOrigin(TransformacaoOrigem origem)
             {
                 // Matches source lines whose product has a cost price of exactly zero.
-                return origem.ProdutoOrigem.PrecoCusto == decimal.Zero;
+                return origem.ProdutoOrigem.ValorCusto == decimal.Zero;
             }
 
             internal bool MatchesZeroOriginAlt(TransformacaoOrigem origem)
             {
-                return origem.ProdutoOrigem.PrecoCusto == decimal.Zero;
+                return origem.ProdutoOrigem.ValorCusto == decimal.Zero;
             }
         }
 

@@ -165,7 +165,7 @@ namespace Gestor.Listagens
             // condition.
             if (titulos.Count() > 0)
             {
-                string ids = string.Join(FormularioPrincipal.GetTexto(238), titulos.Select(t => t.ID));
+                string ids = string.Join(FormularioPrincipal.GetTexto(238), titulos.Select(t => t.Id));
                 FiltroSQLComando.AddParametro(filtro, String.Concat(FormularioPrincipal.GetTexto(526, 5), ids, FormularioPrincipal.GetTexto(296, 1)));
             }
 
@@ -180,7 +180,7 @@ namespace Gestor.Listagens
             Pessoa pessoa = cb1326d009029fd318c10d51ea90fd782.EditValue as Pessoa;
             if (pessoa != null)
             {
-                FiltroSQLComando.AddParametro(filtro, String.Format(FormularioPrincipal.GetTexto(526, 2), pessoa.ID));
+                FiltroSQLComando.AddParametro(filtro, String.Format(FormularioPrincipal.GetTexto(526, 2), pessoa.Id));
             }
 
             // FILTRO STATUS

@@ -30,7 +30,7 @@ namespace Gestor.Modelos
 			MySqlParameter parametro = comandosql.Parameters.Add(Conversao.ParameterName(nameof(BaixaRetirarItem.OrcamentoItemID)), OrcamentoItemID);
 			MySqlParameterCollection parametrosql = comandosql.Parameters;
 			// A null BaixaRetirar binds a null parent ID instead of throwing here.
-			parametrosql.Add(Conversao.ParameterName(nameof(BaixaRetirarItem.BaixaRetirar)), BaixaRetirar?.ID);
+			parametrosql.Add(Conversao.ParameterName(nameof(BaixaRetirarItem.BaixaRetirar)), BaixaRetirar?.Id);
 			MySqlParameter parametro2 = comandosql.Parameters.Add(Conversao.ParameterName(nameof(BaixaRetirarItem.Quantidade)), Quantidade);
 			if (isUpdate)
 			{
@@ -97,7 +97,7 @@ namespace Gestor.Modelos
 			try
 			{
 				// The early return keeps an existing row from also being inserted as a duplicate.
-				if (this.ID > 0)
+				if (this.Id > 0)
 				{
 					AtualizarDAO();
 					return;

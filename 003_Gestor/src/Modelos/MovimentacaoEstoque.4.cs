@@ -47,14 +47,14 @@ namespace Gestor.Modelos
                     {
                         if (item.AtualizarCadastroProduto)
                         {
-                            if (item.PrecoCusto != item.Produto.PrecoCusto)
+                            if (item.ValorCusto != item.Produto.ValorCusto)
                             {
                                 item.Produto.DataAlteracaoPrecoCusto = DateTime.Now;
-                                item.Produto.PrecoCustoAnterior = item.Produto.PrecoCusto;
+                                item.Produto.PrecoCustoAnterior = item.Produto.ValorCusto;
                             }
-                            if (item.PrecoVenda != item.Produto.PrecoVenda)
+                            if (item.ValorVenda != item.Produto.ValorVenda)
                             {
-                                item.Produto.PrecoVendaAnterior = item.Produto.PrecoVenda;
+                                item.Produto.PrecoVendaAnterior = item.Produto.ValorVenda;
                             }
                             if (item.MargemLucro != item.Produto.MargemLucro)
                             {
@@ -64,11 +64,11 @@ namespace Gestor.Modelos
                             {
                                 item.Produto.PrecoAtacadoAnterior = item.Produto.PrecoAtacado;
                             }
-                            item.Produto.PrecoVenda = item.PrecoVenda;
+                            item.Produto.ValorVenda = item.ValorVenda;
                             item.Produto.MargemLucro = item.MargemLucro;
                             item.Produto.MargemAtacado = item.MargemAtacado;
                             item.Produto.PrecoAtacado = item.PrecoAtacado;
-                            item.Produto.PrecoCusto = item.PrecoCusto;
+                            item.Produto.ValorCusto = item.ValorCusto;
 
                             if (AppInfo.Configuracao.FormaCalculoPreco == FormaCalculoPrecoEnum.MargemLucro)
                             {

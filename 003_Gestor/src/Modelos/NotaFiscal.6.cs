@@ -170,11 +170,11 @@ namespace Gestor.Modelos
 				// it follows imprimirDireto.
 				if (AppInfo.Configuracao.ImpressaoEmTela)
 				{
-					ModeloControlador<Viewer>.Imprimir( vRelatorio.Arquivo, new string[] { Mensagem.MontarMensagem( Mensagem.Padrao.CampoIdentificacaoVenda, (object)this.ID) }, destinoImpressora, imprimirDireto, arquivo, false, "", 1, null );	
+					ModeloControlador<Viewer>.Imprimir( vRelatorio.Arquivo, new string[] { Mensagem.MontarMensagem( Mensagem.Padrao.CampoIdentificacaoVenda, (object)this.Id) }, destinoImpressora, imprimirDireto, arquivo, false, "", 1, null );	
 				}
 				else
 				{
-					ModeloControlador<Viewer>.Imprimir( vRelatorio.Arquivo, new string[] { Mensagem.MontarMensagem( Mensagem.Padrao.CampoIdentificacaoVenda, (object)this.ID ) }, destinoImpressora, imprimirDireto, arquivo, imprimirDireto, "", 1, null );
+					ModeloControlador<Viewer>.Imprimir( vRelatorio.Arquivo, new string[] { Mensagem.MontarMensagem( Mensagem.Padrao.CampoIdentificacaoVenda, (object)this.Id ) }, destinoImpressora, imprimirDireto, arquivo, imprimirDireto, "", 1, null );
 				}
 			}
 			catch ( Exception ex )
@@ -216,11 +216,11 @@ namespace Gestor.Modelos
 
 				if (AppInfo.Configuracao.ImpressaoEmTela)
 				{
-					ModeloControlador<Viewer>.Imprimir( vRelatorio.Arquivo, new string[] { Mensagem.MontarMensagem( Mensagem.Padrao.CampoIdentificacaoVenda, (object)this.ID) }, destinoImpressora, imprimirDireto, arquivo, false, "", 1, null );	
+					ModeloControlador<Viewer>.Imprimir( vRelatorio.Arquivo, new string[] { Mensagem.MontarMensagem( Mensagem.Padrao.CampoIdentificacaoVenda, (object)this.Id) }, destinoImpressora, imprimirDireto, arquivo, false, "", 1, null );	
 				}
 				else
 				{
-					ModeloControlador<Viewer>.Imprimir( vRelatorio.Arquivo, new string[] { Mensagem.MontarMensagem( Mensagem.Padrao.CampoIdentificacaoVenda, (object)this.ID ) }, destinoImpressora, imprimirDireto, arquivo, imprimirDireto, "", 1, null );
+					ModeloControlador<Viewer>.Imprimir( vRelatorio.Arquivo, new string[] { Mensagem.MontarMensagem( Mensagem.Padrao.CampoIdentificacaoVenda, (object)this.Id ) }, destinoImpressora, imprimirDireto, arquivo, imprimirDireto, "", 1, null );
 				}
 			}
 			catch ( Exception ex )

@@ -1174,7 +1174,7 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual void SalvarDAO()
         {
-            if (this.ID == 0)
+            if (this.Id == 0)
             {
                 Salvar();
             }

@@ -130,7 +130,7 @@ namespace Gestor.Modelos
         notaItem.Origem = Item.Produto.Origem;
         notaItem.IdOrcamentoItem = Item.IdOrcamentoItem;
         notaItem.CEST = Item.Produto.CEST;
-        notaItem.CodigoBarras = Item.Produto.CodigoBarras;
+        notaItem.CodigoBarras = Item.Produto.CodigoBarra;
         // Runs after all rates and values are set, because taxes are computed from them.
         notaItem.CalcularImpostos();
         nota.Items.Add(notaItem);

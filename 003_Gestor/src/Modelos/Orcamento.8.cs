@@ -63,11 +63,11 @@ namespace Gestor.Modelos {
                         // The CASE caps the noted quantity at the ordered quantity, so a line
                         // never counts negative. For example, Quantidade 5 and QuantidadeNota 7
                         // gives 0, not -2.
-                        int aux = xSession.CreateSQLQuery( "SELECT SUM(OrcamentoItem.Quantidade - CASE WHEN OrcamentoItem.QuantidadeNota > OrcamentoItem.Quantidade THEN OrcamentoItem.Quantidade ELSE OrcamentoItem.QuantidadeNota END) AS Qtd FROM OrcamentoItem WHERE Produto_Id = :PROD AND Orcamento_Id = :ORC" ).SetParameter( "PROD", OrcamentoItem.Produto.ID ).SetParameter( "ORC", OrcamentoItem.Orcamento.ID ).ExecuteUpdate( );
+                        int aux = xSession.CreateSQLQuery( "SELECT SUM(OrcamentoItem.Quantidade - CASE WHEN OrcamentoItem.QuantidadeNota > OrcamentoItem.Quantidade THEN OrcamentoItem.Quantidade ELSE OrcamentoItem.QuantidadeNota END) AS Qtd FROM OrcamentoItem WHERE Produto_Id = :PROD AND Orcamento_Id = :ORC" ).SetParameter( "PROD", OrcamentoItem.Produto.Id ).SetParameter( "ORC", OrcamentoItem.Orcamento.Id ).ExecuteUpdate( );
 
                         // The same sum is run per product detail, but only when the item has one.
                         if( OrcamentoItem.ProdutoDetalhe != null )
-                            xSession.CreateSQLQuery( "SELECT SUM(OrcamentoItem.Quantidade - CASE WHEN OrcamentoItem.QuantidadeNota > OrcamentoItem.Quantidade THEN OrcamentoItem.Quantidade ELSE OrcamentoItem.QuantidadeNota END) AS Qtd FROM OrcamentoItem WHERE ProdutoDetalhe_Id = :PROD AND Orcamento_Id = :ORC" ).SetParameter( "PROD", OrcamentoItem.ProdutoDetalhe.ID ).SetParameter( "ORC", OrcamentoItem.Orcamento.ID ).ExecuteUpdate( );
+                            xSession.CreateSQLQuery( "SELECT SUM(OrcamentoItem.Quantidade - CASE WHEN OrcamentoItem.QuantidadeNota > OrcamentoItem.Quantidade THEN OrcamentoItem.Quantidade ELSE OrcamentoItem.QuantidadeNota END) AS Qtd FROM OrcamentoItem WHERE ProdutoDetalhe_Id = :PROD AND Orcamento_Id = :ORC" ).SetParameter( "PROD", OrcamentoItem.ProdutoDetalhe.Id ).SetParameter( "ORC", OrcamentoItem.Orcamento.Id ).ExecuteUpdate( );
                     }
 
                 xTransaction.Commit( );

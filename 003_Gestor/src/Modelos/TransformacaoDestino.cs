@@ -32,7 +32,7 @@ namespace Gestor.Modelos
             set
             {
                 _ProdutoDestino = value;
-                this.ProdutoDestinoID = _ProdutoDestino.ID;
+                this.ProdutoDestinoID = _ProdutoDestino.Id;
                 this.ProdutoDestinoDescricao = _ProdutoDestino.Descricao;
                 this.ProdutoDestinoUnidade = _ProdutoDestino.Unidade.TipoUnidadeAbreviado;
                 // The stock is copied once at assignment time, so later changes to the product's
@@ -79,7 +79,7 @@ namespace Gestor.Modelos
         private TransformacaoOrigem Fill(MySqlDataReader oReader)
         {
             TransformacaoOrigem reg = new TransformacaoOrigem();
-            reg.ID = Convert.ToInt32(oReader["ID"]);
+            reg.Id = Convert.ToInt32(oReader["ID"]);
             reg.Quantidade = Convert.ToDecimal(oReader["Quantidade"]);
             reg.PerdaPrevista = Convert.ToDecimal(oReader["PerdaPrevista"]);
             reg.PerdaFinal = Convert.ToDecimal(oReader["PerdaFinal"]);
@@ -101,7 +101,7 @@ namespace Gestor.Modelos
         {
             // An ID of zero marks a record that has not been stored yet; any other value is
             // treated as an existing row.
-            if (this.ID == 0)
+            if (this.Id == 0)
                 Inserir();
             else
                 Atualizar();
@@ -115,10 +115,10 @@ namespace Gestor.Modelos
                 com.CommandText = "INSERT INTO transformacaodestino (Transformacao, ProdutoDestinoID, QtdeProgramada , QtdeProduzida , QtdeEstoqueAtualProduto) " +
                                 "VALUES (@Transformacao, @ProdutoDestinoID, @QtdeProgramada , @QtdeProduzida , @QtdeEstoqueAtualProduto);";
 
-                com.Parameters.Add("@Transformacao", this.Transformacao == null ? null : (int?)this.Transformacao.ID);
+                com.Parameters.Add("@Transformacao", this.Transformacao == null ? null : (int?)this.Transformacao.Id);
                 // Reading ProdutoDestino here may load the product through the NHibernate session
                 // when only ProdutoDestinoID was set.
-                com.Parameters.Add("@ProdutoDestinoID", this.ProdutoDestino == null ? null : (int?)this.ProdutoDestino.ID);
+                com.Parameters.Add("@ProdutoDestinoID", this.ProdutoDestino == null ? null : (int?)this.ProdutoDestino.Id);
                 com.Parameters.Add("@QtdeProgramada", this.QtdeProgramada);
                 com.Parameters.Add("@QtdeProduzida", this.QtdeProduzida);
                 com.Parameters.Add("@QtdeEstoqueAtualProduto", this.QtdeEstoqueAtualProduto);
@@ -130,7 +130,7 @@ namespace Gestor.Modelos
                 // LastInsertedId is the auto-increment key MySQL returns for this insert; storing
                 // it makes the next SalvarDAO call go to Atualizar instead of inserting a
                 // duplicate row.
-                this.ID = (int)com.LastInsertedId;
+                this.Id = (int)com.LastInsertedId;
             }
             finally
             {
@@ -152,10 +152,10 @@ namespace Gestor.Modelos
                                 " QtdeEstoqueAtualProduto = @QtdeEstoqueAtualProduto " +
                                 " WHERE ID = @ID;";
 
-                com.Parameters.Add("@ID", this.ID);
+                com.Parameters.Add("@ID", this.Id);
                 // Unlike Inserir, this dereferences Transformacao directly, so an existing record
                 // must always have its Transformacao set before saving.
-                com.Parameters.Add("@Transformacao", this.Transformacao.ID);
+                com.Parameters.Add("@Transformacao", this.Transformacao.Id);
                 // The update writes the cached ProdutoDestinoID rather than reading
                 // ProdutoDestino, so it does not trigger a lazy load from the session.
                 com.Parameters.Add("@ProdutoDestinoID", this.ProdutoDestinoID);
@@ -194,7 +194,7 @@ namespace Gestor.Modelos
                     " INNER JOIN produto AS P ON P.ID = TO1.ProdutoOrigemID " +
                     " INNER JOIN tipounidade AS UC ON UC.ID = P.Unidade " +
                     " WHERE TransformacaoDestino = @ID";
-                scm.Parameters.Add("@ID", this.ID);
+                scm.Parameters.Add("@ID", this.Id);
                 dr = scm.ExecuteReader();
                 while (dr.Read())
                 {

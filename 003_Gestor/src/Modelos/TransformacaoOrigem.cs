@@ -41,7 +41,7 @@ namespace Gestor.Modelos
                 // the denormalised fields that are saved with the row. A null value throws here,
                 // because value.ID is read.
                 produtoorigem = value;
-                ProdutoOrigemID = value.ID;
+                ProdutoOrigemID = value.Id;
                 ProdutoOrigemDescricao = value.Descricao;
                 ProdutoOrigemUnidade = value.Unidade.Descricao;
             }
@@ -157,7 +157,7 @@ namespace Gestor.Modelos
 
                 // Reading ProdutoOrigem here may load the product through the NHibernate session
                 // when only ProdutoOrigemID has been set.
-                c.Parameters.AddWithValue("@ProdutoOrigem_ID", ProdutoOrigem.ID);
+                c.Parameters.AddWithValue("@ProdutoOrigem_ID", ProdutoOrigem.Id);
                 c.Parameters.AddWithValue("@ProdutoOrigem_Descricao", ProdutoOrigemDescricao);
                 c.Parameters.AddWithValue("@ProdutoOrigem_Unidade", ProdutoOrigemUnidade);
                 c.Parameters.AddWithValue("@QtdeProgramada", QtdeProgramada);
@@ -167,7 +167,7 @@ namespace Gestor.Modelos
                 c.Parameters.AddWithValue("@OrdemUtilizacao", OrdemUtilizacao);
                 c.Parameters.AddWithValue("@BaixarEstoque", BaixarEstoque);
                 c.Parameters.AddWithValue("@QuantidadeReservado", QuantidadeReservado);
-                c.Parameters.AddWithValue("@TransformacaoDestino_ID", TransformacaoDestino.ID);
+                c.Parameters.AddWithValue("@TransformacaoDestino_ID", TransformacaoDestino.Id);
 
                 // A zero affected-row count is raised as an exception, so callers never continue
                 // with an unsaved item.
@@ -230,7 +230,7 @@ namespace Gestor.Modelos
                 c.Parameters.AddWithValue("@QuantidadeReservado", QuantidadeReservado);
                 // The loaded TransformacaoDestino takes precedence over the raw
                 // TransformacaoDestinoId. If both are absent, the column is written as 0.
-                c.Parameters.AddWithValue("@TransformacaoDestino_ID", (TransformacaoDestino == null ? TransformacaoDestinoId.GetValueOrDefault() : TransformacaoDestino.ID));
+                c.Parameters.AddWithValue("@TransformacaoDestino_ID", (TransformacaoDestino == null ? TransformacaoDestinoId.GetValueOrDefault() : TransformacaoDestino.Id));
 
                 if (c.ExecuteNonQuery() == 0)
                     throw new Exception("Falha ao atualizar Origem!");

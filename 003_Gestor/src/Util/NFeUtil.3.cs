@@ -87,7 +87,7 @@ namespace Gestor.Ferramentas
                     // only derives the average cost from the invoice.
                     if (formaCalculo == IntConstants.GetIndex(230716))
                     {
-                        itemNfe.VlCusto = ExConvert.ToDecimal(itemNfe.Produto.PrecoCusto, IntConstants.GetIndex(230720), IntConstants.GetIndex(230724) != 0);
+                        itemNfe.VlCusto = ExConvert.ToDecimal(itemNfe.Produto.ValorCusto, IntConstants.GetIndex(230720), IntConstants.GetIndex(230724) != 0);
                         itemNfe.PrecoMinimo = ExConvert.ToDecimal(itemNfe.Produto.PrecoMinimo, IntConstants.GetIndex(230728), IntConstants.GetIndex(230732) != 0);
                         itemNfe.PrecoAtacado = ExConvert.ToDecimal(itemNfe.Produto.PrecoAtacado, IntConstants.GetIndex(230736), IntConstants.GetIndex(230740) != 0);
 
@@ -95,7 +95,7 @@ namespace Gestor.Ferramentas
                         // otherwise the product's margin is reapplied to the item's total value.
                         if ((int)AppInfo.Configuracao.FormaPrecificacao == 0)
                         {
-                            itemNfe.PrecoVenda = ExConvert.ToDecimal(itemNfe.Produto.PrecoVenda, IntConstants.GetIndex(230744), IntConstants.GetIndex(230748) != 0);
+                            itemNfe.PrecoVenda = ExConvert.ToDecimal(itemNfe.Produto.ValorVenda, IntConstants.GetIndex(230744), IntConstants.GetIndex(230748) != 0);
                         }
                         else
                         {
@@ -128,7 +128,7 @@ namespace Gestor.Ferramentas
                         vlTotalFrete = 0;
                         if ((int)AppInfo.Configuracao.FormaPrecificacao == 0)
                         {
-                            vlTotalFrete = ExConvert.ToDecimal(itemNfe.Produto.PrecoVenda, IntConstants.GetIndex(230772), IntConstants.GetIndex(230776) != 0);
+                            vlTotalFrete = ExConvert.ToDecimal(itemNfe.Produto.ValorVenda, IntConstants.GetIndex(230772), IntConstants.GetIndex(230776) != 0);
                         }
                         else
                         {
@@ -169,7 +169,7 @@ namespace Gestor.Ferramentas
 
                         if ((int)AppInfo.Configuracao.FormaPrecificacao == 0)
                         {
-                            itemNfe.PrecoVenda = ExConvert.ToDecimal(itemNfe.Produto.PrecoVenda, IntConstants.GetIndex(230820), IntConstants.GetIndex(230824) != 0);
+                            itemNfe.PrecoVenda = ExConvert.ToDecimal(itemNfe.Produto.ValorVenda, IntConstants.GetIndex(230820), IntConstants.GetIndex(230824) != 0);
                         }
                         else
                         {
@@ -184,7 +184,7 @@ namespace Gestor.Ferramentas
                         {
                             if ((int)AppInfo.Configuracao.FormaPrecificacao == 0)
                             {
-                                itemNfe.VlCustoMedio = ExConvert.ToDecimal(itemNfe.VlTotalItem / itemNfe.Produto.PrecoVenda, IntConstants.GetIndex(230828), IntConstants.GetIndex(230832) != 0);
+                                itemNfe.VlCustoMedio = ExConvert.ToDecimal(itemNfe.VlTotalItem / itemNfe.Produto.ValorVenda, IntConstants.GetIndex(230828), IntConstants.GetIndex(230832) != 0);
                             }
                             else
                             {

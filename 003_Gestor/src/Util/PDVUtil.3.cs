@@ -193,8 +193,8 @@ namespace Gestor.Ferramentas
                             param.AddWithValue("@Produto", p.ProdutoID);
                             param.AddWithValue("@Descricao", p.Descricao);
                             param.AddWithValue("@Referencia", p.Referencia);
-                            param.AddWithValue("@PrecoVenda", p.PrecoVenda);
-                            param.AddWithValue("@PrecoCusto", p.PrecoCusto);
+                            param.AddWithValue("@PrecoVenda", p.ValorVenda);
+                            param.AddWithValue("@PrecoCusto", p.ValorCusto);
                             param.AddWithValue("@Estoque", p.Estoque);
                             param.AddWithValue("@NCM", p.NCM);
                             // A product's own barcode takes priority; the Tributo barcode is used

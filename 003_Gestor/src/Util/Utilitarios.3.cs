@@ -86,7 +86,7 @@ namespace Gestor.Ferramentas
                                 produtoBalancaInterop.Setor.Codigo = balanca.Id;
                                 produtoBalancaInterop.Setor.Descricao = balanca.Descricao;
                                 produtoBalancaInterop.CodigoOriginal = produto.Codigo;
-                                produtoBalancaInterop.ValorVenda = produto.PrecoVenda;
+                                produtoBalancaInterop.ValorVenda = produto.ValorVenda;
                                 produtoBalancaInterop.Tipo = TipoBalancaEnum.NaoDefinido;
                                 produtoBalancaInterop.Tara = 0;
                                 produtoBalancaInterop.Unidade = Produtos.ObterUnidadeBalanca(produto, false, false, null);

@@ -62,7 +62,7 @@ namespace Gestor.Controllers.Fiscal
         {
             NfceDetalheVendaNormal nfceDetVendaNormal = FastDanfeConfig.Default.NFCeDetalheVendaNormal;
             NfceDetalheVendaContigencia nfceDetVendaContigencia = FastDanfeConfig.Default.NFCeDetalheVendaContigencia;
-            var config = ConfiguracaoController.GetConfiguracao(empresa != null ? empresa.ID : AcessoDados.EmpresaId);
+            var config = ConfiguracaoController.GetConfiguracao(empresa != null ? empresa.Id : AcessoDados.EmpresaId);
             int impressaoNFCe = config != null ? config.ImpressoraNFCe : 0;
             // Printer setting 1 selects the 57 mm label layout, 2 the 38 mm one and 3 the Danfe150
             // layout for normal sales only; any other value keeps the defaults.

@@ -65,7 +65,7 @@ namespace Gestor.Controllers.Fiscal
             var empresa = Get<Empresa>(nfse.ID_EMPRESA);
             // The company must have a city. Value throws when ID_CIDADE is empty.
             var cidade = Get<Cidade>(empresa.ID_CIDADE.Value);
-            var configuracao = ConfiguracaoController.Get(empresa.ID);
+            var configuracao = ConfiguracaoController.Get(empresa.Id);
 
             if (configuracao == null)
             {
@@ -133,7 +133,7 @@ namespace Gestor.Controllers.Fiscal
                             nfse.COD_SITUACAO_NFSE = SituacaoNFSeEnum.Autorizada;
 
                             var nfseXml = new NFSeXML();
-                            nfseXml.ID_NFSE = Convert.ToInt32(nfse.ID);
+                            nfseXml.ID_NFSE = Convert.ToInt32(nfse.Id);
                             nfseXml.XML_NFSE = xml;
 
                             Save(nfseXml, t, false);

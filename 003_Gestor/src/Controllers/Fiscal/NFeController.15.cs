@@ -56,7 +56,7 @@ namespace Gestor.Controllers.Fiscal
 
             // Recuperar Empresa
             Empresa empresa = Get<Empresa>(orcamento.EmpresaID);
-            decimal totalPago = orcamento.Pagamentos.Sum(x => x.Valor);
+            decimal totalPago = orcamento.ListaPagamentos.Sum(x => x.Valor);
             decimal totalOutras = orcamento.TotalOutras;
 
             NotaFiscal nota = new NotaFiscal()
@@ -66,7 +66,7 @@ namespace Gestor.Controllers.Fiscal
                 DataHoraEntradaSaida = DateTime.Now.Date,
                 TipoMovimentacaoID = orcamento.TipoMovimentacaoID,
                 NaturezaOperacao = tipoMovimentacao.NaturezaOperacao,
-                SerieFiscalID = serieFiscal.ID,
+                SerieFiscalID = serieFiscal.Id,
                 TipoDocumentoFiscal = TipoNFeEnum.Saida,
                 Empresa = empresa,
                 EmpresaID = orcamento.EmpresaID,
@@ -75,7 +75,7 @@ namespace Gestor.Controllers.Fiscal
                 ValorRecebido = totalPago,
                 ValorTroco = totalPago - orcamento.ValorPagar,
                 CriadoPor = UsuarioAtual.ID,
-                OrcamentoID = orcamento.ID,
+                OrcamentoID = orcamento.Id,
                 TotalOutras = totalOutras,
             };
 
@@ -92,7 +92,7 @@ namespace Gestor.Controllers.Fiscal
                 if (pessoa == null)
                     throw new Exception("Não foi possível recuperar os dados da pessoa.");
 
-                nota.ClienteID = pessoa.ID;
+                nota.ClienteID = pessoa.Id;
                 nota.ClienteNome = pessoa.Nome;
                 nota.ClienteLgr = pessoa.Logradouro;
                 nota.ClienteNro = pessoa.Numero;
@@ -265,7 +265,7 @@ namespace Gestor.Controllers.Fiscal
                 int parcela = 0;
                 // There is one installment for each quote payment, numbered from 1 and padded to
                 // three digits. For example, 1 becomes "001" and 12 becomes "012".
-                foreach (OrcamentoPagamento dup in orcamento.Pagamentos)
+                foreach (OrcamentoPagamento dup in orcamento.ListaPagamentos)
                 {
                     parcela += 1;
                     nota.Faturas.Add(new NotaFiscalFatura()
@@ -291,19 +291,19 @@ namespace Gestor.Controllers.Fiscal
                     Save(nota, transaction, false);
                     foreach (NotaFiscalItem item in nota.Itens)
                     {
-                        item.NotaFiscalID = nota.ID;
+                        item.NotaFiscalID = nota.Id;
                         Save(item, transaction, false);
 
                         foreach (NotaFiscalItemMsgFiscal itemMsgFiscal in item.MensagensFiscais)
                         {
-                            itemMsgFiscal.NotaFiscalItemID = item.ID;
+                            itemMsgFiscal.NotaFiscalItemID = item.Id;
                             Save(itemMsgFiscal, transaction, false);
                         }
                     }
 
                     foreach (NotaFiscalFatura dup in nota.Faturas)
                     {
-                        dup.NotaFiscalID = nota.ID;
+                        dup.NotaFiscalID = nota.Id;
                         Save(dup, transaction, false);
                     }
 

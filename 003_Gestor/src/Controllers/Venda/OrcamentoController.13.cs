@@ -71,7 +71,7 @@ namespace Gestor.Controllers.Venda
                     throw new Exception($"O orçamento referente a mesa {mesa} já possui pagamentos lançados!");
                 }
 
-                var itens = this.GetAll<OrcamentoItem>("orcamentos_itens", new { idorcamento = mesaOrigemOrcamento.ID }).ToList();
+                var itens = this.GetAll<OrcamentoItem>("orcamentos_itens", new { idorcamento = mesaOrigemOrcamento.Id }).ToList();
 
                 if (itens == null || itens.Count == 0)
                 {

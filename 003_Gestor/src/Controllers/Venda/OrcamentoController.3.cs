@@ -222,8 +222,8 @@ namespace Gestor.Controllers.Venda
             if (orcamento.id <= 0)
                 return;
 
-            orcamento.Pagamentos.Clear();
-            orcamento.Pagamentos.AddRange(ListaPagamentos(orcamento.id));
+            orcamento.ListaPagamentos.Clear();
+            orcamento.ListaPagamentos.AddRange(ListaPagamentos(orcamento.id));
         }
 
         public IEnumerable<OrcamentoItem> ListaItens(int idOrcamento, string filtroAdicional = "")

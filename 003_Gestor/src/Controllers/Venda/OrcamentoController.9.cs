@@ -214,7 +214,7 @@ namespace Gestor.Controllers.Venda
 
                     Salvar(pagamento, transacao);
 
-                    orcamento.Pagamentos.Add(pagamento);
+                    orcamento.ListaPagamentos.Add(pagamento);
                 }
             }
 

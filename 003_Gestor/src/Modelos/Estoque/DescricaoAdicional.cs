@@ -41,7 +41,7 @@ namespace Gestor.Modelos.Estoque
             string sql = $"SELECT {nameof(ID)}, {nameof(Descricao)} FROM {nameof(DescricaoAdicional)} WHERE {nameof(Ativo)} = 1";
             // All active rows are fetched and filtered in memory; an inactive or unknown id gives
             // null.
-            var resultado = dbConnection.Query<DescricaoAdicional>(sql).Where(x => x.ID == id).FirstOrDefault();
+            var resultado = dbConnection.Query<DescricaoAdicional>(sql).Where(x => x.Id == id).FirstOrDefault();
 
             if (resultado != null)
                 return resultado;

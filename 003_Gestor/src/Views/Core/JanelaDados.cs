@@ -181,10 +181,10 @@ namespace Gestor.Views.Core
             // saved cannot be edited or deleted from here.
             this.btnEditar.Enabled = (this._situacaoNavegador == SituacaoNavegadorEnum.navegando
                                     && (this.bsDados.Current != null)
-                                    && (this.RegistroAtual<ModeloBase>().ID)> 0);
+                                    && (this.RegistroAtual<ModeloBase>().Id)> 0);
             this.btnExcluir.Enabled = (this._situacaoNavegador == SituacaoNavegadorEnum.navegando &&
                                         (this.bsDados.Current != null) &&
-                                        (this.RegistroAtual<ModeloBase>().ID) > 0);
+                                        (this.RegistroAtual<ModeloBase>().Id) > 0);
             this.btnSalvar.Enabled = (this._situacaoNavegador == SituacaoNavegadorEnum.incluindo ||
                                                     this._situacaoNavegador == SituacaoNavegadorEnum.editando);
             this.btnCancelar.Enabled = (this._situacaoNavegador == SituacaoNavegadorEnum.incluindo ||
@@ -606,7 +606,7 @@ namespace Gestor.Views.Core
                     param.Nome = "p_codigo";
                     // Every report receives the current record's ID as p_codigo, ahead of any
                     // extra parameters.
-                    param.Valor = (this.RegistroAtual<ModeloBase>().ID);
+                    param.Valor = (this.RegistroAtual<ModeloBase>().Id);
                     listaParam.Add(param);
 
                     if (parametrosExtras != null)
@@ -793,7 +793,7 @@ namespace Gestor.Views.Core
             var rec = this.RegistroAtual<ModeloBase>();
             if (rec != null)
             {
-                titulo += string.Format(" - Código: {0}", rec.ID);
+                titulo += string.Format(" - Código: {0}", rec.Id);
             }
 
             this.AtualizarTitle(titulo);

@@ -245,11 +245,11 @@ namespace Gestor.Views.Core
         {
             if (this.TipoViewInclusao is object && modelo is object)
             {
-                var janela = GlobalUtilidades.MostrarJanelaExistente(TipoViewInclusao, string.Format("{0}_{1}", TipoViewInclusao, modelo.ID));
+                var janela = GlobalUtilidades.MostrarJanelaExistente(TipoViewInclusao, string.Format("{0}_{1}", TipoViewInclusao, modelo.Id));
 
                 if (janela is object)
                 {
-                    if (modelo.ID != 0)
+                    if (modelo.Id != 0)
                     {
                         janela.Focus();
                         return;

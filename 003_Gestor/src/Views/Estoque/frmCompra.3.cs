@@ -246,9 +246,9 @@ namespace Gestor.Views.Estoque
 			if (produto != null)
 			{
 				decimal num = Cast.ToDecimal(txt.EditValue, false);
-				if (num > produto.PrecoCusto)
+				if (num > produto.ValorCusto)
 					txt.ForeColor = cc6b5a2e722f70b41105741bcd5f90b5d;
-				else if (num < produto.PrecoCusto)
+				else if (num < produto.ValorCusto)
 					txt.ForeColor = cce4d524fda8644ba137226fc82bab8bd;
 				else
 					txt.ForeColor = SystemColors.WindowText;

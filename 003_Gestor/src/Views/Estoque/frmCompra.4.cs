@@ -40,11 +40,11 @@ namespace Gestor.Views.Estoque
             {
                 decimal valor = Convenience.ToDecimal(textEdit.EditValue, true);
 
-                if (valor == produto.PrecoVenda)
+                if (valor == produto.ValorVenda)
                 {
                     textEdit.BackColor = cc6b5a2e722f70b41105741bcd5f90b5d;
                 }
-                else if (valor < produto.PrecoVenda)
+                else if (valor < produto.ValorVenda)
                 {
                     textEdit.BackColor = cce4d524fda8644ba137226fc82bab8bd;
                 }
@@ -238,12 +238,12 @@ namespace Gestor.Views.Estoque
                         else if (e.Column == c9e34bd7347dcaa048373ece7c923da20)
                         {
                             decimal valor = Convenience.ToDecimal(e.CellValue, true);
-                            if (valor == produto.PrecoVenda)
+                            if (valor == produto.ValorVenda)
                             {
                                 e.Appearance.BackColor = cc6b5a2e722f70b41105741bcd5f90b5d;
                                 e.Appearance.ForeColor = Color.White;
                             }
-                            else if (valor < produto.PrecoVenda)
+                            else if (valor < produto.ValorVenda)
                             {
                                 e.Appearance.BackColor = cce4d524fda8644ba137226fc82bab8bd;
                                 e.Appearance.ForeColor = Color.White;

@@ -63,7 +63,7 @@ namespace Gestor.Views.Estoque
 
             if (produto != null)
             {
-                destacarDiferenca(txtCustoUnitario, produto.PrecoCusto);
+                destacarDiferenca(txtCustoUnitario, produto.ValorCusto);
             }
             else
             {
@@ -107,7 +107,7 @@ namespace Gestor.Views.Estoque
 
             if (produto != null)
             {
-                destacarDiferenca(txtPrecoVenda, produto.PrecoVenda);
+                destacarDiferenca(txtPrecoVenda, produto.ValorVenda);
             }
             else
             {
@@ -250,8 +250,8 @@ namespace Gestor.Views.Estoque
                     produto.CEST = item.CEST;
                     // Cost and sale price both start at the invoice unit value rounded to 2
                     // places, so a new product begins with no margin.
-                    produto.PrecoCusto = Validacao.converterDecimal((object)item.ValorUnitario, 2, true);
-                    produto.PrecoVenda = Validacao.converterDecimal((object)item.ValorUnitario, 2, true);
+                    produto.ValorCusto = Validacao.converterDecimal((object)item.ValorUnitario, 2, true);
+                    produto.ValorVenda = Validacao.converterDecimal((object)item.ValorUnitario, 2, true);
                     produto.IdFornecedor = importacaoSelecionada.IdFornecedor;
                     produto.NCM = item.NCM;
                     produto.CodigoFornecedor = item.cProd;

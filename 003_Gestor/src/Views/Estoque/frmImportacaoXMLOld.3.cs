@@ -111,9 +111,9 @@ namespace Gestor.Views.Estoque
             {
                 // Product IDs of 0 or 1 skip the reload, but the overlay is still closed and both
                 // views are refreshed.
-                if (produto.ID > 1)
+                if (produto.Id > 1)
                 {
-                    contexto.formulario.PreencherProdutoImportacaoXML(produto.ID);
+                    contexto.formulario.PreencherProdutoImportacaoXML(produto.Id);
                 }
 
                 SplashScreenManager.CloseOverlayForm(handle);
@@ -137,7 +137,7 @@ namespace Gestor.Views.Estoque
             /// </summary>
             internal bool ItemSemID(ImportacaoXMLItem c)
             {
-                return c.ID == 0;
+                return c.Id == 0;
             }
 
             internal string ObterCodigo(ImportacaoXMLItem c)

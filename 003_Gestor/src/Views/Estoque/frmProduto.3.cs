@@ -84,12 +84,12 @@ namespace Gestor.Views.Estoque
             #region gerar EAN
             // Runs only when cloning and the barcode differs from the one kept in
             // guidAntigoProdutoEAN. It scans every product, so the cost grows with the table size.
-            if (clonarAtualAoSalvar && guidAntigoProdutoEAN != produto.CodigoBarras)
+            if (clonarAtualAoSalvar && guidAntigoProdutoEAN != produto.CodigoBarra)
             {
                 var produtos = controller.GetAll<Produto>();
                 foreach (var produtocheck in produtos)
                 {
-                    if (produtocheck.CodigoBarras == produto.CodigoBarras)
+                    if (produtocheck.CodigoBarra == produto.CodigoBarra)
                     {
                         if (produto.Id != produtocheck.Id)
                         {
@@ -97,7 +97,7 @@ namespace Gestor.Views.Estoque
                             // A duplicate found on another product puts the previous barcode back.
                             // The method then returns without saving, and the clash is only
                             // written to the log.
-                            produto.CodigoBarras = guidAntigoProdutoEAN;
+                            produto.CodigoBarra = guidAntigoProdutoEAN;
                             return;
                         }
                     }

@@ -122,9 +122,9 @@ namespace Gestor.Views.Estoque
             Produto lProduto = RegistroAtual<Produto>();
             // mCodigoBarrasAtual is only set when the loaded product has a barcode, so a new
             // product starts with no reference value and any typed barcode counts as changed.
-            if (!string.IsNullOrWhiteSpace(lProduto.CodigoBarras))
+            if (!string.IsNullOrWhiteSpace(lProduto.CodigoBarra))
             {
-                mCodigoBarrasAtual = lProduto.CodigoBarras;
+                mCodigoBarrasAtual = lProduto.CodigoBarra;
             }
             VerificarCamposPorAba();
         }

@@ -41,16 +41,16 @@ namespace Gestor.Views.Financeiro
                                 // not from the receivable.
                                 var lancamento = new ConciliacaoBancoItemLancamento()
                                 {
-                                    IDConciliacaoBancoItem = item.ID,
+                                    IDConciliacaoBancoItem = item.Id,
                                     Descricao = receber.Descricao,
                                     Valor = receber.Valor,
                                     DataVencimento = receber.DataVencimento,
                                     TipoDoc = ConciliacaoBancoTipoDocEnum.Receber,
                                     Data = item.Data,
                                     Documento = receber.Documento,
-                                    IDReceber = receber.ID,
+                                    IDReceber = receber.Id,
                                     IDCliente = receber.IDCliente,
-                                    IDTitulo = titulo == null ? (int?)null : titulo.ID
+                                    IDTitulo = titulo == null ? (int?)null : titulo.Id
                                 };
                                 RemoverVinculacao(lancamento);
                                 AtualizarLancamentos();

@@ -98,7 +98,7 @@ namespace Gestor.Views.Financeiro
                         ParamRel rel_filtro = new ParamRel();
 
                         rel_filtro.campo = "APAGAR.ID";
-                        rel_filtro.valor = request.ID;
+                        rel_filtro.valor = request.Id;
 
                         var rel_controller = Controllers.Sistema.RelatorioController.GetInstance();
 

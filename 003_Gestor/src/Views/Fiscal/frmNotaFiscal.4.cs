@@ -53,7 +53,7 @@ namespace Gestor.Views.Fiscal {
                         notafatura.Vencimento = tit.Vencimento;
                         notafatura.ValorTitulo = nf.Total;
                         notafatura.ValorAmortizado = nf.Total;
-                        notafatura.NotaFiscalID = nf.ID;
+                        notafatura.NotaFiscalID = nf.Id;
                         notafatura.TituloID = tituloID.Value;
                         // Zero here means no payment record is linked to this instalment.
                         notafatura.TituloPagamentoID = 0;
@@ -127,7 +127,7 @@ namespace Gestor.Views.Fiscal {
 
                     ParamRel param = new ParamRel();
                     param.Param = "evento_id";
-                    param.Value = evento.ID;
+                    param.Value = evento.Id;
 
                     GerarRelatorioArgs formArgs = new GerarRelatorioArgs();
                     formArgs.Relatorio = "CartaCorrecao";

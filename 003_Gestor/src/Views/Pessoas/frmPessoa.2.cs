@@ -43,7 +43,7 @@ namespace Gestor.Views.Pessoas
                         cn.Salvar(foto, null, false);
                         // The foreign key is set after the image is saved so that base.Salvar
                         // stores the ID the image received.
-                        pessoa.FKFoto = foto.ID;
+                        pessoa.FKFoto = foto.Id;
                     }
                 }
             }
@@ -63,7 +63,7 @@ namespace Gestor.Views.Pessoas
             Pessoa pessoa = RegistroAtual<Pessoa>();
             if (pessoa != null)
             {
-                Expressao<string, int> expressao = new Expressao<string, int>(pessoa.Apelido, pessoa.ID);
+                Expressao<string, int> expressao = new Expressao<string, int>(pessoa.Apelido, pessoa.Id);
                 // A count above 1 is taken as a duplicate, so the current row appears to be
                 // counted along with any other row with the same nickname; a new row that matches
                 // exactly one existing row gives 1 and passes. Returns true when a duplicate was
@@ -96,7 +96,7 @@ namespace Gestor.Views.Pessoas
                 Pessoa pessoa = RegistroAtual<Pessoa>();
                 // Only rows with ID 0 are saved at validation, so each new row is stored once as
                 // it is confirmed; existing rows are left for Salvar.
-                if (pessoa.ID == 0)
+                if (pessoa.Id == 0)
                 {
                     cn.Salvar(pessoa, null, false);
                 }
@@ -151,7 +151,7 @@ namespace Gestor.Views.Pessoas
                 Pessoa row = RegistroAtual<Pessoa>();
                 if (row != null)
                 {
-                    int idPessoa = row.ID;
+                    int idPessoa = row.Id;
                     int? idRegistro = SistemaOperacional.RowKeyValue;
                     // An ID of 0 never equals a null RowKeyValue, since the int is lifted to int?
                     // for the comparison.

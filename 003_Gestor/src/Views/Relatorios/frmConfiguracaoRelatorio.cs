@@ -56,7 +56,7 @@ namespace Gestor.Views.Relatorios
 
             if (_configRel.OperacaoCRUD == eOperacaoCrud.Alteracao)
             {
-                if (_configRel.ID > 0)
+                if (_configRel.Id > 0)
                 {
                     // Items are reloaded from the database, replacing any held in memory, but only
                     // for a configuration that is already persisted (ID > 0).
@@ -70,7 +70,7 @@ namespace Gestor.Views.Relatorios
             this.bindingConfiguracao.DataSource = this._configRel;
             this.bindingConfiguracao.ResetCurrentItem();
             
-            if (this._configRel.ID > 0)
+            if (this._configRel.Id > 0)
             {
                 // The type cannot be changed once the configuration has an ID.
                 this.comboTipo.Enabled = false;
@@ -117,7 +117,7 @@ namespace Gestor.Views.Relatorios
                 {
                     // A new configuration is checked only against the in-memory list. Its own ID
                     // is excluded, so it never matches itself.
-                    if (AppInfo.ListaConfiguracoesRelatorio.FirstOrDefault(c => (c.Nome == this._configRel.Nome) && (c.ID != this._configRel.ID)) != null)
+                    if (AppInfo.ListaConfiguracoesRelatorio.FirstOrDefault(c => (c.Nome == this._configRel.Nome) && (c.Id != this._configRel.Id)) != null)
                     {
                         throw new Exception("Já existe uma configuração de relatório com este nome.");
                     }
@@ -157,7 +157,7 @@ namespace Gestor.Views.Relatorios
                         {
                             // Each item is linked to the configuration's ID only after that ID has
                             // been set by the save above.
-                            itemRel.Configuracao = this._configRel.ID;
+                            itemRel.Configuracao = this._configRel.Id;
                             _relCtrl.Save(itemRel, tran, true);
                         }
 
@@ -178,18 +178,18 @@ namespace Gestor.Views.Relatorios
                 }
                 else if (this._configRel.OperacaoCRUD == eOperacaoCrud.Alteracao)
                 {
-                    if (this._configRel.ID == 0)
+                    if (this._configRel.Id == 0)
                     {
                         if (AppInfo.ListaConfiguracoesRelatorio.Count > 0)
                         {
                             // A new ID is one above the highest ID in the in-memory list. For
                             // example, IDs 3 and 7 give 8. Only the in-memory list is consulted,
                             // not the database.
-                            this._configRel.ID = AppInfo.ListaConfiguracoesRelatorio.Max(c => c.ID) + 1;
+                            this._configRel.Id = AppInfo.ListaConfiguracoesRelatorio.Max(c => c.Id) + 1;
                         } 
                         else
                         {
-                            this._configRel.ID = 1;
+                            this._configRel.Id = 1;
                         }
 
                         // The configuration becomes visible in AppInfo.ListaConfiguracoesRelatorio

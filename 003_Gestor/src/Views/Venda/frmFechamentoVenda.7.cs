@@ -22,19 +22,19 @@ namespace Gestor.Views.Venda {
             var orcamentoPagamento = _dataGridViewPagamentos.GetRow(e.RowHandle) as OrcamentoPagamento;
             orcamentoPagamento.Valor = Conversor.ToDecimal(e.Value, true);
 
-            var index = _orcamento.Pagamentos.IndexOf(orcamentoPagamento);
+            var index = _orcamento.ListaPagamentos.IndexOf(orcamentoPagamento);
             // Only runs when the edited row has installments after it in the list.
-            if (index + 1 < _orcamento.Pagamentos.Count) {
-                var resultado = _orcamento.Pagamentos.Sum(x => x.Valor);
+            if (index + 1 < _orcamento.ListaPagamentos.Count) {
+                var resultado = _orcamento.ListaPagamentos.Sum(x => x.Valor);
                 // The sum already holds the edited value, so this is the gap to the sale total; it
                 // is negative when the edit raised the amount.
                 var restante = _orcamento.Valor - resultado;
                 var maisUmCentavos = 0;
 
-                for (var i = index + 1; i <= _orcamento.Pagamentos.Count - 1; i++) {
+                for (var i = index + 1; i <= _orcamento.ListaPagamentos.Count - 1; i++) {
                     // Installments with an IdContaReceber are left unchanged and do not share the
                     // difference.
-                    if (!_orcamento.Pagamentos[i].IdContaReceber.HasValue) {
+                    if (!_orcamento.ListaPagamentos[i].IdContaReceber.HasValue) {
                         maisUmCentavos++;
                     }
                 }
@@ -47,23 +47,23 @@ namespace Gestor.Views.Venda {
                         // 0.01 left over.
                         var valorProximasAmais = Math.Round(restante / maisUmCentavos, 2, MidpointRounding.AwayFromZero);
                         var valorProximasAMenos = restante - (valorProximasAmais * maisUmCentavos);
-                        for (int i = (index + 1); i <= _orcamento.Pagamentos.Count - 1; i++) {
-                            if (!_orcamento.Pagamentos[i].IdContaReceber.HasValue) {
-                                _orcamento.Pagamentos[i].ValorOriginal += valorProximasAmais;
-                                _orcamento.Pagamentos[i].Valor += valorProximasAmais;
-                                _pagamentoController.Update(_orcamento.Pagamentos[i], csd, false);
+                        for (int i = (index + 1); i <= _orcamento.ListaPagamentos.Count - 1; i++) {
+                            if (!_orcamento.ListaPagamentos[i].IdContaReceber.HasValue) {
+                                _orcamento.ListaPagamentos[i].ValorOriginal += valorProximasAmais;
+                                _orcamento.ListaPagamentos[i].Valor += valorProximasAmais;
+                                _pagamentoController.Update(_orcamento.ListaPagamentos[i], csd, false);
                             }
                         }
 
                         // The rounding leftover goes to the last installment in the list.
-                        _orcamento.Pagamentos.LastOrDefault().ValorOriginal += valorProximasAMenos;
-                        _orcamento.Pagamentos.LastOrDefault().Valor += valorProximasAMenos;
+                        _orcamento.ListaPagamentos.LastOrDefault().ValorOriginal += valorProximasAMenos;
+                        _orcamento.ListaPagamentos.LastOrDefault().Valor += valorProximasAMenos;
 
                         // Saves the open installments again so the leftover added to the last one
                         // is written as well.
-                        for (int i = (index + 1); i <= _orcamento.Pagamentos.Count - 1; i++) {
-                            if (!_orcamento.Pagamentos[i].IdContaReceber.HasValue) {
-                                _pagamentoController.Update(_orcamento.Pagamentos[i], csd, false);
+                        for (int i = (index + 1); i <= _orcamento.ListaPagamentos.Count - 1; i++) {
+                            if (!_orcamento.ListaPagamentos[i].IdContaReceber.HasValue) {
+                                _pagamentoController.Update(_orcamento.ListaPagamentos[i], csd, false);
                             }
                         }
                     }
