@@ -1,0 +1,25 @@
+namespace Gestor
+{
+    /// <summary>
+    /// Registro de erros, pasta do programa e conversão pedidos sob o nome Global.
+    /// </summary>
+    public static class Global
+    {
+        public static void GravarErro(System.Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
+
+        /// <summary>
+        /// Pasta de onde o programa foi iniciado (a instalação, com a pasta resources).
+        /// </summary>
+        public static string CaminhoBase => System.Windows.Forms.Application.StartupPath;
+
+        public static class Log
+        {
+            public static void GravarErros(System.Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
+        }
+
+        public static class Conversor
+        {
+            public static bool TentarConverter(string texto, out decimal valor) { return Funcoes.RetDecimalSQL(texto, out valor); }
+        }
+    }
+}
