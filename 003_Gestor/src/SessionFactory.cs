@@ -62,7 +62,7 @@ namespace Gestor
             if (TipoBanco == TipoBancoEnum.MySQL)
             {
 
-                adicionais = arquivoINI.RetornarValorDaChave("DB", "Adicionais");
+                adicionais = arquivoINI.Ler("DB", "Adicionais");
 
                 // A non-empty "Adicionais" entry in Config.txt replaces "pooling=false" entirely.
                 // A command timeout of 0 means no limit, and the connection timeout is 10 seconds.
@@ -89,7 +89,7 @@ namespace Gestor
             string connectionStringFinal = "";
 
             adicionais = "";
-            adicionais = new ArquivoINI(Globals.CombinePath(AppInfo.AppPath, "Config.txt")).RetornarValorDaChave("DB", "Adicionais");
+            adicionais = new ArquivoINI(Globals.CombinePath(AppInfo.AppPath, "Config.txt")).Ler("DB", "Adicionais");
 
             connectionStringFinal = string.Format(@"server={0};user id=root;password=010466;persistsecurityinfo=True;allowuservariables=True;SslMode=none;default command timeout=0;connection timeout=10;{1};",
                 servidor, !System.String.IsNullOrEmpty(adicionais) ? adicionais : "pooling=false");
