@@ -96,5 +96,8 @@ namespace Gestor.Mapeamento
    ApplyAllPropertyConventions(this);
    Table(Correntista.NOME);
    }
+
+  // O projeto não define convenções do FluentNHibernate: todas as propriedades já estão mapeadas acima.
+  private static void ApplyAllPropertyConventions(CorrentistaMap map) { }
  }
 }

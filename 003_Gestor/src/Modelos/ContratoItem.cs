@@ -19,7 +19,7 @@ public class ContratoItem : Modelo
             {
                 if (PlanoPagamentoInicial != null)
                 {
-                    return TaxaInicial / PlanoPagamentoInicial.Quantidade;
+                    return TaxaInicial / PlanoPagamentoInicial.QuantidadeParcelas;
                 }
             }
             return 0;

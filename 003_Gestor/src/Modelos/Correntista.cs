@@ -13,6 +13,11 @@ namespace Gestor.Modelos
 {
     public partial class Correntista : ModeloSincronizacao, IRegistroExclusao, ISelecaoRegistro
     {
+        /// <summary>
+        /// Nome da tabela do CorrentistaMap (o nome da classe, como o NHibernate o daria).
+        /// </summary>
+        public const string NOME = "Correntista";
+
         #region Propriedades
         private TipoPessoaEnum tipoPessoa;
         private string nomeFantasia;

@@ -19,11 +19,11 @@ namespace Gestor.Models.Pessoas
 
 
         /// <summary>
-        /// Returns Nome as is, so a group with no name shows as null in lists.
+        /// Returns Descricao as is, so a group with no name shows as null in lists.
         /// </summary>
         public override string ToString()
         {
-            return Nome;
+            return Descricao;
         }
     }
 }

@@ -67,7 +67,7 @@ namespace Gestor.Models.Sistema
         /// Reports the raw horario string and says daily regardless of DiaSemana.
         /// </summary>
         public override string ToString() =>
-            string.Format("{0}, Diáriamente ás {1}, Ativo: {2}", destino, horario, Ativo);
+            string.Format("{0}, Diáriamente ás {1}, Ativo: {2}", destino, horario, !Inativo);
 
         #endregion
     }
