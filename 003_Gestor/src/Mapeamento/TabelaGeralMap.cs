@@ -48,9 +48,9 @@ namespace Gestor.Mapeamento
             Map(x => x.Arquivo);
             Map(x => x.Versao);
             Map(x => x.Produto);
-            // The table name "update" is also a SQL keyword; NHibernate does not quote it by
-            // default, so some databases may reject it unless quoting is configured.
-            Table("update");
+            // The table name "update" is also a SQL keyword, so it is quoted like the other
+            // backtick-quoted table names of these maps.
+            Table("`update`");
         }
     }
 
