@@ -119,7 +119,7 @@ namespace Gestor.Modelos
 
                 // A Uuid is generated only when it is null or empty, so a record keeps its
                 // existing identifier across later saves.
-                if (Uteis.Controle.EhNuloOuVazio(Uuid))
+                if (Util.StringNuloOuVazio(Uuid))
                 {
                     Uuid = Guid.NewGuid().ToString();
                 }
@@ -146,7 +146,7 @@ namespace Gestor.Modelos
                     // Runs after the save so that Id has been assigned; the record is then updated
                     // again in the same session to persist CodigoRetaguarda, e.g. Id 42 stores
                     // "42".
-                    if (Uteis.Controle.EhNuloOuVazio(TipoBase))
+                    if (Util.StringNuloOuVazio(TipoBase))
                     {
                         var id = Id;
                         CodigoRetaguarda = id.ToString();
