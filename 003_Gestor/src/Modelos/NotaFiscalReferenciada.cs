@@ -13,9 +13,9 @@ namespace Gestor.Modelos
             Tipo = Enums.TipoDocumentoReferenciadoEnum.NFe;
             // Default only; overwrite it when the referenced document comes from another state.
             UF = "PR"; // Valor padrão
-            // Reads the current configuration once at construction, so Configuracao.Atual must
-            // already be set. Later changes to it do not update this entry.
-            CNPJ = Configuracao.Atual.Cnpj;
+            // Reads the current configuration once at construction (null while none is loaded, as
+            // when NHibernate builds the session factory). Later changes to it do not update this entry.
+            CNPJ = AppInfo.Configuracao?.CNPJ_CPF;
         }
 
         #endregion

@@ -54,7 +54,7 @@ namespace Gestor.Modelos
                 {
                     // Yields an empty string, never null, when either the ingredient or its unit
                     // is missing.
-                    return ProdutoComposto?.UnidMedida != null ? ProdutoComposto.UnidMedida.Nome : string.Empty;
+                    return ProdutoComposto?.Unidade != null ? ProdutoComposto.Unidade.Sigla : string.Empty;
                 }
                 catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; }
             }
@@ -65,7 +65,7 @@ namespace Gestor.Modelos
             try
             {
                 // Shows as empty text when no ingredient is set.
-                return ProdutoComposto != null ? ProdutoComposto.Nome : string.Empty;
+                return ProdutoComposto != null ? ProdutoComposto.Descricao : string.Empty;
             }
             catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; }
         }

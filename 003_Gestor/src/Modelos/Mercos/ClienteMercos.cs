@@ -73,7 +73,7 @@ namespace Gestor.Modelos.Mercos
         {
             return $@"
             MercosId: {this.Id},
-            IdIntgr: {this.IdIntegracao},
+            IdIntgr: {this.IdMercos},
             DataModif: {this.UltimaAlteracao},
             Excluído?{this.Excluido}";
         }

@@ -98,7 +98,7 @@ namespace Gestor.Models.Estoque
         /// read; the stored text is returned only while Produto is null, so a description set by
         /// hand shows only until the navigation property is assigned.
         /// </summary>
-        public string ProdutoDesc { get => Produto is not null ? Produto.Nome : cProdutoDesc; set => cProdutoDesc = value; }
+        public string ProdutoDesc { get => Produto is not null ? Produto.Descricao : cProdutoDesc; set => cProdutoDesc = value; }
         /// <summary>
         /// Same rule as ProdutoDesc, using the unit's Sigla in place of the stored text.
         /// </summary>
