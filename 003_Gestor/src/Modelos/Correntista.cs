@@ -18,6 +18,11 @@ namespace Gestor.Modelos
         /// </summary>
         public const string NOME = "Correntista";
 
+        /// <summary>
+        /// Início das consultas que o Dapper faz na tabela do correntista; o filtro vem depois.
+        /// </summary>
+        public const string SqlSelectId = "select * from " + NOME;
+
         #region Propriedades
         private TipoPessoaEnum tipoPessoa;
         private string nomeFantasia;
@@ -2124,7 +2129,7 @@ namespace Gestor.Modelos
                     if (correntista == null)
                         return null;
 
-                    return correntista.Conta;
+                    return correntista.ContaCorrente;
                 }
                 catch (Exception ex)
                 {
@@ -2169,7 +2174,7 @@ namespace Gestor.Modelos
                 usuarioPadrao.Senha = "root";
                 usuarioPadrao.Cliente = false;
                 usuarioPadrao.TipoPessoa = (TipoPessoaEnum)TipoPessoaEnum.Fisica;
-                usuarioPadrao.Cidade = NHibernateDAO.GetSession().QueryOver<Cidade>().Where(r => r.NomeCidade == "VILA VELHA").SingleOrDefault();
+                usuarioPadrao.Cidade = NHibernateDAO.GetSession().QueryOver<Cidade>().Where(r => r.Nome == "VILA VELHA").SingleOrDefault();
                 Int32 id = (Int32)NHibernateDAO.GetSession().Save(usuarioPadrao);
 
                 NHibernateDAO.GetSession().Flush();
@@ -2308,16 +2313,16 @@ namespace Gestor.Modelos
             try
             {
                 cliente = new Correntista();
-                cliente.CPF_CNPJ = xmlNFe.EmitCnpjCpf;
+                cliente.CPF_CNPJ = xmlNFe.EmitCNPJ;
                 cliente.RazaoSocial = xmlNFe.EmitRazaoSocial;
-                cliente.NomeFantasia = xmlNFe.EmitFantasia;
+                cliente.NomeFantasia = xmlNFe.EmitNomeFantasia;
                 cliente.TipoPessoa = TipoPessoaEnum.Juridica;
                 cliente.Logradouro = xmlNFe.EmitLogradouro;
                 cliente.Cidade = NHibernateDAO.GetSession().QueryOver<Cidade>().Where(r => r.CodigoIbge == xmlNFe.EmitCodigoMunicipio).SingleOrDefault();
                 cliente.Numero = xmlNFe.EmitNumero;
-                cliente.CEP = xmlNFe.EmitCep;
-                cliente.Telefone = xmlNFe.EmittelefoneFormatado;
-                cliente.UF = xmlNFe.EmitUf;
+                cliente.CEP = xmlNFe.EmitCEP;
+                cliente.Telefone = xmlNFe.EmitTelefone;
+                cliente.UF = xmlNFe.EmitUF;
                 cliente.Cliente = true;
                 cliente.Contas = new List<FuncionarioContaCorrente>();
                 return cliente;
