@@ -31,6 +31,23 @@ namespace Gestor.Controllers.Core
 
         public bool IgnorarCampoId { get => ignorarCampoId; set => ignorarCampoId = value; }
 
+        /// <summary>
+        /// A conexão compartilhada (Conexao.GetConexao) sob os nomes que os controllers usam.
+        /// </summary>
+        protected IDbConnection _Conexao => Conexao.GetConexao();
+        protected IDbConnection Conn => Conexao.GetConexao();
+        protected IDbConnection Connection => Conexao.GetConexao();
+        protected IDbConnection conexao => Conexao.GetConexao();
+        protected IDbConnection GetConnection() { return Conexao.GetConexao(); }
+
+        /// <summary>
+        /// Consulta na conexão compartilhada, na transação dada.
+        /// </summary>
+        protected IEnumerable<T> ExecuteQuery<T>(string sql, object param = null, IDbTransaction transacao = null)
+        {
+            return Conexao.GetConexao().Query<T>(sql, param, transacao);
+        }
+
         public virtual void ValidarModel(ModeloBase registro)
         {
             registro.Validar();
@@ -260,6 +277,21 @@ namespace Gestor.Controllers.Core
         public void Save(ModeloBase registro, IDbTransaction transacao = null, bool log = true)
         {
             Salvar(registro, transacao, !log);
+        }
+
+        public void AddOrUpdate(ModeloBase registro, IDbTransaction transacao = null, bool log = true)
+        {
+            Salvar(registro, transacao, !log);
+        }
+
+        public void Insert(ModeloBase registro, IDbTransaction transacao = null, bool log = true)
+        {
+            Inserir(registro, transacao, !log);
+        }
+
+        protected static bool EhNuloOuVazio(string texto)
+        {
+            return string.IsNullOrWhiteSpace(texto);
         }
 
         #endregion
