@@ -44,6 +44,10 @@ namespace Gestor.Controles
         public object DataSource { get; set; }
         public string EditorTypeName { get; set; }
         public string Filtro { get => FiltroFixo; set => FiltroFixo = value; }
+        public string ListaFiltro { get => FiltroFixo; set => FiltroFixo = value; }
+
+        /// <summary>Loja (empresa) dos registros do filtro.</summary>
+        public string IdLoja { get; set; }
 
         public void ConfiguraPesquisa(Type modelo, Type pesquisa, RetornaTipoPesquisa tipo)
         {

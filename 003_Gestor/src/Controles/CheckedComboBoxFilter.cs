@@ -45,6 +45,8 @@ namespace Gestor.Controles
 
                 return "NENHUM";
             }
+            // As telas dão aqui a legenda do filtro (Caption); o texto lido é o resumo da seleção.
+            set { this.Caption = value; }
         }
 
         public int TotalRegistros
@@ -60,6 +62,11 @@ namespace Gestor.Controles
                     return string.Join(", ", this.RegistrosSelecionados.OfType<object>().Select(x => x as dynamic));
 
                 return null;
+            }
+            set
+            {
+                // O texto do controle é sempre o resumo da seleção (Descricao).
+                this.popupFiltro.EditValue = this.Descricao;
             }
         }
 
