@@ -1,3 +1,5 @@
+using Cybevia.Boleto.Interop.Enums;
+
 namespace Gestor.Classes.Boleto.Banco
 {
     /// <summary>
@@ -12,6 +14,10 @@ namespace Gestor.Classes.Boleto.Banco
         /// <returns></returns>
         TipoOcorrenciaEnum GetTipoOcorrencia(string codigoOcorrencia);
     }
+}
+
+namespace Cybevia.Boleto.Interop.Enums
+{
 
     /// <summary>
     /// Enumerador do tipo de ocorrência do Boleto, caso seja retorno.
@@ -45,7 +51,16 @@ namespace Gestor.Classes.Boleto.Banco
         /// <summary>
         /// The catch-all that every bank mapping returns for codes it does not recognise.
         /// </summary>
-        Outros
+        Outros,
+        // Ocorrências das remessas e das baixas da biblioteca de boletos.
+        Liquidacao,
+        LiquidacaoAposBaixa,
+        Baixado,
+        LiquidacaoAtravesDeCartorio,
+        Prorrogacao,
+        EntradaConfirmada,
+        AlterarVencimentoTituloNotificar,
+        AlterarValorTitulo
     }
 
 }

@@ -1,0 +1,30 @@
+namespace Cybevia.Boleto.Interop.Enums
+{
+    public enum PessoaCedente
+    {
+        Fisica,
+        Juridica
+    }
+
+    /// <summary>Layout do arquivo de remessa do banco.</summary>
+    public enum TipoRemessa
+    {
+        CNAB240,
+        CNAB400
+    }
+
+    public enum TipoImpressaoBoletoEnum
+    {
+        Completo,
+        DuasPartes
+    }
+
+    public enum TipoCarteira
+    {
+        Registrada,
+        SemRegistro
+    }
+}
+
+// Namespace que o Gestor importa (NotaFiscal.13) sem usar os seus membros.
+namespace Cybevia.Boleto.Interop.Enuns { internal static class Enuns { } }
