@@ -64,7 +64,7 @@ namespace Tests
                 var timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
-                    var preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != frm);
+                    var preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Pagar.frx");
                     if (preview == null) return;
                     timer.Stop();
                     preview.Close();
