@@ -20,6 +20,7 @@ using Gestor.Ferramentas;
 using System.Linq.Expressions;
 using Gestor.ViewModel.Core;
 using Gestor.Classes;
+using Gestor.Abstractions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using Gestor.Controllers.Sistema;
@@ -181,10 +182,10 @@ namespace Gestor.Views.Core
             // saved cannot be edited or deleted from here.
             this.btnEditar.Enabled = (this._situacaoNavegador == SituacaoNavegadorEnum.navegando
                                     && (this.bsDados.Current != null)
-                                    && (this.RegistroAtual<ModeloBase>().ID)> 0);
+                                    && (this.RegistroAtual<ModeloBase>().Id)> 0);
             this.btnExcluir.Enabled = (this._situacaoNavegador == SituacaoNavegadorEnum.navegando &&
                                         (this.bsDados.Current != null) &&
-                                        (this.RegistroAtual<ModeloBase>().ID) > 0);
+                                        (this.RegistroAtual<ModeloBase>().Id) > 0);
             this.btnSalvar.Enabled = (this._situacaoNavegador == SituacaoNavegadorEnum.incluindo ||
                                                     this._situacaoNavegador == SituacaoNavegadorEnum.editando);
             this.btnCancelar.Enabled = (this._situacaoNavegador == SituacaoNavegadorEnum.incluindo ||
@@ -287,14 +288,14 @@ namespace Gestor.Views.Core
             {
                 this.Text = string.Concat(this.NomeFormulario, " - ", this.nomeTelaConfiguracoes);
             }
-            this.RegistroAtual<ModeloBase>().IniciarEdicao();
+            this.RegistroAtual<ModeloBase>().BeginTrack();
             AtualizarTituloDaJanela();
         }
 
         public virtual void SetObjeto(object objeto)
         {
             this.bsDados.DataSource = objeto;
-            (objeto as ModeloBase).IniciarEdicao();
+            (objeto as ModeloBase).BeginTrack();
             this.AtualizarNavegador();
         }
 
@@ -311,7 +312,7 @@ namespace Gestor.Views.Core
             {
                 this.Text = string.Concat(this.NomeFormulario, " - ", this.RegistroAtual<ModeloBase>().ToString());
             }
-            this.RegistroAtual<ModeloBase>().IniciarEdicao();
+            this.RegistroAtual<ModeloBase>().BeginTrack();
         }
 
         public virtual void Cancelar()
@@ -329,7 +330,7 @@ namespace Gestor.Views.Core
                 if (dResult == DialogResult.Yes)
                 {
                     if ((this._baseController != null) &&
-                        this._baseController.ExcluirDados<ModeloBase>(RegistroAtual<ModeloBase>()))
+                        this._baseController.Remover(RegistroAtual<ModeloBase>()))
                     {
                         this.AtualizarNavegador();
                         MessagesUtil.MensagemInformacao("Registro excluído com sucesso.", "Excluído");
@@ -422,7 +423,7 @@ namespace Gestor.Views.Core
             // ResetCurrentItem makes bound controls re-read the record, which picks up values the
             // controller set during the save, such as a newly assigned ID.
             this.bsDados.ResetCurrentItem();
-            registro.FinalizarEdicao();
+            registro.EndTrack();
             AtualizarTituloDaJanela();
 
             // Limpar erros
@@ -443,7 +444,7 @@ namespace Gestor.Views.Core
                 // and PosSalvar never runs, so the window stays in editing/including state.
                 this.PreSalvar(dados);
                 if (this._baseController != null)
-                    this._baseController.SaveOrUpdate<ModeloBase>(dados, null, true);
+                    this._baseController.Salvar(dados, null, true);
 
                 this.PosSalvar(dados);
             }
@@ -497,7 +498,7 @@ namespace Gestor.Views.Core
             if (reg == null)
                 return;
 
-            reg.FinalizarEdicao();
+            reg.EndTrack();
         }
 
         private void bsDados_CurrentChanged(object sender, EventArgs e)
@@ -606,7 +607,7 @@ namespace Gestor.Views.Core
                     param.Nome = "p_codigo";
                     // Every report receives the current record's ID as p_codigo, ahead of any
                     // extra parameters.
-                    param.Valor = (this.RegistroAtual<ModeloBase>().ID);
+                    param.Valor = (this.RegistroAtual<ModeloBase>().Id);
                     listaParam.Add(param);
 
                     if (parametrosExtras != null)
@@ -659,14 +660,14 @@ namespace Gestor.Views.Core
                 (gridControl.MainView as GridView).RowUpdated += (object sender, RowObjectEventArgs e) => 
                 {
                     var entidade = e.Row as ModeloBase;
-                    this._baseController.SaveOrUpdate<ModeloBase>(entidade, null, true);
+                    this._baseController.Salvar(entidade, null, true);
                     
                     if (callback != null)
                         callback(entidade);
 
                     // The row is saved again after the callback, so changes the callback makes to
                     // the entity are persisted too.
-                    this._baseController.SaveOrUpdate<ModeloBase>(entidade, null, true);
+                    this._baseController.Salvar(entidade, null, true);
                 };
             }
             catch (Exception er)
@@ -793,7 +794,7 @@ namespace Gestor.Views.Core
             var rec = this.RegistroAtual<ModeloBase>();
             if (rec != null)
             {
-                titulo += string.Format(" - Código: {0}", rec.ID);
+                titulo += string.Format(" - Código: {0}", rec.Id);
             }
 
             this.AtualizarTitle(titulo);
@@ -820,10 +821,10 @@ namespace Gestor.Views.Core
                 // The current record is persisted before it is copied, so the clone is taken from
                 // the saved state. The copy's ID is then zeroed so the next save inserts a new row
                 // instead of updating the source.
-                this._baseController.SaveOrUpdate<ModeloBase>(registro, null, true);
+                this._baseController.Salvar(registro, null, true);
 
                 ModeloBase novoRegistro = this.RegistroAtual<ModeloBase>().Clone() as ModeloBase;
-                novoRegistro.ID = 0;
+                novoRegistro.Id = 0;
                 this.OnCloneRegistro(novoRegistro);
                 // SetObjeto swaps the binding source to the clone and starts editing on it. Only
                 // after that does the state move to incluindo, which unlocks fields and enables
