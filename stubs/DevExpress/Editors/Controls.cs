@@ -112,6 +112,8 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
         public void AddRange(IEnumerable<EditorButton> buttons) { foreach (var b in buttons) Add(b); }
         public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }
+        /// <summary>Adds the button and returns its index, as the editors' collection does.</summary>
+        public new int Add(EditorButton button) { base.Add(button); return Count - 1; }
         protected override void InsertItem(int index, EditorButton item) { base.InsertItem(index, item); item.Collection = this; item.Changed += ItemChanged; Notify(); }
         protected override void RemoveItem(int index) { this[index].Changed -= ItemChanged; base.RemoveItem(index); Notify(); }
         protected override void ClearItems() { foreach (var b in this) b.Changed -= ItemChanged; base.ClearItems(); Notify(); }
