@@ -61,4 +61,39 @@ namespace Gestor
         public static void IniciarProcessamento(Form dono, string mensagem) { Aguarde.Mostrar(dono, mensagem); }
         public static void FecharProcessamento() { Aguarde.Fechar(null); }
     }
+
+    /// <summary>A tela de espera das pesquisas (Aguarde).</summary>
+    public static class Wizard
+    {
+        public static void AbrirTelaEspera(Form dono, string mensagem) { Aguarde.Mostrar(dono, mensagem); }
+        public static void FecharTelaEspera(Form dono = null) { Aguarde.Fechar(dono); }
+    }
+
+    /// <summary>A tela de espera (Aguarde).</summary>
+    public static class Espera
+    {
+        public static void Mostrar(Form dono, string mensagem) { Aguarde.Mostrar(dono, mensagem); }
+        public static void Fechar() { Aguarde.Fechar(null); }
+    }
+
+    /// <summary>A tela de espera enquanto a ação roda (Aguarde.Executar).</summary>
+    public static class TelaAguarde
+    {
+        public static void Executar(Form dono, Action acao, string mensagem) { Aguarde.Executar(dono, acao, mensagem); }
+    }
+
+    /// <summary>O relatório de um filtro gerado sob a tela de espera.</summary>
+    public static class frmControlTelaAguarde
+    {
+        public static void ExibirTelaAguarde(Views.Core.frmFiltroRelatorio filtro) { Aguarde.Executar(filtro, filtro.ExibirRelatorio, ""); }
+    }
+
+    /// <summary>Os filtros de lista de marcar das telas de filtro de relatório.</summary>
+    public static class ControleFiltrosRelatorio
+    {
+        public static void CriarFiltroCheckComboBox(Views.Core.frmFiltroRelatorio filtro, DevExpress.XtraEditors.CheckedComboBoxEdit combo, string campo, string descricao)
+        {
+            filtro.SetFiltro(combo, campo, descricao);
+        }
+    }
 }

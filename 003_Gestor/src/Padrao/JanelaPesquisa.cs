@@ -28,7 +28,7 @@ namespace Gestor.Padrao
     /// <summary>
     /// Janelas de Pesquisa para herança;
     /// </summary>
-    public class JanelaPesquisa : XtraForm
+    public partial class JanelaPesquisa : XtraForm
     {
         #region Attributes
 

@@ -629,6 +629,7 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---- layout persistence ----
 
         public void SaveLayoutToXml(string fileName) { using (var s = File.Create(fileName)) SaveLayoutToStream(s); }
+        public void SaveLayoutToXml(string fileName, DevExpress.Utils.OptionsLayoutBase options) { SaveLayoutToXml(fileName); }
 
         public void SaveLayoutToStream(Stream stream)
         {
