@@ -106,7 +106,7 @@ namespace Gestor.Controles {
                 this.Controls.Add(this.progressPanel1);
                 this.Name = "frmWaitForm";
                 this.Padding = new System.Windows.Forms.Padding(56);
-                this.ShowFormOnTopMode = DevExpress.XtraWaitForm.ShowFormOnTopMode.AboveAll;
+                this.ShowOnTopMode = DevExpress.XtraWaitForm.ShowFormOnTopMode.AboveAll;
                 this.Text = "frmWaitForm";
                 this.TopMost = true;
                 this.ResumeLayout(false);

@@ -17,6 +17,13 @@ namespace Gestor.Views.Core
         /// <summary>O controller da tela, com que ela carrega e salva os registros.</summary>
         protected ICRUDController Local => _baseController;
 
+        /// <summary>O controller por onde a tela inclui, edita, exclui e salva.</summary>
+        protected ICRUDController crud
+        {
+            get => _baseController;
+            set => _baseController = value;
+        }
+
         public void ExecutarComAguarde(Action acao, string mensagem)
         {
             Aguarde.Executar(this, acao, mensagem);
