@@ -18,6 +18,7 @@ namespace Gestor
     partial class frmMovimentacaoEstoque
     {
 
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -25,6 +25,7 @@ namespace Gestor.Listagens
     partial class frmListaContrato
     {
 
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
