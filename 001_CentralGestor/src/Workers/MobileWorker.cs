@@ -1,10 +1,10 @@
 using Gestor.Classes;
-using Gestor.Mobile;
 using Gestor.Modelos;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;
 
+using DadosConexao = Gestor.Classes.DadosConexao;
 namespace CentralGestor.Workers
 {
     public class MobileWorker : Worker

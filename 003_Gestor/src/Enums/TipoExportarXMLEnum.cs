@@ -7,6 +7,10 @@ namespace Gestor.Enums
     {
         Diretorio,
         Compactado,
-        Ambos
+        Ambos,
+        assinados,
+        autorizados,
+        todos,
+        NFeCTe
     }
 }
