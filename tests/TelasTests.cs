@@ -21,6 +21,38 @@ namespace Tests
             }
         }
 
+        // A report filter of TelasRelatorios on its base frmFiltroRelatorio: it opens with its own
+        // period control placed beside the base's cost-centre list.
+        [Fact]
+        public void Payables_by_account_plan_filter_opens_with_its_period()
+        {
+            using (var form = new Gestor.TelasRelatorios.Financeiro.frmFiltroPagarPlanoConta())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Contains(Todos(form), c => c is Gestor.Controles.FiltroPeriodo && c.Name == "periodo");
+            }
+        }
+
+        // The order keypad (Pedido) raises the digit in the pressed key's Tag and the confirm event.
+        [Fact]
+        public void Order_keypad_raises_the_pressed_digit_and_confirm()
+        {
+            using (var form = new Form())
+            {
+                var teclado = new Gestor.Pedido.ctrlPainelTeclado();
+                form.Controls.Add(teclado);
+                form.Show();
+                int numero = -1; bool confirmou = false;
+                teclado.OnPressionarNumero += (s, e, n) => numero = n;
+                teclado.OnPressionarConfirmar += (s, e) => confirmou = true;
+                ((DevExpress.XtraEditors.SimpleButton)teclado.Controls["buttonEdit_7"]).PerformClick();
+                ((DevExpress.XtraEditors.SimpleButton)teclado.Controls["buttonEdit_6_0"]).PerformClick();
+                Assert.Equal(7, numero);
+                Assert.True(confirmou);
+            }
+        }
+
         static IEnumerable<Control> Todos(Control pai)
         {
             return pai.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos(c)));
