@@ -7,7 +7,7 @@ using Singletons;
 
 namespace Gestor.TelasRelatorios
 {
-    public class frmRelPeriodo : Gestor.TelasRelatorios.Template.frmGerarRelatorio
+    public class frmRelPeriodo : Gestor.TelasRelatorios.frmGerarRelatorio
     {
         private System.ComponentModel.IContainer components;
 
