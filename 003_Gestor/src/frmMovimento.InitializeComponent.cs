@@ -8,6 +8,11 @@ namespace Gestor
         /// BeginInit/EndInit and SuspendLayout/ResumeLayout pairs must stay balanced around all
         /// property assignments.
         /// </summary>
+        // Wired above; the first commit holds no body for them.
+        private void OnEmptyItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { }
+        private void ProcessarMovimento(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { }
+        private void AtualizarRotuloSituacao(object sender, System.EventArgs e) { }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -242,7 +247,7 @@ namespace Gestor
             this.CorrentistaLookUp.Properties.View = this.gridViewCorrentista;
             this.CorrentistaLookUp.Size = new System.Drawing.Size(IntConstants.GetIndex(137668), IntConstants.GetIndex(137672));
             this.CorrentistaLookUp.TabIndex = IntConstants.GetIndex(137676);
-            this.CorrentistaLookUp.EditValueChanged += new System.EventHandler(this.HandleCarregarFuncionarios);
+            this.CorrentistaLookUp.EditValueChanged += new System.EventHandler(this.CarregarFuncionarios);
             // 
             // bindingSourceMovimentos
             // 
@@ -558,7 +563,7 @@ namespace Gestor
             this.BotaoExcluir.Id = IntConstants.GetIndex(138560);
             this.BotaoExcluir.LargeGlyph = global::Gestor.Properties.Resources.salvar;
             this.BotaoExcluir.Name = StringTable.GetString(34362);
-            this.BotaoExcluir.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ConfirmarEstorno);
+            this.BotaoExcluir.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SalvarMovimento);
             // 
             // labelCorrentistaBusca
             // 

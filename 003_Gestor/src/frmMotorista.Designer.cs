@@ -1,0 +1,8 @@
+// Designer part the first commit lacks: the container its Dispose releases.
+namespace Gestor
+{
+    partial class frmMotorista
+    {
+        private System.ComponentModel.IContainer components = null;
+    }
+}
