@@ -2175,6 +2175,7 @@ namespace Gestor
             this.gridControl7.Name = "gridControl7";
             this.gridControl7.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridControl7);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmConhecimentoTransporte";
             this.ResumeLayout(false);

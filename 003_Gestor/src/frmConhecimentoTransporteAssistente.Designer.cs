@@ -388,6 +388,7 @@ namespace Gestor
             this.labelPayer.Name = "labelPayer";
             this.labelPayer.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.labelPayer);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmConhecimentoTransporteAssistente";
             this.ResumeLayout(false);

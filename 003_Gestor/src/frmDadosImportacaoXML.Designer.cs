@@ -358,6 +358,7 @@ namespace Gestor
             this.searchLookUpTipoMovimentacao.Name = "searchLookUpTipoMovimentacao";
             this.searchLookUpTipoMovimentacao.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.searchLookUpTipoMovimentacao);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmDadosImportacaoXML";
             this.ResumeLayout(false);

@@ -215,6 +215,7 @@ namespace Gestor
             this.itemsLabel.Name = "itemsLabel";
             this.itemsLabel.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.itemsLabel);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmFechamentoVenda";
             this.ResumeLayout(false);

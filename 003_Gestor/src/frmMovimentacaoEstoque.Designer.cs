@@ -672,6 +672,7 @@ namespace Gestor
             this.labelDetailStatus.Name = "labelDetailStatus";
             this.labelDetailStatus.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.labelDetailStatus);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmMovimentacaoEstoque";
             this.ResumeLayout(false);

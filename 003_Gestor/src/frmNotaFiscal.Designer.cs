@@ -1160,6 +1160,7 @@ namespace Gestor
             this.label83.Name = "label83";
             this.label83.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.label83);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmNotaFiscal";
             this.ResumeLayout(false);

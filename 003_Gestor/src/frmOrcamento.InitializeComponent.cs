@@ -616,6 +616,7 @@ namespace Gestor
             this.mainGridHintLabel.Name = "mainGridHintLabel";
             this.mainGridHintLabel.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.mainGridHintLabel);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmOrcamento";
             this.ResumeLayout(false);

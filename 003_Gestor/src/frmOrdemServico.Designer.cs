@@ -443,6 +443,7 @@ namespace Gestor
             this.itemsGridControl.Name = "itemsGridControl";
             this.itemsGridControl.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.itemsGridControl);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmOrdemServico";
             this.ResumeLayout(false);

@@ -395,6 +395,7 @@ namespace Gestor
             this.labelTitle.Name = "labelTitle";
             this.labelTitle.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.labelTitle);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmPedido";
             this.ResumeLayout(false);

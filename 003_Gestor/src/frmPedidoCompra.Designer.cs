@@ -486,6 +486,7 @@ namespace Gestor
             this.labelStatus.Name = "labelStatus";
             this.labelStatus.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.labelStatus);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmPedidoCompra";
             this.ResumeLayout(false);

@@ -1593,6 +1593,7 @@ namespace Gestor
             this.textEdit74.Name = "textEdit74";
             this.textEdit74.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.textEdit74);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmProduto";
             this.ResumeLayout(false);

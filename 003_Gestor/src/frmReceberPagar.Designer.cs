@@ -269,6 +269,7 @@ namespace Gestor
             this.lookupContaCorrente.Name = "lookupContaCorrente";
             this.lookupContaCorrente.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.lookupContaCorrente);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmReceberPagar";
             this.ResumeLayout(false);

@@ -71,6 +71,7 @@ namespace Gestor
             this.button1.Click += this.button1_Click;
             this.KeyDown += this.frmVisualizarDadosNFePendente_KeyDown;
             this.KeyPreview = true;
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmVisualizarDadosNFePendente";
             this.ResumeLayout(false);

@@ -282,6 +282,7 @@ namespace Gestor.Pesquisas
             this.labelTotais.Name = "labelTotais";
             this.labelTotais.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.labelTotais);
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmPesquisarPagarReceber";
             this.ResumeLayout(false);

@@ -328,6 +328,7 @@ namespace Gestor.Pesquisas.Auxiliar
             this.cbUnidade.SelectedValueChanged += this.cbUnidade_SelectedValueChanged;
             this.KeyUp += this.frmAuxiliarNFe_KeyUp;
             this.KeyPreview = true;
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmAuxiliarNFe";
             this.ResumeLayout(false);
