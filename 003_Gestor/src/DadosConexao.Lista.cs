@@ -1,18 +1,26 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
+using Gestor.Ferramentas;
 
 namespace Gestor
 {
     public partial class DadosConexao
     {
         /// <summary>
-        /// As conexões gravadas em conexoes.ini, o mesmo arquivo que frmSelecionarConexao lê.
+        /// As conexões gravadas em conexoes.ini (Utilitarios.CarregarConexoes); a porta vazia fica
+        /// a das configurações do programa.
         /// </summary>
         public static List<DadosConexao> listarTodos()
         {
-            return Util.LerRegistrosINI<DadosConexao>(Path.GetFullPath("conexoes.ini"));
+            return Utilitarios.CarregarConexoes().Select(c =>
+            {
+                var dados = new DadosConexao { Codigo = c.Codigo, Descricao = c.Descricao, Servidor = c.Servidor, BancoDados = c.BancoDados, Ordem = c.Ordem, Padrao = c.Padrao };
+                int porta;
+                if (Int32.TryParse(c.Porta, out porta))
+                    dados.Porta = porta;
+                return dados;
+            }).ToList();
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Gestor
                 {
                     // Writes every entry in the list, including ones just added and still blank,
                     // so the saved set always matches what the list shows.
-                    Classes.DadosConexao.Persistir(_lstConexoes);
+                    Ferramentas.Utilitarios.SalvarConexoes(_lstConexoes);
 
                     // The user's answer is stored here; the form itself closes the same way
                     // whichever button is chosen.
@@ -73,7 +73,7 @@ namespace Gestor
             try
             {
                 // Whatever was in the initial empty list is discarded here.
-                _lstConexoes = Classes.DadosConexao.Ler();
+                _lstConexoes = Ferramentas.Utilitarios.CarregarConexoes();
                 lcbUrl.DataSource = _lstConexoes;
             }
             catch (System.Exception _exErro)
@@ -132,7 +132,7 @@ namespace Gestor
                     // Assigning these editors raises their change handlers, which write the same
                     // values back into this profile.
                     txtDescricao.Text = _dcConexaoAtiva.Descricao;
-                    txtHost.Text = _dcConexaoAtiva.Host;
+                    txtHost.Text = _dcConexaoAtiva.Servidor;
                     txtUsuario.Text = _dcConexaoAtiva.Usuario;
                     chcRelatoriosNovoFormato.Checked = _dcConexaoAtiva.RelatoriosFormatoNovo;
                 }
@@ -176,7 +176,7 @@ namespace Gestor
                 if (_dcConexaoAtiva != null)
                 {
                     // The editor forces lower case, so hosts are stored in lower case.
-                    _dcConexaoAtiva.Host = txtHost.Text;
+                    _dcConexaoAtiva.Servidor = txtHost.Text;
                 }
             }
             catch (System.Exception _exErro)
