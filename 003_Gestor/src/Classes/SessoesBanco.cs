@@ -47,7 +47,7 @@ namespace Gestor
         public static ISession CriarSessao() { return SessionFactory.OpenSession(); }
     }
 
-    public static class UnitOfWork
+    public static partial class UnitOfWork
     {
         public static ISession CurrentSession => SessionFactory.GetSession();
     }
