@@ -45,6 +45,15 @@ namespace Gestor
         }
 
         /// <summary>
+        /// O texto no idioma da janela principal (IdiomaResxExtensao); o próprio texto quando não
+        /// há tradução.
+        /// </summary>
+        public static string BuscarTraducao(int idioma, string texto)
+        {
+            return IdiomaResxExtensao.GetValue(texto);
+        }
+
+        /// <summary>
         /// O modelo de um cadastro pelo nome da janela: frmOrcamento é a janela de Orcamento.
         /// </summary>
         public static string NomeModelo(Type tipoCadastro)

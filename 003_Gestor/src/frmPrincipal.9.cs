@@ -19,7 +19,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                this.TratarErro(ex, sender, e);
+                ex.TratarErro(this, sender, e);
                 // Rethrows after TratarErro so the error still reaches the caller instead of being
                 // swallowed.
                 throw;
@@ -39,7 +39,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                this.TratarErro(ex, sender, e);
+                ex.TratarErro(this, sender, e);
                 throw;
             }
         }
@@ -52,7 +52,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                this.TratarErro(ex, sender, e);
+                ex.TratarErro(this, sender, e);
                 throw;
             }
         }
@@ -67,7 +67,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                this.TratarErro(ex);
+                ex.TratarErro(this);
                 throw;
             }
         }
@@ -80,7 +80,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                this.TratarErro(ex, sender, e);
+                ex.TratarErro(this, sender, e);
                 throw;
             }
         }
