@@ -58,7 +58,7 @@ namespace Gestor
             new MigrationBootstrapper(conexao.GerarSqlAdaptacao).Executar(contexto);
             new UpdateBootstrapper().Executar(contexto);
 
-            var licenca = new LicenseBootstrapper(configuracao.Configuracao.CnpjCpf);
+            var licenca = new LicenseBootstrapper(configuracao.Configuracao.CNPJ_CPF);
             licenca.Executar(contexto);
             if (licenca.DeveAbortar)
                 return false;

@@ -145,7 +145,7 @@ namespace Gestor
             if (configuracao != null)
             {
                 cb7c76a6002d3261a9cdf8d4f00b59006 = configuracao.RazaoSocial;
-                ca9db3ab201a2c65980b6b3d00fd6b162 = configuracao.CnpjCpf;
+                ca9db3ab201a2c65980b6b3d00fd6b162 = configuracao.CNPJ_CPF;
                 c12f6f15b8cbd30976de8ab7d2f57a46a = configuracao.NomeFantasia;
             }
         }

@@ -167,7 +167,7 @@ namespace Gestor
             request.MachineName = Environment.MachineName;
             request.Version = AppInfo.VersaoDB.ToString();
             request.ProductCode = Protecao.ProductCode;
-            request.Document = AppInfo.Configuracao.CpfCnpj;
+            request.Document = AppInfo.Configuracao.CNPJ_CPF;
             checker.Check(request);
         }
 

@@ -6,9 +6,9 @@ namespace Gestor.Infrastructure.Bootstrap
     {
         public static bool EstaConfigurada(Configuracao configuracao)
         {
-            // A configuration counts as complete only when it exists, has a non-empty CnpjCpf and
-            // has a Cliente.
-            return configuracao != null && !string.IsNullOrEmpty(configuracao.CnpjCpf) && configuracao.Cliente != null;
+            // A configuration counts as complete only when it exists, has a non-empty CNPJ_CPF and
+            // has a ClientePadrao.
+            return configuracao != null && !string.IsNullOrEmpty(configuracao.CNPJ_CPF) && configuracao.ClientePadrao != null;
         }
     }
 }
