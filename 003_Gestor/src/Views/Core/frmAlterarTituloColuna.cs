@@ -1,13 +1,16 @@
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace Gestor.Views.Core
 {
-    /// <summary>Novo título de uma coluna da grade das listas (ListaBase): OK devolve o texto em Valor.</summary>
-    public class frmAlterarTituloColuna : JanelaSemDados
+    /// <summary>
+    /// Novo título de uma coluna da lista: Valor entra com o título atual e sai com o digitado.
+    /// </summary>
+    public class frmAlterarTituloColuna : XtraForm
     {
-        private DevExpress.XtraEditors.TextEdit txtValor;
-        private DevExpress.XtraEditors.SimpleButton btnOk;
-        private DevExpress.XtraEditors.SimpleButton btnCancelar;
+        private TextEdit txtValor;
+        private SimpleButton btnOK;
+        private SimpleButton btnCancelar;
 
         public frmAlterarTituloColuna()
         {
@@ -22,35 +25,32 @@ namespace Gestor.Views.Core
 
         private void InitializeComponent()
         {
-            this.txtValor = new DevExpress.XtraEditors.TextEdit();
-            this.btnOk = new DevExpress.XtraEditors.SimpleButton();
-            this.btnCancelar = new DevExpress.XtraEditors.SimpleButton();
+            this.txtValor = new TextEdit();
+            this.btnOK = new SimpleButton();
+            this.btnCancelar = new SimpleButton();
             this.SuspendLayout();
             this.txtValor.Location = new System.Drawing.Point(12, 12);
             this.txtValor.Name = "txtValor";
-            this.txtValor.Size = new System.Drawing.Size(300, 20);
-            this.txtValor.TabIndex = 0;
-            this.btnOk.DialogResult = DialogResult.OK;
-            this.btnOk.Location = new System.Drawing.Point(156, 44);
-            this.btnOk.Name = "btnOk";
-            this.btnOk.Size = new System.Drawing.Size(75, 24);
-            this.btnOk.TabIndex = 1;
-            this.btnOk.Text = "OK";
+            this.txtValor.Size = new System.Drawing.Size(306, 20);
+            this.btnOK.DialogResult = DialogResult.OK;
+            this.btnOK.Location = new System.Drawing.Point(132, 44);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(90, 25);
+            this.btnOK.Text = "OK";
             this.btnCancelar.DialogResult = DialogResult.Cancel;
-            this.btnCancelar.Location = new System.Drawing.Point(237, 44);
+            this.btnCancelar.Location = new System.Drawing.Point(228, 44);
             this.btnCancelar.Name = "btnCancelar";
-            this.btnCancelar.Size = new System.Drawing.Size(75, 24);
-            this.btnCancelar.TabIndex = 2;
+            this.btnCancelar.Size = new System.Drawing.Size(90, 25);
             this.btnCancelar.Text = "Cancelar";
-            this.AcceptButton = this.btnOk;
+            this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancelar;
-            this.ClientSize = new System.Drawing.Size(324, 80);
+            this.ClientSize = new System.Drawing.Size(330, 81);
             this.Controls.Add(this.txtValor);
-            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancelar);
             this.Name = "frmAlterarTituloColuna";
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "Título da coluna";
+            this.Text = "Título da Coluna";
             this.ResumeLayout(false);
         }
     }
