@@ -1,4 +1,3 @@
-using Gestor.Classes;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -6,6 +5,8 @@ using System.Linq;
 
 namespace Gestor.Ferramentas
 {
+    using DadosConexao = Gestor.Classes.DadosConexao;
+
     public static partial class Utilitarios
     {
         /// <summary>
