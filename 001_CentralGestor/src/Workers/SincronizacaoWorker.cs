@@ -68,7 +68,7 @@ namespace CentralGestor.Workers
                         Restrictions.Or(
                             Restrictions.And(
                                 Restrictions.Eq("Sincronizado", false),
-                                Restrictions.Eq("Status", StatusPDVVendaEnum.Aberto)
+                                Restrictions.Eq("Status", StatusPDVVendaEnum.Aberta)
                             ),
                             Restrictions.And(
                                 Restrictions.Eq("SincronizadoCancelamento", false),
