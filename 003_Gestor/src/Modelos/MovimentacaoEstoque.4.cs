@@ -15,7 +15,7 @@ namespace Gestor.Modelos
     {
         public virtual bool ConfirmarMovimentacao()
         {
-            if (Itens.Count() == 0)
+            if (Items.Count() == 0)
             {
                 var erro = MessageBox.Show(Mensagem.Comercial.PEDIDO_NAO_FINALIZADO, Mensagem.COMECE_CONFIGURACAO, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -41,20 +41,20 @@ namespace Gestor.Modelos
             {
                 Log.GravarLog(Mensagem.Comercial.LANCANDO_MOVIMENTACAO_ESTOQUE);
 
-                foreach (MovimentacaoEstoqueItem item in Itens.ToList())
+                foreach (MovimentacaoEstoqueItem item in Items.ToList())
                 {
                     if (TipoMovimentacao == TipoMovimentacaoEstoqueEnum.Entrada)
                     {
                         if (item.AtualizarCadastroProduto)
                         {
-                            if (item.PrecoCusto != item.Produto.PrecoCusto)
+                            if (item.ValorCusto != item.Produto.ValorCusto)
                             {
                                 item.Produto.DataAlteracaoPrecoCusto = DateTime.Now;
-                                item.Produto.PrecoCustoAnterior = item.Produto.PrecoCusto;
+                                item.Produto.PrecoCustoAnterior = item.Produto.ValorCusto;
                             }
-                            if (item.PrecoVenda != item.Produto.PrecoVenda)
+                            if (item.ValorVenda != item.Produto.ValorVenda)
                             {
-                                item.Produto.PrecoVendaAnterior = item.Produto.PrecoVenda;
+                                item.Produto.PrecoVendaAnterior = item.Produto.ValorVenda;
                             }
                             if (item.MargemLucro != item.Produto.MargemLucro)
                             {
@@ -64,11 +64,11 @@ namespace Gestor.Modelos
                             {
                                 item.Produto.PrecoAtacadoAnterior = item.Produto.PrecoAtacado;
                             }
-                            item.Produto.PrecoVenda = item.PrecoVenda;
+                            item.Produto.ValorVenda = item.ValorVenda;
                             item.Produto.MargemLucro = item.MargemLucro;
                             item.Produto.MargemAtacado = item.MargemAtacado;
                             item.Produto.PrecoAtacado = item.PrecoAtacado;
-                            item.Produto.PrecoCusto = item.PrecoCusto;
+                            item.Produto.ValorCusto = item.ValorCusto;
 
                             if (AppInfo.Configuracao.FormaCalculoPreco == FormaCalculoPrecoEnum.MargemLucro)
                             {
@@ -194,7 +194,7 @@ namespace Gestor.Modelos
                 }
                 transacao.Commit();
 
-                foreach (MovimentacaoEstoqueItem item in Itens.ToList())
+                foreach (MovimentacaoEstoqueItem item in Items.ToList())
                 {
                     session.Refresh(item.Produto);
                 }
