@@ -21,6 +21,19 @@ namespace Gestor
         }
     }
 
+    public static class BancoDados
+    {
+        /// <summary>
+        /// Conexão nova e aberta com o banco da configuração (SessionFactory); quem chama a fecha.
+        /// </summary>
+        public static IDbConnection ObterConexao()
+        {
+            var conexao = new MySqlConnection(SessionFactory.RetornarConnectionString());
+            conexao.Open();
+            return conexao;
+        }
+    }
+
     /// <summary>
     /// Criação dos bancos do programa no servidor da configuração (SessionFactory).
     /// </summary>

@@ -82,14 +82,6 @@ namespace Gestor
         public static IDbConnection Conexao => Gestor.Conexao.ConexaoAtual;
     }
 
-    public static class BancoDados
-    {
-        /// <summary>
-        /// Conexão nova e aberta com o banco atual; quem chama a fecha.
-        /// </summary>
-        public static IDbConnection ObterConexao() { return Db.NewConnection(); }
-    }
-
     public static class ConexaoDataBase
     {
         public static IDbConnection GetConnection() { return Conexao.GetConexao(); }
