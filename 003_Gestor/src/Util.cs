@@ -21,6 +21,7 @@ using Gestor.Models;
 using Gestor.Models.Cadastros;
 using Gestor.Models.Core;
 using Gestor.Models.Estoque;
+using Gestor.Properties;
 using Gestor.Views.Core;
 using Gestor.Views.Estoque;
 using HtmlAgilityPack;
