@@ -15,6 +15,11 @@ namespace Gestor.Modelos
         public virtual string UF { get; set; }
         public virtual bool Selecionado { get; set; }
 
+        /// <summary>
+        /// Sessão do programa em que a cidade consulta e exclui.
+        /// </summary>
+        private static ISession banco => SessionFactory.GetSession();
+
         public override string ToString()
         {
             return Nome.RetiraPrimeiroEspaco();
