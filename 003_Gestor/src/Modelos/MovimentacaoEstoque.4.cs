@@ -39,7 +39,7 @@ namespace Gestor.Modelos
 
             try
             {
-                Log.GravarLog(Mensagem.Comercial.LANCANDO_MOVIMENTACAO_ESTOQUE);
+                Gestor.Log.GravarLog(Mensagem.Comercial.LANCANDO_MOVIMENTACAO_ESTOQUE);
 
                 foreach (MovimentacaoEstoqueItem item in Items.ToList())
                 {
