@@ -940,13 +940,13 @@ namespace Gestor
 
         public static decimal CalcularCustoCompraComposto(Produto produto, decimal valorCompra)
         {
-            return (((((((valorCompra + produto.ValorFrete) + produto.ValorSeguro) + produto.OutrasDespesas) - produto.ValorDesconto) + produto.GetValorIPI()) + 
+            return (((((((valorCompra + produto.ValorFrete) + produto.ValorSeguro) + produto.ValorOutrasDespesas) - produto.ValorDesconto) + produto.ValorIPI) + 
                                                                     produto.GetValorCredCOFINS()) + produto.GetValorCredPIS()).ToString(StringExt.Get(29751), System.Globalization.CultureInfo.InvariantCulture).ToDecimal();
         }
 
         public static decimal CalcularValorVendaComposto(Produto produto, decimal valorCustoCompra, decimal margemLucro)
         {
-            var custo = ((produto.ContaCusto.PercentualCustoCompra / 100) * (valorCustoCompra + produto.GetValorIPI()));
+            var custo = ((produto.ContaCusto.PercentualCustoCompra / 100) * (valorCustoCompra + produto.ValorIPI));
             var resultado = valorCustoCompra + (((1M / 1) - custo) / custo) * 100;
             return resultado.ToString(StringExt.Get(29751), System.Globalization.CultureInfo.InvariantCulture).ToDecimal();
         }
@@ -957,7 +957,7 @@ namespace Gestor
             {
                 if (valorVenda != 0)
                 {
-                    var custo = (valorCustoCompra + (valorCustoCompra * ((produto.ContaCusto.PercentualCustoCompra + produto.GetValorIPI()) / 100)));
+                    var custo = (valorCustoCompra + (valorCustoCompra * ((produto.ContaCusto.PercentualCustoCompra + produto.ValorIPI) / 100)));
                     var resultado = (((1 / ((custo / valorVenda))) - 1) * 100);
 
                     return resultado.ToString(StringExt.Get(29751), System.Globalization.CultureInfo.InvariantCulture).ToDecimal();
