@@ -27,6 +27,8 @@ namespace Gestor
         /// <summary>
         /// Mensagem da exceção mais interna (a que deu origem ao erro).
         /// </summary>
+        public static string ParaStringSimples(this Exception ex) { return ex.Message; }
+
         public static string ObterMensagemInternaExcecao(this Exception ex)
         {
             while (ex.InnerException != null) ex = ex.InnerException;
@@ -42,6 +44,7 @@ namespace Gestor
         public static bool IsEmpty(this string texto) { return string.IsNullOrEmpty(texto); }
         public static bool IsNull(this string texto) { return string.IsNullOrEmpty(texto); }
         public static bool EstaVazio(this string texto) { return string.IsNullOrWhiteSpace(texto); }
+        public static bool Vazio(this string texto) { return string.IsNullOrWhiteSpace(texto); }
         public static bool IsNullOrDbNull(this string texto) { return string.IsNullOrEmpty(texto); }
 
         public static string FormatConsulta(this string formato, params object[] args) { return string.Format(formato, args); }
@@ -102,6 +105,10 @@ namespace Gestor
             File.WriteAllText(caminho, conteudo);
         }
 
+        /// <summary>
+        /// O número com o caractere dado à esquerda até o tamanho pedido (7 → "07").
+        /// </summary>
+        public static string PreencherNoInicio(this int numero, char caractere, int tamanho) { return numero.ToString().PadLeft(tamanho, caractere); }
         public static ulong ToUInt64(this string texto) { return ulong.TryParse(texto, out var valor) ? valor : 0; }
         public static bool TryConvert(this string texto, out decimal valor) { return texto.ConvertStringNumericaInDecimal(out valor); }
 
@@ -125,6 +132,11 @@ namespace Gestor
 
     public static class ConexaoExt
     {
+        public static MySql.Data.MySqlClient.MySqlConnectionStringBuilder GetBuilder(this IDbConnection conexao)
+        {
+            return new MySql.Data.MySqlClient.MySqlConnectionStringBuilder(conexao.ConnectionString);
+        }
+
         /// <summary>
         /// Abre a conexão quando ainda não está aberta.
         /// </summary>

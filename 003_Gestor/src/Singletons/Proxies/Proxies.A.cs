@@ -8,8 +8,7 @@ internal static partial class A
 {
     internal static partial class I
     {
-        public static void RegistrarErro(global::System.Exception a0, object a1) => throw Oculto.Chamada("A.I.RegistrarErro");
-        public static void RegistrarErro(global::System.Exception a0, object a1, object a2) => throw Oculto.Chamada("A.I.RegistrarErro");
+        public static void RegistrarErro(Exception ex, params object[] dados) => ExceptionLogger.LogError(ex, dados);
     }
     internal static partial class c0b10964cda927c917e605981bec9ab2b
     {
@@ -184,6 +183,11 @@ namespace Singletons
         public static dynamic c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("AmberBeacon2.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
+    internal static partial class AmberHarbor3
+    {
+        public static dynamic Call(object a0) => throw Oculto.Chamada("AmberHarbor3.Call");
+    }
+
     internal static partial class AmberJasper
     {
         public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("AmberJasper.Invoke");
@@ -196,17 +200,13 @@ namespace Singletons
 
     internal static partial class AmberNimbus
     {
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("AmberNimbus.Invoke");
+        public static dynamic Invoke(global::DevExpress.XtraEditors.MemoEdit a0) => throw Oculto.Chamada("AmberNimbus.Invoke");
     }
 
     internal static partial class AmbienteSelecionador
     {
+        public static dynamic Call(object a0, object a1, int a2) => throw Oculto.Chamada("AmbienteSelecionador.Call");
         public static dynamic Invoke(object a0, int a1, int a2) => throw Oculto.Chamada("AmbienteSelecionador.Invoke");
-    }
-
-    internal static partial class AmountCache
-    {
-        public static dynamic Instance => throw Oculto.Chamada("AmountCache.Instance");
     }
 
     internal static partial class AnchorMenu
