@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using FluentNHibernate.Cfg;
 using FluentNHibernate.Cfg.Db;
 using Gestor.Mapeamento.Mercos;
@@ -26,6 +27,13 @@ namespace Tests
                 .Database(MySQLConfiguration.Standard.ConnectionString(Servidor + "database=models_test;"))
                 .Mappings(m => m.FluentMappings.AddFromAssemblyOf<ProdutoMercosMap>())
                 .BuildConfiguration();
+            // Maps that name another database (Schema("esquadrias") ...) need it to exist, as on an installed server.
+            using (var cx = new MySqlConnection(Servidor))
+            {
+                cx.Open();
+                foreach (var banco in nh.ClassMappings.Select(c => c.Table.Schema).Where(b => b != null).Distinct())
+                    new MySqlCommand("CREATE DATABASE IF NOT EXISTS `" + banco + "`", cx).ExecuteNonQuery();
+            }
             new SchemaExport(nh).Create(false, true);
 
             using (var factory = nh.BuildSessionFactory())
