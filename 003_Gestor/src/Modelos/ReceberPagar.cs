@@ -468,7 +468,7 @@ namespace Gestor.Modelos {
             }
         }
         
-        public void Dispose() {
+        public virtual void Dispose() {
         }
 
         /// <summary>
