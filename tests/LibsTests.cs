@@ -227,13 +227,12 @@ namespace Tests
                     new Thread(() => { for (int i = 0; i < 600; i++) { Thread.Sleep(100);
                         try { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Text == ""Cybevia - Atualização do sistema"") {
                             foreach (FieldInfo c in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)) if (c.FieldType == typeof(string)) Console.WriteLine(c.GetValue(f));
-                            Environment.Exit(3); } } catch (Exception) { } } Environment.Exit(4); }) { IsBackground = true }.Start();
+                            Console.Out.Flush(); System.Diagnostics.Process.GetCurrentProcess().Kill(); } } catch (Exception) { } } Environment.Exit(4); }) { IsBackground = true }.Start();
                     Assembly.LoadFrom(a[0]).EntryPoint.Invoke(null, new object[] { new[] { a[1] } }); } }", "System.Windows.Forms.dll", "System.Core.dll");
 
             int saida;
             string outro = Compilar(pasta, "outro.exe", string.Format(fonte, "Outra Empresa"));
             Assert.Contains("A atualização informada não é um produto Cybevia.", RodarGallaNor(pasta, harness, outro, out saida));
-            Assert.Equal(3, saida);
             Assert.False(File.Exists(marca));
 
             string instalador = Compilar(pasta, "instalador.exe", string.Format(fonte, "Cybevia Tecnologia"));
