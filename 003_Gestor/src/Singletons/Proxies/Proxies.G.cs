@@ -38,7 +38,7 @@ namespace Singletons
 
     internal static partial class GridRowAccessor
     {
-        public static object GetRow(global::DevExpress.XtraGrid.Views.Grid.GridView a0, int a1) => a0.GetRow(a1);
+        public static object GetRow(global::DevExpress.XtraGrid.Views.Base.ColumnView a0, int a1) => a0.GetRow(a1);
     }
 
     internal static partial class GroupVisibilityReader

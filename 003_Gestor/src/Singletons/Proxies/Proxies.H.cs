@@ -107,11 +107,11 @@ namespace Singletons
 
     internal static partial class Holder0324
     {
-        public static void Apply(object a0) => throw Oculto.Chamada("Holder0324.Apply");
-        public static void Execute(object a0) => throw Oculto.Chamada("Holder0324.Execute");
-        public static void Invoke(object a0) => throw Oculto.Chamada("Holder0324.Invoke");
-        public static void SuspendLayout(global::DevExpress.XtraEditors.GroupControl a0) => a0.SuspendLayout();
-        public static void c579af201a053d118931ef6c56b60d873(object a0) => throw Oculto.Chamada("Holder0324.c579af201a053d118931ef6c56b60d873");
+        public static void Apply(global::System.Windows.Forms.Control a0) => a0.SuspendLayout();
+        public static void Execute(global::System.Windows.Forms.Control a0) => a0.SuspendLayout();
+        public static void Invoke(global::System.Windows.Forms.Control a0) => a0.SuspendLayout();
+        public static void SuspendLayout(global::System.Windows.Forms.Control a0) => a0.SuspendLayout();
+        public static void c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.Control a0) => a0.SuspendLayout();
     }
 
     internal static partial class Holder0333
@@ -171,9 +171,9 @@ namespace Singletons
 
     internal static partial class Holder049
     {
-        public static void Call(object a0) => throw Oculto.Chamada("Holder049.Call");
-        public static void Invoke(object a0) => throw Oculto.Chamada("Holder049.Invoke");
-        public static void SuspendLayout(global::DevExpress.XtraEditors.XtraForm a0) => a0.SuspendLayout();
+        public static void Call(global::System.Windows.Forms.Control a0) => a0.SuspendLayout();
+        public static void Invoke(global::System.Windows.Forms.Control a0) => a0.SuspendLayout();
+        public static void SuspendLayout(global::System.Windows.Forms.Control a0) => a0.SuspendLayout();
     }
 
     internal static partial class Holder0493
@@ -264,11 +264,11 @@ namespace Singletons
 
     internal static partial class Holder0654
     {
-        public static void Apply(object a0, bool a1) => throw Oculto.Chamada("Holder0654.Apply");
-        public static void Execute(object a0, bool a1) => throw Oculto.Chamada("Holder0654.Execute");
-        public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("Holder0654.Invoke");
-        public static void ResumeLayout(global::DevExpress.XtraEditors.GroupControl a0, bool a1) => a0.ResumeLayout(a1);
-        public static void c579af201a053d118931ef6c56b60d873(object a0, bool a1) => throw Oculto.Chamada("Holder0654.c579af201a053d118931ef6c56b60d873");
+        public static void Apply(global::System.Windows.Forms.Control a0, bool a1) => a0.ResumeLayout(a1);
+        public static void Execute(global::System.Windows.Forms.Control a0, bool a1) => a0.ResumeLayout(a1);
+        public static void Invoke(global::System.Windows.Forms.Control a0, bool a1) => a0.ResumeLayout(a1);
+        public static void ResumeLayout(global::System.Windows.Forms.Control a0, bool a1) => a0.ResumeLayout(a1);
+        public static void c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.Control a0, bool a1) => a0.ResumeLayout(a1);
     }
 
     internal static partial class Holder0713

@@ -91,10 +91,10 @@ namespace Singletons
 
     internal static partial class InstanceHolder0096
     {
-        public static void Apply(global::DevExpress.XtraEditors.TextEdit a0) => throw Oculto.Chamada("InstanceHolder0096.Apply");
-        public static void Call(object a0) => throw Oculto.Chamada("InstanceHolder0096.Call");
-        public static bool Focus(global::DevExpress.XtraEditors.TextEdit a0) => a0.Focus();
-        public static bool Invoke(object a0) => throw Oculto.Chamada("InstanceHolder0096.Invoke");
+        public static bool Apply(global::System.Windows.Forms.Control a0) => a0.Focus();
+        public static bool Call(global::System.Windows.Forms.Control a0) => a0.Focus();
+        public static bool Focus(global::System.Windows.Forms.Control a0) => a0.Focus();
+        public static bool Invoke(global::System.Windows.Forms.Control a0) => a0.Focus();
     }
 
     internal static partial class InstanceHolder0098
@@ -894,7 +894,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder1203
     {
-        public static int[] GetSelectedRows(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => a0.GetSelectedRows();
+        public static int[] GetSelectedRows(global::DevExpress.XtraGrid.Views.Base.ColumnView a0) => a0.GetSelectedRows();
     }
 
     internal static partial class InstanceHolder1206

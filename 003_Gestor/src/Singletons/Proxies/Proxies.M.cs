@@ -190,7 +190,7 @@ namespace Singletons
 
     internal static partial class MoorHolder
     {
-        public static object GetFocusedRow(global::DevExpress.XtraGrid.Views.Grid.GridView a0) => a0.GetFocusedRow();
+        public static object GetFocusedRow(global::DevExpress.XtraGrid.Views.Base.ColumnView a0) => a0.GetFocusedRow();
         public static object Invoke(object a0) => throw Oculto.Chamada("MoorHolder.Invoke");
     }
 

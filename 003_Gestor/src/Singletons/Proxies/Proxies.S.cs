@@ -457,8 +457,8 @@ namespace Singletons
 
     internal static partial class Sentinel1032
     {
-        public static void Apply(object a0, global::System.Windows.Forms.Padding a1) => throw Oculto.Chamada("Sentinel1032.Apply");
-        public static void Invoke(object a0, global::System.Windows.Forms.Padding a1) => throw Oculto.Chamada("Sentinel1032.Invoke");
+        public static void Apply(global::System.Windows.Forms.Control a0, global::System.Windows.Forms.Padding a1) { a0.Margin = a1; }
+        public static void Invoke(global::System.Windows.Forms.Control a0, global::System.Windows.Forms.Padding a1) { a0.Margin = a1; }
     }
 
     internal static partial class Sentinel104
@@ -849,9 +849,9 @@ namespace Singletons
 
     internal static partial class Singleton111
     {
-        public static void Call(object a0, bool a1) => throw Oculto.Chamada("Singleton111.Call");
-        public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("Singleton111.Invoke");
-        public static void ResumeLayout(global::DevExpress.XtraEditors.XtraForm a0, bool a1) => a0.ResumeLayout(a1);
+        public static void Call(global::System.Windows.Forms.Control a0, bool a1) => a0.ResumeLayout(a1);
+        public static void Invoke(global::System.Windows.Forms.Control a0, bool a1) => a0.ResumeLayout(a1);
+        public static void ResumeLayout(global::System.Windows.Forms.Control a0, bool a1) => a0.ResumeLayout(a1);
     }
 
     internal static partial class SingletonHolder00113
@@ -1862,7 +1862,7 @@ namespace Singletons
     internal static partial class SingletonHolder07213
     {
         public static object GetEditValue(global::DevExpress.XtraEditors.BaseEdit a0) => a0.EditValue;
-        public static object GetSelectedDataRow(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.GetSelectedDataRow();
+        public static object GetSelectedDataRow(global::DevExpress.XtraEditors.LookUpEditBase a0) => a0.GetSelectedDataRow();
         public static object Invoke(global::DevExpress.XtraEditors.BaseEdit a0) => a0.EditValue;
     }
 
@@ -1974,8 +1974,9 @@ namespace Singletons
 
     internal static partial class SingletonHolder08110
     {
-        public static void Execute(object a0) => throw Oculto.Chamada("SingletonHolder08110.Execute");
-        public static void Invoke(object a0) => throw Oculto.Chamada("SingletonHolder08110.Invoke");
+        public static void Close(global::System.Windows.Forms.Form a0) => a0.Close();
+        public static void Execute(global::System.Windows.Forms.Form a0) => a0.Close();
+        public static void Invoke(global::System.Windows.Forms.Form a0) => a0.Close();
     }
 
     internal static partial class SingletonHolder08111
@@ -2300,9 +2301,9 @@ namespace Singletons
 
     internal static partial class SingletonHolder10317
     {
-        public static void Apply(object a0) => throw Oculto.Chamada("SingletonHolder10317.Apply");
-        public static void EndInit(object a0) => throw Oculto.Chamada("SingletonHolder10317.EndInit");
-        public static void Invoke(object a0) => throw Oculto.Chamada("SingletonHolder10317.Invoke");
+        public static void Apply(global::System.ComponentModel.ISupportInitialize a0) => a0.EndInit();
+        public static void EndInit(global::System.ComponentModel.ISupportInitialize a0) => a0.EndInit();
+        public static void Invoke(global::System.ComponentModel.ISupportInitialize a0) => a0.EndInit();
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("SingletonHolder10317.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
@@ -3201,7 +3202,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder793
     {
-        public static void Invoke(object a0, global::DevExpress.XtraBars.BarManager a1) => throw Oculto.Chamada("SingletonHolder793.Invoke");
+        public static void Invoke(global::DevExpress.XtraEditors.BaseControl a0, global::DevExpress.Utils.Menu.IDXMenuManager a1) { a0.MenuManager = a1; }
     }
 
     internal static partial class SingletonHolder80
@@ -3259,9 +3260,9 @@ namespace Singletons
 
     internal static partial class SingletonHolder913
     {
-        public static void Apply(object a0) => throw Oculto.Chamada("SingletonHolder913.Apply");
-        public static void BeginInit(object a0) => throw Oculto.Chamada("SingletonHolder913.BeginInit");
-        public static void Invoke(object a0) => throw Oculto.Chamada("SingletonHolder913.Invoke");
+        public static void Apply(global::System.ComponentModel.ISupportInitialize a0) => a0.BeginInit();
+        public static void BeginInit(global::System.ComponentModel.ISupportInitialize a0) => a0.BeginInit();
+        public static void Invoke(global::System.ComponentModel.ISupportInitialize a0) => a0.BeginInit();
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("SingletonHolder913.c093289eb3e7cb49de9f810e3c8fb32ca");
     }
 
@@ -3273,7 +3274,7 @@ namespace Singletons
     internal static partial class SingletonHolder933
     {
         public static void Call(object a0, object a1) => throw Oculto.Chamada("SingletonHolder933.Call");
-        public static object Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder933.Invoke");
+        public static object Invoke(global::NHibernate.ISession a0, object a1) => a0.Save(a1);
         public static object Save(global::NHibernate.ISession a0, object a1) => a0.Save(a1);
     }
 
@@ -3730,10 +3731,11 @@ namespace Singletons
 
     internal static partial class StaticHolder1413
     {
-        public static void Apply(global::DevExpress.XtraTab.XtraTabPage a0) => throw Oculto.Chamada("StaticHolder1413.Apply");
-        public static void Call(object a0) => throw Oculto.Chamada("StaticHolder1413.Call");
-        public static void Invoke(object a0) => throw Oculto.Chamada("StaticHolder1413.Invoke");
-        public static void c579af201a053d118931ef6c56b60d873(object a0) => throw Oculto.Chamada("StaticHolder1413.c579af201a053d118931ef6c56b60d873");
+        public static void Apply(global::System.Windows.Forms.Control a0) => a0.PerformLayout();
+        public static void Call(global::System.Windows.Forms.Control a0) => a0.PerformLayout();
+        public static void Invoke(global::System.Windows.Forms.Control a0) => a0.PerformLayout();
+        public static void PerformLayout(global::System.Windows.Forms.Control a0) => a0.PerformLayout();
+        public static void c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.Control a0) => a0.PerformLayout();
     }
 
     internal static partial class StaticHolder1434
