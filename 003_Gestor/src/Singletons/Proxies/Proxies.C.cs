@@ -82,11 +82,6 @@ namespace Singletons
         public static dynamic GetMessage() => throw Oculto.Chamada("CobaltMesa.GetMessage");
     }
 
-    internal static partial class CollectionAdder
-    {
-        public static void Add(object a0, object a1) => throw Oculto.Chamada("CollectionAdder.Add");
-    }
-
     internal static partial class ColumnOptionSetter
     {
         public static void Apply(global::DevExpress.XtraGrid.Columns.GridColumn a0, bool a1) => throw Oculto.Chamada("ColumnOptionSetter.Apply");

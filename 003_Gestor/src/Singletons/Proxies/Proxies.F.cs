@@ -54,7 +54,7 @@ namespace Singletons
         public static void Call(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
         public static void Execute(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
         public static void Invoke(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
-        public static void SetFormName(object a0, string a1) => throw Oculto.Chamada("FrostyJasper.SetFormName");
+        public static void SetFormName(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
         public static void SetName(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }
         public static void c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.Control a0, string a1) { a0.Name = a1; }

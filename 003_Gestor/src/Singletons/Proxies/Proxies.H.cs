@@ -68,11 +68,6 @@ namespace Singletons
         public static global::System.Drawing.Image Call(object a0) => throw Oculto.Chamada("Holder0216.Call");
     }
 
-    internal static partial class Holder0236
-    {
-        public static void Remove(object a0, object a1) => throw Oculto.Chamada("Holder0236.Remove");
-    }
-
     internal static partial class Holder0246
     {
         public static void Invoke(global::SuperNF.NFe a0, object a1) => throw Oculto.Chamada("Holder0246.Invoke");
@@ -206,10 +201,10 @@ namespace Singletons
 
     internal static partial class Holder0534
     {
-        public static void Add(object a0, object a1) => throw Oculto.Chamada("Holder0534.Add");
-        public static void Apply(object a0, object a1) => throw Oculto.Chamada("Holder0534.Apply");
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("Holder0534.Invoke");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1) => throw Oculto.Chamada("Holder0534.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void Add(global::System.Windows.Forms.Control.ControlCollection a0, global::System.Windows.Forms.Control a1) => a0.Add(a1);
+        public static void Apply(global::System.Windows.Forms.Control.ControlCollection a0, global::System.Windows.Forms.Control a1) => a0.Add(a1);
+        public static void Invoke(global::System.Windows.Forms.Control.ControlCollection a0, global::System.Windows.Forms.Control a1) => a0.Add(a1);
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.Control.ControlCollection a0, global::System.Windows.Forms.Control a1) => a0.Add(a1);
     }
 
     internal static partial class Holder0542
@@ -359,8 +354,8 @@ namespace Singletons
 
     internal static partial class Holder0933
     {
-        public static void SetCharacterCasing(object a0, global::System.Windows.Forms.CharacterCasing a1) => throw Oculto.Chamada("Holder0933.SetCharacterCasing");
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, global::System.Windows.Forms.CharacterCasing a1) => throw Oculto.Chamada("Holder0933.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void SetCharacterCasing(global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit a0, global::System.Windows.Forms.CharacterCasing a1) { a0.CharacterCasing = a1; }
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit a0, global::System.Windows.Forms.CharacterCasing a1) { a0.CharacterCasing = a1; }
     }
 
     internal static partial class Holder0967
@@ -501,8 +496,8 @@ namespace Singletons
 
     internal static partial class Holder1238
     {
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("Holder1238.Invoke");
-        public static void SetFont(object a0, object a1) => throw Oculto.Chamada("Holder1238.SetFont");
+        public static void Invoke(global::DevExpress.Utils.AppearanceObject a0, global::System.Drawing.Font a1) { a0.Font = a1; }
+        public static void SetFont(global::DevExpress.Utils.AppearanceObject a0, global::System.Drawing.Font a1) { a0.Font = a1; }
     }
 
     internal static partial class Holder1244
@@ -592,9 +587,9 @@ namespace Singletons
 
     internal static partial class Holder1372
     {
-        public static void Apply(object a0, object a1, int a2) => throw Oculto.Chamada("Holder1372.Apply");
-        public static void Invoke(object a0, object a1, int a2) => throw Oculto.Chamada("Holder1372.Invoke");
-        public static void SetChildIndex(object a0, object a1, int a2) => throw Oculto.Chamada("Holder1372.SetChildIndex");
+        public static void Apply(global::System.Windows.Forms.Control.ControlCollection a0, global::System.Windows.Forms.Control a1, int a2) => a0.SetChildIndex(a1, a2);
+        public static void Invoke(global::System.Windows.Forms.Control.ControlCollection a0, global::System.Windows.Forms.Control a1, int a2) => a0.SetChildIndex(a1, a2);
+        public static void SetChildIndex(global::System.Windows.Forms.Control.ControlCollection a0, global::System.Windows.Forms.Control a1, int a2) => a0.SetChildIndex(a1, a2);
     }
 
     internal static partial class Holder1376

@@ -424,9 +424,9 @@ namespace Singletons
 
     internal static partial class InstanceHolder0616
     {
-        public static void Apply(object a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) => throw Oculto.Chamada("InstanceHolder0616.Apply");
-        public static void Invoke(object a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) => throw Oculto.Chamada("InstanceHolder0616.Invoke");
-        public static void SetView(object a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) => throw Oculto.Chamada("InstanceHolder0616.SetView");
+        public static void Apply(global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEditBase a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) { a0.View = a1; }
+        public static void Invoke(global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEditBase a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) { a0.View = a1; }
+        public static void SetView(global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEditBase a0, global::DevExpress.XtraGrid.Views.Grid.GridView a1) { a0.View = a1; }
     }
 
     internal static partial class InstanceHolder06210
@@ -456,7 +456,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder0632
     {
-        public static void SetMaxLength(object a0, int a1) => throw Oculto.Chamada("InstanceHolder0632.SetMaxLength");
+        public static void SetMaxLength(global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit a0, int a1) { a0.MaxLength = a1; }
     }
 
     internal static partial class InstanceHolder0639
@@ -658,9 +658,9 @@ namespace Singletons
 
     internal static partial class InstanceHolder0917
     {
-        public static void Apply(object a0, global::System.Windows.Forms.BindingSource a1) => throw Oculto.Chamada("InstanceHolder0917.Apply");
-        public static void Invoke(object a0, global::System.Windows.Forms.BindingSource a1) => throw Oculto.Chamada("InstanceHolder0917.Invoke");
-        public static void SetDataSource(object a0, global::System.Windows.Forms.BindingSource a1) => throw Oculto.Chamada("InstanceHolder0917.SetDataSource");
+        public static void Apply(global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase a0, object a1) { a0.DataSource = a1; }
+        public static void Invoke(global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase a0, object a1) { a0.DataSource = a1; }
+        public static void SetDataSource(global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase a0, object a1) { a0.DataSource = a1; }
     }
 
     internal static partial class InstanceHolder0925

@@ -1292,8 +1292,8 @@ namespace Singletons
 
     internal static partial class SingletonHolder03113
     {
-        public static void Invoke(object a0, global::DevExpress.Utils.HorzAlignment a1) => throw Oculto.Chamada("SingletonHolder03113.Invoke");
-        public static void SetHAlignment(object a0, global::DevExpress.Utils.HorzAlignment a1) => throw Oculto.Chamada("SingletonHolder03113.SetHAlignment");
+        public static void Invoke(global::DevExpress.Utils.TextOptions a0, global::DevExpress.Utils.HorzAlignment a1) { a0.HAlignment = a1; }
+        public static void SetHAlignment(global::DevExpress.Utils.TextOptions a0, global::DevExpress.Utils.HorzAlignment a1) { a0.HAlignment = a1; }
     }
 
     internal static partial class SingletonHolder0317
@@ -1879,8 +1879,8 @@ namespace Singletons
 
     internal static partial class SingletonHolder07312
     {
-        public static dynamic GetTextOptions(object a0) => throw Oculto.Chamada("SingletonHolder07312.GetTextOptions");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("SingletonHolder07312.Invoke");
+        public static global::DevExpress.Utils.TextOptions GetTextOptions(global::DevExpress.Utils.AppearanceObject a0) => a0.TextOptions;
+        public static global::DevExpress.Utils.TextOptions Invoke(global::DevExpress.Utils.AppearanceObject a0) => a0.TextOptions;
     }
 
     internal static partial class SingletonHolder0735
@@ -2304,7 +2304,7 @@ namespace Singletons
         public static void Apply(global::System.ComponentModel.ISupportInitialize a0) => a0.EndInit();
         public static void EndInit(global::System.ComponentModel.ISupportInitialize a0) => a0.EndInit();
         public static void Invoke(global::System.ComponentModel.ISupportInitialize a0) => a0.EndInit();
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("SingletonHolder10317.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraEditors.Repository.RepositoryItem a0) => a0.EndInit();
     }
 
     internal static partial class SingletonHolder1033
@@ -2745,7 +2745,7 @@ namespace Singletons
     internal static partial class SingletonHolder12615
     {
         public static string Apply(global::System.Exception a0) => a0.Message;
-        public static dynamic GetErrorMessage(global::System.Exception a0) => throw Oculto.Chamada("SingletonHolder12615.GetErrorMessage");
+        public static string GetErrorMessage(global::System.Exception a0) => a0.Message;
         public static string GetMessage(global::System.Exception a0) => a0.Message;
         public static string Invoke(global::System.Exception a0) => a0.Message;
     }
@@ -3263,7 +3263,7 @@ namespace Singletons
         public static void Apply(global::System.ComponentModel.ISupportInitialize a0) => a0.BeginInit();
         public static void BeginInit(global::System.ComponentModel.ISupportInitialize a0) => a0.BeginInit();
         public static void Invoke(global::System.ComponentModel.ISupportInitialize a0) => a0.BeginInit();
-        public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0) => throw Oculto.Chamada("SingletonHolder913.c093289eb3e7cb49de9f810e3c8fb32ca");
+        public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::DevExpress.XtraEditors.Repository.RepositoryItem a0) => a0.BeginInit();
     }
 
     internal static partial class SingletonHolder92
@@ -3329,14 +3329,14 @@ namespace Singletons
 
     internal static partial class Slot075
     {
-        public static dynamic Apply(object a0) => throw Oculto.Chamada("Slot075.Apply");
-        public static dynamic GetMask(object a0) => throw Oculto.Chamada("Slot075.GetMask");
-        public static dynamic Invoke(object a0) => throw Oculto.Chamada("Slot075.Invoke");
+        public static global::DevExpress.XtraEditors.Mask.MaskProperties Apply(global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit a0) => a0.Mask;
+        public static global::DevExpress.XtraEditors.Mask.MaskProperties GetMask(global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit a0) => a0.Mask;
+        public static global::DevExpress.XtraEditors.Mask.MaskProperties Invoke(global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit a0) => a0.Mask;
     }
 
     internal static partial class Slot097
     {
-        public static void SetUseMaskAsDisplayFormat(object a0, bool a1) => throw Oculto.Chamada("Slot097.SetUseMaskAsDisplayFormat");
+        public static void SetUseMaskAsDisplayFormat(global::DevExpress.XtraEditors.Mask.MaskProperties a0, bool a1) { a0.UseMaskAsDisplayFormat = a1; }
     }
 
     internal static partial class Slot106

@@ -6,6 +6,16 @@ using Singletons;
 
 namespace Singletons
 {
+    internal static partial class CollectionAdder
+    {
+        public static void Add(global::System.Collections.Generic.ICollection<global::Gestor.Modelos.PedidoCompraFatura> a0, global::Gestor.Modelos.PedidoCompraFatura a1) => a0.Add(a1);
+    }
+
+    internal static partial class Holder0236
+    {
+        public static bool Remove(global::System.Collections.Generic.ICollection<global::Gestor.Modelos.PedidoCompraFatura> a0, global::Gestor.Modelos.PedidoCompraFatura a1) => a0.Remove(a1);
+    }
+
     internal static partial class SingletonHolder1176
     {
         public static global::Gestor.Modelos.PedidoCompraFatura Create() => throw Oculto.Chamada("SingletonHolder1176.Create");
