@@ -183,7 +183,7 @@ namespace Gestor
         try
         {
           // A new movement is saved first so the item can reference its generated ID.
-          if (movimentacao.ID == 0)
+          if (movimentacao.Id == 0)
           {
             this.Dao.Session().Save(movimentacao);
           }
@@ -210,7 +210,7 @@ namespace Gestor
 
           // Totals are recalculated after the item joins the collection so the saved movement
           // matches its lines.
-          movimentacao.Itens.Add(item);
+          movimentacao.Items.Add(item);
           movimentacao.CalcularTotais();
 
           this.Dao.Session().SaveOrUpdate(movimentacao);
