@@ -229,7 +229,7 @@ namespace Singletons
     {
         public static global::DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit Apply(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.Properties;
         public static global::DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit GetProperties(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.Properties;
-        public static global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit Invoke(global::DevExpress.XtraEditors.GridLookUpEdit a0) => a0.Properties;
+        public static global::DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit Invoke(global::DevExpress.XtraEditors.SearchLookUpEdit a0) => a0.Properties;
     }
 
     internal static partial class Holder0574

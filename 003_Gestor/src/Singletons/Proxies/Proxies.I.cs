@@ -188,7 +188,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder0237
     {
-        public static global::DevExpress.XtraEditors.GridLookUpEdit Call() => throw Oculto.Chamada("InstanceHolder0237.Call");
+        public static global::DevExpress.XtraEditors.SearchLookUpEdit Call() => throw Oculto.Chamada("InstanceHolder0237.Call");
         public static global::DevExpress.XtraEditors.SearchLookUpEdit CreateSearchLookUpEdit() => throw Oculto.Chamada("InstanceHolder0237.CreateSearchLookUpEdit");
         public static global::DevExpress.XtraEditors.SearchLookUpEdit Invoke() => throw Oculto.Chamada("InstanceHolder0237.Invoke");
     }

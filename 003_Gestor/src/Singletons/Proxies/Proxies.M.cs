@@ -191,7 +191,7 @@ namespace Singletons
     internal static partial class MoorHolder
     {
         public static object GetFocusedRow(global::DevExpress.XtraGrid.Views.Base.ColumnView a0) => a0.GetFocusedRow();
-        public static object Invoke(object a0) => throw Oculto.Chamada("MoorHolder.Invoke");
+        public static object Invoke(global::DevExpress.XtraGrid.Views.Base.ColumnView a0) => a0.GetFocusedRow();
     }
 
     internal static partial class MotoristaNameExtractor

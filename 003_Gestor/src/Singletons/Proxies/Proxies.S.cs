@@ -1022,7 +1022,7 @@ namespace Singletons
     internal static partial class SingletonHolder01117
     {
         public static void Apply(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
-        public static void Invoke(object a0, object a1) => throw Oculto.Chamada("SingletonHolder01117.Invoke");
+        public static void Invoke(global::System.Windows.Forms.BindingSource a0, object a1) => throw Oculto.Chamada("SingletonHolder01117.Invoke");
         public static void SetDataSource(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(global::System.Windows.Forms.BindingSource a0, object a1) { a0.DataSource = a1; }
     }
