@@ -50,6 +50,14 @@ namespace Singletons
         public static void LogStateException(Exception ex, params object[] dados) { Registrar("LogStateException", ex, dados); }
         public static void LogEvent(Exception ex, params object[] dados) { Registrar("LogEvent", ex, dados); }
         public static void CatchPadraoDetalhado(Exception ex, params object[] dados) { Registrar("CatchPadraoDetalhado", ex, dados); }
+        public static void AbrirMsgBox(Exception ex, params object[] dados) { Registrar("AbrirMsgBox", ex, dados); }
+        public static void GravaEvento(Exception ex, params object[] dados) { Registrar("GravaEvento", ex, dados); }
+        public static void GravarExcecao(Exception ex, params object[] dados) { Registrar("GravarExcecao", ex, dados); }
+        public static void Handle(Exception ex, params object[] dados) { Registrar("Handle", ex, dados); }
+        public static void MensagemErro(Exception ex, params object[] dados) { Registrar("MensagemErro", ex, dados); }
+        public static void SalvaLogErro(Exception ex, params object[] dados) { Registrar("SalvaLogErro", ex, dados); }
+        public static void TratarErro(Exception ex, params object[] dados) { Registrar("TratarErro", ex, dados); }
+        public static void c9a52bbb88e6ad13f1a5532e8296cdccb(Exception ex, params object[] dados) { Registrar("c9a52bbb88e6ad13f1a5532e8296cdccb", ex, dados); }
 
         private static void Registrar(string origem, Exception ex, object[] dados)
         {
