@@ -508,7 +508,7 @@ namespace Gestor.Controles
                     // When the owning data window has already been confirmed with OK, the add
                     // button does nothing.
                     if (form as JanelaDados != null)
-                        if ((form as JanelaDados).ModalResult == DialogResult.OK)
+                        if ((form as JanelaDados).DialogResult == DialogResult.OK)
                             return;
 
                     ModeloBase modeloBase = AbrirFormularioCadastro(form, tpFormCadastro, paramFormCadastro, typeof(T)) as ModeloBase;
@@ -544,7 +544,7 @@ namespace Gestor.Controles
                 {
                     Form form = lookupEdit.OwnerEdit.FindForm();
                     if (form as JanelaDados != null)
-                        if ((form as JanelaDados).ModalResult == DialogResult.OK)
+                        if ((form as JanelaDados).DialogResult == DialogResult.OK)
                             return;
 
                     ModeloBase modeloBase = AbrirFormularioCadastro(form, tpFormCadastro, paramFormCadastro, typeof(T)) as ModeloBase;
