@@ -39,6 +39,29 @@ namespace Gestor
 
         public static Impressora.ImpressoraNF ImpressoraNF = null;
 
+        /// <summary>
+        /// Registro das exceções das telas (Singletons.ExceptionLogger), sob o nome globalErro.
+        /// </summary>
+        public static class globalErro
+        {
+            public static void ErroHandel(Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogHandlerException(ex, dados); }
+        }
+
+        /// <summary>
+        /// Pasta da instalação (Config.txt, Script\, resources\).
+        /// </summary>
+        public static string AppPath => Application.StartupPath;
+
+        /// <summary>
+        /// Id de um registro que ainda não foi gravado (os modelos começam com Id 0).
+        /// </summary>
+        public const int IDRegistroSemID = 0;
+
+        /// <summary>
+        /// Nomes dos módulos de impressão que entram na lista de permissões, além das telas.
+        /// </summary>
+        public static List<string> ListaModulosImpressao = new List<string>();
+
         public static int NumRevisao
         {
             get
@@ -64,7 +87,7 @@ namespace Gestor
 
                 try
                 {
-                    DataSource = Conexoes.Conexao?.GetBuilder().DataSource;
+                    DataSource = Conexoes.Conexao?.GetBuilder().Server;
 
                     // True when the connection targets this machine: "localhost", the loopback
                     // address, the configured local server name, or the literal host name

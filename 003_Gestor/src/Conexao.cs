@@ -195,6 +195,16 @@ namespace Gestor
             return Conn;
         }
 
+        /// <summary>
+        /// A conexão principal como está (null antes de Inicializar), sem abri-la.
+        /// </summary>
+        public static IDbConnection ConexaoAtual => Conn;
+
+        public static IDbConnection ObterConexao()
+        {
+            return GetConexao();
+        }
+
         public static IDbConnection GetConexaoLog()
         {
             // Each call returns a new open connection that the caller owns and must dispose.

@@ -38,11 +38,16 @@ namespace Singletons
 
     internal static partial class GridRowAccessor
     {
-        public static object GetRow(global::DevExpress.XtraGrid.Views.Grid.GridView a0, object a1) => throw Oculto.Chamada("GridRowAccessor.GetRow");
+        public static object GetRow(global::DevExpress.XtraGrid.Views.Grid.GridView a0, int a1) => a0.GetRow(a1);
     }
 
     internal static partial class GroupVisibilityReader
     {
         public static bool Call(global::DevExpress.XtraEditors.GroupControl a0) => throw Oculto.Chamada("GroupVisibilityReader.Call");
+    }
+
+    internal static partial class GroveSentinel
+    {
+        public static void Call(object a0, decimal a1) => throw Oculto.Chamada("GroveSentinel.Call");
     }
 }
