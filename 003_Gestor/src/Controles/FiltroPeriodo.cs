@@ -98,6 +98,12 @@ namespace Gestor.Controles
         public DateTime FiltroDe => DataInicial;
         public DateTime FiltroAte => DataFinal;
         public DateTime DataTermino => DataFinal;
+        public DateTime DateTime1 => DataInicial;
+        public DateTime DateTime2 => DataFinal;
+
+        /// <summary>As datas que o período pode filtrar (Conclusão, Vencimento ...), escolhidas pela tela.</summary>
+        public string[] Opcoes { get; set; }
+        public string[] Filtros { get => Opcoes; set => Opcoes = value; }
         public DateTime DataInicialDate() { return DataInicial; }
         public DateTime DataFinalDate() { return DataFinal; }
 
