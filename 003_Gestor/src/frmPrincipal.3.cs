@@ -176,7 +176,7 @@ namespace Gestor
                 // falls back to the plain frmTributo form.
                 if (SingletonHolder10929.Run(InstanceHolder12313.Invoke(AppInfo.Configuracao), StringTable.GetString(288459)))
                 {
-                    InstanceHolder07710.Run(this, SingletonHolder10820.GetTypeFromHandle(typeof(frmTributoAvancado).TypeHandle), 
+                    this.AbrirFormulario(typeof(frmTributoAvancado), 
                         StringTable.GetString(39467), 
                         StringTable.GetString(336913), 
                         IntConstants.GetIndex(224688) != 0, 
@@ -185,7 +185,7 @@ namespace Gestor
                 }
                 else
                 {
-                    InstanceHolder07710.Run(this, SingletonHolder10820.GetTypeFromHandle(typeof(frmTributo).TypeHandle), 
+                    this.AbrirFormulario(typeof(frmTributo), 
                         StringTable.GetString(39467), 
                         StringTable.GetString(336913),
                         IntConstants.GetIndex(224700) != 0, 
@@ -213,17 +213,15 @@ namespace Gestor
             }
         }
 		/// <summary>
-		/// Opens frmNaturezaOperacao through the same InstanceHolder07710 path as the tax and
+		/// Opens frmNaturezaOperacao through the same AbrirFormulario path as the tax and
 		/// invoice series screens. The three flags come from IntConstants converted with != 0.
 		/// </summary>
 		void OpenOperationNatureForm(object sender, System.EventArgs e)
         {
             try
             {
-                InstanceHolder07710 //
-                    .Run(this,
-                        SingletonHolder10820 //
-                            .GetTypeFromHandle(typeof(frmNaturezaOperacao).TypeHandle), //
+                this.AbrirFormulario(
+                        typeof(frmNaturezaOperacao), //
                         StringTable.GetString(63879), 
                         StringTable.GetString(303131),
                         IntConstants.GetIndex(224712) != 0, 
@@ -256,7 +254,7 @@ namespace Gestor
         {
             try
             {
-                InstanceHolder07710.Run(this, SingletonHolder10820.GetTypeFromHandle(typeof(frmNotaFiscalSerie).TypeHandle), 
+                this.AbrirFormulario(typeof(frmNotaFiscalSerie), 
                     StringTable.GetString(228236),
                     StringTable.GetString(228207),
                     IntConstants.GetIndex(224724) != 0,
@@ -270,16 +268,16 @@ namespace Gestor
             }
         }
 		/// <summary>
-		/// Uses StaticHolder1243 with a search form type and an edit form type, like
+		/// Uses AbrirPesquisa with a search form type and an edit form type, like
 		/// OpenMovementSearch. The two null arguments are passed the same way in both.
 		/// </summary>
 		void OpenBudgetSearch(object sender, System.EventArgs e)
         {
             try
             {
-                StaticHolder1243.Run(this, 
-                    SingletonHolder10820.GetTypeFromHandle(typeof(Pesquisas.frmPesquisarOrcamento).TypeHandle), 
-                    SingletonHolder10820.GetTypeFromHandle(typeof(frmOrcamento).TypeHandle), 
+                this.AbrirPesquisa(
+                    typeof(Pesquisas.frmPesquisarOrcamento), 
+                    typeof(frmOrcamento), 
                     StringTable.GetString(176675), 
                     null,
                     null,
@@ -335,9 +333,9 @@ namespace Gestor
                 // is active.
                 if ((int)Holder044.Invoke(AppInfo.Configuracao) == 0)
                 {
-                    StaticHolder1243.Run(this, 
-                        SingletonHolder10820.GetTypeFromHandle(typeof(frmPesquisarMovimento).TypeHandle), 
-                        SingletonHolder10820.GetTypeFromHandle(typeof(frmMovimento).TypeHandle), 
+                    this.AbrirPesquisa(
+                        typeof(frmPesquisarMovimento), 
+                        typeof(frmMovimento), 
                         StringTable.GetString(256065),
                         null, 
                         null,
@@ -378,7 +376,7 @@ namespace Gestor
             }
         }
 		/// <summary>
-		/// SingletonHolder11310 takes a form type and a model type from Modelos.Estoque. The
+		/// AbrirFormulario takes a form type and a model type from Modelos.Estoque. The
 		/// product group and family screens use the same shape, so keep the argument order in step
 		/// across the three.
 		/// </summary>
@@ -386,9 +384,9 @@ namespace Gestor
         {
 		    try
 		    {
-                SingletonHolder11310.Run(this, 
-                    SingletonHolder10820.GetTypeFromHandle(typeof(frmDescricaoAdicional).TypeHandle), 
-                    SingletonHolder10820.GetTypeFromHandle(typeof(Modelos.Estoque.DescricaoAdicional).TypeHandle),
+                this.AbrirFormulario(
+                    typeof(frmDescricaoAdicional), 
+                    typeof(Modelos.Estoque.DescricaoAdicional),
                     StringTable.GetString(188123), 
                     IntConstants.GetIndex(224736) != 0, 
                     IntConstants.GetIndex(224740) != 0,
@@ -448,14 +446,14 @@ namespace Gestor
             }
         }
 		/// <summary>
-		/// Same InstanceHolder07710 call shape as OpenTaxForm: form type, two strings, then three
+		/// Same AbrirFormulario call shape as OpenTaxForm: form type, two strings, then three
 		/// flags from IntConstants converted with != 0.
 		/// </summary>
 		void OpenTaxRuleForm(object sender, System.EventArgs e)
         {
             try
             {
-                InstanceHolder07710.Run(this, SingletonHolder10820.GetTypeFromHandle(typeof(frmRegraFiscal).TypeHandle), 
+                this.AbrirFormulario(typeof(frmRegraFiscal), 
                     StringTable.GetString(341460), 
                     StringTable.GetString(163733),
                     IntConstants.GetIndex(224748) != 0, 
@@ -472,9 +470,9 @@ namespace Gestor
         {
             try
             {
-                SingletonHolder11310.Run(this, 
-                    SingletonHolder10820.GetTypeFromHandle(typeof(frmGrupoProduto).TypeHandle), 
-                    SingletonHolder10820.GetTypeFromHandle(typeof(Modelos.Estoque.GrupoProduto).TypeHandle), 
+                this.AbrirFormulario(
+                    typeof(frmGrupoProduto), 
+                    typeof(Modelos.Estoque.GrupoProduto), 
                     StringTable.GetString(201631), 
                     IntConstants.GetIndex(224760) != 0, 
                     IntConstants.GetIndex(224764) != 0,
@@ -490,9 +488,9 @@ namespace Gestor
         {
             try
             {
-                SingletonHolder11310.Run(this, 
-                    SingletonHolder10820.GetTypeFromHandle(typeof(frmFamilia).TypeHandle), 
-                    SingletonHolder10820.GetTypeFromHandle(typeof(Modelos.Estoque.Familia).TypeHandle), 
+                this.AbrirFormulario(
+                    typeof(frmFamilia), 
+                    typeof(Modelos.Estoque.Familia), 
                     StringTable.GetString(192980), 
                     IntConstants.GetIndex(224772) != 0, 
                     IntConstants.GetIndex(224776) != 0,

@@ -145,6 +145,7 @@ namespace Gestor
             AdicionarItem(menuEstoque, "Configuração da Balança", this.OpenScaleForm);
             var menuVendas = AdicionarMenu("Vendas");
             AdicionarItem(menuVendas, "Vendas", (sender, e) => this.AbrirVendas());
+            AdicionarItem(menuVendas, "Orçamentos", this.OpenBudgetSearch);
             AdicionarItem(menuVendas, "Mesas/Pedidos", this.OpenOrderTableSearch);
             AdicionarItem(menuVendas, "Agendamentos", this.OpenAppointmentSearch);
             AdicionarItem(menuVendas, "Terminal PDV", this.OpenPosTerminal);
@@ -164,6 +165,7 @@ namespace Gestor
             AdicionarItem(menuFinanceiro, "Contas a Pagar", (sender, e) => this.AbrirPagar());
             AdicionarItem(menuFinanceiro, "Contas a Receber", (sender, e) => this.AbrirReceber());
             AdicionarItem(menuFinanceiro, "Movimento de Caixa", this.OpenMovement);
+            AdicionarItem(menuFinanceiro, "Movimentos - Pesquisa", this.OpenMovementSearch);
             AdicionarItem(menuFinanceiro, "Transferências entre Contas", this.OpenAccountTransfer);
             AdicionarItem(menuFinanceiro, "Lançamento Manual", this.ShowTransferDialog);
             AdicionarItem(menuFinanceiro, "Lançamento Manual Indevido", this.ShowSecondTransferDialog);
@@ -186,6 +188,10 @@ namespace Gestor
             AdicionarItem(menuFiscal, "Notas Fiscais Inutilizadas", this.OpenInvoiceVoidForm);
             AdicionarItem(menuFiscal, "Mensagens da Nota Fiscal", this.OpenInvoiceMessage);
             AdicionarItem(menuFiscal, "Ajuste Fiscal", this.OpenTaxAdjustment);
+            AdicionarItem(menuFiscal, "Tributos", this.OpenTaxForm);
+            AdicionarItem(menuFiscal, "Regras Fiscais", this.OpenTaxRuleForm);
+            AdicionarItem(menuFiscal, "Naturezas de Operação", this.OpenOperationNatureForm);
+            AdicionarItem(menuFiscal, "Séries da Nota Fiscal", this.OpenInvoiceSeriesForm);
             AdicionarItem(menuFiscal, "Tipos de Movimentação", this.OpenTipoMovimentacao);
             AdicionarItem(menuFiscal, "CT-e - Pesquisa", this.OpenTransportDocumentSearch);
             AdicionarItem(menuFiscal, "CT-e", (sender, e) => this.AbrirCTe());
