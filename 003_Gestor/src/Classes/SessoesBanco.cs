@@ -47,14 +47,11 @@ namespace Gestor
         public static ISession CriarSessao() { return SessionFactory.OpenSession(); }
     }
 
-<<<<<<< HEAD
     public static partial class UnitOfWork
     {
         public static ISession CurrentSession => SessionFactory.GetSession();
     }
 
-=======
->>>>>>> main
     public static class HibernateSession
     {
         public static ISession Current => SessionFactory.GetSession();
