@@ -73,34 +73,15 @@ namespace Gestor
         public static void Flush() { Sessao.Flush(); }
     }
 
-
     /// <summary>
-    /// A conexão principal do programa (null enquanto não há).
+    /// Acesso a dados Dapper dos controllers fiscais: conexão nova, empresa em uso e o SELECT da tabela do modelo.
     /// </summary>
-    public static class Conexoes
+    public static class AcessoDados
     {
-        public static IDbConnection Conexao => Gestor.Conexao.ConexaoAtual;
-    }
-
-    public static class BancoDados
-    {
-        /// <summary>
-        /// Conexão nova e aberta com o banco atual; quem chama a fecha.
-        /// </summary>
-        public static IDbConnection ObterConexao() { return Db.NewConnection(); }
-    }
-
-    public static class ConexaoDataBase
-    {
-        public static IDbConnection GetConnection() { return Conexao.GetConexao(); }
-    }
-
-    public static class Transacoes
-    {
-        /// <summary>
-        /// Conexão nova e aberta, do chamador.
-        /// </summary>
-        public static IDbConnection NovaConexao() { return Db.NewConnection(); }
+        public static int EmpresaId => AppInfo.Configuracao.Empresa.Id;
+        public static IDbConnection NewConnection() { return Db.NewConnection(); }
+        public static string TabelaSistema(Type tipo) { return tipo.ObterNomeTabela(); }
+        public static string SelectSQLBuilder(string filtro, string tabela, string colunas) { return $"SELECT {colunas} FROM {tabela} {filtro}"; }
     }
 
     public static class SessionManager
