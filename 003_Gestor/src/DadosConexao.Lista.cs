@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Gestor.Ferramentas;
 
 namespace Gestor
 {
@@ -13,7 +12,7 @@ namespace Gestor
         /// </summary>
         public static List<DadosConexao> listarTodos()
         {
-            return Utilitarios.CarregarConexoes().Select(c =>
+            return Ferramentas.Utilitarios.CarregarConexoes().Select(c =>
             {
                 var dados = new DadosConexao { Codigo = c.Codigo, Descricao = c.Descricao, Servidor = c.Servidor, BancoDados = c.BancoDados, Ordem = c.Ordem, Padrao = c.Padrao };
                 int porta;
