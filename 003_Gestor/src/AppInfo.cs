@@ -12,7 +12,7 @@ namespace Gestor
     /// Process-wide state shared across all forms; nothing here synchronises access between
     /// threads.
     /// </summary>
-    public static class AppInfo
+    public static partial class AppInfo
     {
         public static Modelos.Configuracao Configuracao = null;
         public static Modelos.Correntista Funcionario = null;
