@@ -4,6 +4,9 @@ using DevExpress.XtraNavBar;
 
 namespace Gestor
 {
+    /// <summary>
+    /// O que a janela principal pede a AppInfo.
+    /// </summary>
     public static partial class AppInfo
     {
         /// <summary>
