@@ -160,7 +160,7 @@ namespace Singletons
 
     internal static partial class StaticHolder1033
     {
-        public static dynamic ObterUUID() => throw Oculto.Chamada("StaticHolder1033.ObterUUID");
+        public static Guid ObterUUID() => Guid.NewGuid();
     }
 
     internal static partial class StaticHolder1042
