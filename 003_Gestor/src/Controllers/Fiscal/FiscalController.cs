@@ -39,20 +39,19 @@ namespace Gestor.Controllers.Fiscal
             if (config == null) throw new Exception(MensagensSistema.ConfiguracoesEmBranco);
             var configuracao = new ConfiguracaoCertificado();
 
-            // The stored type is compared with the library enum by integer value, so both enums
-            // must keep the same numbering.
-            if ((int)config.TipoCertificado == (int)DFe.Utils.TipoCertificado.A1Repositorio)
+            // The certificate in the Windows store is read by serial; otherwise from the file.
+            if (config.CertificadoLocal == TipoCertificadoLocalEnum.Repositorio)
             {
                 configuracao.TipoCertificado = DFe.Utils.TipoCertificado.A1Repositorio;
                 // The serial is stored encrypted and decrypted here; the password is used as
                 // stored.
-                configuracao.Serial = Gestor.Encryption.Criptografia.Decriptar(config.SerialCertificado);
-                configuracao.Senha = config.SenhaCertificado;
+                configuracao.Serial = Gestor.Encryption.Criptografia.Decriptar(config.CertificadoSerial);
+                configuracao.Senha = config.CertificadoDigitalSenha;
             }
             else
             {
                 configuracao.TipoCertificado = DFe.Utils.TipoCertificado.A1Arquivo;
-                configuracao.Arquivo = config.Certificado;
+                configuracao.Arquivo = config.CertificadoDigitalArquivo;
             }
 
             return configuracao;
@@ -63,7 +62,7 @@ namespace Gestor.Controllers.Fiscal
             NfceDetalheVendaNormal nfceDetVendaNormal = FastDanfeConfig.Default.NFCeDetalheVendaNormal;
             NfceDetalheVendaContigencia nfceDetVendaContigencia = FastDanfeConfig.Default.NFCeDetalheVendaContigencia;
             var config = ConfiguracaoController.GetConfiguracao(empresa != null ? empresa.Id : AcessoDados.EmpresaId);
-            int impressaoNFCe = config != null ? config.ImpressoraNFCe : 0;
+            int impressaoNFCe = config != null ? Convert.ToInt32(config.FiscalModeloImpressaoNFCe) : 0;
             // Printer setting 1 selects the 57 mm label layout, 2 the 38 mm one and 3 the Danfe150
             // layout for normal sales only; any other value keeps the defaults.
             if (impressaoNFCe == 1)
@@ -231,9 +230,9 @@ namespace Gestor.Controllers.Fiscal
             manifestacao = this.ConsultarStatusNFe(empresaId, chaveAcesso);
             if (manifestacao != null)
             {
-                if ((ManifestoSituacaoDFeEnum)manifestacao.Situacao == ManifestoSituacaoDFeEnum.Autorizada)
+                if ((ManifestoSituacaoDFeEnum)manifestacao.SituacaoDFe == ManifestoSituacaoDFeEnum.Autorizada)
                 {
-                    infEventoRet infEventoRetStatus = this.BuscarConsultaEventosChave(manifestacao, NFeTipoEvento.evCienciaOperacao, string.Empty);
+                    infEventoRet infEventoRetStatus = this.EnviarManifestacaoDFe(manifestacao, NFeTipoEvento.evCienciaOperacao, string.Empty);
                     if (null != infEventoRetStatus)
                     {
                         // 135 and 136 are the accepted event statuses; any other status raises the
@@ -327,24 +326,24 @@ namespace Gestor.Controllers.Fiscal
             {
                 manifestacao = new ManifestacaoDFe
                 {
-                    EmpresaID = empresaId,
-                    chNFe = resNFe.chNFe,
-                    DataEmissao = resNFe.dhEmi,
-                    NomeEmitente = resNFe.xNome,
-                    IEEmitente = resNFe.IE,
-                    Situacao = (ManifestoSituacaoDFeEnum)resNFe.cSitNFe,
-                    Valor = resNFe.vNF,
-                    TipoNFe = (TipoNFeEnum)(resNFe.tpNF + 1),
-                    DataEvento = DateTime.Now,
+                    EmpresaId = empresaId,
+                    ChaveAcesso = resNFe.chNFe,
+                    DataEmissao = resNFe.dhEmi.DateTime,
+                    RazaoSocial = resNFe.xNome,
+                    IE = resNFe.IE,
+                    SituacaoDFe = (ManifestoSituacaoDFeEnum)resNFe.cSitNFe,
+                    ValorDFe = resNFe.vNF,
+                    TipoOperacao = (TipoNFeEnum)(resNFe.tpNF + 1),
+                    DataInclusao = DateTime.Now,
                     NSU = NSU
                 };
                 if (!string.IsNullOrWhiteSpace(resNFe.CNPJ))
                 {
-                    manifestacao.CPFCNPJDestinatario = resNFe.CNPJ.Length == 14 ? FormatarCnpj(resNFe.CNPJ) : resNFe.CNPJ;
+                    manifestacao.CNPJ_CPF = resNFe.CNPJ.Length == 14 ? FormatarCnpj(resNFe.CNPJ) : resNFe.CNPJ;
                 }
                 else if (!string.IsNullOrWhiteSpace(resNFe.CPF))
                 {
-                    manifestacao.CPFCNPJDestinatario = resNFe.CPF.Length == 11 ? FormatarCpf(resNFe.CPF) : resNFe.CPF;
+                    manifestacao.CNPJ_CPF = resNFe.CPF.Length == 11 ? FormatarCpf(resNFe.CPF) : resNFe.CPF;
                 }
                 if (!string.IsNullOrWhiteSpace(resNFe.chNFe))
                 {
@@ -352,7 +351,7 @@ namespace Gestor.Controllers.Fiscal
                     // the series (3 digits) and 25–33 the number (9 digits). A key shorter than 34
                     // characters throws here.
                     manifestacao.Serie = resNFe.chNFe.Substring(22, 3);
-                    manifestacao.NumeroNFe = resNFe.chNFe.Substring(25, 9);
+                    manifestacao.Numero = resNFe.chNFe.Substring(25, 9);
                 }
                 Save(manifestacao);
             }
@@ -369,31 +368,31 @@ namespace Gestor.Controllers.Fiscal
             {
                 manifestacao = new ManifestacaoDFe
                 {
-                    EmpresaID = empresaId,
-                    chNFe = chaveAcesso,
-                    DataEmissao = nfeProc.NFe.infNFe.ide.dhEmi.ToUniversalTime(),
-                    NomeEmitente = nfeProc.NFe.infNFe.emit.xNome,
-                    IEEmitente = nfeProc.NFe.infNFe.emit.IE,
-                    Situacao = ManifestoSituacaoDFeEnum.Autorizada,
-                    Valor = nfeProc.NFe.infNFe.total.ICMSTot.vNF,
-                    TipoNFe = (TipoNFeEnum)((int)nfeProc.NFe.infNFe.ide.tpNF + 1),
-                    DataEvento = DateTime.Now,
+                    EmpresaId = empresaId,
+                    ChaveAcesso = chaveAcesso,
+                    DataEmissao = nfeProc.NFe.infNFe.ide.dhEmi.ToUniversalTime().DateTime,
+                    RazaoSocial = nfeProc.NFe.infNFe.emit.xNome,
+                    IE = nfeProc.NFe.infNFe.emit.IE,
+                    SituacaoDFe = ManifestoSituacaoDFeEnum.Autorizada,
+                    ValorDFe = nfeProc.NFe.infNFe.total.ICMSTot.vNF,
+                    TipoOperacao = (TipoNFeEnum)((int)nfeProc.NFe.infNFe.ide.tpNF + 1),
+                    DataInclusao = DateTime.Now,
                     NSU = NSU,
                     XML = XML
                 };
                 var emitente = nfeProc.NFe.infNFe.emit;
                 if (!string.IsNullOrWhiteSpace(emitente.CNPJ))
                 {
-                    manifestacao.CPFCNPJDestinatario = emitente.CNPJ.Length == 14 ? FormatarCnpj(emitente.CNPJ) : emitente.CNPJ;
+                    manifestacao.CNPJ_CPF = emitente.CNPJ.Length == 14 ? FormatarCnpj(emitente.CNPJ) : emitente.CNPJ;
                 }
                 else if (!string.IsNullOrWhiteSpace(emitente.CPF))
                 {
-                    manifestacao.CPFCNPJDestinatario = emitente.CPF.Length == 11 ? FormatarCpf(emitente.CPF) : emitente.CPF;
+                    manifestacao.CNPJ_CPF = emitente.CPF.Length == 11 ? FormatarCpf(emitente.CPF) : emitente.CPF;
                 }
-                if (!string.IsNullOrWhiteSpace(manifestacao.chNFe))
+                if (!string.IsNullOrWhiteSpace(manifestacao.ChaveAcesso))
                 {
-                    manifestacao.Serie = manifestacao.chNFe.Substring(22, 3);
-                    manifestacao.NumeroNFe = manifestacao.chNFe.Substring(25, 9);
+                    manifestacao.Serie = manifestacao.ChaveAcesso.Substring(22, 3);
+                    manifestacao.Numero = manifestacao.ChaveAcesso.Substring(25, 9);
                 }
                 Save(manifestacao);
             }
@@ -427,7 +426,7 @@ namespace Gestor.Controllers.Fiscal
                     var servicosNFe = new ServicosNFe(GetConfiguracaoNFe(empresaId), null);
 
                     var retorno = servicosNFe.NfeDistDFeInteresse(empresa.UF,
-                        empresa.CNPJ.RetiraLetras(),
+                        empresa.CNPJ_CPF.SomenteNumeros(),
                         ua ?? string.Empty,
                         string.Empty, "");
                     codStatus = retorno.Retorno.cStat;
@@ -493,7 +492,7 @@ namespace Gestor.Controllers.Fiscal
         {
             Empresa empresa = this.Get<Empresa>(empresaId);
             var retorno = new ServicosNFe(GetConfiguracaoNFe(empresaId), null).NfeDistDFeInteresse(empresa.UF,
-                empresa.CNPJ.RetiraLetras(),
+                empresa.CNPJ_CPF.SomenteNumeros(),
                 string.Empty,
                 string.Empty, chaveAcesso);
 
@@ -565,13 +564,13 @@ namespace Gestor.Controllers.Fiscal
 
         public infEventoRet EnviarManifestacaoDFe(ManifestacaoDFe manifestacao, NFeTipoEvento tipoEvento, string justificativa)
         {
-            Empresa empresa = Get<Empresa>(manifestacao.EmpresaID);
-            var servicosNFe = new ServicosNFe(GetConfiguracaoNFe(manifestacao.EmpresaID), null);
+            Empresa empresa = Get<Empresa>(manifestacao.EmpresaId);
+            var servicosNFe = new ServicosNFe(GetConfiguracaoNFe(manifestacao.EmpresaId), null);
             int idLote = 1;
             int sequenciaEvento = 1;
-            string chaveAcesso = manifestacao.chNFe;
+            string chaveAcesso = manifestacao.ChaveAcesso;
             NFeTipoEvento tipoEvento2 = tipoEvento;
-            string cpfCnpj = ((empresa != null) ? empresa.CNPJ.RetiraLetras() : null);
+            string cpfCnpj = ((empresa != null) ? empresa.CNPJ_CPF.SomenteNumeros() : null);
             DateTimeOffset? dataEvento = null;
             // Lot id and event sequence are fixed at 1; an empty justification is sent as null so
             // the service omits the field.
@@ -586,33 +585,33 @@ namespace Gestor.Controllers.Fiscal
                     switch (tipoEvento)
                     {
                         case NFeTipoEvento.evConfirmacaoOperacao:
-                            manifestacao.SituacaoManifestacao = SituacaoManifestacaoEnum.Confirmada;
+                            manifestacao.Situacao = SituacaoManifestacaoEnum.Confirmada;
                             break;
                         case NFeTipoEvento.evCienciaOperacao:
-                            manifestacao.SituacaoManifestacao = SituacaoManifestacaoEnum.Ciencia;
+                            manifestacao.Situacao = SituacaoManifestacaoEnum.Ciencia;
                             break;
                         case NFeTipoEvento.evOperacaoNaoRealizada:
-                            manifestacao.SituacaoManifestacao = SituacaoManifestacaoEnum.Nao_Relizada;
+                            manifestacao.Situacao = SituacaoManifestacaoEnum.Nao_Relizada;
                             break;
                         case NFeTipoEvento.evDesconhecimentoOperacao:
-                            manifestacao.SituacaoManifestacao = SituacaoManifestacaoEnum.Desconhecida;
+                            manifestacao.Situacao = SituacaoManifestacaoEnum.Desconhecida;
                             break;
                         default:
-                            manifestacao.SituacaoManifestacao = SituacaoManifestacaoEnum.Todos;
+                            manifestacao.Situacao = SituacaoManifestacaoEnum.Todos;
                             break;
                     }
                     Save(manifestacao);
                     if (infEventoRet.cStat == 135)
                     {
                         ManifestacaoDFeEvento manifestacaoDFeEvento = new ManifestacaoDFeEvento();
-                        manifestacaoDFeEvento.Codigo = ((int)tipoEvento).ToString();
-                        manifestacaoDFeEvento.Status = infEventoRet.cStat;
+                        manifestacaoDFeEvento.CodigoEvento = ((int)tipoEvento).ToString();
+                        manifestacaoDFeEvento.Cstat = infEventoRet.cStat;
                         manifestacaoDFeEvento.DataEvento = DateTime.Now;
-                        manifestacaoDFeEvento.DocumentoId = manifestacao.Id;
-                        manifestacaoDFeEvento.Motivo = infEventoRet.xMotivo;
+                        manifestacaoDFeEvento.ManifestacaoDFeId = manifestacao.Id;
+                        manifestacaoDFeEvento.Retorno = infEventoRet.xMotivo;
                         // Records which logged-in user sent the event, so UsuarioAtual must be
                         // available when this runs.
-                        manifestacaoDFeEvento.FuncionarioId = SistemaController.UsuarioAtual().Id;
+                        manifestacaoDFeEvento.UsuarioId = SistemaController.UsuarioAtual().Id;
                         Save(manifestacaoDFeEvento);
                     }
                     return infEventoRet;
@@ -642,7 +641,7 @@ namespace Gestor.Controllers.Fiscal
             // goes to the matching NF-e or NFC-e endpoint.
             cfg.ModeloDocumento = modelo;
             var servicosNFe = new ServicosNFe(cfg, null);
-            RetornoNfeInutilizacao retornoInutilizar = servicosNFe.NfeInutilizacao(empresa.CNPJ.RetiraLetras(), inutilizacao.Ano, modelo, serie.SerieNumero, inutilizacao.NumeroInicial, inutilizacao.NumeroFinal, inutilizacao.Justificativa);
+            RetornoNfeInutilizacao retornoInutilizar = servicosNFe.NfeInutilizacao(empresa.CNPJ_CPF.SomenteNumeros(), inutilizacao.Ano, modelo, serie.Serie, inutilizacao.NumeroInicial, inutilizacao.NumeroFinal, inutilizacao.Justificativa);
             if (retornoInutilizar != null)
             {
                 retInutNFe retInutNFe = retornoInutilizar.Retorno;
@@ -728,7 +727,7 @@ namespace Gestor.Controllers.Fiscal
                 }
             }
             var relatorioConfiguracao = new ConfiguracaoRelatorioItem();
-            relatorioConfiguracao.TipoDestino = DestinoImpressaoEnum.Arquivo;
+            relatorioConfiguracao.DestinoImpressao = DestinoImpressaoEnum.Arquivo;
             // The summary report is written next to the XML folder so it ends up inside the same
             // zip.
             relatorioConfiguracao.NomeArquivo = diretorio.CombinarPath("NFe\\Resumo_download_NFe.xls");
@@ -790,7 +789,7 @@ namespace Gestor.Controllers.Fiscal
             }
 
             var relatorioConfiguracao = new ConfiguracaoRelatorioItem();
-            relatorioConfiguracao.TipoDestino = DestinoImpressaoEnum.Arquivo;
+            relatorioConfiguracao.DestinoImpressao = DestinoImpressaoEnum.Arquivo;
             relatorioConfiguracao.NomeArquivo = diretorio.CombinarPath("NFSe\\Resumo_download_NFe.xls");
             relatorioConfiguracao.MostrarMensagemSucesso = true;
 
@@ -891,7 +890,7 @@ namespace Gestor.Controllers.Fiscal
 
             if (!string.IsNullOrWhiteSpace(email))
             {
-                EnviarEmailXML(mes, ano, empresa.RazaoSocial, empresa.CNPJ, arquivoZip.Arquivo, email);
+                EnviarEmailXML(mes, ano, empresa.RazaoSocial, empresa.CNPJ_CPF, arquivoZip.Arquivo, email);
             }
         }
 
@@ -905,7 +904,7 @@ namespace Gestor.Controllers.Fiscal
             mensagem = mensagem.Replace("#MES#", "02");
             mensagem = mensagem.Replace("#ANO#", DateTime.Now.Year.ToString());
             mensagem = mensagem.Replace("#EMPRESA#", SistemaController.EmpresaAtual().RazaoSocial);
-            mensagem = mensagem.Replace("#NUMERO#", SistemaController.EmpresaAtual().CNPJ);
+            mensagem = mensagem.Replace("#NUMERO#", SistemaController.EmpresaAtual().CNPJ_CPF);
             var dadosEmail = new DadosEnvioEmail();
             dadosEmail.Assunto = $"Envio de NFe N˚ {numeroNotaFiscal}";
             dadosEmail.Url = PluginController.UrlEmailEnvio();
@@ -948,7 +947,7 @@ namespace Gestor.Controllers.Fiscal
                 Directory.CreateDirectory(diretorioInutilizados);
             File.WriteAllText(diretorioInutilizados.CombinarPath($"INUTILIZACAO_NFE{inutilizacaoId}.xml"), xml);
 
-            var cnpj = SistemaController.EmpresaAtual().CNPJ;
+            var cnpj = SistemaController.EmpresaAtual().CNPJ_CPF;
             var mes = DateTime.Now.Month;
             var ano = DateTime.Now.Year;
 

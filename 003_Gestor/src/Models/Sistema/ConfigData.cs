@@ -17,6 +17,14 @@ namespace Gestor.Models.Sistema
             set { _empresaId = value; } 
         }
 
+        private int _configuracaoId;
+
+        [Column("ConfiguracaoId")]
+        public int ConfiguracaoId {
+            get { return _configuracaoId; }
+            set { _configuracaoId = value; }
+        }
+
         private string _chave;
 
         [Column("chave")]

@@ -229,6 +229,18 @@ namespace Gestor.Models.Sistema
         public string FiscalModeloImpressaoNFCe { get; set; }
 
         /// <summary>
+        /// Indica se a NFC-e é impressa ao ser autorizada (0 = imprime)
+        /// </summary>
+        [Configuracao("fiscal.imprimir_danfe_nfce", false)]
+        public int ImprimirDanfeNFCe { get; set; }
+
+        /// <summary>
+        /// Indica se a NFC-e traz a mensagem promocional (1 = imprime)
+        /// </summary>
+        [Configuracao("fiscal.imprimir_mensagem_promocional", false)]
+        public int ImprimirMensagemPromocional { get; set; }
+
+        /// <summary>
         /// Indica qual será a aliquota do PIS
         /// </summary>
         [Configuracao("fiscal.aliquota_pis", false)]
