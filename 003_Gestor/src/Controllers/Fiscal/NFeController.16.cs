@@ -11,7 +11,7 @@ namespace Gestor.Controllers.Fiscal
         {
             // Producao only when the flag is true; otherwise invoices go to the Homologacao (test)
             // environment.
-            return Config.Geral.GetValorBoolean("NFE_EM_PRODUCAO") ? TipoAmbiente.Producao : TipoAmbiente.Homologacao;
+            return new Gestor.Controllers.Sistema.SistemaController().LerValor("NFE_EM_PRODUCAO").ToBool() ? TipoAmbiente.Producao : TipoAmbiente.Homologacao;
         }
         public FormaPagamento GetTipoPagamento(TipoTituloEnum tipoTitulo)
         {

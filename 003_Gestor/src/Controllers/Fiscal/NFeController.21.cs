@@ -37,7 +37,7 @@ namespace Gestor.Controllers.Fiscal
             // calls below update an existing record.
             if (notaFiscal.Id == 0)
             {
-                notaFiscal.Inserir(new NotaFiscalDao(this));
+                Inserir(notaFiscal, null, false);
             }
 
             if (nfe == null)
@@ -47,9 +47,9 @@ namespace Gestor.Controllers.Fiscal
 
             // The environment is set before signing because the signature covers infNFe. Changing
             // ide after Assina would need another signature, as the contingency branch does.
-            nfe.infNFe.ide.tpAmb = RetornaTipoAmbiente(this);
+            nfe.infNFe.ide.tpAmb = GetTipoAmbiente();
 
-            var configuracaoServico = ConfigurarServicoNFe(this, notaFiscal.Emissor, null);
+            var configuracaoServico = GetConfiguracaoNFe(notaFiscal.EmpresaId);
 
             // The service configuration has to follow the document model (NFe or NFCe) so that
             // Assina, Valida and the endpoints use the matching settings.
@@ -59,20 +59,20 @@ namespace Gestor.Controllers.Fiscal
 
             nfe.Valida(configuracaoServico);
 
-            var configuracao = ConfiguracaoController.ConsultaConfiguracaoPorCodigoEmpresa(notaFiscal.Emissor);
+            var configuracao = ConfiguracaoController.ConsultaConfiguracaoPorCodigoEmpresa(notaFiscal.EmpresaId);
 
             // Only consumer invoices get infNFeSupl. Both NFCe token fields must be present before
             // the QR code URL can be built, and the checks throw before anything is sent.
             if (nfe.infNFe.ide.mod == ModeloDocumento.NFCe)
             {
-                if (String.IsNullOrEmpty(configuracao.IdTokenNFCE))
+                if (String.IsNullOrEmpty(configuracao.CSC_ID))
                 {
                     throw new ValidacaoException(
                         Mensagem.Sistema.EmissorNomeFalta.GetDescription()
                     );
                 }
 
-                if (String.IsNullOrEmpty(configuracao.CodigoTokenNFCE))
+                if (String.IsNullOrEmpty(configuracao.CSC_Numero))
                 {
                     throw new ValidacaoException(
                         Mensagem.Sistema.CodigoSeguranca.GetDescription()
@@ -91,8 +91,8 @@ namespace Gestor.Controllers.Fiscal
                 nfe.infNFeSupl.qrCode = nfe.infNFeSupl.ObterUrlQrCode(
                     nfe,
                     NFe.Utils.VersaoQrCode.Versao100,
-                    configuracao.IdTokenNFCE,
-                    configuracao.CodigoTokenNFCE
+                    configuracao.CSC_ID,
+                    configuracao.CSC_Numero
                 );
             }
 
@@ -219,13 +219,13 @@ namespace Gestor.Controllers.Fiscal
                         var numeroNotaFiscal = nfe.infNFe.ide.nNF;
                         // Invoice numbers are stored zero-padded to 9 digits, for example 1234
                         // becomes "000001234".
-                        notaFiscalVerificacao.NumeroNota = numeroNotaFiscal.ToString().PadLeft(9, '0');
-                        notaFiscalVerificacao.Observacao = "Contingência offline";
-                        notaFiscalVerificacao.DescricaoErroAutorizacao = webEx.Message;
-                        notaFiscalVerificacao.Usuario = Environment.UserName;
+                        notaFiscalVerificacao.Numero = numeroNotaFiscal.ToString().PadLeft(9, '0');
+                        notaFiscalVerificacao.Situacao = "Contingência offline";
+                        notaFiscalVerificacao.MensagemWS = webEx.Message;
+                        notaFiscalVerificacao.Operacao = Environment.UserName;
 
                         var dataErro = DateTime.Now;
-                        notaFiscalVerificacao.DataAutorizacaoErro = dataErro.ToString();
+                        notaFiscalVerificacao.Hora = dataErro.ToString();
 
                         // The failed online attempt is logged under its original number before the
                         // number is changed.
@@ -252,19 +252,18 @@ namespace Gestor.Controllers.Fiscal
 
                         numeroNotaFiscal = nfe.infNFe.ide.nNF;
 
-                        notaFiscal.Nnf = numeroNotaFiscal.ToString().PadLeft(9, '0');
+                        notaFiscal.Numero = numeroNotaFiscal.ToString().PadLeft(9, '0');
 
                         notaFiscal.Situacao = SituacaoNFeEnum.Processando;
 
-                        // Protocolo holds the new contingency access key, not an authorization
-                        // protocol.
-                        notaFiscal.Protocolo = nfe.infNFe.Id.Substring(3, 44);
+                        // ChaveAcesso holds the new contingency access key.
+                        notaFiscal.ChaveAcesso = nfe.infNFe.Id.Substring(3, 44);
 
                         notaFiscal.TipoEmissao = TipoEmissaoNFeEnum.teOffLine;
 
-                        notaFiscal.ReceitaMotivo = "Emitida em contingência offline";
+                        notaFiscal.RetornoWebService = "Emitida em contingência offline";
 
-                        notaFiscal.XMLNotaProcessada = nfe.ObterXmlString();
+                        notaFiscal.XML = nfe.ObterXmlString();
 
                         Salvar(notaFiscal, null, false);
 
@@ -371,19 +370,19 @@ namespace Gestor.Controllers.Fiscal
             // the protocol taken from whichever reply was used above.
             if (cStat == 100)
             {
-                notaFiscal.ProtocoloAutorizacao = protocoloAutorizacao;
+                notaFiscal.Protocolo = protocoloAutorizacao;
 
-                notaFiscal.Protocolo = chaveConsultaProtocolo;
+                notaFiscal.ChaveAcesso = chaveConsultaProtocolo;
 
                 notaFiscal.Situacao = SituacaoNFeEnum.Concluido;
 
-                notaFiscal.ReceitaMotivo = xMotivo;
+                notaFiscal.RetornoWebService = xMotivo;
 
-                notaFiscal.ReceitaStatus = cStat;
+                notaFiscal.Cstat = cStat;
 
-                notaFiscal.DataReceita = dataRecebimento;
+                notaFiscal.ProtocoloDH = dataRecebimento;
 
-                notaFiscal.XMLNotaProcessada = new nfeProc
+                notaFiscal.XML = new nfeProc
                 {
                     NFe = nfe,
                     protNFe = retornoRetornoEnvio != null ? retornoRetornoEnvio.Retorno.protNFe.FirstOrDefault() : retornoRecepcao.Retorno.protNFe,
@@ -397,10 +396,10 @@ namespace Gestor.Controllers.Fiscal
                     // shown as a warning, and the invoice is still saved as authorized.
                     File.WriteAllText(
                         Path.Combine(
-                            RetornaDiretorioXML(notaFiscal.ModeloFiscal, TipoDiretorioXMLEnum.Autorizadas, Convert.ToString(nfe.infNFe.Id), false),
-                            notaFiscal.Protocolo + ".xml"
+                            RetornaDiretorioXML(notaFiscal.Modelo, TipoDiretorioXMLEnum.Autorizadas, Convert.ToString(nfe.infNFe.Id), false),
+                            notaFiscal.ChaveAcesso + ".xml"
                         ),
-                        notaFiscal.XMLNotaProcessada
+                        notaFiscal.XML
                     );
                 }
                 catch (Exception ex)
@@ -411,7 +410,7 @@ namespace Gestor.Controllers.Fiscal
                         MessageBoxIcon.Warning);
                 }
 
-                NotaFiscalController.AlterarSituacaoNotaFiscalPastaSaida(this, notaFiscal.Emissor, NotaFiscalTipoXMLEnum.Autorizada, notaFiscal.XMLNotaProcessada);
+                NotaFiscalController.AlterarSituacaoNotaFiscalPastaSaida(this, notaFiscal.EmpresaId, NotaFiscalTipoXMLEnum.Autorizada, notaFiscal.XML);
 
                 Salvar(notaFiscal, null, false);
 

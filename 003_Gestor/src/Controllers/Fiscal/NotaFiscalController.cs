@@ -24,5 +24,19 @@ namespace Gestor.Controllers.Fiscal
         {
             return controller.GetNFe(notaFiscal);
         }
+
+        /// <summary>
+        /// Grava o XML da nota na pasta de saída da empresa (XML\Saida\empresa\situação), com a
+        /// chave de acesso do XML por nome.
+        /// </summary>
+        public static void AlterarSituacaoNotaFiscalPastaSaida(NFeController controller, int empresaId, NotaFiscalTipoXMLEnum situacao, string xml)
+        {
+            var documento = new System.Xml.XmlDocument();
+            documento.LoadXml(xml);
+            var chave = documento.GetElementsByTagName("chNFe")[0]?.InnerText;
+            var diretorio = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "XML", "Saida", empresaId.ToString(), situacao.ToString());
+            System.IO.Directory.CreateDirectory(diretorio);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(diretorio, chave + ".xml"), xml);
+        }
     }
 }
