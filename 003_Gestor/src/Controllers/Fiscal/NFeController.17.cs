@@ -24,6 +24,7 @@ namespace Gestor.Controllers.Fiscal
     using Dapper;
     using NFe.Classes.Informacoes.Observacoes;
     using Gestor.Enums;
+    using Contador = Gestor.Modelos.Contador;
 
     public partial class NFeController : FiscalController
     {
@@ -41,16 +42,16 @@ namespace Gestor.Controllers.Fiscal
 
             var cidadeEmit = Get<Cidade>((int)empresa.CidadeId);
             if (cidadeEmit == null) throw new Exception("Cidade do emitente não encontrada.");
-            if (string.IsNullOrWhiteSpace(cidadeEmit.IbgeId))
+            if (string.IsNullOrWhiteSpace(cidadeEmit.CodigoIbge))
                 throw new Exception("ID da cidade do emitente não encontrado.");
 
-            if (string.IsNullOrWhiteSpace(empresa.Uf?.Trim()))
+            if (string.IsNullOrWhiteSpace(empresa.UF?.Trim()))
                 throw new Exception("UF do emitente não encontrada.");
 
-            if (string.IsNullOrWhiteSpace(empresa.IE?.Trim()))
+            if (string.IsNullOrWhiteSpace(empresa.IE_RG?.Trim()))
                 throw new Exception("IE do emitente não encontrada.");
 
-            if (string.IsNullOrWhiteSpace(empresa.Endereco?.Trim()))
+            if (string.IsNullOrWhiteSpace(empresa.Logradouro?.Trim()))
                 throw new Exception("Endereço do emitente não encontrado.");
 
             if (string.IsNullOrWhiteSpace(empresa.Numero?.Trim()))
@@ -59,16 +60,16 @@ namespace Gestor.Controllers.Fiscal
             if (string.IsNullOrWhiteSpace(empresa.Bairro?.Trim()))
                 throw new Exception("Bairro do emitente não encontrado.");
 
-            if (string.IsNullOrWhiteSpace(empresa.Cep?.Trim()))
+            if (string.IsNullOrWhiteSpace(empresa.CEP?.Trim()))
                 throw new Exception("CEP do emitente não encontrado.");
 
             // A zero series id fails here. A null id leaves the series null and fails at the next
             // check with the "lot not found" message.
-            if (notaFiscal.SerieFiscalId == 0) throw new Exception("Série fiscal não informada.");
+            if (notaFiscal.DFeSerieId == 0) throw new Exception("Série fiscal não informada.");
 
             SerieFiscal serieFiscal = null;
-            if (notaFiscal.SerieFiscalId != null)
-                serieFiscal = Get<SerieFiscal>((int)notaFiscal.SerieFiscalId);
+            if (notaFiscal.DFeSerieId != null)
+                serieFiscal = Get<SerieFiscal>((int)notaFiscal.DFeSerieId);
 
             if (serieFiscal == null) throw new Exception("Lote de envio não encontrado.");
 
@@ -77,7 +78,7 @@ namespace Gestor.Controllers.Fiscal
 
             // The cleaned recipient document is reused later for both the checks and the CNPJ/CPF
             // choice.
-            var cnpjCpfDestinatario = notaFiscal.CnpjCpfDestinatario.RemoveSpecialCharacters();
+            var cnpjCpfDestinatario = notaFiscal.DestinatarioCNPJCPF.SomenteNumeros();
 
             if (serieFiscal.Modelo == ModeloSerieFiscalEnum.NFe)
             {
@@ -86,27 +87,27 @@ namespace Gestor.Controllers.Fiscal
 
                 // A foreign recipient ("EX") may have no CNPJ/CPF. Every other NF-e recipient must
                 // have one.
-                if (notaFiscal.UfDestinatario != "EX" && string.IsNullOrWhiteSpace(cnpjCpfDestinatario))
+                if (notaFiscal.DestinatarioUF != "EX" && string.IsNullOrWhiteSpace(cnpjCpfDestinatario))
                     throw new Exception("CNPJ/CPF do Destinatário não informado.");
 
-                if (string.IsNullOrWhiteSpace(notaFiscal.LogradouroDestinatario?.Trim()))
+                if (string.IsNullOrWhiteSpace(notaFiscal.DestinatarioLogradouro?.Trim()))
                     throw new Exception("Logradouro do Destinatário não informado. Logradouro mínimo 2 caracteres.");
 
-                if (string.IsNullOrWhiteSpace(notaFiscal.NumeroLogradouroDestinatario?.Trim()))
+                if (string.IsNullOrWhiteSpace(notaFiscal.DestinatarioNumero?.Trim()))
                     throw new Exception("Número do endereço do Destinatário não informado.");
 
-                if (string.IsNullOrWhiteSpace(notaFiscal.BairroDestinatario?.Trim()))
+                if (string.IsNullOrWhiteSpace(notaFiscal.DestinatarioBairro?.Trim()))
                     throw new Exception("Bairro do Destinatário não informado.");
 
-                if (notaFiscal.CidadeDestinatarioId == null)
+                if (notaFiscal.DestinatarioCidadeId == null)
                     throw new Exception("Cidade do Destinatário não informada.");
 
                 // This check only confirms that the city exists. The city is loaded again later to
                 // fill the address.
-                if (Get<Cidade>((int)notaFiscal.CidadeDestinatarioId) == null)
+                if (Get<Cidade>((int)notaFiscal.DestinatarioCidadeId) == null)
                     throw new Exception("Cidade do Destinatário não encontrada.");
 
-                if (string.IsNullOrWhiteSpace(notaFiscal.UfDestinatario?.Trim()))
+                if (string.IsNullOrWhiteSpace(notaFiscal.DestinatarioUF?.Trim()))
                     throw new Exception("UF do Destinatário não informada.");
             }
 
@@ -119,8 +120,8 @@ namespace Gestor.Controllers.Fiscal
             nfe.infNFe.ide = ide;
             // The IBGE id must contain only digits, or Convert.ToInt64 throws FormatException. The
             // same value is used as the issuer's city code below.
-            ide.cMunFG = Convert.ToInt64(cidadeEmit.IbgeId);
-            ide.cUF = EstadoHelper.ObterEstado(empresa.Uf);
+            ide.cMunFG = Convert.ToInt64(cidadeEmit.CodigoIbge);
+            ide.cUF = EstadoHelper.ObterEstado(empresa.UF);
             ide.verProc = "1.0";
             ide.procEmi = ProcessoEmissao.peAplicativoContribuinte;
 
@@ -137,9 +138,9 @@ namespace Gestor.Controllers.Fiscal
             ide.mod = (ModeloDocumento)Enum.Parse(typeof(ModeloDocumento), serieFiscal.Modelo.ToString());
             ide.serie = serieFiscal.Serie;
             ide.natOp = notaFiscal.NaturezaOperacao?.Trim();
-            ide.cNF = notaFiscal.CodigoNumerico.ToString();
+            ide.cNF = notaFiscal.CNF.ToString();
 
-            switch (notaFiscal.TipoOperacaoId)
+            switch (notaFiscal.DestinoOperacao)
             {
                 case TipoOperacaoNFeEnum.Interna:
                     ide.idDest = DestinoOperacao.doInterna;
@@ -154,7 +155,7 @@ namespace Gestor.Controllers.Fiscal
                     throw new Exception("Tipo de Operação Inválida");
             }
 
-            switch (notaFiscal.FinalidadeId)
+            switch (notaFiscal.Finalidade)
             {
                 case FinalidadeNFeEnum.Normal:
                     ide.finNFe = FinalidadeNFe.fnNormal;
@@ -172,7 +173,7 @@ namespace Gestor.Controllers.Fiscal
                     throw new Exception("Finalidade Inválida");
             }
 
-            switch (notaFiscal.TipoNfe)
+            switch (notaFiscal.Tipo)
             {
                 case TipoNFeEnum.Entrada:
                     ide.tpNF = TipoNFe.tnEntrada;
@@ -184,7 +185,7 @@ namespace Gestor.Controllers.Fiscal
                     throw new Exception("Tipo NFe Inválida");
             }
 
-            switch (notaFiscal.TipoIndicadorPresencaConsumidor)
+            switch (notaFiscal.IndicadorPresencaConsumidor)
             {
                 case IndicadorPresencaConsumidorEnum.NaoSeAplica:
                     ide.indPres = PresencaComprador.pcNao;
@@ -208,7 +209,7 @@ namespace Gestor.Controllers.Fiscal
                     throw new Exception("Tipo Indicador Presença Consumidor Inválido");
             }
 
-            switch (notaFiscal.TipoImpressaoDanfeId)
+            switch (notaFiscal.TipoImpressao)
             {
                 case TipoImpressaoEnum.SemGeracaoDeDanfe:
                     ide.tpImp = TipoImpressao.tiSemGeracao;
@@ -232,7 +233,7 @@ namespace Gestor.Controllers.Fiscal
                     throw new Exception("Tipo Inválido");
             }
 
-            switch (notaFiscal.TipoEmissaoNfeId)
+            switch (notaFiscal.TipoEmissao)
             {
                 case TipoEmissaoNFeEnum.Normal:
                     ide.tpEmis = TipoEmissao.teNormal;
@@ -266,33 +267,33 @@ namespace Gestor.Controllers.Fiscal
             // DtEntrada at second precision, and the justification is left empty.
             if (serieFiscal.Modelo == ModeloSerieFiscalEnum.NFe && ide.tpEmis == TipoEmissao.teSVCAN)
             {
-                ide.dhCont = DateTimeOffset.Parse(notaFiscal.DtEntrada.ToString("yyyy-MM-ddTHH:mm:ss"));
+                ide.dhCont = DateTimeOffset.Parse(notaFiscal.DataEntSai.ToString("yyyy-MM-ddTHH:mm:ss"));
                 ide.xJust = string.Empty;
             }
 
             // HoraEmissao must parse as a TimeSpan, for example "14:30" gives 14h30. Anything else
             // throws FormatException. The same time of day is added to both the emission date and
             // the entry/exit date.
-            var horaEmissao = TimeSpan.Parse(notaFiscal.HoraEmissao);
+            var horaEmissao = TimeSpan.Parse(notaFiscal.HoraEntSai);
 
             // Only NF-e carries an entry/exit date-time. NFC-e leaves dhSaiEnt unset.
             if (ide.mod == ModeloDocumento.NFe)
-                ide.dhSaiEnt = new DateTimeOffset(notaFiscal.DtEntrada.Add(horaEmissao));
+                ide.dhSaiEnt = new DateTimeOffset(notaFiscal.DataEntSai.Add(horaEmissao));
 
-            ide.dhEmi = new DateTimeOffset(notaFiscal.DtEmissao.Add(horaEmissao));
+            ide.dhEmi = new DateTimeOffset(notaFiscal.DataEmissao.Add(horaEmissao));
 
             // A blank number takes the next one from the series. A filled number is left-padded to
             // nine digits, so "123" becomes "000000123" and nNF becomes 123. Either way the value
             // is written back to notaFiscal, so the caller sees the number that was used.
             if (string.IsNullOrWhiteSpace(notaFiscal.Numero))
-                notaFiscal.Numero = ObterProximoNumero(serieFiscal.Id);
+                notaFiscal.Numero = GerarNumeroNFe(serieFiscal.Id);
             else
                 notaFiscal.Numero = notaFiscal.Numero.PadLeft(9, '0');
 
             ide.nNF = Convert.ToInt64(notaFiscal.Numero);
-            ide.tpAmb = ObterTipoAmbiente();
+            ide.tpAmb = GetTipoAmbiente();
 
-            var cnpjCpfEmitente = empresa.CnpjCpf.RemoveSpecialCharacters();
+            var cnpjCpfEmitente = empresa.CNPJ_CPF.SomenteNumeros();
             var emit = new NFeEmitente.emit();
             nfe.infNFe.emit = emit;
             var crt = (int)empresa.RegimeTributario;
@@ -303,40 +304,40 @@ namespace Gestor.Controllers.Fiscal
             else
                 emit.CPF = cnpjCpfEmitente;
 
-            emit.xNome = empresa.RazaoSocialNome?.Trim();
+            emit.xNome = empresa.RazaoSocial?.Trim();
             // In homologation, the trade name is replaced with the fixed no-fiscal-value notice.
             // The recipient name gets the same treatment below.
-            emit.xFant = !ConfiguracaoNFe.Obter().Homologacao
-                ? empresa.FantasiaApelido?.Trim()
+            emit.xFant = GetTipoAmbiente() != TipoAmbiente.Homologacao
+                ? empresa.NomeFantasia?.Trim()
                 : "NF-E EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL";
-            emit.IE = empresa.IE?.Trim();
+            emit.IE = empresa.IE_RG?.Trim();
             emit.CRT = (NFeEmitente.CRT)Enum.ToObject(typeof(NFeEmitente.CRT), crt);
             emit.enderEmit = new NFeEmitente.enderEmit();
-            emit.enderEmit.xLgr = empresa.Endereco?.Trim();
+            emit.enderEmit.xLgr = empresa.Logradouro?.Trim();
             emit.enderEmit.nro = empresa.Numero?.Trim();
             emit.enderEmit.xBairro = empresa.Bairro?.Trim();
             // SiglaParaEstado is called on an arbitrary Estado value. Only the UF abbreviation
             // passed in decides the result.
-            emit.enderEmit.UF = DFe.Classes.Entidades.Estado.SP.SiglaParaEstado(empresa.Uf);
-            emit.enderEmit.cMun = Convert.ToInt64(cidadeEmit.IbgeId);
+            emit.enderEmit.UF = DFe.Classes.Entidades.Estado.SP.SiglaParaEstado(empresa.UF);
+            emit.enderEmit.cMun = Convert.ToInt64(cidadeEmit.CodigoIbge);
             emit.enderEmit.xMun = cidadeEmit.Nome?.Trim();
-            emit.enderEmit.CEP = empresa.Cep?.Trim().RemoveSpecialCharacters();
+            emit.enderEmit.CEP = empresa.CEP?.Trim().SomenteNumeros();
 
             // The recipient group is built only when a CNPJ/CPF was typed. For NFC-e the recipient
             // checks above do not run, so an NFC-e without a document has no dest at all. For a
             // foreign ("EX") NF-e with a blank document, dest is also omitted.
-            if (!string.IsNullOrWhiteSpace(notaFiscal.CnpjCpfDestinatario))
+            if (!string.IsNullOrWhiteSpace(notaFiscal.DestinatarioCNPJCPF))
             {
                 var nfeDestinatario = new NFeDestinatario.dest(VersaoServico.Versao400);
                 nfe.infNFe.dest = nfeDestinatario;
 
-                nfeDestinatario.xNome = !ConfiguracaoNFe.Obter().Homologacao
-                    ? notaFiscal.RazaoSocialNome?.Trim()
+                nfeDestinatario.xNome = GetTipoAmbiente() != TipoAmbiente.Homologacao
+                    ? notaFiscal.DestinatarioNome?.Trim()
                     : "NF-E EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL";
 
                 Cidade cidadeDestinatario = null;
-                if (notaFiscal.CidadeDestinatarioId != null)
-                    cidadeDestinatario = Get<Cidade>((int)notaFiscal.CidadeDestinatarioId);
+                if (notaFiscal.DestinatarioCidadeId != null)
+                    cidadeDestinatario = Get<Cidade>((int)notaFiscal.DestinatarioCidadeId);
 
                 // The digits-only document picks the field: exactly 14 digits is a CNPJ, any other
                 // length goes to CPF.
@@ -347,15 +348,15 @@ namespace Gestor.Controllers.Fiscal
 
                 nfeDestinatario.IE = notaFiscal.DestinatarioIE?.Trim();
 
-                if (!string.IsNullOrWhiteSpace(notaFiscal.LogradouroDestinatario?.Trim()))
+                if (!string.IsNullOrWhiteSpace(notaFiscal.DestinatarioLogradouro?.Trim()))
                 {
                     nfeDestinatario.enderDest = new NFeDestinatario.enderDest
                     {
-                        xLgr = notaFiscal.LogradouroDestinatario?.Trim(),
-                        nro = notaFiscal.NumeroLogradouroDestinatario?.Trim(),
-                        xBairro = notaFiscal.BairroDestinatario?.Trim(),
-                        UF = notaFiscal.UfDestinatario?.Trim(),
-                        CEP = notaFiscal.LogradouroCepDestinatario?.RemoveSpecialCharacters(),
+                        xLgr = notaFiscal.DestinatarioLogradouro?.Trim(),
+                        nro = notaFiscal.DestinatarioNumero?.Trim(),
+                        xBairro = notaFiscal.DestinatarioBairro?.Trim(),
+                        UF = notaFiscal.DestinatarioUF?.Trim(),
+                        CEP = notaFiscal.DestinatarioCEP?.SomenteNumeros(),
                     };
                 }
 
@@ -363,7 +364,7 @@ namespace Gestor.Controllers.Fiscal
                 // group exists, because enderDest is null without a street.
                 if (cidadeDestinatario != null && nfeDestinatario.enderDest != null)
                 {
-                    nfeDestinatario.enderDest.cMun = Convert.ToInt64(cidadeDestinatario.IbgeId);
+                    nfeDestinatario.enderDest.cMun = Convert.ToInt64(cidadeDestinatario.CodigoIbge);
                     nfeDestinatario.enderDest.xMun = cidadeDestinatario.Nome?.Trim();
                 }
 
@@ -372,8 +373,8 @@ namespace Gestor.Controllers.Fiscal
                 // and with spaces trimmed, gets the same treatment. Any other value, including a
                 // blank one, is declared as an ICMS contributor.
                 if (serieFiscal.Modelo == ModeloSerieFiscalEnum.NFCe ||
-                    notaFiscal.UfDestinatario == "EX" ||
-                    notaFiscal.NaoContribuinte)
+                    notaFiscal.DestinatarioUF == "EX" ||
+                    notaFiscal.DestinatarioNaoContribuinte)
                 {
                     nfeDestinatario.indIEDest = NFeDestinatario.indIEDest.NaoContribuinte;
                     nfeDestinatario.IE = string.Empty;
@@ -394,7 +395,7 @@ namespace Gestor.Controllers.Fiscal
 
             var transp = new transp();
 
-            switch (notaFiscal.TipoFrete)
+            switch (notaFiscal.ModalidadeFrete)
             {
                 case ModalidadeFreteEnum.SemCobrancaFrete:
                     transp.modFrete = ModalidadeFrete.mfSemFrete;
@@ -428,15 +429,15 @@ namespace Gestor.Controllers.Fiscal
                 var transportadora = Get<Transportadora>((int)notaFiscal.TransportadoraId);
                 if (transportadora == null) throw new Exception("Nenhuma transportadora encontrada");
 
-                var documento = transportadora.CnpjCpf.RemoveSpecialCharacters();
+                var documento = transportadora.CNPJ_CPF.SomenteNumeros();
                 Cidade cidade = null;
 
                 if (transportadora.CidadeId != null && transportadora.CidadeId > 0)
                     cidade = Get<Cidade>((int)transportadora.CidadeId);
 
                 var endereco = string.Empty;
-                if (!string.IsNullOrWhiteSpace(transportadora.Endereco))
-                    endereco += transportadora.Endereco;
+                if (!string.IsNullOrWhiteSpace(transportadora.Logradouro))
+                    endereco += transportadora.Logradouro;
                 if (!string.IsNullOrWhiteSpace(transportadora.Numero))
                     endereco += ", Nº " + transportadora.Numero;
                 if (!string.IsNullOrWhiteSpace(transportadora.Bairro))
@@ -454,9 +455,9 @@ namespace Gestor.Controllers.Fiscal
                     CPF = documento.Length == 11
                         ? documento
                         : string.Empty,
-                    xNome = transportadora.RazaoSocialNome,
-                    IE = transportadora.IE,
-                    UF = transportadora.Uf,
+                    xNome = transportadora.Nome,
+                    IE = transportadora.IeRg,
+                    UF = transportadora.UF,
                     xMun = cidade != null ? cidade.Nome : null,
                     xEnder = endereco
                 };
@@ -464,13 +465,13 @@ namespace Gestor.Controllers.Fiscal
 
             // The vehicle group is added when either the plate or the RNTC is present. Its UF
             // comes from the note's own Uf field, not from the recipient's.
-            if (!string.IsNullOrWhiteSpace(notaFiscal.Placa) || !string.IsNullOrWhiteSpace(notaFiscal.Rntc))
+            if (!string.IsNullOrWhiteSpace(notaFiscal.VeiculoPlaca) || !string.IsNullOrWhiteSpace(notaFiscal.VeiculoRNTRC))
             {
                 var trans = transp;
                 var veicTransp = new veicTransp();
-                veicTransp.placa = notaFiscal.Placa?.Trim();
-                veicTransp.UF = notaFiscal.Uf?.Trim();
-                veicTransp.RNTC = notaFiscal.Rntc?.Trim();
+                veicTransp.placa = notaFiscal.VeiculoPlaca?.Trim();
+                veicTransp.UF = notaFiscal.VeiculoUF?.Trim();
+                veicTransp.RNTC = notaFiscal.VeiculoRNTRC?.Trim();
                 trans.veicTransp = veicTransp;
             }
 
@@ -481,8 +482,8 @@ namespace Gestor.Controllers.Fiscal
                 {
                     var r = new reboque();
                     r.placa = reboque.Placa?.Trim();
-                    r.UF = reboque.Uf?.Trim();
-                    r.RNTC = reboque.Rntc?.Trim();
+                    r.UF = reboque.UF?.Trim();
+                    r.RNTC = reboque.RNTRC?.Trim();
                     transp.reboque.Add(r);
                 }
             }
@@ -493,10 +494,10 @@ namespace Gestor.Controllers.Fiscal
             {
                 esp = notaFiscal.Especie?.Trim(),
                 marca = notaFiscal.Marca?.Trim(),
-                nVol = notaFiscal.VolumeNumeracao?.Trim(),
+                nVol = notaFiscal.Numeracao?.Trim(),
                 pesoB = notaFiscal.PesoBruto,
                 pesoL = notaFiscal.PesoLiquido,
-                qVol = (int)notaFiscal.VolumeQuantidade
+                qVol = (int)notaFiscal.QuantidadeVolumes
             };
 
             transp.vol = new List<vol> { vol };
@@ -505,7 +506,7 @@ namespace Gestor.Controllers.Fiscal
             // to the accountant. In that case a missing accountant, or one with neither CNPJ nor
             // CPF, stops emission. When both are present, CNPJ wins and only one autXML entry is
             // added.
-            if (ParametroFiscal.ObterPorEmpresa(empresa.Id).EnviarXmlContador)
+            if (Gestor.Controllers.Sistema.ConfiguracaoController.GetConfiguracao(empresa.Id).FiscalIncluirContadorAutorizado)
             {
                 if (empresa.ContadorId == null)
                     throw new Exception("CONTADOR |Contador não vinculado à empresa.");
@@ -514,17 +515,17 @@ namespace Gestor.Controllers.Fiscal
                 if (contador == null)
                     throw new Exception("CONTADOR |Contador não encontrado.");
 
-                if (string.IsNullOrWhiteSpace(contador.Cnpj))
+                if (string.IsNullOrWhiteSpace(contador.CNPJ))
                 {
-                    if (string.IsNullOrWhiteSpace(contador.Cpf))
+                    if (string.IsNullOrWhiteSpace(contador.CPF))
                         throw new Exception("CONTADOR |CPF/CNPJ inválido.");
                 }
 
                 nfe.infNFe.autXML = new List<autXML>();
-                if (!string.IsNullOrWhiteSpace(contador.Cnpj))
-                    nfe.infNFe.autXML.Add(new autXML { CNPJ = contador.Cnpj });
+                if (!string.IsNullOrWhiteSpace(contador.CNPJ))
+                    nfe.infNFe.autXML.Add(new autXML { CNPJ = contador.CNPJ });
                 else
-                    nfe.infNFe.autXML.Add(new autXML { CPF = contador.Cpf });
+                    nfe.infNFe.autXML.Add(new autXML { CPF = contador.CPF });
             }
             // Transport is attached after the accountant step, so an accountant failure leaves
             // this transport object unused.
@@ -535,41 +536,41 @@ namespace Gestor.Controllers.Fiscal
 
             // The complementary information comes first. The fiscal observations are appended
             // after a single space, and only when there is already text to separate.
-            if (!string.IsNullOrWhiteSpace(notaFiscal.InformacoesComplementares))
-                infAdic.infCpl += NFeStringUtils.ConvertTextoUnicodeToCodNormal(notaFiscal.InformacoesComplementares);
+            if (!string.IsNullOrWhiteSpace(notaFiscal.InfoContribuinte))
+                infAdic.infCpl += Util.RemoverAcentos(notaFiscal.InfoContribuinte);
 
-            if (!string.IsNullOrWhiteSpace(notaFiscal.ObservacoesFiscais))
+            if (!string.IsNullOrWhiteSpace(notaFiscal.InfoFisco))
             {
                 if (!string.IsNullOrWhiteSpace(infAdic.infCpl))
                     infAdic.infCpl += " ";
-                infAdic.infCpl += NFeStringUtils.ConvertTextoUnicodeToCodNormal(notaFiscal.ObservacoesFiscais);
+                infAdic.infCpl += Util.RemoverAcentos(notaFiscal.InfoFisco);
             }
 
-            foreach (var item in notaFiscal.NotaFiscalItens)
+            foreach (var item in notaFiscal.Itens)
             {
                 var det = new det();
-                det.nItem = item.NumeroItem;
-                det.prod = ObterDetalheProduto(item);
+                det.nItem = item.Sequencia;
+                det.prod = ObterProdutoFromVendaItem(item);
 
                 // In homologation, only the first item's description is replaced with the
                 // no-fiscal-value notice. The comparison is by item Id, so items that share the
                 // first item's Id would also be renamed.
-                if (ConfiguracaoNFe.Obter().Homologacao)
+                if (GetTipoAmbiente() == TipoAmbiente.Homologacao)
                 {
-                    if (item.Id == notaFiscal.NotaFiscalItens.FirstOrDefault().Id)
+                    if (item.Id == notaFiscal.Itens.FirstOrDefault().Id)
                         det.prod.xProd = "NOTA FISCAL EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL";
                 }
 
                 var crtItem = (int)empresa.RegimeTributario;
-                det.imposto = ObterDetalheTributacao(crtItem, item);
+                det.imposto = NFeMontaImposto(crtItem, item);
 
                 // Each item's fiscal messages are joined with ", " into infAdProd, in the order of
                 // the collection.
-                foreach (var msg in item.NotaFiscalItemMsgFiscais)
+                foreach (var msg in item.MsgFiscais)
                 {
                     if (!string.IsNullOrWhiteSpace(det.infAdProd))
                         det.infAdProd += ", ";
-                    det.infAdProd += msg.ObservacoesFiscais;
+                    det.infAdProd += msg.Mensagem;
                 }
 
                 nfe.infNFe.det.Add(det);
@@ -582,13 +583,13 @@ namespace Gestor.Controllers.Fiscal
 
             // Each referenced document is sent as an NF-e access key, so the stored key must be a
             // full key.
-            if (notaFiscal.DocRefs.Count > 0)
+            if (notaFiscal.DocumentosReferenciados.Count > 0)
             {
                 nfe.infNFe.ide.NFref = new List<NFref>();
-                foreach (var nfRef in notaFiscal.DocRefs)
+                foreach (var nfRef in notaFiscal.DocumentosReferenciados)
                 {
                     var nfr = new NFref();
-                    nfr.refNFe = nfRef.ChaveDeAcesso;
+                    nfr.refNFe = nfRef.ChaveAcesso;
                     nfe.infNFe.ide.NFref.Add(nfr);
                 }
             }
@@ -618,7 +619,7 @@ namespace Gestor.Controllers.Fiscal
                 // total. For example, 100.00 + 10.00 gives vOrig 110.00. All three billing amounts
                 // are rounded to two decimals.
                 prodN = notaFiscal.ValorProdutos + notaFiscal.ValorFrete;
-                aliq = notaFiscal.ValorTotalNota;
+                aliq = notaFiscal.ValorNota;
 
                 if (!notaFiscal.SemPagamento)
                 {
@@ -630,7 +631,7 @@ namespace Gestor.Controllers.Fiscal
                     fat.nFat = notaFiscal.Numero;
                     fat.vOrig = Decimal.Round(prodN, 2);
                     fat.vLiq = Decimal.Round(aliq, 2);
-                    fat.vDesc = Decimal.Round(notaFiscal.Desconto, 2);
+                    fat.vDesc = Decimal.Round(notaFiscal.ValorDesconto, 2);
 
                     cob.fat = fat;
                     cob.dup = new List<dup>();
@@ -652,8 +653,8 @@ namespace Gestor.Controllers.Fiscal
                 foreach (var fp in notaFiscal.Faturas)
                 {
                     var detPag = new detPag();
-                    detPag.tPag = ObterFormaPagamentoNFe(fp.FormaPagamentoNFe);
-                    detPag.vPag = fp.Valor;
+                    detPag.tPag = GetTipoPagamento(fp.TituloTipo);
+                    detPag.vPag = fp.ValorInformado;
                     pag.detPag.Add(detPag);
 
                     // Duplicates are added only for NF-e. Because installments are required for
@@ -663,8 +664,8 @@ namespace Gestor.Controllers.Fiscal
                     {
                         var dup = new dup();
                         dup.nDup = fp.Numero;
-                        dup.vDup = fp.ValorParcela;
-                        dup.dVenc = fp.Vencimento;
+                        dup.vDup = fp.ValorInformado;
+                        dup.dVenc = fp.DataVencimento;
                         nfe.infNFe.cobr.dup.Add(dup);
                     }
                 }
@@ -681,17 +682,17 @@ namespace Gestor.Controllers.Fiscal
             var total = new total();
 
             var icmstot = new ICMSTot();
-            icmstot.vBC = notaFiscal.ValorBaseCalculoICMS;
+            icmstot.vBC = notaFiscal.BaseICMS;
             icmstot.vICMS = notaFiscal.ValorICMS;
-            icmstot.vBCST = notaFiscal.ValorBaseCalculoICMSSubstituicao;
+            icmstot.vBCST = notaFiscal.BaseICMSST;
             icmstot.vFrete = notaFiscal.ValorFrete;
-            icmstot.vST = notaFiscal.ValorICMSSubstituicao;
+            icmstot.vST = notaFiscal.ValorICMSST;
             icmstot.vSeg = notaFiscal.ValorSeguro;
             icmstot.vIPI = notaFiscal.ValorTotalIpi;
-            icmstot.vOutro = notaFiscal.OutrasDespesas;
-            icmstot.vDesc = notaFiscal.Desconto;
+            icmstot.vOutro = notaFiscal.ValorDespesas;
+            icmstot.vDesc = notaFiscal.ValorDesconto;
             icmstot.vProd = notaFiscal.ValorProdutos;
-            icmstot.vNF = notaFiscal.ValorTotalNota;
+            icmstot.vNF = notaFiscal.ValorNota;
             // These totals are always sent as zero, whatever the items carry in the matching
             // per-item fields.
             icmstot.vICMSDeson = 0.0m;
@@ -704,7 +705,7 @@ namespace Gestor.Controllers.Fiscal
             icmstot.vIPIDevol = 0.0m;
             // All the other totals are copied from the stored note and not recomputed from the
             // items built above. Keep the note's stored values in step with the items.
-            icmstot.vTotTrib = notaFiscal.ValorTotalTributos;
+            icmstot.vTotTrib = notaFiscal.TotalTributos;
 
             total.ICMSTot = icmstot;
             nfe.infNFe.total = total;

@@ -48,5 +48,14 @@ namespace Gestor.Controllers.Fiscal
         {
             File.WriteAllText(Path.Combine(RetornaDiretorioXML(modelo, tipo, idNFe, pastaMes), idNFe + "-" + descricao.GetDescription() + ".xml"), conteudo);
         }
+
+        /// <summary>
+        /// Validações da nota antes do envio: a NF-e exige ao menos um item.
+        /// </summary>
+        private void ExecutarValidacoesNFe(NotaFiscal notaFiscal)
+        {
+            if (notaFiscal.Itens == null || notaFiscal.Itens.Count == 0)
+                throw new Gestor.Abstractions.ValidacaoException("A nota fiscal não possui itens.");
+        }
     }
 }

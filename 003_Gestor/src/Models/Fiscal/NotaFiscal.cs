@@ -933,6 +933,11 @@ namespace Gestor.Models.Fiscal
 
         public string CancelamentoUsuarioNome { get; set; }
 
+        /// <summary>
+        /// Total de IPI da nota: os itens não trazem IPI, então é zero.
+        /// </summary>
+        public decimal ValorTotalIpi => 0m;
+
         public bool BloquearLancamentoFatura => (NotaFaturamento ? 1 : 0) == 3;
 
         /// <summary>
