@@ -127,8 +127,8 @@ namespace Gestor.Models.Fiscal
             Eventos = new List<NotaFiscalEvento>();
             Reboques = new List<NotaFiscalReboque>();
             // This needs a logged-in company, because the Id is read straight from
-            // EmpresaLogada.Get().
-            EmpresaId = EmpresaLogada.Get().Id;
+            // AcessoDados.EmpresaId.
+            EmpresaId = AcessoDados.EmpresaId;
             DataEntSai = DateTime.Today;
             DataEmissao = DateTime.Today;
             // The time is kept as a string in the current culture's short time format, so its
@@ -137,9 +137,9 @@ namespace Gestor.Models.Fiscal
 
             // When there is no system configuration, Modelo keeps the enum's default value instead
             // of the billing model.
-            if (ConfiguracoesSistema.Get() != null)
+            if (Gestor.Controllers.Sistema.ConfiguracaoController.GetConfiguracao(EmpresaId) != null)
             {
-                Modelo = (ModeloSerieFiscalEnum)ConfiguracoesSistema.Get().DFeFaturamentoModelo;
+                Modelo = (ModeloSerieFiscalEnum)Gestor.Controllers.Sistema.ConfiguracaoController.GetConfiguracao(EmpresaId).DFeFaturamentoModelo;
             }
         }
 
@@ -433,14 +433,14 @@ namespace Gestor.Models.Fiscal
                 if (value != null)
                 {
                     DestinatarioId = value.Id;
-                    DestinatarioNome = value.Nome;
-                    DestinatarioCNPJCPF = value.CpfCnpj;
-                    DestinatarioIE = value.InscEstadual;
+                    DestinatarioNome = value.RazaoSocial;
+                    DestinatarioCNPJCPF = value.CNPJ_CPF;
+                    DestinatarioIE = value.IE_RG;
                     DestinatarioLogradouro = value.Logradouro;
                     DestinatarioNumero = value.Numero;
                     DestinatarioBairro = value.Bairro;
-                    DestinatarioCEP = value.Cep;
-                    DestinatarioUF = value.Estado;
+                    DestinatarioCEP = value.CEP;
+                    DestinatarioUF = value.UF;
                     DestinatarioTelefone = value.Telefone;
                     // The country code is always set to this fixed value when a recipient is
                     // assigned, whatever the Pessoa holds. It is cleared to empty when the
@@ -450,10 +450,10 @@ namespace Gestor.Models.Fiscal
                     // For a natural person the two flags are always opposites. A final consumer is
                     // not marked as a non-contributor, and anyone else is. A legal entity gets
                     // both flags false.
-                    if (value.TipoCadastro == TiposCadastroEnum.Fisica)
+                    if (value.TipoPessoa == TipoPessoaEnum.Fisica)
                     {
-                        DestinatarioNaoContribuinte   = value.ConsumidorFinal ? false : true;
-                        ConsumidorFinal = value.ConsumidorFinal ? true : false;
+                        DestinatarioNaoContribuinte   = value.NaoContribuinteICMS ? false : true;
+                        ConsumidorFinal = value.NaoContribuinteICMS ? true : false;
 
                     }
                     else
@@ -938,6 +938,8 @@ namespace Gestor.Models.Fiscal
         /// </summary>
         public decimal ValorTotalIpi => 0m;
 
+        public bool NotaFaturamento => OrcamentoId.HasValue;
+
         public bool BloquearLancamentoFatura => (NotaFaturamento ? 1 : 0) == 3;
 
         /// <summary>
@@ -949,7 +951,7 @@ namespace Gestor.Models.Fiscal
 
             if (DestinatarioId == null)
             {
-                context.AdicionarItem("Nota fiscal deve ter um destinatário / tomador!");
+                context.AddResult("Nota fiscal deve ter um destinatário / tomador!");
             }
 
             base.ValidarModel(context);

@@ -81,21 +81,21 @@ namespace Gestor.Models.Fiscal
         /// </summary>
         public NotaFiscalItem(Produto produto)
         {
-            ProdutoId = produto.Codigo;
+            ProdutoId = produto.Id;
             UnidadeId = produto.UnidadeId;
             CodigoBarra = produto.CodigoBarra;
             Descricao = produto.Descricao;
             NCM = produto.NCM;
             CEST = produto.CEST;
-            CodigoANP = produto.CodigoANP;
-            DescricaoANP = produto.DescricaoANP;
+            CodigoANP = produto.ANPCodigo;
+            DescricaoANP = produto.ANPDescricao;
             PesoBruto = produto.PesoBruto;
             PesoLiquido = produto.PesoLiquido;
             // The quantity starts at one, but ValorBruto, ValorDesconto, ValorLiquido and every
             // tax figure stay at zero. Whoever adds the item must fill in those totals; nothing
             // here derives them from ValorUnitario times Quantidade.
             Quantidade = decimal.One;
-            ValorUnitario = produto.ValorUnitario;
+            ValorUnitario = produto.ValorVenda;
             // The tax rule id is copied as it stands, including null, so an item from a product
             // with no rule also has none. The CFOP, CST codes, bases, rates and tax values are not
             // copied from the product at all.
@@ -104,7 +104,7 @@ namespace Gestor.Models.Fiscal
             // never call AdicionarModificado, so these two assignments add nothing to the set of
             // changed columns.
             UnidadeDesc = produto.UnidadeDesc;
-            TipoMercadoria = produto.TipoMercadoria;
+            TipoMercadoria = produto.TipoMercadoria.ToString();
         }
 
         [Column("nota_fiscal_id")]

@@ -229,6 +229,12 @@ namespace Gestor.Models.Sistema
         public string FiscalModeloImpressaoNFCe { get; set; }
 
         /// <summary>
+        /// Modelo do documento fiscal que o faturamento emite (ModeloSerieFiscalEnum)
+        /// </summary>
+        [Configuracao("dfe_faturamento_modelo", false)]
+        public int DFeFaturamentoModelo { get; set; }
+
+        /// <summary>
         /// Indica se a NFC-e é impressa ao ser autorizada (0 = imprime)
         /// </summary>
         [Configuracao("fiscal.imprimir_danfe_nfce", false)]
