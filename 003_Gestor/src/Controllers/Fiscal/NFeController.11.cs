@@ -8,7 +8,7 @@ namespace Gestor.Controllers.Fiscal
     public partial class NFeController : FiscalController
     {
         /// <summary>
-        /// Builds the state sales tax group for one item under the simplified regime. produto.CST
+        /// Builds the state sales tax group for one item under the simplified regime. produto.CSTICMS
         /// carries one origin digit followed by a three-digit code, e.g. "0102" gives origin 0 and
         /// code "102".
         /// </summary>
@@ -16,16 +16,16 @@ namespace Gestor.Controllers.Fiscal
         {
             // A code shorter than one character makes Substring throw, and a null code throws
             // before any group is built.
-            var origem = produto.CST.Substring(0, 1);
-            var cst = produto.CST.Substring(1);
+            var origem = produto.CSTICMS.Substring(0, 1);
+            var cst = produto.CSTICMS.Substring(1);
             // The origin digit must be numeric; Convert.ToInt32 throws on anything else, and the
             // cast accepts any integer even if the enum has no such member.
             var origemMercadoria = (OrigemMercadoria)Convert.ToInt32(origem);
 
             // Both base modes are parsed up front for every code, so an invalid mode value aborts
             // the item even for codes that never use it.
-            var determinacaoBaseIcms = (DeterminacaoBaseIcms)Enum.Parse(typeof(DeterminacaoBaseIcms), produto.ICMS_modBC.ToString());
-            var determinacaoBaseIcmsSt = (DeterminacaoBaseIcmsSt)Enum.Parse(typeof(DeterminacaoBaseIcmsSt), produto.ICMS_modBCST.ToString());
+            var determinacaoBaseIcms = (DeterminacaoBaseIcms)Enum.Parse(typeof(DeterminacaoBaseIcms), produto.ModalidadeBC.ToString());
+            var determinacaoBaseIcmsSt = (DeterminacaoBaseIcmsSt)Enum.Parse(typeof(DeterminacaoBaseIcmsSt), produto.ModalidadeBCST.ToString());
 
             // Matching is on the exact remaining text, so "0102" and "102" differ: the first
             // splits into origin 0 and "102", while "102" alone yields origin 1 and "02", which
@@ -37,8 +37,8 @@ namespace Gestor.Controllers.Fiscal
                         ICMSSN101 icms = new ICMSSN101();
                         icms.CSOSN = Csosnicms.Csosn101;
                         icms.orig = origemMercadoria;
-                        icms.pCredSN = produto.ICMS_pCredSN;
-                        icms.vCredICMSSN = produto.ICMS_vCredICMSSN;
+                        icms.pCredSN = produto.PercentualCreditoICMS;
+                        icms.vCredICMSSN = produto.ValorCreditoICMS;
 
                         return icms;
                     }
@@ -66,14 +66,14 @@ namespace Gestor.Controllers.Fiscal
                         ICMSSN201 icms = new ICMSSN201();
                         icms.CSOSN = Csosnicms.Csosn201;
                         icms.orig = origemMercadoria;
-                        icms.pCredSN = produto.ICMS_pCredSN;
-                        icms.vCredICMSSN = produto.ICMS_vCredICMSSN;
+                        icms.pCredSN = produto.PercentualCreditoICMS;
+                        icms.vCredICMSSN = produto.ValorCreditoICMS;
                         icms.modBCST = determinacaoBaseIcmsSt;
-                        icms.vBCST = produto.ICMS_vBCST;
-                        icms.pICMSST = produto.ICMS_pICMSST;
-                        icms.vICMSST = produto.ICMS_vICMSST;
-                        icms.pMVAST = produto.ICMS_pMVAST;
-                        icms.pRedBCST = produto.ICMS_pRedBCST;
+                        icms.vBCST = produto.BaseICMSST;
+                        icms.pICMSST = produto.AliquotaICMSST;
+                        icms.vICMSST = produto.ValorICMSST;
+                        icms.pMVAST = produto.MVA;
+                        icms.pRedBCST = produto.ReducaoBcIcmsSt;
 
                         return icms;
                     }
@@ -83,11 +83,11 @@ namespace Gestor.Controllers.Fiscal
                         icms.CSOSN = Csosnicms.Csosn202;
                         icms.orig = origemMercadoria;
                         icms.modBCST = determinacaoBaseIcmsSt;
-                        icms.vBCST = produto.ICMS_vBCST;
-                        icms.pICMSST = produto.ICMS_pICMSST;
-                        icms.vICMSST = produto.ICMS_vICMSST;
-                        icms.pRedBCST = produto.ICMS_pRedBCST;
-                        icms.pMVAST = produto.ICMS_pMVAST;
+                        icms.vBCST = produto.BaseICMSST;
+                        icms.pICMSST = produto.AliquotaICMSST;
+                        icms.vICMSST = produto.ValorICMSST;
+                        icms.pRedBCST = produto.ReducaoBcIcmsSt;
+                        icms.pMVAST = produto.MVA;
 
                         return icms;
 
@@ -99,11 +99,11 @@ namespace Gestor.Controllers.Fiscal
                         icms.CSOSN = Csosnicms.Csosn203;
                         icms.orig = origemMercadoria;
                         icms.modBCST = determinacaoBaseIcmsSt;
-                        icms.vBCST = produto.ICMS_vBCST;
-                        icms.pICMSST = produto.ICMS_pICMSST;
-                        icms.vICMSST = produto.ICMS_vICMSST;
-                        icms.pMVAST = produto.ICMS_pMVAST;
-                        icms.pRedBCST = produto.ICMS_pRedBCST;
+                        icms.vBCST = produto.BaseICMSST;
+                        icms.pICMSST = produto.AliquotaICMSST;
+                        icms.vICMSST = produto.ValorICMSST;
+                        icms.pMVAST = produto.MVA;
+                        icms.pRedBCST = produto.ReducaoBcIcmsSt;
 
                         return icms;
 
@@ -131,15 +131,15 @@ namespace Gestor.Controllers.Fiscal
                         ICMSSN900 icms = new ICMSSN900();
                         icms.CSOSN = Csosnicms.Csosn900;
                         icms.orig = origemMercadoria;
-                        icms.vBC = produto.ICMS_vBC;
-                        icms.pRedBC = produto.ICMS_pRedBC;
-                        icms.pICMS = produto.ICMS_pICMS;
-                        icms.vICMS = produto.ICMS_vICMS;
-                        icms.pMVAST = produto.ICMS_pMVAST;
-                        icms.pRedBCST = produto.ICMS_pRedBCST;
-                        icms.vBCST = produto.ICMS_vBCST;
-                        icms.pICMSST = produto.ICMS_pICMSST;
-                        icms.vICMSST = produto.ICMS_vICMSST;
+                        icms.vBC = produto.BaseICMS;
+                        icms.pRedBC = produto.ReducaoBcIcms;
+                        icms.pICMS = produto.AliquotaICMS;
+                        icms.vICMS = produto.ValorICMS;
+                        icms.pMVAST = produto.MVA;
+                        icms.pRedBCST = produto.ReducaoBcIcmsSt;
+                        icms.vBCST = produto.BaseICMSST;
+                        icms.pICMSST = produto.AliquotaICMSST;
+                        icms.vICMSST = produto.ValorICMSST;
 
                         // The base modes are set only when the matching base value is present, so
                         // a group with no base leaves its mode unset.

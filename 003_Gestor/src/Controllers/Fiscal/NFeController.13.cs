@@ -36,11 +36,11 @@ namespace Gestor.Controllers.Fiscal
         {
             PIS pis = new PIS();
 
-            if (!EhNuloOuVazio(item.cst_pis))
+            if (!EhNuloOuVazio(item.CSTPIS))
             {
                 // Convert.ToInt32 throws FormatException on a non-numeric CST. A number that
                 // matches no CSTPIS member still casts and falls to the default branch.
-                var cstPis = (CSTPIS)Convert.ToInt32(item.cst_pis);
+                var cstPis = (CSTPIS)Convert.ToInt32(item.CSTPIS);
                 switch (cstPis)
                 {
                     // CSTs 01 and 02 are rate-based, so base, rate and value are copied from the
@@ -50,9 +50,9 @@ namespace Gestor.Controllers.Fiscal
                         var pisRet = new PISAliq();
                         {
                             pisRet.CST = cstPis;
-                            pisRet.vBC = item.vbc_pis;
-                            pisRet.pPIS = item.aliq_pis;
-                            pisRet.vPIS = item.vpis;
+                            pisRet.vBC = item.BasePIS;
+                            pisRet.pPIS = item.AliquotaPIS;
+                            pisRet.vPIS = item.ValorPIS;
                         }
 
                         pis.TipoPIS = pisRet;
@@ -76,9 +76,9 @@ namespace Gestor.Controllers.Fiscal
                         var pisRet2 = new PISOutr();
                         {
                             pisRet2.CST = CSTPIS.pis99;
-                            pisRet2.vBC = item.vbc_pis;
-                            pisRet2.pPIS = item.aliq_pis;
-                            pisRet2.vPIS = item.vpis;
+                            pisRet2.vBC = item.BasePIS;
+                            pisRet2.pPIS = item.AliquotaPIS;
+                            pisRet2.vPIS = item.ValorPIS;
                         }
 
                         pis.TipoPIS = pisRet2;
@@ -112,9 +112,9 @@ namespace Gestor.Controllers.Fiscal
         {
             COFINS cofins = new COFINS();
 
-            if (!EhNuloOuVazio(item.cst_cofins))
+            if (!EhNuloOuVazio(item.CSTCOFINS))
             {
-                var cofinsST = (CSTCOFINS) Convert.ToInt32(item.cst_cofins);
+                var cofinsST = (CSTCOFINS) Convert.ToInt32(item.CSTCOFINS);
 
                 switch (cofinsST)
                 {
@@ -123,9 +123,9 @@ namespace Gestor.Controllers.Fiscal
                         var cofinsAliq = new COFINSAliq();
                         {
                             cofinsAliq.CST = cofinsST;
-                            cofinsAliq.vBC = item.vbc_cofins;
-                            cofinsAliq.pCOFINS = item.aliq_cofins;
-                            cofinsAliq.vCOFINS = item.vcofins;
+                            cofinsAliq.vBC = item.BaseCOFINS;
+                            cofinsAliq.pCOFINS = item.AliquotaCOFINS;
+                            cofinsAliq.vCOFINS = item.ValorCOFINS;
                         }
 
                         cofins.TipoCOFINS = cofinsAliq;
@@ -147,9 +147,9 @@ namespace Gestor.Controllers.Fiscal
                         var cofinsOutr = new COFINSOutr();
                         {
                             cofinsOutr.CST = CSTCOFINS.cofins99;
-                            cofinsOutr.vBC = item.vbc_cofins;
-                            cofinsOutr.pCOFINS = item.aliq_cofins;
-                            cofinsOutr.vCOFINS = item.vcofins;
+                            cofinsOutr.vBC = item.BaseCOFINS;
+                            cofinsOutr.pCOFINS = item.AliquotaCOFINS;
+                            cofinsOutr.vCOFINS = item.ValorCOFINS;
                         }
                         
                         cofins.TipoCOFINS = cofinsOutr;
@@ -173,18 +173,18 @@ namespace Gestor.Controllers.Fiscal
         }
 
         /// <summary>
-        /// When cst equals TipoImpostoNfe.Imposto, the normal ICMS builder is used; any other value
+        /// When cst is the normal regime (RegimeTributarioEnum.RegimeNormal), the normal ICMS builder is used; any other value
         /// uses MontaIcmsSn. ICMS is mandatory, so a missing cst_icms throws before anything is
         /// built, while PIS and COFINS tolerate an empty CST.
         /// </summary>
         private imposto NFeMontaImposto(int cst, NotaFiscalItem item)
         {
-            if (EhNuloOuVazio(item.cst_icms))
+            if (EhNuloOuVazio(item.CSTICMS))
             {
-                throw new Exception(String.Format("O item {0} está sem o CST de ICMS, revise o cadastro do produto {1}", item.ordem, item.codigo_item));
+                throw new Exception(String.Format("O item {0} está sem o CST de ICMS, revise o cadastro do produto {1}", item.Sequencia, item.ProdutoId));
             }
 
-            var icmsBasico = cst == (int) TipoImpostoNfe.Imposto ? MontaIcmsNormal(item) : MontaIcmsSn(item);
+            var icmsBasico = cst == (int) Gestor.Enums.RegimeTributarioEnum.RegimeNormal ? MontaIcmsNormal(item) : PreencherICMSTagICMS(item);
 
             var icmsImpoto = new imposto();
             var icmsTributo = new ICMS();
@@ -195,7 +195,7 @@ namespace Gestor.Controllers.Fiscal
             icmsImpoto.COFINS = NFeMontacaCofins(item);
             // The approximate total of taxes is taken from the item as stored, not recomputed from
             // the groups above.
-            icmsImpoto.vTotTrib = item.vtotal_tributos;
+            icmsImpoto.vTotTrib = item.ValorTributos;
 
             return icmsImpoto;
         }
@@ -246,7 +246,7 @@ namespace Gestor.Controllers.Fiscal
             foreach (var obj in lista)
             {
                 string sqlMsgExt = this.GetSql("Fiscal.NFe.lista-item-msg-fiscal");
-                obj.NFeCarregarListaMsgFiscal(db.Query<NotaFiscalItemMsgFiscal>(sqlMsgExt, obj).ToList());
+                obj.MsgFiscais = db.Query<NotaFiscalItemMsgFiscal>(sqlMsgExt, obj).ToList();
             }
 
             return lista;
@@ -258,10 +258,10 @@ namespace Gestor.Controllers.Fiscal
         /// </summary>
         public void NFeCarregarListaFaturas(NotaFiscal notaFiscal)
         {
-            if (notaFiscal.id > 0)
+            if (notaFiscal.Id > 0)
             {
-                notaFiscal.ListaFaturas.Clear();
-                notaFiscal.ListaFaturas.AddRange(NFeListaFaturas(notaFiscal.id));
+                notaFiscal.Faturas.Clear();
+                notaFiscal.Faturas.AddRange(NFeListaFaturas(notaFiscal.Id));
             }
         }
 
@@ -269,37 +269,37 @@ namespace Gestor.Controllers.Fiscal
         {
             // The gate is on id even though the lookup uses chave_acesso, so an unsaved invoice is
             // never queried, even if it has a key.
-            if (notaFiscal.id > 0)
+            if (notaFiscal.Id > 0)
             {
-                notaFiscal.ListaEventos.Clear();
-                notaFiscal.ListaEventos.AddRange(NFeListaEventos(notaFiscal.chave_acesso));
+                notaFiscal.Eventos.Clear();
+                notaFiscal.Eventos.AddRange(NFeListaEventos(notaFiscal.ChaveAcesso));
             }
         }
 
         public void NFeCarregarListaReboques(NotaFiscal notaFiscal)
         {
-            if (notaFiscal.id > 0)
+            if (notaFiscal.Id > 0)
             {
-                notaFiscal.ListaReboques.Clear();
-                notaFiscal.ListaReboques.AddRange(this.GetAll<NotaFiscalReboque>("Filtro.fiscal.id_nota_fiscal", notaFiscal));
+                notaFiscal.Reboques.Clear();
+                notaFiscal.Reboques.AddRange(this.GetAll<NotaFiscalReboque>("Filtro.fiscal.id_nota_fiscal", notaFiscal));
             }
         }
 
         public void NFeCarregarListaDocRef(NotaFiscal notaFiscal)
         {
-            if (notaFiscal.id > 0)
+            if (notaFiscal.Id > 0)
             {
-                notaFiscal.ListaDocsRef.Clear();
-                notaFiscal.ListaDocsRef.AddRange(this.GetAll<NotaFiscalDocRef>("Filtro.fiscal.id_nota_fiscal", notaFiscal));
+                notaFiscal.DocumentosReferenciados.Clear();
+                notaFiscal.DocumentosReferenciados.AddRange(this.GetAll<NotaFiscalDocRef>("Filtro.fiscal.id_nota_fiscal", notaFiscal));
             }
         }
 
         public void NFeCarregarListaItens(NotaFiscal notaFiscal)
         {
-            if (notaFiscal.id > 0)
+            if (notaFiscal.Id > 0)
             {
-                notaFiscal.ListaItens.Clear();
-                notaFiscal.ListaItens.AddRange(NFeListaItens(notaFiscal.id));
+                notaFiscal.Itens.Clear();
+                notaFiscal.Itens.AddRange(NFeListaItens(notaFiscal.Id));
             }
         }
 
@@ -313,7 +313,7 @@ namespace Gestor.Controllers.Fiscal
 
             if (notaFiscal != null)
             {
-                notaFiscal.NFECarregarEmpresa(Get<Empresa>(notaFiscal.id_empresa));
+                notaFiscal.Empresa = Get<Empresa>(notaFiscal.EmpresaId);
                 this.NFeCarregarListaItens(notaFiscal);
                 this.NFeCarregarListaFaturas(notaFiscal);
             }
