@@ -17,7 +17,7 @@ namespace Gestor.Controllers.Fiscal
             try
             {
                 // The sequence number is set before the insert so it is saved with the row.
-                item.NumeroSequencial = notaFiscal.ProximoNumeroItem();
+                item.Sequencia = notaFiscal.ProximoNumeroItem();
                 var camposBanco = string.Empty;
 
                 // ItemID is left out of the column list because the database generates it.
@@ -25,7 +25,7 @@ namespace Gestor.Controllers.Fiscal
                 var curColunas = "NotaFiscalID, " + string.Join(", ", baseColunas.Select(c => c.Coluna));
                 var curParamColunas = "@NotaFiscalID, @" + string.Join(", @", baseColunas.Select(c => c.Coluna));
 
-                if (item.ItemID == 0)
+                if (item.Id == 0)
                 {
                     // The table name depends on TipoNotaFiscal. Parameters are bound by name from
                     // the item's properties, so each listed column needs a matching property on
@@ -38,13 +38,13 @@ namespace Gestor.Controllers.Fiscal
                     // LAST_INSERT_ID runs on the same connection and transaction as the INSERT, so
                     // it returns the key just generated. If no row comes back, FirstOrDefault
                     // leaves ItemID at 0.
-                    item.ItemID = Conexao.ObterConexao().Query<int>(camposBanco, item, ibdTransaction).FirstOrDefault();
+                    item.Id = Conexao.ObterConexao().Query<int>(camposBanco, item, ibdTransaction).FirstOrDefault();
                 }
                 // This runs for both new and existing items. The total is then recalculated in the
                 // same transaction, so the item and the invoice total commit or roll back
                 // together.
                 EditarItemNfe(notaFiscal, item, ibdTransaction);
-                AtualizarTotalNotaFiscal(notaFiscal, ibdTransaction);
+                RecalcularValoresNFe(notaFiscal, ibdTransaction);
                 ibdTransaction.Commit();
             }
             catch (Exception ex)
@@ -78,30 +78,30 @@ namespace Gestor.Controllers.Fiscal
             if (string.IsNullOrEmpty(vendaItem.Descricao))
             {
                 //...avise-o.
-                throw new Exception($"Numero Sequencial \n{vendaItem.NumeroSequencial}" +
-                    $"\nCodigo produto/Serviço: \n{vendaItem.Codigo}\n\n Produto/Serviço em branco");
+                throw new Exception($"Numero Sequencial \n{vendaItem.Sequencia}" +
+                    $"\nCodigo produto/Serviço: \n{vendaItem.ProdutoId}\n\n Produto/Serviço em branco");
             }
 
             // An item without an NCM is rejected before anything is mapped.
             if (string.IsNullOrEmpty(vendaItem.NCM))
             {
                 //...avise-o.
-                throw new Exception($"Numero Sequencial \n{vendaItem.NumeroSequencial}" +
-                    $"\nCodigo produto/Serviço: \n{vendaItem.Codigo}\n\n Quantidade em branco");
+                throw new Exception($"Numero Sequencial \n{vendaItem.Sequencia}" +
+                    $"\nCodigo produto/Serviço: \n{vendaItem.ProdutoId}\n\n Quantidade em branco");
             }
 
             ProdutoEspecifico prodEspec = null;
             // The fuel group is only built when both the CODIF and the fuel description are filled
             // in.
-            if (!string.IsNullOrEmpty(vendaItem.CombustivelCODIF))
+            if (!string.IsNullOrEmpty(vendaItem.CodigoANP))
             {
-                if (!string.IsNullOrEmpty(vendaItem.CombustivelDescricao))
+                if (!string.IsNullOrEmpty(vendaItem.DescricaoANP))
                 {
                     var teste = new comb();
 
-                    teste.cProdANP = vendaItem.CombustivelCODIF;
-                    teste.descANP = vendaItem.CombustivelDescricao;
-                    teste.UFCons = ConfiguracaoFiscal.ObterInstancia().UF;
+                    teste.cProdANP = vendaItem.CodigoANP;
+                    teste.descANP = vendaItem.DescricaoANP;
+                    teste.UFCons = Gestor.Controllers.Sistema.SistemaController.EmpresaAtual().UF;
                     prodEspec = teste;
                 }
             }
@@ -114,16 +114,16 @@ namespace Gestor.Controllers.Fiscal
 
             // Only a barcode of exactly 14 characters is kept. Anything else, such as a
             // 13-character EAN, becomes "SEM GTIN" for both the commercial and the taxable field.
-            var codigoGtin = string.IsNullOrEmpty(vendaItem.CodigoBarras) ||
-                                        vendaItem.CodigoBarras.Length != 14 ? "SEM GTIN" : vendaItem.CodigoBarras;
+            var codigoGtin = string.IsNullOrEmpty(vendaItem.CodigoBarra) ||
+                                        vendaItem.CodigoBarra.Length != 14 ? "SEM GTIN" : vendaItem.CodigoBarra;
 
             //Passa as informações do produto para a proriedade prod(NFe.NET)
             var prod = new prod
             {
                 cEAN = codigoGtin,
                 cEANTrib = codigoGtin,
-                NCM = ObterStringApenasNumeros(vendaItem.NCM),
-                nItemPed = vendaItem.NumeroSequencial.ToString(),
+                NCM = vendaItem.NCM.SomenteNumeros(),
+                nItemPed = vendaItem.Sequencia.ToString(),
                 //Indica se valor do Item(vProd) entra no valor total da NF-e(vProd)
                 indTot = IndicadorTotal.ValorDoItemCompoeTotalNF,
                 //Descrição
@@ -133,16 +133,16 @@ namespace Gestor.Controllers.Fiscal
                 //Quantidade Tributável 
                 qTrib = vendaItem.Quantidade,
                 //Valor Unitario Comercial
-                vUnCom = vendaItem.ValorUnitario(),
+                vUnCom = vendaItem.ValorUnitario,
                 //Valor Unitario Tributável
-                vUnTrib = vendaItem.ValorUnitario(),
+                vUnTrib = vendaItem.ValorUnitario,
                 vFrete = vendaItem.ValorFrete,
                 vDesc = vendaItem.ValorDesconto,
-                CFOP = vendaItem.CFOP,
-                uCom = vendaItem.Unidade,
-                uTrib = vendaItem.Unidade,
+                CFOP = Convert.ToInt32(vendaItem.CFOP),
+                uCom = vendaItem.UnidadeDesc,
+                uTrib = vendaItem.UnidadeDesc,
                 // Codigo do produto ou serviço
-                cProd = vendaItem.Codigo,
+                cProd = vendaItem.ProdutoId.ToString(),
                 //Informações do produtos ou serviços 
                 ProdutoEspecifico = prodEspecCol,
                 CEST = vendaItem.CEST

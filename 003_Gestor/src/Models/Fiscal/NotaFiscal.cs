@@ -938,6 +938,14 @@ namespace Gestor.Models.Fiscal
         /// </summary>
         public decimal ValorTotalIpi => 0m;
 
+        /// <summary>
+        /// Sequência do próximo item da nota: a maior das carregadas mais um.
+        /// </summary>
+        public int ProximoNumeroItem()
+        {
+            return (Itens != null && Itens.Count > 0 ? Itens.Max(i => i.Sequencia) : 0) + 1;
+        }
+
         public bool NotaFaturamento => OrcamentoId.HasValue;
 
         public bool BloquearLancamentoFatura => (NotaFaturamento ? 1 : 0) == 3;

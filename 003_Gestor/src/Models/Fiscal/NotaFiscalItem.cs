@@ -487,5 +487,10 @@ namespace Gestor.Models.Fiscal
             get { return _msgFiscais; }
             set { _msgFiscais = value; }
         }
+
+        /// <summary>
+        /// Frete do item: a nota não rateia o frete pelos itens (não há coluna), então é zero.
+        /// </summary>
+        public decimal ValorFrete => 0m;
     }
 }
