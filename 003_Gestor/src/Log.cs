@@ -67,6 +67,7 @@ namespace Gestor
 
         // Registro da exceção capturada, sob os nomes que os chamadores usam (repassa a
         // Singletons.ExceptionLogger; quem chama relança a exceção).
+        public static void GravarLog(string mensagem) { Serilog.Log.Information(mensagem); }
         public static void GravarErro(Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
         public static void GravarErros(Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
         public static void TratarErro(Exception ex, params object[] dados) { Singletons.ExceptionLogger.HandleException(ex, dados); }

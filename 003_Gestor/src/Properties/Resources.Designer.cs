@@ -73,6 +73,13 @@ namespace Gestor.Properties {
         /// <summary>
         ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
         /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage ImagesSVG {
+            get {
+                object obj = ResourceManager.GetObject("ImagesSVG", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+        
         public static DevExpress.Utils.Svg.SvgImage actions_addcircled {
             get {
                 object obj = ResourceManager.GetObject("actions_addcircled", resourceCulture);

@@ -13,6 +13,8 @@ namespace Gestor.Ferramentas
 {
     public static class ValidacaoUtil
     {
+        public static bool EhNuloOuVazio(string texto) { return string.IsNullOrEmpty(texto); }
+
         public static void ValidarDataInicialFinal(DateTime dtInicial, DateTime dtFinal)
         {
             // Equal dates pass, and only a final date earlier than the initial date throws.

@@ -29,6 +29,10 @@ namespace Gestor.Controllers.Core
         {
         }
 
+        public static CRUDController Instance() { return new CRUDController(); }
+        public static CRUDController ObterInstancia() { return new CRUDController(); }
+        public static CRUDController InstanciarControllerCorrespondente() { return new CRUDController(); }
+
         public bool IgnorarCampoId { get => ignorarCampoId; set => ignorarCampoId = value; }
 
         /// <summary>

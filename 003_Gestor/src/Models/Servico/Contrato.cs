@@ -186,7 +186,7 @@ namespace Gestor.Models.Servico
                 {
                     var clienteId = this.ClienteId;
                     if(clienteId.HasValue)
-                        _Cliente = Gestor.Controllers.Core.CRUDController.Instance.Get<Pessoa>(clienteId.Value);
+                        _Cliente = Gestor.Controllers.Core.CRUDController.Instance().Get<Pessoa>(clienteId.Value);
                 }
 
                 return _Cliente;
@@ -210,7 +210,7 @@ namespace Gestor.Models.Servico
                 {
                     var vendedorId = this.VendedorId;
                     if (vendedorId.HasValue)
-                        _Vendedor = Gestor.Controllers.Core.CRUDController.Instance.Get<Pessoa>(vendedorId.Value);
+                        _Vendedor = Gestor.Controllers.Core.CRUDController.Instance().Get<Pessoa>(vendedorId.Value);
                 }
 
                 return _Vendedor;

@@ -1,0 +1,87 @@
+using System;
+using System.Drawing;
+using System.IO;
+using Gestor.Abstractions;
+
+// Nomes sob os quais as entidades de Gestor.Modelos pedem as exceções de regra de negócio e
+// pequenos ajudantes de texto: cada um repassa ao que o programa já tem (ValidacaoException,
+// string.IsNullOrWhiteSpace).
+namespace Gestor
+{
+    public static partial class Principal
+    {
+        public static bool VerificarCampoBranco(string texto) { return string.IsNullOrWhiteSpace(texto); }
+    }
+
+    public static class VerificadorTipo
+    {
+        public static DateTime DataVazia() { return DateTime.MinValue; }
+    }
+
+    public static class QueryBuffered
+    {
+        /// <summary>
+        /// Dapper lê todo o resultado antes de devolvê-lo (buffered), como faz por padrão.
+        /// </summary>
+        public static bool bDataReaderLento = true;
+    }
+
+    public static class FuncoesString
+    {
+        public static Bitmap Base64StringToImage(string base64)
+        {
+            return new Bitmap(new MemoryStream(Convert.FromBase64String(base64)));
+        }
+
+        public static string RetiraPrimeiroEspaco(this string texto) { return texto?.TrimStart(' '); }
+    }
+
+    /// <summary>
+    /// Nomes das propriedades mapeadas usados nas consultas por critério.
+    /// </summary>
+    public static class CampoBancoDados
+    {
+        public const string ID = "Id";
+        public const string CONTA_CORRENTE = "ContaCorrente";
+        public const string CONTACORRENTE1 = "ContaOrigem";
+        public const string CONTACORRENTE2 = "ContaDestino";
+        public const string NOME_ARQUIVO = "Arquivo";
+    }
+
+    public class NegocioException : ValidacaoException
+    {
+        public NegocioException(string mensagem, params object[] valores) : base(string.Format(mensagem, valores)) { }
+    }
+
+    public class ExcecaoGeral : ValidacaoException
+    {
+        public ExcecaoGeral(string mensagem) : base(mensagem) { }
+    }
+}
+
+namespace Gestor.Excecoes
+{
+    public class RegraNegocioException : ValidacaoException
+    {
+        public RegraNegocioException(string mensagem) : base(mensagem) { }
+    }
+
+    public class ExcecaoGestor : ValidacaoException
+    {
+        public ExcecaoGestor(string mensagem) : base(mensagem) { }
+    }
+}
+
+namespace Gestor.Modelos.Excecoes
+{
+    public class ChaveEstrangeiraException : ValidacaoException
+    {
+        public ChaveEstrangeiraException(string mensagem) : base(mensagem) { }
+    }
+
+    public class DominioExcecao : ValidacaoException
+    {
+        public DominioExcecao(string mensagem) : base(mensagem) { }
+        public static DominioExcecao Gerar(string mensagem) { return new DominioExcecao(mensagem); }
+    }
+}
