@@ -5,6 +5,7 @@ namespace Gestor
     /// </summary>
     public static class Global
     {
+        public static int EnumToInt(System.Enum valor) { return System.Convert.ToInt32(valor); }
         public static void GravarErro(System.Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
 
         /// <summary>

@@ -37,6 +37,40 @@ namespace Gestor
     }
 
     /// <summary>
+    /// Cópia rasa do registro (os mesmos valores e referências), como Modelo.Clone faz.
+    /// </summary>
+    public static class UtilData
+    {
+        private static readonly System.Reflection.MethodInfo copiar = typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        public static object CloneObject(object registro) { return copiar.Invoke(registro, null); }
+    }
+
+    public static class UtilEntidades
+    {
+        public static object Clone(object registro) { return UtilData.CloneObject(registro); }
+    }
+
+    public static class JsonUtil
+    {
+        public static string Serializar(object registro)
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(registro, new Newtonsoft.Json.JsonSerializerSettings { ReferenceLoopHandling = Newtonsoft.Json.ReferenceLoopHandling.Ignore });
+        }
+    }
+
+    public static class Datas
+    {
+        public static DateTime Agora() { return DateTime.Now; }
+    }
+
+    public static class ExtensoesModelos
+    {
+        public static decimal Somar(this decimal valor, decimal outro) { return valor + outro; }
+        public static string AsString(this string texto) { return texto ?? string.Empty; }
+    }
+
+    /// <summary>
     /// Nomes das propriedades mapeadas usados nas consultas por critério.
     /// </summary>
     public static class CampoBancoDados
@@ -51,6 +85,11 @@ namespace Gestor
     public class NegocioException : ValidacaoException
     {
         public NegocioException(string mensagem, params object[] valores) : base(string.Format(mensagem, valores)) { }
+    }
+
+    public class DataIntegrityException : ValidacaoException
+    {
+        public DataIntegrityException(string mensagem) : base(mensagem) { }
     }
 
     public class ExcecaoGeral : ValidacaoException

@@ -58,3 +58,12 @@ namespace Gestor
         public static ICriteria CriarConsulta<T>() where T : class { return SessionFactory.GetSession().CreateCriteria<T>(); }
     }
 }
+
+namespace Gestor.DAL
+{
+    public static class SessionManager
+    {
+        public static ISession CurrentSession => Gestor.SessionManager.CurrentSession;
+        public static void SaveOrUpdate(object registro) { CurrentSession.SaveOrUpdate(registro); }
+    }
+}

@@ -21,6 +21,8 @@ namespace Gestor.Modelos.Estoque
             set { _descricao = value; }
         }
 
+        public virtual bool Ativo { get; set; }
+
         /// <summary>
         /// Only active grades are returned; only Descricao is selected, so other properties stay at
         /// defaults.

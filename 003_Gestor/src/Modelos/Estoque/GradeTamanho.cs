@@ -21,6 +21,8 @@ namespace Gestor.Modelos.Estoque
             set { _descricao = value; }
         }
 
+        public virtual bool Ativo { get; set; }
+
         /// <summary>
         /// Lists active sizes; filtro is accepted but does not change the query, and only Descricao
         /// is filled.
