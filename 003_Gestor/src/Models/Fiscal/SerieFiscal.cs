@@ -126,7 +126,7 @@ namespace Gestor.Models.Fiscal
             // A missing company and company 0 are treated alike, both rejected.
             if (!empresaCodigo.HasValue || empresaCodigo.Value == 0)
             {
-                context.AdicionarErro(
+                context.AddResult(
                     "O código da empresa deve ser diferente de zero");
             }
 
@@ -141,7 +141,7 @@ namespace Gestor.Models.Fiscal
             {
                 if (this.Serie >= 900)
                 {
-                    context.AdicionarErro(
+                    context.AddResult(
                         "O valor da série deve ser menor do que 900");
                 }
             }
@@ -152,7 +152,7 @@ namespace Gestor.Models.Fiscal
                 .Count<SerieFiscal>("SerieFiscal", this, "Id");
             if (num > 0)
             {
-                context.AdicionarErro(
+                context.AddResult(
                     "Já existe outra série fiscal com o mesmo tipo e número");
             }
             base.ValidarModel(context);
