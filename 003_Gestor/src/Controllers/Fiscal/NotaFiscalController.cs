@@ -1,22 +1,13 @@
 using Gestor.Enums;
 using Gestor.Models.Fiscal;
-using Gestor.Models.Venda;
 
 namespace Gestor.Controllers.Fiscal
 {
     /// <summary>
     /// O controller de NF-e/NFC-e (NFeController) sob o nome que a venda e a autorização usam.
     /// </summary>
-    public class NotaFiscalController : NFeController
+    public partial class NotaFiscalController : NFeController
     {
-        /// <summary>
-        /// Gera a nota fiscal da venda (NFeController.GerarNFe).
-        /// </summary>
-        public NotaFiscal GerarNotaFiscal(Orcamento orcamento, ModeloSerieFiscalEnum modelo, bool operacaoPresencial = true, bool gravarRegistro = false)
-        {
-            return GerarNFe(orcamento, modelo, operacaoPresencial, gravarRegistro);
-        }
-
         /// <summary>
         /// Monta o documento da biblioteca fiscal a partir da nota (NFeController.GetNFe).
         /// </summary>
