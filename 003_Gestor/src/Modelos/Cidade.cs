@@ -10,8 +10,6 @@ namespace Gestor.Modelos
 		{
 		}
 
-        private static ISession banco => SessionFactory.GetSession();
-
         public virtual string Nome { get; set; }
         public virtual string CodigoIbge { get; set; }
         public virtual string UF { get; set; }
