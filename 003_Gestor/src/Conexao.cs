@@ -184,6 +184,12 @@ namespace Gestor
             Conn = conexao;
         }
 
+        /// <summary>
+        /// A sessão NHibernate do programa e a conexão compartilhada, sob os nomes que as entidades usam.
+        /// </summary>
+        public static NHibernate.ISession ObterAberta() { return SessionFactory.GetSession(); }
+        public static IDbConnection ObterAbertaFiltrada() { return GetConexao(); }
+
         public static IDbConnection GetConexao()
         {
             // Reopens the shared connection on demand so callers always receive it open.

@@ -92,6 +92,11 @@ namespace Gestor
         public DataIntegrityException(string mensagem) : base(mensagem) { }
     }
 
+    public class ExcecaoRegistroEmUso : ValidacaoException
+    {
+        public ExcecaoRegistroEmUso(string mensagem) : base(mensagem) { }
+    }
+
     public class ExcecaoGeral : ValidacaoException
     {
         public ExcecaoGeral(string mensagem) : base(mensagem) { }

@@ -48,6 +48,12 @@ namespace Gestor
         public static void Flush() { SessionFactory.GetSession().Flush(); }
     }
 
+    public static class Persistence
+    {
+        public static ISession Session => SessionFactory.GetSession();
+        public static void Commit() { new TransacaoDb().Commit(); }
+    }
+
     public static class ContextoBD
     {
         public static ISession Atual => SessionFactory.GetSession();

@@ -74,6 +74,12 @@ namespace Gestor.Modelos
             }
         }
 
+        /// <summary>
+        /// A sessão do programa, e a gravação do que nela está pendente.
+        /// </summary>
+        protected static ISession ObterNova() { return SessionFactory.GetSession(); }
+        protected static void Commit() { new TransacaoDb().Commit(); }
+
         public virtual Object Clone()
         {
             try

@@ -38,6 +38,7 @@ namespace Gestor.Modelos {
         public virtual DateTime Data { get; set; }
         public virtual TipoMovimentacaoEstoqueEnum Tipo { get; set; }
         public virtual string Hora { get; set; }
+        public virtual string CFOP { get; set; }
         public virtual string Documento { get; set; }
         public virtual Correntista Fornecedor { get; set; }
         public virtual decimal ValorProdutos { get; set; }

@@ -76,7 +76,7 @@ namespace Gestor.Modelos.Estoque
             {
                 // Counts the products whose SubGrupo is this record, over their Id property.
                 var consulta = Conexao.ObterAberta().CreateCriteria<Produto>()
-                                      .Add(Restrictions.Eq(nameof(Produto.SubGrupo), this))
+                                      .Add(Restrictions.Eq(nameof(Produto.Subgrupo), this))
                                       .SetProjection(Projections.Count(nameof(NotaFiscal.Id)));
 
                 // Reading Value runs the deferred count before the delete.
