@@ -1,4 +1,4 @@
-// Proxies de chamadas ocultas cujas assinaturas nomeiam frmPrecoPautaProduto.
+// Proxies de chamadas ocultas (InstanceHolder4).
 // Os alvos destas chamadas estão ocultos e não fazem parte do primeiro commit: cada membro tem só a assinatura
 // que os chamadores pedem e, onde nem o nome nem os chamadores dizem o que faz, lança Oculto.Chamada.
 using System;
@@ -6,8 +6,8 @@ using Singletons;
 
 namespace Singletons
 {
-    internal static partial class StaticHolder1413
+    internal static partial class InstanceHolder472
     {
-        public static void PerformLayout(global::Gestor.frmPrecoPautaProduto a0) => a0.PerformLayout();
+        public static dynamic Call(object a0) => throw Oculto.Chamada("InstanceHolder472.Call");
     }
 }
