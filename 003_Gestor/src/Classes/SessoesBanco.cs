@@ -32,6 +32,7 @@ namespace Gestor
         public static void Delete(object registro) { Current.Delete(registro); }
         public static void Refresh(object registro) { Current.Refresh(registro); }
         public static void Flush() { Current.Flush(); }
+        public static void FecharTransacao() { var transacao = Current.GetCurrentTransaction(); if (transacao != null && transacao.IsActive) transacao.Commit(); else Current.Flush(); }
     }
 
     public static class NHibernateSession
@@ -180,5 +181,7 @@ namespace Gestor.Modelos
         public static ISession CreateSession() { return SessionFactory.OpenSession(); }
 
         public ISession Current => SessionFactory.GetSession();
+        public IDbConnection CreateConnectionDapper() { return Gestor.Conexao.GetConexao(); }
+        public void CloseConnectionDapper() { Gestor.Conexao.GetConexao().Close(); }
     }
 }

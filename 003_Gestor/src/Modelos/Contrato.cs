@@ -68,33 +68,33 @@ public class Contrato : Modelo, IRegistroExclusao
     private void AdicionarPagamento(string titulo, decimal valor, PlanoPagamento plano)
     {
         // One receivable per instalment, each an equal share; 300 over 3 gives 100 each.
-        for (int i = 1; i <= plano.Quantidade; i += 1)
+        for (int i = 1; i <= plano.QuantidadeParcelas; i += 1)
         {
-            decimal val = valor / plano.Quantidade;
+            decimal val = valor / plano.QuantidadeParcelas;
             using (Receber o = FabricaModelo.CriarInstancia<Receber>())
             {
                 o.Cliente = Cliente;
-                o.FormaPagamento = FormaPagamento.Padrao();
+                o.Titulo = FormaPagamento.Padrao();
                 // With an entry, instalment 1 falls due on the start date and the rest 30 days
                 // apart; otherwise the first is due 30 days after the start.
-                if (plano.ComEntrada)
+                if (plano.ExigeEntrada)
                 {
                     if (i == 1)
                     {
-                        o.Vencimento = InicioVigencia;
+                        o.DataVencimento = InicioVigencia;
                     }
                     else
                     {
-                        o.Vencimento = InicioVigencia.AddDays(30 * (i - 1));
+                        o.DataVencimento = InicioVigencia.AddDays(30 * (i - 1));
                     }
                 }
                 else
                 {
-                    o.Vencimento = InicioVigencia.AddDays(30 * i);
+                    o.DataVencimento = InicioVigencia.AddDays(30 * i);
                 }
-                o.Historico = string.Format("Orçamento {0} - {1} Parcela {2}/{3}", Id, titulo, i, plano.Quantidade);
+                o.Historico = string.Format("Orçamento {0} - {1} Parcela {2}/{3}", Id, titulo, i, plano.QuantidadeParcelas);
                 o.Status = StatusReceberPagarEnum.Aberto;
-                o.ValorOriginal = val;
+                o.ValorDocumento = val;
                 o.Contrato = this;
                 FabricaNHibernate.AbrirSession().Save(o);
             }

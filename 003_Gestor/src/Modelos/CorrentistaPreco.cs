@@ -32,7 +32,7 @@ namespace Gestor.Modelos
 
 
         /// <summary>
-        /// Read-only and computed, with no backing field. Example: ValorVendaEspecial 50.00 and
+        /// Read-only and computed, with no backing field. Example: Produto.ValorVenda 50.00 and
         /// ValorVenda 45.00 give 5.00. It turns negative when the customer price is higher, and it
         /// is 0 when no product is set.
         /// </summary>
@@ -43,7 +43,7 @@ namespace Gestor.Modelos
 
                 if (Produto != null)
                 {
-                    return Produto.ValorVendaEspecial - ValorVenda;
+                    return Produto.ValorVenda - ValorVenda;
                 }
                 else
                 {

@@ -10,9 +10,6 @@ namespace Gestor.Modelos
 {
     public partial class Orcamento : Modelo, IRegistroExclusao
     {
-        public virtual Transportadora Transportadora { get; set; }
-        public virtual Movimento Movimento { get; set; }
-        public virtual PlanoPagamento PlanoPagamento { get; set; }
 
         /// <summary>
         /// Saves this quote: Id 0 runs the insert query, any other Id runs the update query. On

@@ -270,14 +270,14 @@ namespace Gestor.Modelos
                 // The description and Id are logged before the delete, so each attempt is recorded
                 // even when the command fails.
                 LogExcecoes.EscreverNoLogDeExcecoes($"Excluindo registro: {this.Descricao}, Id: {this.Id}");
-                var connectionDapper = NHibernateHelper.Instancia().CreateConnectionDapper();
+                var connectionDapper = NHibernateHelper.Instancia.CreateConnectionDapper();
                 var sql = SQLs.Instancia().obterConsulta(570886);
                 // Dapper fills the query's parameters from this object's public properties by
                 // name. Renaming a property can break the binding of a parameter with that name.
                 int resultado = connectionDapper.Execute(sql, this);
                 // The connection is closed only on success. If Execute throws, control skips this
                 // line and goes straight to the catch.
-                NHibernateHelper.Instancia().CloseConnectionDapper();
+                NHibernateHelper.Instancia.CloseConnectionDapper();
                 return resultado > 0;
             }
             catch (Exception ex)

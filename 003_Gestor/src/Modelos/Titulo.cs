@@ -320,9 +320,9 @@ namespace Gestor.Modelos
         {
             try
             {
-                // Identifies the record by its type name and ReferenciaBancoDados, so two Titulo
+                // Identifies the record by its type name and Id, so two Titulo
                 // instances with the same reference print alike.
-                return String.Format("{0} - {1}", GetType().Name, ReferenciaBancoDados);
+                return String.Format("{0} - {1}", GetType().Name, Id);
             }
             catch (Exception ex)
             {

@@ -1,0 +1,38 @@
+using System;
+using System.Data;
+
+// Nomes sob os quais Contrato, PlanoPagamento, Promocao e NaturezaOperacao pedem a sessão, a
+// conexão e os textos: cada um repassa ao que o programa já tem (SessionFactory, Conexao, StringExt).
+namespace Gestor.Modelos
+{
+    public static class FabricaNHibernate
+    {
+        public static NHibernate.ISession AbrirSession() { return SessionFactory.GetSession(); }
+    }
+
+    public static class FabricaModelo
+    {
+        public static T CriarInstancia<T>() where T : new() { return new T(); }
+    }
+
+    /// <summary>
+    /// A forma de pagamento padrão é o primeiro título cadastrado.
+    /// </summary>
+    public static class FormaPagamento
+    {
+        public static Titulo Padrao() { return SessionFactory.GetSession().QueryOver<Titulo>().OrderBy(t => t.Id).Asc.Take(1).SingleOrDefault(); }
+    }
+
+    /// <summary>
+    /// Tipo de recorrência do item de contrato.
+    /// </summary>
+    public enum TRecorrencia
+    {
+        Plano
+    }
+
+    internal static class Idioma
+    {
+        public static string Get(int indice) { return StringExt.Get(indice); }
+    }
+}
