@@ -46,6 +46,7 @@ namespace Gestor
         public static bool EstaVazio(this string texto) { return string.IsNullOrWhiteSpace(texto); }
         public static bool Vazio(this string texto) { return string.IsNullOrWhiteSpace(texto); }
         public static bool IsNullOrDbNull(this string texto) { return string.IsNullOrEmpty(texto); }
+        public static bool IsNullOrEmpty(this string texto) { return string.IsNullOrEmpty(texto); }
 
         public static string FormatConsulta(this string formato, params object[] args) { return string.Format(formato, args); }
         public static string Fi(this string formato, params object[] args) { return string.Format(formato, args); }

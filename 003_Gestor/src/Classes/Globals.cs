@@ -32,6 +32,10 @@ namespace Gestor
             conexao.Open();
             return conexao;
         }
+
+        public static NHibernate.ISession GetSession() { return SessionFactory.OpenSession(); }
+
+        public static void FecharSessao(NHibernate.ISession sessao) { sessao.Flush(); sessao.Close(); }
     }
 
     /// <summary>

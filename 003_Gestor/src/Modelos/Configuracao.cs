@@ -2392,6 +2392,7 @@ namespace Gestor.Modelos
 
 			}
 		}
+		public virtual NotaFiscalSerie SerieNotaFiscal { get; set; }
 		public virtual TipoMovimentacao TipoMovimentacao
 		{
 			get

@@ -214,7 +214,7 @@ namespace Gestor.Modelos
         public override String ToString()
         {
             // Gives "ID-NomeFantasia". A null NomeFantasia leaves a trailing dash, e.g. "15-".
-            try { return ID + "-" + NomeFantasia; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; }
+            try { return Id + "-" + NomeFantasia; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; }
         }
         public override object Clone()
         {

@@ -42,8 +42,8 @@ namespace Gestor.Modelos
             new
             {
                 Id = (Id), 
-                Chave = (Chave),
-                Mensagem = (Mensagem),
+                Chave = (ChaveAcesso),
+                Mensagem = (RetornoWebservice),
                 Status = (status.ToString()),
                 Orcamento = Orcamento.Id
             }, null, IntConstants.GetIndex(283032) != 0).SingleOrDefault();

@@ -434,16 +434,16 @@ namespace Gestor.Modelos {
                 // For a foreign customer the document field is always overwritten with the foreign
                 // id, even if one was already set. The other branches only fill an empty field.
                 if ((this.Cliente.TipoPessoa == Gestor.Enums.TipoPessoaEnum.Estrangeiro)) {
-                    this.CnpjCpf = this.Cliente.IdEstrangeiro;
+                    this.DestinatarioCnpjCpf = this.Cliente.CPF_CNPJ;
                 }
-                else if (string.IsNullOrEmpty(this.CnpjCpf)) {
-                    if (!string.IsNullOrEmpty(this.Cliente.CpfCnpj)) {
-                        this.CnpjCpf = this.Cliente.CpfCnpj;
+                else if (string.IsNullOrEmpty(this.DestinatarioCnpjCpf)) {
+                    if (!string.IsNullOrEmpty(this.Cliente.CPF_CNPJ)) {
+                        this.DestinatarioCnpjCpf = this.Cliente.CPF_CNPJ;
                     }
                     else {
                         // A customer with neither an existing document nor a CPF/CNPJ is recorded
                         // with the literal text "CONSUMIDOR" instead of staying empty.
-                        this.CnpjCpf = "CONSUMIDOR";
+                        this.DestinatarioCnpjCpf = "CONSUMIDOR";
                     }
                 }
                 // Each delivery field takes the customer's value only when it is null or empty, so
@@ -451,20 +451,20 @@ namespace Gestor.Modelos {
                 // already filled. The customer's value may itself be null, and the field then
                 // stays empty.
                 this.EntregaNome = ((!string.IsNullOrEmpty(this.EntregaNome)) ? this.EntregaNome : this.Cliente.Nome);
-                this.EntregaEndereco = ((!string.IsNullOrEmpty(this.EntregaEndereco)) ? this.EntregaEndereco : this.Cliente.Endereco);
-                this.EntregaBairro = ((!string.IsNullOrEmpty(this.EntregaBairro)) ? this.EntregaBairro : this.Cliente.Bairro);
-                this.EntregaCep = ((!string.IsNullOrEmpty(this.EntregaCep)) ? this.EntregaCep : this.Cliente.Cep);
+                this.EntregaEndereco = ((!string.IsNullOrEmpty(this.EntregaEndereco)) ? this.EntregaEndereco : this.Cliente.Logradouro);
+                this.EntregaBairro = ((!string.IsNullOrEmpty(this.EntregaBairro)) ? this.EntregaBairro : this.Cliente.NomeBairro);
+                this.EntregaCep = ((!string.IsNullOrEmpty(this.EntregaCep)) ? this.EntregaCep : this.Cliente.CEP);
                 // City and country are references, so they are tested for null rather than
                 // emptiness.
-                this.EntregaCidadeId = ((this.EntregaCidadeId != null) ? this.EntregaCidadeId : this.Cliente.CidadeId);
-                this.EntregaPaisId = ((this.EntregaPaisId != null) ? this.EntregaPaisId : this.Cliente.PaisId);
-                this.EntregaUF = ((!string.IsNullOrEmpty(this.EntregaUF)) ? this.EntregaUF : this.Cliente.Estado);
-                this.EntregaFone = ((!string.IsNullOrEmpty(this.EntregaFone)) ? this.EntregaFone : this.Cliente.Fone);
+                this.EntregaCidadeId = ((this.EntregaCidadeId != null) ? this.EntregaCidadeId : this.Cliente.Cidade);
+                this.EntregaPaisId = ((this.EntregaPaisId != null) ? this.EntregaPaisId : this.Cliente.Pais);
+                this.EntregaUF = ((!string.IsNullOrEmpty(this.EntregaUF)) ? this.EntregaUF : this.Cliente.UF);
+                this.EntregaFone = ((!string.IsNullOrEmpty(this.EntregaFone)) ? this.EntregaFone : this.Cliente.Telefone);
                 this.EntregaNumero = ((!string.IsNullOrEmpty(this.EntregaNumero)) ? this.EntregaNumero : this.Cliente.Numero);
-                this.EntregaIE = ((!string.IsNullOrEmpty(this.EntregaIE)) ? this.EntregaIE : this.Cliente.InscricaoEstadual);
+                this.EntregaIE = ((!string.IsNullOrEmpty(this.EntregaIE)) ? this.EntregaIE : this.Cliente.RG_IE);
                 // This only ever turns ConsumidorFinal on. A customer who is not a final consumer
                 // leaves an earlier true value in place.
-                if (this.Cliente.ConsumidorFinal) {
+                if (this.Cliente.NaoContribuinteICMS) {
                     this.ConsumidorFinal = true;
                 }
             }
@@ -551,7 +551,7 @@ namespace Gestor.Modelos {
                 // A note that already has a Numero keeps it. Calling this again never renumbers
                 // it.
                 if (string.IsNullOrEmpty(this.Numero)) {
-                    if ((this.Estabelecimento == null)) {
+                    if ((this.Serie == null)) {
                         // Without an establishment there is nothing to count against. The method
                         // returns quietly and leaves Numero empty, so callers must check Numero
                         // afterwards.
@@ -562,7 +562,7 @@ namespace Gestor.Modelos {
                     or.Add(Restrictions.Eq("StatusEnum", Gestor.Enums.StatusNotaFiscalEnum.DenegadaFalecido));
                     or.Add(Restrictions.Eq("StatusEnum", Gestor.Enums.StatusNotaFiscalEnum.DenegadaPresenca));
                     or.Add(Restrictions.Eq("StatusEnum", Gestor.Enums.StatusNotaFiscalEnum.DenegadaRelacao));
-                    NHibernate.ICriteria criteria = Singletons.InternalHolder010.OpenSession().CreateCriteria<NotaFiscal>().Add(Restrictions.Eq("Estabelecimento", this.Estabelecimento)).Add(where);
+                    NHibernate.ICriteria criteria = Singletons.InternalHolder010.OpenSession().CreateCriteria<NotaFiscal>().Add(Restrictions.Eq("Serie", this.Serie)).Add(where);
                     NHibernate.Criterion.IProjection[] projections = new NHibernate.Criterion.IProjection[1];
                     projections[0] = NHibernate.Criterion.Projections.Max("Numero");
                     // Max is taken over the string column Numero, so it compares text, not
@@ -581,8 +581,8 @@ namespace Gestor.Modelos {
                     // and UltimoNumeroNF "0000150", the next number is 151, stored as "0000151".
                     // If both sources are empty or unparsable, numbering starts at "0000001".
                     if ((i == 0)) {
-                        if (!string.IsNullOrEmpty(this.Estabelecimento.UltimoNumeroNF)) {
-                            bool _1 = (int.TryParse(this.Estabelecimento.UltimoNumeroNF, out i));
+                        if (!string.IsNullOrEmpty(this.Serie.NumeroInicial)) {
+                            bool _1 = (int.TryParse(this.Serie.NumeroInicial, out i));
                         }
                     }
                     i = (i + 1);

@@ -91,8 +91,8 @@ namespace Gestor.Modelos
         /// </summary>
         public NotaFiscal()
         {
-            DataCadastro = DateTime.Now;
-            DataAlteracao = DateTime.Now;
+            CriadoEm = DateTime.Now;
+            AtualizadoEm = DateTime.Now;
             // The issue date keeps only the date part, with midnight as the time, while the
             // registration and change stamps keep the full current time.
             DataEmissao = DateTime.Now.Date;
@@ -112,12 +112,12 @@ namespace Gestor.Modelos
             // The initial status comes from the constant table. The series and movement-type
             // defaults below depend on it being Digitacao.
             Status = (StatusNotaFiscalEnum)IntConstants.GetIndex(283036);
-            Presenca = StringTable.GetString(303435);
-            NotaFiscalReferenciada = new List<NotaFiscalReferenciada>();
-            NotaFiscalReferenciadaExportacao = new List<NotaFiscalReferenciadaExportacao>();
-            NotaFiscalReboque = new List<NotaFiscalReboque>();
-            NotaFiscalMotorista = new List<NotaFiscalMotorista>();
-            NotaFiscalContador = new List<NotaFiscalContador>();
+            IndicadorPresencaConsumidor = StringTable.GetString(303435);
+            DocumentosReferenciados = new List<NotaFiscalReferenciada>();
+            DocumentoRerenciadosExportacao = new List<NotaFiscalReferenciadaExportacao>();
+            Reboques = new List<NotaFiscalReboque>();
+            Motoristas = new List<NotaFiscalMotorista>();
+            Contadores = new List<NotaFiscalContador>();
 
             #region Preenche a série padrão
 
@@ -133,7 +133,7 @@ namespace Gestor.Modelos
                         // consistent only at construction. Later changes to Serie do not update
                         // Modelo.
                         Serie = AppInfo.Configuracao.SerieNotaFiscal;
-                        Modelo = Serie.Descricao;
+                        Modelo = Serie.Modelo;
                     }
                 }
             }
@@ -146,7 +146,7 @@ namespace Gestor.Modelos
             // moved.
             if (AppInfo.Configuracao != null && Status == StatusNotaFiscalEnum.Digitacao && TipoMovimentacao == null)
             {
-                TipoMovimentacao = AppInfo.Configuracao.TipoMovimentacaoNotaFiscal;
+                TipoMovimentacao = AppInfo.Configuracao.TipoMovimentacao;
                 // The configured value may be an uninitialised NHibernate proxy tied to the
                 // session that loaded the configuration. A session from
                 // NHibernateSession.AbrirSessao() is used to Get the entity by Id, so the invoice

@@ -91,6 +91,12 @@ namespace Gestor.Modelos
 
         #region Propriedades de Apresentação
 
+        public virtual string ChaveNFe { get { return Tipo == Enums.TipoDocumentoReferenciadoEnum.NFe || Tipo == Enums.TipoDocumentoReferenciadoEnum.CTe ? ChaveAcesso : null; } }
+
+        public virtual string ChaveProdutor { get { return Tipo == Enums.TipoDocumentoReferenciadoEnum.Produtor ? ChaveAcesso : null; } }
+
+        public virtual string CupomFiscal { get { return Tipo == Enums.TipoDocumentoReferenciadoEnum.Cupom || Tipo == Enums.TipoDocumentoReferenciadoEnum.CupomFiscalModelo2D ? NumeroDocumento : null; } }
+
         /// <summary>
         /// Tipo do documento como string (para exibição em grids)
         /// </summary>
