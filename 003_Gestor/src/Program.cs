@@ -10,13 +10,11 @@ namespace Gestor
     /// Início do Gestor: executa as etapas de inicialização (conexão, configuração, adaptação do
     /// banco, atualização, licença e relatórios), faz o login e abre a janela principal.
     /// </summary>
-    public static class Program
+    public static partial class Program
     {
         public static frmPrincipal FormPrincipal;
 
         public static frmPrincipal Principal { get { return FormPrincipal; } }
-
-        public static string TituloSistema { get { return Application.ProductName; } }
 
         [STAThread]
         public static void Main(string[] args)
@@ -95,11 +93,6 @@ namespace Gestor
         {
             if (MessageBox.Show(form, "Deseja sair do sistema?", TituloSistema, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 Application.Exit();
-        }
-
-        public static void PrintError(string mensagem, string detalhes)
-        {
-            MessageBox.Show(mensagem + Environment.NewLine + Environment.NewLine + detalhes, TituloSistema, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private sealed class ContextoInicializacao : IBootstrapContext
