@@ -89,7 +89,7 @@ namespace Gestor.Controles
                 // opens.
                 if (this.Modelo == null)
                 {
-                    Mensagem.MsgOk("Filtro!", "Este controle não possui nenhum filtro. Informe o Modelo e os Campos do Filtro!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Gestor.Utils.Mensagem.Alerta("Filtro!", "Este controle não possui nenhum filtro. Informe o Modelo e os Campos do Filtro!");
                     return;
                 }
 

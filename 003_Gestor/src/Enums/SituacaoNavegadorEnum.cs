@@ -14,7 +14,10 @@ namespace Gestor.Enums
 
         Edicao ,
 
-        Navegacao
+        Navegacao ,
+
+        // nomes usados por JanelaDados (Views/Core) e JanelaPadrao (Padrao)
+        nada , incluindo , editando , navegando , Incluir , Editar , Navegador
 
     }
 }

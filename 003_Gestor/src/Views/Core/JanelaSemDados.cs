@@ -11,9 +11,16 @@ namespace Gestor.Views.Core
     {
         public bool DesabilitarESCSairFormulario { get; set; } = false;
 
+        /// <summary>
+        /// Logotipo do canto da janela; os formulários derivados só ajustam o tamanho e a posição.
+        /// </summary>
+        protected PictureEdit imgLogo;
+
         public JanelaSemDados()
         {
             this.StartPosition = FormStartPosition.CenterScreen;
+            this.imgLogo = new PictureEdit { Name = "imgLogo" };
+            this.Controls.Add(this.imgLogo);
         }
 
         /// <summary>
@@ -38,6 +45,12 @@ namespace Gestor.Views.Core
         public void SetDialogResult(DialogResult resultado)
         {
             this.DialogResult = resultado;
+        }
+
+        public void Close(DialogResult resultado)
+        {
+            this.SetDialogResult(resultado);
+            this.Close();
         }
 
         public void DialogResultOk(DialogResult resultado)

@@ -27,17 +27,17 @@ namespace Gestor.Views.Core
 
         private void btAdd_Click(object sender, ItemClickEventArgs e)
         {
-            AdicionarOld();
+            Incluir();
         }
 
         private void btAlter_ItemClick(object sender, ItemClickEventArgs e)
         {
-            AlterarOld();
+            Editar();
         }
 
         private void btRemove_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Remover();
+            Excluir();
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace Gestor.Views.Core
         /// </summary>
         private void gvRegistros_DoubleClick(object sender, EventArgs e)
         {
-            AlterarOld();
+            Editar();
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Gestor.Views.Core
             if (DesignMode)
                 return;
 
-            CarregarPadrao(gridRegistros.MainView as GridView);
+            CarregarLayoutGrid(gridRegistros.MainView as GridView);
         }
 
         private void ListaPadraoOld_FormClosed(object sender, FormClosedEventArgs e)

@@ -27,7 +27,7 @@ namespace Gestor.Views.Financeiro
         {
             if (cbxContaCorrente.EditValue == null)
             {
-                Gestor.Controles.Ext.MostrarAviso("Atenção", "Você precisa selecionar uma conta");
+                Gestor.Utils.Mensagem.Alerta("Atenção", "Você precisa selecionar uma conta");
                 return;
             }
 
