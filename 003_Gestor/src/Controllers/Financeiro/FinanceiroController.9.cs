@@ -137,7 +137,7 @@ namespace Gestor.Controllers.Financeiro
                             {
                                 if (frmConta.ShowDialog() == DialogResult.OK)
                                 {
-                                    conta = frmConta.ContaSelecionada;
+                                    conta = frmConta.ContaCorrente;
                                 }
                                 else
                                 {

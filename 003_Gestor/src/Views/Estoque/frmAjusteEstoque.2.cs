@@ -17,6 +17,8 @@ namespace Gestor.Views.Estoque
 {
     public partial class frmAjusteEstoque : Core.JanelaDados
     {
+        private AjusteEstoqueController _controller => _ajusteEstoqueController;
+
         private void frmAjusteEstoque_atualizarGrid(object sender, ItemClickEventArgs e)
         {
             // Nothing happens unless the user answers Yes; on Yes the controller updates grid
