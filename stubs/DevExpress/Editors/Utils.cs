@@ -159,6 +159,8 @@ namespace DevExpress.Utils
         public int Count => items.Count;
         public void Add(string key, Svg.SvgImage image) { items.Add(new KeyValuePair<string, Svg.SvgImage>(key, image)); }
         public void Add(Svg.SvgImage image) { Add("", image); }
+        // Designer form with an image URI ("image://...", "image_svg:#..."): the images are not shipped, the key gets a blank placeholder.
+        public void Add(string key, string uri) { Add(key, (Svg.SvgImage)null); }
         public Svg.SvgImage this[int index] => items[index].Value;
         public Svg.SvgImage this[string key] { get { foreach (var kv in items) if (kv.Key == key) return kv.Value; return null; } }
         public bool ContainsKey(string key) { foreach (var kv in items) if (kv.Key == key) return true; return false; }
