@@ -5,6 +5,7 @@ using NHibernate;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using Dapper;
+using Gestor.Erro;
 
 namespace Gestor
 {

@@ -69,7 +69,7 @@ namespace Gestor
             // Special customer prices are only available when DiferenciarPrecoCorrentista is
             // enabled in the company configuration. Otherwise the user is told where to turn it on
             // and no screen opens.
-            if (!AppInfo.Configuracao.DiferenciarPrecoCorrentista)
+            if (!AppInfo.Configuracao.PermitirPrecoDiferenciadoCliente)
             {
                 MessageBox.Show("Essa configuração do sistema não esta habilitada, acesse a tela de configuração e clique sobre editar configurações da empresa atual, logo em seguida na aba configurações financeiras",
                     "Atenção",

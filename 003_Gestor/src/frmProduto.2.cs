@@ -246,7 +246,7 @@ namespace Gestor
             Util.CarregarComboPadrao(this, lookUpTributo, typeof(frmTributo), CarregarTributos, null, null);
             Util.CarregarComboPadrao(this, categoryLookUp, typeof(frmUnidade), CarregarUnidades, null, null);
             Util.CarregarComboPadrao(this, lookUpFamilia, typeof(frmFamilia), CarregarFamilias, null, null);
-            Util.CarregarComboPadrao(this, lookUpSubgrupo, typeof(frmSubgrupoProduto), CarregarSubgrupos, null, null);
+            Util.CarregarComboPadrao(this, lookUpSubgrupo, typeof(Views.Estoque.frmProdutoSubgrupo), CarregarSubgrupos, null, null);
             // Three flags passed through to the supplier lookup loader.
             object[] parametrosFornecedor = new object[] { true, true, true };
             Util.CarregarComboPadrao(this, lookUpFornecedor, typeof(frmCorrentista), CarregarFornecedores, parametrosFornecedor, null);
