@@ -19,7 +19,7 @@ namespace Gestor
             // so a normal Show keeps whatever values they already hold.
             if (forcarEmissao)
             {
-                this.FormClosing += new FormClosingEventHandler(frmNotaFiscal_FormClosing);
+                this.FormClosing += new FormClosingEventHandler(OnFormClosing);
                 this.emissaoOpcaoUm = IntConstants.GetIndex(201056) != 0;
                 this.emissaoOpcaoDois = IntConstants.GetIndex(201060) != 0;
                 this.emissaoOpcaoTres = IntConstants.GetIndex(201064) != 0;
@@ -286,7 +286,7 @@ namespace Gestor
             // The pending flag is set after the base cancel runs, and the window state is
             // refreshed only once the flag is in place.
             cancelamentoPendente = IntConstants.GetIndex(201052) != 0;
-            AtualizarEstado();
+            AtualizarNavegador();
         }
 
         #endregion

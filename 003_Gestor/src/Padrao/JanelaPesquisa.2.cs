@@ -13,5 +13,10 @@ namespace Gestor.Padrao
         {
             CarregarLayoutGrid();
         }
+
+        /// <summary>Refaz a pesquisa com os filtros da tela (as telas derivadas chamam Pesquisar).</summary>
+        public void Pesquisar() { InicializarDados(); }
+
+        public void RecarregarDados() { InicializarDados(); }
     }
 }
