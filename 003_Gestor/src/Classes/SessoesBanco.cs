@@ -105,6 +105,11 @@ namespace Gestor
         public static void Current(Action<ISession> acao) { SessionFactory.ExecutarEmTransacao(acao); }
     }
 
+    public static class CGlobal
+    {
+        public static ISession GetCurrentSession() { return SessionFactory.GetSession(); }
+    }
+
     public class SessaoAtual
     {
         public static ISession Instance => SessionFactory.GetSession();

@@ -139,11 +139,11 @@ namespace Gestor.Controllers
                                 if (numerodeitensInt > 0)
                                 {
                                     var x = dados.LastOrDefault() as ModeloPadraoMercos;
-                                    // The last item's AlteradoEm is the lower bound for the next
+                                    // The last item's UltimaAlteracao is the lower bound for the next
                                     // page, so the list must come ordered by change time. A T that
                                     // is not a ModeloPadraoMercos throws here and is rewrapped
                                     // below with the model name.
-                                    DateTime? ultimaAlteracao2 = x == default ? throw new Exception("Modelo não suportado") : x.AlteradoEm;
+                                    DateTime? ultimaAlteracao2 = x == default ? throw new Exception("Modelo não suportado") : x.UltimaAlteracao;
                                     continuar = numerodeitensInt > 0;
                                     url_ult_alt = endpoint + $"?ultima_alteracao_min={ultimaAlteracao2?.ToString()}";
                                 }
@@ -185,7 +185,7 @@ namespace Gestor.Controllers
                 var responseJson = Newtonsoft.Json.JsonConvert.DeserializeObject<ThrottlingResponseMercos>(content);
                 if(responseJson !=null)
                 {
-                    int espera = Convert.ToInt32(responseJson.Time_Remaining) * 1000;
+                    int espera = Convert.ToInt32(responseJson.TempoAtePermitirNovamente) * 1000;
                     if(espera>1)
                     {
 

@@ -94,7 +94,7 @@ namespace Gestor.Ferramentas
 
             if (objeto != null)
             {
-                var porcentagem = objeto.AliquotaEstadual + objeto.AliquotaMunicipal + objeto.AliquotaNacional;
+                var porcentagem = objeto.ImpostosEstaduais + objeto.ImpostosMunicipais + objeto.ImpostosFederais;
 
                 if (porcentagem > 0)
                     return (valorLiquido * porcentagem / 100).Arredondar(2);
