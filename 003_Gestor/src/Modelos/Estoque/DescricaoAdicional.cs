@@ -26,19 +26,21 @@ namespace Gestor.Modelos.Estoque
             set { _descricao = value; }
         }
 
+        public virtual bool Ativo { get; set; }
+
         public static System.Collections.IEnumerable Listar(string filtro = "")
         {
             System.Data.IDbConnection dbConnection = Gestor.DAL.SessionManager.CurrentSession.Connection;
             // Column and table names come from nameof, so renaming the property or class renames
             // the SQL identifiers too.
-            string sql = $"SELECT {nameof(ID)}, {nameof(Descricao)} FROM {nameof(DescricaoAdicional)} WHERE {nameof(Ativo)} = 1";
+            string sql = $"SELECT {nameof(Id)}, {nameof(Descricao)} FROM {nameof(DescricaoAdicional)} WHERE {nameof(Ativo)} = 1";
             return dbConnection.Query<DescricaoAdicional>(sql);
         }
 
         public static DescricaoAdicional carregarPorId(int id)
         {
             System.Data.IDbConnection dbConnection = Gestor.DAL.SessionManager.CurrentSession.Connection;
-            string sql = $"SELECT {nameof(ID)}, {nameof(Descricao)} FROM {nameof(DescricaoAdicional)} WHERE {nameof(Ativo)} = 1";
+            string sql = $"SELECT {nameof(Id)}, {nameof(Descricao)} FROM {nameof(DescricaoAdicional)} WHERE {nameof(Ativo)} = 1";
             // All active rows are fetched and filtered in memory; an inactive or unknown id gives
             // null.
             var resultado = dbConnection.Query<DescricaoAdicional>(sql).Where(x => x.Id == id).FirstOrDefault();

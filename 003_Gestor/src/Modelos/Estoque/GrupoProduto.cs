@@ -13,6 +13,9 @@ using System.Linq;
 
 namespace Gestor.Modelos.Estoque 
 {
+	using Conexao = Cybevia.Framework.NHibernate.Conexao;
+	using Banco = Cybevia.Framework.NHibernate.Banco;
+
 	public class GrupoProduto : Modelo, IRegistroExclusao, ISelecaoRegistro
 	{	
 		private bool _Selecionado;

@@ -33,11 +33,11 @@ namespace Gestor.Models.Estoque
             Situacao = SituacaoAjusteEstoqueEnum.Em_Aberto;
             // The configured default replaces the fallback only when it parses to a number greater
             // than zero; a non-numeric, zero or negative setting keeps the fallback.
-            if (Params.Settings.PadraoTipoMovimentacaoAjusteId.ToIntNullable().HasValue)
+            if (Params.Settings.PadraoTipoMovimentacaoAjusteId.ToNullInt().HasValue)
             {
-                if (Params.Settings.PadraoTipoMovimentacaoAjusteId.ToIntNullable() > 0)
+                if (Params.Settings.PadraoTipoMovimentacaoAjusteId.ToNullInt() > 0)
                 {
-                    TipoMovimentacaoId = Params.Settings.PadraoTipoMovimentacaoAjusteId.ToIntNullable().Value;
+                    TipoMovimentacaoId = Params.Settings.PadraoTipoMovimentacaoAjusteId.ToNullInt().Value;
                 }
             }
 

@@ -48,14 +48,14 @@ namespace Gestor.Models.Estoque
         /// <summary>
         /// Setting EmpresaId through its property raises a change notice during construction,
         /// before any screen can be listening, so the record starts tied to whatever
-        /// Sistema.EmpresaAtual holds at that moment.
+        /// AcessoDados.EmpresaId holds at that moment.
         /// </summary>
         public MovEstoque()
         {
             // ListaItens starts empty rather than null, so callers can add items straight away; it
             // stays non-null only while no one assigns null to it.
             this.ListaItens = new List<MovEstoqueItem>();
-            this.EmpresaId = Sistema.EmpresaAtual;
+            this.EmpresaId = AcessoDados.EmpresaId;
         }
 
         [Column("tipo")]

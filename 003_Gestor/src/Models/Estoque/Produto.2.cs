@@ -999,6 +999,25 @@ namespace Gestor.Models.Estoque
             }
         }
 
+        /// <summary>Conta de custo do produto (percentuais usados no cálculo do custo composto).</summary>
+        [NotMapped]
+        public ContaCusto ContaCusto { get; set; } = new ContaCusto();
+
+        [NotMapped]
+        public decimal ValorDesconto { get; set; }
+
+        /// <summary>Crédito de PIS sobre o valor de compra (alíquota AliqPisDif).</summary>
+        public decimal GetValorCredPIS()
+        {
+            return ValorCompra * AliqPisDif / 100;
+        }
+
+        /// <summary>Crédito de COFINS sobre o valor de compra (alíquota AliqCofinsDif).</summary>
+        public decimal GetValorCredCOFINS()
+        {
+            return ValorCompra * AliqCofinsDif / 100;
+        }
+
         /// <summary>
         /// Returns the promotional price when the test against zero passes, and ValorVenda
         /// otherwise. With no promotion set, the field's default of zero falls through to the
