@@ -62,6 +62,7 @@ namespace Gestor
     public static class Datas
     {
         public static DateTime Agora() { return DateTime.Now; }
+        public static DateTime ObterDataServidor() { return Dapper.SqlMapper.ExecuteScalar<DateTime>(Conexao.GetConexao(), "SELECT NOW()"); }
     }
 
     public static class ExtensoesModelos

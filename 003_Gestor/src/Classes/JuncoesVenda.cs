@@ -36,3 +36,17 @@ namespace Gestor.Modelos
         public static string Get(int indice) { return StringExt.Get(indice); }
     }
 }
+
+namespace Gestor
+{
+    public static class ConversorUtil
+    {
+        /// <summary>
+        /// Data e hora como o banco as grava (sem frações de segundo); sem hora, só a data.
+        /// </summary>
+        public static DateTime ConverterDataHora(DateTime data, bool comHora = true)
+        {
+            return comHora ? new DateTime(data.Year, data.Month, data.Day, data.Hour, data.Minute, data.Second) : data.Date;
+        }
+    }
+}

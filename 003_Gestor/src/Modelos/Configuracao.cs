@@ -1428,6 +1428,8 @@ namespace Gestor.Modelos
 
 			}
 		}
+		public virtual string DistribuidoraPetroleo { get; set; }
+		public virtual bool ValorIbpt() { return PercentualPadraoIBPT > 0; }
 		public virtual decimal PercentualPadraoIBPT
 		{
 			get
