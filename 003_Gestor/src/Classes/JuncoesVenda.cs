@@ -35,6 +35,15 @@ namespace Gestor.Modelos
     {
         public static string Get(int indice) { return StringExt.Get(indice); }
     }
+
+    /// <summary>
+    /// Consultas SQL pelo número: os textos estão ocultos, como os de StringTable.
+    /// </summary>
+    public partial class SQLs
+    {
+        public static SQLs Instancia() { return new SQLs(); }
+        public string obterConsulta(int indice) { return Singletons.StringTable.GetString(indice); }
+    }
 }
 
 namespace Gestor
@@ -48,5 +57,16 @@ namespace Gestor
         {
             return comHora ? new DateTime(data.Year, data.Month, data.Day, data.Hour, data.Minute, data.Second) : data.Date;
         }
+    }
+}
+
+namespace Gestor.Classes
+{
+    public static class Tools
+    {
+        /// <summary>
+        /// O texto alinhado à direita em tamanho caracteres, completado à esquerda com caractere.
+        /// </summary>
+        public static string StrZero(string texto, int tamanho, char caractere) { return texto.PadLeft(tamanho, caractere); }
     }
 }

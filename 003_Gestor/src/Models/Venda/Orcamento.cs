@@ -44,7 +44,7 @@ namespace Gestor.Models.Venda
                 {
                     ClienteId = EmpresaHelper.EmpresaPadrao().ClientePadrao.Id;
                     EntregaTelefoneCliente = EmpresaHelper.EmpresaPadrao().ClientePadrao.Telefone;
-                    ClienteNome = EmpresaHelper.EmpresaPadrao().ClientePadrao.NomePessoa;
+                    ClienteNome = EmpresaHelper.EmpresaPadrao().ClientePadrao.RazaoSocial;
                 }
             }
 
@@ -654,7 +654,7 @@ namespace Gestor.Models.Venda
                     var clienteId = ClienteId;
 
                     if (clienteId != null)
-                        _cliente = new CRUDController().Get<Pessoa>(clienteId);
+                        _cliente = new CRUDController().Get<Pessoa>(clienteId.Value);
                 }
 
                 return _cliente;
@@ -689,7 +689,7 @@ namespace Gestor.Models.Venda
                     // The delivery phone takes the customer's mobile number here. The constructor
                     // uses the default customer's landline instead.
                     EntregaTelefoneCliente = value.Celular;
-                    ClienteNome = value.NomePessoa;
+                    ClienteNome = value.RazaoSocial;
                 }
             }
         }
@@ -702,8 +702,8 @@ namespace Gestor.Models.Venda
                 // registered customer fall back to "Consumidor". Cliente is read once per field,
                 // but it is cached after the first load.
                 if (ClienteId > 0 && ClienteId != null)
-                    return $@"{Cliente.NomePessoa}
-{Cliente.CpfCnpj}
+                    return $@"{Cliente.RazaoSocial}
+{Cliente.CNPJ_CPF}
 {Cliente.Telefone} / {Cliente.Celular}
 {Cliente.Email}
 ";
@@ -852,12 +852,12 @@ namespace Gestor.Models.Venda
                     {
                         // Each read of this text queries the user who closed the table, so it
                         // costs one lookup per display while the table is locked.
-                        var pessoa = new CRUDController().Get<Pessoa>(UsuarioFechamentoId);
+                        var pessoa = new CRUDController().Get<Pessoa>(UsuarioFechamentoId.Value);
 
                         // The holder line is added only when that record still exists. Otherwise
                         // the text ends at "mesa está".
                         if (pessoa != null)
-                            str1 += $" {Environment.NewLine} com {pessoa.Id} - {pessoa.NomePessoa}";
+                            str1 += $" {Environment.NewLine} com {pessoa.Id} - {pessoa.RazaoSocial}";
                     }
 
                     return str1;
@@ -902,7 +902,7 @@ namespace Gestor.Models.Venda
             {
                 // An empty string fails this check in the same way as null.
                 if (string.IsNullOrEmpty(NumeroDocFiscal))
-                    context.AdicionarErro($"Não é possível converter um orçamento ou encomenda sem o ID do orçamento.");
+                    context.AddResult($"Não é possível converter um orçamento ou encomenda sem o ID do orçamento.");
             }
         }
     }
