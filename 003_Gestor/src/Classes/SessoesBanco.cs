@@ -186,4 +186,9 @@ namespace Gestor.Modelos
 
         public ISession Current => SessionFactory.GetSession();
     }
+
+    public static class DAOBase
+    {
+        public static ISession ObterSessao() { return SessionFactory.GetSession(); }
+    }
 }

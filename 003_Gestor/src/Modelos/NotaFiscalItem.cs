@@ -676,12 +676,12 @@ namespace Gestor.Modelos
                 BaseIRRF = 0;
                 ValorIRRF = 0;
 
-                string serie = NotaFiscal?.NotaFiscalSerie?.Serie;
+                string serie = NotaFiscal?.Serie?.Serie;
                 TributoTipoMovimentacao tipoMovimentacao = TributoTipoMovimentacao.Obter(Tributo, NotaFiscal.TipoMovimentacao);
                 TributoTipoMovimentacaoRegra regraMovimentacao = null;
                 // An empty destination UF is treated as an in-state sale, using the company's own
                 // UF.
-                string uf = !string.IsNullOrEmpty(NotaFiscal.UFDestinatario) ? NotaFiscal.UFDestinatario : AppInfo.Configuracao.UF;
+                string uf = !string.IsNullOrEmpty(NotaFiscal.DestinatarioUf) ? NotaFiscal.DestinatarioUf : AppInfo.Configuracao.UF;
 
                 // A series type starting with "E" reads the entry rules; anything else reads the
                 // exit rules. Tipo must be non-empty, or Substring throws.
@@ -965,16 +965,16 @@ namespace Gestor.Modelos
 
                     // Without an invoice or a destination UF, the Tributo rate is used. For
                     // another UF a per-UF row is preferred and the Tributo rate is the fallback.
-                    if (NotaFiscal != null && !string.IsNullOrEmpty(NotaFiscal.UFDestinatario))
+                    if (NotaFiscal != null && !string.IsNullOrEmpty(NotaFiscal.DestinatarioUf))
                     {
-                        if (NotaFiscal.UFDestinatario == AppInfo.Configuracao.UF)
+                        if (NotaFiscal.DestinatarioUf == AppInfo.Configuracao.UF)
                         {
                             AliquotaICMS = Tributo.AliquotaICMS;
                         }
                         else
                         {
                             tributoAliquota = DAOBase.ObterSessao().CreateCriteria<TributoAliquota>()
-                                .Add(Restrictions.Eq(AliquotaProperties.UF, NotaFiscal.UFDestinatario))
+                                .Add(Restrictions.Eq(AliquotaProperties.UF, NotaFiscal.DestinatarioUf))
                                 .Add(Restrictions.Eq(AliquotaProperties.Tributo, Tributo))
                                 .SetMaxResults(1)
                                 .UniqueResult<TributoAliquota>();
@@ -1073,7 +1073,7 @@ namespace Gestor.Modelos
                             {
                                 tributoAliquota = DAOBase.ObterSessao().CreateCriteria<TributoAliquota>()
                                     .Add(Restrictions.Eq(AliquotaProperties.Tributo, Tributo))
-                                    .Add(Restrictions.Eq(AliquotaProperties.UF, NotaFiscal.UFDestinatario))
+                                    .Add(Restrictions.Eq(AliquotaProperties.UF, NotaFiscal.DestinatarioUf))
                                     .SetMaxResults(1)
                                     .UniqueResult<TributoAliquota>();
 
@@ -1130,7 +1130,7 @@ namespace Gestor.Modelos
 
         public override string ToString()
         {
-            return ID.ToString() + "-" + Descricao;
+            return Id.ToString() + "-" + Descricao;
         }
         /// <summary>
         /// Writes only the core price and tax columns; interstate split, ST credit, IRRF and the
