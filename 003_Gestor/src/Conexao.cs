@@ -189,6 +189,9 @@ namespace Gestor
         /// </summary>
         public static NHibernate.ISession ObterAberta() { return SessionFactory.GetSession(); }
         public static IDbConnection ObterAbertaFiltrada() { return GetConexao(); }
+        public static NHibernate.ISession AbrirSessao() { return SessionFactory.OpenSession(); }
+        public static NHibernate.ISessionFactory GetInstance() { return SessionFactory.GetFactory(); }
+        public static string ObterStringConexao(bool incluirBanco) { return SessionFactory.RetornarConnectionString(incluirBanco); }
 
         public static IDbConnection GetConexao()
         {

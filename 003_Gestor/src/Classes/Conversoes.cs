@@ -5,6 +5,11 @@ namespace Gestor
     public static class Conversao
     {
         public static decimal Arredondar(decimal valor, int decimais, bool truncar) { return valor.ToTruncar(decimais, truncar); }
+
+        /// <summary>
+        /// O valor como texto no formato dado (vazio: o formato padrão do tipo).
+        /// </summary>
+        public static string ConverterAlgumaCoisaEmString<T>(ref T valor, string formato = "") where T : System.IFormattable { return valor.ToString(formato == "" ? null : formato, null); }
     }
 
     public static class Utilitario

@@ -1013,18 +1013,18 @@ namespace Gestor.Modelos
                 boletoRemessaInstrucao2.Boleto = this;
                 // The notifying variant of the due-date change occurrence is used, so the bank is
                 // asked to inform the payer as well.
-                boletoRemessaInstrucao2.TipoOcorrencia = TipoOcorrenciaEnum.AlterarVencimentoTituloNotificar;
+                boletoRemessaInstrucao2.CodigoInstrucao = TipoOcorrenciaEnum.AlterarVencimentoTituloNotificar;
                 // The date travels as text in Parametro. The format comes from
                 // ConverterAlgumaCoisaEmString with an empty format argument, so whatever reads
                 // Parametro later must parse that same format. The argument is passed by ref, so
                 // the local copy is what gets converted.
-                boletoRemessaInstrucao2.Parametro = Conversao.ConverterAlgumaCoisaEmString(ref dataVencimento, "");
+                boletoRemessaInstrucao2.ValorInstrucao = Conversao.ConverterAlgumaCoisaEmString(ref dataVencimento, "");
                 // Assigned to the outer variable only after it is fully built, so the catch logs
                 // the instruction as it stood just before Create.
                 boletoRemessaInstrucao = boletoRemessaInstrucao2;
                 // Persists right away. A failure here is logged with the date and the instruction,
                 // then rethrown, so the caller decides about any transaction rollback.
-                Banco.BoletoRemessaInstrucao.Create(boletoRemessaInstrucao);
+                Sessao.Save(boletoRemessaInstrucao);
             }
             catch (Exception ex)
             {
@@ -1047,15 +1047,15 @@ namespace Gestor.Modelos
             {
                 BoletoRemessaInstrucao boletoRemessaInstrucao2 = new BoletoRemessaInstrucao();
                 boletoRemessaInstrucao2.Boleto = this;
-                boletoRemessaInstrucao2.TipoOcorrencia = TipoOcorrenciaEnum.AlterarValorTitulo;
+                boletoRemessaInstrucao2.CodigoInstrucao = TipoOcorrenciaEnum.AlterarValorTitulo;
                 // The amount is stored as text, using the converter's default decimal format
                 // because no format argument is given. The remittance side has to read Parametro
                 // with that same format.
-                boletoRemessaInstrucao2.Parametro = Conversao.ConverterAlgumaCoisaEmString(ref valor);
+                boletoRemessaInstrucao2.ValorInstrucao = Conversao.ConverterAlgumaCoisaEmString(ref valor);
                 boletoRemessaInstrucao = boletoRemessaInstrucao2;
                 // Saved at once through Banco. Any error is logged along with the requested amount
                 // and then rethrown.
-                Banco.BoletoRemessaInstrucao.Create(boletoRemessaInstrucao);
+                Sessao.Save(boletoRemessaInstrucao);
             }
             catch (Exception ex)
             {
