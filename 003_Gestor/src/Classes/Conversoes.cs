@@ -5,6 +5,11 @@ namespace Gestor
     public static class Conversao
     {
         public static decimal Arredondar(decimal valor, int decimais, bool truncar) { return valor.ToTruncar(decimais, truncar); }
+        public static string ObterCaminhoArquivoTemp() { return System.IO.Path.GetTempFileName(); }
+        /// <summary>
+        /// Texto localizado (arquivo, número); sem tabela de textos, a própria chave.
+        /// </summary>
+        public static string Localizacao(string arquivo, int numero) { return arquivo + ":" + numero; }
 
         /// <summary>
         /// O valor como texto no formato dado (vazio: o formato padrão do tipo).
@@ -15,6 +20,11 @@ namespace Gestor
     public static class Utilitario
     {
         public static decimal Arredondar(decimal valor, int decimais, bool truncar) { return valor.ToTruncar(decimais, truncar); }
+        public static string ObterCaminhoArquivoTemp() { return System.IO.Path.GetTempFileName(); }
+        /// <summary>
+        /// Texto localizado (arquivo, número); sem tabela de textos, a própria chave.
+        /// </summary>
+        public static string Localizacao(string arquivo, int numero) { return arquivo + ":" + numero; }
     }
 
     public static class Conversor

@@ -18,15 +18,15 @@ namespace Gestor.Modelos
 			try
 			{
 				MimeMessage email = new MimeMessage();
-				email.From.Add(new MailboxAddress(contaEmail.Email));
-				email.To.Add(new MailboxAddress(destinatario));
-				email.Subject = string.Format("TESTE", NumeroNota);
+				email.From.Add(MailboxAddress.Parse(contaEmail.Usuario));
+				email.To.Add(MailboxAddress.Parse(destinatario));
+				email.Subject = string.Format("TESTE", Numero);
 
 				BodyBuilder mensagem = new BodyBuilder();
 
-				if (!string.IsNullOrEmpty(contaEmail.EmailRodape))
+				if (!string.IsNullOrEmpty(contaEmail.ConteudoMensagem))
 				{
-					mensagem.TextBody = NormalizarEndereco(contaEmail.EmailRodape);
+					mensagem.TextBody = NormalizarEndereco(contaEmail.ConteudoMensagem);
 				}
 
 				// enviar DANFE em PDF
@@ -46,7 +46,7 @@ namespace Gestor.Modelos
 							// be closed as soon as the attachment is built.
 							using (FileStream stream = File.Open(arquivoDANFE, FileMode.Open))
 							{
-								mensagem.Attachments.Add(string.Format(Utilitario.Localizacao("Modelos/NotaFiscal.cs", 700), NumeroNota, Utilitario.Localizacao("Modelos/NotaFiscal.cs", 701)), stream);
+								mensagem.Attachments.Add(string.Format(Utilitario.Localizacao("Modelos/NotaFiscal.cs", 700), Numero, Utilitario.Localizacao("Modelos/NotaFiscal.cs", 701)), stream);
 							}
 						}
 						else
@@ -63,7 +63,7 @@ namespace Gestor.Modelos
 				// enviar XML
 				if (enviarXML)
 				{
-					string conteudoXML = ObterXML();
+					string conteudoXML = XML;
 					string caminhoXML = Utilitario.ObterCaminhoArquivoTemp();
 
 					// gravar XML em arquivo temporario
@@ -96,8 +96,8 @@ namespace Gestor.Modelos
 				{
 					// The port setting is named for SSL, but the connection is opened with
 					// STARTTLS, so the server must accept an upgrade on that port.
-					clienteSMTP.Connect(contaEmail.Host, contaEmail.PortaSSL, SecureSocketOptions.StartTls);
-					clienteSMTP.Authenticate(contaEmail.Email, contaEmail.Senha);
+					clienteSMTP.Connect(contaEmail.Servidor, contaEmail.Porta, SecureSocketOptions.StartTls);
+					clienteSMTP.Authenticate(contaEmail.Usuario, contaEmail.Senha);
 					clienteSMTP.Send(email);
 					clienteSMTP.Disconnect(true);
 				}
@@ -114,8 +114,8 @@ namespace Gestor.Modelos
 		{
 			try
 			{
-				rodape = rodape.Replace(Utilitario.Localizacao("Modelos/NotaFiscal.cs", 789), NomeDestinatario);
-				rodape = rodape.Replace(Utilitario.Localizacao("Modelos/NotaFiscal.cs", 808), NumeroNota);
+				rodape = rodape.Replace(Utilitario.Localizacao("Modelos/NotaFiscal.cs", 789), DestinatarioNome);
+				rodape = rodape.Replace(Utilitario.Localizacao("Modelos/NotaFiscal.cs", 808), Numero);
 				return rodape;
 			}
 			catch (Exception x)
@@ -152,12 +152,12 @@ namespace Gestor.Modelos
 
 				try
 				{
-					foreach (NotaFiscalItem item in NotaFiscalItem)
+					foreach (NotaFiscalItem item in Items)
 						sessao.Delete(item);
 
 					// Installments are only removed from the collection here. Their deletion
 					// relies on the mapping of that collection.
-					NotaFiscalFatura.Clear();
+					Faturas.Clear();
 
 					sessao.Delete(this);
 
@@ -214,20 +214,20 @@ namespace Gestor.Modelos
 
 				try
 				{
-					foreach (NotaFiscalItem item in NotaFiscalItem)
+					foreach (NotaFiscalItem item in Items)
 					{
 						// Items and installments that have no owner are linked to this invoice
 						// before they are saved, so new lines keep their parent.
-						if ((object)item.NotaFiscalOriginal == null)
-							item.NotaFiscalOriginal = this;
+						if ((object)item.NotaFiscal == null)
+							item.NotaFiscal = this;
 
 						sessao.SaveOrUpdate(item);
 					}
 
-					foreach (NotaFiscalFatura item in NotaFiscalFatura)
+					foreach (NotaFiscalFatura item in Faturas)
 					{
-						if ((object)item.NotaFiscalOriginal == null)
-							item.NotaFiscalOriginal = this;
+						if ((object)item.NotaFiscal == null)
+							item.NotaFiscal = this;
 
 						sessao.SaveOrUpdate(item);
 					}
@@ -269,9 +269,9 @@ namespace Gestor.Modelos
 			try
 			{
 				// With no fiscal code, the existing complementary note is left unchanged.
-				if((object)CodigoFiscal != null)
+				if((object)MensagemFiscal != null)
 				{
-					ObsCpl = CodigoFiscal.Observacao;
+					InformacoesComplementares = MensagemFiscal.Mensagem;
 				}
 			}
 			catch (Exception x)
