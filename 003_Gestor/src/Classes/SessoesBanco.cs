@@ -189,4 +189,9 @@ namespace Gestor.Modelos
         public IDbConnection CreateConnectionDapper() { return Gestor.Conexao.GetConexao(); }
         public void CloseConnectionDapper() { Gestor.Conexao.GetConexao().Close(); }
     }
+
+    public static class DAOBase
+    {
+        public static ISession ObterSessao() { return SessionFactory.GetSession(); }
+    }
 }
