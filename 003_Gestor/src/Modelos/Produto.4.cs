@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using NHibernate.Criterion;
 using Gestor.Interfaces;
 
-using static Gestor.Entidades.EnumResources;
 
 using System.Data.SqlClient;
 using NHibernate.SqlCommand;
@@ -29,8 +28,12 @@ namespace Gestor.Modelos
 		public virtual string CodigoBeneficioFiscal{ get { return codigoBeneficioFiscal2; } set { codigoBeneficioFiscal2 = value; } }
 		public virtual decimal AliquotaIRRF{ get { return aliquotaIrrf; } set { aliquotaIrrf = value; } }
 
+		/// <summary>Estado da venda em curso: preço promocional escolhido e se o valor pode ser alterado.</summary>
+		public virtual bool SubstituirPromocao { get; set; }
+		public virtual bool PermiteAlterarValor { get; set; }
+
 		public virtual void RecalcularValorVendaProduto(decimal valorCusto, decimal margemLucro){
-			this.ValorPrecoVenda = RecalcularValorVenda(valorCusto, margemLucro);
+			this.ValorVenda = RecalcularValorVenda(valorCusto, margemLucro);
 		}
 		/// <summary>
 		/// Markup on cost: cost 80, margin 25 gives 80 + 80*25/100 = 100.00, rounded to 2 places. A
@@ -47,7 +50,7 @@ namespace Gestor.Modelos
 		public virtual void RecalcularMagemLucroProduto(decimal valorCusto, decimal valorVenda){
 			if(valorCusto == 0)
 				return;
-			this.PercentualMargemLucro = RecalcularMargemLucro(valorCusto, valorVenda);
+			this.MargemLucro = RecalcularMargemLucro(valorCusto, valorVenda);
 		}
 		/// <summary>
 		/// Inverse of RecalcularValorVenda: cost 80, sale 100 gives 100*100/80 - 100 = 25.00. A
@@ -59,7 +62,7 @@ namespace Gestor.Modelos
 			return 0;
 		}
 		public virtual void RecalcularValorCustoProduto(){
-			this.ValorPrecoCusto = RecalcularValorCusto(this.ValorPrecoCompra, this.PercentualCusto);
+			this.ValorCusto = RecalcularValorCusto(this.ValorCompra, this.PercentualCusto);
 		}
 		/// <summary>
 		/// Same markup rule as the sale price: purchase 50, percentage 10 gives 55.00. The result
@@ -77,7 +80,7 @@ namespace Gestor.Modelos
 		public static decimal RecalcularPercentualCusto(decimal valorCompra, decimal valorCusto, decimal qtdCasas = 4){
 			decimal retorno = default;
 			retorno = ((valorCusto / valorCompra) * 100) - 100;
-			return Math.Round(retorno, qtdCasas.AsInteger());
+			return Math.Round(retorno, qtdCasas.ToInt());
 		}
 		/// <summary>
 		/// Runs before saving and rejects a product with no owning company.
@@ -95,7 +98,7 @@ namespace Gestor.Modelos
 			string nl = "\n";
 			retorno = this.GetHashCode();
 			return nl +
-				$"Nome: {this.Nome}" + nl +
+				$"Nome: {this.Descricao}" + nl +
 				$"HashCode: {retorno}";
 		}
 		
@@ -104,7 +107,7 @@ namespace Gestor.Modelos
 		/// matches.
 		/// </summary>
 		public static Produto CarregarProduto(int codigoProduto){
-			return SessoesDB.criar()
+			return Sessao.Obter()
 				.CreateCriteria<Produto>()
 				.Add(Restrictions.Eq("Id", codigoProduto))
 				.UniqueResult<Produto>();
@@ -118,7 +121,7 @@ namespace Gestor.Modelos
 		/// <param name="cliente">Se deve verificar se existe preco especial para o cliente enviado dentro das configurações antes(opcional, padrão null)</param>
 		public virtual decimal RetornarValorVenda(bool utilizarPromocao = false, bool validouValorPromocional = false, Correntista cliente = null)
 		{
-			ISession session = SessoesDB.criar();
+			ISession session = Sessao.Obter();
 			if (AppInfo.Configuracao.DataHoraPromocoesUtilizadas)
 			{
 				// Both ranges test DataFim against the same instant, so their conjunction only
@@ -157,26 +160,26 @@ namespace Gestor.Modelos
 					if (validouValorPromocional)
 					{
 						if(utilizarPromocao)
-							return promocao.Valor;
+							return promocao.ValorVenda;
 					}
 					else
 					{
 						if(AppInfo.Configuracao.AplicarPrecoPromocionalAutomatico){
-							SubstituirPromocao = promocao.Promocao.Codigo != 0;
+							SubstituirPromocao = promocao.Promocao.Id != 0;
 							this.PermiteAlterarValor = promocao.Promocao.PermitirAlterarValor;
-							return promocao.Valor;
+							return promocao.ValorVenda;
 						} 
 
 						// Blocking dialog on the UI thread. Answering No sets SubstituirPromocao
 						// false and PermiteAlterarValor true, then continues to the per-client
 						// price.
-						if(MessageBox.Show("Produto em promoção, deseja utilizar o preco promocional?\nPreco de Venda: " + this.ValorPrecoVenda.ToString("N0") +
-							"\nPreco Promocional: " + promocao.Valor.ToString("N0"), "Preco Promocional"
+						if(MessageBox.Show("Produto em promoção, deseja utilizar o preco promocional?\nPreco de Venda: " + this.ValorVenda.ToString("N0") +
+							"\nPreco Promocional: " + promocao.ValorVenda.ToString("N0"), "Preco Promocional"
 							, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 						{
 							SubstituirPromocao = true;
 							this.PermiteAlterarValor = false;
-							return promocao.Valor;
+							return promocao.ValorVenda;
 						}
 						SubstituirPromocao = false;
 						this.PermiteAlterarValor = true;
@@ -195,10 +198,10 @@ namespace Gestor.Modelos
 					.UniqueResult<CorrentistaPreco>();
 
 				if (precoCliente != null)
-					return precoCliente.ValorPrecoVenda;
+					return precoCliente.ValorVenda;
 			}
 		
-			return this.ValorPrecoVenda;
+			return this.ValorVenda;
 		}
 		
 	}

@@ -111,8 +111,8 @@ namespace Gestor.Modelos
         {
             // The three collections start empty rather than null, so code that adds to or walks a
             // new product's lists needs no null check before it is saved.
-            this.Composicao = new List<ProdutoComposicao>();
-            this.DescricoesAdicionais = new List<ProdutoDescricaoAdicional>();
+            this.Composicoes = new List<ProdutoComposicao>();
+            this.DescricaoAdicionais = new List<ProdutoDescricaoAdicional>();
             this.Unidades = new List<ProdutoUnidade>();
             // The default ICMS, PIS and COFINS tax situation codes and the CFOP are read from the
             // shared string table, so a new record always carries a code for each of them.
@@ -239,6 +239,18 @@ namespace Gestor.Modelos
         /// Lista de unidades de venda do produto.
         /// </summary>
         public virtual IList<ProdutoUnidade> Unidades { get; set; }
+
+        public virtual string CodigoTributarioIcms { get { return codigoTributarioIcms; } set { codigoTributarioIcms = value; } }
+        public virtual string CodigoTributarioPis { get { return codigoTributarioPis; } set { codigoTributarioPis = value; } }
+        public virtual string CodigoTributarioCofins { get { return codigoTributarioCofins; } set { codigoTributarioCofins = value; } }
+        public virtual string Cfop { get { return cfop; } set { cfop = value; } }
+        public virtual DateTime? InicioPromocao { get { return inicioPromocao; } set { inicioPromocao = value; } }
+        public virtual DateTime? FimPromocao { get { return fimPromocao; } set { fimPromocao = value; } }
+
+        /// <summary>
+        /// Empresa dona do produto (a da configuração em uso quando o produto é criado).
+        /// </summary>
+        public virtual Empresa Empresa { get; set; }
         #endregion
     }
 }
