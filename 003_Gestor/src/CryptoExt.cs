@@ -72,5 +72,19 @@ namespace Gestor
 
             return Encoding.UTF8.GetString(decryptedBytes, 0, decryptedCount).TrimEnd('\0');
         }
+
+        /// <summary>
+        /// O hash MD5 do texto (UTF-8) em hexadecimal minúsculo, com que a senha é conferida.
+        /// </summary>
+        public static string GetMd5Hash(this string texto)
+        {
+            using (var md5 = MD5.Create())
+            {
+                var sb = new StringBuilder();
+                foreach (var b in md5.ComputeHash(Encoding.UTF8.GetBytes(texto)))
+                    sb.Append(b.ToString("x2"));
+                return sb.ToString();
+            }
+        }
     }
 }

@@ -4,11 +4,12 @@ using FluentNHibernate.Mapping;
 using NHibernate;
 
 using Gestor.Interfaces;
+using Gestor.Enums;
 
 namespace Gestor.Modelos
 {
     /// <summary>
-    /// Accounts-payable entry; only entries whose Carga is Compra or CompraSped can delete
+    /// Accounts-payable entry; only entries whose Origem is a purchase (MovimentacaoEstoque) can delete
     /// themselves.
     /// </summary>
     public class Pagar : ReceberPagar, IRegistroExclusao
@@ -79,10 +80,10 @@ namespace Gestor.Modelos
             {
                 // Checked inside the try so the refusal also rolls back the already-opened
                 // transaction.
-                if (this.Carga != Cargas.Compra && this.Carga != Cargas.CompraSped)
+                if (this.Origem != OrigemReceberPagarEnum.MovimentacaoEstoque)
                     throw new Exception("A parcela não pode ser removida!\nSomente parcelas de compras podem ser removidas!");
 
-                DAOFactory.FabricarPagar().Excluir(sessao, this);
+                sessao.Delete(this);
 
                 transacao.Commit();
                 exclusao = true;

@@ -53,7 +53,7 @@ namespace Gestor.Views.Permissao
             catch (Exception e)
             {
                 txtSenha.Clear();
-                Exibir.Erro("Falha ao validar o login do usuario!", e.Message);
+                Alerta.Erro("Falha ao validar o login do usuario!", e.Message);
             }
         }
 
