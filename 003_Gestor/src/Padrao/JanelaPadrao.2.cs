@@ -72,7 +72,7 @@ namespace Gestor.Padrao
             new RelatorioController().ImprimirRelatorioPadrao(NomeModelo, registro.Id, RelatorioPadrao);
         }
 
-        public void ImprimirRelatorio()
+        public virtual void ImprimirRelatorio()
         {
             AbrirRelatorioSql(false);
         }

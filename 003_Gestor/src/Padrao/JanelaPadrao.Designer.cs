@@ -2,7 +2,7 @@ namespace Gestor.Padrao
 {
     partial class JanelaPadrao
     {
-        private System.ComponentModel.IContainer components = null;
+        protected System.ComponentModel.IContainer components = null;
         public System.Windows.Forms.BindingSource bsDados;
         public DevExpress.XtraBars.BarLargeButtonItem btnIncluir;
         public DevExpress.XtraBars.BarLargeButtonItem btnEditar;
