@@ -292,7 +292,7 @@ namespace Gestor.Views.Core
                     {
                         if (GlobalUtilidades.MensagemPergunta("Deseja realmente excluir o registro selecionado?", "Confirmação") == DialogResult.Yes)
                         {
-                            ConexaoLocalBancoDados.ObterRepositorio().ExcluirRegistros(registros, null, true);
+                            new Gestor.Controllers.Core.CRUDController().Remover(registros, null, true);
                             AtualizarRegistrosLista();
                             GlobalUtilidades.MensagemConfirmacaoOperacao("Processo excluir.", null, null);
                         }
@@ -316,7 +316,7 @@ namespace Gestor.Views.Core
                     {
                         if (GlobalUtilidades.MensagemPergunta("Deseja realmente excluir o registro selecionado?", "Confirmação") == DialogResult.Yes)
                         {
-                            if (ConexaoLocalBancoDados.ObterRepositorio().Excluir(model, null, true, true))
+                            if (new Gestor.Controllers.Core.CRUDController().Remover(model, null, true, true))
                             {
                                 AtualizarRegistrosLista();
                                 GlobalUtilidades.MensagemConfirmacaoOperacao("Processo excluir.", null, null);
@@ -355,7 +355,7 @@ namespace Gestor.Views.Core
                 sql += $" {filtro}";
             }
             Trace.WriteLine(sql, "SQL");
-            return ConexaoUtilitario.Obter().Query<T>(sql, parametros).ToList();
+            return Conexao.GetConexao().Query<T>(sql, parametros).ToList();
         }
 
         private Action ObterAcaoAtualizarRegistros()
