@@ -41,7 +41,7 @@ namespace Gestor
             // Runs on Load, after InitializeComponent, so this list replaces the type-only schema
             // given to bsDadosFilho at design time. Because bsDadosFilho feeds the grid's search
             // lookup, every additional description in the database is offered as a choice.
-            bsDadosFilho.DataSource = this.Sessao().QueryOver<DescricaoAdicional>().List<DescricaoAdicional>();
+            bsDadosFilho.DataSource = this.Sessao.QueryOver<DescricaoAdicional>().List<DescricaoAdicional>();
             gridViewFilho.SelecionarPrimeiroRegistro();
         }
 

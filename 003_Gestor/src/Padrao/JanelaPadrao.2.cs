@@ -14,6 +14,9 @@ namespace Gestor.Padrao
         /// <summary>O registro da janela (o atual do bsDados).</summary>
         public object Objeto => bsDados.Current;
 
+        /// <summary>O título da janela (frmPais, frmNaturezaOperacao o atribuem).</summary>
+        public string Titulo { get { return Text; } set { Text = value; } }
+
         public bool LimparSessaoJanelaDados
         {
             get { return LimparSessaoAposSalvar; }
