@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using Gestor.Enums;
 using Gestor.Modelos;
 using Gestor.Padrao;
 using Singletons;

@@ -1,3 +1,4 @@
+using Gestor.Controles;
 using Gestor.Padrao;
 using System;
 using System.Collections.Generic;
