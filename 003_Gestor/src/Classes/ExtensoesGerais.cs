@@ -42,6 +42,8 @@ namespace Gestor
     public static class TextoExt
     {
         public static bool IsEmpty(this string texto) { return string.IsNullOrEmpty(texto); }
+        public static string UPPER(this string texto) { return texto?.ToUpperInvariant(); }
+        public static bool NotIn(this string texto, params string[] valores) { return !valores.Contains(texto); }
         public static bool IsNull(this string texto) { return string.IsNullOrEmpty(texto); }
         public static bool EstaVazio(this string texto) { return string.IsNullOrWhiteSpace(texto); }
         public static bool Vazio(this string texto) { return string.IsNullOrWhiteSpace(texto); }

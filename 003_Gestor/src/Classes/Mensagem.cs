@@ -6,7 +6,7 @@ namespace Gestor
     /// <summary>
     /// Mensagens do sistema: cada membro traz o texto no Description, lido com GetDescription().
     /// </summary>
-    public static class Mensagem
+    public static partial class Mensagem
     {
         public enum Sistema
         {

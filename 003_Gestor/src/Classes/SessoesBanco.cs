@@ -11,6 +11,7 @@ namespace Gestor
     public static class Sessao
     {
         public static ISession Current => SessionFactory.GetSession();
+        public static ISession CurrentSession => SessionFactory.GetSession();
         public static ISession getInstance() { return SessionFactory.GetSession(); }
         public static ISession ObterSessaoAtual() { return SessionFactory.GetSession(); }
         public static ISession ObterAtual() { return SessionFactory.GetSession(); }

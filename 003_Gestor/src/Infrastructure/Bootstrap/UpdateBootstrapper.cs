@@ -47,10 +47,10 @@ namespace Gestor.Infrastructure.Bootstrap
                     if (Shell.Current.Confirmar(string.Format("Há uma nova versão disponível (revisão {1}). Revisão instalada: {0}. Deseja atualizar agora?", AppInfo.NumRevisao, atualizarPara), "Atualização disponível"))
                     {
                         string arquivoUpdate = "Update_" + atualizarPara + ".zip";
-                        if (string.IsNullOrWhiteSpace(AppInfo.Configuracao.PastaAtualizacao))
+                        if (string.IsNullOrWhiteSpace(AppInfo.Configuracao.DiretorioAtualizacao))
                             throw new Exception("Sistema sem pasta de atualizações configurada");
 
-                        string origemUpdate = Path.Combine(AppInfo.Configuracao.PastaAtualizacao, arquivoUpdate);
+                        string origemUpdate = Path.Combine(AppInfo.Configuracao.DiretorioAtualizacao, arquivoUpdate);
                         string origemAplicador = Path.Combine(AppInfo.Pastas.Instalacao, "_Update.exe");
                         if (!File.Exists(origemAplicador))
                             throw new Exception("Aplicador de atualização não encontrado.");

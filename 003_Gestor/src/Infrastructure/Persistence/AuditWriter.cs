@@ -175,7 +175,7 @@ namespace Gestor.Infrastructure.Persistence
             Gestor.Modelos.Correntista funcionario = null;
             try
             {
-                try { ret = (funcionario = AppInfo.Funcionario)?.Id(); } catch { ret = null; }
+                try { ret = (funcionario = AppInfo.Funcionario)?.Id; } catch { ret = null; }
                 return ret;
             }
             catch (Exception ex) { throw; }
@@ -192,9 +192,9 @@ namespace Gestor.Infrastructure.Persistence
                     funcionario = AppInfo.Funcionario;
 
                     if (funcionario == null) return "Sem usuário na aplicação";
-                    // First non-null of login, name and nickname; an empty string counts as
+                    // First non-null of login (Usuario), name and trade name (NomeFantasia); an empty string counts as
                     // present and is kept.
-                    ret = funcionario.Login ?? funcionario.Nome ?? funcionario.Apelido ?? "Sem usuário na aplicação";
+                    ret = funcionario.Usuario ?? funcionario.Nome ?? funcionario.NomeFantasia ?? "Sem usuário na aplicação";
                 }
                 catch { ret = "Sem usuário na aplicação"; }
 

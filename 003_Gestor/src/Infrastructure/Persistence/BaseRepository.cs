@@ -19,18 +19,20 @@ namespace Gestor.Infrastructure.Persistence
         protected virtual string IdColumn { get { return "id"; } }
 
         protected IDbContext Db { get { return DbContextFactory.Current; } }
+        protected IDbConnection Connection { get { return Db.Connection; } }
+        protected IDbTransaction Transaction { get { return Db.Transaction; } }
 
         public virtual T GetById(int id)
         {
             var sql = "SELECT * FROM " + TableName + " WHERE " + IdColumn + " = @id";
-            return Db.Connection.QuerySingleOrDefault<T>(sql, new { id = id }, transaction: Db.Tx);
+            return Db.Connection.QuerySingleOrDefault<T>(sql, new { id = id }, transaction: Db.Transaction);
         }
 
         public virtual IEnumerable<T> List(string whereSql = null, object parameters = null)
         {
             var sql = "SELECT * FROM " + TableName;
             if (!string.IsNullOrWhiteSpace(whereSql)) sql += " WHERE " + whereSql;
-            return Db.Connection.Query<T>(sql, parameters, transaction: Db.Tx).ToList();
+            return Db.Connection.Query<T>(sql, parameters, transaction: Db.Transaction).ToList();
         }
 
         public virtual int Insert(T entity)
@@ -38,7 +40,7 @@ namespace Gestor.Infrastructure.Persistence
             var novoId = InsertCore(entity);
             if (AuditPolicy.Current.IsEnabled(TableName))
             {
-                AuditContext.Current.Log(AuditOp.Insert, TableName, novoId, null, entity);
+                AuditWriter.Current.Write(AuditOp.Insert, TableName, novoId, null, entity);
             }
             return novoId;
         }
@@ -57,7 +59,7 @@ namespace Gestor.Infrastructure.Persistence
             // Nothing is logged when UpdateCore reports no change.
             if (ok && needsSnapshot)
             {
-                AuditContext.Current.Log(AuditOp.Update, TableName, GetEntityId(entity), antes, entity);
+                AuditWriter.Current.Write(AuditOp.Update, TableName, GetEntityId(entity), antes, entity);
             }
             return ok;
         }
@@ -73,10 +75,10 @@ namespace Gestor.Infrastructure.Persistence
             var sql = "DELETE FROM " + TableName + " WHERE " + IdColumn + " = @id";
             // Success means at least one row was removed. A missing id returns false and writes no
             // audit entry.
-            var ok = Db.Connection.Execute(sql, new { id = id }, transaction: Db.Tx) > 0;
+            var ok = Db.Connection.Execute(sql, new { id = id }, transaction: Db.Transaction) > 0;
             if (ok && needsSnapshot)
             {
-                AuditContext.Current.Log(AuditOp.Delete, TableName, id, antes, null);
+                AuditWriter.Current.Write(AuditOp.Delete, TableName, id, antes, null);
             }
             return ok;
         }
@@ -85,7 +87,7 @@ namespace Gestor.Infrastructure.Persistence
         {
             var sql = "SELECT COUNT(1) FROM " + TableName;
             if (!string.IsNullOrWhiteSpace(whereSql)) sql += " WHERE " + whereSql;
-            return Db.Connection.ExecuteScalar<int>(sql, parameters, transaction: Db.Tx);
+            return Db.Connection.ExecuteScalar<int>(sql, parameters, transaction: Db.Transaction);
         }
 
         protected abstract int InsertCore(T entity);

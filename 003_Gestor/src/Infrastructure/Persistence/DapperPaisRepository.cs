@@ -80,7 +80,7 @@ namespace Gestor.Infrastructure.Persistence
 
                 // The generated key is written back to the entity so the caller and later updates
                 // see it.
-                entity.Id(id);
+                entity.Id = id;
 
                 return id;
             }

@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+
+namespace Gestor
+{
+    public static partial class Mensagem
+    {
+        public static void Informar(string mensagem)
+        {
+            MessageBox.Show(mensagem, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public static bool PerguntarNf(string pergunta)
+        {
+            return MessageBox.Show(pergunta, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
+
+        public static void Erro(string mensagem, string titulo)
+        {
+            Alerta.Erro(titulo, mensagem);
+        }
+    }
+
+    public static class ErrorHelper
+    {
+        public static string ObterMensagemErro(Exception ex) { return ex.ObterMensagemInternaExcecao(); }
+    }
+}
