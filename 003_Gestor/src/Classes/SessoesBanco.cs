@@ -11,6 +11,7 @@ namespace Gestor
     public static class Sessao
     {
         public static ISession Current => SessionFactory.GetSession();
+        public static ISession CurrentSession => SessionFactory.GetSession();
         public static ISession getInstance() { return SessionFactory.GetSession(); }
         public static ISession ObterSessaoAtual() { return SessionFactory.GetSession(); }
         public static ISession ObterAtual() { return SessionFactory.GetSession(); }
@@ -32,6 +33,7 @@ namespace Gestor
         public static void Delete(object registro) { Current.Delete(registro); }
         public static void Refresh(object registro) { Current.Refresh(registro); }
         public static void Flush() { Current.Flush(); }
+        public static void FecharTransacao() { var transacao = Current.GetCurrentTransaction(); if (transacao != null && transacao.IsActive) transacao.Commit(); else Current.Flush(); }
     }
 
     public static class NHibernateSession
@@ -185,5 +187,12 @@ namespace Gestor.Modelos
         public static ISession CreateSession() { return SessionFactory.OpenSession(); }
 
         public ISession Current => SessionFactory.GetSession();
+        public IDbConnection CreateConnectionDapper() { return Gestor.Conexao.GetConexao(); }
+        public void CloseConnectionDapper() { Gestor.Conexao.GetConexao().Close(); }
+    }
+
+    public static class DAOBase
+    {
+        public static ISession ObterSessao() { return SessionFactory.GetSession(); }
     }
 }
