@@ -69,6 +69,8 @@ namespace Gestor
     {
         public static decimal Somar(this decimal valor, decimal outro) { return valor + outro; }
         public static string AsString(this string texto) { return texto ?? string.Empty; }
+        public static decimal Add(this decimal valor, decimal outro) { return valor + outro; }
+        public static decimal Subtract(this decimal valor, decimal outro) { return valor - outro; }
     }
 
     /// <summary>

@@ -22,8 +22,8 @@ namespace Gestor.Modelos {
             // Configurar juros e multa padrão conforme tipo
             if (AppInfo.Configuracao != null) {
                 if (this is Receber) {
-                    PercentualMulta = AppInfo.Configuracao.MultaPercentualReceber;
-                    PercentualJuros = AppInfo.Configuracao.JurosPercentualReceber;
+                    PercentualMulta = AppInfo.Configuracao.PercentualMulta;
+                    PercentualJuros = AppInfo.Configuracao.PercentualJuros;
                 }
             }
         }
@@ -312,8 +312,8 @@ namespace Gestor.Modelos {
         /// <summary>
         /// When TpCalculo is the enum default, this returns PercentualJuros itself, so the
         /// percentage is read as a fixed amount. For an open record, interest starts only after
-        /// late days go above the TaxaJurosAutomatico grace value. It is charged on the remaining
-        /// amount and rounded to 2 places, and the configured ProdutoTipoCalculo picks which
+        /// late days go above the CarenciaMultaJuros grace value. It is charged on the remaining
+        /// amount and rounded to 2 places, and the configured TipoJurosReceberPagar picks which
         /// accumulation method is used. Paid or received records return the stored ValorJurosFinal.
         /// </summary>
         public virtual Decimal ValorJuros {
@@ -327,9 +327,9 @@ namespace Gestor.Modelos {
                 if (Status != StatusReceberPagarEnum.Pago && Status != StatusReceberPagarEnum.Recebido) {
                     // Worked example: with a grace of 3, a record 3 days late gets no interest and
                     // one 4 days late does.
-                    if (DiasAtraso - AppInfo.Configuracao.TaxaJurosAutomatico > 0) {
+                    if (DiasAtraso - AppInfo.Configuracao.CarenciaMultaJuros > 0) {
                         if (PercentualJuros > (decimal)0) {
-                            if (AppInfo.Configuracao.ProdutoTipoCalculo == 0) {
+                            if (AppInfo.Configuracao.TipoJurosReceberPagar == 0) {
                                 return Math.Round(ModeloUtils.PercentualSobreValorAcumulativoHoje(ValorRestanteCorrigido, PercentualJuros, DateTime.Now, DataVencimento.GetValueOrDefault()), 2);
                             }
                             else {
@@ -359,7 +359,7 @@ namespace Gestor.Modelos {
                     return decimal.Zero;
                 }
                 if (Status != StatusReceberPagarEnum.Pago) {
-                    if (Status != StatusReceberPagarEnum.Recebido && DiasAtraso - AppInfo.Configuracao.TaxaJurosAutomatico > 0) {
+                    if (Status != StatusReceberPagarEnum.Recebido && DiasAtraso - AppInfo.Configuracao.CarenciaMultaJuros > 0) {
                         if (PercentualMulta > (decimal)0) {
                             return Math.Round(ModeloUtils.PercentualSobreValor(ValorRestanteCorrigido, PercentualMulta), 2);
                         }
@@ -536,7 +536,7 @@ namespace Gestor.Modelos {
             if (!Repositorios.UsuarioRepositorio.VerificarPermissao("MovReceberPagarAlterar", TipoPermissaoEnum.Acessar)) {
                 return;
             }
-            ISession sessao = NHSessionClass.CreateSessionDefault();
+            ISession sessao = Sessao.OpenSession();
             ITransaction transacao = sessao.BeginTransaction();
             // The movements are collected before the instalments are deleted, because each one is
             // only reachable through its instalment. After the deletes and the Clear, nothing else
@@ -546,19 +546,19 @@ namespace Gestor.Modelos {
                 // 1. Remover movimentos associados
                 if (this is Receber) {
                     Receber receberEstornar = this as Receber;
-                    foreach (ReceberParcela parcela in receberEstornar.Parcelas) {
+                    foreach (ReceberParcela parcela in receberEstornar.Recebimentos) {
                         movimentosEstornados.Add(parcela.Movimento);
                         sessao.Delete(parcela);
                     }
-                    receberEstornar.Parcelas.Clear();
+                    receberEstornar.Recebimentos.Clear();
                     receberEstornar.ValorRecebido = decimal.Zero;
                 } else if (this is Pagar) {
                     Pagar pagarEstornar = this as Pagar;
-                    foreach (PagarParcela parcela in pagarEstornar.Parcelas) {
+                    foreach (PagarParcela parcela in pagarEstornar.Pagamentos) {
                         movimentosEstornados.Add(parcela.Movimento);
                         sessao.Delete(parcela);
                     }
-                    pagarEstornar.Parcelas.Clear();
+                    pagarEstornar.Pagamentos.Clear();
                     pagarEstornar.ValorPago = decimal.Zero;
                 }
 
@@ -601,18 +601,18 @@ namespace Gestor.Modelos {
             if (Status == StatusReceberPagarEnum.Pago || Status == StatusReceberPagarEnum.Recebido) {
                 return decimal.Zero;
             }
-            if (CalcularDiferenciaDias(dataPagamento) - AppInfo.Configuracao.TaxaJurosAutomatico > 0 && PercentualMulta > (decimal)0) {
+            if (CalcularDiferenciaDias(dataPagamento) - AppInfo.Configuracao.CarenciaMultaJuros > 0 && PercentualMulta > (decimal)0) {
                 return Math.Round(ModeloUtils.PercentualSobreValor(ValorRestanteCorrigido, PercentualMulta), 2);
             }
             return decimal.Zero;
         }
 
         /// <summary>
-        /// This always uses PercentualSobreValorAcumulativo, whatever ProdutoTipoCalculo is set to,
+        /// This always uses PercentualSobreValorAcumulativo, whatever TipoJurosReceberPagar is set to,
         /// and ignores ZerarJuros.
         /// </summary>
         public virtual Decimal PrevisaoJuros(DateTime dataPagamento) {
-            if (Status != StatusReceberPagarEnum.Pago && Status != StatusReceberPagarEnum.Recebido && CalcularDiferenciaDias(dataPagamento) - AppInfo.Configuracao.TaxaJurosAutomatico > 0 && PercentualJuros > (decimal)0) {
+            if (Status != StatusReceberPagarEnum.Pago && Status != StatusReceberPagarEnum.Recebido && CalcularDiferenciaDias(dataPagamento) - AppInfo.Configuracao.CarenciaMultaJuros > 0 && PercentualJuros > (decimal)0) {
                 return Math.Round(ModeloUtils.PercentualSobreValorAcumulativo(ValorRestanteCorrigido, PercentualJuros, dataPagamento, DataVencimento.GetValueOrDefault()), 2);
             }
             return decimal.Zero;
