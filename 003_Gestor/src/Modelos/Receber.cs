@@ -180,7 +180,7 @@ namespace Gestor.Modelos
                     boleto.ContaCorrente = c;
                     boleto.VencimentoOriginal = this.VencimentoInicial;
                     boleto.DataVencimento = !this.DataUltimoVencimento.HasValue ? this.VencimentoInicial : this.DataUltimoVencimento.Value;
-                    boleto.Recebimento = this;
+                    boleto.Receber = this;
                     boleto.Instrucao1 = this.Instrucao1;
                     boleto.Instrucao2 = this.Instrucao2;
                     int num3 = 0;
@@ -190,24 +190,24 @@ namespace Gestor.Modelos
                     {
                         Modelo.NumeroInteiro(indexOf2, ref num3);
                     }
-                    else if (!string.IsNullOrEmpty(c.NossoNumeroUltimo))
+                    else if (!string.IsNullOrEmpty(c.UltimoNossoNumero))
                     {
-                        Modelo.NumeroInteiro(c.NossoNumeroUltimo, ref num3);
+                        Modelo.NumeroInteiro(c.UltimoNossoNumero, ref num3);
                     }
                     num3 += 1;
                     if (c.Banco != null)
                     {
-                        boleto.NumeroDocumento = num3.ToString().PadLeft(ObterTamanhoNossoNumero(c.Banco.Nome), '0');
+                        boleto.NumeroDocumento = num3.ToString().PadLeft(ObterTamanhoNossoNumero(c.Banco.CodigoBanco), '0');
                     }
                     if (this.Cliente != null)
                     {
                         boleto.SacadoNome = this.Cliente.Nome;
-                        boleto.SacadoDocumento = this.Cliente.Documento;
-                        boleto.SacadoEndereco = this.Cliente.Endereco;
-                        boleto.SacadoBairro = this.Cliente.Bairro;
+                        boleto.SacadoCNPJCPF = this.Cliente.CPF_CNPJ;
+                        boleto.SacadoEndereco = this.Cliente.Logradouro;
+                        boleto.SacadoBairro = this.Cliente.NomeBairro;
                         boleto.SacadoCidade = this.Cliente.Cidade;
-                        boleto.SacadoUf = this.Cliente.Uf;
-                        boleto.SacadoCep = this.Cliente.Cep;
+                        boleto.SacadoUf = this.Cliente.UF;
+                        boleto.SacadoCEP = this.Cliente.CEP;
                         boleto.Cliente = this.Cliente;
                     }
                     if (c.TipoEmissao == TipoEmissaoBoletoEnum.Banco)
@@ -219,7 +219,7 @@ namespace Gestor.Modelos
                     {
                         var boleto2 = geracao.RetornaBoleto(boleto);
                         geracao.GerarBoleto(false);
-                        boleto.Linha = boleto2.LinhaDigitavel;
+                        boleto.LinhaDigitavel = boleto2.LinhaDigitavel;
                         boleto.NossoNumero = boleto2.NossoNumeroBoleto;
                         boleto.CodigoBarras = boleto2.CodigoBarraNumerico;
                         boleto.NossoNumeroSemFormatacao = boleto2.NossoNumero;
@@ -268,7 +268,7 @@ namespace Gestor.Modelos
                 gestorCommand.Parameters.AddWithValue("@id", c.Id);
                 string padrao = Convert.ToString(gestorCommand.ExecuteScalar());
                 Banco banco = c.Banco;
-                string siglaBanco = banco == null ? null : banco.Nome;
+                string siglaBanco = banco == null ? null : banco.CodigoBanco;
                 result = padrao.PadLeft(ObterTamanhoNossoNumero(siglaBanco), '0');
             }
             finally

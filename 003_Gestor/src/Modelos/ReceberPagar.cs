@@ -533,7 +533,7 @@ namespace Gestor.Modelos {
 
         // Estorna o registro atual removendo as parcelas e guardando os movimentos gerados para recálculo
         public virtual void Estornar() {
-            if (!Repositorios.UsuarioRepositorio.VerificarPermissao("MovReceberPagarAlterar", TipoPermissaoEnum.Acessar)) {
+            if (!Ferramentas.PermissaoUtil.VerificarPermissao("MovReceberPagarAlterar", TipoPermissaoEnum.Acessar)) {
                 return;
             }
             ISession sessao = Sessao.OpenSession();

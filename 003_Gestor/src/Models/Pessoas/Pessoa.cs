@@ -348,7 +348,7 @@ namespace Gestor.Models.Pessoas
                     if (!this.isValidSUFRAMA())
                     {
                         // Only one generic message is reported, whichever checks failed.
-                        context.AdicionarErrorMessageEx("Está inscrição não é válida.");
+                        context.AddResult("Está inscrição não é válida.");
                     }
                 }
             }
