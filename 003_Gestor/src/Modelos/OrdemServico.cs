@@ -325,6 +325,15 @@ namespace Gestor.Modelos
 			}
 		}
 
+		/// <summary>
+		/// Exclui, na sessão dada, as ordens de serviço ligadas ao orçamento.
+		/// </summary>
+		public static void ExcluirTodosRegistrosParaOrcamento(ISession sessao, Orcamento orcamento)
+		{
+			foreach (var ordemServico in sessao.QueryOver<OrdemServico>().Where(o => o.Orcamento == orcamento).List())
+				sessao.Delete(ordemServico);
+		}
+
 		public virtual bool ExcluirRegistro()
 		{
 			NHibernate.ISession session = MapperContainer.OrdemServico.Session();
