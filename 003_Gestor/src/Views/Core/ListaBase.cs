@@ -31,6 +31,9 @@ namespace Gestor.Views.Core
         internal Type TipoViewInclusao;
         internal object[] ArgsViewInclusao;
         internal Type TipoModelo;
+        // nomes com que as listas antigas informam a tela de inclusão e o modelo
+        internal Type tipoView { get => TipoViewInclusao; set => TipoViewInclusao = value; }
+        internal Type colunaTipoModel { get => TipoModelo; set => TipoModelo = value; }
         internal DevExpress.XtraGrid.GridControl GridControlRegistros;
 
         internal List<GridView> ListaLayoutsAlterados { get; set; } = new List<GridView>();

@@ -8,10 +8,6 @@ namespace Gestor.Views.Core
     {
         private GridView gridCol1;
 
-        /// <summary>Nomes com que as listas antigas informam a tela de inclusão e o modelo.</summary>
-        internal System.Type tipoView { get => TipoViewInclusao; set => TipoViewInclusao = value; }
-        internal System.Type colunaTipoModel { get => TipoModelo; set => TipoModelo = value; }
-
         /// <summary>Menu das linhas da grade com "Limpar filtros", que tira os filtros das colunas.</summary>
         public void CrieMenuLimpar(GridControl grid)
         {
