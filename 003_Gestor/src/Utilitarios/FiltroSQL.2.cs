@@ -70,5 +70,9 @@ namespace Gestor.Utilitarios
         public static void AddParametro(FiltroSQL filtro, FiltroSQL outro) { filtro.And(outro); }
         public static void AddParametroOu(FiltroSQL filtro, string expr) { filtro.Or(expr); }
         public static string ObterStringParametros(FiltroSQL filtro) { return filtro.ToString(); }
+
+        /// <summary>filtro.Add(condição) das listagens: entra com AND (a propriedade Add recebe o texto já com o conector).</summary>
+        public static void Add(this FiltroSQL filtro, string expr) { filtro.And(expr); }
+        public static void Add(this FiltroSQL filtro, FiltroSQL outro) { filtro.And(outro); }
     }
 }
