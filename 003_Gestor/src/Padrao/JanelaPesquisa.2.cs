@@ -18,5 +18,7 @@ namespace Gestor.Padrao
         public void Pesquisar() { InicializarDados(); }
 
         public void RecarregarDados() { InicializarDados(); }
+
+        public void Atualizar() { InicializarDados(); }
     }
 }
