@@ -11,6 +11,7 @@ namespace Gestor
     public static class Sessao
     {
         public static ISession Current => SessionFactory.GetSession();
+        public static ISession CurrentSession => SessionFactory.GetSession();
         public static ISession getInstance() { return SessionFactory.GetSession(); }
         public static ISession ObterSessaoAtual() { return SessionFactory.GetSession(); }
         public static ISession ObterAtual() { return SessionFactory.GetSession(); }
@@ -103,6 +104,11 @@ namespace Gestor
         public static ISession OpenSession() { return SessionFactory.OpenSession(); }
         public static ISession ObterNovaSession() { return SessionFactory.OpenSession(); }
         public static void Current(Action<ISession> acao) { SessionFactory.ExecutarEmTransacao(acao); }
+    }
+
+    public static class CGlobal
+    {
+        public static ISession GetCurrentSession() { return SessionFactory.GetSession(); }
     }
 
     public class SessaoAtual
