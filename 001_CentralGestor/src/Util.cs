@@ -16,8 +16,8 @@ using Amazon.S3;
 using Amazon.S3.Model;
 using System.Security;
 using Microsoft.Win32;
-
 using DadosConexao = Gestor.Classes.DadosConexao;
+
 namespace CentralGestor
 {
     /// <summary>

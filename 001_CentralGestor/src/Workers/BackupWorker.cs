@@ -12,8 +12,8 @@ using Amazon.S3.Model;
 using System.Windows.Forms;
 using Gestor.Modelos;
 using Timer = System.Threading.Timer;
-
 using DadosConexao = Gestor.Classes.DadosConexao;
+
 namespace CentralGestor.Workers
 {
     /// <summary>

@@ -8,8 +8,8 @@ using Gestor.LiberacaoSvc;
 using Gestor.Modelos;
 using Gestor;
 using Gestor.Classes;
-
 using DadosConexao = Gestor.Classes.DadosConexao;
+
 namespace CentralGestor.Workers
 {
     public class LiberacaoWorker : Workers.Worker

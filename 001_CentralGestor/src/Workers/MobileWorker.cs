@@ -3,8 +3,8 @@ using Gestor.Modelos;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;
-
 using DadosConexao = Gestor.Classes.DadosConexao;
+
 namespace CentralGestor.Workers
 {
     public class MobileWorker : Worker
