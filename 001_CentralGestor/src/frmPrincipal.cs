@@ -10,8 +10,10 @@ namespace CentralGestor
 {
     /// <summary>
     /// Janela principal da Central (Program a abre; não estava no primeiro commit): inicia o acesso remoto
-    /// numa thread de fundo e os workers, cada um conferindo as próprias configurações (central_config.ini,
-    /// lista de conexões do Gestor), e mostra as linhas de log que eles geram.
+    /// numa thread de fundo e os workers por IniciarWorker, cada um conferindo as próprias configurações
+    /// (central_config.ini, lista de conexões do Gestor), e mostra as linhas de log que geram. Os workers
+    /// (BackupWorker, DocFiscalWorker, SincronizacaoWorker, LiberacaoWorker, IntegracaoMobileWorker,
+    /// MobileWorker, UpdateWorker) ainda estão no left-out: usam modelos do Gestor que não compilam.
     /// </summary>
     public class frmPrincipal : XtraForm
     {
