@@ -180,6 +180,7 @@ namespace Gestor.Modelos
         public static ISession GetCurrentSession() { return SessionFactory.GetSession(); }
         public static ISession CarregarSession() { return SessionFactory.GetSession(); }
         public static ISession ObterSessao() { return SessionFactory.GetSession(); }
+        public static T Obter<T>(object id) { return ObterSessao().Get<T>(id); }
         public static ISession ConfigurarNHibernate() { return SessionFactory.GetSession(); }
         public static ISession OpenSession() { return SessionFactory.OpenSession(); }
         public static ISession CriarSessao() { return SessionFactory.OpenSession(); }
@@ -193,5 +194,6 @@ namespace Gestor.Modelos
     public static class DAOBase
     {
         public static ISession ObterSessao() { return SessionFactory.GetSession(); }
+        public static T Obter<T>(object id) { return ObterSessao().Get<T>(id); }
     }
 }
