@@ -35,4 +35,38 @@ namespace Gestor.Modelos
     {
         public static string Get(int indice) { return StringExt.Get(indice); }
     }
+
+    /// <summary>
+    /// Consultas SQL pelo número: os textos estão ocultos, como os de StringTable.
+    /// </summary>
+    public partial class SQLs
+    {
+        public static SQLs Instancia() { return new SQLs(); }
+        public string obterConsulta(int indice) { return Singletons.StringTable.GetString(indice); }
+    }
+}
+
+namespace Gestor
+{
+    public static class ConversorUtil
+    {
+        /// <summary>
+        /// Data e hora como o banco as grava (sem frações de segundo); sem hora, só a data.
+        /// </summary>
+        public static DateTime ConverterDataHora(DateTime data, bool comHora = true)
+        {
+            return comHora ? new DateTime(data.Year, data.Month, data.Day, data.Hour, data.Minute, data.Second) : data.Date;
+        }
+    }
+}
+
+namespace Gestor.Classes
+{
+    public static class Tools
+    {
+        /// <summary>
+        /// O texto alinhado à direita em tamanho caracteres, completado à esquerda com caractere.
+        /// </summary>
+        public static string StrZero(string texto, int tamanho, char caractere) { return texto.PadLeft(tamanho, caractere); }
+    }
 }
