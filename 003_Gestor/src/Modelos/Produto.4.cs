@@ -122,7 +122,7 @@ namespace Gestor.Modelos
 		public virtual decimal RetornarValorVenda(bool utilizarPromocao = false, bool validouValorPromocional = false, Correntista cliente = null)
 		{
 			ISession session = Sessao.Obter();
-			if (AppInfo.Configuracao.DataHoraPromocoesUtilizadas)
+			if (AppInfo.Configuracao.HabilitarControlePromocao)
 			{
 				// Both ranges test DataFim against the same instant, so their conjunction only
 				// matches when DataFim equals DateTime.Now.
@@ -164,7 +164,7 @@ namespace Gestor.Modelos
 					}
 					else
 					{
-						if(AppInfo.Configuracao.AplicarPrecoPromocionalAutomatico){
+						if(!AppInfo.Configuracao.ConfirmarPrecoPromocionalVenda){
 							SubstituirPromocao = promocao.Promocao.Id != 0;
 							this.PermiteAlterarValor = promocao.Promocao.PermitirAlterarValor;
 							return promocao.ValorVenda;
@@ -190,7 +190,7 @@ namespace Gestor.Modelos
 		
 			// The per-client price needs both the setting and a client; otherwise the product's
 			// own sale price is returned.
-			if (AppInfo.Configuracao.UtilizarPrecoEspecialPorCliente && cliente != null) {
+			if (AppInfo.Configuracao.PermitirPrecoDiferenciadoCliente && cliente != null) {
 				var precoCliente = session.CreateCriteria<CorrentistaPreco>()
 					.Add(Restrictions.Eq("Produto", this))
 					.Add(Restrictions.Eq("Cliente", cliente))
