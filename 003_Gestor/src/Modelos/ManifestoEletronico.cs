@@ -49,6 +49,8 @@ namespace Gestor.Modelos
 		}
 
 		public virtual Empresa Empresa { get; set; }
+		protected virtual DateTime DataServidor { get { return Datas.ObterDataServidor(); } }
+
 		public virtual NotaFiscalSerie Serie { get; set; }
 		public virtual string Numero { get; set; }
 		public virtual DateTime DataEmissao { get; set; }
@@ -115,17 +117,17 @@ namespace Gestor.Modelos
 
 		public virtual IList<ManifestoEletronicoDocumento> CTe
 		{
-			get { return Documento.Where(c => c.TipoEmissao == "C").ToList(); }
+			get { return Documento.Where(c => c.TipoDocumento == "C").ToList(); }
 		}
 
 		public virtual IList<ManifestoEletronicoDocumento> NFe
 		{
-			get { return Documento.Where(c => c.TipoEmissao == "E").ToList(); }
+			get { return Documento.Where(c => c.TipoDocumento == "E").ToList(); }
 		}
 
 		public virtual IList<ManifestoEletronicoDocumento> NF
 		{
-			get { return Documento.Where(c => c.TipoEmissao == "F").ToList(); }
+			get { return Documento.Where(c => c.TipoDocumento == "F").ToList(); }
 		}
 
 		public virtual IList<ManifestoEletronicoSeguro> Seguros { get; set; }
@@ -160,7 +162,7 @@ namespace Gestor.Modelos
 					rest.Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Emitido));
 					rest.Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Cancelado));
 
-					criteria = FabricaConexaoFluente.AbrirSessao()
+					criteria = NHibernateSession.AbrirSessao()
 						.CreateCriteria<ManifestoEletronico>().Add(Restrictions.Eq("Serie", Serie)).Add(rest);
 
 					// Max runs on the string column, so it compares text; this matches numeric
@@ -179,8 +181,8 @@ namespace Gestor.Modelos
 					// The series' ProximaNumeracao is consulted only when no valid number was
 					// found; with neither source the first number is 1.
 					if (numGerado == 0)
-						if (!Util.StringNuloOuVazio(Serie.ProximaNumeracao))
-							int.TryParse(Serie.ProximaNumeracao, out numGerado);
+						if (!Util.StringNuloOuVazio(Serie.NumeroInicial))
+							int.TryParse(Serie.NumeroInicial, out numGerado);
 
 					// The stored value is the last used number, so one is added; e.g. a maximum of
 					// "0000041" yields "0000042".
@@ -260,7 +262,7 @@ namespace Gestor.Modelos
 										"Erro Servidor da Receita (Serviço inoperante - Nota não foi enviada, Enviar novamente)");
 							}
 
-							Save();
+							Salvar();
 							return true;
 						}
 
@@ -308,7 +310,7 @@ namespace Gestor.Modelos
 
 				// Saves the key and sent XML before the result is inspected, so they survive a
 				// failed or rejected send.
-				Save();
+				Salvar();
 
 				retorno = (mdfe.Retorno as DFeRetornoEnvio);
 				Application.DoEvents();
@@ -326,7 +328,7 @@ namespace Gestor.Modelos
 					RetornoWS = retorno.Mensagem;
 					Status = StatusNotaFiscalEnum.Aprovado;
 
-					Save();
+					Salvar();
 					retornoMDFe = true;
 				}
 				else
@@ -362,7 +364,7 @@ namespace Gestor.Modelos
 			try
 			{
 				mdfe = this.GerarObjetoMDFe();
-				session = FabricaConexaoFluente.AbrirSessao();
+				session = NHibernateSession.AbrirSessao();
 				transaction = session.BeginTransaction();
 				try
 				{
@@ -370,7 +372,7 @@ namespace Gestor.Modelos
 						JustificativaCancelamento,
 						ChaveAcesso,
 						Protocolo,
-						Empresa.Cnpj,
+						Empresa.CNPJ_CPF,
 						Empresa.UF,
 						XML);
 
@@ -454,7 +456,7 @@ namespace Gestor.Modelos
 		private void encerrarManifesto()
 		{
 			Status = StatusNotaFiscalEnum.Encerrado;
-			bool saved = Save();
+			bool saved = Salvar();
 		}
 
 		/// <summary>
@@ -468,12 +470,12 @@ namespace Gestor.Modelos
 			{
 				// With no loading entries cidade is null and the call below throws a
 				// NullReferenceException, which is rethrown.
-				cidade = (from carregamento in Carregamento.OrderBy(c => c.Ordem).ToList()
-					select carregamento.CidadeCarregamento).Take(1).SingleOrDefault();
+				cidade = (from carregamento in Carregamento.OrderBy(c => c.Id).ToList()
+					select carregamento.Cidade).Take(1).SingleOrDefault();
 				// Status changes to Encerrado only on cStat 100; any other code leaves the entity
 				// unchanged without error.
 				if (this.GerarObjetoMDFe().Encerrar(ChaveAcesso, Protocolo, UF,
-						cidade.Codigo.ToString()).cStat == 100)
+						cidade.CodigoIbge.ToString()).cStat == 100)
 				{
 					encerrarManifesto();
 				}
@@ -550,28 +552,28 @@ namespace Gestor.Modelos
 				foreach (ManifestoEletronicoAutorizado item in Autorizado)
 				{
 					ManifestoEletronicoAutorizado autorizado = item.Clone() as ManifestoEletronicoAutorizado;
-					autorizado.ManifestoEletronico = retorno;
+					autorizado.MDFe = retorno;
 					autorizado.Id = 0;
 					retorno.Autorizado.Add(autorizado);
 				}
 				foreach (ManifestoEletronicoCarregamento item1 in Carregamento)
 				{
 					ManifestoEletronicoCarregamento carregamento = item1.Clone() as ManifestoEletronicoCarregamento;
-					carregamento.ManifestoEletronico = retorno;
+					carregamento.MFDe = retorno;
 					carregamento.Id = 0;
 					retorno.Carregamento.Add(carregamento);
 				}
 				foreach (ManifestoEletronicoDescarregamento item2 in Descarregamento)
 				{
 					ManifestoEletronicoDescarregamento descarregamento = item2.Clone() as ManifestoEletronicoDescarregamento;
-					descarregamento.ManifestoEletronico = retorno;
+					descarregamento.MFDe = retorno;
 					descarregamento.Id = 0;
 					retorno.Descarregamento.Add(descarregamento);
 				}
 				foreach (ManifestoEletronicoLacre item3 in Lacre)
 				{
 					ManifestoEletronicoLacre lacre = item3.Clone() as ManifestoEletronicoLacre;
-					lacre.ManifestoEletronico = retorno;
+					lacre.MDFe = retorno;
 					lacre.Id = 0;
 					retorno.Lacre.Add(lacre);
 				}
@@ -581,43 +583,43 @@ namespace Gestor.Modelos
 				{
 					ManifestoEletronicoMotorista mot = item4;
 					ManifestoEletronicoMotorista moto = new ManifestoEletronicoMotorista();
-					moto.ManifestoEletronico = retorno;
+					moto.MDFe = retorno;
 					moto.Motorista = mot.Motorista;
-					moto.Nome = mot.Motorista.Nome;
+					moto.Nome = mot.Motorista.NomeFantasia;
 					moto.Id = 0;
 					retorno.Motorista.Add(moto);
 				}
 				foreach (ManifestoEletronicoPercurso item5 in Percurso)
 				{
 					ManifestoEletronicoPercurso percurso = item5.Clone() as ManifestoEletronicoPercurso;
-					percurso.ManifestoEletronico = retorno;
+					percurso.MDFe = retorno;
 					percurso.Id = 0;
 					retorno.Percurso.Add(percurso);
 				}
 				foreach (ManifestoEletronicoReboque item6 in Reboque)
 				{
 					ManifestoEletronicoReboque reboque = item6.Clone() as ManifestoEletronicoReboque;
-					reboque.ManifestoEletronico = retorno;
+					reboque.MDFe = retorno;
 					reboque.Id = 0;
 					retorno.Reboque.Add(reboque);
 				}
 				foreach (ManifestoEletronicoSeguro item7 in Seguros)
 				{
 					ManifestoEletronicoSeguro seguro = item7.Clone() as ManifestoEletronicoSeguro;
-					seguro.ManifestoEletronico = retorno;
+					seguro.MDFe = retorno;
 					seguro.Id = 0;
 					retorno.Seguros.Add(seguro);
 				}
 				foreach (ManifestoEletronicoContratante item8 in Contratante)
 				{
 					ManifestoEletronicoContratante contratante = item8.Clone() as ManifestoEletronicoContratante;
-					contratante.ManifestoEletronico = retorno;
+					contratante.MDFe = retorno;
 					contratante.Id = 0;
 					retorno.Contratante.Add(contratante);
 				}
 				// The copy is saved before it is returned, and Numero is left empty to be
 				// generated later.
-				retorno.Save();
+				retorno.Salvar();
 
 			}
 			catch (Exception ex)
@@ -638,7 +640,7 @@ namespace Gestor.Modelos
 			if (this.Status != Gestor.Enums.StatusNotaFiscalEnum.NaoEmitido && this.Status != Gestor.Enums.StatusNotaFiscalEnum.CorrecaoSolicitada && this.Status != Gestor.Enums.StatusNotaFiscalEnum.NaoVerificado)
 				throw new Exception("Status do registro " + this.Status + " não é válido para exclusão.");
 
-			session = FabricaConexaoFluente.AbrirSessao();
+			session = NHibernateSession.AbrirSessao();
 			transaction = session.BeginTransaction();
 			try
 			{
