@@ -232,7 +232,7 @@ namespace Gestor
                     {
                         return;
                     }
-                    strMsg = selectvale.NrVale;
+                    strMsg = selectvale.Codigo;
                 }
             }
             // Only the voucher path sets strMsg, so any other payment type goes on to the plain

@@ -163,14 +163,14 @@ namespace Gestor
 
                             nf.Biblioteca = TipoBibliotecaEnum.libOpenSSL;
                             nf.Certificado = arqSalvar.FileName;
-                            nf.CertificadoSenha = formInputBox.Valor;
+                            nf.CertificadoSenha = formInputBox.retorno;
                             // Reading this property triggers the certificate check; a wrong
                             // password or unreadable file throws and lands in the catch block, so
                             // the fields below are not updated.
                             bool validadeVerificada = nf.VerificarValidadeCertificado;
                             
                             buttonEdit01.Text = nf.Certificado_Subject;
-                            passwordEdit.Text = formInputBox.Valor;
+                            passwordEdit.Text = formInputBox.retorno;
                             cfg.CertificadoArquivo = Funcoes.ObterUmCertficado(arqSalvar.FileName);
                         }
                         catch (Exception ex)

@@ -98,7 +98,7 @@ namespace Gestor
                         return;
                     // From here on, the employee found by the password dialog, not the logged-in
                     // one, is the one checked for access and handed to the receipt screen.
-                    funcionario = frmSenhaVenda.CorrentistaBuscado;
+                    funcionario = frmSenhaVenda.Funcionario;
                     // A valid password alone is not enough; that employee also needs access
                     // permission for this resource before the receipt screen opens.
                     if (!AppValidations.HasAccess(StringTable.GetString(231002), funcionario, TipoPermissaoEnum.Acessar, "", true))

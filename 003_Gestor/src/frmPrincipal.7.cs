@@ -302,7 +302,7 @@ namespace Gestor
                             {
                                 return;
                             }
-                            correntista = senhaVenda.Correntista;
+                            correntista = senhaVenda.Funcionario;
                         }
                         finally
                         {

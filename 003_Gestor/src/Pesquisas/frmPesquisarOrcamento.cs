@@ -201,7 +201,7 @@ namespace Gestor.Pesquisas
                 {
                     if (form.ShowDialog() == DialogResult.OK)
                     {
-                        _Correntista = form.Correntista;
+                        _Correntista = form.Funcionario;
 
                         // modelParams carries the chosen Correntista to the base search window.
                         modelParams = new object[] { _Correntista };
