@@ -62,12 +62,15 @@ namespace Gestor
     public static class Datas
     {
         public static DateTime Agora() { return DateTime.Now; }
+        public static DateTime ObterDataServidor() { return Dapper.SqlMapper.ExecuteScalar<DateTime>(Conexao.GetConexao(), "SELECT NOW()"); }
     }
 
     public static class ExtensoesModelos
     {
         public static decimal Somar(this decimal valor, decimal outro) { return valor + outro; }
         public static string AsString(this string texto) { return texto ?? string.Empty; }
+        public static decimal Add(this decimal valor, decimal outro) { return valor + outro; }
+        public static decimal Subtract(this decimal valor, decimal outro) { return valor - outro; }
     }
 
     /// <summary>

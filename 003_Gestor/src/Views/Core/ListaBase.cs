@@ -31,6 +31,9 @@ namespace Gestor.Views.Core
         internal Type TipoViewInclusao;
         internal object[] ArgsViewInclusao;
         internal Type TipoModelo;
+        // nomes com que as listas antigas informam a tela de inclusão e o modelo
+        internal Type tipoView { get => TipoViewInclusao; set => TipoViewInclusao = value; }
+        internal Type colunaTipoModel { get => TipoModelo; set => TipoModelo = value; }
         internal DevExpress.XtraGrid.GridControl GridControlRegistros;
 
         internal List<GridView> ListaLayoutsAlterados { get; set; } = new List<GridView>();
@@ -292,7 +295,7 @@ namespace Gestor.Views.Core
                     {
                         if (GlobalUtilidades.MensagemPergunta("Deseja realmente excluir o registro selecionado?", "Confirmação") == DialogResult.Yes)
                         {
-                            ConexaoLocalBancoDados.ObterRepositorio().ExcluirRegistros(registros, null, true);
+                            new Gestor.Controllers.Core.CRUDController().Remover(registros, null, true);
                             AtualizarRegistrosLista();
                             GlobalUtilidades.MensagemConfirmacaoOperacao("Processo excluir.", null, null);
                         }
@@ -316,7 +319,7 @@ namespace Gestor.Views.Core
                     {
                         if (GlobalUtilidades.MensagemPergunta("Deseja realmente excluir o registro selecionado?", "Confirmação") == DialogResult.Yes)
                         {
-                            if (ConexaoLocalBancoDados.ObterRepositorio().Excluir(model, null, true, true))
+                            if (new Gestor.Controllers.Core.CRUDController().Remover(model, null, true, true))
                             {
                                 AtualizarRegistrosLista();
                                 GlobalUtilidades.MensagemConfirmacaoOperacao("Processo excluir.", null, null);
@@ -355,7 +358,7 @@ namespace Gestor.Views.Core
                 sql += $" {filtro}";
             }
             Trace.WriteLine(sql, "SQL");
-            return ConexaoUtilitario.Obter().Query<T>(sql, parametros).ToList();
+            return Conexao.GetConexao().Query<T>(sql, parametros).ToList();
         }
 
         private Action ObterAcaoAtualizarRegistros()
