@@ -106,6 +106,11 @@ namespace Gestor
         public static void Current(Action<ISession> acao) { SessionFactory.ExecutarEmTransacao(acao); }
     }
 
+    public static class Sessoes
+    {
+        public static ISession DaoBase => SessionFactory.GetSession();
+    }
+
     public static class CGlobal
     {
         public static ISession GetCurrentSession() { return SessionFactory.GetSession(); }

@@ -16,7 +16,7 @@ namespace Gestor.Ferramentas
         {
             Log log = null;
             ITransaction trans = null;
-            if (AppInfo.Configuracao.LogCompleto)
+            if (AppInfo.Configuracao.GravarLog)
             {
                 log = new Log();
                 log.Tabela                     = tabela;
@@ -25,8 +25,8 @@ namespace Gestor.Ferramentas
                 log.Observacao                 = observacao;
                 // The responsible user is stored as code and name joined by a dash, e.g. code 12
                 // and name Ana give "12-Ana".
-                log.FuncionarioResponsavel        = AppInfo.Funcionario.Codigo + "-" + AppInfo.Funcionario.Nome;
-                log.DataHoraLog                = System.DateTime.Now;
+                log.Usuario                    = AppInfo.Funcionario.Codigo + "-" + AppInfo.Funcionario.Nome;
+                log.DataHora                   = System.DateTime.Now;
                 trans                          = Sessoes.DaoBase.BeginTransaction(IsolationLevel.Serializable);
 
                 try
