@@ -33,6 +33,7 @@ namespace Gestor
         public static void Delete(object registro) { Current.Delete(registro); }
         public static void Refresh(object registro) { Current.Refresh(registro); }
         public static void Flush() { Current.Flush(); }
+        public static void FecharTransacao() { var transacao = Current.GetCurrentTransaction(); if (transacao != null && transacao.IsActive) transacao.Commit(); else Current.Flush(); }
     }
 
     public static class NHibernateSession
@@ -185,11 +186,20 @@ namespace Gestor.Modelos
         public static ISession GetCurrentSession() { return SessionFactory.GetSession(); }
         public static ISession CarregarSession() { return SessionFactory.GetSession(); }
         public static ISession ObterSessao() { return SessionFactory.GetSession(); }
+        public static T Obter<T>(object id) { return ObterSessao().Get<T>(id); }
         public static ISession ConfigurarNHibernate() { return SessionFactory.GetSession(); }
         public static ISession OpenSession() { return SessionFactory.OpenSession(); }
         public static ISession CriarSessao() { return SessionFactory.OpenSession(); }
         public static ISession CreateSession() { return SessionFactory.OpenSession(); }
 
         public ISession Current => SessionFactory.GetSession();
+        public IDbConnection CreateConnectionDapper() { return Gestor.Conexao.GetConexao(); }
+        public void CloseConnectionDapper() { Gestor.Conexao.GetConexao().Close(); }
+    }
+
+    public static class DAOBase
+    {
+        public static ISession ObterSessao() { return SessionFactory.GetSession(); }
+        public static T Obter<T>(object id) { return ObterSessao().Get<T>(id); }
     }
 }
