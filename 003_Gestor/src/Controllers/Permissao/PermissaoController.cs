@@ -40,7 +40,7 @@ namespace Gestor.Controllers.Permissao
                 base.Salvar(registro, transacao, ignorarLog);
                 Permissoes.ForEach(item =>
                 {
-                    item.AtualizarPropriedades(model.Id);
+                    item.GrupoUsuarioId = model.Id;
                     var rows = conn.Update(NomeTabela(), item, transacao);
                     if (rows <= 0)
                     {
@@ -83,7 +83,7 @@ namespace Gestor.Controllers.Permissao
             }
             if (confirmarOperacao)
             {
-                if (permissao.ConfirmarOperacao)
+                if (permissao.Confirmar)
                 {
                     return true;
                 }
@@ -96,7 +96,7 @@ namespace Gestor.Controllers.Permissao
                 case TipoPermissaoEnum.Desconto:
                     return permissao.Desconto;
                 case TipoPermissaoEnum.Editar:
-                    return permissao.Editar;
+                    return permissao.Alterar;
                 case TipoPermissaoEnum.Excluir:
                     return permissao.Excluir;
                 default:
