@@ -208,12 +208,12 @@ namespace Gestor
                 {
                     // The dialog can return OK without a selection, so the current partner is kept
                     // rather than cleared.
-                    if (correntistaView.Correntista == null)
+                    if (correntistaView.ClienteSelecionado == null)
                     {
                         MessageBox.Show("Nenhum cliente foi selecionado!", "Gestor", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    receberPagarAtual.Correntista = correntistaView.Correntista;
+                    receberPagarAtual.Correntista = correntistaView.ClienteSelecionado;
                     // Assigning the property alone does not update the bound editors, so the
                     // binding source is reset to redraw them.
                     bsDados.ResetCurrentItem();

@@ -86,12 +86,12 @@ namespace Gestor {
                 try {
                     // The selection dialog is given the customer currently in the lookup, which
                     // may be null if none has been picked.
-                    form.Correntista = cslcCliente.EditValue as Modelos.Correntista;
+                    form.Cliente = cslcCliente.EditValue as Modelos.Correntista;
                     // Nothing happens unless the dialog returns OK with at least one receivable.
                     // Cancel, a null list or an empty list leaves the session untouched.
                     if (form.ShowDialog() == DialogResult.OK) {
-                        if (form.Receberes != null) {
-                            if (form.Receberes.Any()) {
+                        if (form.RegistrosSelecionados != null) {
+                            if (form.RegistrosSelecionados.Any()) {
                                 transacao = Session.BeginTransaction();
                                 try {
                                     // Adding is refused if any document already on this
@@ -99,9 +99,9 @@ namespace Gestor {
                                     // any picked receivable. The exception rolls back the whole
                                     // transaction before anything is saved, so the documents list
                                     // is unchanged.
-                                    if (resultado.Documentos.Any(d => form.Receberes.Any(r => r.Correntista == d.Receber.Correntista)))
+                                    if (resultado.Documentos.Any(d => form.RegistrosSelecionados.Any(r => r.Correntista == d.Receber.Correntista)))
                                         throw new Exception("Cliente com venda a receber já consta em outro documento");
-                                    foreach (Modelos.Receber receber in form.Receberes) {
+                                    foreach (Modelos.Receber receber in form.RegistrosSelecionados) {
                                         Modelos.ReparcelamentoRenegociacaoDocumento nd 
                                             = new Modelos.ReparcelamentoRenegociacaoDocumento();
                                         nd.ReparcelamentoRenegociacao = resultado;
