@@ -5,15 +5,5 @@ namespace Gestor.Padrao
     /// </summary>
     public class JanelaSemDados : Gestor.Views.Core.JanelaSemDados
     {
-        /// <summary>
-        /// Logotipo no topo da janela; as telas derivadas só ajustam tamanho, margem e posição no designer.
-        /// </summary>
-        protected DevExpress.XtraEditors.PictureEdit imgLogo;
-
-        public JanelaSemDados()
-        {
-            imgLogo = new DevExpress.XtraEditors.PictureEdit { Dock = System.Windows.Forms.DockStyle.Top, Name = "imgLogo" };
-            Controls.Add(imgLogo);
-        }
     }
 }

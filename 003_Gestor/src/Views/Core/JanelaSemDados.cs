@@ -12,14 +12,14 @@ namespace Gestor.Views.Core
         public bool DesabilitarESCSairFormulario { get; set; } = false;
 
         /// <summary>
-        /// Logotipo do canto da janela; os formulários derivados só ajustam o tamanho e a posição.
+        /// Logotipo no topo da janela; os formulários derivados só ajustam o tamanho e a posição.
         /// </summary>
         protected PictureEdit imgLogo;
 
         public JanelaSemDados()
         {
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.imgLogo = new PictureEdit { Name = "imgLogo" };
+            this.imgLogo = new PictureEdit { Dock = DockStyle.Top, Name = "imgLogo" };
             this.Controls.Add(this.imgLogo);
         }
 
