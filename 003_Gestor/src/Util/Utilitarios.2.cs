@@ -355,7 +355,7 @@ namespace Gestor.Ferramentas
             ModeloImpressoraEnum impressoraConfiguracao = ModeloImpressoraEnum.NaoDefinido;
             try
             {
-                impressoraConfiguracao = AppInfo.Configuracao.ModeloImpressoraNF;
+                impressoraConfiguracao = AppInfo.Configuracao.ModeloImpressora;
                 switch (impressoraConfiguracao)
                 {
                     case ModeloImpressoraEnum.NaoDefinido: { AppInfo.ImpressoraNF = new ImpressoraNFNaoDefinida(); } break;
