@@ -6,7 +6,8 @@ cd "$(dirname "$0")"
 case "${1:-}" in
   Gestor) exe=003_Gestor/bin/Release/Gestor.exe  # the database type the installer writes to HKCU\Software\Gestor (Mono keeps it in ~/.mono)
     r=~/.mono/registry/CurrentUser/software/gestor; [ -f $r/values.xml ] || { mkdir -p $r; echo '<values><value name="TipoBancoUsado" type="string">MySql</value></values>' > $r/values.xml; } ;;
-  CentralGestor) exe=001_CentralGestor/bin/Release/CentralGestor.exe ;;
+  CentralGestor) exe=001_CentralGestor/bin/Release/CentralGestor.exe
+    python3 stubs/CentralServer/server.py & export MOBILE_URL=http://127.0.0.1:18091/Mobile.svc LIBERACAO_URL=http://127.0.0.1:18091/Liberacao.svc S3_URL=http://127.0.0.1:18091 ;;
   GallaNor) exe=008_GallaNor/bin/Release/GallaNor.exe ;;
   *) echo "usage: $0 Gestor|CentralGestor|GallaNor [arguments]" >&2; exit 2 ;;
 esac
