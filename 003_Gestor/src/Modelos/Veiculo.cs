@@ -19,6 +19,8 @@ namespace Gestor.Modelos
             this.ListaReboques = new List<VeiculoReboque>();
         }
 
+        public virtual bool Ativo { get; set; }
+
         /// <summary>
         /// Especificação do veículo.
         /// </summary>
@@ -184,7 +186,7 @@ namespace Gestor.Modelos
                             // In the setter, a CNPJ/CPF already filled in is kept and AuxiliarCNPJ
                             // is used only when it is empty, so reassigning the owner never
                             // overwrites a value typed by hand.
-                            this.ProprietarioCNPJCPF = Utils.String.IsEmpty(this.ProprietarioCNPJCPF) ? this.Proprietario.AuxiliarCNPJ : this.ProprietarioCNPJCPF;
+                            this.ProprietarioCNPJCPF = string.IsNullOrEmpty(this.ProprietarioCNPJCPF) ? this.Proprietario.AuxiliarCNPJ : this.ProprietarioCNPJCPF;
                             this.ProprietarioTipoDoc = Enums.TipoDocumentoEnum.CTe;
                         }
                         else
@@ -193,7 +195,7 @@ namespace Gestor.Modelos
 
                             // For other account holder types the CPF is copied on every
                             // assignment, replacing any earlier value.
-                            if (!Utils.String.IsEmpty(this.Proprietario.CPF))
+                            if (!string.IsNullOrEmpty(this.Proprietario.CPF))
                                 this.ProprietarioCNPJCPF = this.Proprietario.CPF;
                             else
                             {
@@ -205,8 +207,8 @@ namespace Gestor.Modelos
 
                         // RNTRC and IE follow the same rule: the owner's CT-e values fill them
                         // only when they are empty.
-                        this.ProprietarioRNTRC = !Utils.String.IsEmpty(this.ProprietarioRNTRC) ? this.ProprietarioRNTRC : this.proprietario.CTeNroRNTRC;
-                        this.ProprietarioIE = !Utils.String.IsEmpty(this.ProprietarioIE) ? this.ProprietarioIE : this.proprietario.CTeIE;
+                        this.ProprietarioRNTRC = !string.IsNullOrEmpty(this.ProprietarioRNTRC) ? this.ProprietarioRNTRC : this.proprietario.CTeNroRNTRC;
+                        this.ProprietarioIE = !string.IsNullOrEmpty(this.ProprietarioIE) ? this.ProprietarioIE : this.proprietario.CTeIE;
                         // The name is always replaced by the owner's RazaoSocial, even when it was
                         // filled before.
                         this.ProprietarioRazaoSocialNome = this.Proprietario.RazaoSocial;
@@ -237,7 +239,7 @@ namespace Gestor.Modelos
                     {
                         this.ProprietarioTipoDoc = Enums.TipoDocumentoEnum.OutroDocumento;
 
-                        if (!Utils.String.IsEmpty(this.Proprietario.CPF))
+                        if (!string.IsNullOrEmpty(this.Proprietario.CPF))
                         {
                             this.ProprietarioCNPJCPF = this.Proprietario.CPF;
                         }
@@ -281,7 +283,7 @@ namespace Gestor.Modelos
 
             try
             {
-                session = Modelo.Cache.CriarSessao();
+                session = NHibernateSession.AbrirSessao();
 
                 #region - Verifica se este registro está atrelado a um manifesto em vigor -
 
@@ -356,7 +358,7 @@ namespace Gestor.Modelos
                 // on that same session.
                 session.Evict(this);
 
-                Modelo.Delete(session, this);
+                session.Delete(this);
 
                 // The flush sends the pending delete to the database inside this method rather
                 // than leaving it queued in the session.
