@@ -201,7 +201,7 @@ namespace Gestor.Modelos
         {
             // Everything below runs in one session and transaction; only the Commit at the end
             // persists it, and any exception rolls all of it back.
-            var session = DataAccessLayer.OpenSession();
+            var session = Sessao.OpenSession();
             var trans = session.BeginTransaction();
 
             // Merge attaches the employee to this session, so its Contas collection can be read
@@ -229,14 +229,14 @@ namespace Gestor.Modelos
                     {
                         movimento = new Movimento();
 
-                        movimento.DataMovimento = DataAbertura;
+                        movimento.DataAbertura = DataAbertura;
                         movimento.Terminal = Terminal;
                         movimento.ValorAbertura = ValorAbertura;
                         movimento.Funcionario = session.QueryOver<Correntista>()
                             .Where(c => c.Id == Funcionario.Id).SingleOrDefault();
                         movimento.Status = StatusMovimentoEnum.Aberto;
-                        // Id must already have a value here, or Value throws.
-                        movimento.CodigoRetaguarda = Id.Value;
+                        // Id must already have a value here (0 before the shift is saved).
+                        movimento.CodigoRetaguarda = Id.ToString();
                         movimento.ContaCorrente = contaCaixa;
 
                         // Set before the Merge of this shift below, so the flag is persisted in
