@@ -7,11 +7,6 @@ namespace Gestor
         public static decimal Arredondar(decimal valor, int decimais, bool truncar) { return valor.ToTruncar(decimais, truncar); }
         public static string ObterCaminhoArquivoTemp() { return System.IO.Path.GetTempFileName(); }
         /// <summary>
-        /// Texto localizado (arquivo, número); sem tabela de textos, a própria chave.
-        /// </summary>
-        public static string Localizacao(string arquivo, int numero) { return arquivo + ":" + numero; }
-
-        /// <summary>
         /// O valor como texto no formato dado (vazio: o formato padrão do tipo).
         /// </summary>
         public static string ConverterAlgumaCoisaEmString<T>(ref T valor, string formato = "") where T : System.IFormattable { return valor.ToString(formato == "" ? null : formato, null); }
@@ -22,9 +17,10 @@ namespace Gestor
         public static decimal Arredondar(decimal valor, int decimais, bool truncar) { return valor.ToTruncar(decimais, truncar); }
         public static string ObterCaminhoArquivoTemp() { return System.IO.Path.GetTempFileName(); }
         /// <summary>
-        /// Texto localizado (arquivo, número); sem tabela de textos, a própria chave.
+        /// Texto localizado (arquivo, número): a tabela de textos está oculta e não faz parte do primeiro commit,
+        /// então devolve o padrão do tipo (null), como StringTable.
         /// </summary>
-        public static string Localizacao(string arquivo, int numero) { return arquivo + ":" + numero; }
+        public static string Localizacao(string arquivo, int numero) { return null; }
     }
 
     public static class Conversor
