@@ -5,6 +5,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -141,7 +142,7 @@ namespace Gestor
         #region OVERLAY
         public static void ExecutarComOverlay(this System.Windows.Forms.Form form, Action acao)
         {
-            form.ExecutarComOverlay(acao, "");
+            Util.ExecutarComOverlay(form, acao, "");
         }
         public static IOverlaySplashScreenHandle ShowOverlay(this System.Windows.Forms.Form form, string msg = "")
         {
@@ -208,7 +209,7 @@ namespace Gestor
                                 // The row object is the one the dialog edited, so it is saved as
                                 // is after OK. Cancel leaves any changes the form made in memory
                                 // and saves nothing.
-                                controller.Alterar(modelo as ModeloBase, null, true);
+                                controller.Atualizar(modelo as ModeloBase, null, true);
 
                                 callback?.Invoke();
                             }
@@ -388,15 +389,15 @@ namespace Gestor
                     // Keys are matched by their string form, so an enum, int or string key matches
                     // a cell whose value prints the same text. The first matching entry wins when
                     // several share a key.
-                    ConfiguracaoStatusGrid config = listaConfig.FirstOrDefault(c => c.Chave.ToString() == e.CellValue.ToString());
+                    ConfiguracaoStatusGrid config = listaConfig.FirstOrDefault(c => c.Conteudo.ToString() == e.CellValue.ToString());
                     if(config != null)
                     {
-                        e.Appearance.BackColor = config.Cor;
+                        e.Appearance.BackColor = config.CorFundo;
                         e.Appearance.ForeColor = config.CorTexto;
                         e.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
                         e.DisplayText = Convert.ToString(e.CellValue);
 
-                        if (config.Destaque)
+                        if (config.Negrito)
                         {
                             // Highlighted statuses are underlined on top of the configured
                             // colours.

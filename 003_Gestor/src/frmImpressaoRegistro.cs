@@ -69,7 +69,7 @@ namespace Gestor
             // values.
             if (JR == null)
                 return;
-            this.CodigoRelatorio = JR.Desenho;
+            this.CodigoRelatorio = JR.CodigoRelatorio;
             string destinoRel;
             if (cbFilial.SelectedIndex <= 0)
                 destinoRel = "";

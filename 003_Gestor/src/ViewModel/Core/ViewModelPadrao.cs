@@ -48,7 +48,7 @@ namespace Gestor.ViewModel.Core
             _controller = new RelatorioController();
             _produtoController = new ProdutoController();
             _ajusteController = new AjusteEstoqueController();
-            Situacao = SituacaoNavegadorEnum.NENHUM_REGISTRO;
+            Situacao = SituacaoNavegadorEnum.nada;
             Binding = bindingSource;
         }
 
@@ -57,7 +57,7 @@ namespace Gestor.ViewModel.Core
             _controller = new RelatorioController();
             _produtoController = new ProdutoController();
             _ajusteController = new AjusteEstoqueController();
-            Situacao = SituacaoNavegadorEnum.NENHUM_REGISTRO;
+            Situacao = SituacaoNavegadorEnum.nada;
         }
         #endregion
 
@@ -155,7 +155,7 @@ namespace Gestor.ViewModel.Core
             this.RaiseCommandEvents(nameof(Editar));
         }
 
-        public virtual SituacaoNavegadorEnum Situacao { get; set; } = SituacaoNavegadorEnum.NENHUM_REGISTRO;
+        public virtual SituacaoNavegadorEnum Situacao { get; set; } = SituacaoNavegadorEnum.nada;
 
         /// <summary>
         /// IsTravarAlteracoes and TravarAlteracoes are kept in step: the bool is for plain
@@ -324,7 +324,7 @@ namespace Gestor.ViewModel.Core
             // BeginEdit is called after the assignment, so the new record is already in the
             // Binding and shown in the title as "Novo registro" before editing starts.
             Registro.BeginEdit();
-            this.Situacao = SituacaoNavegadorEnum.INCLUINDO;
+            this.Situacao = SituacaoNavegadorEnum.incluindo;
             this.RaiseCommandEvents(nameof(Salvar));
         }
 
@@ -419,7 +419,7 @@ namespace Gestor.ViewModel.Core
 
         public virtual void PosSalvar(ModeloBase registro)
         {
-            this.Situacao = SituacaoNavegadorEnum.NAVEGANDO;
+            this.Situacao = SituacaoNavegadorEnum.navegando;
             // EndEdit commits the record's own edit session, which was opened by Inserir or
             // Editar.
             this.Registro.EndEdit();
@@ -466,7 +466,7 @@ namespace Gestor.ViewModel.Core
             // The Binding is cancelled first, so values in the bound controls are reverted before
             // the record's edit session is closed.
             Binding.CancelEdit();
-            this.Situacao = SituacaoNavegadorEnum.NAVEGANDO;
+            this.Situacao = SituacaoNavegadorEnum.navegando;
             this.Registro.EndEdit();
             this.RaiseCommandEvents(nameof(Salvar));
         }

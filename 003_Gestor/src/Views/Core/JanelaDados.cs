@@ -353,8 +353,8 @@ namespace Gestor.Views.Core
                 var validationEx = ex as ValidacaoException;
                 // Each validation result becomes one line of the dialog. For example, two failed
                 // members give two lines joined by Environment.NewLine.
-                msgErro = String.Join(Environment.NewLine, validationEx.ValidationResult.Select(x => x.ErrorMessage));
-                DevExpress.Utils.Extensions.EnumerableExtensions.ForEach(validationEx.ValidationResult.Select(x => x.MemberNames.FirstOrDefault()), c =>
+                msgErro = String.Join(Environment.NewLine, validationEx.ErrosValidacao().Select(x => x.ErrorMessage));
+                DevExpress.Utils.Extensions.EnumerableExtensions.ForEach(validationEx.ErrosValidacao().Select(x => x.MemberNames.FirstOrDefault()), c =>
                 {
                     // A hint already targeting this member is reused by matching
                     // TargetElement.ToString() against the member name. A new hint is added only
@@ -561,11 +561,11 @@ namespace Gestor.Views.Core
                 {
                     // A single configured report is printed directly. With several, a dialog
                     // chooses them, and cancelling that dialog aborts printing entirely.
-                    if (configRel.ConfiguracaoRelatorioItens.Count == 1)
+                    if (configRel.ListaItens.Count == 1)
                     {
-                        itensRel.Add(configRel.ConfiguracaoRelatorioItens.FirstOrDefault());
+                        itensRel.Add(configRel.ListaItens.FirstOrDefault());
                     }
-                    else if (configRel.ConfiguracaoRelatorioItens.Count > 1)
+                    else if (configRel.ListaItens.Count > 1)
                     {
                         if (configRel.MostraConfigImpressao)
                         {

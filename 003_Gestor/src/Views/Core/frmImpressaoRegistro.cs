@@ -42,9 +42,9 @@ namespace Gestor.Views.Core
         public frmImpressaoRegistro(ConfiguracaoRelatorio configRel): this()
         {
             lstLines.Items.Clear();
-            lstLines.Items.AddRange(configRel.Configuracoes.ToArray());
+            lstLines.Items.AddRange(configRel.ListaItens.ToArray());
 
-            if (configRel.Configuracoes.Count > 1)
+            if (configRel.ListaItens.Count > 1)
             {
                 // Only with two or more setups is the second one preselected; with a single setup
                 // nothing is selected and the user must pick one before confirming.
@@ -88,19 +88,19 @@ namespace Gestor.Views.Core
             if (item != null)
             {
                 // A count below 1 leaves the previous text in the field.
-                if (item.Quantidade >= 1)
+                if (item.Copias >= 1)
                 {
-                    int qtd = item.Quantidade;
+                    int qtd = item.Copias;
                     txtCodigoNomeRelatorio.Text = qtd.ToString();
                 }
 
                 // Destino 0 and 1 map to the same checklist positions; every other value maps to
                 // the last option.
-                if ((int)item.Destino == 0)
+                if ((int)item.DestinoImpressao == 0)
                 {
                     ckeAparcerNaLista.SetItemChecked(0, true);
                 }
-                else if ((int)item.Destino == 1)
+                else if ((int)item.DestinoImpressao == 1)
                 {
                     ckeAparcerNaLista.SetItemChecked(1, true);
                 }
@@ -109,7 +109,7 @@ namespace Gestor.Views.Core
                     ckeAparcerNaLista.SetItemChecked(2, true);
                 }
 
-                cbImpressora.Text = item.Impressora;
+                cbImpressora.Text = item.ImpressoraPadrao;
             }
         }
 
@@ -133,7 +133,7 @@ namespace Gestor.Views.Core
                 this.ConfiguracaoRelatorioItem = (lstLines.SelectedItem as ConfiguracaoRelatorioItem);
 
                 // A count below 1 is stored as 1, so 0 or -3 both become 1.
-                this.ConfiguracaoRelatorioItem.Quantidade = qtd >= 1 ? qtd : 1;
+                this.ConfiguracaoRelatorioItem.Copias = qtd >= 1 ? qtd : 1;
 
                 if (ckeAparcerNaLista.CheckedItems.Count > 0)
                 {
@@ -141,10 +141,10 @@ namespace Gestor.Views.Core
                     // Only the first checked option is used, though several can be checked. If
                     // parsing fails, the out value is the enum default.
                     Enum.TryParse(ckeAparcerNaLista.CheckedItems[0].ToString(), out destino);
-                    this.ConfiguracaoRelatorioItem.Destino = destino;
+                    this.ConfiguracaoRelatorioItem.DestinoImpressao = destino;
                 }
 
-                this.ConfiguracaoRelatorioItem.Impressora = cbImpressora.Text;
+                this.ConfiguracaoRelatorioItem.ImpressoraPadrao = cbImpressora.Text;
 
                 // Setting DialogResult closes the modal dialog; any exception above skips this and
                 // leaves it open.

@@ -19,7 +19,7 @@ namespace Gestor.Views.Core
         public frmImpressaoRegistroMulti(ConfiguracaoRelatorio configRel)
         {
             InitializeComponent();
-            foreach (var item in configRel.ConfiguracaoRelatorioItens)
+            foreach (var item in configRel.ListaItens)
                 lstRelatorios.Items.Add(item, true);
         }
 

@@ -640,6 +640,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void RestoreLayoutFromXml(string fileName) { using (var s = File.OpenRead(fileName)) RestoreLayoutFromStream(s); }
 
+        public void RestoreLayoutFromStream(Stream stream, DevExpress.Utils.OptionsLayoutBase options) { RestoreLayoutFromStream(stream); }
+
         public void RestoreLayoutFromStream(Stream stream)
         {
             var x = XElement.Load(stream);
