@@ -836,6 +836,11 @@ namespace Singletons
         public static void Call(object a0, object a1) => throw Oculto.Chamada("SharedSingleton146.Call");
     }
 
+    internal static partial class ShelfHub
+    {
+        public static void GerarId(object a0, string a1) => throw Oculto.Chamada("ShelfHub.GerarId");
+    }
+
     internal static partial class Singleton063
     {
         public static void Invoke(object a0, bool a1) => throw Oculto.Chamada("Singleton063.Invoke");
