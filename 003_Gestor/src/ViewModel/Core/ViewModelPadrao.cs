@@ -7,6 +7,7 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 using DevExpress.Utils;
+using Gestor.Abstractions;
 using Gestor.Classes;
 using Gestor.Controllers;
 using Gestor.Controllers.Core;
@@ -362,7 +363,7 @@ namespace Gestor.ViewModel.Core
                     // shows no message.
                     if (this.Controller != null)
                     {
-                        this.Controller.Delete(this.Registro);
+                        this.Controller.Remover(this.Registro);
                         this.ToastService.MostrarMensagemExclusao(
                             $"O registro ID {RegistroId} foi excluído com sucesso.",
                             "Excluindo Registro");
@@ -395,7 +396,7 @@ namespace Gestor.ViewModel.Core
                     // is persisted. Without it, the last field being typed into could be left out
                     // of the save.
                     Binding.EndEdit();
-                    this.Controller.SaveOrUpdate(Registro);
+                    this.Controller.Salvar(Registro);
                 }
 
                 // PosSalvar runs even when no controller is present, so the screen still leaves
@@ -435,7 +436,7 @@ namespace Gestor.ViewModel.Core
                 var exCampos = ex as ValidacaoException;
                 // Each validation result becomes one line. For example, two failing fields give
                 // "msg1\nmsg2" under the title "Dados Inválidos".
-                msgNew = string.Join("\n", exCampos.Results().Select(c => c.ErrorMessage));
+                msgNew = string.Join("\n", exCampos.ErrosValidacao().Select(c => c.ErrorMessage));
             }
             else if (ex is MySqlException)
             {
@@ -508,7 +509,7 @@ namespace Gestor.ViewModel.Core
                             {
                                 if (frmEscolhaRel.ShowDialog() == DialogResult.OK)
                                 {
-                                    outrasGrids.AddRange(frmEscolhaRel.RelatoriosSelecionados);
+                                    outrasGrids.AddRange(frmEscolhaRel.RetornarRelatorios());
                                 }
                                 else
                                 {
@@ -518,11 +519,11 @@ namespace Gestor.ViewModel.Core
                         }
                         else
                         {
-                            using (var frmEscolhaRel = new frmImpressaoRegistro(configuracao))
+                            using (var frmEscolhaRel = new Views.Core.frmImpressaoRegistro(configuracao))
                             {
                                 if (frmEscolhaRel.ShowDialog() == DialogResult.OK)
                                 {
-                                    outrasGrids.Add(frmEscolhaRel.RelatorioSelecionado);
+                                    outrasGrids.Add(frmEscolhaRel.ConfiguracaoRelatorioItem);
                                 }
                                 else
                                 {
@@ -561,7 +562,7 @@ namespace Gestor.ViewModel.Core
                         foreach (var outraGrid in outrasGrids)
                         {
                             var rel = new GerarRelatorioArgs();
-                            rel.CodigoGrid = outraGrid.Codigo;
+                            rel.CodigoGrid = outraGrid.CodigoRelatorio;
                             rel.ConfiguracaoRelatorioItem = outraGrid;
                             rel.Parametros = param;
                             this._controller.GerarRelatorio(rel);
