@@ -1,34 +1,4 @@
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraLayout;
-using Gestor.Models.Estoque;
-using Gestor.Services;
-using MySql.Data.MySqlClient;
 using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-using Gestor.Views.Core;
-using Gestor.Models;
-using NFe.Danfe.Base;
-using NFe.Classes.Informacoes;
-using NFe.Utils;
-using FastRep = FastReport.Report;
-using System.Data.SqlClient;
-using NFe.Classes.Informacoes.Identificacao.Tipos;
-using SKGL;
-using NFe.Classes;
-using NFe.Servicos;
-using NFe.Utils.NFe;
-using DevExpress.Data;
-using PdfDocument = System.Drawing.Printing.PrintDocument;
-using PdfPrintController = System.Drawing.Printing.PrintController;
-using DevExpress.XtraPrinting;
-
 namespace Gestor.Listagens
 {
     partial class frmListaProduto
