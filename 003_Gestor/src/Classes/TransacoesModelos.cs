@@ -46,6 +46,7 @@ namespace Gestor
     {
         public static ISession GetSession() { return SessionFactory.GetSession(); }
         public static void Flush() { SessionFactory.GetSession().Flush(); }
+        public static System.Data.IDbConnection GetConnection() { return SessionFactory.GetSession().Connection; }
     }
 
     public static class Persistence

@@ -21,16 +21,16 @@ namespace Gestor.Modelos
             System.Object para_1;
 
             // A missing additional description, or one with Id 0, is rejected before any SQL runs.
-            if (DescricaoAdicional == null || (int)DescricaoAdicional.Id() == 0) throw new Exception("Opp! Selecione a descriçao adicional.");
+            if (DescricaoAdicional == null || (int)DescricaoAdicional.Id == 0) throw new Exception("Opp! Selecione a descriçao adicional.");
 
             // OrdemServico must be set, or building these parameters throws. The row's ID comes
-            // from Id() and is inserted as given.
+            // from Id and is inserted as given.
             para_1 = new
             {
-                ID_TIPOEQUIPAMENTOITEM = DescricaoAdicional.Id(),
-                ID_ORDEMSERVICO = OrdemServico.Id(),
+                ID_TIPOEQUIPAMENTOITEM = DescricaoAdicional.Id,
+                ID_ORDEMSERVICO = OrdemServico.Id,
                 Equipamento = ConteudoCampo,
-                ID = Id()
+                ID = Id
             }
                   ;
 
