@@ -73,6 +73,9 @@ namespace Gestor.Models.Fiscal
         /// </summary>
         public NotaFiscalItem() { }
 
+        // Tabela oculta de textos (como Singletons.StringTable): os textos estão ocultos; cada número devolve o padrão do tipo (null).
+        private static class message { public static string GetMessage(int indice) { return null; } }
+
         /// <summary>
         /// Starting a line from a stock product goes through the public setters, so every field
         /// copied here is also marked as modified. A new item built this way saves all of these
