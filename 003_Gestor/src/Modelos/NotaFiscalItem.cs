@@ -716,10 +716,10 @@ namespace Gestor.Modelos
                 if (regraMovimentacao != null)
                 {
                     CFOP = regraMovimentacao.CFOP;
-                    CST = regraMovimentacao.CST;
-                    CSTPIS = regraMovimentacao.CSTPIS;
-                    CSTCOFINS = regraMovimentacao.CSTCOFINS;
-                    CSTIPI = regraMovimentacao.CSTIPI;
+                    CST = regraMovimentacao.CST_ICMS;
+                    CSTPIS = regraMovimentacao.CST_PIS;
+                    CSTCOFINS = regraMovimentacao.CST_COFINS;
+                    CSTIPI = regraMovimentacao.CST_IPI;
 
                     if (uf == AppInfo.Configuracao.UF)
                     {
@@ -766,9 +766,9 @@ namespace Gestor.Modelos
                                 // movement rule, so regraMovimentacao is non-null here. Example:
                                 // base 100.00 with a 20% reduction gives 80.00; at 18% that is
                                 // 14.40.
-                                if (regraMovimentacao.PercentualReducaoBase > 0)
+                                if (regraMovimentacao.ReducaoBC > 0)
                                 {
-                                    BaseICMS = Util.Arredondar(BaseICMS - BaseICMS * (regraMovimentacao.PercentualReducaoBase / 100), 2, false);
+                                    BaseICMS = Util.Arredondar(BaseICMS - BaseICMS * (regraMovimentacao.ReducaoBC / 100), 2, false);
                                 }
 
                                 ValorICMS = Util.Arredondar(BaseICMS * AliquotaICMS / 100, 2, false);
@@ -795,11 +795,11 @@ namespace Gestor.Modelos
                                     // Produto.AliquotaICMSST.
                                     if (modalidade == "4")
                                     {
-                                        if (regraMovimentacao != null && regraMovimentacao.PercentualReducaoBase > 0)
+                                        if (regraMovimentacao != null && regraMovimentacao.ReducaoBC > 0)
                                         {
                                             BaseICMSST = Util.Arredondar(ValorLiquido * (1 + Produto.PercentualMVA / 100), 2, false);
-                                            BaseICMSST = Util.Arredondar(BaseICMSST - BaseICMSST * (regraMovimentacao.PercentualReducaoBase / 100), 2, false);
-                                            baseICMSProprio = Util.Arredondar(ValorLiquido - ValorLiquido * (regraMovimentacao.PercentualReducaoBase / 100), 2, false);
+                                            BaseICMSST = Util.Arredondar(BaseICMSST - BaseICMSST * (regraMovimentacao.ReducaoBC / 100), 2, false);
+                                            baseICMSProprio = Util.Arredondar(ValorLiquido - ValorLiquido * (regraMovimentacao.ReducaoBC / 100), 2, false);
                                             valorICMSProprio = Math.Round(baseICMSProprio * AliquotaICMS / 100, 2);
                                             ValorICMSST = Util.Arredondar(BaseICMSST * (Produto.AliquotaICMSST / 100) - valorICMSProprio, 2, false);
                                         }
@@ -1031,9 +1031,9 @@ namespace Gestor.Modelos
 
                                 // The base reduction comes from Tributo here, not from a movement
                                 // rule.
-                                if (Tributo.PercentualReducaoBase > 0)
+                                if (Tributo.ReducaoBC > 0)
                                 {
-                                    BaseICMS = Util.Arredondar(BaseICMS - BaseICMS * (Tributo.PercentualReducaoBase / 100), 2, false);
+                                    BaseICMS = Util.Arredondar(BaseICMS - BaseICMS * (Tributo.ReducaoBC / 100), 2, false);
                                 }
 
                                 ValorICMS = Util.Arredondar(BaseICMS * AliquotaICMS / 100, 2, false);
@@ -1255,7 +1255,7 @@ namespace Gestor.Modelos
 
                     // Deducting ICMS can push the base below zero when ValorICMS exceeds the net
                     // value. Example: 100.00 - 18.00 = 82.00, and at 1.65% PIS is 1.35.
-                    if (regraFiscalPIS.DeduzirICMSBasePisCofins)
+                    if (regraFiscalPIS.DescontarIcmsBasePisCofins)
                     {
                         BasePIS = BasePIS - ValorICMS;
                     }
@@ -1275,7 +1275,7 @@ namespace Gestor.Modelos
                 {
                     BaseCOFINS = CalculaValorBasePisCofins(regraFiscalCOFINS.TipoCalculo);
 
-                    if (regraFiscalCOFINS.DeduzirICMSBasePisCofins)
+                    if (regraFiscalCOFINS.DescontarIcmsBasePisCofins)
                     {
                         BaseCOFINS = BaseCOFINS - ValorICMS;
                     }
