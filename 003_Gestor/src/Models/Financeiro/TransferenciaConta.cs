@@ -147,7 +147,7 @@ namespace Gestor.Models.Financeiro
             // besides the two range errors.
             if (this.ContaOrigemId == this.ContaDestinoId)
             {
-                context.AddError("A conta de origem não pode ser igual à conta de destino.");
+                context.AddResult("A conta de origem não pode ser igual à conta de destino.");
             }
 
             // The base validation runs after the local rule, so this message comes before any
@@ -168,7 +168,7 @@ namespace Gestor.Models.Financeiro
                 {
                     // The status is picked by position rather than by name; it depends on the
                     // order of members in SituacaoTransferenciaEnum.
-                    this.Situacao = new SituacaoTransferenciaEnum().GetEnumFromIndex(1);
+                    this.Situacao = GetEnum<SituacaoTransferenciaEnum>(1);
                     // Creation time is refreshed only together with the status default, not for
                     // every new record.
                     this.CriadoEm = DateTime.Now;
