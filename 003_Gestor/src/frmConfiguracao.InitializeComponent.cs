@@ -1,20 +1,6 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
-    using System;
-    using System.Data;
-    using System.IO;
-    using System.ServiceProcess;
-    using System.Text;
-    using System.Windows.Forms;
-    using DevExpress.LookAndFeel;
-    using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraNavBar;
-    using DFe.Classes.Assinatura;
-    using DFe.Utils;
-    using FluentNHibernate.Mapping;
-    using MySql.Data.MySqlClient;
 
     partial class frmConfiguracao
     {

@@ -1,19 +1,7 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
-    using System;
-    using System.Collections.Generic;
-    using Gestor.Modelos;
-    using Gestor.Enums;
-    using Gestor.Padrao;
-    using Gestor.Properties;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Controls;
-    using FluentNHibernate.Conventions;
-    using NHibernate;
-    using NHibernate.Criterion;
-    using System.Linq;
-    using System.Windows.Forms;
 
     partial class frmCorrentista
     {

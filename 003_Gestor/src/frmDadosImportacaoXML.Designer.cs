@@ -1,21 +1,9 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
-    using System;
-    using System.Collections.Generic;
-    using System.ComponentModel;
-    using System.Data;
-    using System.Linq;
-    using System.Windows.Forms;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraGrid.Columns;
-    using NHibernate.Linq;
-    using NHibernate;
-    using Gestor.Modelos;
-    using Gestor.Classes;
 
     partial class frmDadosImportacaoXML
     {

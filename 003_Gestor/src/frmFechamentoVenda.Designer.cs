@@ -1,15 +1,8 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
-    using Gestor.Enums;
-    using Gestor.Modelos;
-    using Gestor.Padrao;
-    using Singletons;
 
     partial class frmFechamentoVenda
     {

@@ -1,12 +1,7 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
-    using System;
     using System.Windows.Forms;
-    using System.Collections.Generic;
-    using NHibernate;
-    using NHibernate.Criterion;
-    using Gestor.Modelos;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;

@@ -1,10 +1,7 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
-    using System;
-    using System.ComponentModel;
     using System.Windows.Forms;
-    using DevExpress.Utils.Menu;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
@@ -12,10 +9,6 @@ namespace Gestor
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraTab;
-    using Gestor.Controles;
-    using Gestor.Modelos;
-    using Gestor.Padrao;
-    using Singletons;
 
     partial class frmOrcamento
     {

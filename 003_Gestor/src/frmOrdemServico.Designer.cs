@@ -1,24 +1,6 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
-    using System.Linq;
-    using System.Data;
-    using System.Windows.Forms;
-    using NFe.Classes;
-    using NFe.Utils;
-    using NFe.Utils.NFe;
-    using System.Collections.Generic;
-    using Gestor.Modelos;
-    using MySql.Data.MySqlClient;
-    using NHibernate.Transform;
-    using NHibernate;
-    using System.ComponentModel;
-    using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Views.Base;
-    using DevExpress.XtraEditors.DXErrorProvider;
-    using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using DevExpress.XtraVerticalGrid.Rows;
 
     partial class frmOrdemServico
     {

@@ -3,15 +3,11 @@ namespace Gestor
 {
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraTab;
-    using Singletons;
-    using System;
-    using System.Collections.Generic;
     using System.Windows.Forms;
 
     partial class frmPedido

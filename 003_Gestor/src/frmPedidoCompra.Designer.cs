@@ -1,17 +1,6 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
-    using System;
-    using System.Collections.Generic;
-    using System.ComponentModel;
-    using System.Linq;
-    using Gestor.Controles;
-    using Gestor.Modelos;
-    using Gestor.Padrao;
-    using Gestor.Utilitarios;
-    using NHibernate;
-    using NHibernate.Criterion;
-    using NHibernate.Linq;
 
     partial class frmPedidoCompra
     {

@@ -1,7 +1,6 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
-    using System.Collections;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
@@ -9,8 +8,6 @@ namespace Gestor
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraTab;
-    using Gestor.Modelos;
-    using Gestor.Padrao;
 
     partial class frmProduto
     {

@@ -7,13 +7,7 @@ namespace Gestor
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraTab;
-    using Gestor.Enums;
-    using Gestor.Modelos;
     using Gestor.MultiCalendario;
-    using Gestor.Padrao;
-    using Singletons;
-    using System;
-    using System.ComponentModel;
     using System.Windows.Forms;
 
     partial class frmReceberPagar

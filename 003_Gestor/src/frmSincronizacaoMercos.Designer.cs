@@ -1,16 +1,8 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
-    using DevExpress.Utils;
-    using DevExpress.XtraEditors.DXErrorProvider;
-    using DevExpress.XtraEditors.Repository;
-    using Gestor.Modelos;
     using Gestor.Modelos.Mercos;
     using Gestor.Modelos.Mercos.Integracao;
-    using System;
-    using System.Collections.Generic;
-    using System.Windows.Forms;
-    using System.Linq;
 
     partial class frmSincronizacaoMercos
     {

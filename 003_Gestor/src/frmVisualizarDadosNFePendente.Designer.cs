@@ -2,9 +2,6 @@
 namespace Gestor
 {
     using DevExpress.XtraEditors;
-    using Gestor.Modelos;
-    using System;
-    using System.ComponentModel;
     using System.Windows.Forms;
 
     partial class frmVisualizarDadosNFePendente

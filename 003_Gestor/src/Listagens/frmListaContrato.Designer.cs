@@ -1,25 +1,10 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor.Listagens
 {
-    using Dapper;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Tile;
     using DevExpress.XtraLayout;
-    using Gestor.Classes;
-    using Gestor.Controllers.Core;
-    using Gestor.Controles;
-    using Gestor.Models.Pessoas;
-    using Gestor.Models.Servico;
-    using Gestor.Utilitarios;
-    using Gestor.Views.Core;
-    using Gestor.Views.Servico;
-    using System;
-    using System.Collections;
-    using System.ComponentModel;
-    using System.Drawing;
-    using System.Linq;
     using System.Windows.Forms;
 
     partial class frmListaContrato

@@ -1,14 +1,6 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor.Listagens
 {
-    using Gestor.Controles;
-    using Gestor.Models.Estoque;
-    using Gestor.Models.Pessoas;
-    using Gestor.Views.Core;
-    using Gestor.Views.Estoque;
-    using System;
-    using System.Linq;
-    using Gestor.Models.Sistema;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid.Columns;

@@ -1,27 +1,10 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor.Listagens
 {
-    using Dapper;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Tile;
     using DevExpress.XtraLayout;
-    using Gestor.Controles;
-    using Gestor.Models.Fiscal;
-    using Gestor.Models.Pessoas;
-    using Gestor.Models.Sistema;
-    using Gestor.Utilitarios;
-    using Gestor.Views.Core;
-    using Gestor.Views.Fiscal;
-    using System;
-    using System.Collections;
-    using System.Collections.Generic;
-    using System.Data;
-    using System.Linq;
-    using System.Windows.Forms;
 
     partial class frmListaNFSe
     {

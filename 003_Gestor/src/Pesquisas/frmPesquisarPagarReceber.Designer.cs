@@ -7,14 +7,6 @@ namespace Gestor.Pesquisas
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using Gestor.Enums;
-    using Gestor.Modelos;
-    using Gestor.Padrao;
-    using System;
-    using System.Collections.Generic;
-    using System.ComponentModel;
-    using System.Data;
-    using System.Linq;
     using System.Windows.Forms;
 
     partial class frmPesquisarPagarReceber

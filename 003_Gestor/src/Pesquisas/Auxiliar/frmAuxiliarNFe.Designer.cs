@@ -1,16 +1,9 @@
 // Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor.Pesquisas.Auxiliar
 {
-    using System;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using DevExpress.XtraTab;
-    using Gestor.Controllers.Fiscal;
-    using Gestor.Controles;
-    using Gestor.Models.Estoque;
-    using Gestor.Models.Fiscal;
-    using Gestor.Models.Outros;
-    using Serilog;
 
     partial class frmAuxiliarNFe
     {
