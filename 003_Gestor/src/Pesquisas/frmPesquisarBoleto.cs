@@ -1,45 +1,17 @@
 using System;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
-using Gestor.Padrao;
 
 namespace Gestor.Pesquisas
 {
     /// <summary>
-    /// Pesquisa de boletos: a grade dos registros de Boleto, que frmBoleto inclui e edita (padrão de
-    /// frmPesquisarNFe).
+    /// Pesquisa de boletos: a grade dos registros de Boleto, que frmBoleto inclui e edita.
     /// </summary>
-    public class frmPesquisarBoleto : JanelaPesquisa
+    public class frmPesquisarBoleto : PesquisaGrade
     {
-        private GridControl grdDados;
-        private GridView gvDados;
+        private const string Titulo = "Pesquisa de boletos";
 
-        public frmPesquisarBoleto()
-        {
-            InitializeComponent();
-        }
+        public frmPesquisarBoleto() : base(Titulo) { }
 
         public frmPesquisarBoleto(Type tpJanela, string nomeTabela, object[] parametrosCadastro = null, string nomeLayout = "")
-            : base(tpJanela, nomeTabela, parametrosCadastro)
-        {
-            InitializeComponent();
-            Grid = grdDados;
-            if (!string.IsNullOrEmpty(nomeLayout))
-                NomeLayout = nomeLayout;
-        }
-
-        private void InitializeComponent()
-        {
-            this.grdDados = new GridControl();
-            this.gvDados = new GridView(this.grdDados);
-            this.grdDados.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grdDados.MainView = this.gvDados;
-            this.grdDados.Name = "grdDados";
-            this.gvDados.Name = "gvDados";
-            this.Controls.Add(this.grdDados);
-            this.Name = "frmPesquisarBoleto";
-            this.Text = "Pesquisa de boletos";
-            this.Load += (sender, e) => InicializarPesquisa();
-        }
+            : base(Titulo, tpJanela, nomeTabela, parametrosCadastro, nomeLayout) { }
     }
 }

@@ -1,45 +1,17 @@
 using System;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
-using Gestor.Padrao;
 
 namespace Gestor.Pesquisas
 {
     /// <summary>
-    /// Pesquisa de conhecimentos de transporte (CT-e): a grade dos registros de ConhecimentoTransporte, que frmConhecimentoTransporte inclui e edita (padrão de
-    /// frmPesquisarNFe).
+    /// Pesquisa de conhecimentos de transporte (CT-e): a grade dos registros de ConhecimentoTransporte, que frmConhecimentoTransporte inclui e edita.
     /// </summary>
-    public class frmPesquisarCTe : JanelaPesquisa
+    public class frmPesquisarCTe : PesquisaGrade
     {
-        private GridControl grdDados;
-        private GridView gvDados;
+        private const string Titulo = "Pesquisa de conhecimentos de transporte (CT-e)";
 
-        public frmPesquisarCTe()
-        {
-            InitializeComponent();
-        }
+        public frmPesquisarCTe() : base(Titulo) { }
 
         public frmPesquisarCTe(Type tpJanela, string nomeTabela, object[] parametrosCadastro = null, string nomeLayout = "")
-            : base(tpJanela, nomeTabela, parametrosCadastro)
-        {
-            InitializeComponent();
-            Grid = grdDados;
-            if (!string.IsNullOrEmpty(nomeLayout))
-                NomeLayout = nomeLayout;
-        }
-
-        private void InitializeComponent()
-        {
-            this.grdDados = new GridControl();
-            this.gvDados = new GridView(this.grdDados);
-            this.grdDados.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grdDados.MainView = this.gvDados;
-            this.grdDados.Name = "grdDados";
-            this.gvDados.Name = "gvDados";
-            this.Controls.Add(this.grdDados);
-            this.Name = "frmPesquisarCTe";
-            this.Text = "Pesquisa de conhecimentos de transporte (CT-e)";
-            this.Load += (sender, e) => InicializarPesquisa();
-        }
+            : base(Titulo, tpJanela, nomeTabela, parametrosCadastro, nomeLayout) { }
     }
 }

@@ -1,45 +1,17 @@
 using System;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
-using Gestor.Padrao;
 
 namespace Gestor.Pesquisas
 {
     /// <summary>
-    /// Pesquisa de compras e ajustes de estoque: a grade dos registros de MovimentacaoEstoque, que frmMovimentacaoEstoque inclui e edita (padrão de
-    /// frmPesquisarNFe).
+    /// Pesquisa de compras e ajustes de estoque: a grade dos registros de MovimentacaoEstoque, que frmMovimentacaoEstoque inclui e edita.
     /// </summary>
-    public class frmPesquisarCompraAjuste : JanelaPesquisa
+    public class frmPesquisarCompraAjuste : PesquisaGrade
     {
-        private GridControl grdDados;
-        private GridView gvDados;
+        private const string Titulo = "Pesquisa de compras e ajustes de estoque";
 
-        public frmPesquisarCompraAjuste()
-        {
-            InitializeComponent();
-        }
+        public frmPesquisarCompraAjuste() : base(Titulo) { }
 
         public frmPesquisarCompraAjuste(Type tpJanela, string nomeTabela, object[] parametrosCadastro = null, string nomeLayout = "")
-            : base(tpJanela, nomeTabela, parametrosCadastro)
-        {
-            InitializeComponent();
-            Grid = grdDados;
-            if (!string.IsNullOrEmpty(nomeLayout))
-                NomeLayout = nomeLayout;
-        }
-
-        private void InitializeComponent()
-        {
-            this.grdDados = new GridControl();
-            this.gvDados = new GridView(this.grdDados);
-            this.grdDados.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grdDados.MainView = this.gvDados;
-            this.grdDados.Name = "grdDados";
-            this.gvDados.Name = "gvDados";
-            this.Controls.Add(this.grdDados);
-            this.Name = "frmPesquisarCompraAjuste";
-            this.Text = "Pesquisa de compras e ajustes de estoque";
-            this.Load += (sender, e) => InicializarPesquisa();
-        }
+            : base(Titulo, tpJanela, nomeTabela, parametrosCadastro, nomeLayout) { }
     }
 }

@@ -1,45 +1,17 @@
 using System;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
-using Gestor.Padrao;
 
 namespace Gestor.Pesquisas
 {
     /// <summary>
-    /// Pesquisa de ordens de serviço: a grade dos registros de OrdemServico, que frmOrdemServico inclui e edita (padrão de
-    /// frmPesquisarNFe).
+    /// Pesquisa de ordens de serviço: a grade dos registros de OrdemServico, que frmOrdemServico inclui e edita.
     /// </summary>
-    public class frmPesquisarOrdemServico : JanelaPesquisa
+    public class frmPesquisarOrdemServico : PesquisaGrade
     {
-        private GridControl grdDados;
-        private GridView gvDados;
+        private const string Titulo = "Pesquisa de ordens de serviço";
 
-        public frmPesquisarOrdemServico()
-        {
-            InitializeComponent();
-        }
+        public frmPesquisarOrdemServico() : base(Titulo) { }
 
         public frmPesquisarOrdemServico(Type tpJanela, string nomeTabela, object[] parametrosCadastro = null, string nomeLayout = "")
-            : base(tpJanela, nomeTabela, parametrosCadastro)
-        {
-            InitializeComponent();
-            Grid = grdDados;
-            if (!string.IsNullOrEmpty(nomeLayout))
-                NomeLayout = nomeLayout;
-        }
-
-        private void InitializeComponent()
-        {
-            this.grdDados = new GridControl();
-            this.gvDados = new GridView(this.grdDados);
-            this.grdDados.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grdDados.MainView = this.gvDados;
-            this.grdDados.Name = "grdDados";
-            this.gvDados.Name = "gvDados";
-            this.Controls.Add(this.grdDados);
-            this.Name = "frmPesquisarOrdemServico";
-            this.Text = "Pesquisa de ordens de serviço";
-            this.Load += (sender, e) => InicializarPesquisa();
-        }
+            : base(Titulo, tpJanela, nomeTabela, parametrosCadastro, nomeLayout) { }
     }
 }
