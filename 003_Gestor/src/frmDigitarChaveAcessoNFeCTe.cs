@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Gestor.Interfaces;
@@ -27,7 +26,7 @@ namespace Gestor
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string chave = new string(txtChave.Text.Where(char.IsDigit).ToArray());
+            string chave = txtChave.Text.SomenteNumeros();
             if (chave.Length != 44)
             {
                 XtraMessageBox.Show("A chave de acesso deve ter 44 dígitos.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -127,9 +127,9 @@ namespace Gestor.Ferramentas
                     Cod_Part = c.Id.ToString(),
                     Nome = string.IsNullOrEmpty(c.RazaoSocial) ? c.NomeFantasia : c.RazaoSocial,
                     Cod_Pais = c.Pais != null ? c.Pais.Codigo : "1058",
-                    Cnpj = juridica ? Digitos(c.CPF_CNPJ) : "",
-                    Cpf = juridica ? "" : Digitos(c.CPF_CNPJ),
-                    Ie = juridica ? Digitos(c.RG_IE) : "",
+                    Cnpj = juridica ? c.CPF_CNPJ.SomenteNumeros() : "",
+                    Cpf = juridica ? "" : c.CPF_CNPJ.SomenteNumeros(),
+                    Ie = juridica ? c.RG_IE.SomenteNumeros() : "",
                     Cod_Mun = c.CodigoIbgeCidade,
                     End = c.Logradouro,
                     Num = c.Numero,
@@ -146,8 +146,8 @@ namespace Gestor.Ferramentas
                     Cod_Part = i.Id.ToString(),
                     Nome = i.Nome,
                     Cod_Pais = i.Pais != null ? i.Pais.Codigo : "1058",
-                    Cnpj = Digitos(i.CNPJ),
-                    Ie = Digitos(i.IE),
+                    Cnpj = i.CNPJ.SomenteNumeros(),
+                    Ie = i.IE.SomenteNumeros(),
                     Cod_Mun = i.CodigoIbgeCidade,
                     Suframa = i.SUFRAMA,
                     End = i.Logradouro,
@@ -199,8 +199,6 @@ namespace Gestor.Ferramentas
                     Vl_Ipi = grupo.Sum(i => i.ValorIPI)
                 };
             }
-
-            static string Digitos(string texto) => new string((texto ?? "").Where(char.IsDigit).ToArray());
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using Boleto2Net;
 using Cybevia.Boleto.Interop.Enums;
 using Cybevia.Boleto.Interop.Interfaces;
+using Gestor;
 
 namespace Cybevia.Boleto.Interop
 {
@@ -210,7 +211,7 @@ namespace Cybevia.Boleto.Interop
         IBanco BancoCodigo()
         {
             int codigo;
-            int.TryParse(new string((Banco ?? "").Where(char.IsDigit).ToArray()), out codigo);
+            int.TryParse(Banco.SomenteNumeros(), out codigo);
             var banco = Boleto2Net.Banco.Instancia(codigo);
             if (banco == null)
                 throw new Exception(string.Format("Banco {0} não disponível para boletos.", Banco));
