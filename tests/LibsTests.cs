@@ -200,7 +200,7 @@ namespace Tests
         }
 
         // Runs GallaNor's own Main on the installer in a child process; when the form's message box
-        // opens, the child prints the box's texts and exits with 3.
+        // opens, the child prints the box's texts and ends.
         private static string RodarGallaNor(string pasta, string harness, string instalador, out int saida)
         {
             var info = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" \"{2}\"", harness, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GallaNor.exe"), instalador))
@@ -228,6 +228,7 @@ namespace Tests
                         try { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Text == ""Cybevia - Atualização do sistema"") {
                             foreach (FieldInfo c in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)) if (c.FieldType == typeof(string)) Console.WriteLine(c.GetValue(f));
                             Console.Out.Flush(); System.Diagnostics.Process.GetCurrentProcess().Kill(); } } catch (Exception) { } } Environment.Exit(4); }) { IsBackground = true }.Start();
+                    AppDomain.CurrentDomain.ProcessExit += (s, e) => { Console.WriteLine(""saida "" + Environment.ExitCode); Console.Out.Flush(); System.Diagnostics.Process.GetCurrentProcess().Kill(); };
                     Assembly.LoadFrom(a[0]).EntryPoint.Invoke(null, new object[] { new[] { a[1] } }); } }", "System.Windows.Forms.dll", "System.Core.dll");
 
             int saida;
@@ -236,8 +237,8 @@ namespace Tests
             Assert.False(File.Exists(marca));
 
             string instalador = Compilar(pasta, "instalador.exe", string.Format(fonte, "Cybevia Tecnologia"));
-            RodarGallaNor(pasta, harness, instalador, out saida);
-            Assert.Equal(0, saida);
+            // GallaNor exits with 0 (the child reports the code and ends there: Mono's WinForms finalizers may crash the exit itself).
+            Assert.Contains("saida 0", RodarGallaNor(pasta, harness, instalador, out saida));
             Assert.Equal("/VERYSILENT /FORCECLOSEAPPLICATIONS /RESTARTAPPLICATIONS", File.ReadAllText(marca));
             Directory.Delete(pasta, true);
         }
