@@ -3924,5 +3924,9 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual string CaminhoRelatorios { get; set; }
 		public virtual bool AtualizouRelatorios { get; set; }
+		/// <summary>
+		/// A empresa da configuração (AcessoSistema.EmpresaId, Produto, ManifestoEletronico, NFeUtil leem o registro).
+		/// </summary>
+		public virtual Empresa Empresa { get; set; }
 	}
 }
