@@ -3928,5 +3928,14 @@ namespace Gestor.Modelos
 		/// A empresa da configuração (AcessoSistema.EmpresaId, Produto, ManifestoEletronico, NFeUtil leem o registro).
 		/// </summary>
 		public virtual Empresa Empresa { get; set; }
+		/// <summary>
+		/// Com Sim, a transferência sem movimento aberto pergunta se cria um para o funcionário; senão o cria sem funcionário.
+		/// </summary>
+		public virtual TransfAutomaticoEnum TransfAutomaticoRealizadaFinalizado { get; set; }
+		public virtual bool GerarTituloTransferenciaRealizada { get; set; }
+		/// <summary>
+		/// Retaguarda quando a base não tem TipoBase (ModeloSincronizacao: vazio na retaguarda), senão terminal.
+		/// </summary>
+		public virtual TipoLocalEnum TipoInterno => Util.StringNuloOuVazio(TipoBase) ? TipoLocalEnum.Retaguarda : TipoLocalEnum.Terminal;
 	}
 }

@@ -389,5 +389,19 @@ namespace Gestor.Modelos
             NumRemessa += 1;
             return NumRemessa;
         }
+
+        /// <summary>
+        /// Movimento aberto desta conta para o funcionário, o mais recente; com data, só os abertos até ela.
+        /// </summary>
+        public virtual Movimento BuscarMovimentoAtivo(Correntista funcionario, DateTime data = new DateTime())
+        {
+            ICriteria criteria = new BaseDAO().RetornarSession().CreateCriteria<Movimento>()
+                .Add(Restrictions.Eq(CampoBancoDados.CONTA_CORRENTE, this))
+                .Add(Restrictions.Eq("Funcionario", funcionario))
+                .Add(Restrictions.Eq("Status", StatusMovimentoEnum.Aberto));
+            if (data != DateTime.MinValue)
+                criteria.Add(Restrictions.Le("DataAbertura", data));
+            return criteria.AddOrder(Order.Desc("DataAbertura")).SetMaxResults(1).UniqueResult<Movimento>();
+        }
     }
 }

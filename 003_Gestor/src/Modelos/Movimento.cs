@@ -27,5 +27,35 @@ namespace Gestor.Modelos
         public virtual Correntista Funcionario { get; set; }
         public virtual ContaCorrente ContaCorrente { get; set; }
         public virtual IList<MovimentoTitulo> Titulos { get; set; }
+
+        /// <summary>
+        /// Abre um movimento da conta para o funcionário (null: nenhum), com o valor de abertura; sem data, a de hoje.
+        /// </summary>
+        public Movimento(Correntista funcionario, decimal valorAbertura, ContaCorrente contaCorrente, DateTime dataAbertura = new DateTime()) : this()
+        {
+            Funcionario = funcionario;
+            ValorAbertura = valorAbertura;
+            ContaCorrente = contaCorrente;
+            DataAbertura = dataAbertura == DateTime.MinValue ? DateTime.Today : dataAbertura;
+            HoraAbertura = DateTime.Now.ToShortTimeString();
+            Status = StatusMovimentoEnum.Aberto;
+        }
+
+        /// <summary>
+        /// Abre o movimento de um terminal (PDVMovimento.SincronizarMovimento).
+        /// </summary>
+        public Movimento(Correntista funcionario, Terminal terminal, ContaCorrente contaCorrente, decimal valorAbertura) : this(funcionario, valorAbertura, contaCorrente)
+        {
+            Terminal = terminal;
+        }
+
+        public virtual Terminal Terminal { get; set; }
+        public virtual StatusEnum ContaCaixa { get; set; }
+        public virtual bool Sincronizado { get; set; }
+
+        public virtual void GerarTituloContaBancaria(bool entrada, bool inTransaction)
+        {
+            throw new NotSupportedException("Movimento.GerarTituloContaBancaria");
+        }
     }
 }

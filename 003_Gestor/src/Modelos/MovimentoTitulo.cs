@@ -175,5 +175,15 @@ namespace Gestor.Modelos
                 }
             }
         }
+
+        /// <summary>
+        /// Conta, correntista e valor lançados no movimento (PDVMovimento.SincronizarMovimento) e os valores de vendas
+        /// à vista e parcelas recebidas que a exclusão de uma transferência estorna; não são gravados (MovimentoTituloMap).
+        /// </summary>
+        public virtual ContaCorrente ContaCorrente { get; set; }
+        public virtual Correntista Correntista { get; set; }
+        public virtual decimal ValorLancamento { get; set; }
+        public virtual decimal VendasAVista { get; set; }
+        public virtual decimal RecebidoParcelas { get; set; }
     }
 }

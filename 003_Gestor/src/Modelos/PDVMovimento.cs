@@ -189,6 +189,17 @@ namespace Gestor.Modelos
             set { saldo = value; }
         }
 
+        /// <summary>
+        /// Terminal do movimento (não é gravado: PDVMovimentoMap).
+        /// </summary>
+        public virtual Terminal Terminal { get; set; }
+
+        /// <summary>
+        /// Conta caixa do colaborador, como SincronizarMovimento a escolhe (null sem contas).
+        /// </summary>
+        public virtual FuncionarioContaCorrente Caixa =>
+            Funcionario?.Contas?.FirstOrDefault(c => c.ContaCorrente?.TipoContaCorrente == TipoContaCorrenteEnum.Caixa);
+
         #endregion
 
         #region Métodos
@@ -213,7 +224,7 @@ namespace Gestor.Modelos
             ContaCorrente contaCaixa =
                 funcionarioCaixa.Contas == null || !funcionarioCaixa.Contas.Any()
                 ? null
-                : funcionarioCaixa.Contas.First(c => c.TipoConta == TipoContaEnum.Caixa);
+                : funcionarioCaixa.Contas.First(c => c.ContaCorrente.TipoContaCorrente == TipoContaCorrenteEnum.Caixa).ContaCorrente;
 
             try
             {
@@ -298,7 +309,7 @@ namespace Gestor.Modelos
                         }
 
                         // Sincroniza sangrias e suprimentos
-                        if (AppInfo.Configuracao.ContaCorrente != null && contaCaixa != null)
+                        if (AppInfo.Configuracao.ContaPadrao != null && contaCaixa != null)
                         {
                             // Only confirmed supplies count. Each one moves money from the
                             // configured account into the cash account; withdrawals below go the
@@ -306,7 +317,7 @@ namespace Gestor.Modelos
                             foreach (PDVSuprimento suprimento in Suprimentos.Where(s => s.Situacao == TipoSituacaoSuprimentoSangriaEnum.Confirmado))
                             {
                                 var transferencia =
-                                    new TransferenciaConta(AppInfo.Configuracao.ContaCorrente, contaCaixa, suprimento.Valor,
+                                    new TransferenciaConta(AppInfo.Configuracao.ContaPadrao, contaCaixa, suprimento.Valor,
                                         TipoTransferenciaEnum.Suprimento, movimento, movimento.Status == StatusMovimentoEnum.Fechado,
                                         new DateTime(), "", "");
                                 session.Save(transferencia);
@@ -315,7 +326,7 @@ namespace Gestor.Modelos
                             foreach (PDVSangria sangria in Sangrias.Where(s => s.Situacao == TipoSituacaoSuprimentoSangriaEnum.Confirmado))
                             {
                                 var transferencia =
-                                    new TransferenciaConta(contaCaixa, AppInfo.Configuracao.ContaCorrente, sangria.Valor,
+                                    new TransferenciaConta(contaCaixa, AppInfo.Configuracao.ContaPadrao, sangria.Valor,
                                         TipoTransferenciaEnum.Sangria, movimento, movimento.Status == StatusMovimentoEnum.Fechado,
                                         new DateTime(), "", "");
                                 session.Save(transferencia);

@@ -43,5 +43,12 @@ namespace Gestor.Modelos {
             set { this._Diferenca = value; }
         }
         #endregion
+
+        /// <summary>
+        /// Conta, correntista e valor do lançamento que a sincronização leva ao movimento da retaguarda; não são gravados (PDVMovimentoTituloMap).
+        /// </summary>
+        public virtual ContaCorrente ContaCorrente { get; set; }
+        public virtual Correntista Correntista { get; set; }
+        public virtual decimal ValorLancamento { get; set; }
     }
 }

@@ -51,6 +51,11 @@ namespace Gestor.Modelos {
             get { return this._Sincronizado; }
             set { this._Sincronizado = value; }
         }
+
+        /// <summary>
+        /// Só as confirmadas viram transferência em PDVMovimento.SincronizarMovimento (não é gravada: PDVSangriaMap).
+        /// </summary>
+        public virtual Gestor.Enums.TipoSituacaoSuprimentoSangriaEnum Situacao { get; set; }
         #endregion
 
         #region Métodos
@@ -65,7 +70,7 @@ namespace Gestor.Modelos {
             Movimento mov = null;
             TransferenciaConta tc = null;
 
-            sessao = serviceProvider.SessionFactory.OpenSession();
+            sessao = Session.SessionFactory.OpenSession();
             transacao = sessao.BeginTransaction();
 
             try {
@@ -86,7 +91,7 @@ namespace Gestor.Modelos {
                 if (this.Movimento != null)
                     mov = sessao.CreateCriteria<Movimento>().Add(Expression.Eq("Serie", this.Movimento.CodigoRetaguarda)).SetMaxResults(1).UniqueResult<Movimento>();
 
-                tc = TransferenciaConta.NovaSangria(cCorrente, AppInfo.Configuracao.ContaCorrenteCaixa, this.Historico, Gestor.Enums.TipoTransferenciaEnum.Comum, mov, true, this.Data, this.Hora, this.CodigoRetaguarda);
+                tc = TransferenciaConta.NovaSangria(cCorrente, AppInfo.Configuracao.ContaPadrao, this.Historico, Gestor.Enums.TipoTransferenciaEnum.Comum, mov, true, this.Data, this.Hora, this.CodigoRetaguarda);
 
                 sessao.Save(tc);
 

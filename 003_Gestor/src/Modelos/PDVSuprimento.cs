@@ -25,6 +25,11 @@ namespace Gestor.Modelos
         public virtual string CodigoRetaguarda { get; set; }
 
         /// <summary>
+        /// Só os confirmados viram transferência em PDVMovimento.SincronizarMovimento (não é gravada: PDVSuprimentoMap).
+        /// </summary>
+        public virtual TipoSituacaoSuprimentoSangriaEnum Situacao { get; set; }
+
+        /// <summary>
         /// Creates the transfer into the till's account and marks this top-up as synchronized in
         /// one transaction. Any failure rolls both back and rethrows.
         /// </summary>
@@ -36,7 +41,7 @@ namespace Gestor.Modelos
             Movimento movimento = null;
             TransferenciaConta transf = null;
 
-            s = DataBase.NH.CriarSessao();
+            s = NH.CriarSessao();
             t = s.BeginTransaction();
 
             try
@@ -59,7 +64,7 @@ namespace Gestor.Modelos
                         .UniqueResult<Movimento>();
 
                 // The linked ledger entry may be null when no match is found.
-                transf = new TransferenciaConta(AppInfo.Configuracao.Empresa, conta, this.Valor, TipoTransferenciaEnum.SuprimentoCaixa, movimento, true, this.Data, this.Hora, this.Historico);
+                transf = new TransferenciaConta(AppInfo.Configuracao.ContaPadrao, conta, this.Valor, TipoTransferenciaEnum.SuprimentoCaixa, movimento, true, this.Data, this.Hora, this.Historico);
 
                 s.Save(transf);
 

@@ -22,6 +22,29 @@ namespace Gestor.Modelos
             this.Tipo = TipoTransferenciaEnum.ContaAContaMovimento;
         }
 
+        /// <summary>
+        /// A transferência de valorOperacao da origem ao destino no movimento, com data, hora e histórico, para o chamador gravar.
+        /// </summary>
+        public TransferenciaConta(ContaCorrente contaOrigem, ContaCorrente contaDestino, decimal valorOperacao, TipoTransferenciaEnum tipoTransf, Movimento movimento, bool inTransaction, DateTime dataTransferencia, string horaTransferencia, string historico)
+        {
+            ContaOrigem = contaOrigem;
+            ContaDestino = contaDestino;
+            Valor = valorOperacao;
+            Tipo = tipoTransf;
+            Movimento = movimento;
+            DataTransferencia = dataTransferencia;
+            HoraTransferencia = horaTransferencia;
+            Historico = historico;
+        }
+
+        /// <summary>
+        /// PDVSangria.ConfirmarSangria não passa o valor da sangria, e nada diz o que fazer com o código da retaguarda.
+        /// </summary>
+        public static TransferenciaConta NovaSangria(ContaCorrente contaOrigem, ContaCorrente contaDestino, string historico, TipoTransferenciaEnum tipoTransf, Movimento movimento, bool inTransaction, DateTime data, string hora, string codigoRetaguarda)
+        {
+            throw new NotSupportedException("TransferenciaConta.NovaSangria");
+        }
+
         public virtual ContaCorrente ContaOrigem { get; set; }
         public virtual ContaCorrente ContaDestino { get; set; }
         public virtual string Historico { get; set; }
@@ -106,8 +129,8 @@ namespace Gestor.Modelos
             // The transfer is stored before either account balance changes.
             transferenciaConta.Salvar(true);
 
-            contaOrigem.DebitarValorOperacao(valorOperacao, inTransaction);
-            contaDestino.CreditarValorOperacao(valorOperacao, inTransaction);
+            contaOrigem.AbaterSaldo(valorOperacao, inTransaction);
+            contaDestino.IncrementarSaldo(valorOperacao, inTransaction);
         
             if (AppInfo.Configuracao.GerarTituloTransferenciaRealizada)
             {
@@ -130,7 +153,7 @@ namespace Gestor.Modelos
                 {
                     ISession session = NHibernateHelper.OpenSession();
 
-                    if (!AppInfo.Funcionario.Acessar("GestTransConta", null, TipoPermissaoEnum.Excluir))
+                    if (!Gestor.Ferramentas.PermissaoUtil.VerificarPermissao("GestTransConta", TipoPermissaoEnum.Excluir, AppInfo.Funcionario))
                     {
                         throw new Exception("Acesso bloqueado!");
                     }
@@ -188,8 +211,8 @@ namespace Gestor.Modelos
                             // neither field.
                             if (moviTituloCCEnt != null)
                             {                                    
-                                contaCCEnt.DebitarValorOperacao(transfConta.Valor, false);
-                                contaCCSai.CreditarValorOperacao(transfConta.Valor, false);
+                                contaCCEnt.AbaterSaldo(transfConta.Valor, false);
+                                contaCCSai.IncrementarSaldo(transfConta.Valor, false);
 
                                 if (transfConta.Tipo == TipoTransferenciaEnum.ContaAContaMovimento)
                                 {
@@ -205,8 +228,8 @@ namespace Gestor.Modelos
 
                             if (moviTituloCCSai != null)
                             {
-                                contaCCEnt.DebitarValorOperacao(transfConta.Valor, false);
-                                contaCCSai.CreditarValorOperacao(transfConta.Valor, false);
+                                contaCCEnt.AbaterSaldo(transfConta.Valor, false);
+                                contaCCSai.IncrementarSaldo(transfConta.Valor, false);
 
                                 if (transfConta.Tipo == TipoTransferenciaEnum.ContaAContaMovimento)
                                 {
