@@ -2415,5 +2415,14 @@ namespace Gestor.Modelos
             }
         }
         #endregion
+
+        /// <summary>
+        /// Dados do proprietário de veículo que Veiculo copia (tipo do correntista, CNPJ auxiliar, RNTRC e IE do CT-e);
+        /// sem coluna no mapeamento.
+        /// </summary>
+        public virtual int TipoCorrentista { get; set; }
+        public virtual string AuxiliarCNPJ { get; set; }
+        public virtual string CTeNroRNTRC { get; set; }
+        public virtual string CTeIE { get; set; }
     }
 }

@@ -195,8 +195,8 @@ namespace Gestor.Modelos
 
                             // For other account holder types the CPF is copied on every
                             // assignment, replacing any earlier value.
-                            if (!string.IsNullOrEmpty(this.Proprietario.CPF))
-                                this.ProprietarioCNPJCPF = this.Proprietario.CPF;
+                            if (!string.IsNullOrEmpty(this.Proprietario.CPF_CNPJ))
+                                this.ProprietarioCNPJCPF = this.Proprietario.CPF_CNPJ;
                             else
                             {
                                 // This path does not set ProprietarioIsento, unlike the same
@@ -239,9 +239,9 @@ namespace Gestor.Modelos
                     {
                         this.ProprietarioTipoDoc = Enums.TipoDocumentoEnum.OutroDocumento;
 
-                        if (!string.IsNullOrEmpty(this.Proprietario.CPF))
+                        if (!string.IsNullOrEmpty(this.Proprietario.CPF_CNPJ))
                         {
-                            this.ProprietarioCNPJCPF = this.Proprietario.CPF;
+                            this.ProprietarioCNPJCPF = this.Proprietario.CPF_CNPJ;
                         }
                         else
                         {

@@ -48,6 +48,10 @@ namespace Cybevia.DFe.Interop.Classes
             set;
         }
 
+        public string XEvento { get; set; }
+
+        public string Id { get; set; }
+
         /// <summary>
         /// Parses a pipe-separated reply in the order status, message, receipt, receipt time, key,
         /// XML. MsgComplementar is never set.

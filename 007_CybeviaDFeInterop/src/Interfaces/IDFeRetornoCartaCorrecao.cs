@@ -49,5 +49,12 @@ namespace Cybevia.DFe.Interop.Interfaces
             get;
             set;
         }
+
+        /// <summary>
+        /// Event text and event Id of the registered letter.
+        /// </summary>
+        string XEvento { get; set; }
+
+        string Id { get; set; }
     }
 }

@@ -362,5 +362,14 @@ namespace Gestor.Controllers.Core
             // MAX is read as int, so this is only meant for integer columns.
             return Conexao.GetConexao().Query<int>(sql, param, transacao).FirstOrDefault();
         }
+
+        /// <summary>
+        /// Há registros de T cujo campo (a coluna da propriedade de nome campo) é igual ao Id de valor (IGUAL, o único operador).
+        /// </summary>
+        public bool ExisteRegistros<T>(SqlOperador operador, ModeloBase valor, string campo)
+        {
+            string coluna = typeof(T).GetProperty(campo).GetCustomAttribute<ColumnAttribute>()?.Name ?? campo;
+            return ExisteRegistros<T>("WHERE {0} = @Id".FormatConsulta(coluna), new { valor.Id });
+        }
     }
 }

@@ -104,17 +104,17 @@ namespace Gestor.Models.Cadastros
             var erro = "Não é possível excluir a cidade pois ela está ";
             // Each check looks for rows whose Cidade column equals this city; checks run in the
             // order Contador, Empresa, Pessoa.
-            if (controller.ExisteRegistros<Contador>(SqlOperador.IGUAL, this, nameof(Contador.Cidade)))
+            if (controller.ExisteRegistros<Contador>(SqlOperador.IGUAL, this, nameof(Contador.CidadeId)))
             {
                 throw new Exception(erro + "sendo utilizada em " + "Contador");
             }
 
-            if (controller.ExisteRegistros<Empresa>(SqlOperador.IGUAL, this, nameof(Empresa.Cidade)))
+            if (controller.ExisteRegistros<Empresa>(SqlOperador.IGUAL, this, nameof(Empresa.CidadeId)))
             {
                 throw new Exception(erro + "sendo utilizada em " + "Empresa");
             }
 
-            if (controller.ExisteRegistros<Pessoa>(SqlOperador.IGUAL, this, nameof(Pessoa.Cidade)))
+            if (controller.ExisteRegistros<Pessoa>(SqlOperador.IGUAL, this, nameof(Pessoa.CidadeId)))
             {
                 throw new Exception(erro + "sendo utilizada em " + "Pessoas");
             }

@@ -356,5 +356,11 @@ namespace Gestor.Models.Pessoas
 
         #endregion
 
+        // O código não diz de onde vem o texto do avatar nem as regras da IE, da IE de produtor rural e da SUFRAMA.
+        private string get_Image(string usuario) { throw new NotSupportedException("Pessoa.get_Image"); }
+        private bool isValidContribuinteICMS_IE() { throw new NotSupportedException("Pessoa.isValidContribuinteICMS_IE"); }
+        private bool isValidProdutorRural_IE() { throw new NotSupportedException("Pessoa.isValidProdutorRural_IE"); }
+        private bool isValidSUFRAMA() { throw new NotSupportedException("Pessoa.isValidSUFRAMA"); }
+
     }
 }

@@ -1,0 +1,10 @@
+namespace Gestor.Enums
+{
+    /// <summary>
+    /// Tabelas do sistema com controle de versão do XML.
+    /// </summary>
+    public enum enumTabelasSistema
+    {
+        cteeventos
+    }
+}
