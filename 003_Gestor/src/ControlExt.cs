@@ -245,7 +245,7 @@ namespace Gestor
                                     var focusedRow = gridView.GetFocusedRow();
                                     if (focusedRow is ModeloBase modelo)
                                     {
-                                        if (!controller.Remover(modelo, true, true))
+                                        if (!controller.Remover(modelo, null, true, true))
                                         {
                                             // If the controller refuses the removal, the grid row
                                             // is left in place and neither the callback nor the

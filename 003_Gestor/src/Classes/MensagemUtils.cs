@@ -16,5 +16,10 @@ namespace Gestor.Utils
         {
             return MessageBox.Show(mensagem, titulo, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
+
+        public static void Erro(string titulo, string mensagem)
+        {
+            MessageBox.Show(mensagem, titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
     }
 }

@@ -19,5 +19,8 @@ namespace Gestor.Enums
         // nomes usados por JanelaDados (Views/Core) e JanelaPadrao (Padrao)
         nada , incluindo , editando , navegando , Incluir , Editar , Navegador
 
+        // nome usado por ViewModelPadrao (ViewModel/Core) ao editar
+        , PREVIEW_EDICAO
+
     }
 }

@@ -362,5 +362,21 @@ namespace Gestor.Controllers.Core
             // MAX is read as int, so this is only meant for integer columns.
             return Conexao.GetConexao().Query<int>(sql, param, transacao).FirstOrDefault();
         }
+
+        /// <summary>
+        /// Copia para o destino os valores das colunas do registro de origem, menos as ignoradas e,
+        /// com ignorarId, o Id.
+        /// </summary>
+        public void CloneProperties(ModeloBase origem, ref ModeloBase destino, string[] camposIgnorados = null, bool ignorarId = false)
+        {
+            foreach (var coluna in origem.GetType().ObterMapeamento(camposIgnorados))
+            {
+                if (ignorarId && coluna.NomePropriedade == nameof(ModeloBase.Id))
+                    continue;
+
+                var propriedade = origem.GetType().GetProperty(coluna.NomePropriedade);
+                propriedade.SetValue(destino, propriedade.GetValue(origem));
+            }
+        }
     }
 }

@@ -130,5 +130,10 @@ namespace Gestor.Controllers.Core
         /// <param name="exibirLiberacao"></param>
         /// <returns></returns>
         RetornoPermissao SolicitarLiberacao(string rotina, Pessoa funcionario = null, TipoPermissaoEnum tipoPermissao = TipoPermissaoEnum.Liberar, string descricaoLiberacao = "", string tabela = "", int idRegistro = 0, string descAdicionalLog = "", bool exibirLiberacao = true);
+
+        /// <summary>
+        /// Copia os valores das colunas de um registro para outro.
+        /// </summary>
+        void CloneProperties(ModeloBase origem, ref ModeloBase destino, string[] camposIgnorados = null, bool ignorarId = false);
     }
 }

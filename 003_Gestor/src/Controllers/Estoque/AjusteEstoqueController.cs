@@ -16,7 +16,7 @@ namespace Gestor.Controllers.Estoque
 
         public IEnumerable<AjusteEstoqueItem> ListaItens(int idAjuste)
         {
-            var sAjusteEstoqueItem = "," + (new AjusteEstoqueItem()).GetFields(FieldType.ListAdd);
+            var sAjusteEstoqueItem = "," + Views.Core.GlobalUtilidades.ObterColunasTabela(typeof(AjusteEstoqueItem), new[] { "Id" }, "");
 
             var sQuery = $@"
                 select 0 as Id{sAjusteEstoqueItem}
@@ -30,8 +30,8 @@ namespace Gestor.Controllers.Estoque
         {
             if (ajuste.Id > 0)
             {
-                ajuste.ListAjusteEstoqueItem.Clear();
-                ajuste.ListAjusteEstoqueItem.AddRange(ListaItens(ajuste.Id));
+                ajuste.ListaItens.Clear();
+                ajuste.ListaItens.AddRange(ListaItens(ajuste.Id));
             }
         }
 
@@ -45,7 +45,7 @@ namespace Gestor.Controllers.Estoque
                     throw new Exception("Ajuste não possui situação \"Confirmado\". Não é possível estornar. ");
 
                 foreach (var item in ListaItens(ajuste.Id))
-                    MovimentaEstoque(item, item.Quantidade * -1, transacao);
+                    MovimentaEstoque(item, item.QuantidadeMovimentado * -1, transacao);
 
                 //Altera a situação do ajuste e salva
                 ajuste.Situacao = SituacaoAjusteEstoqueEnum.Pendente;
@@ -81,15 +81,15 @@ namespace Gestor.Controllers.Estoque
 
                 foreach (var item in ListaItens(ajuste.Id))
                 {
-                    if ((int)ajuste.TipoAjuste == (int)TipoAjusteEstoqueEnum.BaixaEstoque)
+                    if ((int)ajuste.TipoAjuste == (int)Enums.TipoAjusteEnum.Saida)
                     {
                         item.ValorEstoqueAnterior = item.Valor;
-                        item.SaldoEstoqueAnterior = item.Saldo;
+                        item.SaldoEstoqueAnterior = item.QuantidadeEstoque;
 
                         Salvar(item, transacao);
                     }
 
-                    MovimentaEstoque(item, item.Quantidade, transacao);
+                    MovimentaEstoque(item, item.QuantidadeMovimentado, transacao);
                 }
 
                 //Altera a situação do ajuste e salva
@@ -113,7 +113,7 @@ namespace Gestor.Controllers.Estoque
             var produtos = GetAll<Produto>("where status = 1", null);
             var contProdutos = produtos.Count();
 
-            if ((int?)Plataforma.Parametros.GetParametroValor("EMPRESA_ID") == null)
+            if (Models.Sistema.Params.Settings.PadraoEmpresaId == null)
                 throw new Exception("A identificação deste computador para o sistema não está configurada. Entre em contato com o administrador do sistema. ");
 
             if (contProdutos == 0)
@@ -124,27 +124,27 @@ namespace Gestor.Controllers.Estoque
             try
             {
                 var ajuste = new AjusteEstoque();
-                ajuste.Data = DateTime.Today;
-                ajuste.DataLancamento = ajuste.Data;
-                ajuste.UsuarioId = Plataforma.Autenticacao.UsuarioLogado.Usuario.Id;
+                ajuste.DataAjuste = DateTime.Today;
+                ajuste.DataLancamento = ajuste.DataAjuste;
+                ajuste.UsuarioId = AppInfo.Funcionario.Id;
                 ajuste.Situacao = SituacaoAjusteEstoqueEnum.Pendente;
-                ajuste.Observacao = $"AJUSTE DE ESTOQUE ZERADO EM {DateTime.Now.ToString("dd/MM/yyyy HH:mm")}";
+                ajuste.Observacoes = $"AJUSTE DE ESTOQUE ZERADO EM {DateTime.Now.ToString("dd/MM/yyyy HH:mm")}";
 
                 Salvar(ajuste, transacao);
 
                 foreach (var produto in produtos)
                 {
-                    var valorEstoque = (produto.Saldo.Value * 
-                        (produto.CstpisStr == "08.Outras Operações" ? 0 : (produto.ValorCompraAtual ?? decimal.MinusOne)));
+                    var valorEstoque = (produto.Estoque * 
+                        (produto.CstPisSai == "08.Outras Operações" ? 0 : produto.ValorCompra));
 
                     var ajusteItem = new AjusteEstoqueItem();
-                    ajusteItem.IdAjusteEstoque = ajuste.Id;
-                    ajusteItem.IdProduto = produto.Id;
+                    ajusteItem.AjusteEstoqueId = ajuste.Id;
+                    ajusteItem.ProdutoId = produto.Id;
                     ajusteItem.ValorEstoqueAnterior = valorEstoque;
-                    ajusteItem.SaldoEstoqueAnterior = produto.Saldo;
-                    ajusteItem.ProdutoCodigo = produto.Codigo;
-                    ajusteItem.ProdutoNome = produto.Nome;
-                    ajusteItem.Quantidade = produto.Saldo.Value * -1;
+                    ajusteItem.SaldoEstoqueAnterior = produto.Estoque;
+                    ajusteItem.ProdutoCodigo = produto.Id;
+                    ajusteItem.ProdutoDesc = produto.Descricao;
+                    ajusteItem.QuantidadeMovimentado = produto.Estoque * -1;
 
                     Salvar(ajusteItem, transacao, true);
                 }
@@ -174,6 +174,31 @@ namespace Gestor.Controllers.Estoque
                 sQuery = sQuery.Replace($"#WHERE-UNIDADE#", "and p.UnidadeId = @pIdUnidade");
 
             return conexao.Query<Unidade>(sQuery, new { pIdProduto = idProduto, pIdUnidade = idUnidade });
+        }
+
+        /// <summary>
+        /// Aplica a quantidade (com sinal) ao estoque do produto do item.
+        /// </summary>
+        private void MovimentaEstoque(AjusteEstoqueItem item, decimal quantidade, IDbTransaction transacao)
+        {
+            MovimentarEstoque(item.ProdutoId, quantidade, transacao);
+        }
+
+        /// <summary>
+        /// Aplica ao estoque a quantidade de cada item do ajuste.
+        /// </summary>
+        private void MovimentaEstoque(AjusteEstoque ajuste, IDbTransaction transacao)
+        {
+            foreach (var item in ListaItens(ajuste.Id))
+                MovimentaEstoque(item, item.QuantidadeMovimentado, transacao);
+        }
+
+        /// <summary>
+        /// Grava no log do sistema a confirmação (ou o estorno) do ajuste.
+        /// </summary>
+        private void Log(AjusteEstoque ajuste, bool confirmado, IDbTransaction transacao)
+        {
+            LogController.RegistrarLog(ajuste.ObterNomeTabela(), confirmado ? nameof(Confirmar) : nameof(Estornar), ajuste.Id.ToString(), ajuste.ToString());
         }
     }
 }

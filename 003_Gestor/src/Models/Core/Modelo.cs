@@ -121,5 +121,9 @@ namespace Gestor.Models.Core
 
         public virtual void ValidarModel(ValidationContextResults context) { }
         public virtual void PreExcluir(CRUDController controller = null) { }
+
+        // Nomes com que o ViewModelPadrao abre e fecha a edição do registro.
+        public void BeginEdit() => BeginTrack();
+        public void EndEdit() => EndTrack();
     }
 }

@@ -238,5 +238,12 @@ namespace Gestor.Models.Estoque
                 throw new ModeloException("Ajustes de Saída, não podem ser excluídos.!");
             }
         }
+
+        /// <summary>
+        /// Data do lançamento e usuário que lançou, como o AjusteEstoqueController os preenche (sem
+        /// coluna na tabela).
+        /// </summary>
+        public DateTime DataLancamento { get; set; }
+        public int UsuarioId { get; set; }
     }
 }

@@ -115,5 +115,14 @@ namespace Gestor.Models.Estoque
         /// when another notification triggers a re-read.
         /// </summary>
         public decimal QuantidadeDiferenca => QuantidadeEstoque - QuantidadeMovimentado;
+
+        /// <summary>
+        /// Valor e saldo do estoque antes do ajuste, o valor do estoque e o código do produto, como o
+        /// AjusteEstoqueController os preenche (sem coluna na tabela).
+        /// </summary>
+        public decimal Valor { get; set; }
+        public decimal ValorEstoqueAnterior { get; set; }
+        public decimal SaldoEstoqueAnterior { get; set; }
+        public int ProdutoCodigo { get; set; }
     }
 }

@@ -27,5 +27,18 @@ namespace Gestor.Services.DialogBoxService
         {
             return Utils.Mensagem.Confirmacao(titulo, mensagem);
         }
+
+        /// <summary>
+        /// Pergunta Sim/Não; true quando o usuário escolhe Sim.
+        /// </summary>
+        public bool Show(string mensagem, string titulo, MessageBoxButtonEnum botoes)
+        {
+            return Utils.Mensagem.Confirmacao(titulo, mensagem) == DialogResult.Yes;
+        }
+
+        public void ShowError(string titulo, string mensagem)
+        {
+            Utils.Mensagem.Erro(titulo, mensagem);
+        }
     }
 }

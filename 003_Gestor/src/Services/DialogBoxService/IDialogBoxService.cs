@@ -9,5 +9,15 @@ namespace Gestor.Services.DialogBoxService
     {
         void Alert(string titulo, string mensagem);
         DialogResult Confirm(string titulo, string mensagem);
+        bool Show(string mensagem, string titulo, MessageBoxButtonEnum botoes);
+        void ShowError(string titulo, string mensagem);
+    }
+
+    /// <summary>
+    /// Botões da pergunta do Show.
+    /// </summary>
+    public enum MessageBoxButtonEnum
+    {
+        YesNo
     }
 }

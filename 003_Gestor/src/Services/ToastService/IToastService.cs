@@ -12,5 +12,6 @@ namespace Gestor.Services.ToastService
         void Confirm(string message);
         void Confirm(string message, AlertControl alertControl);
         void Confirm(string message, AlertControl alertControl, Form parentForm);
+        void MostrarMensagemExclusao(string message, string titulo);
     }
 }

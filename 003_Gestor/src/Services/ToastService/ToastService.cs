@@ -32,5 +32,13 @@ namespace Gestor.Services.ToastService
 
             alertControl.Show(parentForm, alertInfo);
         }
+
+        /// <summary>
+        /// O aviso de registro excluído, com o título informado, no AlertControl da janela principal.
+        /// </summary>
+        public void MostrarMensagemExclusao(string message, string titulo)
+        {
+            Program.FormPrincipal.AlertControl.Show(Program.FormPrincipal, new AlertInfo(titulo, message));
+        }
     }
 }

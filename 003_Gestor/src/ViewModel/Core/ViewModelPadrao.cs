@@ -234,6 +234,15 @@ namespace Gestor.ViewModel.Core
             this.RaiseCanExecuteChanged(vm => vm.Clonar());
         }
 
+        /// <summary>
+        /// Avisa os botões ligados ao comando (o nome do método) que o seu estado mudou, como faz o
+        /// RaiseCanExecuteChanged.
+        /// </summary>
+        protected void RaiseCommandEvents(string comando)
+        {
+            this.RaisePropertyChanged(comando);
+        }
+
         public virtual bool CanInserir()
         {
             // Insert, edit, delete and clone are only offered while browsing (PesquisaSelecao).
@@ -354,7 +363,7 @@ namespace Gestor.ViewModel.Core
             {
                 // The confirmation is resolved from ServiceContainer.Default, not from this view
                 // model's services, so it works even when no local dialog service is registered.
-                if (ServiceContainer.Default.GetService<IDialogBoxService>().Show(
+                if (DevExpress.Mvvm.ServiceContainer.Default.GetService<IDialogBoxService>().Show(
                         "Para confirmar a exclusão do registro pressione o botão Sim!\n\nDeseja excluir o registro selecionado?",
                         "Confirmação de exclusão",
                         MessageBoxButtonEnum.YesNo) == true)
