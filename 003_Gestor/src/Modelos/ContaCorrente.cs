@@ -391,7 +391,7 @@ namespace Gestor.Modelos
         }
 
         /// <summary>
-        /// Movimento aberto desta conta para o funcionário, o mais recente; com data, só os abertos até ela.
+        /// Movimento aberto desta conta para o funcionário, o mais recente; com data, só os abertos até o dia dela.
         /// </summary>
         public virtual Movimento BuscarMovimentoAtivo(Correntista funcionario, DateTime data = new DateTime())
         {
@@ -400,7 +400,7 @@ namespace Gestor.Modelos
                 .Add(Restrictions.Eq("Funcionario", funcionario))
                 .Add(Restrictions.Eq("Status", StatusMovimentoEnum.Aberto));
             if (data != DateTime.MinValue)
-                criteria.Add(Restrictions.Le("DataAbertura", data));
+                criteria.Add(Restrictions.Lt("DataAbertura", data.Date.AddDays(1)));
             return criteria.AddOrder(Order.Desc("DataAbertura")).SetMaxResults(1).UniqueResult<Movimento>();
         }
     }
