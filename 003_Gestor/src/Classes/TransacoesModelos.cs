@@ -72,5 +72,6 @@ namespace Gestor.DAL
     {
         public static ISession CurrentSession => Gestor.SessionManager.CurrentSession;
         public static void SaveOrUpdate(object registro) { CurrentSession.SaveOrUpdate(registro); }
+        public static void SaveOrUpdate() { CurrentSession.Flush(); }
     }
 }

@@ -21,6 +21,7 @@ namespace Gestor.Mapeamento
             base.Map((TributoTipoMovimentacaoEnt x) => x.AliquotaInterestadual).Nullable().Precision(18).Scale(6);
             base.Map((TributoTipoMovimentacaoEnt x) => x.CFOP).Nullable();
             base.Map((TributoTipoMovimentacaoEnt x) => x.ModeloDocumento).Nullable();
+            base.Map((TributoTipoMovimentacaoEnt x) => x.Serie).Nullable().Default("''");
             base.References<TributoTipoMovimentacao>((TributoTipoMovimentacaoEnt x) => x.TributoTipoMov).Cascade.Delete();
             // Rows live in TributoTipoMovimentacaoItem rather than a table named after the class,
             // so queries and migrations must use this name.

@@ -42,6 +42,9 @@ namespace Gestor.Mapeamento
             Map(x => x.ModeloDocumento)
             .Nullable();
 
+            Map(x => x.Serie)
+            .Nullable().Default("''");
+
             // This is a many-to-one link to the owning movement type, and it may be left unset.
             References(x => x.TributoTipoMov)
             .Nullable();

@@ -126,5 +126,12 @@ namespace Gestor.Modelos
                 throw;
             }
         }
+
+        /// <summary>
+        /// Exclui o registro na sessão dada; a gravação se dá no flush.
+        /// </summary>
+        public static void Delete(ISession sessao, object registro) { sessao.Delete(registro); }
+
+        public static void DeleteAll(ISession sessao) { throw new NotSupportedException("Modelo.DeleteAll"); }
     }
 }

@@ -600,5 +600,24 @@ namespace Gestor.Modelos {
                 throw;
             }
         }
+
+        /// <summary>
+        /// Indicador da IE do destinatário: "9" (não contribuinte) sem cliente ou com cliente não
+        /// contribuinte do ICMS; "1" (contribuinte) nos demais casos.
+        /// </summary>
+        public virtual string IndicadorIEDestinatario => (this.Cliente == null || this.Cliente.NaoContribuinteICMS) ? "9" : "1";
+
+        /// <summary>
+        /// Atualiza os dados do destinatário a partir do cliente informado; nulo usa o cliente da
+        /// nota, se houver.
+        /// </summary>
+        public virtual void AtualizarDestinatario(Gestor.Modelos.Correntista cliente) {
+            if (cliente != null) {
+                this.Cliente = cliente;
+            }
+            else if (this.Cliente != null) {
+                this.AtualizarDadosCliente();
+            }
+        }
     }
 }

@@ -564,17 +564,17 @@ namespace Gestor.Modelos
             // an NCM. VAREJO enters only when the product NCM is empty. Any other configuration
             // type never enters it.
             if ((string.IsNullOrEmpty(produto.NCM)
-                && AppInfo.Configuracao.TipoConfiguracao == TipoConfigurationEmpresa.VAREJO)
-                || AppInfo.Configuracao.TipoConfiguracao == TipoConfigurationEmpresa.RESTAURANTE)
+                && AppInfo.Configuracao.RamoAtividade == Gestor.Enums.RamoAtividadeEnum.Geral)
+                || AppInfo.Configuracao.RamoAtividade == Gestor.Enums.RamoAtividadeEnum.Restaurante)
             {
                 message = Mensagens.NCM_NAO_INFORMADO;
                 // RESTAURANTE shows a blocking message box and falls back to the configured
                 // federal rate. VAREJO aborts the whole recalculation with an exception. This UI
                 // call makes the model depend on Windows Forms.
-                if (AppInfo.Configuracao.TipoConfiguracao == TipoConfigurationEmpresa.RESTAURANTE)
+                if (AppInfo.Configuracao.RamoAtividade == Gestor.Enums.RamoAtividadeEnum.Restaurante)
                 {
                     MessageBox.Show(message);
-                    taxa = AppInfo.Configuracao.AliquotaTaxasFederais;
+                    taxa = AppInfo.Configuracao.PercentualPadraoIBPT;
                 }
                 else
                 {
@@ -593,13 +593,13 @@ namespace Gestor.Modelos
             {
                 // Only RESTAURANTE reacts to an unknown NCM. Every other configuration type keeps
                 // taxa at whatever it already holds, which is normally 0, and so returns 0.
-                if (AppInfo.Configuracao.TipoConfiguracao == TipoConfigurationEmpresa.RESTAURANTE)
+                if (AppInfo.Configuracao.RamoAtividade == Gestor.Enums.RamoAtividadeEnum.Restaurante)
                 {
                     message = Mensagens.NCM_INVALIDO + NCM;
-                    if (AppInfo.Configuracao.TipoConfiguracao == TipoConfigurationEmpresa.RESTAURANTE)
+                    if (AppInfo.Configuracao.RamoAtividade == Gestor.Enums.RamoAtividadeEnum.Restaurante)
                     {
                         var mensagem = MessageBox.Show(message);
-                        taxa = AppInfo.Configuracao.AliquotaTaxasFederais;
+                        taxa = AppInfo.Configuracao.PercentualPadraoIBPT;
                     }
                     else
                     {
@@ -611,7 +611,7 @@ namespace Gestor.Modelos
             // When a classification row is found, its rates replace any fallback rate set above.
             if (result != null)
             {
-                taxa = result.AliquotaFederalImportados + result.AliquotaFederalNacional + result.AliquotaEstadual;
+                taxa = result.ImpostosExterior + result.ImpostosFederais + result.ImpostosEstaduais;
             }
 
             if (taxa == 0)
@@ -691,7 +691,7 @@ namespace Gestor.Modelos
                     // Sorting both descending puts the specific value before "", so the most
                     // specific rule wins. UF is checked before Series.
                     regraMovimentacao = DAOBase.ObterSessao().CreateCriteria<TributoTipoMovimentacaoEnt>()
-                        .Add(Restrictions.Eq(nameof(TributoTipoMovimentacaoRegra.TributoTipoMovimentacao), tipoMovimentacao))
+                        .Add(Restrictions.Eq(nameof(TributoTipoMovimentacaoRegra.TributoTipoMov), tipoMovimentacao))
                         .Add(Restrictions.Or(Restrictions.Eq(AliquotaProperties.UF, uf), Restrictions.Eq(AliquotaProperties.UF, "")))
                         .Add(Restrictions.Or(Restrictions.Eq(nameof(TributoTipoMovimentacaoRegra.Serie), serie), Restrictions.Eq(nameof(TributoTipoMovimentacaoRegra.Serie), "")))
                         .AddOrder(Order.Desc(AliquotaProperties.UF))
@@ -702,7 +702,7 @@ namespace Gestor.Modelos
                 else
                 {
                     regraMovimentacao = DAOBase.ObterSessao().CreateCriteria<TributoTipoMovimentacaoSai>()
-                        .Add(Restrictions.Eq(nameof(TributoTipoMovimentacaoRegra.TributoTipoMovimentacao), tipoMovimentacao))
+                        .Add(Restrictions.Eq(nameof(TributoTipoMovimentacaoRegra.TributoTipoMov), tipoMovimentacao))
                         .Add(Restrictions.Or(Restrictions.Eq(AliquotaProperties.UF, uf), Restrictions.Eq(AliquotaProperties.UF, "")))
                         .Add(Restrictions.Or(Restrictions.Eq(nameof(TributoTipoMovimentacaoRegra.Serie), serie), Restrictions.Eq(nameof(TributoTipoMovimentacaoRegra.Serie), "")))
                         .AddOrder(Order.Desc(AliquotaProperties.UF))
@@ -723,7 +723,7 @@ namespace Gestor.Modelos
 
                     if (uf == AppInfo.Configuracao.UF)
                     {
-                        AliquotaICMS = regraMovimentacao.AliquotaInterna;
+                        AliquotaICMS = regraMovimentacao.AliquotaEstadual;
                     }
                     else
                     {
@@ -742,7 +742,7 @@ namespace Gestor.Modelos
 
                 if (regraFiscal != null)
                 {
-                    if (regraFiscal.CalcularCreditoSN)
+                    if (regraFiscal.GerarCreditoSN)
                     {
                         PercentualCreditoSN = AppInfo.Configuracao.PercentualCreditoSN;
 
@@ -754,7 +754,7 @@ namespace Gestor.Modelos
                         }
                     }
 
-                    if (regraFiscal.CalcularICMS)
+                    if (regraFiscal.GerarICMS)
                     {
                         if (AliquotaICMS > 0)
                         {
@@ -776,9 +776,9 @@ namespace Gestor.Modelos
                         }
                     }
 
-                    if (regraFiscal.CalcularICMSST)
+                    if (regraFiscal.GerarICMSST)
                     {
-                        if (Produto.AliquotaICMSST > 0)
+                        if (Produto.PercentualICMSST > 0)
                         {
                             if (ValorLiquido > 0)
                             {
@@ -792,7 +792,7 @@ namespace Gestor.Modelos
                                     // reduction: 100.00 with 40% MVA gives a base of 140.00. At
                                     // 18%: 25.20 - 18.00 = 7.20. This branch applies AliquotaICMS
                                     // to the ST base, while the reduced branch uses
-                                    // Produto.AliquotaICMSST.
+                                    // Produto.PercentualICMSST.
                                     if (modalidade == "4")
                                     {
                                         if (regraMovimentacao != null && regraMovimentacao.ReducaoBC > 0)
@@ -801,7 +801,7 @@ namespace Gestor.Modelos
                                             BaseICMSST = Util.Arredondar(BaseICMSST - BaseICMSST * (regraMovimentacao.ReducaoBC / 100), 2, false);
                                             baseICMSProprio = Util.Arredondar(ValorLiquido - ValorLiquido * (regraMovimentacao.ReducaoBC / 100), 2, false);
                                             valorICMSProprio = Math.Round(baseICMSProprio * AliquotaICMS / 100, 2);
-                                            ValorICMSST = Util.Arredondar(BaseICMSST * (Produto.AliquotaICMSST / 100) - valorICMSProprio, 2, false);
+                                            ValorICMSST = Util.Arredondar(BaseICMSST * (Produto.PercentualICMSST / 100) - valorICMSProprio, 2, false);
                                         }
                                         else
                                         {
@@ -812,9 +812,9 @@ namespace Gestor.Modelos
                                     }
                                     else if (modalidade == "5")
                                     {
-                                        BaseICMSST = Util.Arredondar(Produto.ValorPauta * Quantidade, 2, false);
+                                        BaseICMSST = Util.Arredondar(Produto.PrecoPautaProduto * Quantidade, 2, false);
                                         valorICMSProprio = Math.Round(ValorLiquido * AliquotaICMS / 100, 2);
-                                        decimal aliquotaST = Produto.AliquotaICMSST;
+                                        decimal aliquotaST = Produto.PercentualICMSST;
                                         decimal valorST = Util.Arredondar(BaseICMSST * (aliquotaST / 100), 2, false);
                                         ValorICMSST = valorST - valorICMSProprio;
                                     }
@@ -823,7 +823,7 @@ namespace Gestor.Modelos
                         }
                     }
 
-                    if (regraMovimentacao != null && regraFiscal.CalcularDIFAL)
+                    if (regraMovimentacao != null && regraFiscal.GerarPartilhaICMS)
                     {
                         // The interstate split applies only to another domestic UF. "EX" (abroad)
                         // and in-state sales are skipped.
@@ -845,8 +845,8 @@ namespace Gestor.Modelos
                                 if (NotaFiscal.ConsumidorFinal)
                                 {
                                     BaseICMSUFDest = ValorLiquido;
-                                    PercentualUFDest = AppInfo.Configuracao.PercentualUFDest;
-                                    AliquotaICMSUFDest = regraMovimentacao.AliquotaInterna;
+                                    PercentualUFDest = AppInfo.Configuracao.PercentualPartilhaICMS;
+                                    AliquotaICMSUFDest = regraMovimentacao.AliquotaEstadual;
 
                                     if (!string.IsNullOrEmpty(uf))
                                     {
@@ -919,7 +919,7 @@ namespace Gestor.Modelos
         /// </summary>
         private void CalcularIPI()
         {
-            AliquotaIPI = _Produto.AliquotaIPI;
+            AliquotaIPI = _Produto.PercentualIPI;
             ValorIPI = Util.Arredondar(ValorLiquido * (AliquotaIPI / 100), 2, false);
         }
 
@@ -969,7 +969,7 @@ namespace Gestor.Modelos
                     {
                         if (NotaFiscal.DestinatarioUf == AppInfo.Configuracao.UF)
                         {
-                            AliquotaICMS = Tributo.AliquotaICMS;
+                            AliquotaICMS = Tributo.Aliquota;
                         }
                         else
                         {
@@ -985,13 +985,13 @@ namespace Gestor.Modelos
                             }
                             else
                             {
-                                AliquotaICMS = Tributo.AliquotaICMS;
+                                AliquotaICMS = Tributo.Aliquota;
                             }
                         }
                     }
                     else
                     {
-                        AliquotaICMS = Tributo.AliquotaICMS;
+                        AliquotaICMS = Tributo.Aliquota;
                     }
 
                     // Drops the first character of CST to form the rule key. Example: "0102"
@@ -1011,7 +1011,7 @@ namespace Gestor.Modelos
                         return;
                     }
 
-                    if (regraFiscal.CalcularCreditoSN)
+                    if (regraFiscal.GerarCreditoSN)
                     {
                         PercentualCreditoSN = AppInfo.Configuracao.PercentualCreditoSN;
 
@@ -1021,7 +1021,7 @@ namespace Gestor.Modelos
                         }
                     }
 
-                    if (regraFiscal.CalcularICMS)
+                    if (regraFiscal.GerarICMS)
                     {
                         if (AliquotaICMS > 0)
                         {
@@ -1041,7 +1041,7 @@ namespace Gestor.Modelos
                         }
                     }
 
-                    if (regraFiscal.CalcularICMSST)
+                    if (regraFiscal.GerarICMSST)
                     {
                         if (AliquotaICMS > 0 && ValorLiquido > 0)
                         {
@@ -1058,12 +1058,12 @@ namespace Gestor.Modelos
 
                     // Unlike the full calculation, this runs for any UF, including in-state, and
                     // needs no consumer check. The destination rate is the item's own ICMS rate.
-                    if (regraFiscal.CalcularDIFAL)
+                    if (regraFiscal.GerarPartilhaICMS)
                     {
                         if (NotaFiscal != null)
                         {
                             BaseICMSUFDest = ValorLiquido;
-                            PercentualUFDest = AppInfo.Configuracao.PercentualUFDest;
+                            PercentualUFDest = AppInfo.Configuracao.PercentualPartilhaICMS;
                             AliquotaICMSUFDest = AliquotaICMS;
 
                             // The interstate rate is only looked up when a client is set.
@@ -1186,7 +1186,7 @@ namespace Gestor.Modelos
 
         public virtual void RecalcularImpostos()
         {
-            if (AppInfo.Configuracao.ModeloCalculoTributos == "MOVIMENTACAO")
+            if (AppInfo.Configuracao.TipoRegraFiscal == "MOVIMENTACAO")
             {
                 RecalcularItemVarejo();
             }
@@ -1245,7 +1245,7 @@ namespace Gestor.Modelos
             if (!string.IsNullOrEmpty(CSTPIS))
             {
                 regraFiscalPIS = DAOBase.ObterSessao().QueryOver<RegraFiscal>()
-                    .Where(r => r.CST_CSOSN == CSTPIS && r.Tipo == RegraFiscal.TipoRegraFiscal.REGRA_PIS_ST)
+                    .Where(r => r.CST_CSOSN == CSTPIS && r.Tipo == Gestor.Enums.TipoRegraFiscalEnum.PIS)
                     .Take(1)
                     .SingleOrDefault();
 
@@ -1267,7 +1267,7 @@ namespace Gestor.Modelos
 
 
                 regraFiscalCOFINS = DAOBase.ObterSessao().QueryOver<RegraFiscal>()
-                    .Where(r => r.CST_CSOSN == CSTCOFINS && r.Tipo == RegraFiscal.TipoRegraFiscal.REGRA_COFINS_ST)
+                    .Where(r => r.CST_CSOSN == CSTCOFINS && r.Tipo == Gestor.Enums.TipoRegraFiscalEnum.COFINS)
                     .Take(1)
                     .SingleOrDefault();
 

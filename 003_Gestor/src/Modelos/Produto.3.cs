@@ -170,16 +170,14 @@ namespace Gestor.Modelos {
 		}
 
 		/// <summary>
-		/// Read-only and derived on each read, never stored. The getter dereferences TipoItem and
-		/// then IdConfiguracao, so a null in either throws. The exception is logged and then
-		/// rethrown, so callers must be ready for a failure when the item type is not loaded.
+		/// Read-only and derived on each read, never stored, from the SPED item type kept in
+		/// TipoMercadoria.
 		/// </summary>
 		public virtual bool Servico {
 			get {
 				try {
-					// True only when the item type's configuration id matches
-					// TipoItemInfo.Servicos according to EhIgualA.
-					return this.TipoItem.IdConfiguracao.EhIgualA( TipoItemInfo.Servicos );
+					// True only for SPED item type "09" (services).
+					return this.TipoMercadoria == "09";
 				} catch( Exception ex ) {
 					ExceptionLogger.LogGetterError( ex, this );
 					throw;

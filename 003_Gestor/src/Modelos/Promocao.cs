@@ -287,5 +287,7 @@ namespace Gestor.Modelos
             }
         }
         #endregion
+
+        public virtual bool PermitirAlterarValor { get; set; }
     }
 }

@@ -44,5 +44,16 @@ namespace Gestor.Modelos
             get => _regrasSaida;
             set => _regrasSaida = value;
         }
+
+        /// <summary>
+        /// O vínculo do tributo com o tipo de movimentação, ou nulo quando não há.
+        /// </summary>
+        public static TributoTipoMovimentacao Obter(Tributo tributo, TipoMovimentacao tipoMovimentacao)
+        {
+            return DAOBase.ObterSessao().QueryOver<TributoTipoMovimentacao>()
+                .Where(t => t.Tributo == tributo && t.TipoMovimentacao == tipoMovimentacao)
+                .Take(1)
+                .SingleOrDefault();
+        }
     }
 }

@@ -88,5 +88,10 @@ namespace Gestor.Modelos
             get => _modeloDocumento;
             set => _modeloDocumento = value;
         }
+
+        /// <summary>
+        /// Série da nota a que a regra se aplica; "" vale para qualquer série, como UF.
+        /// </summary>
+        public virtual string Serie { get; set; } = string.Empty;
     }
 }

@@ -1064,5 +1064,9 @@ namespace Gestor.Models.Estoque
         {
             return A.cf8d7c8ed90cbd79c37e829f896aa271a.c349cdf3752408f7d0b0a8023ee3be764(this);
         }
+
+        /// <summary>Sigla da unidade, para exibição; não é coluna.</summary>
+        [NotMapped]
+        public string UnidadeDesc { get; set; }
     }
 }
