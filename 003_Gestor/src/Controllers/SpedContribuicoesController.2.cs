@@ -63,20 +63,20 @@ namespace Gestor.Controllers
             // This check must come before Enum.Parse. Parse accepts any numeric string even when
             // it is not a defined member, so a zero or negative setting would otherwise become a
             // version code.
-            if (AppInfo.Configuracao.IdTipoEscrituracaoSpedContrib <= 0)
+            if (AppInfo.Configuracao.VersaoLeiauteSpedContribuicoesPisCofins <= 0)
                 throw new Exception("Tipo de escrituração do SPED Contribuições não configurado.");
 
             var bloco0 = new Registro0000
             {
-                CodVer = (CodVersaoSpedContrib)Enum.Parse(typeof(CodVersaoSpedContrib), AppInfo.Configuracao.IdTipoEscrituracaoSpedContrib.ToString()),
+                CodVer = (CodVersaoSpedContrib)Enum.Parse(typeof(CodVersaoSpedContrib), AppInfo.Configuracao.VersaoLeiauteSpedContribuicoesPisCofins.ToString()),
                 TipoEscrit = IndCodFinalidadeArquivo.ArquivoOriginal,
                 DtIni = DataInicial,
                 DtFin = DataFinal,
                 Nome = AppInfo.Configuracao.RazaoSocial,
                 Cnpj = AppInfo.Configuracao.CNPJ.RemoveAcentos(),
-                Uf = AppInfo.Configuracao.SIGLAUF,
-                CodMun = AppInfo.Configuracao.Cidade?.CodigoIBGE,
-                Suframa = AppInfo.Configuracao.SUFRAMA,
+                Uf = AppInfo.Configuracao.UF,
+                CodMun = AppInfo.Configuracao.Cidade?.CodigoIbge,
+                Suframa = AppInfo.Configuracao.Suframa,
                 IndNatPj = 0,
                 IndAtiv = TipoAtivSpedContrib.Comercio
             };
@@ -161,11 +161,11 @@ namespace Gestor.Controllers
                 CodEst = "0001",
                 Nome = AppInfo.Configuracao.RazaoSocial,
                 Cnpj = AppInfo.Configuracao.CNPJ.RemoveAcentos(),
-                Uf = AppInfo.Configuracao.SIGLAUF,
-                Ie = AppInfo.Configuracao.InscricaoEstadual,
-                CodMun = AppInfo.Configuracao.Cidade?.CodigoIBGE,
+                Uf = AppInfo.Configuracao.UF,
+                Ie = AppInfo.Configuracao.IE_RG,
+                CodMun = AppInfo.Configuracao.Cidade?.CodigoIbge,
                 Im = AppInfo.Configuracao.InscricaoMunicipal,
-                Suframa = AppInfo.Configuracao.SUFRAMA
+                Suframa = AppInfo.Configuracao.Suframa
             };
 
             retornoSped += registro140.ToStringAndValidate();

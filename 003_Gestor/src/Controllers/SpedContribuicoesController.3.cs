@@ -109,7 +109,7 @@ namespace Gestor.Controllers
                     // blank. When Correntista is null, only a CodPart that is already null
                     // matches.
                     var correntista = AppInfo.Configuracao.Correntista;
-                    if (registro.CodPart == correntista?.Codigo.ToString())
+                    if (registro.CodPart == correntista?.Id.ToString())
                     {
                         registro.CodPart = null;
                     }

@@ -42,13 +42,13 @@ namespace Gestor.Controllers
             reg0000.COD_FIN = finality == 0 ? IndCodFinalidadeArquivo.RemessaArquivoOriginal : IndCodFinalidadeArquivo.RemessaArquivoSubstituto;
             reg0000.NOME = AppInfo.Configuracao.RazaoSocial.Escape();
             reg0000.CNPJ = AppInfo.Configuracao.CNPJ;
-            reg0000.UF = AppInfo.Configuracao.Cidade?.UF_Sigla ?? null;
+            reg0000.UF = AppInfo.Configuracao.Cidade?.UF ?? null;
             // int.Parse throws on a code that is not numeric. It also throws on a null Cidade,
             // because this line does not use the null-conditional.
-            reg0000.COD_MUN = int.Parse(AppInfo.Configuracao.Cidade.CodigoIBGE);
+            reg0000.COD_MUN = int.Parse(AppInfo.Configuracao.Cidade.CodigoIbge);
             reg0000.IND_PERFIL = (IndPerfilArquivo)AppInfo.Configuracao.CodigoPerfilSPED;
             reg0000.IND_ATIV = (TipoAtivSpedFiscal)AppInfo.Configuracao.IndicadorAtividadeSPED;
-            if (AppInfo.Configuracao.DefinicaoLayoutSped == 0)
+            if (AppInfo.Configuracao.VersaoLeiauteSped == 0)
             {
                 throw new Exception("Cidade da configuração não localizada!");
             }
@@ -56,7 +56,7 @@ namespace Gestor.Controllers
             {
                 // The failure of this step is rethrown with a fixed message. The original
                 // exception is not kept.
-                reg0000.COD_VER = (CodVersaoSpedFiscal)AppInfo.Configuracao.DefinicaoLayoutSped;
+                reg0000.COD_VER = (CodVersaoSpedFiscal)AppInfo.Configuracao.VersaoLeiauteSped;
                 string abc = Enum.GetName(typeof(CodVersaoSpedFiscal), reg0000.COD_VER);
             }
             catch (Exception)
@@ -78,7 +78,7 @@ namespace Gestor.Controllers
             var reg0005 = new Registro0005();
             reg0005.FANTASIA = AppInfo.Configuracao.NomeFantasia;
             reg0005.CEP = AppInfo.Configuracao.CEP;
-            reg0005.COD_MUN = AppInfo.Configuracao.CodigoCidade;
+            reg0005.COD_MUN = AppInfo.Configuracao.Cidade?.CodigoIbge;
             reg0005.EMAIL = AppInfo.Configuracao.Email;
             reg0005.ENDERECO = AppInfo.Configuracao.EnderecoCompleto.Escape();
             reg0005.FAX = "";

@@ -3937,5 +3937,22 @@ namespace Gestor.Modelos
 		/// Retaguarda quando a base não tem TipoBase (ModeloSincronizacao: vazio na retaguarda), senão terminal.
 		/// </summary>
 		public virtual TipoLocalEnum TipoInterno => Util.StringNuloOuVazio(TipoBase) ? TipoLocalEnum.Retaguarda : TipoLocalEnum.Terminal;
+		/// <summary>
+		/// O CNPJ/CPF da empresa sob os nomes que SPED, NF-e e CT-e leem.
+		/// </summary>
+		public virtual string CNPJ => CNPJ_CPF;
+		public virtual string Cnpj => CNPJ_CPF;
+		/// <summary>
+		/// Perfil (IND_PERFIL) e atividade (IND_ATIV) do registro 0000 do SPED fiscal, e-mail da empresa (0005) e o
+		/// correntista que é a própria empresa (cujo código de participante o SPED Contribuições deixa em branco).
+		/// </summary>
+		public virtual int CodigoPerfilSPED { get; set; }
+		public virtual int IndicadorAtividadeSPED { get; set; }
+		public virtual string Email { get; set; }
+		public virtual Correntista Correntista { get; set; }
+		/// <summary>
+		/// Logradouro, número e bairro da empresa, separados por vírgula (os vazios ficam de fora).
+		/// </summary>
+		public virtual string EnderecoCompleto => string.Join(", ", System.Linq.Enumerable.Where(new[] { Logradouro, Numero, Bairro }, x => !string.IsNullOrWhiteSpace(x)));
 	}
 }
