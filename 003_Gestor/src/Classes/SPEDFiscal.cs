@@ -146,25 +146,25 @@ namespace Gestor.Classes
                     // read from the Cnpj field.
                     if ((int)cliente.TipoPessoa == 0)
                     {
-                        cpf = cliente.Cnpj;
+                        cpf = cliente.CPF_CNPJ;
                     }
                     else
                     {
-                        cnpj = cliente.Cnpj;
+                        cnpj = cliente.CPF_CNPJ;
                     }
 
                     cep = "";
                     // A record without an address is sent with an empty postal code.
-                    if (cliente.Endereco != null)
+                    if (cliente.CEP != null)
                     {
-                        cep = cliente.Endereco.Cep;
+                        cep = cliente.CEP;
                     }
 
-                    codigo = cliente.Codigo;
+                    codigo = cliente.Id;
 
                     IntPtr retorno = EFDFiscal.ACBrEFDAdicionarRegistro0150(codigo.ToString()
-                        , cliente.Nome, StringTable.GetString(371370), cnpj, cpf, cliente.Inscricao
-                        , cep, "", cliente.Logradouro, cliente.Numero, "", cliente.Bairro);
+                        , cliente.Nome, StringTable.GetString(371370), cnpj, cpf, cliente.RG_IE
+                        , cep, "", cliente.Logradouro, cliente.Numero, "", cliente.NomeBairro);
                 }
             }
             catch (Exception ex)

@@ -3954,5 +3954,18 @@ namespace Gestor.Modelos
 		/// Logradouro, número e bairro da empresa, separados por vírgula (os vazios ficam de fora).
 		/// </summary>
 		public virtual string EnderecoCompleto => string.Join(", ", System.Linq.Enumerable.Where(new[] { Logradouro, Numero, Bairro }, x => !string.IsNullOrWhiteSpace(x)));
+		/// <summary>
+		/// Pastas dos arquivos SPED (fiscal, Reinf, PIS/COFINS) e os dados do contribuinte que SPEDFiscal passa ao componente EFD.
+		/// </summary>
+		public virtual string CaminhoSPED { get; set; }
+		public virtual string CaminhoSpedReinf { get; set; }
+		public virtual string CaminhoSpedPisCofins { get; set; }
+		public virtual string ContribuinteIndicadorAtividade { get; set; }
+		public virtual string ContribuinteCodigoMunicipioGerador { get; set; }
+		public virtual string ContribuinteCodigoSituacaoPessoaJuridica { get; set; }
+		public virtual string ContribuinteRegimeTributario { get; set; }
+		public virtual string ContribuinteCodigoIncidenciaTributaria { get; set; }
+		public virtual string ContribuinteIndicadorNaturezaAtividade { get; set; }
+		public virtual string ContribuinteIndicadorApropriacaoCredito { get; set; }
 	}
 }
