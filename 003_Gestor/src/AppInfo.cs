@@ -158,5 +158,10 @@ namespace Gestor
                 }
             }
         }
+
+        /// <summary>
+        /// Relatórios já carregados; o item de configuração busca no banco o que não estiver aqui.
+        /// </summary>
+        public static List<Gestor.Models.Relatorios.Relatorio> ListaRelatorios = new List<Gestor.Models.Relatorios.Relatorio>();
     }
 }

@@ -93,5 +93,23 @@ namespace Gestor.Classes
         }
 
         #endregion Propriedades
+
+        // Os mesmos valores sob os nomes que o RelatorioController e as janelas usam.
+        public IDbConnection ConexaoExterna { get => conexao; set => conexao = value; }
+        public ConfiguracaoRelatorioItem ConfiguracaoRelatorioItem { get => configuracao; set => configuracao = value; }
+        public ConfiguracaoRelatorioItem ItemRelatorio { get => configuracao; set => configuracao = value; }
+        public List<ParamRel> ListaParametros { get => parametros; set => parametros = value; }
+        public string CodigoGrid { get => codigoRelatorio; set => codigoRelatorio = value; }
+
+        /// <summary>
+        /// O relatório montado para a execução (Relatorio é o que o chamador já tem instanciado).
+        /// </summary>
+        public Report Report { get; set; }
+        public string ArquivoRelatorio { get; set; }
+        public byte[] ConteudoRelatorio { get; set; }
+        public string NomeModulo { get; set; }
+        public System.Windows.Forms.Control Preview { get; set; }
+        public List<ParamRel> ParametrosFilho { get; set; }
+        public List<ReportDataSource> DataSourceChild { get; set; }
     }
 }

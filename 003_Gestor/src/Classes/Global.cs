@@ -22,5 +22,17 @@ namespace Gestor
         {
             public static bool TentarConverter(string texto, out decimal valor) { return Funcoes.RetDecimalSQL(texto, out valor); }
         }
+
+        public static T IntToEnum<T>(int valor) { return (T)System.Enum.ToObject(typeof(T), valor); }
+
+        /// <summary>
+        /// Preferências de impressão da estação que os itens de relatório novos tomam como padrão.
+        /// </summary>
+        public static class Config
+        {
+            public static Enums.ConfiguracaoModoUsuarioEnum ModoUsuario { get; set; }
+            public static int UltimaQuantidadeImpressao { get; set; }
+            public static int DestinoImpressao { get; set; }
+        }
     }
 }

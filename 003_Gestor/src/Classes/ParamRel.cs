@@ -37,5 +37,11 @@ namespace Gestor.Classes
         {
             ClausulaSQL = clausula;
         }
+
+        // Nome e valor sob os nomes que o RelatorioController usa.
+        public void SetParamS(string nome) { Nome = nome; }
+        public string GetParamS() { return Nome; }
+        public void AddIn(object valor) { Valor = valor; }
+        public object GetValue() { return Valor; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the fiscal document library's DANFE/DACTE renderers (can't be had here): the print options
 // the code sets, and printers that write the document's main data as text to a file, in the folder of
 // the DFE_IMPRESSAO environment variable (else "DFeImpressao" under the temporary folder), one file per
-// printout named after the printer and the access key.
+// printout named after the printer and the access key; and the DANFE report helper (template into the FastReport stand-in).
 using System;
 using System.IO;
 using System.Linq;
@@ -165,6 +165,34 @@ namespace NFe.Danfe.Fast.NFe
             if (!string.IsNullOrEmpty(inf.infAdic?.infCpl))
                 texto.AppendLine($"{_desenvolvedor}: {inf.infAdic.infCpl}");
             return SaidaImpressao.Gravar("DANFE", inf.Id?.Substring(3), impressora, texto.ToString());
+        }
+    }
+}
+
+namespace NFe.Danfe.Fast
+{
+    using System.IO;
+    using System.Xml.Linq;
+    using global::FastReport;
+    using global::NFe.Danfe.Base.NFCe;
+    using global::NFe.Danfe.Base.NFe;
+
+    /// <summary>DANFE report from the .frx template bytes (any XML encoding), with the document registered as "NFe".</summary>
+    public static class DanfeSharedHelper
+    {
+        public static Report GenerateDanfeNfeReport(nfeProc proc, ConfiguracaoDanfeNfe configuracaoDanfeNfe, byte[] frx, string desenvolvedor, string arquivoRelatorio) =>
+            Montar(proc, frx);
+
+        public static Report GenerateDanfeNfceReport(nfeProc proc, ConfiguracaoDanfeNfce configuracaoDanfeNfce, string cIdToken, string csc, byte[] frx, string desenvolvedor, string arquivoRelatorio) =>
+            Montar(proc, frx);
+
+        private static Report Montar(nfeProc proc, byte[] frx)
+        {
+            var relatorio = new Report();
+            using (var fluxo = new MemoryStream(frx))
+                relatorio.LoadFromString(XDocument.Load(fluxo).ToString());
+            relatorio.RegisterData(new[] { proc }, "NFe");
+            return relatorio;
         }
     }
 }

@@ -7,8 +7,6 @@ using Gestor.Models.Financeiro;
 using Gestor.Models.Pessoas;
 using Gestor.Models.Relatorios;
 using Gestor.Models.Sistema;
-using Gestor.Ferramentas.Assemblies;
-using Gestor.Ferramentas.IO;
 using NFe.Utils.NFe;
 using System;
 using System.Collections.Generic;
@@ -58,21 +56,21 @@ namespace Gestor.Controllers.Sistema
 
                 rowEmpresa["RazaoSocialEmpresa"] = empresa.RazaoSocial;
                 rowEmpresa["FantasiaEmpresa"] = empresa.NomeFantasia;
-                rowEmpresa["CNPJEmpresa"] = empresa.CNPJ;
-                rowEmpresa["IEEmpresa"] = empresa.IE;
+                rowEmpresa["CNPJEmpresa"] = empresa.CNPJ_CPF;
+                rowEmpresa["IEEmpresa"] = empresa.IE_RG;
                 rowEmpresa["BairroEmpresa"] = empresa.Bairro;
-                rowEmpresa["EnderecoEmpresa"] = empresa.Endereco;
-                rowEmpresa["CidadeEmpresa"] = empresa.Cidade;
-                rowEmpresa["UFEmpresa"] = empresa.UnidadeFederativa;
+                rowEmpresa["EnderecoEmpresa"] = empresa.Logradouro;
+                rowEmpresa["CidadeEmpresa"] = empresa.CidadeNome;
+                rowEmpresa["UFEmpresa"] = empresa.UF;
                 rowEmpresa["RelatorioId"] = codigoRel;
 
                 // The user name goes into the header row; with no logged user the column is null.
-                Pessoa usuario = SessionUtils.GetUsuarioLogado();
-                rowEmpresa["Usuario"] = usuario != null ? usuario.Nome : null;
+                Pessoa usuario = SistemaController.UsuarioAtual();
+                rowEmpresa["Usuario"] = usuario != null ? usuario.RazaoSocial : null;
 
                 rowEmpresa["TelefoneEmpresa"] = empresa.Telefone;
                 rowEmpresa["CEPEmpresa"] = empresa.CEP;
-                rowEmpresa["caminhoLogo"] = empresa.Logo;
+                rowEmpresa["caminhoLogo"] = empresa.Logotipo;
                 rowEmpresa["EmailEmpresa"] = empresa.Email;
             }
 
@@ -85,11 +83,11 @@ namespace Gestor.Controllers.Sistema
 
             if (conexao != null)
             {
-                connectionString = ConnectionUtils.GetConnectionString(conexao);
+                connectionString = conexao.ConnectionString;
             }
             else
             {
-                connectionString = ConnectionUtils.GetConnectionString();
+                connectionString = Conexao.GetConexao().ConnectionString;
             }
 
             // An existing first connection in the template is repointed to the current database; a
@@ -131,7 +129,7 @@ namespace Gestor.Controllers.Sistema
             // export, so the object is changed as a side effect.
             if (relatorio.ConteudoRelatorio == null)
             {
-                var conteudoRelatorio = Utilidades.LoadFile("Relatorios\\" + relatorio.Codigo + ".frx");
+                var conteudoRelatorio = LoadFile("Relatorios\\" + relatorio.Codigo + ".frx");
 
                 if (string.IsNullOrEmpty(conteudoRelatorio))
                     throw new Exception("Relatório para exportação está sem conteúdo relatorio.");
@@ -156,7 +154,7 @@ namespace Gestor.Controllers.Sistema
 
         public Report GetReport(string codigoRelatorio, Empresa empresa = null)
         {
-            var conteudoRelatorio = Utilidades.LoadFile("Relatorios\\" + codigoRelatorio + ".frx");
+            var conteudoRelatorio = LoadFile("Relatorios\\" + codigoRelatorio + ".frx");
 
             if (string.IsNullOrEmpty(conteudoRelatorio))
                 throw new Exception("Arquivo do relatorio para exportação está sem conteúdo relatorio.");
@@ -178,7 +176,7 @@ namespace Gestor.Controllers.Sistema
         public ConfiguracaoRelatorio CarregarConfiguracaoRelatorio(string modulo, IDbConnection conexao = null)
         {
             if (conexao == null)
-                conexao = ConnectionUtils.GetConnectionSafe();
+                conexao = Conexao.GetConexao();
 
             ConfiguracaoRelatorio configuracaoRelatorio;
 
@@ -216,7 +214,7 @@ namespace Gestor.Controllers.Sistema
             {
                 foreach (ConfiguracaoRelatorioItem configItem in configuracaoRelatorio.Itens)
                 {
-                    relatorioArgs.ArquivoRelatorio = configItem.ArquivoRelatorio;
+                    relatorioArgs.ArquivoRelatorio = configItem.CodigoRelatorio;
                     relatorioArgs.ConfiguracaoRelatorioItem = configItem;
 
                     this.GerarRelatorio(relatorioArgs);
@@ -264,7 +262,7 @@ namespace Gestor.Controllers.Sistema
         public string CarregarConteudoRelatorio(string codigoRelatorio, IDbConnection conexao = null)
         {
             if (conexao == null)
-                conexao = ConnectionUtils.GetConnectionSafe();
+                conexao = Conexao.GetConexao();
 
             Relatorio relatorio = null;
 
@@ -275,7 +273,7 @@ namespace Gestor.Controllers.Sistema
             if (relatorio != null)
                 return Encoding.Unicode.GetString(relatorio.ConteudoRelatorio);
             else
-                return Utilidades.LoadFile("Relatorios\\" + codigoRelatorio + ".frx");
+                return LoadFile("Relatorios\\" + codigoRelatorio + ".frx");
         }
 
         public Report CarregarDANFe(string codigoRelatorio, string conteudoXML, NFe.Danfe.Base.NFe.ConfiguracaoDanfeNfe configDanfe, IDbConnection conexao = null)
@@ -321,7 +319,7 @@ namespace Gestor.Controllers.Sistema
         public Report CarregarDANFCe(string codigoRelatorio, string conteudoXML, NFe.Danfe.Base.NFCe.ConfiguracaoDanfeNfce configDanfe, IDbConnection conexao = null)
         {
             if (conexao == null)
-                conexao = ConnectionUtils.GetConnectionSafe();
+                conexao = Conexao.GetConexao();
 
             var conteudoRelatorio = this.CarregarConteudoRelatorio(codigoRelatorio, conexao);
 
@@ -377,7 +375,7 @@ namespace Gestor.Controllers.Sistema
             // A missing base file is logged and skipped; the report then loads without its base.
             if (!File.Exists(caminhoArquivo))
             {
-                Emails.saveFileLog(":CustomLoad -", "Relatorio base não encontrado: " + nomeArquivo + ".");
+                Log.GravarLog(":CustomLoad - " + "Relatorio base não encontrado: " + nomeArquivo + ".");
                 return;
             }
 
@@ -386,7 +384,7 @@ namespace Gestor.Controllers.Sistema
 
         public void SalvarPermissoesRelatorio(List<RelatorioPermissao> listaPermissoes, int grupoUsuarioId)
         {
-            var conexao = ConnectionUtils.GetConnectionSafe();
+            var conexao = Conexao.GetConexao();
             // All permissions of the group are saved in one transaction, so a failure on any item
             // rolls back the whole list.
             var transacaoDB = conexao.BeginTransaction();
@@ -398,7 +396,7 @@ namespace Gestor.Controllers.Sistema
                     // Every permission is assigned to the given group before saving, overwriting
                     // any group it carried.
                     relatorioPermissao.GrupoUsuarioId = grupoUsuarioId;
-                    conexao.ExecuteScalar<int>(CRUDExtensions.GetSql<RelatorioPermissao>(SqlType.Save), relatorioPermissao, transacaoDB);
+                    this.Salvar(relatorioPermissao, transacaoDB);
                 }
 
                 transacaoDB.Commit();
@@ -424,7 +422,7 @@ namespace Gestor.Controllers.Sistema
 
                 // The transfer type name selects the module whose report configuration is used for
                 // the receipt.
-                var controllerCodigo = transferencia.TipoTransferencia.ToString();
+                var controllerCodigo = transferencia.Tipo.ToString();
 
                 this.ImprimirRelatorioPadrao(controllerCodigo, new GerarRelatorioArgs()
                 {
@@ -479,11 +477,11 @@ namespace Gestor.Controllers.Sistema
                 {
                     // Reutiliza o relatório que tem instânciado, se não existir cria uma nova
                     if (args.Relatorio != null)
-                        args.Report = this.GetReport(args.CodigoRelatorio, args.ArquivoRelatorio, args.Relatorio, args.ConexaoExterna);
+                        args.Report = args.Relatorio;
                     else if (args.ConteudoRelatorio != null)
-                        args.Report = this.GetReport(args.CodigoRelatorio, args.ArquivoRelatorio, args.ConteudoRelatorio, args.ConexaoExterna);
+                        args.Report = this.GetReport(args.ConteudoRelatorio);
                     else
-                        args.Report = this.GetReport(args.CodigoRelatorio, args.ConexaoExterna);
+                        args.Report = this.GetReport(args.CodigoRelatorio);
                 }
 
                 if (args.Report == null)
@@ -494,8 +492,8 @@ namespace Gestor.Controllers.Sistema
 
                 this.AdaptarConnectionString(args.Report, args.ConexaoExterna);
 
-                if (args.DataSource == null)
-                    args.DataSource = ORMCache.GetEmpresaSelecionada();
+                if (args.Empresa == null)
+                    args.Empresa = ORMCache.GetEmpresaSelecionada();
 
                 // The "Relatorio" parameter in the template, when present, names the report in the
                 // header data instead of the code.
@@ -503,7 +501,7 @@ namespace Gestor.Controllers.Sistema
                 if (nomeRelatorio == null)
                     nomeRelatorio = args.CodigoRelatorio;
 
-                var ds = this.GetDataSetEmpresa(nomeRelatorio, args.DataSource);
+                var ds = this.GetDataSetEmpresa(nomeRelatorio, args.Empresa);
 
                 if (ds != null)
                     args.Report.RegisterData(ds);
@@ -519,7 +517,7 @@ namespace Gestor.Controllers.Sistema
                 {
                     // Adiciona as DataSource dos filhos
                     foreach (ReportDataSource sourceChird in args.DataSourceChild)
-                        args.Report.RegisterData(sourceChird.DataSource, sourceChird.Name);
+                        args.Report.RegisterData(sourceChird.DataSource, sourceChird.Nome);
                 }
 
                 // Coloca a logo na imagem
@@ -548,6 +546,75 @@ namespace Gestor.Controllers.Sistema
                 if (relatorioMemory != null)
                     relatorioMemory.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Monta o relatório como EditarRelatorio (o Report dos args, senão o Relatorio, o conteúdo ou o
+        /// arquivo do código em disco), passa os parâmetros e as fontes de dados e mostra o relatório
+        /// preparado.
+        /// </summary>
+        public void GerarRelatorio(GerarRelatorioArgs args)
+        {
+            if (args.Report == null)
+            {
+                if (args.Relatorio != null)
+                    args.Report = args.Relatorio;
+                else if (args.ConteudoRelatorio != null)
+                    args.Report = this.GetReport(args.ConteudoRelatorio);
+                else
+                    args.Report = this.GetReport(args.ArquivoRelatorio ?? args.CodigoRelatorio, args.Empresa);
+            }
+
+            this.AdaptarConnectionString(args.Report, args.ConexaoExterna);
+
+            if (args.Parametros != null)
+            {
+                foreach (ParamRel parametro in args.Parametros)
+                    args.Report.SetParameterValue(parametro.GetParamS(), parametro.GetValue());
+            }
+
+            if (args.DataSource != null)
+            {
+                foreach (ReportDataSource fonte in args.DataSource)
+                    args.Report.RegisterData(fonte.DataSource, fonte.Nome);
+            }
+
+            args.Report.Prepare();
+            args.Report.Show();
+        }
+
+        /// <summary>
+        /// Relatórios configurados do módulo; sem configuração, o do arquivo dos args.
+        /// </summary>
+        public void ImprimirRelatorioPadrao(string modulo, GerarRelatorioArgs args)
+        {
+            this.GerarRelatorioModulo(modulo, args);
+        }
+
+        public ConfiguracaoRelatorio GetConfiguracaoRelatorioPorModulo(string modulo)
+        {
+            return this.CarregarConfiguracaoRelatorio(modulo);
+        }
+
+        public ConfiguracaoRelatorio ObterConfiguracaoRelatorioExec(string modulo)
+        {
+            return this.CarregarConfiguracaoRelatorio(modulo);
+        }
+
+        /// <summary>
+        /// Grava o relatório (com o conteúdo do designer) no banco; o arquivo .frx em disco fica como está.
+        /// </summary>
+        public void SalvarRelatorio(Relatorio relatorio, IDbTransaction transacao = null, bool permanecerArquivo = false)
+        {
+            this.Salvar(relatorio, transacao);
+        }
+
+        /// <summary>
+        /// Conteúdo do arquivo; null quando ele não existe.
+        /// </summary>
+        private static string LoadFile(string caminho)
+        {
+            return File.Exists(caminho) ? File.ReadAllText(caminho) : null;
         }
     }
 }

@@ -61,5 +61,11 @@ namespace Gestor.Models.Relatorios
         /// </summary>
         public List<ConfiguracaoRelatorioItem> ListaItens { get => listaItens; set => listaItens = value; }
 
+        // Os itens e a escolha de vários relatórios sob os nomes que o controller e as janelas usam.
+        [XmlIgnore] public List<ConfiguracaoRelatorioItem> Itens => listaItens;
+        [XmlIgnore] public List<ConfiguracaoRelatorioItem> RelatoriosDisponiveis => listaItens;
+        public bool UtilizarMultiEscolha => multiSelecao;
+        public bool MostraConfigImpressao => multiSelecao;
+
     }
 }

@@ -105,6 +105,11 @@ namespace Gestor.Models.Relatorios
             }
         }
 
+        /// <summary>
+        /// Módulo da configuração a que o item pertence (lido do banco pelo ConfiguracaoRelatorioId).
+        /// </summary>
+        public string NomeModulo => Conexao.GetConexao().Get<ConfiguracaoRelatorio>(this.ConfiguracaoRelatorioId)?.Modulo;
+
         public override string ToString()
         {
             Relatorio relatorio = this.Relatorio;

@@ -364,5 +364,10 @@ namespace Gestor.Models.Sistema
                     throw new Exception("Esta empresa não pode ser excluída pois existem registros ligados a ela.");
             }
         }
+
+        /// <summary>
+        /// E-mail da empresa (cabeçalho dos relatórios); sem coluna própria, lido da coluna email quando houver.
+        /// </summary>
+        public string Email { get; set; }
     }
 }

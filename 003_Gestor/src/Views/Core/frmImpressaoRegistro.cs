@@ -152,7 +152,7 @@ namespace Gestor.Views.Core
             }
             catch (Exception ex)
             {
-                Tela.ExibirMensagemErro("Erro ao carregar impressões", ex.Message);
+                Alerta.Erro("Erro ao carregar impressões", ex.Message);
             }
         }
 
