@@ -327,5 +327,11 @@ namespace Gestor
         }
 
         #endregion
+
+        /// <summary>
+        /// A conexão compartilhada (aberta) e os comandos criados nela, sob os nomes que as entidades pedem.
+        /// </summary>
+        public static MySqlConnection RetornarInstancia() { return (MySqlConnection)GetConexao(); }
+        public static MySqlCommand CriarComando(this MySqlConnection conexao) { return conexao.CreateCommand(); }
     }
 }

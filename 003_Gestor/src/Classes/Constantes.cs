@@ -11,5 +11,11 @@ namespace Gestor
         public static int Inteiro(int indice) { return IntConstants.GetIndex(indice); }
         public static float Real(int indice) { return IntConstants.GetFloat(indice); }
         public static string Texto(int indice) { return StringTable.GetString(indice); }
+
+        /// <summary>
+        /// Constantes do sistema pedidas pelo nome (Program.Conexao.BuscarConstante).
+        /// </summary>
+        public enum Nome { comercial_realiza_recebimentos }
+        public const Nome comercial_realiza_recebimentos = Nome.comercial_realiza_recebimentos;
     }
 }

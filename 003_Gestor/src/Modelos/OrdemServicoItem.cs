@@ -44,5 +44,13 @@ namespace Gestor.Modelos
                 return this.Desconto.Somar(this.DescontoVenda);
             }
         }
+
+        /// <summary>
+        /// Valor do item antes dos descontos: quantidade vezes valor unitário.
+        /// </summary>
+        public virtual decimal ValorSemDesconto
+        {
+            get { return this.Quantidade * this.ValorUnitario; }
+        }
     }
 }

@@ -546,5 +546,16 @@ namespace Gestor.Models.Sistema
         /// its own; writing it changes CertificadoLocal.
         /// </summary>
         public int TipoCertificadoLocalIndex { get { return ((int)this.CertificadoLocal - (int)TipoCertificadoLocalEnum.LocalArquivo); } set { this.CertificadoLocal = (Enums.TipoCertificadoLocalEnum)(value + (int)Enums.TipoCertificadoLocalEnum.LocalArquivo); } }
+
+        /// <summary>
+        /// A taxa de serviço do pedido (PedidoTaxaServico) sob os nomes que o pedido novo lê: cobrada quando maior que zero.
+        /// </summary>
+        public decimal PercentualTaxaServico => PedidoTaxaServico;
+        public bool TaxaServico => PedidoTaxaServico > 0;
+
+        /// <summary>
+        /// Se o pedido novo já nasce de entrega: nenhuma chave da configuração o guarda, então fica falso.
+        /// </summary>
+        public bool VendaEntrega { get; set; }
     }
 }

@@ -905,5 +905,16 @@ namespace Gestor.Models.Venda
                     context.AddResult($"Não é possível converter um orçamento ou encomenda sem o ID do orçamento.");
             }
         }
+
+        /// <summary>
+        /// Usuário que criou o pedido.
+        /// </summary>
+        [Column("usuario_id")]
+        public int UsuarioId { get; set; }
+
+        /// <summary>
+        /// Nada no programa diz o que recalcular nem quando o resultado é verdadeiro.
+        /// </summary>
+        public bool Recalcular() { throw new NotSupportedException("Orcamento.Recalcular"); }
     }
 }

@@ -408,5 +408,17 @@ namespace Gestor.Models.Venda
       get => this._listaPerfilImpressaoId;
       set => this._listaPerfilImpressaoId = value;
     }
+
+    /// <summary>
+    /// Item com Id 0 ainda não foi gravado (ver ModeloBase).
+    /// </summary>
+    public bool ExisteNoBancoDeDados => this.Id > 0;
+
+    /// <summary>
+    /// Nada no programa diz onde ficam a marca de exclusão do item e a sua lista de produção.
+    /// </summary>
+    public bool Excluido => throw new NotSupportedException("OrcamentoItem.Excluido");
+
+    public List<object> ProducaoProduto => throw new NotSupportedException("OrcamentoItem.ProducaoProduto");
   }
 }
