@@ -6,7 +6,9 @@ namespace Gestor.Mapeamento
     {
         public OrdemServicoMap()
         {
-            Id(x => x.Id);
+            // Com o valor de "não gravado" dado, o NHibernate não cria uma OrdemServico ao montar a
+            // fábrica de sessões (o construtor consulta o status padrão na sessão).
+            Id(x => x.Id).UnsavedValue(0);
             Map(x => x.Data);
             Map(x => x.Hora);
 

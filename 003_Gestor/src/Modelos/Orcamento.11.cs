@@ -131,33 +131,5 @@ namespace Gestor.Modelos
             // fragments.
             return retorno.Trim();
         }
-
-		public virtual SituacaoEntregaEnum SituacaoEntrega
-		{
-			get
-			{
-				try
-				{
-					return deliveryStatus;
-				}
-				catch (Exception ex)
-				{
-					ExceptionLogger.LogGetterError(ex, this);
-					throw;
-				}
-			}
-			set
-			{
-				try
-				{
-					deliveryStatus = value;
-				}
-				catch (Exception ex)
-				{
-					ExceptionLogger.LogSetterError(ex, this, value);
-					throw;
-				}
-			}
-		}
     }
 }

@@ -152,5 +152,33 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual IList<OrcamentoItem> Items { get { return itensLista; } set { itensLista = value; } }
         public virtual IList<OrcamentoPagamento> Pagamentos { get { return pagamentosLista; } set { pagamentosLista = value; } }
+
+		public virtual SituacaoEntregaEnum SituacaoEntrega
+		{
+			get
+			{
+				try
+				{
+					return deliveryStatus;
+				}
+				catch (Exception ex)
+				{
+					ExceptionLogger.LogGetterError(ex, this);
+					throw;
+				}
+			}
+			set
+			{
+				try
+				{
+					deliveryStatus = value;
+				}
+				catch (Exception ex)
+				{
+					ExceptionLogger.LogSetterError(ex, this, value);
+					throw;
+				}
+			}
+		}
     }
 }
