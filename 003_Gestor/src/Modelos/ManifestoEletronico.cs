@@ -474,8 +474,8 @@ namespace Gestor.Modelos
 					select carregamento.Cidade).Take(1).SingleOrDefault();
 				// Status changes to Encerrado only on cStat 100; any other code leaves the entity
 				// unchanged without error.
-				if (this.GerarObjetoMDFe().Encerrar(ChaveAcesso, Protocolo, UF,
-						cidade.CodigoIbge.ToString()).cStat == 100)
+				if (this.GerarObjetoMDFe().Encerrar(ChaveAcesso, Protocolo, Convert.ToInt32(UF),
+						Convert.ToInt32(cidade.CodigoIbge)).cStat == 100)
 				{
 					encerrarManifesto();
 				}
@@ -747,6 +747,15 @@ namespace Gestor.Modelos
 					transaction.Rollback();
 				throw ex;
 			}
+		}
+
+		/// <summary>
+		/// O MDF-e da biblioteca montado com os dados deste manifesto. NFeUtil.RetornarMDFe (NFeUtil.8.cs) faz essa
+		/// montagem, mas para outra versão do modelo (InformacoesCarga, Condutores, Documentos... que este não tem).
+		/// </summary>
+		public virtual Cybevia.DFe.Interop.Classes.MDFe.MDFe GerarObjetoMDFe()
+		{
+			throw new NotSupportedException("ManifestoEletronico.GerarObjetoMDFe");
 		}
 	}
 }

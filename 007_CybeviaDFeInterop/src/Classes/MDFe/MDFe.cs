@@ -453,5 +453,14 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
             var retorno = Util.ParseRetorno(MDFe_Encerramento(ChaveAcesso, Emit.CNPJ, Protocolo, CodigoUF, CodigoCidade));
             return DFeRetornoCancelamento.ParseRetorno(retorno);
         }
+
+        /// <summary>
+        /// Queries the authority for a manifest sent under the given access key. The native library
+        /// has no query call, so this is not supported.
+        /// </summary>
+        public IMDFeRetornoConsulta ConsultarMDfeEnvio(string chaveAcesso)
+        {
+            throw new NotSupportedException("MDFe.ConsultarMDfeEnvio");
+        }
     }
 }
