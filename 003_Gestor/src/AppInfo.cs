@@ -158,5 +158,10 @@ namespace Gestor
                 }
             }
         }
+
+        /// <summary>
+        /// Recalcular os saldos dos movimentos ao estornar um título (ReceberPagar.Estornar); nada o liga.
+        /// </summary>
+        public static bool UsarRecalculoSaldo { get; set; }
     }
 }

@@ -226,5 +226,16 @@ namespace Gestor
             var parametro = new Parameter(nome, conteudo, ParameterType.QueryString);
             parametros.Add(parametro);
         }
+
+        /// <summary>
+        /// UPDATE do registro pelo Id na tabela informada, com as colunas mapeadas (como Atualizar); devolve as linhas alteradas.
+        /// </summary>
+        public static int Update(this IDbConnection conexao, string tabela, ModeloBase registro, IDbTransaction transacao = null)
+        {
+            var colunas = registro.ObterTipo().ObterMapeamento(new[] { "Id" })
+                .Where(p => !p.SomenteLeitura && p.NomeColuna != "Id")
+                .Select(p => string.Concat(p.NomeColuna, " = @", p.NomePropriedade));
+            return conexao.Execute($"UPDATE {tabela} SET {string.Join(", ", colunas)} WHERE Id = @Id", registro, transacao);
+        }
     }
 }

@@ -29,6 +29,18 @@ namespace Gestor
         private string _rotina = string.Empty;
         private TipoPermissaoEnum _tipoPermissao = TipoPermissaoEnum.Liberar;
 
+        /// <summary>
+        /// Resultado da validação: o formulário, se o usuário informado tem o acesso, e o usuário.
+        /// </summary>
+        public event Action<object, bool, string> ValidacaoPermissao;
+
+        public TipoPermissaoEnum TipoPermissao { get => _tipoPermissao; set => _tipoPermissao = value; }
+
+        /// <summary>
+        /// Exibe a tela; Sim somente quando um usuário com acesso confirmou (DialogResult.OK).
+        /// </summary>
+        public TipoRetornoBoleano PermissaoLiberada => ShowDialog() == DialogResult.OK ? TipoRetornoBoleano.Sim : TipoRetornoBoleano.Nao;
+
         public frmPermissaoAcesso
             (string rotina, string descricaoRotina, TipoPermissaoEnum tipoPermissao = TipoPermissaoEnum.Liberar)
         {
@@ -46,7 +58,7 @@ namespace Gestor
             {
                 _correntista = PersistenciaNH.RetornarSessao().QueryOver<Correntista>()
                     .Where(correntista => correntista.Usuario == txtUsuario.Text
-                        && correntista.Senha == CryptoUtil.CalcularMD5(txtSenha.Text))
+                        && correntista.Senha == txtSenha.Text.GetMd5Hash())
                     .List()
                     .FirstOrDefault();
 
@@ -59,6 +71,7 @@ namespace Gestor
                 }
 
                 var _acesso = new CorrentistaAcesso(_correntista).ValidarAcesso(_rotina, _tipoPermissao);
+                ValidacaoPermissao?.Invoke(this, _acesso, _correntista.Usuario);
                 if (!_acesso)
                 {
                     MessageBox.Show(Mensagem.Senha.SenhaSemAcesso, Mensagem.Titulo.Senha, MessageBoxButtons.OK, MessageBoxIcon.Error);

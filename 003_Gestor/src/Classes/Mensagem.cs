@@ -42,5 +42,16 @@ namespace Gestor
             var descricao = campo == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
             return descricao != null ? descricao.Description : valor.ToString();
         }
+
+        public static class Senha
+        {
+            public const string SenhaIncorreta = "Usuário ou senha incorretos.";
+            public const string SenhaSemAcesso = "Usuário sem acesso a esta rotina.";
+        }
+
+        public static class Titulo
+        {
+            public const string Senha = "Senha";
+        }
     }
 }

@@ -107,6 +107,17 @@ namespace Gestor
         public static void Current(Action<ISession> acao) { SessionFactory.ExecutarEmTransacao(acao); }
     }
 
+    public static class PersistenciaNH
+    {
+        public static ISession RetornarSessao() { return SessionFactory.GetSession(); }
+    }
+
+    public partial class DataBase
+    {
+        public static DataBase Instancia { get; } = new DataBase();
+        public ISession SessionAtual => SessionFactory.GetSession();
+    }
+
     public static class Sessoes
     {
         public static ISession DaoBase => SessionFactory.GetSession();

@@ -1065,5 +1065,12 @@ namespace Gestor.Modelos
         }
 
         #endregion Métodos
+
+        public virtual DateTime VencimentoOriginal { get; set; }
+        public virtual string Instrucao1 { get; set; }
+        public virtual string Instrucao2 { get; set; }
+        public virtual string SacadoUf { get; set; }
+        public virtual string NossoNumeroSemFormatacao { get; set; }
+        public virtual string DigitoNossoNumero { get; set; }
     }
 }

@@ -3928,5 +3928,8 @@ namespace Gestor.Modelos
 		/// A empresa da configuração (AcessoSistema.EmpresaId, Produto, ManifestoEletronico, NFeUtil leem o registro).
 		/// </summary>
 		public virtual Empresa Empresa { get; set; }
+
+		public virtual int EmissaoBoletoBase64 { get; set; }
+		public virtual bool IntegracaoBancaria { get; set; }
 	}
 }

@@ -389,5 +389,8 @@ namespace Gestor.Modelos
             NumRemessa += 1;
             return NumRemessa;
         }
+
+        public virtual TipoEmissaoBoletoEnum TipoEmissao { get; set; }
+        public virtual System.Collections.Generic.IList<Boleto> Boletos { get; set; } = new System.Collections.Generic.List<Boleto>();
     }
 }

@@ -19,5 +19,11 @@ namespace Gestor.Modelos
         public virtual TipoRotinaEnum TipoRotina { get; set; }
         public virtual bool Liberar { get; set; }
         public virtual GrupoUsuario Grupo { get; set; }
+
+        /// <summary>
+        /// Os nomes com que PermissaoUtil lê e grava Incluir e Acessar.
+        /// </summary>
+        public virtual bool Gravar { get => Incluir; set => Incluir = value; }
+        public virtual bool Utilizar { get => Acessar; set => Acessar = value; }
     }
 }

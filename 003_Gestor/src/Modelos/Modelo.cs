@@ -126,5 +126,15 @@ namespace Gestor.Modelos
                 throw;
             }
         }
+
+        /// <summary>
+        /// O número inteiro do texto em numero; texto que não é número deixa numero como está.
+        /// </summary>
+        public static void NumeroInteiro(string texto, ref int numero)
+        {
+            int valor;
+            if (int.TryParse(texto, out valor))
+                numero = valor;
+        }
     }
 }

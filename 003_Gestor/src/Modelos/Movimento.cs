@@ -27,5 +27,16 @@ namespace Gestor.Modelos
         public virtual Correntista Funcionario { get; set; }
         public virtual ContaCorrente ContaCorrente { get; set; }
         public virtual IList<MovimentoTitulo> Titulos { get; set; }
+
+        public virtual int Sequencia { get; set; }
+        public virtual int SubSequencia { get; set; }
+
+        /// <summary>
+        /// Nada no código diz o que estornar um movimento faz (Receber.EstornarBaixaReceber, com integração bancária).
+        /// </summary>
+        public virtual void EstornarMovimento(bool emTransacao, bool validarPermissao)
+        {
+            throw new NotSupportedException("Movimento.EstornarMovimento");
+        }
     }
 }

@@ -136,7 +136,7 @@ namespace Gestor.Modelos
                 }
                 if (Remessa != null)
                 {
-                    throw new Exception("Não é possível excluir um título vinculado à remessa " + Remessa.Codigo);
+                    throw new Exception("Não é possível excluir um título vinculado à remessa " + Remessa.Sequencia);
                 }
                 sessao.Delete(this);
                 trans.Commit();
@@ -461,7 +461,7 @@ namespace Gestor.Modelos
 
         public virtual void EstornarBaixaReceber(Receber rec, ReceberParcela baixa)
         {
-            Movimento loteRemessa = baixa.MovimentoBaixa;
+            Movimento loteRemessa = baixa.Movimento;
 
             var conn = new MySqlConnection(Conexao.ObterStringConexao(false));
             // Controla a Transação
@@ -619,6 +619,29 @@ namespace Gestor.Modelos
                     break;
             }
             return TipoINstrucao;
+        }
+
+        public virtual string Descricao { get; set; }
+        public virtual DateTime VencimentoInicial { get; set; }
+        public virtual DateTime? DataUltimoVencimento { get; set; }
+        public virtual string TipoBoleto { get; set; }
+        public virtual string Instrucao1 { get; set; }
+        public virtual string Instrucao2 { get; set; }
+        public virtual string Notificacao { get; set; }
+        public virtual decimal Valor { get; set; }
+        public virtual decimal Desconto { get; set; }
+        public virtual decimal Juros { get; set; }
+        public virtual decimal Multa { get; set; }
+        public virtual decimal Acrescimo { get; set; }
+        public virtual decimal Abatimento { get; set; }
+        public virtual decimal Tarifa { get; set; }
+
+        /// <summary>
+        /// Nada no código diz que campos do título preencher ao estornar uma baixa.
+        /// </summary>
+        public virtual void PreencherCamposReceber()
+        {
+            throw new NotSupportedException("Receber.PreencherCamposReceber");
         }
     }
 

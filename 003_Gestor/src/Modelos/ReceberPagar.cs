@@ -573,7 +573,7 @@ namespace Gestor.Modelos {
                 // Transação de recálculo
                 if (AppInfo.UsarRecalculoSaldo && movimentosEstornados.Count > 0) {
                     foreach (Movimento movimentoEstorno in movimentosEstornados) {
-                        TransacaoRepositorio.Recalcular(movimentoEstorno.Caixa, movimentoEstorno.Data, movimentoEstorno.Sequencia, movimentoEstorno.SubSequencia, true);
+                        TransacaoRepositorio.Recalcular(movimentoEstorno.ContaCorrente, movimentoEstorno.DataAbertura, movimentoEstorno.Sequencia, movimentoEstorno.SubSequencia, true);
                     }
                 }
                 transacao.Commit();
@@ -623,6 +623,13 @@ namespace Gestor.Modelos {
         /// </summary>
         public virtual Decimal PrevisaoValorCorrigido(DateTime dataPagamento) {
             return ValorRestanteCorrigido.Add(PrevisaoJuros(dataPagamento)).Add(PrevisaoMulta(dataPagamento));
+        }
+
+        /// <summary>
+        /// Nada no código diz o que ajustar nos documentos do título.
+        /// </summary>
+        protected virtual void AjustarDocumentos() {
+            throw new NotSupportedException("ReceberPagar.AjustarDocumentos");
         }
     }
 

@@ -99,7 +99,7 @@ namespace Gestor.Ferramentas
                 return new RetornoPermissao
                 {
                     Liberado = true,
-                    Usuario = funcionario.CPF
+                    Usuario = funcionario.CPF_CNPJ
                 };
             }
 
@@ -135,7 +135,7 @@ namespace Gestor.Ferramentas
                 funcionario = AppInfo.Funcionario;
             }
 
-            if (funcionario.CPF?.Replace(@".", "").Replace("-", "") == "12345678909")
+            if (funcionario.CPF_CNPJ?.Replace(@".", "").Replace("-", "") == "12345678909")
             {
                 return true;
             }
@@ -148,7 +148,7 @@ namespace Gestor.Ferramentas
             session = DataBase.Instancia.SessionAtual;
             permissao = session.CreateCriteria<GrupoUsuarioPermissao>()
                 .Add(NHibernate.Criterion.Restrictions.Eq("Rotina", rotina))
-                .Add(NHibernate.Criterion.Restrictions.Eq("Grupo", funcionario.Grupo))
+                .Add(NHibernate.Criterion.Restrictions.Eq("Grupo", funcionario.GrupoUsuario))
                 .SetMaxResults(1)
                 .UniqueResult<GrupoUsuarioPermissao>();
 
@@ -162,7 +162,7 @@ namespace Gestor.Ferramentas
                 permissao.Liberar = false;
 
                 permissao.Rotina = rotina;
-                permissao.Grupo = funcionario.Grupo;
+                permissao.Grupo = funcionario.GrupoUsuario;
 
                 if (Rotinas.ContainsKey(rotina))
                     permissao.TipoRotina = TipoRotinaEnum.Tela;

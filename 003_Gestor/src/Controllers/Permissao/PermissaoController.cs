@@ -68,7 +68,7 @@ namespace Gestor.Controllers.Permissao
         {
             if (funcionario == null)
             {
-                funcionario = Usuario;
+                funcionario = Sistema.SistemaController.UsuarioAtual();
             }
             if (!funcionario.GrupoUsuarioId.HasValue)
             {
@@ -103,6 +103,13 @@ namespace Gestor.Controllers.Permissao
                     return true;
             }
         }
+        /// <summary>
+        /// Registra no log de operações a liberação pedida para o registro da tabela.
+        /// </summary>
+        private void AdicionarLog(string tabela, string operacao, ref int idRegistro, string historico)
+        {
+            LogUtils.RegistrarLog(tabela, operacao, idRegistro.ToString(), historico);
+        }
         public RetornoPermissao SolicitarLiberacao(string rotina, Pessoa funcionario = null, TipoPermissaoEnum tipoPermissao = TipoPermissaoEnum.Liberar, string descricaoLiberacao = "", string tabela = "", int idRegistro = 0, string descAdicionalLog = "", bool exibirLiberacao = true)
         {
 
@@ -115,7 +122,7 @@ namespace Gestor.Controllers.Permissao
             }
             if (funcionario == null)
             {
-                funcionario = Usuario;
+                funcionario = Sistema.SistemaController.UsuarioAtual();
             }
             var liberado = VerificarPermissao(rotina, tipoPermissao, funcionario);
             //Não precisa solicitar a permissão
@@ -130,7 +137,7 @@ namespace Gestor.Controllers.Permissao
             if (exibirLiberacao)
             {
 
-                using (var frm = new Views.Permissao.frmPermissaoAcesso(rotina, descricaoLiberacao))
+                using (var frm = new Gestor.frmPermissaoAcesso(rotina, descricaoLiberacao))
                 {
                     frm.TipoPermissao = tipoPermissao;
                     frm.ValidacaoPermissao += (object objeto, bool confirm, string mensagem) =>

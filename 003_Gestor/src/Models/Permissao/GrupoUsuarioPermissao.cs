@@ -126,6 +126,18 @@ namespace Gestor.Models.Permissao
                 OnPropertyChanged(nameof(Confirmar));
             }
         }
+
+        bool? _desconto;
+        [Column("desconto")]
+        public bool Desconto
+        {
+            get => _desconto.GetValueOrDefault();
+            set
+            {
+                _desconto = value;
+                OnPropertyChanged(nameof(Desconto));
+            }
+        }
     }
 
 }

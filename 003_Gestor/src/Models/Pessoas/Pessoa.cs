@@ -356,5 +356,9 @@ namespace Gestor.Models.Pessoas
 
         #endregion
 
+        /// <summary>
+        /// Nome da pessoa, como as consultas o leem da coluna Nome (frmAutenticacaoSenha); não é gravado.
+        /// </summary>
+        public string Nome { get; set; }
     }
 }
