@@ -128,6 +128,7 @@ namespace Gestor.Modelos
         }
 
         /// <summary>
+<<<<<<< HEAD
         /// O número inteiro do texto em numero; texto que não é número deixa numero como está.
         /// </summary>
         public static void NumeroInteiro(string texto, ref int numero)
@@ -136,5 +137,12 @@ namespace Gestor.Modelos
             if (int.TryParse(texto, out valor))
                 numero = valor;
         }
+=======
+        /// Exclui o registro na sessão dada; a gravação se dá no flush.
+        /// </summary>
+        public static void Delete(ISession sessao, object registro) { sessao.Delete(registro); }
+
+        public static void DeleteAll(ISession sessao) { throw new NotSupportedException("Modelo.DeleteAll"); }
+>>>>>>> main
     }
 }
