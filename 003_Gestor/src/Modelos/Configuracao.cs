@@ -3928,11 +3928,6 @@ namespace Gestor.Modelos
 		/// A empresa da configuração (AcessoSistema.EmpresaId, Produto, ManifestoEletronico, NFeUtil leem o registro).
 		/// </summary>
 		public virtual Empresa Empresa { get; set; }
-<<<<<<< HEAD
-
-		public virtual int EmissaoBoletoBase64 { get; set; }
-		public virtual bool IntegracaoBancaria { get; set; }
-=======
 		/// <summary>
 		/// Com Sim, a transferência sem movimento aberto pergunta se cria um para o funcionário; senão o cria sem funcionário.
 		/// </summary>
@@ -3942,6 +3937,8 @@ namespace Gestor.Modelos
 		/// Retaguarda quando a base não tem TipoBase (ModeloSincronizacao: vazio na retaguarda), senão terminal.
 		/// </summary>
 		public virtual TipoLocalEnum TipoInterno => Util.StringNuloOuVazio(TipoBase) ? TipoLocalEnum.Retaguarda : TipoLocalEnum.Terminal;
->>>>>>> main
+
+		public virtual int EmissaoBoletoBase64 { get; set; }
+		public virtual bool IntegracaoBancaria { get; set; }
 	}
 }

@@ -390,10 +390,6 @@ namespace Gestor.Modelos
             return NumRemessa;
         }
 
-<<<<<<< HEAD
-        public virtual TipoEmissaoBoletoEnum TipoEmissao { get; set; }
-        public virtual System.Collections.Generic.IList<Boleto> Boletos { get; set; } = new System.Collections.Generic.List<Boleto>();
-=======
         /// <summary>
         /// Movimento aberto desta conta para o funcionário, o mais recente; com data, só os abertos até o dia dela.
         /// </summary>
@@ -407,6 +403,8 @@ namespace Gestor.Modelos
                 criteria.Add(Restrictions.Lt("DataAbertura", data.Date.AddDays(1)));
             return criteria.AddOrder(Order.Desc("DataAbertura")).SetMaxResults(1).UniqueResult<Movimento>();
         }
->>>>>>> main
+
+        public virtual TipoEmissaoBoletoEnum TipoEmissao { get; set; }
+        public virtual System.Collections.Generic.IList<Boleto> Boletos { get; set; } = new System.Collections.Generic.List<Boleto>();
     }
 }

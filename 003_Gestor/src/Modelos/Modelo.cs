@@ -128,7 +128,13 @@ namespace Gestor.Modelos
         }
 
         /// <summary>
-<<<<<<< HEAD
+        /// Exclui o registro na sessão dada; a gravação se dá no flush.
+        /// </summary>
+        public static void Delete(ISession sessao, object registro) { sessao.Delete(registro); }
+
+        public static void DeleteAll(ISession sessao) { throw new NotSupportedException("Modelo.DeleteAll"); }
+
+        /// <summary>
         /// O número inteiro do texto em numero; texto que não é número deixa numero como está.
         /// </summary>
         public static void NumeroInteiro(string texto, ref int numero)
@@ -137,12 +143,5 @@ namespace Gestor.Modelos
             if (int.TryParse(texto, out valor))
                 numero = valor;
         }
-=======
-        /// Exclui o registro na sessão dada; a gravação se dá no flush.
-        /// </summary>
-        public static void Delete(ISession sessao, object registro) { sessao.Delete(registro); }
-
-        public static void DeleteAll(ISession sessao) { throw new NotSupportedException("Modelo.DeleteAll"); }
->>>>>>> main
     }
 }
