@@ -362,5 +362,9 @@ namespace Gestor.Models.Pessoas
         private bool isValidProdutorRural_IE() { throw new NotSupportedException("Pessoa.isValidProdutorRural_IE"); }
         private bool isValidSUFRAMA() { throw new NotSupportedException("Pessoa.isValidSUFRAMA"); }
 
+        /// <summary>
+        /// Nome da pessoa, como as consultas o leem da coluna Nome (frmAutenticacaoSenha); não é gravado.
+        /// </summary>
+        public string Nome { get; set; }
     }
 }
