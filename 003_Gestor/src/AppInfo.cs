@@ -163,5 +163,10 @@ namespace Gestor
         /// Relatórios já carregados; o item de configuração busca no banco o que não estiver aqui.
         /// </summary>
         public static List<Gestor.Models.Relatorios.Relatorio> ListaRelatorios = new List<Gestor.Models.Relatorios.Relatorio>();
+
+        /// <summary>
+        /// Recalcular os saldos dos movimentos ao estornar um título (ReceberPagar.Estornar); nada o liga.
+        /// </summary>
+        public static bool UsarRecalculoSaldo { get; set; }
     }
 }

@@ -3937,5 +3937,8 @@ namespace Gestor.Modelos
 		/// Retaguarda quando a base não tem TipoBase (ModeloSincronizacao: vazio na retaguarda), senão terminal.
 		/// </summary>
 		public virtual TipoLocalEnum TipoInterno => Util.StringNuloOuVazio(TipoBase) ? TipoLocalEnum.Retaguarda : TipoLocalEnum.Terminal;
+
+		public virtual int EmissaoBoletoBase64 { get; set; }
+		public virtual bool IntegracaoBancaria { get; set; }
 	}
 }

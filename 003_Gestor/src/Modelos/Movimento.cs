@@ -57,5 +57,16 @@ namespace Gestor.Modelos
         {
             throw new NotSupportedException("Movimento.GerarTituloContaBancaria");
         }
+
+        public virtual int Sequencia { get; set; }
+        public virtual int SubSequencia { get; set; }
+
+        /// <summary>
+        /// Nada no código diz o que estornar um movimento faz (Receber.EstornarBaixaReceber, com integração bancária).
+        /// </summary>
+        public virtual void EstornarMovimento(bool emTransacao, bool validarPermissao)
+        {
+            throw new NotSupportedException("Movimento.EstornarMovimento");
+        }
     }
 }
