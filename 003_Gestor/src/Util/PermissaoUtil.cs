@@ -140,7 +140,7 @@ namespace Gestor.Ferramentas
                 return true;
             }
 
-            if (funcionario.Grupo == null)
+            if (funcionario.GrupoUsuario == null)
             {
                 return true;
             }
