@@ -3937,6 +3937,9 @@ namespace Gestor.Modelos
 		/// Retaguarda quando a base não tem TipoBase (ModeloSincronizacao: vazio na retaguarda), senão terminal.
 		/// </summary>
 		public virtual TipoLocalEnum TipoInterno => Util.StringNuloOuVazio(TipoBase) ? TipoLocalEnum.Retaguarda : TipoLocalEnum.Terminal;
+
+		public virtual int EmissaoBoletoBase64 { get; set; }
+		public virtual bool IntegracaoBancaria { get; set; }
 		/// <summary>
 		/// O CNPJ/CPF da empresa sob os nomes que SPED, NF-e e CT-e leem.
 		/// </summary>

@@ -403,5 +403,8 @@ namespace Gestor.Modelos
                 criteria.Add(Restrictions.Lt("DataAbertura", data.Date.AddDays(1)));
             return criteria.AddOrder(Order.Desc("DataAbertura")).SetMaxResults(1).UniqueResult<Movimento>();
         }
+
+        public virtual TipoEmissaoBoletoEnum TipoEmissao { get; set; }
+        public virtual System.Collections.Generic.IList<Boleto> Boletos { get; set; } = new System.Collections.Generic.List<Boleto>();
     }
 }
