@@ -1,11 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Cybevia.License;
 using DevExpress.XtraNavBar;
+using Gestor.Enums;
 
 namespace Gestor
 {
     /// <summary>
-    /// O que a janela principal pede a AppInfo.
+    /// O que a janela principal e a inicialização pedem a AppInfo.
     /// </summary>
     public static partial class AppInfo
     {
@@ -17,5 +22,45 @@ namespace Gestor
             foreach (var barra in principal.Controls.OfType<NavBarControl>())
                 barra.Visible = !barra.Visible;
         }
+
+        /// <summary>
+        /// O nome do sistema nas mensagens é o título do programa.
+        /// </summary>
+        public static string NOME_SISTEMA { get { return Program.TituloSistema; } }
+
+        /// <summary>
+        /// Os avisos de renovação da licença: um quando ela está bloqueada ou vencida (a regra de AppHelper.ValidaLicenca).
+        /// </summary>
+        public static List<DateTime> ObterAvisosRenovacao()
+        {
+            var avisos = new List<DateTime>();
+            if (Protecao.Bloqueado || Protecao.DataVencimento < DateTime.Today)
+                avisos.Add(Protecao.DataVencimento);
+            return avisos;
+        }
+
+        public static string ObterCaminhoLogo()
+        {
+            throw new NotSupportedException("AppInfo.ObterCaminhoLogo");
+        }
+
+        /// <summary>
+        /// A permissão do grupo do funcionário logado na rotina (PermissaoUtil.VerificarPermissao).
+        /// </summary>
+        public static bool VerificarPermissaoPorGrupo(string rotina, TipoPermissaoEnum tipoPermissao)
+        {
+            return Ferramentas.PermissaoUtil.VerificarPermissao(rotina, tipoPermissao);
+        }
+
+        /// <summary>
+        /// A pasta da instalação (a do executável) e a temporária, usadas pela atualização.
+        /// </summary>
+        public static class Pastas
+        {
+            public static string Instalacao { get { return AppPath; } }
+            public static string Temporaria { get { return Path.GetTempPath(); } }
+        }
+
+        public static string ModuloId { get { throw new NotSupportedException("AppInfo.ModuloId"); } }
     }
 }

@@ -535,5 +535,23 @@ namespace Gestor
                 throw ex;
             }
         }
+
+        /// <summary>
+        /// Descarta a fábrica (e a sessão aberta por ela): a próxima GetFactory monta outra.
+        /// </summary>
+        public static void ResetSessionFactory()
+        {
+            _session = null;
+            _sessionFactory = null;
+        }
+
+        /// <summary>
+        /// Prepara os componentes DevExpress antes da primeira janela: registra os temas extras e liga os temas nas janelas.
+        /// </summary>
+        public static void ComponentesDevExpress()
+        {
+            DevExpress.UserSkins.BonusSkins.Register();
+            DevExpress.Skins.SkinManager.EnableFormSkins();
+        }
     }
 }

@@ -54,7 +54,7 @@ namespace Gestor
 
                 // An empty certificate name means none is configured, so only the informational
                 // notice is shown and no expiry check is made.
-                if (string.IsNullOrEmpty(AppInfo.Configuracao.CertificadoDigital))
+                if (string.IsNullOrEmpty(AppInfo.Configuracao.NFE_CertificadoDigital))
                 {
                     MessageBox.Show(IdiomaResxExtensao.GetValue("frmPrincipal_certificado_homologacao"), IdiomaResxExtensao.GetValue("notificacao"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -63,7 +63,7 @@ namespace Gestor
                     // Passing validOnly false makes Find also return expired certificates, so an
                     // expired certificate still reaches the expiry warnings. Subject-name matching
                     // can return several certificates, and only the first one is checked.
-                    var listacerts = store.Certificates.Find(X509FindType.FindBySubjectName, AppInfo.Configuracao.CertificadoDigital, false);
+                    var listacerts = store.Certificates.Find(X509FindType.FindBySubjectName, AppInfo.Configuracao.NFE_CertificadoDigital, false);
                     if (AppFuncoes.ListaHelper.Any(listacerts))
                     {
                         var certificado = listacerts[0];

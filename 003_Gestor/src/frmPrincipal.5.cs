@@ -18,6 +18,7 @@ using Cybevia.SINPED.Interop;
 using Cybevia.SINPED.Interop.Arquivos;
 using NFe.Utils;
 using Singletons;
+using Gestor.Classes;
 using Gestor.Views.Financeiro;
 using Gestor.Views.Outros;
 using Gestor.Views.Servico;

@@ -317,7 +317,7 @@ namespace Gestor
                     {
                         // Inserir opens the budget for a new entry. The finally disposes the form
                         // once the modal dialog returns.
-                        orcamento.ShowDialog(Gestor.Enums.SituacaoNavegadorEnum.Inserir, false);
+                        orcamento.ShowDialog(Gestor.Enums.SituacaoNavegadorEnum.Incluir, false);
                         return;
                     }
                     finally

@@ -120,9 +120,9 @@ namespace Gestor
         private void ProcessEmployeeMovement(object sender, EventArgs e)
         {
             Gestor.Modelos.Movimento movimento = null;
-            // The same AppInfo.Funcionario value serves as both the current account and the
-            // account holder, so the search covers only the logged-in employee's own trip.
-            ContaCorrente contaCorrente = AppInfo.Funcionario;
+            // The logged-in employee's account (Conta) and the employee himself, so the search
+            // covers only the logged-in employee's own trip.
+            ContaCorrente contaCorrente = AppInfo.Funcionario.Conta;
             Correntista correntista = AppInfo.Funcionario;
             DateTime dataEncerramento = new DateTime();
             // Uses a default DateTime for the closing date, so the lookup receives
@@ -133,7 +133,7 @@ namespace Gestor
             {
                 // The trip is closed only if the user answers Yes. Answering No leaves it open and
                 // shows no further message.
-                if (MessageBox.Show("Deseja encerrar a viagem de " + movimento.Correntista.Nome_RazaoSocial + " ativada no dia " + movimento.DataMovimento.ToShortDateString() + "?", "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show("Deseja encerrar a viagem de " + movimento.Correntista.RazaoSocial + " ativada no dia " + movimento.DataMovimento.ToShortDateString() + "?", "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // The second argument is passed as true. After EncerrarViagem returns, the
                     // success message is shown without checking any result, so a failure has to

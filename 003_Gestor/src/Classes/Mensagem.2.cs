@@ -19,6 +19,11 @@ namespace Gestor
         {
             Alerta.Erro(titulo, mensagem);
         }
+
+        public static DialogResult ShowDialog(string titulo, string mensagem, MessageBoxButtons botoes, MessageBoxIcon icone)
+        {
+            return MessageBox.Show(mensagem, titulo, botoes, icone);
+        }
     }
 
     public static class ErrorHelper

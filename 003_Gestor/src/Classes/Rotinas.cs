@@ -67,5 +67,13 @@ namespace Gestor.Classes
 
         }
 
+        /// <summary>
+        /// A configuração da empresa está completa (ConfiguracaoValidator.EstaConfigurada).
+        /// </summary>
+        public static bool ValidarConfiguracao(Modelos.Configuracao configuracao)
+        {
+            return Infrastructure.Bootstrap.ConfiguracaoValidator.EstaConfigurada(configuracao);
+        }
+
     }
 }

@@ -3928,5 +3928,19 @@ namespace Gestor.Modelos
 		/// A empresa da configuração (AcessoSistema.EmpresaId, Produto, ManifestoEletronico, NFeUtil leem o registro).
 		/// </summary>
 		public virtual Empresa Empresa { get; set; }
+		/// <summary>
+		/// Se o schema ainda deve ser adaptado (MigrationBootstrapper limpa a marca quando o usuário dispensa a adaptação).
+		/// </summary>
+		public virtual bool AtualizarSchema { get; set; }
+		/// <summary>
+		/// Campos que a janela principal lê: dias de aviso do vencimento do certificado (texto; vazio = 30), o modo de
+		/// encerramento do caixa, a senha de venda no recebimento, a tela de restaurante e a venda por cliente.
+		/// </summary>
+		public virtual string DiasMostarParaVencimentoCertificadoNFSe { get; set; }
+		public virtual TipoEncerramento AberturaFechamentoCaixa { get; set; }
+		public virtual bool IsBloquearImportarNfePesquisaRapida { get; set; }
+		public virtual TipoTelaRestauranteFastFoodEnum TipoTelaRestauranteFastFood { get; set; }
+		public virtual bool AtivarVendaCliente { get; set; }
+		public virtual bool ObrigarClienteFavoritoVendas { get; set; }
 	}
 }

@@ -2415,5 +2415,10 @@ namespace Gestor.Modelos
             }
         }
         #endregion
+
+        /// <summary>
+        /// O login do funcionário é o seu Usuario.
+        /// </summary>
+        public virtual string Login { get { return Usuario; } }
     }
 }

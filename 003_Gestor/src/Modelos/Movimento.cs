@@ -27,5 +27,10 @@ namespace Gestor.Modelos
         public virtual Correntista Funcionario { get; set; }
         public virtual ContaCorrente ContaCorrente { get; set; }
         public virtual IList<MovimentoTitulo> Titulos { get; set; }
+        /// <summary>
+        /// O correntista e o dia do movimento (o funcionário e a data de abertura), como a janela principal os lê.
+        /// </summary>
+        public virtual Correntista Correntista { get { return Funcionario; } }
+        public virtual DateTime DataMovimento { get { return DataAbertura; } }
     }
 }

@@ -28,6 +28,23 @@ namespace Stimulsoft.Report
 
             /// <summary>When set, errors are not shown to the user.</summary>
             public static bool HideMessages { get; set; }
+
+            /// <summary>Events the engine raises for every report.</summary>
+            public static class GlobalEvents
+            {
+                /// <summary>Raised when a value is formatted for display (never raised here: nothing renders).</summary>
+                public static event Events.StiGetFormatedValueEventHandler GetFormatedValue;
+            }
         }
+    }
+}
+
+namespace Stimulsoft.Report.Events
+{
+    public delegate void StiGetFormatedValueEventHandler(object sender, StiGetFormatedValueEventArgs e);
+
+    /// <summary>The value being formatted.</summary>
+    public class StiGetFormatedValueEventArgs : System.EventArgs
+    {
     }
 }

@@ -1,0 +1,67 @@
+using System;
+using System.Windows.Forms;
+using Gestor.Enums;
+using Gestor.Modelos;
+
+namespace Gestor
+{
+    // Janelas e consultas que a janela principal abre e que o código não traz: nada diz o que mostram ou fazem.
+
+    public class DFLancamentoManual : Form
+    {
+        public DFLancamentoManual(TipoTransferenciaEnum tipo)
+        {
+            throw new NotSupportedException("DFLancamentoManual");
+        }
+    }
+
+    public class DFTransferenciaContaEmprestimo : Form
+    {
+        public DFTransferenciaContaEmprestimo()
+        {
+            throw new NotSupportedException("DFTransferenciaContaEmprestimo");
+        }
+    }
+
+    public class frmCorrentistaPrecoDiferenciado : Form
+    {
+        public frmCorrentistaPrecoDiferenciado()
+        {
+            throw new NotSupportedException("frmCorrentistaPrecoDiferenciado");
+        }
+    }
+
+    public class frmObterEmpresa : Form
+    {
+        public frmObterEmpresa()
+        {
+            throw new NotSupportedException("frmObterEmpresa");
+        }
+    }
+
+    public class MovimentoDAO
+    {
+        public static MovimentoDAO GetInstanceComTransacao()
+        {
+            return new MovimentoDAO();
+        }
+
+        public Movimento BuscarViagemNaoEncerrada(ContaCorrente contaCorrente, Correntista correntista, DateTime dataEncerramento)
+        {
+            throw new NotSupportedException("MovimentoDAO.BuscarViagemNaoEncerrada");
+        }
+    }
+
+    public partial class frmPrincipal
+    {
+        private void SangriaRetiradaDinheiroCaixaMostrarForm(Action aoConcluir)
+        {
+            throw new NotSupportedException("frmPrincipal.SangriaRetiradaDinheiroCaixaMostrarForm");
+        }
+
+        private void EncerrarViagem(Movimento movimento, bool confirmar)
+        {
+            throw new NotSupportedException("frmPrincipal.EncerrarViagem");
+        }
+    }
+}
