@@ -3970,5 +3970,19 @@ namespace Gestor.Modelos
 		public virtual string ContribuinteCodigoIncidenciaTributaria { get; set; }
 		public virtual string ContribuinteIndicadorNaturezaAtividade { get; set; }
 		public virtual string ContribuinteIndicadorApropriacaoCredito { get; set; }
+		/// <summary>
+		/// Se o schema ainda deve ser adaptado (MigrationBootstrapper limpa a marca quando o usuário dispensa a adaptação).
+		/// </summary>
+		public virtual bool AtualizarSchema { get; set; }
+		/// <summary>
+		/// Campos que a janela principal lê: dias de aviso do vencimento do certificado (texto; vazio = 30), o modo de
+		/// encerramento do caixa, a senha de venda no recebimento, a tela de restaurante e a venda por cliente.
+		/// </summary>
+		public virtual string DiasMostarParaVencimentoCertificadoNFSe { get; set; }
+		public virtual TipoEncerramento AberturaFechamentoCaixa { get; set; }
+		public virtual bool IsBloquearImportarNfePesquisaRapida { get; set; }
+		public virtual TipoTelaRestauranteFastFoodEnum TipoTelaRestauranteFastFood { get; set; }
+		public virtual bool AtivarVendaCliente { get; set; }
+		public virtual bool ObrigarClienteFavoritoVendas { get; set; }
 	}
 }
