@@ -68,7 +68,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Gestor.Classes.Log.ConsigirPegarLog(ex, this, sender, e);
+                Gestor.Log.ConsigirPegarLog(ex, this, sender, e);
                 throw;
             }
         }
@@ -104,7 +104,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Gestor.Classes.Log.ConsigirPegarLog(ex, this);
+                Gestor.Log.ConsigirPegarLog(ex, this);
                 throw;
             }
         }
@@ -117,7 +117,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Gestor.Classes.Log.ConsigirPegarLog(ex, this, sender, e);
+                Gestor.Log.ConsigirPegarLog(ex, this, sender, e);
                 throw;
             }
         }
@@ -130,7 +130,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Gestor.Classes.Log.ConsigirPegarLog(ex, this, sender, e);
+                Gestor.Log.ConsigirPegarLog(ex, this, sender, e);
                 throw;
             }
         }
@@ -159,7 +159,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Gestor.Classes.Log.ConsigirPegarLog(ex, this, sender, e);
+                Gestor.Log.ConsigirPegarLog(ex, this, sender, e);
                 throw;
             }
         }
@@ -177,7 +177,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Gestor.Classes.Log.ConsigirPegarLog(ex, this, sender, e);
+                Gestor.Log.ConsigirPegarLog(ex, this, sender, e);
                 throw;
             }
 
@@ -199,7 +199,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Gestor.Classes.Log.ConsigirPegarLog(ex, this, disposing);
+                Gestor.Log.ConsigirPegarLog(ex, this, disposing);
                 throw;
             }
         }
@@ -310,7 +310,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Gestor.Classes.Log.ConsigirPegarLog(ex, this);
+                Gestor.Log.ConsigirPegarLog(ex, this);
                 throw;
             }
         }

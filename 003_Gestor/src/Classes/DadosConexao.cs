@@ -182,5 +182,11 @@ namespace Gestor.Classes
          {
             return base.ToString();
          }
+
+         /// <summary>
+         /// O usuário do banco e se os relatórios desta conexão usam o formato novo (frmGerenciarConexaoDB).
+         /// </summary>
+         public string Usuario { get; set; }
+         public bool RelatoriosFormatoNovo { get; set; }
     }
 }

@@ -30,11 +30,12 @@ namespace Gestor.Ferramentas
             for (int i = 1; secoes.TryGetValue("conexao" + i, out secao); i++)
             {
                 Func<string, string> valor = chave => secao.ContainsKey(chave) ? secao[chave] : "";
-                bool padrao, backup;
+                bool padrao, backup, relatoriosFormatoNovo;
                 int ordem;
                 bool.TryParse(valor("padrao"), out padrao);
                 bool.TryParse(valor("backup_automatico"), out backup);
                 int.TryParse(valor("ordem"), out ordem);
+                bool.TryParse(valor("relatorios_formato_novo"), out relatoriosFormatoNovo);
                 conexoes.Add(new DadosConexao
                 {
                     Codigo = i.ToString(),
@@ -47,7 +48,9 @@ namespace Gestor.Ferramentas
                     BackupAutomatico = backup,
                     HorarioBackup = valor("horario_backup"),
                     DiretorioBackup = valor("diretorio_backup"),
-                    DataUltimoBackup = valor("data_ultimo_backup")
+                    DataUltimoBackup = valor("data_ultimo_backup"),
+                    Usuario = valor("usuario"),
+                    RelatoriosFormatoNovo = relatoriosFormatoNovo
                 });
             }
             return conexoes;
@@ -70,6 +73,8 @@ namespace Gestor.Ferramentas
                 linhas.Add("horario_backup=" + c.HorarioBackup);
                 linhas.Add("diretorio_backup=" + c.DiretorioBackup);
                 linhas.Add("data_ultimo_backup=" + c.DataUltimoBackup);
+                linhas.Add("usuario=" + c.Usuario);
+                linhas.Add("relatorios_formato_novo=" + c.RelatoriosFormatoNovo);
             }
             File.WriteAllLines("conexoes.ini", linhas);
         }
