@@ -3984,5 +3984,9 @@ namespace Gestor.Modelos
 		public virtual TipoTelaRestauranteFastFoodEnum TipoTelaRestauranteFastFood { get; set; }
 		public virtual bool AtivarVendaCliente { get; set; }
 		public virtual bool ObrigarClienteFavoritoVendas { get; set; }
+		/// <summary>
+		/// Se a empresa usa a tabela de tributos do IBPT (frmTributo só grava o tributo com ela).
+		/// </summary>
+		public virtual bool UsaIBPT { get; set; }
 	}
 }

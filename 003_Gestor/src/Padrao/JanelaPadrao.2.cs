@@ -79,5 +79,30 @@ namespace Gestor.Padrao
         {
             AbrirRelatorioSql(false);
         }
+
+        /// <summary>
+        /// Título da janela (as telas que o chamam no construtor não o têm no designer).
+        /// </summary>
+        public void ConfigurarJanela(string titulo)
+        {
+            Titulo = titulo;
+        }
+
+        /// <summary>
+        /// Os campos obrigatórios (com Tag) da janela têm de estar preenchidos.
+        /// </summary>
+        public void Validar()
+        {
+            Gestor.Ferramentas.ValidacaoUtil.ValidarControlesTag(this);
+        }
+
+        /// <summary>
+        /// Se a janela pode ser redimensionada pela borda.
+        /// </summary>
+        public bool AllowResize
+        {
+            get { return FormBorderStyle == FormBorderStyle.Sizable; }
+            set { FormBorderStyle = value ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle; }
+        }
     }
 }
