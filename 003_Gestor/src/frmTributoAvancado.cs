@@ -70,7 +70,7 @@ namespace Gestor
         private void frmTributoAvancado_Shown(object sender, EventArgs e)
         {
             // Alimentando os dos combos
-            bsTipoMovimentacao.DataSource = Conexao.Sessao(this).CreateCriteria<TipoMovimentacao>().List<TipoMovimentacao>();
+            bsTipoMovimentacao.DataSource = Sessao.CreateCriteria<TipoMovimentacao>().List<TipoMovimentacao>();
 
             cbIcmsEntUf.Items.Clear();
             // A blank first item lets a row be left without a state.
@@ -91,8 +91,8 @@ namespace Gestor
             {
                 // The binding sources get the selected record's own collections, so grid edits go
                 // straight into that record.
-                bsTributoTipoMovimentacaoEnt.DataSource = tribTipoMov.TributoTipoMovimentacaoEnt;
-                bsTributoTipoMovimentacaoSai.DataSource = tribTipoMov.TributoTipoMovimentacaoSai;
+                bsTributoTipoMovimentacaoEnt.DataSource = tribTipoMov.RegrasEntrada;
+                bsTributoTipoMovimentacaoSai.DataSource = tribTipoMov.RegrasSaida;
 
                 gcTributoTipoMovimentacaoEnt.DataSource = bsTributoTipoMovimentacaoEnt;
                 gcTributoTipoMovimentacaoSai.DataSource = bsTributoTipoMovimentacaoSai;
@@ -146,7 +146,7 @@ namespace Gestor
             Configuracoes AppConfig = new Configuracoes(this);
             // Saving happens only when AppInfo.Configuracao is set; otherwise the method returns
             // without touching bsDados or the session.
-            if (AppInfo.Configuracao)
+            if (AppInfo.Configuracao != null)
             {
                 // Pending edits in the bound controls are committed first so that Current reflects
                 // what the user typed.
@@ -161,14 +161,14 @@ namespace Gestor
                     HelperGestor.TratarGridControlAntesSalvar(ListaTributo);
                     // A null collection means there are no linked movement types to prepare, and
                     // the tribute alone is handled.
-                    if (tributo.TributoTipoMovimentacao != null)
+                    if (tributo.RegrasTipoMovimentacao != null)
                     {
-                        foreach (TributoTipoMovimentacao tttm in tributo.TributoTipoMovimentacao)
+                        foreach (TributoTipoMovimentacao tttm in tributo.RegrasTipoMovimentacao)
                         {
                             // Each linked record is reloaded from the NHibernate session before
                             // its grid data is prepared, so the helper works on the state the
                             // session holds at that point.
-                            Conexao.Sessao(this).Refresh(tttm);
+                            Sessao.Refresh(tttm);
 
                             List<TributoTipoMovimentacao> ListaTTMov = new List<TributoTipoMovimentacao>();
                             ListaTTMov.Add(tttm);
@@ -176,9 +176,9 @@ namespace Gestor
 
                             // Only the outbound collection is passed to the helper here; a null
                             // collection is skipped.
-                            if (tttm.TributoTipoMovimentacaoSai != null)
+                            if (tttm.RegrasSaida != null)
                             {
-                                HelperGestor.TratarGridControlAntesSalvar(tttm.TributoTipoMovimentacaoSai.ToList());
+                                HelperGestor.TratarGridControlAntesSalvar(tttm.RegrasSaida.ToList());
                             }
                         }
                     }

@@ -93,5 +93,10 @@ namespace Gestor.Modelos
         /// Série da nota a que a regra se aplica; "" vale para qualquer série, como UF.
         /// </summary>
         public virtual string Serie { get; set; } = string.Empty;
+
+        /// <summary>
+        /// CST do ICMS que frmTributoAvancado edita na regra (vazio numa linha nova); sem coluna no mapeamento.
+        /// </summary>
+        public virtual string IcmsOpDevPerc_Cst { get; set; }
     }
 }
