@@ -18,8 +18,8 @@ namespace Gestor
             PromocaoItem _item = null;
             try
             {
-                _promocao = bsDados.GetCurrent() as Promocao;
-                if (!descriptionEdit.IsEmpty())
+                _promocao = bsDados.Current as Promocao;
+                if (!descriptionEdit.Text.IsEmpty())
                 {
                     return;
                 }

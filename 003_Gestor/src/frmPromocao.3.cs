@@ -26,7 +26,7 @@ namespace Gestor
                     }
                     if (MessageBox.Show("Deseja adicionar todos os produtos do grupo " + group.Descricao + " como itens da promoção?", "Pergunta", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        products = SessionHelper.CurrentSession.QueryOver<Produto>().Where(n => n.Grupo == group && !n.Inativo).List<Produto>();
+                        products = Sessao.QueryOver<Produto>().Where(n => n.Grupo == group && !n.Inativo).List<Produto>();
                     }
                     else
                     {
@@ -42,7 +42,7 @@ namespace Gestor
                     }
                     if (MessageBox.Show("Deseja adicionar todos os produtos do subgrupo " + subgroup.Descricao + " como itens da promoção?", "Pergunta", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        products = SessionHelper.CurrentSession.QueryOver<Produto>().Where(n => n.Subgrupo == subgroup && !n.Inativo).List<Produto>();
+                        products = Sessao.QueryOver<Produto>().Where(n => n.Subgrupo == subgroup && !n.Inativo).List<Produto>();
                     }
                     else
                     {
@@ -58,7 +58,7 @@ namespace Gestor
                     }
                     if (MessageBox.Show("Deseja adicionar todos os produtos do fabricante " + manufacturer.Descricao + " como itens da promoção?", "Pergunta", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        products = SessionHelper.CurrentSession.QueryOver<Produto>().Where(n => n.Fabricante == manufacturer && !n.Inativo).List<Produto>();
+                        products = Sessao.QueryOver<Produto>().Where(n => n.Fabricante == manufacturer && !n.Inativo).List<Produto>();
                     }
                     else
                     {
@@ -73,11 +73,11 @@ namespace Gestor
                 foreach (Produto product in products)
                 {
                     Promocao promotion = bsDados.Current as Promocao;
-                    if (promotion.Itens.Where(n => n.Produto.IdProduto == product.IdProduto).Count() > 0)
+                    if (promotion.Itens.Where(n => n.Produto.Id == product.Id).Count() > 0)
                     {
-                        if (!promotion.Itens.Where(n => n.Produto.IdProduto == product.IdProduto).SingleOrDefault().Ativo)
+                        if (!promotion.Itens.Where(n => n.Produto.Id == product.Id).SingleOrDefault().Ativo)
                         {
-                            promotion.Itens.Where(n => n.Produto.IdProduto == product.IdProduto).SingleOrDefault().Ativo = true;
+                            promotion.Itens.Where(n => n.Produto.Id == product.Id).SingleOrDefault().Ativo = true;
                         }
                         else
                         {
@@ -104,19 +104,19 @@ namespace Gestor
 
         private void RemoveItemOnKeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete && SituacaoAtual != Situacao.Navegando)
+            if (e.KeyCode == Keys.Delete && SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegador)
             {
                 if (gridItems.SelectedRowsCount > 0)
                 {
                     if (MessageBox.Show("Deseja remover o(s) item(ns) selecionado(s)?", "Pergunta", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        NHibernate.ITransaction transaction = SessionHelper.CurrentSession.BeginTransaction();
+                        NHibernate.ITransaction transaction = Sessao.BeginTransaction();
                         Promocao promotion = bsDados.Current as Promocao;
                         PromocaoItem item = gridItems.GetRow(gridItems.GetSelectedRows()[0]) as PromocaoItem;
                         item.Ativo = false;
-                        SessionHelper.CurrentSession.Delete(item);
+                        Sessao.Delete(item);
                         promotion.Itens.Remove(item);
-                        SessionHelper.CurrentSession.SaveOrUpdate(promotion);
+                        Sessao.SaveOrUpdate(promotion);
                         transaction.Commit();
                         bool wasLastRow = false;
                         if (gridItems.FocusedRowHandle == (gridItems.RowCount - 1))

@@ -39,7 +39,7 @@ namespace Gestor
 
                 // Only the promotion filter runs in the database. The Selecionado filter is
                 // applied in memory after List, so every item of the promotion is loaded.
-                var itensSelecionados = NHibernateSessionManager.Instancia.
+                var itensSelecionados = Sessao.
                     QueryOver<PromocaoItem>().
                     Where(Restrictions.Eq(Projections.Property<PromocaoItem>(f => f.Promocao), promocao)).
                     List<PromocaoItem>().
@@ -59,7 +59,7 @@ namespace Gestor
             }
             catch (Exception e)
             {
-                LogExe.Instancia.Salvar(e, this);
+                Singletons.ExceptionLogger.LogError(e, this);
                 // Rethrows after logging so the caller still sees the failure.
                 throw;
             }
@@ -72,7 +72,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                LogExe.Instancia.Salvar(ex, this, sender, e);
+                Singletons.ExceptionLogger.LogError(ex, this, sender, e);
                 throw;
             }
         }
@@ -83,11 +83,11 @@ namespace Gestor
             {
                 // Keeps the item grid's column widths under this screen type so they can be
                 // restored on the next opening.
-                LargguraColunas.Instancia.Salvar(gridItems, TipoTela.PromocaoProduto, GerenciadorLayout.InstanciaPromocaoItemProduto);
+                Ferramentas.LayoutUtil.SalvarLayoutGrid(gridItems, "PromocaoProduto", "PromocaoItemProduto");
             }
             catch (Exception ex)
             {
-                LogExe.Instancia.Salvar(ex, this, sender, e);
+                Singletons.ExceptionLogger.LogError(ex, this, sender, e);
                 throw;
             }
         }
@@ -111,7 +111,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                LogExe.Instancia.Salvar(ex, this, disposing);
+                Singletons.ExceptionLogger.LogError(ex, this, disposing);
                 throw;
             }
         }

@@ -17,7 +17,7 @@ namespace Gestor
                 this.descriptionEdit = new DevExpress.XtraEditors.TextEdit();
                 this.labelCode = new System.Windows.Forms.Label();
                 this.gridControlItems = new DevExpress.XtraGrid.GridControl();
-                this.gridItems = new DevExpress.XtraGrid.Views.Grid.GridView();
+                this.gridItems = new GestorGridView();
                 this.columnProduct = new DevExpress.XtraGrid.Columns.GridColumn();
                 this.repositoryItemSearchLookUpProduct = new DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit();
                 this.bindingSourceProducts = new System.Windows.Forms.BindingSource(this.components);

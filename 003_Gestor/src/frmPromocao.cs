@@ -108,7 +108,7 @@ namespace Gestor
                 
                 // A zero or negative price is rejected, so every saved item carries a positive
                 // price.
-                if (i.PrecoDe <= Decimal.Zero)
+                if (i.ValorVenda <= Decimal.Zero)
                 {
                     e.Valid = false;
                     e.ErrorText = "Preço de obrigatório para edição.";
@@ -139,7 +139,7 @@ namespace Gestor
 
                     // Links the item to the promotion currently bound in bsDados before its price
                     // is derived.
-                    pi.Dono = p;
+                    pi.Promocao = p;
                     RecalculateItem(pi);
 
                     // Redraws the row so the price set by RecalculateItem appears without leaving
@@ -162,18 +162,18 @@ namespace Gestor
 
             // Only a zero price is filled in, so a price typed into the row survives when the
             // promotion has no discount.
-            if (novoItem.PrecoDe == Decimal.Zero)
-                novoItem.PrecoDe = novoItem.Produto.ValorVenda;
+            if (novoItem.ValorVenda == Decimal.Zero)
+                novoItem.ValorVenda = novoItem.Produto.ValorVenda;
 
             // With a discount set, the price is always recomputed from the sale price, not from
             // the current item price. Example: sale price 19.99 at 15% gives a discount of 2.9985,
             // and 19.99 - 2.9985 = 16.9915, which rounds to 16.99.
-            if(p.PorcDesconto != Decimal.Zero)
+            if(p.PercentualDesconto != Decimal.Zero)
             {
-                decimal TotalDesc = ((novoItem.Produto.ValorVenda / 100.0m) * p.PorcDesconto);
+                decimal TotalDesc = ((novoItem.Produto.ValorVenda / 100.0m) * p.PercentualDesconto);
                 // Rounding to two places uses AwayFromZero, so a midpoint such as 10.005 becomes
                 // 10.01 rather than the banker's 10.00.
-                novoItem.PrecoDe = Decimal.Round(novoItem.Produto.ValorVenda - TotalDesc, 2, MidpointRounding.AwayFromZero);
+                novoItem.ValorVenda = Decimal.Round(novoItem.Produto.ValorVenda - TotalDesc, 2, MidpointRounding.AwayFromZero);
             }
         }
 

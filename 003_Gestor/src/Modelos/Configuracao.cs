@@ -3988,5 +3988,9 @@ namespace Gestor.Modelos
 		/// Se a empresa usa a tabela de tributos do IBPT (frmTributo só grava o tributo com ela).
 		/// </summary>
 		public virtual bool UsaIBPT { get; set; }
+		/// <summary>
+		/// Se a promoção recupera o custo dos itens antes de gravar (frmPromocao.Salvar).
+		/// </summary>
+		public virtual bool VendaPrecificacaoRecuperacaoCustoGrade { get; set; }
 	}
 }

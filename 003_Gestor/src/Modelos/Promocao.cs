@@ -289,5 +289,10 @@ namespace Gestor.Modelos
         #endregion
 
         public virtual bool PermitirAlterarValor { get; set; }
+
+        /// <summary>
+        /// Os itens da promoção sob o nome que frmPromocao usa.
+        /// </summary>
+        public virtual IList<PromocaoItem> Itens => Items;
     }
 }

@@ -176,5 +176,15 @@ namespace Gestor.Modelos
                 }
             }
         }
+
+        /// <summary>
+        /// O que frmPromocao lê e marca no item: ativo (o contrário de Inativo), o preço do produto antes da promoção, se foi
+        /// selecionado para levar o preço ao produto, e a marca de item novo com o seu contador local; sem coluna no mapeamento.
+        /// </summary>
+        public virtual bool Ativo { get => !Inativo; set => Inativo = !value; }
+        public virtual decimal PrecoOriginal { get; set; }
+        public virtual bool Selecionado { get; set; }
+        public virtual bool Novo { get; set; }
+        public virtual long LocalId { get; set; }
     }
 }
