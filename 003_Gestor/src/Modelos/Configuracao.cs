@@ -3929,6 +3929,7 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual Empresa Empresa { get; set; }
 		/// <summary>
+<<<<<<< HEAD
 		/// Com Sim, a transferência sem movimento aberto pergunta se cria um para o funcionário; senão o cria sem funcionário.
 		/// </summary>
 		public virtual TransfAutomaticoEnum TransfAutomaticoRealizadaFinalizado { get; set; }
@@ -3957,5 +3958,20 @@ namespace Gestor.Modelos
 		/// Logradouro, número e bairro da empresa, separados por vírgula (os vazios ficam de fora).
 		/// </summary>
 		public virtual string EnderecoCompleto => string.Join(", ", System.Linq.Enumerable.Where(new[] { Logradouro, Numero, Bairro }, x => !string.IsNullOrWhiteSpace(x)));
+=======
+		/// Se o schema ainda deve ser adaptado (MigrationBootstrapper limpa a marca quando o usuário dispensa a adaptação).
+		/// </summary>
+		public virtual bool AtualizarSchema { get; set; }
+		/// <summary>
+		/// Campos que a janela principal lê: dias de aviso do vencimento do certificado (texto; vazio = 30), o modo de
+		/// encerramento do caixa, a senha de venda no recebimento, a tela de restaurante e a venda por cliente.
+		/// </summary>
+		public virtual string DiasMostarParaVencimentoCertificadoNFSe { get; set; }
+		public virtual TipoEncerramento AberturaFechamentoCaixa { get; set; }
+		public virtual bool IsBloquearImportarNfePesquisaRapida { get; set; }
+		public virtual TipoTelaRestauranteFastFoodEnum TipoTelaRestauranteFastFood { get; set; }
+		public virtual bool AtivarVendaCliente { get; set; }
+		public virtual bool ObrigarClienteFavoritoVendas { get; set; }
+>>>>>>> c8
 	}
 }

@@ -68,5 +68,11 @@ namespace Gestor.Modelos
         {
             throw new NotSupportedException("Movimento.EstornarMovimento");
         }
+
+        /// <summary>
+        /// O correntista e o dia do movimento (o funcionário e a data de abertura), como a janela principal os lê.
+        /// </summary>
+        public virtual Correntista Correntista { get { return Funcionario; } }
+        public virtual DateTime DataMovimento { get { return DataAbertura; } }
     }
 }
