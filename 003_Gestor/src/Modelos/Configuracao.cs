@@ -3929,7 +3929,6 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual Empresa Empresa { get; set; }
 		/// <summary>
-<<<<<<< HEAD
 		/// Com Sim, a transferência sem movimento aberto pergunta se cria um para o funcionário; senão o cria sem funcionário.
 		/// </summary>
 		public virtual TransfAutomaticoEnum TransfAutomaticoRealizadaFinalizado { get; set; }
@@ -3958,7 +3957,7 @@ namespace Gestor.Modelos
 		/// Logradouro, número e bairro da empresa, separados por vírgula (os vazios ficam de fora).
 		/// </summary>
 		public virtual string EnderecoCompleto => string.Join(", ", System.Linq.Enumerable.Where(new[] { Logradouro, Numero, Bairro }, x => !string.IsNullOrWhiteSpace(x)));
-=======
+		/// <summary>
 		/// Se o schema ainda deve ser adaptado (MigrationBootstrapper limpa a marca quando o usuário dispensa a adaptação).
 		/// </summary>
 		public virtual bool AtualizarSchema { get; set; }
@@ -3972,6 +3971,5 @@ namespace Gestor.Modelos
 		public virtual TipoTelaRestauranteFastFoodEnum TipoTelaRestauranteFastFood { get; set; }
 		public virtual bool AtivarVendaCliente { get; set; }
 		public virtual bool ObrigarClienteFavoritoVendas { get; set; }
->>>>>>> c8
 	}
 }

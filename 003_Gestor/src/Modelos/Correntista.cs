@@ -2417,7 +2417,6 @@ namespace Gestor.Modelos
         #endregion
 
         /// <summary>
-<<<<<<< HEAD
         /// Dados do proprietário de veículo que Veiculo copia (tipo do correntista, CNPJ auxiliar, RNTRC e IE do CT-e);
         /// sem coluna no mapeamento.
         /// </summary>
@@ -2425,10 +2424,9 @@ namespace Gestor.Modelos
         public virtual string AuxiliarCNPJ { get; set; }
         public virtual string CTeNroRNTRC { get; set; }
         public virtual string CTeIE { get; set; }
-=======
+        /// <summary>
         /// O login do funcionário é o seu Usuario.
         /// </summary>
         public virtual string Login { get { return Usuario; } }
->>>>>>> c8
     }
 }
