@@ -555,32 +555,33 @@ namespace Gestor.Controllers.Sistema
         /// </summary>
         public void GerarRelatorio(GerarRelatorioArgs args)
         {
-            if (args.Report == null)
+            // O relatório montado aqui não fica nos args: GerarRelatorioModulo passa os mesmos args a
+            // cada item, e cada item carrega o seu arquivo.
+            Report report = args.Report ?? args.Relatorio;
+            if (report == null)
             {
-                if (args.Relatorio != null)
-                    args.Report = args.Relatorio;
-                else if (args.ConteudoRelatorio != null)
-                    args.Report = this.GetReport(args.ConteudoRelatorio);
+                if (args.ConteudoRelatorio != null)
+                    report = this.GetReport(args.ConteudoRelatorio);
                 else
-                    args.Report = this.GetReport(args.ArquivoRelatorio ?? args.CodigoRelatorio, args.Empresa);
+                    report = this.GetReport(args.ArquivoRelatorio ?? args.CodigoRelatorio, args.Empresa);
             }
 
-            this.AdaptarConnectionString(args.Report, args.ConexaoExterna);
+            this.AdaptarConnectionString(report, args.ConexaoExterna);
 
             if (args.Parametros != null)
             {
                 foreach (ParamRel parametro in args.Parametros)
-                    args.Report.SetParameterValue(parametro.GetParamS(), parametro.GetValue());
+                    report.SetParameterValue(parametro.GetParamS(), parametro.GetValue());
             }
 
             if (args.DataSource != null)
             {
                 foreach (ReportDataSource fonte in args.DataSource)
-                    args.Report.RegisterData(fonte.DataSource, fonte.Nome);
+                    report.RegisterData(fonte.DataSource, fonte.Nome);
             }
 
-            args.Report.Prepare();
-            args.Report.Show();
+            report.Prepare();
+            report.Show();
         }
 
         /// <summary>
