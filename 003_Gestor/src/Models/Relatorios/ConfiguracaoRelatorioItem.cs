@@ -1,3 +1,4 @@
+using Dapper;
 using Gestor.Enums;
 using Gestor.Models.Core;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,10 +95,9 @@ namespace Gestor.Models.Relatorios
                     this.relatorio = AppInfo.ListaRelatorios.FirstOrDefault(x => x.Codigo.Equals(this.CodigoRelatorio));
                     if (this.relatorio == null)
                     {
-                        // The item itself is the parameter object, so @codigo binds to its
-                        // CodigoRelatorio property. When nothing is found the value stays null and
-                        // the query runs again on the next access.
-                        this.relatorio = Conexao.GetConexao().Get<Relatorio>("SELECT * FROM relatorio WHERE codigo = @codigo;", this);
+                        // @codigo takes the item's CodigoRelatorio. When nothing is found the value
+                        // stays null and the query runs again on the next access.
+                        this.relatorio = Conexao.GetConexao().Query<Relatorio>("SELECT * FROM relatorio WHERE codigo = @codigo;", new { codigo = this.CodigoRelatorio }).FirstOrDefault();
                     }
                 }
 
