@@ -3929,6 +3929,15 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual Empresa Empresa { get; set; }
 		/// <summary>
+		/// Com Sim, a transferência sem movimento aberto pergunta se cria um para o funcionário; senão o cria sem funcionário.
+		/// </summary>
+		public virtual TransfAutomaticoEnum TransfAutomaticoRealizadaFinalizado { get; set; }
+		public virtual bool GerarTituloTransferenciaRealizada { get; set; }
+		/// <summary>
+		/// Retaguarda quando a base não tem TipoBase (ModeloSincronizacao: vazio na retaguarda), senão terminal.
+		/// </summary>
+		public virtual TipoLocalEnum TipoInterno => Util.StringNuloOuVazio(TipoBase) ? TipoLocalEnum.Retaguarda : TipoLocalEnum.Terminal;
+		/// <summary>
 		/// Se o schema ainda deve ser adaptado (MigrationBootstrapper limpa a marca quando o usuário dispensa a adaptação).
 		/// </summary>
 		public virtual bool AtualizarSchema { get; set; }
