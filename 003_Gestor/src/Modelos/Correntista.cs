@@ -2417,6 +2417,15 @@ namespace Gestor.Modelos
         #endregion
 
         /// <summary>
+        /// Dados do proprietário de veículo que Veiculo copia (tipo do correntista, CNPJ auxiliar, RNTRC e IE do CT-e);
+        /// sem coluna no mapeamento.
+        /// </summary>
+        public virtual int TipoCorrentista { get; set; }
+        public virtual string AuxiliarCNPJ { get; set; }
+        public virtual string CTeNroRNTRC { get; set; }
+        public virtual string CTeIE { get; set; }
+
+        /// <summary>
         /// O login do funcionário é o seu Usuario.
         /// </summary>
         public virtual string Login { get { return Usuario; } }

@@ -362,5 +362,30 @@ namespace Gestor.Controllers.Core
             // MAX is read as int, so this is only meant for integer columns.
             return Conexao.GetConexao().Query<int>(sql, param, transacao).FirstOrDefault();
         }
+
+        /// <summary>
+        /// Há registros de T cujo campo (a coluna da propriedade de nome campo) é igual ao Id de valor (IGUAL, o único operador).
+        /// </summary>
+        public bool ExisteRegistros<T>(SqlOperador operador, ModeloBase valor, string campo)
+        {
+            string coluna = typeof(T).GetProperty(campo).GetCustomAttribute<ColumnAttribute>()?.Name ?? campo;
+            return ExisteRegistros<T>("WHERE {0} = @Id".FormatConsulta(coluna), new { valor.Id });
+        }
+
+        /// <summary>
+        /// Copia para o destino os valores das colunas do registro de origem, menos as ignoradas e,
+        /// com ignorarId, o Id.
+        /// </summary>
+        public void CloneProperties(ModeloBase origem, ref ModeloBase destino, string[] camposIgnorados = null, bool ignorarId = false)
+        {
+            foreach (var coluna in origem.GetType().ObterMapeamento(camposIgnorados))
+            {
+                if (ignorarId && coluna.NomePropriedade == nameof(ModeloBase.Id))
+                    continue;
+
+                var propriedade = origem.GetType().GetProperty(coluna.NomePropriedade);
+                propriedade.SetValue(destino, propriedade.GetValue(origem));
+            }
+        }
     }
 }
