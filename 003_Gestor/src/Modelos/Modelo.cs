@@ -133,5 +133,15 @@ namespace Gestor.Modelos
         public static void Delete(ISession sessao, object registro) { sessao.Delete(registro); }
 
         public static void DeleteAll(ISession sessao) { throw new NotSupportedException("Modelo.DeleteAll"); }
+
+        /// <summary>
+        /// O número inteiro do texto em numero; texto que não é número deixa numero como está.
+        /// </summary>
+        public static void NumeroInteiro(string texto, ref int numero)
+        {
+            int valor;
+            if (int.TryParse(texto, out valor))
+                numero = valor;
+        }
     }
 }

@@ -58,6 +58,17 @@ namespace Gestor.Modelos
             throw new NotSupportedException("Movimento.GerarTituloContaBancaria");
         }
 
+        public virtual int Sequencia { get; set; }
+        public virtual int SubSequencia { get; set; }
+
+        /// <summary>
+        /// Nada no código diz o que estornar um movimento faz (Receber.EstornarBaixaReceber, com integração bancária).
+        /// </summary>
+        public virtual void EstornarMovimento(bool emTransacao, bool validarPermissao)
+        {
+            throw new NotSupportedException("Movimento.EstornarMovimento");
+        }
+
         /// <summary>
         /// O correntista e o dia do movimento (o funcionário e a data de abertura), como a janela principal os lê.
         /// </summary>
