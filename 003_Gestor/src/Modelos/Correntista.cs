@@ -2424,6 +2424,7 @@ namespace Gestor.Modelos
         public virtual string AuxiliarCNPJ { get; set; }
         public virtual string CTeNroRNTRC { get; set; }
         public virtual string CTeIE { get; set; }
+
         /// <summary>
         /// O login do funcionário é o seu Usuario.
         /// </summary>
