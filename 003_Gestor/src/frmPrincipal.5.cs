@@ -18,7 +18,6 @@ using Cybevia.SINPED.Interop;
 using Cybevia.SINPED.Interop.Arquivos;
 using NFe.Utils;
 using Singletons;
-using Gestor.Classes;
 using Gestor.Views.Financeiro;
 using Gestor.Views.Outros;
 using Gestor.Views.Servico;
@@ -93,7 +92,7 @@ namespace Gestor
             {
                 // The validation runs before AbrirForm, so when it fails no promotion form is
                 // created at all.
-                if (!Rotinas.ValidarConfiguracao(AppInfo.Configuracao))
+                if (!Infrastructure.Bootstrap.ConfiguracaoValidator.EstaConfigurada(AppInfo.Configuracao))
                 {
                     // The warning is modal, so the handler does not go on until the user closes
                     // it.

@@ -67,13 +67,5 @@ namespace Gestor.Classes
 
         }
 
-        /// <summary>
-        /// A configuração da empresa está completa (ConfiguracaoValidator.EstaConfigurada).
-        /// </summary>
-        public static bool ValidarConfiguracao(Modelos.Configuracao configuracao)
-        {
-            return Infrastructure.Bootstrap.ConfiguracaoValidator.EstaConfigurada(configuracao);
-        }
-
     }
 }
