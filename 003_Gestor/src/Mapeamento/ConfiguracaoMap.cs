@@ -174,6 +174,8 @@ namespace Gestor.Mapeamento
             Map(x => x.TipoTelaRestauranteFastFood);
             Map(x => x.AtivarVendaCliente);
             Map(x => x.ObrigarClienteFavoritoVendas);
+            Map(x => x.CarregarRegistrosPesquisa);
+            Map(x => x.ExibirSomenteColunasGrid);
             Map(x => x.SequenciaSincronizacao);
             Map(x => x.Uuid);
         }

@@ -3984,5 +3984,10 @@ namespace Gestor.Modelos
 		public virtual TipoTelaRestauranteFastFoodEnum TipoTelaRestauranteFastFood { get; set; }
 		public virtual bool AtivarVendaCliente { get; set; }
 		public virtual bool ObrigarClienteFavoritoVendas { get; set; }
+		/// <summary>
+		/// Se as janelas de pesquisa carregam os registros ao abrir e se buscam só as colunas visíveis da grade (JanelaPesquisa).
+		/// </summary>
+		public virtual bool CarregarRegistrosPesquisa { get; set; }
+		public virtual bool ExibirSomenteColunasGrid { get; set; }
 	}
 }

@@ -25,6 +25,8 @@ using NHibernate.Transform;
 
 namespace Gestor.Padrao
 {
+    using Utilitarios = Gestor.Ferramentas.Utilitarios;
+
     /// <summary>
     /// Janelas de Pesquisa para herança;
     /// </summary>
@@ -304,7 +306,7 @@ namespace Gestor.Padrao
         {
             // The criteria is built from the entity name, so NomeTabela must match a mapped entity
             // name.
-            return MapeamentoNHibernate.OpenSession().CreateCriteria(NomeTabela).List();
+            return SessionFactory.OpenSession().CreateCriteria(NomeTabela).List();
         }
 
         /// <summary>
@@ -383,9 +385,9 @@ namespace Gestor.Padrao
                 // Only the first selected row is considered for deletion.
                 object registro = gridView.GetRow(gridView.GetSelectedRows()[0]);
                 // The record itself does the deletion through IRegistroExclusao. Success is
-                // reported only when ValidarExclusaoRegistro returns true. Other record types get
+                // reported only when ExcluirRegistro returns true. Other record types get
                 // no message.
-                if (registro is IRegistroExclusao && (registro as IRegistroExclusao).ValidarExclusaoRegistro())
+                if (registro is IRegistroExclusao && (registro as IRegistroExclusao).ExcluirRegistro())
                 {
                     XtraMessageBox.Show("Registro excluído com sucesso.", "Excluir Registro", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     InicializarDados();
@@ -614,7 +616,7 @@ namespace Gestor.Padrao
         {
             // Metadata is looked up by entity name. The result is null when the name is not
             // mapped.
-            IClassMetadata metadata = MapeamentoNHibernate.OpenSession().SessionFactory.GetClassMetadata(nomeTabela);
+            IClassMetadata metadata = SessionFactory.OpenSession().SessionFactory.GetClassMetadata(nomeTabela);
             if (metadata != null)
             {
                 return metadata.PropertyNames;
@@ -627,7 +629,7 @@ namespace Gestor.Padrao
         /// </summary>
         public string[] GetColunasTabela<T>()
         {
-            IClassMetadata metadata = MapeamentoNHibernate.OpenSession().SessionFactory.GetClassMetadata(typeof (T));
+            IClassMetadata metadata = SessionFactory.OpenSession().SessionFactory.GetClassMetadata(typeof (T));
             if (metadata != null)
             {
                 return metadata.PropertyNames;
