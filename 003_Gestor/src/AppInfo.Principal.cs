@@ -62,5 +62,17 @@ namespace Gestor
         }
 
         public static string ModuloId { get { throw new NotSupportedException("AppInfo.ModuloId"); } }
+
+        /// <summary>
+        /// O funcionário tem a permissão na rotina; sem ela, com solicitar, a mensagem pergunta se pede a liberação
+        /// (PermissaoUtil.SolicitarLiberacao) e vale o que ela devolver.
+        /// </summary>
+        public static bool VerificarPermissoesUsuario(string rotina, Modelos.Correntista funcionario, TipoPermissaoEnum tipoPermissao, string mensagem, bool solicitar)
+        {
+            if (Ferramentas.PermissaoUtil.VerificarPermissao(rotina, tipoPermissao, funcionario))
+                return true;
+            return solicitar && MessageBox.Show(mensagem, NOME_SISTEMA, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes
+                && Ferramentas.PermissaoUtil.SolicitarLiberacao(rotina, funcionario, tipoPermissao).Liberado;
+        }
     }
 }

@@ -143,5 +143,11 @@ namespace Gestor.Modelos
             if (int.TryParse(texto, out valor))
                 numero = valor;
         }
+
+        /// <summary>
+        /// A cópia do registro (Clone, sem o Id) e, na cópia, o Id do registro de origem em texto (JanelaPadrao.ClonarRegistro).
+        /// </summary>
+        public virtual object Clonar() { return Clone(); }
+        public virtual string GId { get; set; }
     }
 }

@@ -17,6 +17,8 @@ using Gestor.Interfaces;
 
 namespace Gestor.Padrao
 {
+    using Utilitarios = Gestor.Ferramentas.Utilitarios;
+
     /// <summary>
     /// Janela padrão para todos os formulários de cadastro do sistema.
     /// </summary>
@@ -107,9 +109,9 @@ namespace Gestor.Padrao
         {
             get
             {
-                // Every access goes through Conexao.Sessao(), so all session work in this window
+                // Every access goes through SessionFactory.GetSession(), so all session work in this window
                 // uses whatever session that call returns.
-                return Gestor.Config.Conexao.Sessao();
+                return SessionFactory.GetSession();
             }
         }
 
@@ -847,7 +849,7 @@ namespace Gestor.Padrao
         /// <returns>Quantidade de registros</returns>
         internal int ContarRegistrosModelo()
         {
-            ICriteria criteria = Gestor.Config.Conexao.Sessao().CreateCriteria<JanelaRelatorio>()
+            ICriteria criteria = SessionFactory.GetSession().CreateCriteria<JanelaRelatorio>()
                 .Add(Restrictions.Eq(Singletons.StringTable.GetString(117488), this.Name));
             // The count is filtered by this form's Name, so it depends on the Name assigned in the
             // designer or by a subclass.
