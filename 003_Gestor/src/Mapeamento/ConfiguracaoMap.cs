@@ -178,6 +178,24 @@ namespace Gestor.Mapeamento
             Map(x => x.ExibirSomenteColunasGrid);
             Map(x => x.SequenciaSincronizacao);
             Map(x => x.Uuid);
+            Map(x => x.TransfAutomaticoRealizadaFinalizado);
+            Map(x => x.GerarTituloTransferenciaRealizada);
+            Map(x => x.CodigoPerfilSPED);
+            Map(x => x.IndicadorAtividadeSPED);
+            Map(x => x.Email);
+            Map(x => x.CaminhoSPED);
+            Map(x => x.CaminhoSpedReinf);
+            Map(x => x.CaminhoSpedPisCofins);
+            Map(x => x.ContribuinteIndicadorAtividade);
+            Map(x => x.ContribuinteCodigoMunicipioGerador);
+            Map(x => x.ContribuinteCodigoSituacaoPessoaJuridica);
+            Map(x => x.ContribuinteRegimeTributario);
+            Map(x => x.ContribuinteCodigoIncidenciaTributaria);
+            Map(x => x.ContribuinteIndicadorNaturezaAtividade);
+            Map(x => x.ContribuinteIndicadorApropriacaoCredito);
+            Map(x => x.UsaIBPT);
+            Map(x => x.VendaPrecificacaoRecuperacaoCustoGrade);
+            References(x => x.Correntista);
         }
     }
 }

@@ -22,6 +22,7 @@ namespace Gestor.Mapeamento
             base.Map((TributoTipoMovimentacaoEnt x) => x.CFOP).Nullable();
             base.Map((TributoTipoMovimentacaoEnt x) => x.ModeloDocumento).Nullable();
             base.Map((TributoTipoMovimentacaoEnt x) => x.Serie).Nullable().Default("''");
+            base.Map((TributoTipoMovimentacaoEnt x) => x.IcmsOpDevPerc_Cst).Nullable();
             base.References<TributoTipoMovimentacao>((TributoTipoMovimentacaoEnt x) => x.TributoTipoMov).Cascade.Delete();
             // Rows live in TributoTipoMovimentacaoItem rather than a table named after the class,
             // so queries and migrations must use this name.

@@ -45,6 +45,9 @@ namespace Gestor.Mapeamento
             Map(x => x.Serie)
             .Nullable().Default("''");
 
+            Map(x => x.IcmsOpDevPerc_Cst)
+            .Nullable();
+
             // This is a many-to-one link to the owning movement type, and it may be left unset.
             References(x => x.TributoTipoMov)
             .Nullable();

@@ -95,7 +95,7 @@ namespace Gestor.Modelos
         public virtual string Serie { get; set; } = string.Empty;
 
         /// <summary>
-        /// CST do ICMS que frmTributoAvancado edita na regra (vazio numa linha nova); sem coluna no mapeamento.
+        /// CST do ICMS que frmTributoAvancado edita na regra (vazio numa linha nova).
         /// </summary>
         public virtual string IcmsOpDevPerc_Cst { get; set; }
     }
