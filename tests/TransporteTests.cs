@@ -1,0 +1,49 @@
+using System;
+using Gestor.Enums;
+using Gestor.Modelos;
+using Xunit;
+
+namespace Tests
+{
+    public class TransporteTests
+    {
+        // Giving a vehicle its owner fills the owner fields from the account holder: CPF/CNPJ, name, and the
+        // CT-e RNTRC and IE only where none was typed.
+        [Fact]
+        public void Owner_fills_the_vehicle_owner_fields_keeping_typed_ones()
+        {
+            var veiculo = new Veiculo { ProprietarioIE = "ISENTO" };
+            veiculo.Proprietario = new Correntista { CPF_CNPJ = "12345678901", RazaoSocial = "Transportes Silva", CTeNroRNTRC = "12345678", CTeIE = "110042490114" };
+
+            Assert.Equal("12345678901", veiculo.ProprietarioCNPJCPF);
+            Assert.Equal(TipoDocumentoEnum.OutroDocumento, veiculo.ProprietarioTipoDoc);
+            Assert.Equal("12345678", veiculo.ProprietarioRNTRC);
+            Assert.Equal("ISENTO", veiculo.ProprietarioIE);
+            Assert.Equal("Transportes Silva", veiculo.ProprietarioRazaoSocialNome);
+        }
+
+        // The refresh overwrites: a vehicle-type owner gives its auxiliary CNPJ and the CT-e document kind.
+        [Fact]
+        public void Refresh_from_a_vehicle_type_owner_takes_its_auxiliary_CNPJ()
+        {
+            var veiculo = new Veiculo { Proprietario = new Correntista { CPF_CNPJ = "12345678901" } };
+            veiculo.Proprietario.TipoCorrentista = (int)TipoCorrentista.Veiculo;
+            veiculo.Proprietario.AuxiliarCNPJ = "11222333000181";
+
+            veiculo.AtualizarDadosProprietario();
+
+            Assert.Equal("11222333000181", veiculo.ProprietarioCNPJCPF);
+            Assert.Equal(TipoDocumentoEnum.CTe, veiculo.ProprietarioTipoDoc);
+        }
+
+        // An event that holds the authorisation of the CT-e is never deleted.
+        [Fact]
+        public void Authorised_CTe_event_is_not_deleted()
+        {
+            var evento = new ConhecimentoTransporteEvento { TipoEvento = CTeTipoEvento.Autorizado };
+
+            var erro = Assert.Throws<Exception>(() => evento.ExcluirRegistro());
+            Assert.Contains("autorização de uso", erro.Message);
+        }
+    }
+}
