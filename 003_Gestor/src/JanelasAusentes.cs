@@ -39,6 +39,22 @@ namespace Gestor
         }
     }
 
+    public class frmFiltraPorValor : Form
+    {
+        public frmFiltraPorValor(DevExpress.XtraGrid.Columns.GridColumn coluna, System.Drawing.Point posicao)
+        {
+            throw new NotSupportedException("frmFiltraPorValor");
+        }
+    }
+
+    public class frmOpcoesGrid : Form
+    {
+        public frmOpcoesGrid(DevExpress.XtraGrid.Views.Grid.GridView grade)
+        {
+            throw new NotSupportedException("frmOpcoesGrid");
+        }
+    }
+
     public class MovimentoDAO
     {
         public static MovimentoDAO GetInstanceComTransacao()

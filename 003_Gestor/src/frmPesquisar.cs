@@ -220,7 +220,7 @@ namespace Gestor
                         // NHibernate session.
                         if (registroSelecionado is IRegistroExclusao)
                         {
-                            if (((IRegistroExclusao)registroSelecionado).Excluir())
+                            if (((IRegistroExclusao)registroSelecionado).ExcluirRegistro())
                             {
                                 XtraMessageBox.Show("Excluído com sucesso", "Mensagem", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 InicializarDados();
@@ -282,7 +282,7 @@ namespace Gestor
             var janela = Activator.CreateInstance(tipoJanela);
             if (janela is JanelaPadrao)
             {
-                var resultado = ((JanelaPadrao)janela).Abrir(Enums.SituacaoNavegadorEnum.Inserir, true);
+                var resultado = ((JanelaPadrao)janela).Abrir(Enums.SituacaoNavegadorEnum.Incluir, true);
                 InicializarDados();
             }
         }
@@ -339,9 +339,9 @@ namespace Gestor
                 gridView2.ShowFindPanel();
                 // Each button is shown only when the caller allows the action and the user holds
                 // the matching permission.
-                barLargeButtonItem1.Visibility = (PermitirInclusao && Permissao.Verificar(nomeTela, TipoPermissaoEnum.Incluir, null, false, false)) ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
-                barLargeButtonItem2.Visibility = (PermitirEdicao && Permissao.Verificar(nomeTela, TipoPermissaoEnum.Alterar, null, false, false)) ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
-                barLargeButtonItem5.Visibility = (PermitirExclusao && Permissao.Verificar(nomeTela, TipoPermissaoEnum.Excluir, null, false, false)) ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
+                barLargeButtonItem1.Visibility = (PermitirInclusao && Ferramentas.PermissaoUtil.VerificarPermissao(nomeTela, TipoPermissaoEnum.Incluir, null, false, false)) ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
+                barLargeButtonItem2.Visibility = (PermitirEdicao && Ferramentas.PermissaoUtil.VerificarPermissao(nomeTela, TipoPermissaoEnum.Alterar, null, false, false)) ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
+                barLargeButtonItem5.Visibility = (PermitirExclusao && Ferramentas.PermissaoUtil.VerificarPermissao(nomeTela, TipoPermissaoEnum.Excluir, null, false, false)) ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
             }
             catch (Exception)
             {
