@@ -64,6 +64,14 @@ namespace Gestor
         public static string ModuloId { get { throw new NotSupportedException("AppInfo.ModuloId"); } }
 
         /// <summary>
+        /// A sessão compartilhada do banco (SessionFactory.GetSession).
+        /// </summary>
+        public static NHibernate.ISession Sessao()
+        {
+            return SessionFactory.GetSession();
+        }
+
+        /// <summary>
         /// O funcionário tem a permissão na rotina; sem ela, com solicitar, a mensagem pergunta se pede a liberação
         /// (PermissaoUtil.SolicitarLiberacao) e vale o que ela devolver.
         /// </summary>

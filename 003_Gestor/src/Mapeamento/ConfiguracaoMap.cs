@@ -176,6 +176,7 @@ namespace Gestor.Mapeamento
             Map(x => x.ObrigarClienteFavoritoVendas);
             Map(x => x.CarregarRegistrosPesquisa);
             Map(x => x.ExibirSomenteColunasGrid);
+            Map(x => x.ModeloDaruma);
             Map(x => x.SequenciaSincronizacao);
             Map(x => x.Uuid);
         }

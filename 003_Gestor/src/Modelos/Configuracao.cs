@@ -3989,5 +3989,9 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual bool CarregarRegistrosPesquisa { get; set; }
 		public virtual bool ExibirSomenteColunasGrid { get; set; }
+		/// <summary>
+		/// O modelo da impressora Daruma (Utilitarios.InicializarImpressoraNF).
+		/// </summary>
+		public virtual string ModeloDaruma { get; set; }
 	}
 }
