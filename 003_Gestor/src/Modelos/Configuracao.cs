@@ -3992,5 +3992,14 @@ namespace Gestor.Modelos
 		/// Se a promoção recupera o custo dos itens antes de gravar (frmPromocao.Salvar).
 		/// </summary>
 		public virtual bool VendaPrecificacaoRecuperacaoCustoGrade { get; set; }
+		/// <summary>
+		/// Se as janelas de pesquisa carregam os registros ao abrir e se buscam só as colunas visíveis da grade (JanelaPesquisa).
+		/// </summary>
+		public virtual bool CarregarRegistrosPesquisa { get; set; }
+		public virtual bool ExibirSomenteColunasGrid { get; set; }
+		/// <summary>
+		/// O modelo da impressora Daruma (Utilitarios.InicializarImpressoraNF).
+		/// </summary>
+		public virtual string ModeloDaruma { get; set; }
 	}
 }
