@@ -72,6 +72,15 @@ namespace Gestor
         }
 
         /// <summary>
+        /// A versão gravada na configuração do banco (Configuracao.VersaoDB) passa para versaoDB e volta em texto.
+        /// </summary>
+        public static string GetVersaoDBFromSys(ref int versaoDB)
+        {
+            versaoDB = Configuracao.VersaoDB;
+            return versaoDB.ToString();
+        }
+
+        /// <summary>
         /// O funcionário tem a permissão na rotina; sem ela, com solicitar, a mensagem pergunta se pede a liberação
         /// (PermissaoUtil.SolicitarLiberacao) e vale o que ela devolver.
         /// </summary>

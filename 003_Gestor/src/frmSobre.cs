@@ -42,12 +42,12 @@ namespace Gestor
             LabelControl lb = null;
             try
             {
-                lblVersaoLocal.Text = AppInfo.Versao;
+                lblVersaoLocal.Text = AppInfo.VersaoApp;
                 // AppInfo.VersaoDB is passed by ref, so this call can update that shared field as
                 // well as returning the text shown.
                 lblVersaoDB.Text = AppInfo.GetVersaoDBFromSys(ref AppInfo.VersaoDB);
-                lblServidor.Text = AppInfo.Configuracao.Host;
-                lblInstancia.Text = AppInfo.Configuracao.Porta;
+                lblServidor.Text = SessionFactory.Servidor;
+                lblInstancia.Text = SessionFactory.Porta;
 
                 lb = lblCopyright;
                 // The five indicators are appended to the label's existing text, so running this

@@ -30,7 +30,7 @@ namespace Gestor.Modelos
         {
             // An unknown code displays as an empty string rather than failing.
             if (ItemMenu != null)
-                return ItemMenu.Nome.ToUpper();
+                return ItemMenu.Descricao.ToUpper();
             return string.Empty;
         }
     }
