@@ -79,7 +79,7 @@ namespace Gestor
         /// The session is taken once, when the form is created, and every query on this form uses
         /// it.
         /// </summary>
-        private NHibernate.ISession session = DAC.Session;
+        private NHibernate.ISession session = SessionFactory.GetSession();
 
         /// <summary>
         /// Both loads run inside the constructor, so a database error thrown here escapes the

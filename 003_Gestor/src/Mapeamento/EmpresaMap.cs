@@ -28,6 +28,7 @@ namespace Gestor.Mapeamento
             // Loaded eagerly in the same query through an outer join, so Cidade is never a lazy
             // proxy and stays readable after the session closes.
             References(x => x.Cidade, "EMP_CODIGOCIDADE").Fetch.Join().Not.LazyLoad();
+            Map(x => x.PathMDFe, "EMP_PATHMDFE");
         }
     }
 }

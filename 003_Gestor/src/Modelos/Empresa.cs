@@ -112,5 +112,10 @@ namespace Gestor.Modelos {
 		public override string ToString() {
 			return NomeFantasia ?? RazaoSocial;
 		}
+
+		/// <summary>
+		/// A pasta onde os arquivos do MDF-e da empresa são salvos (frmMDFeNaoEncerrados).
+		/// </summary>
+		public virtual string PathMDFe { get; set; }
 	}
 }
