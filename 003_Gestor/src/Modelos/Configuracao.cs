@@ -3958,6 +3958,19 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual string EnderecoCompleto => string.Join(", ", System.Linq.Enumerable.Where(new[] { Logradouro, Numero, Bairro }, x => !string.IsNullOrWhiteSpace(x)));
 		/// <summary>
+		/// Pastas dos arquivos SPED (fiscal, Reinf, PIS/COFINS) e os dados do contribuinte que SPEDFiscal passa ao componente EFD.
+		/// </summary>
+		public virtual string CaminhoSPED { get; set; }
+		public virtual string CaminhoSpedReinf { get; set; }
+		public virtual string CaminhoSpedPisCofins { get; set; }
+		public virtual string ContribuinteIndicadorAtividade { get; set; }
+		public virtual string ContribuinteCodigoMunicipioGerador { get; set; }
+		public virtual string ContribuinteCodigoSituacaoPessoaJuridica { get; set; }
+		public virtual string ContribuinteRegimeTributario { get; set; }
+		public virtual string ContribuinteCodigoIncidenciaTributaria { get; set; }
+		public virtual string ContribuinteIndicadorNaturezaAtividade { get; set; }
+		public virtual string ContribuinteIndicadorApropriacaoCredito { get; set; }
+		/// <summary>
 		/// Se o schema ainda deve ser adaptado (MigrationBootstrapper limpa a marca quando o usuário dispensa a adaptação).
 		/// </summary>
 		public virtual bool AtualizarSchema { get; set; }
@@ -3971,5 +3984,22 @@ namespace Gestor.Modelos
 		public virtual TipoTelaRestauranteFastFoodEnum TipoTelaRestauranteFastFood { get; set; }
 		public virtual bool AtivarVendaCliente { get; set; }
 		public virtual bool ObrigarClienteFavoritoVendas { get; set; }
+		/// <summary>
+		/// Se a empresa usa a tabela de tributos do IBPT (frmTributo só grava o tributo com ela).
+		/// </summary>
+		public virtual bool UsaIBPT { get; set; }
+		/// <summary>
+		/// Se a promoção recupera o custo dos itens antes de gravar (frmPromocao.Salvar).
+		/// </summary>
+		public virtual bool VendaPrecificacaoRecuperacaoCustoGrade { get; set; }
+		/// <summary>
+		/// Se as janelas de pesquisa carregam os registros ao abrir e se buscam só as colunas visíveis da grade (JanelaPesquisa).
+		/// </summary>
+		public virtual bool CarregarRegistrosPesquisa { get; set; }
+		public virtual bool ExibirSomenteColunasGrid { get; set; }
+		/// <summary>
+		/// O modelo da impressora Daruma (Utilitarios.InicializarImpressoraNF).
+		/// </summary>
+		public virtual string ModeloDaruma { get; set; }
 	}
 }
