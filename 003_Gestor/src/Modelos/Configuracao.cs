@@ -3985,6 +3985,14 @@ namespace Gestor.Modelos
 		public virtual bool AtivarVendaCliente { get; set; }
 		public virtual bool ObrigarClienteFavoritoVendas { get; set; }
 		/// <summary>
+		/// Se a empresa usa a tabela de tributos do IBPT (frmTributo só grava o tributo com ela).
+		/// </summary>
+		public virtual bool UsaIBPT { get; set; }
+		/// <summary>
+		/// Se a promoção recupera o custo dos itens antes de gravar (frmPromocao.Salvar).
+		/// </summary>
+		public virtual bool VendaPrecificacaoRecuperacaoCustoGrade { get; set; }
+		/// <summary>
 		/// Se as janelas de pesquisa carregam os registros ao abrir e se buscam só as colunas visíveis da grade (JanelaPesquisa).
 		/// </summary>
 		public virtual bool CarregarRegistrosPesquisa { get; set; }
