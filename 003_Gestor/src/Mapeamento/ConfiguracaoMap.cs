@@ -6,14 +6,15 @@ namespace Gestor.Mapeamento
     /// <summary>
     /// A configuração da empresa (uma linha, que AppInfo lê com QueryOver): cada propriedade gravada numa coluna de
     /// mesmo nome. As lidas de outras (TipoRegime, ImagemLogo, HabilitarMobile, HabilitarReplicacao,
-    /// IncrementarSequencial) e a imagem LogoRepresentante não têm coluna; Cidade e UnidadePadrao ficam fora enquanto
-    /// suas classes não têm mapa.
+    /// IncrementarSequencial) e a imagem LogoRepresentante não têm coluna.
     /// </summary>
     public class ConfiguracaoMap : ClassMap<Configuracao>
     {
         public ConfiguracaoMap()
         {
             Id(x => x.Id);
+            References(x => x.Cidade);
+            References(x => x.UnidadePadrao);
             Map(x => x.NomeFantasia);
             Map(x => x.RazaoSocial);
             Map(x => x.CNPJ_CPF);
