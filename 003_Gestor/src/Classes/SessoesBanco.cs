@@ -107,6 +107,11 @@ namespace Gestor
         public static void Current(Action<ISession> acao) { SessionFactory.ExecutarEmTransacao(acao); }
     }
 
+    public static class Persistencia
+    {
+        public static ISession Sessao => SessionFactory.GetSession();
+    }
+
     public static class PersistenciaNH
     {
         public static ISession RetornarSessao() { return SessionFactory.GetSession(); }

@@ -4001,5 +4001,14 @@ namespace Gestor.Modelos
 		/// O modelo da impressora Daruma (Utilitarios.InicializarImpressoraNF).
 		/// </summary>
 		public virtual string ModeloDaruma { get; set; }
+		/// <summary>
+		/// Se a exclusão do produto confere as atribuições de comissão e roda sp_atualizar_combo_kit
+		/// (Produto.ExcluirRegistro). O código não diz a coluna: fica sem mapa, desligada.
+		/// </summary>
+		public virtual bool ComissaoKitProduto { get; set; }
+		/// <summary>
+		/// De onde o ajuste de estoque tira o CFOP dos itens da nota (MovimentacaoEstoque.GerarNFe), sem mapa.
+		/// </summary>
+		public virtual string OrigemCFOPAjusteEstoque { get; set; }
 	}
 }

@@ -73,7 +73,7 @@ namespace Gestor.Modelos
 			// left-padded and AutorizadaSeLoja.
 			if (TipoDocumentoFiscal == StringTable.GetString(14250))
 			{
-				notaFiscal.NumeroDocumento = NumeroDocumento.PadLeft(IntConstants.GetIndex(276284), (char)IntConstants.GetIndex(276288));
+				notaFiscal.Numero = Documento.PadLeft(IntConstants.GetIndex(276284), (char)IntConstants.GetIndex(276288));
 				notaFiscal.Status = StatusNotaFiscalEnum.AutorizadaSeLoja;
 			}
 			else
@@ -81,7 +81,7 @@ namespace Gestor.Modelos
 				notaFiscal.Status = StatusNotaFiscalEnum.Autorizada;
 			}
 			notaFiscal.DataEmissao = this.DataEmissaoNFe;
-			notaFiscal.DataEntradaSaida = this.DataEntSaiNFe;
+			notaFiscal.DataEntSai = this.DataEntSaiNFe;
 			return notaFiscal;
 		}
 		private NotaFiscal GerarNFeComItens()
@@ -89,9 +89,9 @@ namespace Gestor.Modelos
 			var notaFiscal = GerarDadosPadrao();
 			notaFiscal.InformacoesComplementares = this.ObservacaoNFe;
 			notaFiscal.NaturezaOperacao = "AJUSTE DE ESTOQUE";
-			notaFiscal.CFOPPadraoItens = notaFiscal.CFOP;
+			notaFiscal.CFOPPadraoItens = notaFiscal.Cfop;
 			var qtdMovimentada = 0m;
-			using (var enumerator = notaFiscal.Itens.GetEnumerator())
+			using (var enumerator = notaFiscal.Items.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -104,19 +104,19 @@ namespace Gestor.Modelos
 					{
 						// The CST/CSOSN is derived from the item's current CFOP, so it must be
 						// computed before that CFOP is replaced with the note's.
-						nfeItem.CSTCSOSN = nfeItem.Produto.ObterCSTCSOSN(IntConstants.GetIndex(276308) != 0, nfeItem.CFOP);
-						nfeItem.CFOP = notaFiscal.CFOP;
+						nfeItem.CST = nfeItem.Produto.ObterCSTCSOSN(IntConstants.GetIndex(276308) != 0, nfeItem.CFOP);
+						nfeItem.CFOP = notaFiscal.Cfop;
 					}
 					else
 					{
 						// Here the order is reversed: the product's CFOP is set first, so the
 						// CST/CSOSN is derived from it.
-						nfeItem.CFOP = nfeItem.Produto.Tributacao.CFOP;
-						nfeItem.CSTCSOSN = nfeItem.Produto.ObterCSTCSOSN(IntConstants.GetIndex(276312) != 0, nfeItem.CFOP);
+						nfeItem.CFOP = nfeItem.Produto.Tributo.CFOP;
+						nfeItem.CST = nfeItem.Produto.ObterCSTCSOSN(IntConstants.GetIndex(276312) != 0, nfeItem.CFOP);
 					}
-					nfeItem.UnidadeMedidaTributavel = nfeItem.Produto.Unidade;
+					nfeItem.UnidadeTributacao = nfeItem.Produto.Unidade.Sigla;
 					nfeItem.QuantidadeMovimentada = qtdMovimentada;
-					nfeItem.QuantidadeTributavel = qtdMovimentada;
+					nfeItem.QuantidadeTributacao = qtdMovimentada;
 					nfeItem.QtdNormalizadaDDF = qtdMovimentada;
 				}
 			}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Gestor.Enums;
 using Gestor.Interfaces;
+using NHibernate;
 namespace Gestor.Modelos {
     public partial class MovimentacaoEstoque : Modelo, IRegistroExclusao {
         private NotaFiscal notaFiscal;
@@ -77,5 +78,35 @@ namespace Gestor.Modelos {
         }
         public virtual bool GerarContaPagar { get; set; }
         public virtual string Observacoes { get; set; }
+
+        /// <summary>
+        /// Deletes the movement in its own session and transaction; items and installments go with it
+        /// through the map's cascade. As in NotaFiscal, the record is reloaded first so it is deleted
+        /// as stored.
+        /// </summary>
+        public virtual bool ExcluirRegistro() {
+            using (ISession sessao = NHibernateHelper.CriarSessao()) {
+                sessao.Refresh(this);
+                ITransaction transacao = sessao.BeginTransaction();
+                try {
+                    sessao.Delete(this);
+                    transacao.Commit();
+                    return true;
+                }
+                catch {
+                    if (!transacao.WasCommitted)
+                        transacao.Rollback();
+                    throw;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Note with the movement's common data that GerarNFe starts from; the code does not say which
+        /// data it copies.
+        /// </summary>
+        private NotaFiscal GerarDadosPadrao() {
+            throw new NotSupportedException("MovimentacaoEstoque.GerarDadosPadrao");
+        }
     }
 }

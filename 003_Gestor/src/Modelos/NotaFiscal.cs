@@ -550,5 +550,19 @@ namespace Gestor.Modelos
                 }
             }
         }
+
+        /// <summary>
+        /// Natureza da operação e CFOP padrão dos itens que MovimentacaoEstoque.GerarNFe preenche (sem mapa).
+        /// </summary>
+        public virtual string NaturezaOperacao { get; set; }
+        public virtual string CFOPPadraoItens { get; set; }
+
+        /// <summary>
+        /// Recalcula os totais da nota depois de MovimentacaoEstoque.GerarNFe mudar os itens; o código não diz quais.
+        /// </summary>
+        public virtual void RecalcularTotais()
+        {
+            throw new NotSupportedException("NotaFiscal.RecalcularTotais");
+        }
     }
 }

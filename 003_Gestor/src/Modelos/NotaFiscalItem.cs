@@ -1285,5 +1285,11 @@ namespace Gestor.Modelos
                 }
             }
         }
+
+        /// <summary>
+        /// Quantidade do item na unidade do produto, como MovimentacaoEstoque.GerarNFe a preenche (sem mapa).
+        /// </summary>
+        public virtual decimal QuantidadeMovimentada { get; set; }
+        public virtual decimal QtdNormalizadaDDF { get; set; }
     }
 }

@@ -55,7 +55,7 @@ namespace Gestor.Modelos
             {
                 // The error is shown with the partial lists for context and then rethrown, so
                 // callers must still handle it.
-                App.Funcoes.ExibirMensagemErro(ex, this, unidadesCompra, unidadesCompraProduto);
+                Funcoes.ExibirMensagemErro(ex, this, unidadesCompra, unidadesCompraProduto);
                 throw;
             }
         }
@@ -68,7 +68,7 @@ namespace Gestor.Modelos
             CommandType? tipoDeComando = null;
             try
             {
-                if (!Permissao.Usuario.PossuiPermissao(Enums.ModuloSistemaEnum.Produto, Enums.TipoPermissaoEnum.Excluir))
+                if (!Ferramentas.PermissaoUtil.VerificarPermissao("Produto", Enums.TipoPermissaoEnum.Excluir))
                 {
                     // Refusal is reported by message box and a false return, not by an exception,
                     // so the outer error handler is not reached.
@@ -117,11 +117,11 @@ namespace Gestor.Modelos
                     if (criteriaContrato.SetProjection(projecoesContrato).FutureValue<int>().Value > 0)
                         throw Modelos.Excecoes.DominioExcecao.Gerar("O produto está sendo usado em um ou mais Contratos");
 
-                    if (AppInfo.Configuracao)
+                    if (AppInfo.Configuracao.ComissaoKitProduto)
                     {
                         // Commission attributions are counted with raw SQL on the session's own
                         // connection rather than through a mapped entity, and only when
-                        // AppInfo.Configuracao is true; otherwise this check is skipped.
+                        // AppInfo.Configuracao.ComissaoKitProduto is true; otherwise this check is skipped.
                         if (sessao.Connection.Query<int>(
                                 @"select count(*) from comissatribproduto where
                                 _produto_fk_id = @Produto;",
@@ -164,9 +164,9 @@ namespace Gestor.Modelos
                         sessao.Delete(registro);
                     }
 
-                    if (AppInfo.Configuracao)
+                    if (AppInfo.Configuracao.ComissaoKitProduto)
                     {
-                        // The stored procedure also runs only when AppInfo.Configuracao is true,
+                        // The stored procedure also runs only when AppInfo.Configuracao.ComissaoKitProduto is true,
                         // inside the same transaction, so its effects commit or roll back together
                         // with the deletes above.
                         var proc = sessao.Connection.Execute(
@@ -198,7 +198,7 @@ namespace Gestor.Modelos
             }
             catch (Exception ex)
             {
-                App.Funcoes.ExibirMensagemErro(ex,
+                Funcoes.ExibirMensagemErro(ex,
                     this,
                     sessao,
                     transacao,
@@ -212,19 +212,19 @@ namespace Gestor.Modelos
 
 
         /// <summary>
-        /// Replaces Custo with a freshly calculated value; on failure the error is shown, rethrown
-        /// and Custo keeps its previous value.
+        /// Replaces ValorCustoCompra with a freshly calculated value; on failure the error is shown, rethrown
+        /// and ValorCustoCompra keeps its previous value.
         /// </summary>
         public virtual void RecalcularCustoCompra()
         {
             try
             {
                 /*Calcular o Custo compra e gravar*/
-                this.Custo = Modelos.ProdutoCustoItem.CalcularCusto(this, this.Fabricante, this.Grade, this.Unidade, this.PDVOrcamento, decimal.MaxValue, 0);
+                this.ValorCustoCompra = Modelos.ProdutoCustoItem.CalcularCusto(this, this.Fabricante, this.Grade, this.Unidade, this.PDVOrcamento, decimal.MaxValue, 0);
             }
             catch (Exception e)
             {
-                App.Funcoes.ExibirMensagemErro(e, this);
+                Funcoes.ExibirMensagemErro(e, this);
                 throw;
             }
         }

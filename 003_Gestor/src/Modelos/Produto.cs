@@ -251,6 +251,19 @@ namespace Gestor.Modelos
         /// Empresa dona do produto (a da configuração em uso quando o produto é criado).
         /// </summary>
         public virtual Empresa Empresa { get; set; }
+
+        /// <summary>
+        /// Passado a ProdutoCustoItem.CalcularCusto (RecalcularCustoCompra); o código não diz o que guarda.
+        /// </summary>
+        public virtual object PDVOrcamento { get; set; }
+
+        /// <summary>
+        /// CST/CSOSN do produto para o CFOP dado (MovimentacaoEstoque.GerarNFe); o código não diz como se obtém.
+        /// </summary>
+        public virtual string ObterCSTCSOSN(bool entrada, string cfop)
+        {
+            throw new NotSupportedException("Produto.ObterCSTCSOSN");
+        }
         #endregion
     }
 }

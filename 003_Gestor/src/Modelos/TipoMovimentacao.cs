@@ -263,5 +263,13 @@ namespace Gestor.Modelos {
                 }
             }
         }
+
+        /// <summary>
+        /// The stock-adjustment entry type MovimentacaoEstoque.GerarNFe compares with; the code does not
+        /// say which record it is.
+        /// </summary>
+        public static TipoMovimentacao AjusteEntradaEstoque {
+            get { throw new System.NotSupportedException("TipoMovimentacao.AjusteEntradaEstoque"); }
+        }
     }
 }

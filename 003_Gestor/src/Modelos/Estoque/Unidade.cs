@@ -75,6 +75,22 @@ namespace Gestor.Modelos.Estoque
 			} catch(Exception ex) { ExceptionLogger.LogMethodException(ex, filtro); throw; }	
 		}
 		
+		/// <summary>
+		/// Todas as unidades de Listar, como lista (Produto.RetornarUnidadesCompra).
+		/// </summary>
+		public static List<Unidade> RetornarTodas()
+		{
+			return Listar().Cast<Unidade>().ToList();
+		}
+
+		/// <summary>
+		/// Quantidade convertida para esta unidade (MovimentacaoEstoque.GerarNFe); o código não diz o fator.
+		/// </summary>
+		public virtual decimal ConverterQuantidade(decimal quantidade)
+		{
+			throw new NotSupportedException("Unidade.ConverterQuantidade");
+		}
+
 		public static Unidade BuscarPorSigla(string sigla)
 		{
 			Unidade unidade = null;
