@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using FluentNHibernate.Cfg;
-using FluentNHibernate.Cfg.Db;
-using Gestor.Mapeamento.Mercos;
-using Gestor.Modelos.Mercos;
+using Gestor.Modelos;
+using Gestor.Modelos.Estoque;
 using MySql.Data.MySqlClient;
 using NHibernate.Tool.hbm2ddl;
 using Xunit;
@@ -15,19 +13,17 @@ namespace Tests
         private const string Servidor = "server=127.0.0.1;user id=root;password=010466;SslMode=none;";
 
         [Fact]
-        public void Session_factory_over_every_map_of_the_assembly_creates_the_schema_and_saves_and_reloads_an_entity()
+        public void SessionFactory_creates_the_schema_from_the_maps_and_saves_and_reloads_a_Produto_with_its_Unidade_and_Grupo()
         {
             using (var cx = new MySqlConnection(Servidor))
             {
                 cx.Open();
                 new MySqlCommand("DROP DATABASE IF EXISTS models_test; CREATE DATABASE models_test", cx).ExecuteNonQuery();
             }
-            // As SessionFactory.GetConfig does: MySQL and every Fluent map of the Gestor assembly.
-            var nh = Fluently.Configure()
-                .Database(MySQLConfiguration.Standard.ConnectionString(Servidor + "database=models_test;"))
-                .Mappings(m => m.FluentMappings.AddFromAssemblyOf<ProdutoMercosMap>())
-                .BuildConfiguration();
-            // Maps that name another database (Schema("esquadrias") ...) need it to exist, as on an installed server.
+            Gestor.SessionFactory.Servidor = "127.0.0.1";
+            Gestor.SessionFactory.BancoDados = "models_test";
+            // As on an installed server, the databases other maps name (Schema("esquadrias") ...) exist.
+            var nh = Gestor.SessionFactory.GetConfig().BuildConfiguration();
             using (var cx = new MySqlConnection(Servidor))
             {
                 cx.Open();
@@ -36,20 +32,22 @@ namespace Tests
             }
             new SchemaExport(nh).Create(false, true);
 
-            using (var factory = nh.BuildSessionFactory())
+            object id;
+            using (var sessao = Gestor.SessionFactory.OpenSession())
             {
-                object id;
-                using (var sessao = factory.OpenSession())
-                {
-                    id = sessao.Save(new ProdutoMercos { Codigo = "P1", Nome = "Parafuso", UltimaAlteracao = new DateTime(2024, 1, 2) });
-                    sessao.Flush();
-                }
-                using (var sessao = factory.OpenSession())
-                {
-                    var produto = sessao.Get<ProdutoMercos>(id);
-                    Assert.Equal("Parafuso", produto.Nome);
-                    Assert.Equal(new DateTime(2024, 1, 2), produto.UltimaAlteracao);
-                }
+                var unidade = new Unidade { Sigla = "UN", Descricao = "Unidade" };
+                var grupo = new GrupoProduto { Descricao = "Ferragens" };
+                sessao.Save(unidade);
+                sessao.Save(grupo);
+                id = sessao.Save(new Produto { Descricao = "Parafuso", Unidade = unidade, Grupo = grupo });
+                sessao.Flush();
+            }
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                var produto = sessao.Get<Produto>(id);
+                Assert.Equal("Parafuso", produto.Descricao);
+                Assert.Equal("UN", produto.Unidade.Sigla);
+                Assert.Equal("Ferragens", produto.Grupo.Descricao);
             }
         }
     }

@@ -252,7 +252,7 @@ namespace Gestor
             // Makes HQL literals true/false map to 1/0 and yes/no map to 'Y'/'N'.
             Configuration nhConfig = cfg.BuildConfiguration().SetProperty("query.substitutions", "true 1, false 0, yes 'Y', no 'N'");
             // Every Fluent map in the assembly that holds CorrentistaMap is registered.
-            cfg.Mappings(m => m.FluentMappings.AddFromAssemblyOf<Gestor.Mapeamento.CorrentistaMap>());
+            cfg.Mappings(m => m.UsePersistenceModel(new ModeloPersistencia()).FluentMappings.AddFromAssemblyOf<Gestor.Mapeamento.CorrentistaMap>());
 
             return cfg;
         }

@@ -81,7 +81,7 @@ namespace Singletons
 
     internal static partial class MarkerSlot035
     {
-        public static void WithColumnName(global::FluentNHibernate.Mapping.PropertyPart a0, string a1) => throw Oculto.Chamada("MarkerSlot035.WithColumnName");
+        public static void WithColumnName(global::FluentNHibernate.Mapping.PropertyPart a0, string a1) => a0.Column(a1);
     }
 
     internal static partial class MarkerSlot043

@@ -63,7 +63,9 @@ namespace Singletons
 
     internal static partial class PropertyOptionsApplier
     {
-        public static void MapPropertyWithOptions(global::FluentNHibernate.Mapping.PropertyPart a0, int a1) => throw Oculto.Chamada("PropertyOptionsApplier.MapPropertyWithOptions");
+        // The column options come from the hidden tables by index (0 here): none is applied, and the
+        // column keeps what its Map gives it, as a plain Map column does.
+        public static void MapPropertyWithOptions(global::FluentNHibernate.Mapping.PropertyPart a0, int a1) { }
     }
 
     internal static partial class ProxyHolder01

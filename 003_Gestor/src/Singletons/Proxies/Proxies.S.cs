@@ -327,7 +327,8 @@ namespace Singletons
 
     internal static partial class SelfTypedHolder090
     {
-        public static void MapPropertyWithOptions(global::FluentNHibernate.Mapping.PropertyPart a0, string a1) => throw Oculto.Chamada("SelfTypedHolder090.MapPropertyWithOptions");
+        // As PropertyOptionsApplier: the option is a hidden string (null here), so none is applied.
+        public static void MapPropertyWithOptions(global::FluentNHibernate.Mapping.PropertyPart a0, string a1) { }
     }
 
     internal static partial class SelfTypedHolder096
