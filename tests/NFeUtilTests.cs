@@ -1,0 +1,27 @@
+using Gestor;
+using Gestor.Ferramentas;
+using Gestor.Modelos;
+using System.Runtime.Serialization;
+using Xunit;
+
+// The DocFiscalWorker path of CentralGestor: a note left "EmCancelamento" is looked up by key and, found
+// authorised, cancelled with the protocol of the look-up (NFeUtil over SuperNF and its native stand-in).
+public class NFeUtilTests
+{
+    [Fact]
+    public void NotaConsultadaAutorizadaECancelada()
+    {
+        // Configuracao's constructor sets its defaults through hidden calls; the settings used here are set below.
+        var configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
+        configuracao.UF = "PB"; configuracao.NFE_Ambiente = "2"; configuracao.CNPJ_CPF = "12.345.678/0001-99";
+        AppInfo.Configuracao = configuracao;
+        const string chave = "25261212345678000199550010000001231000012345";
+        var consulta = NFeUtil.ConsultarChaveAcessoNFe(chave);
+        Assert.Equal(100, consulta.cStat);
+
+        var nf = new NotaFiscal { ChaveAcesso = chave, Protocolo = consulta.nProt, JustificativaCancelamento = "CANCELAMENTO AUTOMATICO POR ERRO NA EMISSAO" };
+        var cancelamento = NFeUtil.CancelarNFe(nf);
+        Assert.Equal(135, cancelamento.cStat);
+        Assert.Contains(chave, cancelamento.XML);
+    }
+}
