@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 namespace Gestor.Classes
 {
     /// <summary>
@@ -41,6 +44,18 @@ namespace Gestor.Classes
         /// Coluna calculada pelo banco ([IsFunction]): lida, nunca gravada.
         /// </summary>
         public bool SomenteLeitura => IsFunction;
+        /// <summary>
+        /// A coluna, sob o nome que as montagens de SQL usam.
+        /// </summary>
+        public string Coluna => NomeColuna;
         #endregion
+
+        /// <summary>
+        /// Colunas do modelo na ordem em que as propriedades são declaradas, menos as ignoradas (ModeloExt.ObterMapeamento).
+        /// </summary>
+        public static IEnumerable<ColunaPropriedadeMap> ObterPropriedadesOrdenadas(Type tipo, params string[] camposIgnorados)
+        {
+            return tipo.ObterMapeamento(camposIgnorados);
+        }
     }
 }

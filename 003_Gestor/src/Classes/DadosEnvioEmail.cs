@@ -38,6 +38,18 @@ namespace Gestor.Classes
         /// When true the message body is sent as HTML instead of plain text.
         /// </summary>
         public bool IsHTML { get => _isHTML; set => _isHTML = value; }
+        /// <summary>
+        /// Endereço do serviço (plugin) que envia o e-mail.
+        /// </summary>
+        public string Url { get; set; }
+        /// <summary>
+        /// Corpo em HTML: a mensagem, marcada como HTML.
+        /// </summary>
+        public string MensagemEmailHTML { get => _mensagem; set { _mensagem = value; _isHTML = true; } }
+        /// <summary>
+        /// Envia sem abrir a mensagem para o usuário revisar.
+        /// </summary>
+        public bool EnviarDireto { get; set; }
         #endregion
     }
 }

@@ -65,5 +65,10 @@ namespace Gestor.Controllers.Sistema
         {
             SetValue(AppInfo.Configuracao.Empresa.Id, chave, valor);
         }
+
+        /// <summary>
+        /// Conta de e-mail do sistema que o plugin de e-mail usa; nada diz de onde vem (o plugin não pode ser tido).
+        /// </summary>
+        public static string EmailSistema => throw new System.NotSupportedException("SistemaController.EmailSistema");
     }
 }

@@ -1029,6 +1029,11 @@ namespace Gestor.Models.Fiscal
             return string.Join(string.Empty, retorno);
         }
 
+        /// <summary>
+        /// Tipo da nota (fatura, serviço ...); não é coluna da tabela.
+        /// </summary>
+        public TipoNotaFiscalEnum TipoNotaFiscal { get; set; }
+
     }
 
 }

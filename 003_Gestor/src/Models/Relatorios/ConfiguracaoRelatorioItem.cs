@@ -117,5 +117,15 @@ namespace Gestor.Models.Relatorios
             if (relatorio == null) { return null; }
             return relatorio.ToString();
         }
+
+        /// <summary>
+        /// Arquivo para onde o relatório vai quando o destino é Arquivo.
+        /// </summary>
+        public string NomeArquivo { get; set; }
+
+        /// <summary>
+        /// Avisa o usuário quando o relatório foi gerado.
+        /// </summary>
+        public bool MostrarMensagemSucesso { get; set; }
     }
 }
