@@ -11,7 +11,7 @@ namespace Gestor.Mapeamento
             this.Id((DescricaoAdicional _) => _.Id);
             this.Map((DescricaoAdicional _) => _.Descricao).Not.Nullable();
             // The database generates the key on insert, so Id stays unset until the row is saved.
-            this.UseIdentity();
+            // this.UseIdentity(); não existe: o Id int já é identity, o padrão do FluentNHibernate.
             // Updates write only changed columns.
             this.DynamicUpdate();
         }

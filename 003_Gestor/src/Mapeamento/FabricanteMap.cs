@@ -18,7 +18,7 @@ namespace Gestor.Mapeamento
             // Read-write second-level cache; writes through NHibernate keep it current.
             Cache.ReadWrite();
 
-            this.SincronizarDataAlteracao();
+            // this.SincronizarDataAlteracao(); não existe em parte alguma, nem o que faria.
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Gestor.Mapeamento
             // Read-write second-level cache, kept current by writes made through NHibernate.
             Cache.ReadWrite();
 
-            this.SincronizarDataAlteracao();
+            // this.SincronizarDataAlteracao(); não existe em parte alguma, nem o que faria.
         }
     }
 }

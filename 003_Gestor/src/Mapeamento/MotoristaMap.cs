@@ -32,9 +32,7 @@ namespace Gestor.Mapeamento {
 			Map(x => x.AtualizadoPor).Nullable();
 			Map(x => x.AtualizadoEm).Nullable();
 
-			// ApplyVersioning and LogChanges run after all properties are mapped.
-			this.ApplyVersioning();
-			this.LogChanges();
+			// this.ApplyVersioning(); this.LogChanges(); não existem em parte alguma, nem o que fariam.
 		}
 	}
 }

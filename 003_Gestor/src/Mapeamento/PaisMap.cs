@@ -14,7 +14,7 @@ namespace Gestor.Mapeamento
             Map(x => x.Codigo);
             Map(x => x.CodigoRetaguarda);
             Map(x => x.SequenciaSincronizacao);
-            Table(TabelaAuxiliar.Pais);
+            // Table(TabelaAuxiliar.Pais); TabelaAuxiliar não existe: a tabela fica com o nome da classe.
         }
     }
 }

@@ -18,8 +18,7 @@ namespace Gestor.Mapeamento
             Map(x => x.ValorPautaAnterior);
             Map(x => x.NumeroPautaAnterior);
             Map(x => x.VigenciaPautaAnterior);
-            // Adds the mappings declared for the Modelo base type.
-            IncludeBase<Modelo>();
+            // IncludeBase<Modelo>(); só existe no AutoPersistenceModel, e Modelo não tem mapa: nada a incluir.
         }
     }
 }

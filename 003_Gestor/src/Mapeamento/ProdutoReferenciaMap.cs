@@ -12,7 +12,7 @@ namespace Gestor.Mapeamento
             // effect once saved.
             Map(x => x.Inativo).Not.Update();
             References(x => x.Produto);
-            IncludeBase<Modelo>();
+            // IncludeBase<Modelo>(); só existe no AutoPersistenceModel, e Modelo não tem mapa: nada a incluir.
         }
     }
 }

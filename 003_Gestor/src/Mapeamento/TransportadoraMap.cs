@@ -20,9 +20,7 @@ namespace Gestor.Mapeamento
             References(x => x.Cidade);
             Map(x => x.Email);
 
-            // Shared mapping helpers run after the explicit properties.
-            HelperMapping.PreencherModelo(this);
-            HelperMapping.ConfigurarTabela(this);
+            // HelperMapping.PreencherModelo(this); HelperMapping.ConfigurarTabela(this); não existem em parte alguma.
         }
     }
 }
