@@ -35,7 +35,7 @@ namespace CentralGestor
         #endregion
 
         #region ACTIVE LOCK
-        private static Globals lockG = new SuperLockNet4.Globals();
+        private static SuperLockNet4.Globals lockG = new SuperLockNet4.Globals();
         private static _IActiveLock iLock = lockG.NewInstance();
 
         public static string CarregarParamStr(string nomeParam, string secao = "geral")

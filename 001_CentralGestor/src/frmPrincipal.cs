@@ -13,7 +13,8 @@ namespace CentralGestor
     /// numa thread de fundo e os workers por IniciarWorker, cada um conferindo as próprias configurações
     /// (central_config.ini, lista de conexões do Gestor), e mostra as linhas de log que geram. Os workers
     /// (BackupWorker, DocFiscalWorker, SincronizacaoWorker, LiberacaoWorker, IntegracaoMobileWorker,
-    /// MobileWorker, UpdateWorker) ainda estão no left-out: usam modelos do Gestor que não compilam.
+    /// MobileWorker, UpdateWorker) são criados e iniciados no Load; o IntegracaoMobileWorker só quando
+    /// existe o integracao_mobile.ini dele ao lado do executável.
     /// </summary>
     public class frmPrincipal : XtraForm
     {
@@ -41,6 +42,14 @@ namespace CentralGestor
         {
             // AguardarConexao não retorna: atende os comandos enquanto o processo viver.
             new Thread(servidorRemoto.AguardarConexao) { IsBackground = true }.Start();
+            IniciarWorker(() => new BackupWorker());
+            IniciarWorker(() => new DocFiscalWorker());
+            IniciarWorker(() => new SincronizacaoWorker());
+            IniciarWorker(() => new LiberacaoWorker());
+            IniciarWorker(() => new MobileWorker());
+            IniciarWorker(() => new UpdateWorker());
+            if (System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "integracao_mobile.ini")))
+                IniciarWorker(() => new IntegracaoMobileWorker());
             AtualizarLog();
             tmrLog.Start();
         }
