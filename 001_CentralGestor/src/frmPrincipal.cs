@@ -13,10 +13,11 @@ namespace CentralGestor
     /// numa thread de fundo e os workers por IniciarWorker, cada um conferindo as próprias configurações
     /// (central_config.ini, lista de conexões do Gestor), e mostra as linhas de log que geram. Os workers
     /// (BackupWorker, DocFiscalWorker, SincronizacaoWorker, LiberacaoWorker, IntegracaoMobileWorker,
-    /// MobileWorker, UpdateWorker) são criados e iniciados no Load; o IntegracaoMobileWorker só quando
-    /// existe o integracao_mobile.ini dele ao lado do executável.
+    /// MobileWorker, UpdateWorker) são criados e iniciados no Load por IniciarWorkers (frmPrincipal.Workers.cs,
+    /// que entra no build quando os workers compilam); o IntegracaoMobileWorker só quando existe o
+    /// integracao_mobile.ini dele ao lado do executável.
     /// </summary>
-    public class frmPrincipal : XtraForm
+    public partial class frmPrincipal : XtraForm
     {
         /// <summary>
         /// Util.ParamReiniciarApp liga antes de Application.Restart (reinício pedido pelas configurações).
@@ -42,14 +43,7 @@ namespace CentralGestor
         {
             // AguardarConexao não retorna: atende os comandos enquanto o processo viver.
             new Thread(servidorRemoto.AguardarConexao) { IsBackground = true }.Start();
-            IniciarWorker(() => new BackupWorker());
-            IniciarWorker(() => new DocFiscalWorker());
-            IniciarWorker(() => new SincronizacaoWorker());
-            IniciarWorker(() => new LiberacaoWorker());
-            IniciarWorker(() => new MobileWorker());
-            IniciarWorker(() => new UpdateWorker());
-            if (System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "integracao_mobile.ini")))
-                IniciarWorker(() => new IntegracaoMobileWorker());
+            IniciarWorkers();
             AtualizarLog();
             tmrLog.Start();
         }
@@ -71,6 +65,11 @@ namespace CentralGestor
                 lock (log) log.Add("Erro ao iniciar worker: " + ex.Message);
             }
         }
+
+        /// <summary>
+        /// Cria e inicia os workers (frmPrincipal.Workers.cs).
+        /// </summary>
+        partial void IniciarWorkers();
 
         private void AtualizarLog()
         {
