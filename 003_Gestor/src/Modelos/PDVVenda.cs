@@ -55,5 +55,69 @@ namespace Gestor.Modelos
         public virtual Correntista Operador { get; set; }
         public virtual IList<PDVVendaItem> Items { get; set; }
         public virtual IList<PDVVendaPag> Pagamentos { get; set; }
+
+        /// <summary>
+        /// Fatura a venda na retaguarda (CentralGestor SincronizacaoWorker): a venda vira um orçamento
+        /// faturado ligado a ela (PDV_Venda), com os itens não cancelados; a venda cancelada cancela esse
+        /// orçamento. Marca a venda como sincronizada na mesma transação; um erro desfaz tudo e sobe.
+        /// </summary>
+        public virtual void FaturarVenda()
+        {
+            var session = SessionFactory.OpenSession();
+            var trans = session.BeginTransaction();
+            try
+            {
+                Orcamento orcamento = session.QueryOver<Orcamento>().Where(o => o.PDV_Venda.Id == Id).Take(1).SingleOrDefault();
+                if (Status == StatusPDVVendaEnum.Cancelada)
+                {
+                    if (orcamento != null)
+                        orcamento.Status = StatusOrcamentoEnum.Cancelado;
+                    SincronizadoCancelamento = true;
+                }
+                else
+                {
+                    if (orcamento == null)
+                    {
+                        orcamento = new Orcamento();
+                        orcamento.PDV_Venda = this;
+                        orcamento.Cliente = Cliente;
+                        orcamento.Vendedor = Operador;
+                        orcamento.NomeCliente = ClienteNome;
+                        orcamento.CNPJ_CPF = ClienteCPF;
+                        orcamento.DataEmissao = Data;
+                        orcamento.Hora = Hora;
+                        orcamento.DataFaturamento = DateTime.Now;
+                        orcamento.Status = StatusOrcamentoEnum.Faturado;
+                        orcamento.TotalProdutos = ValorProdutos;
+                        orcamento.ValorBruto = ValorBruto;
+                        orcamento.ValorDesconto = ValorDesconto;
+                        orcamento.ValorAcrescimo = ValorAcrescimo;
+                        orcamento.ValorLiquido = ValorLiquido;
+                        orcamento.ValorTotal = ValorLiquido;
+                        orcamento.ValorPago = ValorPago;
+                        orcamento.NumeroDocumentoFiscal = NumeroNFCe.ToString();
+                        foreach (PDVVendaItem item in Items)
+                        {
+                            if (item.Cancelado) continue;
+                            orcamento.Items.Add(new OrcamentoItem { Orcamento = orcamento, Sequencia = item.Sequencia, Produto = item.Produto, Descricao = item.Descricao, Quantidade = item.Quantidade, ValorUnitario = item.ValorUnitario });
+                        }
+                    }
+                    Sincronizado = true;
+                }
+                if (orcamento != null)
+                    session.SaveOrUpdate(orcamento);
+                session.Merge(this);
+                trans.Commit();
+            }
+            catch
+            {
+                trans.Rollback();
+                throw;
+            }
+            finally
+            {
+                session.Close();
+            }
+        }
     }
 }
