@@ -151,53 +151,5 @@ namespace Gestor.Ferramentas
             }
             return tipo;
         }
-
-        /// <summary>
-        /// Serviço NF-e com o certificado, a senha, a UF e o ambiente da configuração (CentralGestor DocFiscalWorker).
-        /// </summary>
-        private static SuperNF.NFe RetornarServicoNFe()
-        {
-            var nfe = new SuperNF.NFe();
-            nfe.Certificado = AppInfo.Configuracao.NFE_CertificadoDigital;
-            nfe.CertificadoSenha = AppInfo.Configuracao.NFe_CertificadoSenha;
-            nfe.UFWebServices = AppInfo.Configuracao.UF;
-            int ambiente;
-            if (int.TryParse(AppInfo.Configuracao.NFE_Ambiente, out ambiente))
-                nfe.Ide.tpAmb = ambiente;
-            return nfe;
-        }
-
-        /// <summary>
-        /// Consulta a situação da chave de acesso na SEFAZ (cStat 217 = não existe, 100 = autorizada).
-        /// </summary>
-        public static SuperNF.Classes.NFeRetornoEvento ConsultarChaveAcessoNFe(string chaveAcesso)
-        {
-            return RetornarServicoNFe().ConsultarNF(chaveAcesso);
-        }
-
-        /// <summary>
-        /// Inutiliza a faixa de numeração do registro, no ano da data de inutilização.
-        /// </summary>
-        public static SuperNF.Classes.NFeRetornoEvento InutilizarNFe(Gestor.Modelos.NotaFiscalInutilizacao inutilizacao)
-        {
-            return RetornarServicoNFe().InutilizarNumeracao(AppInfo.Configuracao.CNPJ_CPF, inutilizacao.DataInutilizacao.Year.ToString(), inutilizacao.Serie.Serie, inutilizacao.Serie.Modelo, inutilizacao.NumeroInicial, inutilizacao.NumeroFinal, inutilizacao.Justificativa);
-        }
-
-        /// <summary>
-        /// Envia o evento de cancelamento da nota com o protocolo e a justificativa que ela tem.
-        /// </summary>
-        public static SuperNF.Classes.NFeRetornoEvento CancelarNFe(Gestor.Modelos.NotaFiscal notaFiscal)
-        {
-            return RetornarServicoNFe().CancelarNFe(notaFiscal.ChaveAcesso, AppInfo.Configuracao.CNPJ_CPF, System.DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz"), notaFiscal.JustificativaCancelamento, notaFiscal.Protocolo, notaFiscal.XML);
-        }
-
-        /// <summary>
-        /// Exporta os XML do mês/ano informado (do primeiro ao último dia) pela exportação do frmExportarXML.
-        /// </summary>
-        public static Gestor.Classes.RetornoExportarXML ExportarXML(int mes, int ano, Gestor.Enums.TipoExportarXMLEnum tipo, bool compactar, bool gerarRelatorio, string diretorio)
-        {
-            System.DateTime inicio = new System.DateTime(ano, mes, 1);
-            return Singletons.SingletonHolder0953.Export(inicio, inicio.AddMonths(1).AddDays(-1), tipo, compactar, gerarRelatorio, diretorio);
-        }
     }
 }
