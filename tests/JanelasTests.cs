@@ -1,0 +1,33 @@
+using System.Windows.Forms;
+using DevExpress.Mvvm.POCO;
+using Gestor.Enums;
+using Gestor.Models.Core;
+using Gestor.ViewModel.Core;
+using Xunit;
+
+namespace Tests
+{
+    public class JanelasTests
+    {
+        // ViewModelPadrao (the view model of the data screens): Inserir puts a new record of ModelType
+        // in the binding, titled "Novo registro", and moves to inclusion; Cancelar goes back to
+        // browsing.
+        [Fact]
+        public void Data_screen_view_model_inserts_a_new_record_and_cancel_goes_back_to_browsing()
+        {
+            var binding = new BindingSource();
+            var vm = ViewModelSource.Create<ViewModelPadrao>();
+            vm.Binding = binding;
+            vm.ModelType = typeof(ModeloBase);
+            vm.TituloPadrao = "Cadastro";
+
+            vm.Inserir();
+            Assert.Equal(SituacaoNavegadorEnum.incluindo, vm.Situacao);
+            Assert.Same(vm.Registro, binding.Current);
+            Assert.Equal("Cadastro - Novo registro", vm.TituloFormulario);
+
+            vm.Cancelar();
+            Assert.Equal(SituacaoNavegadorEnum.navegando, vm.Situacao);
+        }
+    }
+}
