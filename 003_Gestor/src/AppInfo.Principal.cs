@@ -39,9 +39,13 @@ namespace Gestor
             return avisos;
         }
 
+        /// <summary>
+        /// O arquivo do logotipo que a janela principal mostra, na pasta Logo da instalação (onde ficam os logotipos,
+        /// como os da NFS-e); a janela só o carrega quando ele existe.
+        /// </summary>
         public static string ObterCaminhoLogo()
         {
-            throw new NotSupportedException("AppInfo.ObterCaminhoLogo");
+            return Path.Combine(AppPath, "Logo", "Logo.png");
         }
 
         /// <summary>

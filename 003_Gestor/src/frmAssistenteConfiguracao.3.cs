@@ -28,42 +28,42 @@ namespace Gestor
                 {
                     configuration = new Configuracao();
                     ContaCorrente contaCorrente = new ContaCorrente();
-                    contaCorrente.gstrNome = "CAIXA 1";
+                    contaCorrente.NomeConta = "CAIXA 1";
                     object id = session.Save(contaCorrente);
                     Correntista gestorUsuario = new Correntista();
-                    gestorUsuario.gstrNome = "ADMINISTRADOR";
-                    gestorUsuario.gstrLogin = "ADMINISTRADOR";
-                    gestorUsuario.blnAdministrador = true;
+                    gestorUsuario.Nome = "ADMINISTRADOR";
+                    gestorUsuario.Usuario = "ADMINISTRADOR";
+                    gestorUsuario.Funcionario = true;
                     object id2 = session.Save(gestorUsuario);
-                    configuration.pckUsuario = gestorUsuario;
-                    configuration.pckContaCorrenteDinheiroCheque = contaCorrente;
+                    configuration.Correntista = gestorUsuario;
+                    configuration.ContaPadrao = contaCorrente;
                 }
-                configuration.gstrCNPJ = adminPasswordConfirmEdit.Text;
-                configuration.gstrNomeFantasia = adminPasswordEdit.Text;
-                configuration.gstrRazaoSocial = textDocumento.Text;
-                configuration.gstrInscricaoEstadual = textEditTelefone.Text;
-                configuration.gstrInscricaoMunicipal = textEditEndereco.Text;
-                configuration.gstrTelefone = comboBoxEditUf.Text;
-                configuration.gstrCEP = textBairro.Text;
-                configuration.gstrLogradouro = textComplemento.Text;
-                configuration.gstrNumero = textEditCidade.Text;
-                configuration.gstrIBPT = comboBoxEditTipo.Text;
-                configuration.gstrCidade = (Cidade)lookUpCidade.EditValue;
-                configuration.gstrEmail = textCep.Text;
+                configuration.CNPJ_CPF = adminPasswordConfirmEdit.Text;
+                configuration.NomeFantasia = adminPasswordEdit.Text;
+                configuration.RazaoSocial = textDocumento.Text;
+                configuration.IE_RG = textEditTelefone.Text;
+                configuration.InscricaoMunicipal = textEditEndereco.Text;
+                configuration.Telefone = comboBoxEditUf.Text;
+                configuration.CEP = textBairro.Text;
+                configuration.Logradouro = textComplemento.Text;
+                configuration.Numero = textEditCidade.Text;
+                configuration.VersaoIBPT = comboBoxEditTipo.Text;
+                configuration.Cidade = (Cidade)lookUpCidade.EditValue;
+                configuration.Email = textCep.Text;
                 // Enum.Parse throws when the text is not a member name of RamoAtividadeEnum. The
                 // catch below then rolls back the whole save, including the first-run account and
                 // administrator. A blank selection leaves the previous activity type untouched.
                 if (!String.IsNullOrEmpty(comboBoxEditSituacao.Text))
                 {
-                    configuration.intTipoRamoAtividade = (RamoAtividadeEnum)Enum.Parse(typeof(RamoAtividadeEnum), comboBoxEditSituacao.Text);
+                    configuration.RamoAtividade = (RamoAtividadeEnum)Enum.Parse(typeof(RamoAtividadeEnum), comboBoxEditSituacao.Text);
                 }
                 configuration.blnCriarSeriesNFCe = autoConfigCheck.Checked;
                 configuration.blnCriarUsuarioAdmin = checkNotaServicos.Checked;
                 configuration.gstrCaminhoCertificado = buttonCertificado.Text;
-                configuration.gstrNomeCertificado = certificateNameEdit.Text;
+                configuration.NFE_CertificadoDigital = certificateNameEdit.Text;
                 // The NFC-e password is copied from the configuration's default password value,
                 // not read from the form.
-                configuration.gstrSenhaNFCe = configuration.gstrSenhaPadrao;
+                configuration.NFe_CertificadoSenha = configuration.gstrSenhaPadrao;
                 configuration.gstrIPServidor = databaseNameEdit.Text;
                 configuration.gstrCodProdutorRuralMDFe = passwordEdit.Text;
                 session.Save(configuration);
@@ -75,8 +75,8 @@ namespace Gestor
                     if (QuantidadeDadosTabela<NotaFiscalSerie>("NotaFiscalSerie") == 0)
                     {
                         NotaFiscalSerie notaFiscalSerie = new NotaFiscalSerie();
-                        notaFiscalSerie.intNumeroSerie = "14250";
-                        notaFiscalSerie.intProximaNota = "32100";
+                        notaFiscalSerie.Serie = "14250";
+                        notaFiscalSerie.NumeroInicial = "32100";
                         notaFiscalSerie.stbImprimirDANFE = true;
                         object id3 = session.Save(notaFiscalSerie);
                     }
@@ -86,8 +86,8 @@ namespace Gestor
                     if (QuantidadeDadosTabela<NotaFiscalSerie>("NotaFiscalSerie") == 0)
                     {
                         NotaFiscalSerie notaFiscalSerie2 = new NotaFiscalSerie();
-                        notaFiscalSerie2.intNumeroSerie = "14415";
-                        notaFiscalSerie2.intProximaNota = "32100";
+                        notaFiscalSerie2.Serie = "14415";
+                        notaFiscalSerie2.NumeroInicial = "32100";
                         notaFiscalSerie2.stbImprimirDANFE = true;
                         object id4 = session.Save(notaFiscalSerie2);
                     }
@@ -109,7 +109,7 @@ namespace Gestor
         private void OnFormLoad(object sender, EventArgs e)
         {
             ArquivoINI arquivoINI = new ArquivoINI(Path.Combine(Application.StartupPath, "Config.ini"));
-            arquivoINI.Escrever("Banco", "Tipo", SessionFactory.TipoBanco.ToString());
+            arquivoINI.Gravar("Banco", "Tipo", SessionFactory.TipoBanco.ToString());
             string servidor;
             // A blank server field falls back to the server the current SessionFactory uses.
             if (!String.IsNullOrEmpty(firstTextEdit.Text))
@@ -120,15 +120,15 @@ namespace Gestor
             {
                 servidor = SessionFactory.Servidor;
             }
-            arquivoINI.Escrever("Banco", "Servidor", servidor);
+            arquivoINI.Gravar("Banco", "Servidor", servidor);
             // A blank port is written as 3306.
-            arquivoINI.Escrever("Banco", "Porta", String.IsNullOrEmpty(portEdit.Text) ? "3306" : portEdit.Text);
+            arquivoINI.Gravar("Banco", "Porta", String.IsNullOrEmpty(portEdit.Text) ? "3306" : portEdit.Text);
             // The skin is picked by the current page index. A null entry leaves Skin.ini
             // unchanged.
             SkinContainer skin = skins[currentPageIndex];
             if (skin != null)
             {
-                new ArquivoINI(Path.Combine(Application.StartupPath, "Skin.ini")).Escrever("Aparencia", "Skin", skin.SkinName);
+                new ArquivoINI(Path.Combine(Application.StartupPath, "Skin.ini")).Gravar("Aparencia", "Skin", skin.SkinName);
             }
             // Config.ini and Skin.ini are already written at this point. They stay written even if
             // this save fails.
@@ -143,7 +143,7 @@ namespace Gestor
                     // The cash account is named after the login. For example, login "VENDAS" gives
                     // "CAIXA VENDAS".
                     ContaCorrente contaCorrente = new ContaCorrente();
-                    contaCorrente.gstrNome = String.Format("CAIXA {0}", ownerEmailEdit.Text);
+                    contaCorrente.NomeConta = String.Format("CAIXA {0}", ownerEmailEdit.Text);
                     session.Save(contaCorrente);
                     // SetMaxResults(1) keeps UniqueResult from throwing when several groups share
                     // the name. If no group matches, the result is null and the user is saved
@@ -153,19 +153,19 @@ namespace Gestor
                         .SetMaxResults(1)
                         .UniqueResult<GrupoUsuario>();
                     Correntista usuario = new Correntista();
-                    usuario.gstrNome = ownerEmailEdit.Text;
-                    usuario.gstrLogin = ownerEmailEdit.Text;
-                    usuario.gstrNomeCompleto = ownerNameEdit.Text;
+                    usuario.Nome = ownerEmailEdit.Text;
+                    usuario.Usuario = ownerEmailEdit.Text;
+                    usuario.NomeFantasia = ownerNameEdit.Text;
                     // The password is stored only in the form returned by
                     // Criptografia.Criptografar, never as typed.
-                    usuario.gstrSenha = Criptografia.Criptografar(textUsuario.Text);
-                    usuario.pckGrupoUsuario = grupoUsuario;
+                    usuario.Senha = Criptografia.Criptografar(textUsuario.Text);
+                    usuario.GrupoUsuario = grupoUsuario;
                     object id = session.Save(usuario);
                     FuncionarioContaCorrente funcionarioContaCorrente = new FuncionarioContaCorrente();
-                    funcionarioContaCorrente.pckCorrentista = usuario;
-                    funcionarioContaCorrente.pckContaCorrente = contaCorrente;
+                    funcionarioContaCorrente.Funcionario = usuario;
+                    funcionarioContaCorrente.ContaCorrente = contaCorrente;
                     // This marks the new account as the user's default cash account.
-                    funcionarioContaCorrente.blnPadrao = true;
+                    funcionarioContaCorrente.Padrao = true;
                     object id2 = session.Save(funcionarioContaCorrente);
                     iTransaction.Commit();
                 }
@@ -187,8 +187,8 @@ namespace Gestor
             // items a second time.
             object[] array = Cidade.ListaUF;
             items.AddRange(array);
-            textCep.Mask(TipoMascaraEnum.EMAIL);
-            textDocumento.Mask(TipoMascaraEnum.EMAIL);
+            textCep.Properties.AplicarMascara(TipoMascaraEnum.EMAIL);
+            textDocumento.Properties.AplicarMascara(TipoMascaraEnum.EMAIL);
         }
     }
 }

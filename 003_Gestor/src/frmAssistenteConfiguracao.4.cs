@@ -216,7 +216,7 @@ namespace Gestor
                             {
                                 FuncoesGlobais.AtualizarAguarde("");
                                 File.Copy(arquivoConfiguracaoModelo, arquivoConfiguracao);
-                                new IniFile(arquivoConfiguracao).Write("", "", "");
+                                new IniFile(arquivoConfiguracao).WriteString("", "", "");
                             }
                         }
 

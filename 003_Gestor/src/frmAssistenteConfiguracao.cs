@@ -143,7 +143,7 @@ namespace Gestor
                 SessionFactory.TipoBanco = (TipoBancoEnum)IntConstants.GetIndex(89468);
                 // The server, port and database type must all be set on SessionFactory before
                 // Create, since Create is called with no arguments.
-                SessionFactory.Create();
+                SessionFactory.ResetSessionFactory(); SessionFactory.GetFactory();
                 Funcoes.Geral.AbortarFluxoSemMensagemDeErro = IntConstants.GetIndex(89472) != 0;
                 statusLabel.Text = StringTable.GetString(157410);
                 statusLabel.ForeColor = SlotHolder091.Get();
@@ -166,7 +166,7 @@ namespace Gestor
 
                         // If the database cannot be created, the method returns with the failure
                         // status and the session left unset, so moving forward stays blocked.
-                        if (!BancoDados.CriarBanco(""))
+                        if (!UtilSQL.CriaSchema(SessionFactory.BancoDados))
                         {
                             statusLabel.Text = StringTable.GetString(157525);
                             statusLabel.ForeColor = SingletonHolder07824.Get();
@@ -176,7 +176,7 @@ namespace Gestor
                         // reopened with the same steps as the normal path. An exception thrown
                         // here is not caught by this method.
                         SingletonHolder802.Show(this, StringTable.GetString(157580));
-                        SessionFactory.Create();
+                        SessionFactory.ResetSessionFactory(); SessionFactory.GetFactory();
                         Funcoes.Geral.AbortarFluxoSemMensagemDeErro = IntConstants.GetIndex(89480) != 0;
                         statusLabel.Text = StringTable.GetString(157410);
                         statusLabel.ForeColor = SlotHolder091.Get();

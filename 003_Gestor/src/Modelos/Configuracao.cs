@@ -4001,5 +4001,16 @@ namespace Gestor.Modelos
 		/// O modelo da impressora Daruma (Utilitarios.InicializarImpressoraNF).
 		/// </summary>
 		public virtual string ModeloDaruma { get; set; }
+		/// <summary>
+		/// O que o assistente de configuração (frmAssistenteConfiguracao.SalvarConfiguracao) guarda além dos dados da empresa:
+		/// se cria as séries da NFC-e e o usuário administrador, o arquivo do certificado, a senha padrão, o servidor e o
+		/// código de produtor rural do MDF-e.
+		/// </summary>
+		public virtual bool blnCriarSeriesNFCe { get; set; }
+		public virtual bool blnCriarUsuarioAdmin { get; set; }
+		public virtual string gstrCaminhoCertificado { get; set; }
+		public virtual string gstrSenhaPadrao { get; set; }
+		public virtual string gstrIPServidor { get; set; }
+		public virtual string gstrCodProdutorRuralMDFe { get; set; }
 	}
 }

@@ -127,5 +127,10 @@ namespace Gestor.Modelos
       }
       return retorno;
     }
+
+    /// <summary>
+    /// Se a série imprime o DANFE (as séries que o assistente de configuração cria o marcam).
+    /// </summary>
+    public virtual bool stbImprimirDANFE { get; set; }
   }
 }
