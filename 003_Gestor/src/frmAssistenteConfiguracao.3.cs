@@ -33,9 +33,9 @@ namespace Gestor
                     Correntista gestorUsuario = new Correntista();
                     gestorUsuario.Nome = "ADMINISTRADOR";
                     gestorUsuario.Usuario = "ADMINISTRADOR";
-                    gestorUsuario.Funcionario = true;
+                    gestorUsuario.blnAdministrador = true;
                     object id2 = session.Save(gestorUsuario);
-                    configuration.Correntista = gestorUsuario;
+                    configuration.pckUsuario = gestorUsuario;
                     configuration.ContaPadrao = contaCorrente;
                 }
                 configuration.CNPJ_CPF = adminPasswordConfirmEdit.Text;

@@ -4004,8 +4004,9 @@ namespace Gestor.Modelos
 		/// <summary>
 		/// O que o assistente de configuração (frmAssistenteConfiguracao.SalvarConfiguracao) guarda além dos dados da empresa:
 		/// se cria as séries da NFC-e e o usuário administrador, o arquivo do certificado, a senha padrão, o servidor e o
-		/// código de produtor rural do MDF-e.
+		/// código de produtor rural do MDF-e; e o usuário administrador que ele cria.
 		/// </summary>
+		public virtual Correntista pckUsuario { get; set; }
 		public virtual bool blnCriarSeriesNFCe { get; set; }
 		public virtual bool blnCriarUsuarioAdmin { get; set; }
 		public virtual string gstrCaminhoCertificado { get; set; }

@@ -2429,5 +2429,9 @@ namespace Gestor.Modelos
         /// O login do funcionário é o seu Usuario.
         /// </summary>
         public virtual string Login { get { return Usuario; } }
+        /// <summary>
+        /// Se é o usuário administrador que o assistente de configuração cria.
+        /// </summary>
+        public virtual bool blnAdministrador { get; set; }
     }
 }
