@@ -4002,9 +4002,18 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual string ModeloDaruma { get; set; }
 		/// <summary>
+		/// Se a exclusão do produto confere as atribuições de comissão e roda sp_atualizar_combo_kit
+		/// (Produto.ExcluirRegistro). O código não diz a coluna: fica sem mapa, desligada.
+		/// </summary>
+		public virtual bool ComissaoKitProduto { get; set; }
+		/// <summary>
+		/// De onde o ajuste de estoque tira o CFOP dos itens da nota (MovimentacaoEstoque.GerarNFe), sem mapa.
+		/// </summary>
+		public virtual string OrigemCFOPAjusteEstoque { get; set; }
+		/// <summary>
 		/// O que o assistente de configuração (frmAssistenteConfiguracao.SalvarConfiguracao) guarda além dos dados da empresa:
-		/// se cria as séries da NFC-e e o usuário administrador, o arquivo do certificado, a senha padrão, o servidor e o
-		/// código de produtor rural do MDF-e; e o usuário administrador que ele cria.
+		/// o usuário administrador que ele cria, se cria as séries da NFC-e e o administrador, o arquivo do certificado, a
+		/// senha padrão, o servidor e o código de produtor rural do MDF-e; sem mapa (o código não diz as colunas).
 		/// </summary>
 		public virtual Correntista pckUsuario { get; set; }
 		public virtual bool blnCriarSeriesNFCe { get; set; }
