@@ -72,7 +72,7 @@ namespace Gestor
                     // The series is created only when the table is empty. If both boxes are
                     // checked, the second block adds its series only if this count still reads
                     // zero.
-                    if (QuantidadeDadosTabela<NotaFiscalSerie>("NotaFiscalSerie") == 0)
+                    if (QuantidadeDadosTabela<NotaFiscalSerie>() == 0)
                     {
                         NotaFiscalSerie notaFiscalSerie = new NotaFiscalSerie();
                         notaFiscalSerie.Serie = "14250";
@@ -83,7 +83,7 @@ namespace Gestor
                 }
                 if (checkNotaServicos.Checked)
                 {
-                    if (QuantidadeDadosTabela<NotaFiscalSerie>("NotaFiscalSerie") == 0)
+                    if (QuantidadeDadosTabela<NotaFiscalSerie>() == 0)
                     {
                         NotaFiscalSerie notaFiscalSerie2 = new NotaFiscalSerie();
                         notaFiscalSerie2.Serie = "14415";
