@@ -4010,5 +4010,17 @@ namespace Gestor.Modelos
 		/// De onde o ajuste de estoque tira o CFOP dos itens da nota (MovimentacaoEstoque.GerarNFe), sem mapa.
 		/// </summary>
 		public virtual string OrigemCFOPAjusteEstoque { get; set; }
+		/// <summary>
+		/// O que o assistente de configuração (frmAssistenteConfiguracao.SalvarConfiguracao) guarda além dos dados da empresa:
+		/// o usuário administrador que ele cria, se cria as séries da NFC-e e o administrador, o arquivo do certificado, a
+		/// senha padrão, o servidor e o código de produtor rural do MDF-e; sem mapa (o código não diz as colunas).
+		/// </summary>
+		public virtual Correntista pckUsuario { get; set; }
+		public virtual bool blnCriarSeriesNFCe { get; set; }
+		public virtual bool blnCriarUsuarioAdmin { get; set; }
+		public virtual string gstrCaminhoCertificado { get; set; }
+		public virtual string gstrSenhaPadrao { get; set; }
+		public virtual string gstrIPServidor { get; set; }
+		public virtual string gstrCodProdutorRuralMDFe { get; set; }
 	}
 }
