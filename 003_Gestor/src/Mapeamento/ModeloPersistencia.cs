@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using FluentNHibernate;
 using FluentNHibernate.MappingModel;
+using FluentNHibernate.MappingModel.Identity;
 
 namespace Gestor.Mapeamento
 {
@@ -8,6 +9,8 @@ namespace Gestor.Mapeamento
     /// Os mapas do assembly, como SessionFactory.GetConfig os registra. Onde o nome da tabela de um mapa é um valor
     /// oculto (StringTable, nulo aqui), a classe fica com a tabela que o FluentNHibernate lhe daria sem Table(): o nome da classe.
     /// Uma coluna de nome oculto (.Column(StringTable...)) fica com o nome da propriedade, como um Map sem nome.
+    /// O Id de um registro novo, que o NHibernate acharia construindo a classe (há construtores com chamadas ocultas),
+    /// é o padrão do tipo do Id.
     /// Um Schema(null) (NaturezaOperacaoMap) é o próprio banco da conexão, como Util.NomeBancoDeDados() dá aos outros mapas.
     /// </summary>
     public class ModeloPersistencia : PersistenceModel
@@ -22,6 +25,9 @@ namespace Gestor.Mapeamento
                         classe.Set(x => x.TableName, Layer.UserSupplied, "`" + classe.Type.Name + "`");
                     if (classe.IsSpecified("Schema") && classe.Schema == null)
                         classe.Set(x => x.Schema, Layer.UserSupplied, SessionFactory.BancoDados);
+                    var id = classe.Id as IdMapping;
+                    if (id != null && id.UnsavedValue == null)
+                        id.Set(x => x.UnsavedValue, Layer.UserSupplied, id.Type.GetUnderlyingSystemType().IsValueType ? "0" : "null");
                     foreach (var propriedade in classe.Properties)
                         foreach (var coluna in propriedade.Columns)
                             if (coluna.Name == null)
