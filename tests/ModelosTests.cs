@@ -18,17 +18,18 @@ namespace Tests
             using (var cx = new MySqlConnection(Servidor))
             {
                 cx.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS models_test; CREATE DATABASE models_test", cx).ExecuteNonQuery();
+                new MySqlCommand("DROP DATABASE IF EXISTS models_test; CREATE DATABASE models_test CHARACTER SET utf8", cx).ExecuteNonQuery();
             }
             Gestor.SessionFactory.Servidor = "127.0.0.1";
             Gestor.SessionFactory.BancoDados = "models_test";
-            // As on an installed server, the databases other maps name (Schema("esquadrias") ...) exist.
+            // As on an installed server, the databases other maps name (Schema("esquadrias") ...) exist; utf8 (3 bytes a
+            // character), as MySQL's before utf8mb4, keeps the widest tables (Configuracao) under the 65,535-byte row.
             var nh = Gestor.SessionFactory.GetConfig().BuildConfiguration();
             using (var cx = new MySqlConnection(Servidor))
             {
                 cx.Open();
                 foreach (var banco in nh.ClassMappings.Select(c => c.Table.Schema).Where(b => b != null).Distinct())
-                    new MySqlCommand("CREATE DATABASE IF NOT EXISTS `" + banco + "`", cx).ExecuteNonQuery();
+                    new MySqlCommand("CREATE DATABASE IF NOT EXISTS `" + banco + "` CHARACTER SET utf8", cx).ExecuteNonQuery();
             }
             new SchemaExport(nh).Create(false, true);
 
