@@ -18,7 +18,7 @@ namespace Tests
             using (var cx = new MySqlConnection(Servidor))
             {
                 cx.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS models_test; CREATE DATABASE models_test CHARACTER SET utf8", cx).ExecuteNonQuery();
+                new MySqlCommand("SET FOREIGN_KEY_CHECKS = 0; DROP DATABASE IF EXISTS models_test; CREATE DATABASE models_test CHARACTER SET utf8", cx).ExecuteNonQuery();
             }
             Gestor.SessionFactory.Servidor = "127.0.0.1";
             Gestor.SessionFactory.BancoDados = "models_test";
@@ -31,6 +31,9 @@ namespace Tests
                 foreach (var banco in nh.ClassMappings.Select(c => c.Table.Schema).Where(b => b != null).Distinct())
                     new MySqlCommand("CREATE DATABASE IF NOT EXISTS `" + banco + "` CHARACTER SET utf8", cx).ExecuteNonQuery();
             }
+            // The tables the maps leave to the installer (SchemaAction.None: GrupoProduto ...) are made here too.
+            foreach (var classe in nh.ClassMappings)
+                classe.Table.SchemaActions = NHibernate.Mapping.SchemaAction.All;
             new SchemaExport(nh).Create(false, true);
 
             object id;

@@ -11,7 +11,8 @@ namespace Gestor.Mapeamento
     /// Uma coluna de nome oculto (.Column(StringTable...)) fica com o nome da propriedade, como um Map sem nome.
     /// O Id de um registro novo, que o NHibernate acharia construindo a classe (há construtores com chamadas ocultas),
     /// é o padrão do tipo do Id.
-    /// Um Schema(null) (NaturezaOperacaoMap) é o próprio banco da conexão, como Util.NomeBancoDeDados() dá aos outros mapas.
+    /// Um Schema(null) (NaturezaOperacaoMap), ou nenhum, é o próprio banco da conexão, como Util.NomeBancoDeDados() dá aos outros
+    /// mapas; dito por nome, para que a chave estrangeira de uma tabela de outro banco (Schema("contacorrente")) o ache.
     /// </summary>
     public class ModeloPersistencia : PersistenceModel
     {
@@ -23,7 +24,7 @@ namespace Gestor.Mapeamento
                 {
                     if (classe.TableName == null)
                         classe.Set(x => x.TableName, Layer.UserSupplied, "`" + classe.Type.Name + "`");
-                    if (classe.IsSpecified("Schema") && classe.Schema == null)
+                    if (classe.Schema == null)
                         classe.Set(x => x.Schema, Layer.UserSupplied, SessionFactory.BancoDados);
                     var id = classe.Id as IdMapping;
                     if (id != null && id.UnsavedValue == null)
