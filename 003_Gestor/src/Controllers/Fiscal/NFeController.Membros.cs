@@ -34,6 +34,14 @@ namespace Gestor.Controllers.Fiscal
         {
             Atualizar(item, transacao);
         }
+
+        /// <summary>
+        /// Transmite a nota ao autorizador (o botão Transmitir da tela da nota): AutorizarNFe.
+        /// </summary>
+        public void Transmitir(NotaFiscal notaFiscal)
+        {
+            AutorizarNFe(notaFiscal);
+        }
     }
 
     public partial class FiscalController
