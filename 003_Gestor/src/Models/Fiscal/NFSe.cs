@@ -581,18 +581,18 @@ namespace Gestor.Models.Fiscal
                     // rely on TomadorClienteId matching the newly chosen person.
                     TomadorClienteId = value.Id;
 
-                    TomadorRazaoSocial = value.NomeCadastro;
-                    TomadorCnpjCpf = value.DocCnpjCpf;
+                    TomadorRazaoSocial = value.RazaoSocial;
+                    TomadorCnpjCpf = value.CNPJ_CPF;
                     TomadorLogradouro = value.Logradouro;
                     TomadorNumero = value.Numero;
                     TomadorComplemento = value.Complemento;
                     TomadorBairro = value.Bairro;
                     TomadorCidadeId = value.CidadeId;
-                    TomadorUf = value.Uf;
-                    TomadorCep = value.Cep;
+                    TomadorUf = value.UF;
+                    TomadorCep = value.CEP;
                     TomadorTelefone = value.Telefone;
-                    TomadorEmail = value.EmailPrincipal;
-                    TomadorTipoPessoa = value.TipoPessoa;
+                    TomadorEmail = value.Email;
+                    TomadorTipoPessoa = value.TipoPessoa.ToString();
                     // The country code is stored as text here. For example, a numeric code 1058
                     // becomes "1058", and the null branch clears this field to an empty string.
                     TomadorCodigoPais = value.CodigoPais.ToString();
@@ -856,5 +856,10 @@ namespace Gestor.Models.Fiscal
         {
             return $"NFS-e ID: {Id}";
         }
+
+        /// <summary>
+        /// Quando a nota foi cadastrada (o construtor a marca); não é coluna da tabela.
+        /// </summary>
+        public DateTime DataCadastro { get; set; }
     }
 }

@@ -366,5 +366,23 @@ namespace Gestor.Models.Pessoas
         /// Nome da pessoa, como as consultas o leem da coluna Nome (frmAutenticacaoSenha); não é gravado.
         /// </summary>
         public string Nome { get; set; }
+
+        /// <summary>
+        /// Carrega nesta instância as colunas da pessoa gravada com o id.
+        /// </summary>
+        public void SelectById(int id)
+        {
+            ModeloBase destino = this;
+            var controller = new Gestor.Controllers.Core.CRUDController();
+            controller.CloneProperties(controller.Get<Pessoa>(id), ref destino);
+        }
+
+        /// <summary>
+        /// Endereços da pessoa pelo nome: nada diz de onde vêm (a pessoa guarda o seu endereço nas próprias colunas).
+        /// </summary>
+        public void SelectEnderecos(string nome)
+        {
+            throw new NotSupportedException("Pessoa.SelectEnderecos");
+        }
     }
 }
