@@ -14,6 +14,16 @@ namespace Gestor
 {
     public static class CRUDExtensions
     {
+        /// <summary>
+        /// As consultas leem cada coluna na propriedade que a marca com [Column] (cidade_id -> CidadeId), senão na de mesmo nome.
+        /// </summary>
+        static CRUDExtensions()
+        {
+            SqlMapper.TypeMapProvider = tipo => new CustomPropertyTypeMap(tipo, (t, coluna) =>
+                t.GetProperties().FirstOrDefault(p => string.Equals(((System.ComponentModel.DataAnnotations.Schema.ColumnAttribute)Attribute.GetCustomAttribute(p, typeof(System.ComponentModel.DataAnnotations.Schema.ColumnAttribute)))?.Name, coluna, StringComparison.OrdinalIgnoreCase))
+                ?? t.GetProperties().FirstOrDefault(p => string.Equals(p.Name, coluna, StringComparison.OrdinalIgnoreCase)));
+        }
+
         #region Get
 
         public static T Get<T>(this IDbConnection conexao, int id)
@@ -104,9 +114,8 @@ namespace Gestor
             bool ignorarLog = false)
         {
             var instrucaoInsert = GerarInstrucaoInsert(registro, ignorarCampoId);
-            // The id comes from the first integer the statement returns; if it returns no row,
-            // FirstOrDefault gives 0 and the record gets id 0.
-            var idGerado = conexao.Query<int>(instrucaoInsert, registro, transacao, buffered: true)
+            // The id comes from LAST_INSERT_ID, run in the same batch on the same connection.
+            var idGerado = conexao.Query<int>(instrucaoInsert + "; SELECT LAST_INSERT_ID()", registro, transacao, buffered: true)
                 .FirstOrDefault();
 
             registro.DefinirId(idGerado);
