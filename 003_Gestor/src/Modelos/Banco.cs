@@ -39,5 +39,20 @@ namespace Gestor.Modelos
             // happens there, not here.
             return StaticHolder118.Invoke(this);
         }
+
+        /// <summary>
+        /// Compara o banco com um código numérico (1 = Banco do Brasil), como a remessa faz; um banco
+        /// nulo ou sem código não é igual a nenhum.
+        /// </summary>
+        public static bool operator ==(Banco banco, int codigo)
+        {
+            int numero;
+            return !ReferenceEquals(banco, null) && int.TryParse(banco.CodigoBanco.SomenteNumeros(), out numero) && numero == codigo;
+        }
+
+        public static bool operator !=(Banco banco, int codigo)
+        {
+            return !(banco == codigo);
+        }
     }
 }

@@ -1072,5 +1072,16 @@ namespace Gestor.Modelos
         public virtual string SacadoUf { get; set; }
         public virtual string NossoNumeroSemFormatacao { get; set; }
         public virtual string DigitoNossoNumero { get; set; }
+
+        /// <summary>
+        /// Para a remessa (BoletoUtil.GerarRemessaBancaria): o boleto se identifica pelo número do
+        /// documento e vale o ValorDocumento; desconto, juros e multa são os do título a receber
+        /// (nulos sem título).
+        /// </summary>
+        public virtual string Identificador { get { return NumeroDocumento; } }
+        public virtual decimal Valor { get { return ValorDocumento; } }
+        public virtual decimal? ValorDesconto { get { return Receber == null ? (decimal?)null : Receber.ValorDesconto; } }
+        public virtual decimal? ValorJuros { get { return Receber == null ? (decimal?)null : Receber.ValorJuros; } }
+        public virtual decimal? ValorMulta { get { return Receber == null ? (decimal?)null : Receber.ValorMulta; } }
     }
 }

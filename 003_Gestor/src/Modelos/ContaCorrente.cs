@@ -406,5 +406,16 @@ namespace Gestor.Modelos
 
         public virtual TipoEmissaoBoletoEnum TipoEmissao { get; set; }
         public virtual System.Collections.Generic.IList<Boleto> Boletos { get; set; } = new System.Collections.Generic.List<Boleto>();
+
+        /// <summary>
+        /// A empresa cedente da conta é a empresa da configuração; sem coluna no mapeamento.
+        /// </summary>
+        public virtual Empresa Empresa { get { return AppInfo.Configuracao == null ? null : AppInfo.Configuracao.Empresa; } }
+
+        /// <summary>
+        /// Tipo do cedente pelo documento da empresa: 0 (pessoa física) com CPF de 11 dígitos, 1 (jurídica)
+        /// nos demais casos.
+        /// </summary>
+        public virtual int TipoCliente { get { return Empresa != null && Empresa.CNPJ_CPF.SomenteNumeros().Length == 11 ? 0 : 1; } }
     }
 }

@@ -2429,5 +2429,13 @@ namespace Gestor.Modelos
         /// O login do funcionário é o seu Usuario.
         /// </summary>
         public virtual string Login { get { return Usuario; } }
+
+        /// <summary>
+        /// Identificação e endereço do correntista como o sacado do boleto os leva.
+        /// </summary>
+        public virtual string GetIdentificacao() { return CPF_CNPJ; }
+        public virtual string GetEnderecoLogradouro() { return Logradouro; }
+        public virtual string GetEnderecoMunicipioNome() { return Cidade == null ? null : Cidade.Nome; }
+        public virtual string GetEnderecoMunicipioUF() { return UF; }
     }
 }

@@ -117,5 +117,9 @@ namespace Gestor.Modelos {
 		/// A pasta onde os arquivos do MDF-e da empresa são salvos (frmMDFeNaoEncerrados).
 		/// </summary>
 		public virtual string PathMDFe { get; set; }
+
+		public virtual string GetCNPJ() {
+			return CNPJ_CPF;
+		}
 	}
 }

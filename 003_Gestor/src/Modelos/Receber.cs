@@ -637,6 +637,15 @@ namespace Gestor.Modelos
         public virtual decimal Tarifa { get; set; }
 
         /// <summary>
+        /// Nomes com que o boleto (BoletoUtil.GerarBoletoV2) e o orçamento lêem o título: o código é o
+        /// Id; emissão, vencimento e multa final são os campos do título.
+        /// </summary>
+        public virtual int Codigo { get { return Id; } }
+        public virtual DateTime Emissao { get { return DataEmissao; } set { DataEmissao = value; } }
+        public virtual DateTime? Vencimento { get { return DataVencimento; } set { DataVencimento = value; } }
+        public virtual decimal MultaFinal { get { return ValorMultaFinal; } }
+
+        /// <summary>
         /// Nada no código diz que campos do título preencher ao estornar uma baixa.
         /// </summary>
         public virtual void PreencherCamposReceber()

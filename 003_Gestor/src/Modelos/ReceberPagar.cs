@@ -626,10 +626,13 @@ namespace Gestor.Modelos {
         }
 
         /// <summary>
-        /// Nada no código diz o que ajustar nos documentos do título.
+        /// DocumentoOriginal guarda o documento com que o título foi salvo pela primeira vez;
+        /// enquanto estiver vazio, recebe o Documento atual.
         /// </summary>
         protected virtual void AjustarDocumentos() {
-            throw new NotSupportedException("ReceberPagar.AjustarDocumentos");
+            if (String.IsNullOrEmpty(DocumentoOriginal)) {
+                DocumentoOriginal = Documento;
+            }
         }
     }
 

@@ -28,7 +28,7 @@ namespace Gestor.Ferramentas
             boletos = new Boletos();
             foreach (Receber receber in listaReceber)
             {
-                boletos.Add(receber);
+                boletos.Add(GerarBoletoV2(receber));
             }
             // The bank, and so the file name and layout, come from the first slip; an empty list
             // throws here before any file is created.
@@ -111,11 +111,11 @@ namespace Gestor.Ferramentas
                         // Instruction titles carry no payer and a zero value; the instruction text
                         // goes in the service invoice number field.
                         var tituloBoleto = geracaoBoleto.Criar();
-                        tituloBoleto.CodigoInstrucao(instrucao.CodigoInstrucao());
+                        tituloBoleto.CodigoInstrucao(instrucao.CodigoInstrucao);
                         tituloBoleto.Cedente(contaCorrente.Empresa.GetCNPJ());
                         tituloBoleto.NumeroCarteira = contaCorrente.Carteira;
                         tituloBoleto.ValorTitulo(0m);
-                        tituloBoleto.NumeroNotaFiscalServico = instrucao.Instrucao;
+                        tituloBoleto.NumeroNotaFiscalServico = instrucao.ValorInstrucao;
                     }
                 }
                 geracaoBoleto.GerarRemessa(numeroRemessa);
@@ -155,7 +155,7 @@ namespace Gestor.Ferramentas
             }
             internal int ComputeReceberKey(Receber receber)
             {
-                return receber.ContaCorrenteId;
+                return receber.ContaBoletoId;
             }
         }
 
@@ -168,7 +168,7 @@ namespace Gestor.Ferramentas
             internal bool MatchesAccount(Receber receber)
             {
                 // Throws if Account is left null.
-                return receber.ContaCorrenteId == this.Account.Id;
+                return receber.ContaBoletoId == this.Account.Id;
             }
         }
 
@@ -177,6 +177,18 @@ namespace Gestor.Ferramentas
             public ContaCorrente Account;
             public AccountMatcher()
             {
+            }
+        }
+
+        private sealed partial class AccountMatcher
+        {
+            /// <summary>
+            /// Returns true when the slip's account differs from Account, so it holds for slips of
+            /// every other account.
+            /// </summary>
+            internal bool IsForAccount(Gestor.Modelos.Boleto boleto)
+            {
+                return boleto.ContaCorrente != Account;
             }
         }
     }

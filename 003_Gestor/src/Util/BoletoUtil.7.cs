@@ -16,18 +16,6 @@ namespace Gestor.Ferramentas
 {
     public static partial class BoletoUtil
     {
-        private sealed partial class AccountMatcher
-        {
-            /// <summary>
-            /// Returns true when the slip's account differs from Account, so it holds for slips of
-            /// every other account.
-            /// </summary>
-            internal bool IsForAccount(Gestor.Modelos.Boleto boleto)
-            {
-                return boleto.ContaCorrente != Account;
-            }
-        }
-
         private sealed class ReturnContext
         {
             public ContaCorrente Account;

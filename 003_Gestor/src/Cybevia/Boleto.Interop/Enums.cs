@@ -24,6 +24,12 @@ namespace Cybevia.Boleto.Interop.Enums
         Registrada,
         SemRegistro
     }
+
+    /// <summary>Banco do boleto pelo seu código.</summary>
+    public enum TipoBoleto
+    {
+        Bradesco = 237
+    }
 }
 
 // Namespace que o Gestor importa (NotaFiscal.13) sem usar os seus membros.
