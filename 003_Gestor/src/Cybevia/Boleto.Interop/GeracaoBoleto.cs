@@ -146,6 +146,9 @@ namespace Cybevia.Boleto.Interop
         /// <summary>Grava o arquivo de remessa dos títulos criados e devolve o seu caminho.</summary>
         public string GerarRemessa(int numeroRemessa)
         {
+            // Sem documento do cedente na geração, vale o que os títulos trazem (TituloBoletoRemessa.Cedente).
+            if (string.IsNullOrEmpty(CedenteCpfCnpj))
+                CedenteCpfCnpj = titulos.OfType<TituloBoleto>().Select(t => t.CedenteCpfCnpj).FirstOrDefault(c => !string.IsNullOrEmpty(c));
             var banco = BancoCedente();
             var boletos = new Boletos { Banco = banco };
             foreach (var titulo in titulos)

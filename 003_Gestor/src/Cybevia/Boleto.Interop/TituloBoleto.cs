@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using Cybevia.Boleto.Interop.Enums;
 using Cybevia.Boleto.Interop.Interfaces;
 
@@ -83,8 +84,18 @@ namespace Cybevia.Boleto.Interop
         public string ValorDesconto { get => Texto(Dados.ValorDesconto); set => Dados.ValorDesconto = Valor(value); }
         public string ValorJuroMora { get => Texto(Dados.JuroMora); set => Dados.JuroMora = Valor(value); }
 
-        /// <summary>Nome do sacado; chamado outra vez, guarda o último valor.</summary>
-        public void Sacado(string nome) { Dados.Sacado.Nome = nome; }
+        /// <summary>
+        /// Nome ou CPF/CNPJ do sacado: um texto só de 11 ou 14 dígitos (pontuação à parte) é o
+        /// documento, outro é o nome; chamado outra vez, guarda o último de cada.
+        /// </summary>
+        public void Sacado(string texto)
+        {
+            var digitos = (texto ?? "").Replace(".", "").Replace("-", "").Replace("/", "").Trim();
+            if ((digitos.Length == 11 || digitos.Length == 14) && digitos.All(char.IsDigit))
+                Dados.Sacado.CpfCnpj = digitos;
+            else
+                Dados.Sacado.Nome = texto;
+        }
         public void SacadoEndereco(string endereco) { ((SacadoBoleto)Dados.Sacado).Endereco = endereco; }
         public void SacadoCidade(string cidade) { ((SacadoBoleto)Dados.Sacado).Cidade = cidade; }
         public void SacadoUF(string uf) { ((SacadoBoleto)Dados.Sacado).UF = uf; }
