@@ -2429,12 +2429,10 @@ namespace Gestor.Modelos
         /// O login do funcionário é o seu Usuario.
         /// </summary>
         public virtual string Login { get { return Usuario; } }
-<<<<<<< HEAD
         /// <summary>
         /// Se é o usuário administrador que o assistente de configuração cria.
         /// </summary>
         public virtual bool blnAdministrador { get; set; }
-=======
 
         /// <summary>
         /// Identificação e endereço do correntista como o sacado do boleto os leva.
@@ -2443,6 +2441,5 @@ namespace Gestor.Modelos
         public virtual string GetEnderecoLogradouro() { return Logradouro; }
         public virtual string GetEnderecoMunicipioNome() { return Cidade == null ? null : Cidade.Nome; }
         public virtual string GetEnderecoMunicipioUF() { return UF; }
->>>>>>> c6
     }
 }
