@@ -2437,5 +2437,9 @@ namespace Gestor.Modelos
         public virtual string GetEnderecoLogradouro() { return Logradouro; }
         public virtual string GetEnderecoMunicipioNome() { return Cidade == null ? null : Cidade.Nome; }
         public virtual string GetEnderecoMunicipioUF() { return UF; }
+        /// <summary>
+        /// Se é o usuário administrador que o assistente de configuração cria.
+        /// </summary>
+        public virtual bool blnAdministrador { get; set; }
     }
 }
