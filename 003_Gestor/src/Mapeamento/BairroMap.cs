@@ -4,8 +4,7 @@ using Gestor.Modelos;
 namespace Gestor.Mapeamento
 {
     /// <summary>
-    /// O mapa que a classe não tem e que os mapas que a referenciam pedem: os campos gravados da classe, cada um na
-    /// coluna de mesmo nome.
+    /// O bairro que o Correntista referencia (não há mapa no primeiro commit): os campos gravados da classe.
     /// </summary>
     public class BairroMap : ClassMap<Bairro>
     {

@@ -2433,5 +2433,13 @@ namespace Gestor.Modelos
         /// Se é o usuário administrador que o assistente de configuração cria.
         /// </summary>
         public virtual bool blnAdministrador { get; set; }
+
+        /// <summary>
+        /// Identificação e endereço do correntista como o sacado do boleto os leva.
+        /// </summary>
+        public virtual string GetIdentificacao() { return CPF_CNPJ; }
+        public virtual string GetEnderecoLogradouro() { return Logradouro; }
+        public virtual string GetEnderecoMunicipioNome() { return Cidade == null ? null : Cidade.Nome; }
+        public virtual string GetEnderecoMunicipioUF() { return UF; }
     }
 }
