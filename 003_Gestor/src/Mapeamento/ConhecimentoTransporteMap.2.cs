@@ -5,7 +5,8 @@ namespace Gestor.Mapeamento
 {
     /// <summary>
     /// O mapa que a classe não tem e que os mapas que a referenciam pedem: os campos gravados da classe, cada um na
-    /// coluna de mesmo nome (as listas ListaDocumentos, Quantidades, Seguros, Componentes, Motoristas, Eventos, DocumentosAnteriores ficam sem mapa).
+    /// coluna de mesmo nome; as listas, pela referência que cada item guarda da classe, que a grava (inversas)
+    /// (Eventos não: sem mapa ou sem referência).
     /// </summary>
     public class ConhecimentoTransporteMap : ClassMap<ConhecimentoTransporte>
     {
@@ -81,6 +82,12 @@ namespace Gestor.Mapeamento
             Map(x => x.TomaICMSdEmi);
             Map(x => x.CteSubstituicaoCTeReferencia);
             Map(x => x.CteSubstituicaoIndicadorAlteracaoTomador);
+            HasMany(x => x.ListaDocumentos).KeyColumn("CTe_id").Inverse();
+            HasMany(x => x.Quantidades).KeyColumn("CTe_id").Inverse();
+            HasMany(x => x.Seguros).KeyColumn("CTe_id").Inverse();
+            HasMany(x => x.Componentes).KeyColumn("CTe_id").Inverse();
+            HasMany(x => x.Motoristas).KeyColumn("CTe_id").Inverse();
+            HasMany(x => x.DocumentosAnteriores).KeyColumn("CTe_id").Inverse();
         }
     }
 }

@@ -5,7 +5,8 @@ namespace Gestor.Mapeamento
 {
     /// <summary>
     /// O mapa que a classe não tem e que os mapas que a referenciam pedem: os campos gravados da classe, cada um na
-    /// coluna de mesmo nome (as listas Items, Faturas, DocumentosReferenciados, Reboques, Motoristas, Contadores, DocumentoRerenciadosExportacao ficam sem mapa).
+    /// coluna de mesmo nome; as listas, pela referência que cada item guarda da classe, que a grava (inversas)
+    /// (Reboques, Motoristas, Contadores não: sem mapa ou sem referência).
     /// </summary>
     public class NotaFiscalMap : ClassMap<NotaFiscal>
     {
@@ -117,6 +118,10 @@ namespace Gestor.Mapeamento
             Map(x => x.cStatCancelamento);
             Map(x => x.NaturezaOperacao);
             Map(x => x.CFOPPadraoItens);
+            HasMany(x => x.Items).Inverse();
+            HasMany(x => x.Faturas).Inverse();
+            HasMany(x => x.DocumentosReferenciados).Inverse();
+            HasMany(x => x.DocumentoRerenciadosExportacao).Inverse();
         }
     }
 }
