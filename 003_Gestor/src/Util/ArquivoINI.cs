@@ -43,10 +43,8 @@ namespace Gestor.Ferramentas
                 str = new StringBuilder(IntConstants.GetIndex(228272));
 
                 // The empty default makes a missing section or key come back as an empty string
-                // rather than null. Off Windows (no kernel32) the file is read by the program itself.
-                int stringSize = Environment.OSVersion.Platform == PlatformID.Win32NT
-                    ? GetPrivateProfileString(Secao, Chave, "", str, IntConstants.GetIndex(228276), path)
-                    : str.Append(RetornarValorDaChave(Secao, Chave)).Length;
+                // rather than null.
+                int stringSize = GetPrivateProfileString(Secao, Chave, "", str, IntConstants.GetIndex(228276), path);
 
                 return str.ToString();
             } catch (Exception err) { ExceptionLogger.LogExecuteException(err, this, Secao, Chave, str); throw; }
