@@ -14,8 +14,7 @@ namespace Gestor.Mapeamento
             // Aliquota are plain columns.
             References(x => x.Tributo);
 
-            HelperMapping.PreencherModelo(this);
-            HelperMapping.ConfigurarTabela(this);
+            // HelperMapping.PreencherModelo(this); HelperMapping.ConfigurarTabela(this); não existem em parte alguma.
         }
     }
 }

@@ -5,8 +5,7 @@ namespace Gestor.Mapeamento
 {
     /// <summary>
     /// O mapa que a classe não tem e que os mapas que a referenciam pedem: os campos gravados da classe, cada um na
-    /// coluna de mesmo nome; as listas, pela referência que cada item guarda da classe, que a grava (inversas)
-    /// (Aliquotas não: sem mapa ou sem referência).
+    /// coluna de mesmo nome; as listas, pela referência que cada item guarda da classe, que a grava (inversas).
     /// </summary>
     public class TributoMap : ClassMap<Tributo>
     {
@@ -34,6 +33,7 @@ namespace Gestor.Mapeamento
             Map(x => x.SubstituicaoTributaria);
             Map(x => x.ReducaoBC);
             Map(x => x.CodigoGeral);
+            HasMany(x => x.Aliquotas).Inverse();
             HasMany(x => x.RegrasTipoMovimentacao).KeyColumn("Tributo").Inverse();
         }
     }
