@@ -30,11 +30,13 @@ namespace Tests
                 cx.Open();
                 foreach (var banco in nh.ClassMappings.Select(c => c.Table.Schema).Where(b => b != null).Distinct())
                     new MySqlCommand("CREATE DATABASE IF NOT EXISTS `" + banco + "` CHARACTER SET utf8", cx).ExecuteNonQuery();
+                // The tables the maps leave to the installer (SchemaAction.None: GrupoProduto ...) are made here too,
+                // past the keys other databases' tables hold on them.
+                foreach (var classe in nh.ClassMappings)
+                    classe.Table.SchemaActions = NHibernate.Mapping.SchemaAction.All;
+                new MySqlCommand("SET FOREIGN_KEY_CHECKS = 0", cx).ExecuteNonQuery();
+                new SchemaExport(nh).Create(false, true, cx);
             }
-            // The tables the maps leave to the installer (SchemaAction.None: GrupoProduto ...) are made here too.
-            foreach (var classe in nh.ClassMappings)
-                classe.Table.SchemaActions = NHibernate.Mapping.SchemaAction.All;
-            new SchemaExport(nh).Create(false, true);
 
             object id;
             using (var sessao = Gestor.SessionFactory.OpenSession())
