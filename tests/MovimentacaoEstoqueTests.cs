@@ -1,14 +1,9 @@
 using Gestor;
 using Gestor.Modelos;
-using MySql.Data.MySqlClient;
-using NHibernate.Tool.hbm2ddl;
 using Xunit;
 
 namespace Tests
 {
-    // Pending: needs the model core in the build and every Fluent map buildable (NotaFiscalItemMap,
-    // ConhecimentoTransporteDocumentoMap, ManifestoEletronicoMap still call hidden proxies). Run with LD_LIBRARY_PATH
-    // at stubs/native/build (SessionFactory reads Config.txt through GetPrivateProfileString).
     public class MovimentacaoEstoqueTests
     {
         // A movement deleted from a search window, which loaded it in its own session and keeps that session
@@ -16,14 +11,7 @@ namespace Tests
         [Fact]
         public void Movement_loaded_in_another_open_session_is_deleted_with_its_items()
         {
-            using (var cx = new MySqlConnection("server=127.0.0.1;user id=root;password=010466;SslMode=none;"))
-            {
-                cx.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS c3_movest; CREATE DATABASE c3_movest", cx).ExecuteNonQuery();
-            }
-            SessionFactory.Servidor = "127.0.0.1";
-            SessionFactory.BancoDados = "c3_movest";
-            new SchemaExport(SessionFactory.GetConfig().BuildConfiguration()).Create(false, true);
+            BancoGestor.Criar();
 
             var movimentacao = new MovimentacaoEstoque();
             movimentacao.Items.Add(new MovimentacaoEstoqueItem { MovimentacaoEstoque = movimentacao, Quantidade = 2 });
@@ -38,7 +26,7 @@ namespace Tests
             using (var sessao = SessionFactory.OpenSession())
             {
                 Assert.Null(sessao.Get<MovimentacaoEstoque>(movimentacao.Id));
-                Assert.Equal(0, sessao.QueryOver<MovimentacaoEstoqueItem>().RowCount());
+                Assert.Equal(0, sessao.QueryOver<MovimentacaoEstoqueItem>().Where(i => i.MovimentacaoEstoque.Id == movimentacao.Id).RowCount());
             }
         }
     }

@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using System.Linq;
+using Gestor;
+using Gestor.Ferramentas;
+using Gestor.Modelos;
+using Xunit;
+
+namespace Tests
+{
+    public class BoletoTests
+    {
+        [Fact]
+        public void Boleto_e_remessa_de_um_titulo_a_receber_salvo()
+        {
+            BancoGestor.Criar();
+            AppInfo.Configuracao = new Configuracao { Empresa = new Empresa { RazaoSocial = "Empresa", CNPJ_CPF = "12345678000199" } };
+
+            var conta = new ContaCorrente { Banco = new Banco { CodigoBanco = "104", Descricao = "Caixa" }, Agencia = "1234", NumeroConta = "56789-0", Titular = "Empresa" };
+            var cliente = new Correntista { Nome = "Cliente", CPF_CNPJ = "12345678909" };
+            conta.Banco.Salvar();
+            conta.Salvar();
+            cliente.Salvar();
+            var receber = new Receber { Cliente = cliente, Documento = "10/1", ValorDocumento = 150m, ValorTotal = 150m, VencimentoInicial = DateTime.Today.AddDays(10) };
+            receber.Salvar();
+            Assert.Equal("10/1", receber.DocumentoOriginal);
+
+            var boleto = receber.GerarBoletoBancario(conta);
+            Assert.False(string.IsNullOrEmpty(boleto.LinhaDigitavel));
+
+            var dir = Path.Combine(Path.GetTempPath(), "c6_remessa");
+            Directory.CreateDirectory(dir);
+            BoletoUtil.GerarRemessaBancaria(conta, new[] { boleto }.ToList(), 1, dir);
+            var arquivo = Path.Combine(dir, "REM104000001.rem");
+            Assert.Contains(boleto.NumeroDocumento, File.ReadAllText(arquivo));
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Linq;
+using Gestor;
+using Gestor.Enums;
+using Gestor.Ferramentas;
+using Gestor.Modelos;
+using Xunit;
+
+namespace Tests
+{
+    public class PermissaoTests
+    {
+        [Fact]
+        public void Rotina_sem_permissao_do_grupo_do_usuario_e_recusada_e_a_linha_fica_gravada_sem_direitos()
+        {
+            BancoGestor.Criar();
+
+            var sessao = SessionFactory.GetSession();
+            var grupo = new GrupoUsuario { Descricao = "Caixas" };
+            sessao.Save(grupo);
+            var caixa = new Correntista { Usuario = "CAIXA", GrupoUsuario = grupo, Funcionario = true };
+            sessao.Save(caixa);
+            sessao.Flush();
+
+            Assert.False(PermissaoUtil.VerificarPermissao("frmOpcoes", TipoPermissaoEnum.Gravar, caixa));
+            var linha = sessao.QueryOver<GrupoUsuarioPermissao>().Where(p => p.Rotina == "frmOpcoes").SingleOrDefault();
+            Assert.Same(grupo, linha.Grupo);
+            Assert.False(linha.Incluir || linha.Alterar || linha.Excluir || linha.Acessar || linha.Liberar);
+        }
+    }
+}
