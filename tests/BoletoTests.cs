@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using Gestor;
 using Gestor.Ferramentas;
 using Gestor.Modelos;
@@ -14,7 +15,12 @@ namespace Tests
         public void Boleto_e_remessa_de_um_titulo_a_receber_salvo()
         {
             BancoGestor.Criar();
-            AppInfo.Configuracao = new Configuracao { Empresa = new Empresa { RazaoSocial = "Empresa", CNPJ_CPF = "12345678000199" } };
+            // the company in use (the login's); the constructors of both go through hidden calls
+            var empresa = (Empresa)FormatterServices.GetUninitializedObject(typeof(Empresa));
+            empresa.RazaoSocial = "Empresa";
+            empresa.CNPJ_CPF = "12345678000199";
+            AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
+            AppInfo.Configuracao.Empresa = empresa;
 
             var conta = new ContaCorrente { Banco = new Banco { CodigoBanco = "104", Descricao = "Caixa" }, Agencia = "1234", NumeroConta = "56789-0", Titular = "Empresa" };
             var cliente = new Correntista { Nome = "Cliente", CPF_CNPJ = "12345678909" };

@@ -14,15 +14,13 @@ namespace Tests
         {
             BancoGestor.Criar();
 
-            var sessao = SessionFactory.GetSession();
             var grupo = new GrupoUsuario { Descricao = "Caixas" };
-            sessao.Save(grupo);
+            grupo.Salvar();
             var caixa = new Correntista { Usuario = "CAIXA", GrupoUsuario = grupo, Funcionario = true };
-            sessao.Save(caixa);
-            sessao.Flush();
+            caixa.Salvar();
 
             Assert.False(PermissaoUtil.VerificarPermissao("frmOpcoes", TipoPermissaoEnum.Gravar, caixa));
-            var linha = sessao.QueryOver<GrupoUsuarioPermissao>().Where(p => p.Rotina == "frmOpcoes").SingleOrDefault();
+            var linha = SessionFactory.GetSession().QueryOver<GrupoUsuarioPermissao>().Where(p => p.Rotina == "frmOpcoes" && p.Grupo == grupo).SingleOrDefault();
             Assert.Same(grupo, linha.Grupo);
             Assert.False(linha.Incluir || linha.Alterar || linha.Excluir || linha.Acessar || linha.Liberar);
         }

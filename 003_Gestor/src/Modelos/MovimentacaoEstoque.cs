@@ -86,10 +86,9 @@ namespace Gestor.Modelos {
         /// </summary>
         public virtual bool ExcluirRegistro() {
             using (ISession sessao = NHibernateHelper.CriarSessao()) {
-                sessao.Refresh(this);
                 ITransaction transacao = sessao.BeginTransaction();
                 try {
-                    sessao.Delete(this);
+                    sessao.Delete(sessao.Get<MovimentacaoEstoque>(Id));
                     transacao.Commit();
                     return true;
                 }
