@@ -22,7 +22,7 @@ namespace Tests
             AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
             AppInfo.Configuracao.Empresa = empresa;
 
-            var conta = new ContaCorrente { Banco = new Banco { CodigoBanco = "104", Descricao = "Caixa" }, Agencia = "1234", NumeroConta = "56789-0", Titular = "Empresa" };
+            var conta = new ContaCorrente { Banco = new Banco { CodigoBanco = "104", Descricao = "Caixa" }, Agencia = "1234", NumeroConta = "56789-0", Titular = "Empresa", Instrucao1 = "", Instrucao2 = "" };
             var cliente = new Correntista { Nome = "Cliente", CPF_CNPJ = "12345678909" };
             conta.Banco.Salvar();
             conta.Salvar();
@@ -31,6 +31,9 @@ namespace Tests
             receber.Salvar();
             Assert.Equal("10/1", receber.DocumentoOriginal);
 
+            // The slip is saved in a session of its own (Conexao.GetInstance().OpenSession() opens a new one), which
+            // takes the records only once the program's session lets them go.
+            SessionFactory.GetSession().Clear();
             var boleto = receber.GerarBoletoBancario(conta);
             Assert.False(string.IsNullOrEmpty(boleto.LinhaDigitavel));
 

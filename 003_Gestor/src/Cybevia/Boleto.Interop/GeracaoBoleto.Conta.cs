@@ -40,7 +40,7 @@ namespace Cybevia.Boleto.Interop
             // Sem nosso número, o título usa o número do documento (a sequência da conta).
             titulo.NossoNumero = string.IsNullOrEmpty(boleto.NossoNumero) ? boleto.NumeroDocumento : boleto.NossoNumero;
             titulo.DataVencimento = boleto.DataVencimento;
-            titulo.ValorDocumento = boleto.ValorDocumento;
+            titulo.ValorDocumento = boleto.ValorDocumento != 0m || boleto.Receber == null ? boleto.ValorDocumento : boleto.Receber.ValorDocumento;
             titulo.InstrucoesCaixa = Boleto.Instrucao1;
             titulo.Sacado = new SacadoBoleto { Nome = boleto.SacadoNome, CpfCnpj = boleto.SacadoCNPJCPF, Endereco = boleto.SacadoEndereco };
             return RetornaBoleto(titulo);
