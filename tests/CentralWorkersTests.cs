@@ -3,8 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using CentralGestor.Workers;
-using MySql.Data.MySqlClient;
-using NHibernate.Tool.hbm2ddl;
 using Xunit;
 
 namespace Tests
@@ -17,22 +15,12 @@ namespace Tests
         [Fact]
         public void Mobile_integration_worker_pushes_the_changed_products_to_the_local_mobile_service()
         {
-            using (var cx = new MySqlConnection("server=127.0.0.1;user id=root;password=010466;SslMode=none;"))
+            BancoGestor.Criar();
+            using (var sessao = Gestor.SessionFactory.OpenSession())
             {
-                cx.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS c4_central_test; CREATE DATABASE c4_central_test", cx).ExecuteNonQuery();
-            }
-            Gestor.SessionFactory.Servidor = "127.0.0.1";
-            Gestor.SessionFactory.BancoDados = "c4_central_test";
-            var nh = Gestor.SessionFactory.GetConfig().BuildConfiguration();
-            using (var cx = new MySqlConnection("server=127.0.0.1;user id=root;password=010466;SslMode=none;"))
-            {
-                cx.Open();
-                foreach (var banco in nh.ClassMappings.Select(c => c.Table.Schema).Where(b => b != null).Distinct())
-                    new MySqlCommand("CREATE DATABASE IF NOT EXISTS `" + banco + "`", cx).ExecuteNonQuery();
-                new SchemaExport(nh).Create(false, true);
-                cx.ChangeDatabase("c4_central_test");
-                new MySqlCommand("INSERT INTO PRODUTOS (ID, GTIN, DESCRICAO, PVENDA, ID_RETAGUARDA) VALUES (7, '7891000100103', 'PARAFUSO SEXTAVADO', 1.25, 3)", cx).ExecuteNonQuery();
+                var cmd = sessao.Connection.CreateCommand();
+                cmd.CommandText = "INSERT INTO PRODUTOS (ID, GTIN, DESCRICAO, PVENDA, ID_RETAGUARDA) VALUES (7, '7891000100103', 'PARAFUSO SEXTAVADO', 1.25, 3)";
+                cmd.ExecuteNonQuery();
             }
 
             string dados = Path.Combine(Path.GetTempPath(), "c4_central_" + Guid.NewGuid().ToString("N"));
