@@ -11,6 +11,7 @@ namespace Tests
 {
     public class BoletoTests
     {
+        // A receivable saved in MariaDB gets its slip (Boleto2Net, Caixa) and the slip goes into the bank's remittance file.
         [Fact]
         public void Boleto_e_remessa_de_um_titulo_a_receber_salvo()
         {
@@ -37,7 +38,7 @@ namespace Tests
             var boleto = receber.GerarBoletoBancario(conta);
             Assert.False(string.IsNullOrEmpty(boleto.LinhaDigitavel));
 
-            var dir = Path.Combine(Path.GetTempPath(), "c6_remessa");
+            var dir = Path.Combine(Path.GetTempPath(), "c7_remessa");
             Directory.CreateDirectory(dir);
             BoletoUtil.GerarRemessaBancaria(conta, new[] { boleto }.ToList(), 1, dir);
             var arquivo = Path.Combine(dir, "REM104000001.rem");

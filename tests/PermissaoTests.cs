@@ -9,6 +9,8 @@ namespace Tests
 {
     public class PermissaoTests
     {
+        // An employee whose group has no row for a routine is refused, and the row is written with no rights, for the
+        // administrator to grant.
         [Fact]
         public void Rotina_sem_permissao_do_grupo_do_usuario_e_recusada_e_a_linha_fica_gravada_sem_direitos()
         {
