@@ -190,7 +190,11 @@ namespace Gestor
         public static NHibernate.ISession ObterAberta() { return SessionFactory.GetSession(); }
         public static IDbConnection ObterAbertaFiltrada() { return GetConexao(); }
         public static NHibernate.ISession AbrirSessao() { return SessionFactory.OpenSession(); }
-        public static NHibernate.ISessionFactory GetInstance() { return SessionFactory.GetFactory(); }
+        /// <summary>
+        /// A instância de conexão do programa: OpenSession dá a sessão do programa (Receber limpa e relê nela o registro).
+        /// </summary>
+        public static InstanciaConexao GetInstance() { return new InstanciaConexao(); }
+        public class InstanciaConexao { public NHibernate.ISession OpenSession() { return SessionFactory.GetSession(); } }
         public static string ObterStringConexao(bool incluirBanco) { return SessionFactory.RetornarConnectionString(incluirBanco); }
 
         public static IDbConnection GetConexao()
