@@ -58,8 +58,8 @@ namespace Gestor
                 // Adds the entered quantity to the current stock; a negative value lowers it. The
                 // product must be updated before base.Salvar() so the stock change goes out with
                 // the adjustment record.
-                Produto.Quantidade += Quantidade;
-                Sessao.ObterAtual().SaveOrUpdate(Produto);
+                Produto.Estoque += Quantidade;
+                Gestor.Sessao.ObterAtual().SaveOrUpdate(Produto);
                 base.Salvar();
                 return;
             }
@@ -73,7 +73,7 @@ namespace Gestor
         {
             try
             {
-                ISession session = Sessao.ObterAtual();
+                ISession session = Gestor.Sessao.ObterAtual();
                 IQueryOver<Modelos.Produto, Modelos.Produto> query = session.QueryOver<Modelos.Produto>();
                 // Fills the product picker with active products only, so inactive items cannot be
                 // adjusted from this window.
@@ -238,6 +238,17 @@ namespace Gestor
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Disparado quando a janela prepara um novo registro (Incluir).
+        /// </summary>
+        public event EventHandler New;
+
+        public override void Incluir()
+        {
+            base.Incluir();
+            New?.Invoke(this, EventArgs.Empty);
         }
     }
 }

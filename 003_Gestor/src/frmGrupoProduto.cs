@@ -200,5 +200,24 @@ namespace Gestor
         private LabelControl lblEditor4;
 
         #endregion
+
+        private void SetTitulo(string titulo)
+        {
+            this.Text = titulo;
+        }
+
+        /// <summary>
+        /// Textos de tela lidos pelo nome dos recursos do assembly (Properties/Resources.resx).
+        /// </summary>
+        private static class Resources
+        {
+            internal static class Resource
+            {
+                private static string Obter(string nome) { return Gestor.Properties.Resources.ResourceManager.GetString(nome); }
+                internal static string Inventario1 { get { return Obter("Inventario1"); } }
+                internal static string Descricao2 { get { return Obter("Descricao2"); } }
+                internal static string GrupoOuCategoriaDeProdutos { get { return Obter("GrupoOuCategoriaDeProdutos"); } }
+            }
+        }
     }
 }

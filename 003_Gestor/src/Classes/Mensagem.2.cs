@@ -24,6 +24,11 @@ namespace Gestor
         {
             return MessageBox.Show(mensagem, titulo, botoes, icone);
         }
+
+        public static DialogResult Exibir(string titulo, string mensagem, MessageBoxButtons botoes, MessageBoxIcon icone)
+        {
+            return ShowDialog(titulo, mensagem, botoes, icone);
+        }
     }
 
     public static class ErrorHelper

@@ -140,6 +140,7 @@ namespace Gestor
         public static ISession RepositorioGenerico() { return SessionFactory.GetSession(); }
         public static IQueryOver<T, T> QueryOver<T>() where T : class { return SessionFactory.GetSession().QueryOver<T>(); }
         public static ICriteria CreateCriteria<T>() where T : class { return SessionFactory.GetSession().CreateCriteria<T>(); }
+        public static ICriteria CreateCriteria(Type tipo, string alias) { return SessionFactory.GetSession().CreateCriteria(tipo, alias); }
     }
 
     public static class NHibernateDAO

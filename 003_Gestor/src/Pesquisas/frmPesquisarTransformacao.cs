@@ -124,5 +124,23 @@ namespace Gestor.Pesquisas
         }
 
         #endregion Métodos de Eventos
+
+        /// <summary>Parâmetros de pesquisa recebidos pelo construtor.</summary>
+        private object[] Parametros { get { return modelParams; } }
+
+        /// <summary>Alias da tabela pesquisada na consulta (o nome do modelo).</summary>
+        private string AliasTabela { get { return NomeTabela; } }
+
+        private void PesquisarPorFiltros()
+        {
+            Pesquisar();
+        }
+
+        /// <summary>
+        /// Modal ou não: quem abre a pesquisa decide (ShowDialog ou MDI); nada a ajustar na tela.
+        /// </summary>
+        private void ConfigurarModoModal(bool modal)
+        {
+        }
     }
 }
