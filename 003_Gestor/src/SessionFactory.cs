@@ -553,5 +553,19 @@ namespace Gestor
             DevExpress.UserSkins.BonusSkins.Register();
             DevExpress.Skins.SkinManager.EnableFormSkins();
         }
+
+        /// <summary>
+        /// Comando na conexão da sessão compartilhada, alistado na transação dela (quando há uma aberta),
+        /// para que o SQL escrito à mão grave junto com o resto da operação.
+        /// </summary>
+        public static MySqlCommand CreateCommandTransacao()
+        {
+            ISession sessao = GetSession();
+            MySqlCommand comando = (MySqlCommand)sessao.Connection.CreateCommand();
+            ITransaction transacao = sessao.GetCurrentTransaction();
+            if (transacao != null)
+                transacao.Enlist(comando);
+            return comando;
+        }
     }
 }

@@ -482,7 +482,7 @@ where tbcompostosubproduto.idproduto = @idproduto";
                 origem.ValorTotal = Convert.ToDecimal(resultado["ValorTotal"]);
                 origem.Custo  = Convert.ToDecimal(resultado["custo"]);
                 origem.IdProduto = Convert.ToInt32(resultado["IdProduto"]);
-                origem.ProdutoOrigem = Convert.ToBoolean(resultado["idprodutoorigem"]);
+                origem.ProdutoOrigemID = Convert.ToInt32(resultado["idprodutoorigem"]);
                 // A database NULL comes back as DBNull, not null, so it passes the null check and
                 // is handed to Convert.ToString.
                 origem.Lote = resultado["lote"] != null ? Convert.ToString(resultado["lote"])  : null;
@@ -884,6 +884,14 @@ where tbcompostosubproduto.idproduto = @idproduto";
 
                 throw erro;
             }
+        }
+
+        /// <summary>
+        /// Executa a ação mostrando a tela de espera com a mensagem (Aguarde).
+        /// </summary>
+        private static void Executar(string mensagem, Action acao)
+        {
+            Aguarde.Executar(null, acao, mensagem);
         }
     }
 }

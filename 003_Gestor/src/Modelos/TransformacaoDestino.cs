@@ -23,7 +23,7 @@ namespace Gestor.Modelos
                     // An ID of zero or less means no product is linked, so the getter returns null
                     // without touching the session.
                     if (this.ProdutoDestinoID > 0)
-                        _ProdutoDestino = Conexao.GetSessao().Get<Produto>(this.ProdutoDestinoID);
+                        _ProdutoDestino = SessionFactory.GetSession().Get<Produto>(this.ProdutoDestinoID);
                 }
                 return _ProdutoDestino;
             }
@@ -34,10 +34,10 @@ namespace Gestor.Modelos
                 _ProdutoDestino = value;
                 this.ProdutoDestinoID = _ProdutoDestino.Id;
                 this.ProdutoDestinoDescricao = _ProdutoDestino.Descricao;
-                this.ProdutoDestinoUnidade = _ProdutoDestino.Unidade.TipoUnidadeAbreviado;
+                this.ProdutoDestinoUnidade = _ProdutoDestino.Unidade.Sigla;
                 // The stock is copied once at assignment time, so later changes to the product's
                 // stock are not reflected here until the product is set again.
-                this.QtdeEstoqueAtualProduto = _ProdutoDestino.EstoqueAtual;
+                this.QtdeEstoqueAtualProduto = _ProdutoDestino.Estoque;
             }
         }
         public virtual decimal QtdeProgramada { get; set; }
@@ -51,7 +51,7 @@ namespace Gestor.Modelos
                 {
                     if (this.ProdutoDestino != null && this.ProdutoDestino.Unidade != null)
                     {
-                        return this.ProdutoDestino.Unidade.TipoUnidadeAbreviado;
+                        return this.ProdutoDestino.Unidade.Sigla;
                     }
                 }
                 return String.Empty;
@@ -111,17 +111,17 @@ namespace Gestor.Modelos
             MySqlCommand com = null;
             try
             {
-                com = Database.NovoIComando();
+                com = SessionFactory.CreateCommandTransacao();
                 com.CommandText = "INSERT INTO transformacaodestino (Transformacao, ProdutoDestinoID, QtdeProgramada , QtdeProduzida , QtdeEstoqueAtualProduto) " +
                                 "VALUES (@Transformacao, @ProdutoDestinoID, @QtdeProgramada , @QtdeProduzida , @QtdeEstoqueAtualProduto);";
 
-                com.Parameters.Add("@Transformacao", this.Transformacao == null ? null : (int?)this.Transformacao.Id);
+                com.Parameters.AddWithValue("@Transformacao", this.Transformacao == null ? null : (int?)this.Transformacao.Id);
                 // Reading ProdutoDestino here may load the product through the NHibernate session
                 // when only ProdutoDestinoID was set.
-                com.Parameters.Add("@ProdutoDestinoID", this.ProdutoDestino == null ? null : (int?)this.ProdutoDestino.Id);
-                com.Parameters.Add("@QtdeProgramada", this.QtdeProgramada);
-                com.Parameters.Add("@QtdeProduzida", this.QtdeProduzida);
-                com.Parameters.Add("@QtdeEstoqueAtualProduto", this.QtdeEstoqueAtualProduto);
+                com.Parameters.AddWithValue("@ProdutoDestinoID", this.ProdutoDestino == null ? null : (int?)this.ProdutoDestino.Id);
+                com.Parameters.AddWithValue("@QtdeProgramada", this.QtdeProgramada);
+                com.Parameters.AddWithValue("@QtdeProduzida", this.QtdeProduzida);
+                com.Parameters.AddWithValue("@QtdeEstoqueAtualProduto", this.QtdeEstoqueAtualProduto);
                 // Zero affected rows is the only failure signal checked; a row that did not change
                 // still counts as affected only if the server reports it so.
                 if (com.ExecuteNonQuery() == 0)
@@ -143,7 +143,7 @@ namespace Gestor.Modelos
             MySqlCommand com = null;
             try
             {
-                com = Database.NovoIComando();
+                com = SessionFactory.CreateCommandTransacao();
                 com.CommandText = "UPDATE transformacaodestino " +
                                 " SET Transformacao = @Transformacao, " +
                                 " ProdutoDestinoID = @ProdutoDestinoID, " +
@@ -152,16 +152,16 @@ namespace Gestor.Modelos
                                 " QtdeEstoqueAtualProduto = @QtdeEstoqueAtualProduto " +
                                 " WHERE ID = @ID;";
 
-                com.Parameters.Add("@ID", this.Id);
+                com.Parameters.AddWithValue("@ID", this.Id);
                 // Unlike Inserir, this dereferences Transformacao directly, so an existing record
                 // must always have its Transformacao set before saving.
-                com.Parameters.Add("@Transformacao", this.Transformacao.Id);
+                com.Parameters.AddWithValue("@Transformacao", this.Transformacao.Id);
                 // The update writes the cached ProdutoDestinoID rather than reading
                 // ProdutoDestino, so it does not trigger a lazy load from the session.
-                com.Parameters.Add("@ProdutoDestinoID", this.ProdutoDestinoID);
-                com.Parameters.Add("@QtdeProgramada", this.QtdeProgramada);
-                com.Parameters.Add("@QtdeProduzida", this.QtdeProduzida);
-                com.Parameters.Add("@QtdeEstoqueAtualProduto", this.QtdeEstoqueAtualProduto);
+                com.Parameters.AddWithValue("@ProdutoDestinoID", this.ProdutoDestinoID);
+                com.Parameters.AddWithValue("@QtdeProgramada", this.QtdeProgramada);
+                com.Parameters.AddWithValue("@QtdeProduzida", this.QtdeProduzida);
+                com.Parameters.AddWithValue("@QtdeEstoqueAtualProduto", this.QtdeEstoqueAtualProduto);
 
                 if (com.ExecuteNonQuery() == 0)
                     throw new Exception("Erro ao atualizar TransformacaoDestino");
@@ -187,14 +187,14 @@ namespace Gestor.Modelos
             try
             {
 
-                scm = Database.NovoIComando();
+                scm = SessionFactory.CreateCommandTransacao();
                 // The column aliases must match the names Fill reads; renaming either side breaks
                 // the mapping.
                 scm.CommandText = "SELECT *, P.Descricao AS ProdutoOrigemDescricao, UC.TipoUnidadeAbreviado AS ProdutoOrigemUnidade FROM transformacaoorigem AS TO1 " +
                     " INNER JOIN produto AS P ON P.ID = TO1.ProdutoOrigemID " +
                     " INNER JOIN tipounidade AS UC ON UC.ID = P.Unidade " +
                     " WHERE TransformacaoDestino = @ID";
-                scm.Parameters.Add("@ID", this.Id);
+                scm.Parameters.AddWithValue("@ID", this.Id);
                 dr = scm.ExecuteReader();
                 while (dr.Read())
                 {
@@ -213,6 +213,15 @@ namespace Gestor.Modelos
                     scm.Dispose();
             }
         }
+        #endregion
+
+        #region Campos lidos pela Transformacao
+        public virtual IList<TransformacaoOrigem> Origens { get { return OrigemTransformacao; } set { OrigemTransformacao = value; } }
+        public virtual decimal QuantidadeProgramada { get { return QtdeProgramada; } set { QtdeProgramada = value; } }
+        public virtual decimal QuantidadeProduzida { get { return QtdeProduzida; } set { QtdeProduzida = value; } }
+        public virtual int IdProduto { get { return ProdutoDestinoID; } set { ProdutoDestinoID = value; } }
+        public virtual string Produto { get; set; }
+        public virtual string Custo { get; set; }
         #endregion
     }
 }

@@ -31,7 +31,7 @@ namespace Gestor.Modelos
                 // While the ID is 0 the getter returns null on every call.
                 if (produtoorigem == null)
                     if (ProdutoOrigemID > 0)
-                        produtoorigem = Dao.getSession().Get<Produto>(ProdutoOrigemID);
+                        produtoorigem = SessionFactory.GetSession().Get<Produto>(ProdutoOrigemID);
 
                 return produtoorigem;
             }
@@ -147,7 +147,7 @@ namespace Gestor.Modelos
             {
                 // The command runs on the shared transaction from Dao, so this write commits or
                 // rolls back together with the rest of the transformation.
-                c = new MySqlCommand(Dao.getTransacaoSQL());
+                c = SessionFactory.CreateCommandTransacao();
 
                 c.CommandText = "INSERT INTO TransformacaoOrigem";
                 c.CommandText += " VALUES";
@@ -176,7 +176,7 @@ namespace Gestor.Modelos
 
                 // This stores the generated key so that a later SalvarDAO call on the same object
                 // goes to update() instead of inserting again.
-                ID = (int)c.LastInsertedId;
+                Id = (int)c.LastInsertedId;
             }
             finally
             {
@@ -195,7 +195,7 @@ namespace Gestor.Modelos
 
             try
             {
-                c = new MySqlCommand(Dao.getTransacaoSQL());
+                c = SessionFactory.CreateCommandTransacao();
 
                 c.CommandText = "INSERT INTO TransformacaoOrigem";
                 c.CommandText += " VALUES";
@@ -215,7 +215,7 @@ namespace Gestor.Modelos
                 c.CommandText += ", BaixarEstoque = @BaixarEstoque";
                 c.CommandText += ", QuantidadeReservado = @QuantidadeReservado";
 
-                c.Parameters.AddWithValue("@ID", ID);
+                c.Parameters.AddWithValue("@ID", Id);
                 // The stored ID field is used here, so saving an existing item never loads the
                 // product.
                 c.Parameters.AddWithValue("@ProdutoOrigem_ID", ProdutoOrigemID);
@@ -248,7 +248,7 @@ namespace Gestor.Modelos
         {
             // An ID of 0 marks an item that has not been saved yet. Any other value is upserted
             // under that key.
-            if (ID == 0)
+            if (Id == 0)
             {
                 insert();
                 return;
@@ -256,5 +256,24 @@ namespace Gestor.Modelos
 
             update();
         }
+
+        #region Campos lidos pela Transformacao e pelo TransformacaoDestino
+        public virtual decimal QuantidadeProgramada { get { return QtdeProgramada; } set { QtdeProgramada = value; } }
+        public virtual decimal QuantidadeUtilizada { get { return QtdeUtilizada; } set { QtdeUtilizada = value; } }
+        public virtual int IdProduto { get { return ProdutoOrigemID; } set { ProdutoOrigemID = value; } }
+        public virtual TransformacaoDestino Destino { get { return TransformacaoDestino; } set { TransformacaoDestino = value; } }
+        public virtual decimal Quantidade { get; set; }
+        public virtual decimal PerdaPrevista { get; set; }
+        public virtual decimal PerdaFinal { get; set; }
+        public virtual int Status { get; set; }
+        public virtual bool Processado { get; set; }
+        public virtual decimal QtdeEstoqueAtualProduto { get; set; }
+        public virtual decimal ValorTotal { get; set; }
+        public virtual decimal Custo { get; set; }
+        public virtual string Lote { get; set; }
+        public virtual decimal QtdDestino { get; set; }
+        public virtual int IdProdutoDestino { get; set; }
+        public virtual int InfAdicto { get; set; }
+        #endregion
     }
 }
