@@ -109,5 +109,13 @@ namespace Gestor
                 }
             }
         }
+
+        #region Nomes usados pelo frmEtiquetas
+        public string Nome { get { return Descricao; } }
+        public decimal QtdeEtiqueta { get { return Quantidade; } }
+        public void Edit(string nome) { Descricao = nome; }
+        public void AlteraQtd(decimal quantidade) { Quantidade = quantidade; }
+        public void SetProduto(Produto produto) { Produto = produto; }
+        #endregion
     }
 }

@@ -164,5 +164,23 @@ namespace Gestor.Forms.Etiqueta
         private DevExpress.XtraEditors.TextEdit txtQuantidade;
         private DevExpress.XtraEditors.SimpleButton btnOk;
         private DevExpress.XtraEditors.SimpleButton btnCancelar;
+
+        #region Chamadas do frmEtiquetas
+        public void CarregarTela(string nomeProduto) { this.NomeProduto = nomeProduto; }
+        public void AlterarQtd(decimal quantidade) { this.Quantidade = quantidade; }
+        public string RetornaDados() { return this.NomeProduto; }
+        public decimal RetornaQtd() { return this.Quantidade; }
+        #endregion
+    }
+}
+
+namespace Gestor.Forms.Etiqueta
+{
+    /// <summary>Avisos da tela de dados da etiqueta.</summary>
+    internal static class Mensagens
+    {
+        internal const string MensagemPreenchimentoInvalidoQuantidade = "Informe uma quantidade maior que zero.";
+        internal const string MensagemPreenchimentoInvalidoCaracteres = "Informe o nome do produto.";
+        internal const string TituloInformacao = "Informação";
     }
 }
