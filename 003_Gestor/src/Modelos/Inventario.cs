@@ -136,7 +136,7 @@ namespace Gestor.Modelos
                 // of that day.
                 inventario.DataFinal = dtFechamento.Date;
                 // The description text of the price type is stored, not the enum value.
-                inventario.TipoPreco = utilizarPrecoCusto ? Produto.TipoPrecoEnum.CUSTO_ENTRADA.ToDescription() : Produto.TipoPrecoEnum.VENDA.ToDescription();
+                inventario.TipoPreco = utilizarPrecoCusto ? Produto.TipoPrecoEnum.CUSTO_ENTRADA.GetDescription() : Produto.TipoPrecoEnum.VENDA.GetDescription();
                 inventario.ApenasMovimentacaoNFe = apenasMovimentacaoNFe;
                 inventario.InventarioEstoqueAtual = inventarioEstoqueAtual;
 
@@ -205,7 +205,7 @@ namespace Gestor.Modelos
                             // The original stock is added before the outgoing quantities are taken
                             // off, so the order of the additions and subtractions does not change
                             // the result.
-                            quantidade += produto.EstoqueOriginal;
+                            quantidade += produto.EstoqueInicial;
 
                             var quantidadeSaida = mesmoGrupoOrcamento.FutureValue<decimal>().Value;
 
@@ -227,14 +227,14 @@ namespace Gestor.Modelos
                             // Cost price is used only when it is requested and non-zero. Otherwise
                             // the sale price is used. For example, with cost 0 and sale price 12,
                             // a balance of 13 is valued at 156.
-                            var estoqueMedio = utilizarPrecoCusto && produto.PrecoCustoEntrada != decimal.Zero ? produto.PrecoCustoEntrada : produto.PrecoVenda;
+                            var estoqueMedio = utilizarPrecoCusto && produto.ValorCompra != decimal.Zero ? produto.ValorCompra : produto.ValorVenda;
 
                             var item = new InventarioItem();
                             item.Produto = produto;
                             item.Quantidade = quantidade;
-                            item.PrecoVenda = produto.PrecoVenda;
-                            item.PrecoCusto = produto.PrecoCusto;
-                            item.PrecoCustoEntrada = produto.PrecoCustoEntrada;
+                            item.PrecoVenda = produto.ValorVenda;
+                            item.PrecoCusto = produto.ValorCusto;
+                            item.PrecoCustoEntrada = produto.ValorCompra;
                             // A zero balance gives zero value and costs, whatever the prices are.
                             item.ValorEstoque = quantidade == decimal.Zero ? decimal.Zero : item.Quantidade * estoqueMedio;
                             item.Inventario = inventario;
@@ -259,14 +259,14 @@ namespace Gestor.Modelos
                             {
                                 // This uses the same price rule as the movement-based balance, so
                                 // both kinds of item are valued the same way.
-                                var estoqueMedio = utilizarPrecoCusto && produto.PrecoCustoEntrada != decimal.Zero ? produto.PrecoCustoEntrada : produto.PrecoVenda;
+                                var estoqueMedio = utilizarPrecoCusto && produto.ValorCompra != decimal.Zero ? produto.ValorCompra : produto.ValorVenda;
 
                                 var item = new InventarioItem();
                                 item.Produto = produto;
                                 item.Quantidade = produto.Estoque;
-                                item.PrecoVenda = produto.PrecoVenda;
-                                item.PrecoCusto = produto.PrecoCusto;
-                                item.PrecoCustoEntrada = produto.PrecoCustoEntrada;
+                                item.PrecoVenda = produto.ValorVenda;
+                                item.PrecoCusto = produto.ValorCusto;
+                                item.PrecoCustoEntrada = produto.ValorCompra;
                                 item.ValorEstoque = produto.Estoque == decimal.Zero ? decimal.Zero : produto.Estoque * estoqueMedio;
                                 item.Inventario = inventario;
                                 item.CustoSemICMSST = produto.Estoque == decimal.Zero ? decimal.Zero : item.PrecoCusto * produto.Estoque;

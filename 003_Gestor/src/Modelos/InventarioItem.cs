@@ -97,5 +97,15 @@ namespace Gestor.Modelos
             get { try { return cTotalCusto; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } }
             set { try { cTotalCusto = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } }
         }
+
+        #region Nomes usados por Inventario
+        public virtual decimal Quantidade { get { return SaldoEstoque; } set { SaldoEstoque = value; } }
+        public virtual decimal PrecoVenda { get { return ValorVenda; } set { ValorVenda = value; } }
+        public virtual decimal PrecoCusto { get { return ValorCusto; } set { ValorCusto = value; } }
+        public virtual decimal PrecoCustoEntrada { get { return ValorCompra; } set { ValorCompra = value; } }
+        public virtual decimal ValorEstoque { get { return ValorTotal; } set { ValorTotal = value; } }
+        public virtual decimal CustoSemICMSST { get { return TotalCusto; } set { TotalCusto = value; } }
+        public virtual decimal CustoComICMS { get { return TotalCompra; } set { TotalCompra = value; } }
+        #endregion
     }
 }

@@ -265,5 +265,14 @@ namespace Gestor.Modelos
             throw new NotSupportedException("Produto.ObterCSTCSOSN");
         }
         #endregion
+
+        /// <summary>
+        /// Preço pelo qual o inventário valoriza o estoque (Inventario.TipoPreco guarda a descrição).
+        /// </summary>
+        public enum TipoPrecoEnum
+        {
+            VENDA,
+            CUSTO_ENTRADA
+        }
     }
 }
