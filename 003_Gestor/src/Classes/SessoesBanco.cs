@@ -219,4 +219,10 @@ namespace Gestor.Modelos
         public static ISession ObterSessao() { return SessionFactory.GetSession(); }
         public static T Obter<T>(object id) { return ObterSessao().Get<T>(id); }
     }
+
+    public static class SessionUtil
+    {
+        /// <summary>Sessão nova, do chamador (a transação da compra não usa a sessão compartilhada).</summary>
+        public static ISession GetNewSessionStateless() { return SessionFactory.OpenSession(); }
+    }
 }

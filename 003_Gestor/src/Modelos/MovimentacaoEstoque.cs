@@ -108,5 +108,13 @@ namespace Gestor.Modelos {
         private NotaFiscal GerarDadosPadrao() {
             throw new NotSupportedException("MovimentacaoEstoque.GerarDadosPadrao");
         }
+
+        #region Campos gravados por PedidoCompra.GerarCompra
+        public virtual DateTime DataMovimentacao { get { return Data; } set { Data = value; } }
+        public virtual DateTime DataEntrada { get { return DataEntSaiNFe; } set { DataEntSaiNFe = value; } }
+        public virtual Correntista Usuario { get; set; }
+        public virtual string TextoCpfCnpj { get; set; }
+        public virtual Transportadora Transportadora { get; set; }
+        #endregion
     }
 }

@@ -308,5 +308,15 @@ namespace Gestor.Modelos
                 }
             }
         }
+
+        #region Campos gravados por PedidoCompra.GerarCompra
+        public virtual int Parcela { get { return NumeroParcela; } set { NumeroParcela = value; } }
+        public virtual decimal TotalParcelas { get { return QtdParcelas; } set { QtdParcelas = value; } }
+        public virtual decimal ValorParcela { get { return Valor; } set { Valor = value; } }
+        public virtual PlanoPagamento PlanoPagamentoVencimento { get; set; }
+        public virtual string Descricao { get; set; }
+        public virtual string Observacoes { get; set; }
+        public virtual string ChaveGeradorConta { get; set; }
+        #endregion
     }
 }

@@ -65,5 +65,13 @@ namespace Gestor.Modelos
         public virtual TipoMovimentacao TipoMovimentacao { get; set; }
         public virtual decimal ValorXML { get; set; }
         public virtual decimal QtdeEstoqueAtualProduto { get; set; }
+
+        #region Campos gravados por PedidoCompra.GerarCompra
+        public virtual decimal ValorUnitario { get { return ValorCompra; } set { ValorCompra = value; } }
+        public virtual decimal ValorAcrescimo { get; set; }
+        public virtual decimal PorcentagemDesconto { get; set; }
+        public virtual decimal PorcentagemAcrescimo { get; set; }
+        public virtual object TuplaLivroFiscal { get; set; }
+        #endregion
     }
 }

@@ -258,7 +258,7 @@ namespace Gestor.Modelos
                 ((mEstoqueItem.Quantidade * mEstoqueItem.ValorUnitario) - 0.009M) + 0.006M >= valorTotal)
             {
                 double calculo = ConverterUtil.ParaDouble(valorTotal) / ConverterUtil.ParaDouble(mEstoqueItem.Quantidade);
-                mEstoqueItem.ValorUnitario = calculo > mEstoqueItem.Produto.ValorCusto ? ConverterUtil.ParaDecimal(calculo, 2) : ConverterUtil.ParaDecimal(calculo, 6);
+                mEstoqueItem.ValorUnitario = calculo > (double)mEstoqueItem.Produto.ValorCusto ? ConverterUtil.ParaDecimal(calculo, 2) : ConverterUtil.ParaDecimal(calculo, 6);
             }
 
             mEstoqueItem.MovimentacaoEstoque = movimentacaoEstoque;

@@ -219,5 +219,16 @@ namespace Gestor.Modelos {
                 }
             }
         }
+
+        #region Campos lidos por PedidoCompra.GerarCompra
+        public virtual System.DateTime? Vencimento { get { return DataVencimento; } set { DataVencimento = value.GetValueOrDefault(); } }
+        public virtual int Parcela { get { return NumeroParcelas; } set { NumeroParcelas = value; } }
+        public virtual int TotalParcelas { get { return QuantidadeParcelas; } set { QuantidadeParcelas = value; } }
+        public virtual decimal ValorParcela { get { return Valor; } set { Valor = value; } }
+        public virtual PlanoPagamento PlanoPagamentoVencimento { get; set; }
+        public virtual string Descricao { get; set; }
+        public virtual string Observacoes { get; set; }
+        public virtual string ChaveGeradorConta { get; set; }
+        #endregion
     }
 }

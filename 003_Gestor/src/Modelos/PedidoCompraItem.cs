@@ -217,5 +217,14 @@ namespace Gestor.Modelos {
                 }
             }
         }
+
+        #region Campos lidos por PedidoCompra (RecalcularPedido, GerarCompra)
+        public virtual decimal ValorOriginal { get { return ValorUnitario; } set { ValorUnitario = value; } }
+        public virtual decimal ValorFrete { get; set; }
+        public virtual decimal ValorAcrescimo { get; set; }
+        public virtual decimal PorcentagemDesconto { get; set; }
+        public virtual decimal PorcentagemAcrescimo { get; set; }
+        public virtual object TuplaLivroFiscal { get; set; }
+        #endregion
     }
 }
