@@ -33,5 +33,23 @@ namespace Gestor
 
             this.GravarAjustesUsuario();
         }
+
+        /// <summary>
+        /// O tema vem do skin da aplicação (SessionFactory.ComponentesDevExpress liga os temas nas janelas);
+        /// a barra não pede nada além dele.
+        /// </summary>
+        private void CarregarTema(DevExpress.XtraBars.BarManager barra)
+        {
+        }
+
+        /// <summary>O sistema tem um só idioma: o texto do rótulo fica o do designer.</summary>
+        private void CarregaLocalizacao(Control controle)
+        {
+        }
+
+        private void GravarAjustesUsuario()
+        {
+            throw new System.NotSupportedException("frmInventario.GravarAjustesUsuario");
+        }
     }
 }
