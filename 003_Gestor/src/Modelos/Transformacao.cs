@@ -459,8 +459,8 @@ where tbcompostosubproduto.idproduto = @idproduto";
                 destino.QuantidadeProgramada = Convert.ToDecimal(resultado["QuantidadeProgramada"]);
                 destino.QuantidadeProduzida = Convert.ToDecimal(resultado["QuantidadeProduzida"]);
                 destino.IdProduto = Convert.ToInt32(resultado["ValorManual"]);
-                destino.Produto = Convert.ToString(resultado["IdProduto"]);
-                destino.Custo = Convert.ToString(resultado["custo"]);
+                destino.IdProduto = Convert.ToInt32(resultado["IdProduto"]);
+                destino.Custo = Convert.ToDecimal(resultado["custo"]);
                 destino.Transformacao = this;
 
                 return destino;

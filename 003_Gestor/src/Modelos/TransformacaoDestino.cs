@@ -220,8 +220,8 @@ namespace Gestor.Modelos
         public virtual decimal QuantidadeProgramada { get { return QtdeProgramada; } set { QtdeProgramada = value; } }
         public virtual decimal QuantidadeProduzida { get { return QtdeProduzida; } set { QtdeProduzida = value; } }
         public virtual int IdProduto { get { return ProdutoDestinoID; } set { ProdutoDestinoID = value; } }
-        public virtual string Produto { get; set; }
-        public virtual string Custo { get; set; }
+        public virtual Produto Produto { get { return ProdutoDestino; } set { ProdutoDestino = value; } }
+        public virtual decimal Custo { get; set; }
         #endregion
     }
 }
