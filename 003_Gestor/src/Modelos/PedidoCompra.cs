@@ -278,4 +278,22 @@ namespace Gestor.Modelos
 
         #endregion
     }
+
+    /// <summary>
+    /// O que o produto informa ao pedido de compra (fica com o pedido: o Produto não depende dele).
+    /// </summary>
+    public static class PedidoCompraProduto
+    {
+        /// <summary>
+        /// Quantidade deste produto pedida no pedido de compra (a que a entrada da compra lança no estoque).
+        /// </summary>
+        public static decimal GetQuantidadePendenteEntregaCompra(this Produto produto, PedidoCompra pedido)
+        {
+            decimal quantidade = 0;
+            foreach (PedidoCompraItem item in pedido.Itens)
+                if (item.Produto != null && item.Produto.Id == produto.Id)
+                    quantidade += item.Quantidade;
+            return quantidade;
+        }
+    }
 }

@@ -274,17 +274,5 @@ namespace Gestor.Modelos
             VENDA,
             CUSTO_ENTRADA
         }
-
-        /// <summary>
-        /// Quantidade deste produto pedida no pedido de compra (a que a entrada da compra lança no estoque).
-        /// </summary>
-        public virtual decimal GetQuantidadePendenteEntregaCompra(PedidoCompra pedido)
-        {
-            decimal quantidade = 0;
-            foreach (PedidoCompraItem item in pedido.Itens)
-                if (item.Produto != null && item.Produto.Id == this.Id)
-                    quantidade += item.Quantidade;
-            return quantidade;
-        }
     }
 }
