@@ -43,7 +43,7 @@ namespace Gestor
                 base.TravarDestravarCampos(travar);
                 // After the base lock or unlock, the whole form is enabled only when the access
                 // mask has bit 0x400 set, so this result overrides what the base applied.
-                Funcoes.SetEnabled(this, (base.Acesso & 0x400) != 0);
+                SingletonHolder01913.SetEnabled(this, (base.Acesso & 0x400) != 0);
             }
             catch (Exception exception)
             {

@@ -86,7 +86,7 @@ namespace Gestor {
 
             // Details tab shows only for account types 0 and 1; with no current record it is
             // hidden. The ternary yields an int that is then compared to zero.
-            tabPageDetails.PageVisible = (conta == null ? 0 : (int)conta.Tipo == 0 ? 1 : (int)conta.Tipo == 1 ? 1 : 0) != 0;
+            tabPageDetails.PageVisible = (conta == null ? 0 : (int)conta.TipoContaCorrente == 0 ? 1 : (int)conta.TipoContaCorrente == 1 ? 1 : 0) != 0;
 
             // Summary and History always follow the Details tab's visibility, so this must run
             // after the Details line.
@@ -94,12 +94,12 @@ namespace Gestor {
             tabPageHistory.PageVisible = tabPageDetails.PageVisible;
 
             // Notes tab is narrower than Details: only type 0 shows it.
-            tabPageNotes.PageVisible = (conta == null ? 0 : (int)conta.Tipo == 0 ? 1 : 0) != 0;
+            tabPageNotes.PageVisible = (conta == null ? 0 : (int)conta.TipoContaCorrente == 0 ? 1 : 0) != 0;
 
             // Unlike the tab lines, this dereferences the current record without a null check.
             // Types 2 and 4 get the short 495-pixel height; every other type gets 665. Width stays
             // 479 either way.
-            if ((int)conta.Tipo != 2 && (int)conta.Tipo != 4) {
+            if ((int)conta.TipoContaCorrente != 2 && (int)conta.TipoContaCorrente != 4) {
                 Size = new System.Drawing.Size(479, 665);
             }
             else {

@@ -48,8 +48,8 @@ namespace Gestor
             {
                 // UniqueResult throws if more than one voucher shares the code; that error and any
                 // timeout fall into the catch and are shown as a warning.
-                vale = GerenciadorBancoRemoto.RetornarSessaoAtual().CreateCriteria(typeof(ValeCredito)).
-                    Add(Expression.Eq("CODIGO", txtCodigo.Text)).SetTimeout(HelperTimeoutSql.ObterTimeoutBancoRemoto()).UniqueResult<ValeCredito>();
+                vale = Sessao.Obter().CreateCriteria(typeof(ValeCredito)).
+                    Add(Expression.Eq("CODIGO", txtCodigo.Text)).SetTimeout(60).UniqueResult<ValeCredito>();
                 if (vale == null)
                 {
                     throw new Exception("Dados não encontrados.");

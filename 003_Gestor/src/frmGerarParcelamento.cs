@@ -117,6 +117,14 @@ namespace Gestor
             titulosSource.DataSource = SessaoAtual.Instance.QueryOver<Titulo>().List<Titulo>();
         }
 
+        /// <summary>
+        /// Atualiza a grade da pesquisa com o que a fonte de dados dela tem no momento.
+        /// </summary>
+        private void PopulaGrid(SearchLookUpEdit lookup)
+        {
+            lookup.Properties.View.RefreshData();
+        }
+
         private void UpdateButtonState()
         {
             // An empty simulation means the button will generate a preview; otherwise it clears
@@ -177,12 +185,12 @@ namespace Gestor
                 while (item <= quantidade)
                 {
                     simulacoesIdentificator = new SimulacaoParcelamento();
-                    simulacoesIdentificator.Parcela = item;
+                    simulacoesIdentificator.NumeroParcela = item;
                     // The first installment always keeps the chosen date exactly, even in
                     // day-of-month mode.
                     if (item == 1)
                     {
-                        simulacoesIdentificator.Vencimento = dataPrimeiraParcelaEdit.DateTime;
+                        simulacoesIdentificator.DataVencimento = dataPrimeiraParcelaEdit.DateTime;
                     }
                     else if (paymentTypeCombo.SelectedIndex == 0)
                     {
@@ -196,7 +204,7 @@ namespace Gestor
                         int day2 = DateTime.DaysInMonth(dateTime2.Year, dateTime2.Month);
                         // The target day is clamped to the month's length. For example, qtd = 31
                         // falls on 30 April and on 28 or 29 February.
-                        simulacoesIdentificator.Vencimento = new DateTime(dateTime2.Year, dateTime2.Month, (qtd <= day2) ? qtd : day2);
+                        simulacoesIdentificator.DataVencimento = new DateTime(dateTime2.Year, dateTime2.Month, (qtd <= day2) ? qtd : day2);
                     }
                     else
                     {
@@ -204,7 +212,7 @@ namespace Gestor
                         dateTime = dataPrimeiraParcelaEdit.DateTime;
                         // Fixed-interval mode. With qtd = 15, installment 3 falls 30 days after
                         // the first. If qtd is 0, every installment shares the first date.
-                        item2.Vencimento = dateTime.AddDays((item - 1) * qtd);
+                        item2.DataVencimento = dateTime.AddDays((item - 1) * qtd);
                     }
                     simulacoesIdentificator.Valor = num;
                     simulacoes.Add(simulacoesIdentificator);

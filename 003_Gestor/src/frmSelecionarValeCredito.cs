@@ -28,6 +28,14 @@ namespace Gestor
             set { _valeCredito = value; }
         }
 
+        /// <summary>
+        /// Número do vale escolhido, ou null sem escolha.
+        /// </summary>
+        public string CodigoVale
+        {
+            get { return _valeCredito?.Numero; }
+        }
+
         public void Pesquisar()
         {
             ISession session = NHibernateHelper.OpenSession();

@@ -31,12 +31,12 @@ namespace Gestor.Modelos
 
         public static IEnumerable Listar(string filtro = "")
         {
-            return AppInfo.BancoDados().Query<ValeCredito>("SELECT * FROM integrado.Controle_Credito");
+            return DAO.GetConnection().Query<ValeCredito>("SELECT * FROM integrado.Controle_Credito");
         }
 
         public virtual void GerarNumero()
         {
-            var valesCredito = AppInfo.Sessao.QueryOver<ValeCredito>().List();
+            var valesCredito = AppInfo.Sessao().QueryOver<ValeCredito>().List();
             var numeroNovo = 0;
 
             if (valesCredito.Count() > 0)
@@ -56,7 +56,7 @@ namespace Gestor.Modelos
             ValeCredito valeCredito = new ValeCredito();
             valeCredito.Valor = valorCredito;
             valeCredito.Cliente = cliente;
-            valeCredito.DataCadastro = DateTime.Now;
+            valeCredito.CriadoEm = DateTime.Now;
             // The clerk is optional; without one Origem stays null.
             valeCredito.Origem = funcionario != null ? funcionario.Nome : null;
 

@@ -1026,5 +1026,14 @@ namespace Gestor.Padrao
             }
         }
         #endregion
+
+        /// <summary>
+        /// Máscara de acesso do usuário à janela. Nada no código a preenche, então nenhum bit vem
+        /// ligado e as janelas que a consultam ficam travadas.
+        /// </summary>
+        public virtual int Acesso
+        {
+            get { return 0; }
+        }
     }
 }

@@ -903,5 +903,16 @@ namespace Gestor.Padrao
         private DevExpress.XtraBars.BarSubItem         bscPesquisarSelecionar;
 
         #endregion
+
+        /// <summary>
+        /// Mostra ou esconde a marcação de todas as linhas no cabeçalho da grade de resultados; a
+        /// seleção múltipla continua como estava.
+        /// </summary>
+        protected void ExibirCheck(bool exibir)
+        {
+            var gv = this.Grid?.MainView as GridView;
+            if (gv != null)
+                gv.OptionsSelection.ShowCheckBoxSelectorInColumnHeader = exibir ? DefaultBoolean.True : DefaultBoolean.False;
+        }
     }
 }

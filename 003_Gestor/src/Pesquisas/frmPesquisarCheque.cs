@@ -67,7 +67,7 @@ namespace Gestor.Pesquisas
         public override IList CarregarRegistros()
         {
             //Carrega os registros da base de dados
-            ICriteria listaLojas = Conexao.Sessao.CreateCriteria<Cheque>();
+            ICriteria listaLojas = Conexao.ObterAberta().CreateCriteria<Cheque>();
             //caso alguma situação esteja marcada, filtra pelas situações escolhidas
             if (this.cbSituacoes.Properties.Items.GetCheckedValues().Count > 0)
             {
@@ -278,6 +278,16 @@ namespace Gestor.Pesquisas
             ((ISupportInitialize)this.grChequesPesquisar).EndInit();
             ((ISupportInitialize)this.gvChequesPesquisar).EndInit();
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Põe o foco no campo de pesquisa; com selecionar, marca o texto já digitado.
+        /// </summary>
+        private void FocarPesquisa(bool selecionar)
+        {
+            this.txtPesquisar.Focus();
+            if (selecionar)
+                this.txtPesquisar.SelectAll();
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Gestor.Pesquisas
                 var linha = gridResultados.GetRow(gridResultados.FocusedRowHandle) as Gestor.Modelos.ReceberPagar;
 
                 // Space flips the tick on the focused entry only.
-                UI.Marcar(linha, !linha.Marcado);
+                linha.Selecionar = !linha.Selecionar;
                 // Repaints so the changed tick shows without searching again.
                 gridResultados.RefreshData();
             }
@@ -150,7 +150,7 @@ namespace Gestor.Pesquisas
                         object obj = gridResultados.GetRow(rHandle);
                         if (obj is Gestor.Modelos.ReceberPagar)
                         {
-                            UI.Marcar(obj as Gestor.Modelos.ReceberPagar, allSelected);
+                            (obj as Gestor.Modelos.ReceberPagar).Selecionar = allSelected;
                         }
                     }
 
@@ -180,7 +180,7 @@ namespace Gestor.Pesquisas
         {
             // Obtém os registros selecionados
             Gestor.Modelos.ReceberPagar[] selecionados = ((System.Collections.IList)gridResultados.DataSource).OfType<Gestor.Modelos.ReceberPagar>()
-                .Where(receberPagar => receberPagar.Marcado)
+                .Where(receberPagar => receberPagar.Selecionar)
                 .ToArray();
                 
             // Stops before opening the dialog, so it never receives an empty list.

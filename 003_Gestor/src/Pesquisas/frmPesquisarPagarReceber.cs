@@ -142,7 +142,7 @@ namespace Gestor.Pesquisas
             {
                 // The error is reported through Controle and then rethrown, so the exception still
                 // reaches whoever raised the event.
-                Controle.TratarErros(ex, this, sender, e);
+                ex.TratarErro(this, sender, e);
                 throw;
             }
         }
@@ -169,7 +169,7 @@ namespace Gestor.Pesquisas
             {
                 // The error is reported and then rethrown; if Agrupar fails, RecarregarDados is
                 // skipped and the grid keeps its previous rows.
-                Controle.TratarErros(ex, this, sender, e);
+                ex.TratarErro(this, sender, e);
                 throw;
             }
         }
@@ -181,7 +181,7 @@ namespace Gestor.Pesquisas
             }
             catch (Exception ex)
             {
-                Controle.TratarErros(ex, this);
+                ex.TratarErro(this);
                 throw;
             }
         }
@@ -193,7 +193,7 @@ namespace Gestor.Pesquisas
                 var receberSelecionado = this.resultsGrid.DataSource as List<Receber>;
                 // Selection is read from the Selecao flag on the bound Receber items, not from the
                 // grid's selected rows. An empty list counts as nothing selected.
-                if (receberSelecionado.Where(r => r.Selecao == true).Count() == 0)
+                if (receberSelecionado.Where(r => r.Selecionar == true).Count() == 0)
                 {
                     DialogResult msgConfirmar = MessageBox.Show("Por favor, selecione 2 ou mais parcelas para que as mesmas sejam agrupadas.", "Parcelas", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     // Returning here leaves the data unchanged whenever no item is flagged.
@@ -202,7 +202,7 @@ namespace Gestor.Pesquisas
             }
             catch (Exception ex)
             {
-                Controle.TratarErros(ex, this, sender, e);
+                ex.TratarErro(this, sender, e);
                 throw;
             }
 
@@ -218,9 +218,17 @@ namespace Gestor.Pesquisas
             }
             catch (Exception ex)
             {
-                Controle.TratarErros(ex, this, sender, e);
+                ex.TratarErro(this, sender, e);
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Agrupa as parcelas selecionadas numa só; nada no código diz como.
+        /// </summary>
+        private void Agrupar()
+        {
+            throw new NotSupportedException("frmPesquisarPagarReceber.Agrupar");
         }
     }
 }

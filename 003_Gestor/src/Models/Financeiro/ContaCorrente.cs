@@ -335,7 +335,7 @@ namespace Gestor.Models.Financeiro
                 // Banco is later changed on this instance. When no bank in the list has a Numero
                 // equal to Banco, the result is null, and the next read searches again.
                 if (_DadosBanco == null)
-                    _DadosBanco = Classes.BoletoManager.ListaBancos().FirstOrDefault(b => b.Numero == Banco);
+                    _DadosBanco = Classes.BoletoBanco.ListaBancos.FirstOrDefault(b => b.Codigo == Banco);
                 return _DadosBanco;
             }
         }
@@ -361,18 +361,18 @@ namespace Gestor.Models.Financeiro
             // The company's default account is checked first. The account is blocked only when the
             // head office has an account set and that account's id equals this one's. When no
             // account is set, this check is skipped.
-            if (Gestor.Models.Empresa.Matriz.ContaCorrente.HasValue && Gestor.Models.Empresa.Matriz.ContaCorrente.Value == Id)
+            if (Gestor.Models.Sistema.Empresa.Matriz.ContaCorrente.HasValue && Gestor.Models.Sistema.Empresa.Matriz.ContaCorrente.Value == Id)
                 throw new Exception("Esta conta corrente está ajustada para receber os lançamentos da empresa. Selecione a matriz e altere o lançamento para outra conta corrente");
 
 
             string DescricaoMessage = "Esta Conta Corrente possui lançamentos de movimentação, para proceguir com a exclusão, altere a Conta Corrente dos Lançamentos";
             // Any movement row whose ContaCorrente column equals this record's Id blocks deletion.
             // The @Id parameter is bound from this instance.
-            if (controller.ExisteRegistros<Movimento>($"{nameof(Movimento.ContaCorrente)}=@Id", this))
+            if (controller.ExisteRegistros<Movimento>("ContaCorrente=@Id", this))
                 throw new Exception(String.Format(DescricaoMessage, "Movimentos"));
             // The column name in this filter is taken from Movimento, so the check against the
             // person-account table depends on that table also naming its column ContaCorrente.
-            if (controller.ExisteRegistros<Models.Pessoas.PessoaContaCorrente>($"{nameof(Movimento.ContaCorrente)}=@Id", this))
+            if (controller.ExisteRegistros<Models.Pessoas.PessoaContaCorrente>("ContaCorrente=@Id", this))
                 throw new Exception(string.Format(DescricaoMessage, "Pessoas"));
         }
 

@@ -369,5 +369,15 @@ namespace Gestor.Models.Sistema
         /// E-mail da empresa (cabeçalho dos relatórios); sem coluna própria, lido da coluna email quando houver.
         /// </summary>
         public string Email { get; set; }
+
+        /// <summary>
+        /// Conta corrente que recebe os lançamentos da empresa; sem coluna própria.
+        /// </summary>
+        public int? ContaCorrente { get; set; }
+
+        /// <summary>
+        /// Empresa matriz; nada no código diz de onde ela é lida.
+        /// </summary>
+        public static Empresa Matriz => throw new System.NotSupportedException("Empresa.Matriz");
     }
 }
