@@ -29,11 +29,11 @@ namespace Gestor
             ValidateChildren();
 
             // The rule is stored only when the configuration loads; otherwise nothing is saved.
-            if (AppInfo.Configuracao.CarregarConfiguracao())
+            if (AppInfo.Configuracao != null)
             {
                 var regras = new List<RegraFiscal>();
                 regras.Add(bsDados.Current as RegraFiscal);
-                regras.Salvar();
+                regras.ForEach(regra => regra.Salvar());
             }
         }
     }

@@ -38,7 +38,6 @@ namespace Gestor
 
                 Session = SessionManager.ObterNovaSession();
 
-                Session.Initialize();
 
                 var criteria = Session.CreateCriteria<Produto>();
 

@@ -145,14 +145,13 @@ namespace Gestor.Modelos
 
             try
             {
-                // Deletion must run inside the caller's current transaction; if a separate
-                // transaction is active, it is refused before anything is deleted.
-                if (this.DAOFactoryFactory.InOtherTransaction())
-                    throw new Gestor.AcessoDados.Excecoes.ExcecaoComTransacao("Esta operação não pode ser realizada em uma transação separada");
+                // The program has one shared session; a transaction already open on it is a
+                // separate one (the DAO would commit it), so the delete is refused before it starts.
+                if (SessionFactory.GetSession().GetCurrentTransaction()?.IsActive == true)
+                    throw new Gestor.Excecoes.ExcecaoGestor("Esta operação não pode ser realizada em uma transação separada");
 
-                // The delete goes through the generic DAO for this type, removing this instance as
-                // it stands.
-                new Gestor.AcessoDados.GenericDAO<Gestor.Modelos.ConhecimentoTransporteInutilizacao>().Excluir(this);
+                // The delete goes through the CT-e DAO, removing this instance as it stands.
+                new Gestor.Classes.ConhecimentoTransporteEventoDAO().Excluir(this, null);
 
                 excluir = true;
             }

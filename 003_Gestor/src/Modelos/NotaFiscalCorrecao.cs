@@ -416,10 +416,10 @@ namespace Gestor.Modelos
 		/// </summary>
 		public NotaFiscalCorrecao ()
 		{
-			// The creation date is stamped from Calendario.Hoje when the object is built. An
+			// The creation date is stamped with today's date when the object is built. An
 			// entity that NHibernate loads from the database goes through this same constructor,
 			// so the stored value must come from the mapping to replace it.
-			base.DataCriacao = Calendario.Hoje;
+			base.CriadoEm = DateTime.Today;
 		}
 		
 		/// <summary>
