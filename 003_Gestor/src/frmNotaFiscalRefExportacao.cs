@@ -33,7 +33,7 @@ namespace Gestor
         {
             // Only items of the invoice given in NFe are offered, so NFe must be set before the
             // form loads.
-            var itens = Env.Current.Session.QueryOver<NotaFiscalItem>().Where(x => x.NotaFiscal == NFe).List();
+            var itens = SessionFactory.GetSession().QueryOver<NotaFiscalItem>().Where(x => x.NotaFiscal == NFe).List();
             NotaFiscalItemBS.DataSource = itens;
         }
 
@@ -73,14 +73,14 @@ namespace Gestor
                 // so a reference added earlier in the same editing session but not yet saved still
                 // counts. Null entries, or entries without an item, are skipped by the
                 // null-conditional chain.
-                if (NFe.NotasFiscaisRefExportacao.Where(x => x?.NotaFiscalItem?.Id == itemNF.Id).Any())
+                if (NFe.DocumentoRerenciadosExportacao.Where(x => x?.NotaFiscalItem?.Id == itemNF.Id).Any())
                     throw new GestorException("Este item de venda já possui registro de Nota Fiscal de Exportação!");
 
                 var refItem = new NotaFiscalReferenciadaExportacao()
                 {
                     NotaFiscal = NFe,                    
                     NotaFiscalItem = itemNF,
-                    NumeroDE = txtNumeroDE.Text,
+                    NumeroRegistro = txtNumeroDE.Text,
                     PedidoVenda = txtPedidoVenda.Text
                 };
 
@@ -95,7 +95,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Mensagem.Exibir(ex.Analisar(), Gestor.Constantes.NomeDoSistema, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "Gestor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

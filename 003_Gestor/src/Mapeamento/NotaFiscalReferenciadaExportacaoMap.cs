@@ -7,6 +7,7 @@ namespace Gestor.Mapeamento {
             Id(x => x.Id);
             Map(x => x.NumeroRegistro);
             Map(x => x.ChaveAcesso);
+            Map(x => x.PedidoVenda);
             // Both references are mapped as many-to-one links, so the invoice and the specific
             // item are each loaded as entities.
             References(x => x.NotaFiscal);

@@ -147,7 +147,7 @@ namespace Gestor.Modelos
             {
                 // The program has one shared session; a transaction already open on it is a
                 // separate one (the DAO would commit it), so the delete is refused before it starts.
-                if (SessionFactory.GetSession().GetCurrentTransaction()?.IsActive == true)
+                if (NHibernate.SessionExtensions.GetCurrentTransaction(SessionFactory.GetSession())?.IsActive == true)
                     throw new Gestor.Excecoes.ExcecaoGestor("Esta operação não pode ser realizada em uma transação separada");
 
                 // The delete goes through the CT-e DAO, removing this instance as it stands.

@@ -15,6 +15,8 @@ namespace Gestor.Modelos
 
         virtual public NotaFiscalItem NotaFiscalItem { get; set; }
         virtual public NotaFiscal NotaFiscal { get; set; }
+
+        virtual public string PedidoVenda { get; set; }
         
     }
 }

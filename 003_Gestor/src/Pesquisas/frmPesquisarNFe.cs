@@ -37,7 +37,7 @@ namespace Gestor.Pesquisas
         {
             InitializeComponent();
             Grid = griDados;
-            formLayout.AplicarLayout(gridView1);
+            CarregarLayoutGrid();
         }
 
         #endregion
@@ -61,7 +61,7 @@ namespace Gestor.Pesquisas
             {
                 // Opens a separate, non-modal window. This screen does not wait for it or refresh
                 // when it closes.
-                new frmNotaFiscalWeb().Show();
+                new frmNotaFiscal().Show();
             }
             catch (Exception ex)
             {
@@ -76,7 +76,7 @@ namespace Gestor.Pesquisas
             {
                 // The search on open depends on the application setting. Otherwise the grid stays
                 // empty until the user searches.
-                if (AppInfo.Configuracao.PesquisarAoAbrir)
+                if (AppInfo.Configuracao.CarregarRegistrosPesquisa)
                 {
                     Pesquisar();
                 }
@@ -181,8 +181,6 @@ namespace Gestor.Pesquisas
                     ic.Add(djPesquisa);
                 }
 
-                // Base-class filters go on last, on top of this screen's restrictions.
-                AplicarFiltros(ic);
                 return ic.List();
             }
             catch (Exception ex)
