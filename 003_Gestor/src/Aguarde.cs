@@ -96,4 +96,18 @@ namespace Gestor
             filtro.SetFiltro(combo, campo, descricao);
         }
     }
+
+    /// <summary>A tela de espera (Aguarde).</summary>
+    public static class Loading
+    {
+        public static void Exibir(Form dono, string mensagem) { Aguarde.Mostrar(dono, mensagem); }
+        public static void Ocultar() { Aguarde.Fechar(null); }
+    }
+
+    /// <summary>A tela de espera (Aguarde), com o texto da operação em andamento.</summary>
+    public static class LoadingScreen
+    {
+        public static void EscreverTexto(Form dono, string mensagem) { Aguarde.Mostrar(dono, mensagem); }
+        public static void CancelarThreadLoadingScreen() { Aguarde.Fechar(null); }
+    }
 }

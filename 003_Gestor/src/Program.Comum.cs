@@ -14,5 +14,9 @@ namespace Gestor
         {
             MessageBox.Show(mensagem + Environment.NewLine + Environment.NewLine + detalhes, TituloSistema, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+
+        // Os dois layouts oferecidos pelo perfil de impressão (frmImpressaoPerfil).
+        public const string LayoutPerfilCompleto = "Completo";
+        public const string LayoutPerfilResumido = "Resumido";
     }
 }

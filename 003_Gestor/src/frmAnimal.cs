@@ -145,5 +145,7 @@ namespace Gestor
 
         #endregion
 
+
+        private NHibernate.ISession DbSessionPadrao => SessionFactory.GetSession();
     }
 }

@@ -175,7 +175,7 @@ namespace Gestor
             try {
                 // The number has its mask symbols removed before the query, because Mascara
                 // formats this box on Load.
-                objIDadosEmpresa = consultaDados.ConsultaCNPJWS(txtConsultaCNPJCPF.Text.RemoverSimbolosCnpjCpf());
+                objIDadosEmpresa = consultaDados.ConsultaCNPJWS(txtConsultaCNPJCPF.Text.SomenteNumeros());
                 if (objIDadosEmpresa != null) {
                     // DadosRetorno is assigned before the fields are filled, so the caller gets
                     // the record even if a later assignment throws.
@@ -238,7 +238,7 @@ namespace Gestor
                 // Static call taking state then number; btnConsultar instead goes through the
                 // consultaDados instance with the number alone. A null result is not checked here,
                 // so it lands in the catch below as an exception message.
-                objIDadosEmpresa = ConsultaDados.ConsultarSintegra(txtUF.Text, txtCNPJCPF.Text.RemoverSimbolosCnpjCpf());
+                objIDadosEmpresa = ConsultaDados.ConsultarSintegra(txtUF.Text, txtCNPJCPF.Text.SomenteNumeros());
                 Loading.Ocultar();
 
                 txtRazaoSocial.Text = objIDadosEmpresa.RazaoSocial;
@@ -266,7 +266,7 @@ namespace Gestor
         {
             // The mask is applied on Load, after the constructor has already put the incoming
             // number into the box.
-            Mascara.Aplicar(txtConsultaCNPJCPF, TipoMascaraEnum.CnpjCpf);
+            txtConsultaCNPJCPF.Properties.AplicarMascara(TipoMascaraEnum.CnpjCpf);
         }
         #endregion  Eventos
 

@@ -16,7 +16,7 @@ namespace Gestor
         /// </summary>
         private void OnGridKeyDown ( object sender, KeyEventArgs e)
                 {
-            if (this.SituacaoAtual == Enums.SituacaoNavegadorEnum.Consulta)
+            if (this.SituacaoAtual == Enums.SituacaoNavegadorEnum.Navegador)
                 return;
 
             if (e.KeyCode == System.Windows.Forms.Keys.Delete)
@@ -46,7 +46,7 @@ namespace Gestor
             Correntista rc = null;
             CorrentistaVeiculo rcv = null;
             frmCorrentistaVeiculoDescricao frmcv = null;
-            if (this.SituacaoAtual != Enums.SituacaoNavegadorEnum.Consulta)
+            if (this.SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegador)
             {
                 rc = this.bsDados.Current as Correntista;
 

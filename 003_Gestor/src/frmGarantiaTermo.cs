@@ -16,7 +16,7 @@ namespace Gestor
         private void btnVisualizar_Click(object sender, EventArgs e)
         {
             // In any mode other than Inclusao or Alteracao the button does nothing.
-            if (this.SituacaoAtual == Situacao.Inclusao)
+            if (this.SituacaoAtual == Enums.SituacaoNavegadorEnum.Incluir)
             {
                 MemoEdit memoEdit = this.dados;
                 // Appending replaces the whole text, which resets the caret, so the next two lines
@@ -25,7 +25,7 @@ namespace Gestor
                 this.dados.SelectionStart = this.dados.Text.Length;
                 this.dados.SelectionLength = 0;
             }
-            else if (this.SituacaoAtual == Situacao.Alteracao)
+            else if (this.SituacaoAtual == Enums.SituacaoNavegadorEnum.Editar)
             {
                 // Replaces the current selection, or inserts at the caret when nothing is
                 // selected.
@@ -35,14 +35,14 @@ namespace Gestor
 
         private void btnSalvar_Click(object sender, EventArgs e)
         {
-            if (this.SituacaoAtual == Situacao.Inclusao)
+            if (this.SituacaoAtual == Enums.SituacaoNavegadorEnum.Incluir)
             {
                 MemoEdit memoEdit = this.dados;
                 memoEdit.Text = memoEdit.Text + "LBL_PLACEHOLDER_DESCRICAO";
                 this.dados.SelectionStart = this.dados.Text.Length;
                 this.dados.SelectionLength = 0;
             }
-            else if (this.SituacaoAtual == Situacao.Alteracao)
+            else if (this.SituacaoAtual == Enums.SituacaoNavegadorEnum.Editar)
             {
                 this.dados.SelectedText = "LBL_PLACEHOLDER_DESCRICAO";
             }
@@ -67,12 +67,12 @@ namespace Gestor
 
         private void frmGarantiaTermo_Load(object sender, EventArgs e)
         {
-            if (this.SituacaoAtual == Situacao.Inclusao)
+            if (this.SituacaoAtual == Enums.SituacaoNavegadorEnum.Incluir)
             {
                 // The answer is not read; both choices only dismiss the notice.
                 XtraMessageBox.Show("MSG_TERMO_GARANTIA_VINCULADO_VISUALIZAR" + Environment.NewLine, "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, DefaultBoolean.False);
             }
-            else if (this.SituacaoAtual == Situacao.Alteracao)
+            else if (this.SituacaoAtual == Enums.SituacaoNavegadorEnum.Editar)
             {
                 XtraMessageBox.Show("MSG_TERMO_GARANTIA_VINCULADO_SALVAR" + Environment.NewLine, "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, DefaultBoolean.False);
             }

@@ -36,7 +36,7 @@ namespace Gestor {
         /// </summary>
         private void frmSerialTerminal_Load(object sender, EventArgs e) {
             // Buscando apenas os grupos ativos
-            bsGrupo.DataSource = Banco.Instancia.Session().QueryOver<GrupoProduto>()
+            bsGrupo.DataSource = SessionFactory.GetSession().QueryOver<GrupoProduto>()
                 .Where(x => x.Inativo == false)
                 .List();
         }

@@ -191,7 +191,7 @@ namespace Gestor
             // Loads every product with no filter and copies the result into a List, so the search
             // lookup's row count grows with the whole catalogue. The same list is returned and
             // bound, so a caller that changes it also changes the editor's data.
-            List<Produto> produtos = NHibernateProvider.RetornarSessao().QueryOver<Produto>().List().ToList();
+            List<Produto> produtos = SessionFactory.GetSession().QueryOver<Produto>().List().ToList();
             produtosSearchLookUp.DataSource = produtos;
             return produtos;
         }
@@ -200,7 +200,7 @@ namespace Gestor
         {
             // Only account holders flagged as Cliente are loaded, so the customer lookup never
             // offers suppliers or employees unless they also carry that flag.
-            List<Correntista> correntistas = NHibernateProvider.RetornarSessao()
+            List<Correntista> correntistas = SessionFactory.GetSession()
                                                 .QueryOver<Correntista>()
                                                 .Where(c => c.Cliente)
                                                 .List()
@@ -216,7 +216,7 @@ namespace Gestor
         {
             // Only account holders flagged as Funcionario are loaded; one that is both customer
             // and employee appears in both lookups as separate rows.
-            IList<Correntista> funcionarios = NHibernateProvider.RetornarSessao()
+            IList<Correntista> funcionarios = SessionFactory.GetSession()
                                                 .QueryOver<Correntista>()
                                                 .Where(c => c.Funcionario)
                                                 .List();
@@ -231,7 +231,7 @@ namespace Gestor
         {
             // Every receivable is loaded without a filter and kept as the IList from NHibernate,
             // with no copy into a List.
-            IList<Titulo> titulos = NHibernateProvider.RetornarSessao()
+            IList<Titulo> titulos = SessionFactory.GetSession()
                                         .QueryOver<Titulo>().List();
             // titulosSource sits between the list and titulosSearchLookUp, so the lookup sees
             // whatever titulosSource holds at the time it displays.
@@ -244,7 +244,7 @@ namespace Gestor
         {
             // Payment plans are bound straight to planosSearchLookUp with no binding source in
             // between, so swapping this list means setting the editor's DataSource again.
-            IList<PlanoPagamento> planos = NHibernateProvider.RetornarSessao()
+            IList<PlanoPagamento> planos = SessionFactory.GetSession()
                                         .QueryOver<PlanoPagamento>().List();
             planosSearchLookUp.DataSource = planos;
             return planos;
@@ -254,7 +254,7 @@ namespace Gestor
         {
             // Quotes are bound straight to orcamentosLookUpEdit; every call runs a fresh query and
             // replaces what the editor showed before.
-            IList<Orcamento> orcamentos = NHibernateProvider.RetornarSessao().QueryOver<Orcamento>().List();
+            IList<Orcamento> orcamentos = SessionFactory.GetSession().QueryOver<Orcamento>().List();
             orcamentosLookUpEdit.DataSource = orcamentos;
             return orcamentos;
         }

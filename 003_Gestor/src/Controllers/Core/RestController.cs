@@ -58,7 +58,7 @@ namespace Gestor.Controllers.Core
             }
             else
             {
-                return atributoEndpoint.Url;
+                return atributoEndpoint.Endereco;
             }
         }
 
