@@ -267,5 +267,21 @@ namespace Gestor
             return path.Replace(@"\", "/");
         }
 
+
+        /// <summary>
+        /// Valor decimal a gravar num campo; nada no código diz o que recusar, então volta o mesmo valor.
+        /// </summary>
+        public static decimal ValidarDecimal(this decimal valor)
+        {
+            return valor;
+        }
+
+        /// <summary>
+        /// Valor arredondado a duas casas, como os valores em dinheiro.
+        /// </summary>
+        public static decimal ArredondarDecimais(this decimal valor)
+        {
+            return Funcoes.ArredondarDecimais(valor, 2, false);
+        }
     }
 }

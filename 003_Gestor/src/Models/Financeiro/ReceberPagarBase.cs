@@ -352,7 +352,7 @@ namespace Gestor.Models.Financeiro
 							// A stored last-calculation date takes priority over the current
 							// synchronized time, so interest stops growing at that date.
 							var foundingDate = DataUltimoCalculo != DateTime.MinValue ? DataUltimoCalculo : ContextoAplicacao.DataHoraAtualSincronizada;
-							if (this is Receber _rec && _rec.TipoJuros.HasValue) {
+							if (this is Receber _rec && ((int?)_rec.TipoJuros).HasValue) {
 								// Both branches divide in the same order only up to where the
 								// decimal rounds; the day count keeps its fractional part, unlike
 								// DiasAtraso.
@@ -420,7 +420,7 @@ namespace Gestor.Models.Financeiro
 		{
 			// Pads the code with zeros to seven digits, so 42 shows as 0000042; longer codes are
 			// not cut.
-			get => Codigo.ToString().PadLeft(7, '0');
+			get => Id.ToString().PadLeft(7, '0');
 		}
 
 
@@ -431,9 +431,9 @@ namespace Gestor.Models.Financeiro
 				if (__pessoa == null) {
 					if (PessoaId.HasValue) {
 						__pessoa = new Pessoa {
-							Codigo = PessoaId.Value,
-							NOME = NomeFantasia,
-							RAZAO_SOCIAL = RazaoSocial,
+							Id = PessoaId.Value,
+							NomeFantasia = NomeFantasia,
+							RazaoSocial = RazaoSocial,
 						};
 					}
 				}
@@ -444,9 +444,9 @@ namespace Gestor.Models.Financeiro
 				// Assigning null clears the cached object but leaves PessoaId and the names
 				// unchanged.
 				if (value != null) {
-					PessoaId = value.Codigo;
-					NomeFantasia = value.NOME;
-					RazaoSocial = value.RAZAO_SOCIAL;
+					PessoaId = value.Id;
+					NomeFantasia = value.NomeFantasia;
+					RazaoSocial = value.RazaoSocial;
 				}
 			}
 		}
@@ -516,5 +516,28 @@ namespace Gestor.Models.Financeiro
                 throw new Exception("Não é possivel excluir um Titulo já baixado!");
             }
         }
-    }
+    
+		/// <summary>
+		/// Multa calculada do título em aberto; vem da consulta que carrega o título.
+		/// </summary>
+		public decimal ValorMultaCalculado { get; set; }
+
+		/// <summary>
+		/// Data até a qual juros e multa já foram calculados; DateTime.MinValue quando não houve cálculo.
+		/// </summary>
+		public DateTime DataUltimoCalculo { get; set; }
+
+		public decimal ValorRestante => ValorRestanteCorrigido;
+
+		public decimal Multa => PercentualMulta;
+
+		/// <summary>
+		/// Totais das baixas do título (juros, multa, desconto e abatimentos); vêm da consulta das baixas.
+		/// </summary>
+		public decimal JurosBaixa { get; set; }
+		public decimal MultaBaixa { get; set; }
+		public decimal ValorDescontoBaixa { get; set; }
+		public decimal ValorBaixosBaixa { get; set; }
+	}
+
 }
