@@ -88,7 +88,7 @@ namespace Gestor
             // A failed parse leaves valor at 0, so empty or unparsable text shows a top-up of 0,00
             // and a balance equal to minus the total paid. Parsing uses the current culture.
             Decimal.TryParse(txtValor.Text, out var valor);
-            decimal TotalOrcamentoPagamento = _orcamentoPagamentos.Sum(x => x.Valor);
+            decimal TotalOrcamentoPagamento = _orcamentoPagamentos.Sum(x => x.ValorPago);
             decimal saldo = valor - TotalOrcamentoPagamento;
 
             lblValorRecarga.Text = valor.ToString("N2");
@@ -112,7 +112,7 @@ namespace Gestor
         private void frmRecargaCartao_Load(object sender, EventArgs e)
         {
             // Loads every Titulo for the lookup.
-            var dataSource = SessionForLookup.QueryOver<Titulo>().List();
+            var dataSource = SessionFactory.GetSession().QueryOver<Titulo>().List();
 
             Lup_Titulo.DataSource = dataSource;
         }
@@ -163,7 +163,7 @@ namespace Gestor
                     throw new Exception(Texto.get(23230));
                 }
 
-                decimal TotalOrcamentoPagamento = _orcamentoPagamentos.Sum(x => x.Valor);
+                decimal TotalOrcamentoPagamento = _orcamentoPagamentos.Sum(x => x.ValorPago);
 
                 // Blocks new payments only once the total paid reaches the top-up. A single
                 // payment may still exceed what remains: with 10 remaining, a payment of 25 is
@@ -178,7 +178,7 @@ namespace Gestor
                 // The as-cast gives null when no Titulo row is selected, and the payment is still
                 // added.
                 orcamentoPagamento.Titulo = lupTitulo.GetSelectedDataRow() as Titulo;
-                orcamentoPagamento.Valor = valorPagamento;
+                orcamentoPagamento.ValorPago = valorPagamento;
 
                 this._orcamentoPagamentos.Add(orcamentoPagamento);
 

@@ -106,9 +106,9 @@ namespace Gestor
             this.luContaReceber.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
             this.luContaReceber.Properties.Appearance.Options.UseFont = true;
             this.luContaReceber.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-            this.luContaReceber.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] { new DevExpress.XtraEditors.Controls.LookUpColumnInfo("DescricaoPagamento", "Conta a receber") });
+            this.luContaReceber.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] { new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Descricao", "Conta a receber") });
             this.luContaReceber.Properties.DataSource = this.tituloBindingSource;
-            this.luContaReceber.Properties.DisplayMember = nameof(Titulo.DescricaoPagamento);
+            this.luContaReceber.Properties.DisplayMember = nameof(Titulo.Descricao);
             this.luContaReceber.Properties.ValueMember = "Self";
             this.luContaReceber.Size = new System.Drawing.Size(258, 28);
             this.luContaReceber.TabIndex = 0;

@@ -60,23 +60,23 @@ namespace Gestor
         {
             // Lists only titles of type Receber or Ambos. The lookup's value member is "Self", so
             // EditValue holds the Titulo object itself.
-            tituloBindingSource.DataSource = nh.Session.CreateCriteria<Modelos.Titulo>()
+            tituloBindingSource.DataSource = SessionFactory.GetSession().CreateCriteria<Modelos.Titulo>()
                 .Add(NHibernate.Criterion.Restrictions.Eq("Tipo", Enums.TipoTituloEnum.Receber) | NHibernate.Criterion.Restrictions.Eq("Tipo", Enums.TipoTituloEnum.Ambos)
                 )
                 .List<Modelos.Titulo>();
 
             // Runs after the data source is filled, so the configured default account can be
             // matched and shown preselected.
-            luContaReceber.EditValue = AppInfo.Configuracao.ContaPadraoRecebimentoCupom;
+            luContaReceber.EditValue = AppInfo.Configuracao.TituloPadrao;
 
             if (venda != null)
             {
-                lbValor.Text = (venda.Codigo != null ? venda.Codigo.ToString() : "");
+                lbValor.Text = (venda.Id.ToString());
                 labelControl18.Text = venda.NomeCliente;
                 labelControl19.Text = venda.ValorTotal.ToString("C2");
                 // Only payments due today count as paid now. For example, 30 due today and 70 next
                 // month gives 30.
-                var somaPagamentosVenda = venda.Pagamentos.Where(r => r.Vencimento == DateTime.Today).Sum(r => r.Valor);
+                var somaPagamentosVenda = venda.Pagamentos.Where(r => r.DataVencimento == DateTime.Today).Sum(r => r.ValorPago);
                 txtDocRecebimento.Text = somaPagamentosVenda.ToString("c");
                 labelControl6.Text = venda.Prazo.ToString("c");
             }
@@ -86,7 +86,7 @@ namespace Gestor
         {
             decimal doc = new decimal();
 
-            Funcoes.Texto.Number.SetNonMonetaryValue(txtDocumento.Text, ref doc);
+            Funcoes.RetDecimalSQL(txtDocumento.Text, out doc);
 
             if (doc != 0)
             {

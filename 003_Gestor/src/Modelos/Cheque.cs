@@ -63,7 +63,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					// A bare throw keeps the original stack trace, so callers still receive the
 					// failure after it has been logged with this object as context.
 					throw;
@@ -79,7 +79,7 @@ namespace Gestor.Modelos
 				{
 					// The attempted value is logged together with the object, so a failed write
 					// can be traced to its input. The field keeps its previous value.
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -95,7 +95,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -107,7 +107,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -123,7 +123,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -135,7 +135,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -154,7 +154,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -166,7 +166,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -182,7 +182,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -194,7 +194,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -210,7 +210,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -222,7 +222,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -238,7 +238,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -250,7 +250,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -266,7 +266,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -278,7 +278,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -294,7 +294,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -306,7 +306,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -324,7 +324,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -336,7 +336,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -352,7 +352,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -364,7 +364,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -380,7 +380,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -392,7 +392,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -412,7 +412,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -424,7 +424,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}
@@ -440,7 +440,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogGetterError(error: ex, obj: this);
+					Singletons.ExceptionLogger.LogGetterError(ex, this);
 					throw;
 				}
 			}
@@ -452,7 +452,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception ex)
 				{
-					Singletons.ExceptionLogger.LogSetterError(error: ex, obj: this, arg: value);
+					Singletons.ExceptionLogger.LogSetterError(ex, this, value);
 					throw;
 				}
 			}

@@ -6,6 +6,7 @@ using Gestor.Views.Core;
 using System;
 using System.ComponentModel;
 using System.Linq;
+using CentroCusto = Gestor.Modelos.CentroCusto;
 
 
 namespace Gestor.Views.Financeiro
