@@ -49,10 +49,10 @@ namespace Gestor
         public override void Salvar()
         {
             // The base save runs first; the record is written only when AppInfo.Configuracao is
-            // true.
+            // loaded.
             base.Salvar();
-            if (AppInfo.Configuracao)
-                DAO<TerminalPDV>.Salvar(bsDados.Current as TerminalPDV);
+            if (AppInfo.Configuracao != null)
+                DAO.GetSession().SaveOrUpdate(bsDados.Current as TerminalPDV);
         }
 
         protected override void Dispose(bool disposing)
@@ -91,7 +91,7 @@ namespace Gestor
             label1.TabIndex = 2;
             label1.Text = "LabelControl1";
 
-            txtNome.DataBindings.Add("EditValue", bsDados, nameof(TerminalPDV.Nome), false, System.Windows.Forms.DataSourceUpdateMode.OnValidation);
+            txtNome.DataBindings.Add("EditValue", bsDados, nameof(TerminalPDV.Descricao), false, System.Windows.Forms.DataSourceUpdateMode.OnValidation);
             txtNome.EnterMoveNextControl = true;
             txtNome.Location = new System.Drawing.Point(86, 18);
             txtNome.Name = "txtNome";
@@ -99,7 +99,7 @@ namespace Gestor
             txtNome.Size = new System.Drawing.Size(203, 20);
             txtNome.TabIndex = 3;
 
-            cbxNfe.DataBindings.Add("EditValue", bsDados, nameof(TerminalPDV.NotaFiscalEnum), false, System.Windows.Forms.DataSourceUpdateMode.OnValidation);
+            cbxNfe.DataBindings.Add("EditValue", bsDados, nameof(TerminalPDV.ModoTrabalhoFiscal), false, System.Windows.Forms.DataSourceUpdateMode.OnValidation);
             cbxNfe.Location = new System.Drawing.Point(86, 51);
             cbxNfe.MenuManager = barra;
             cbxNfe.Name = "cbxNfe";
@@ -127,7 +127,7 @@ namespace Gestor
             label3.TabIndex = 6;
             label3.Text = "Nro. Série PDV";
 
-            txtNroSeriePDV.DataBindings.Add("EditValue", bsDados, nameof(TerminalPDV.NroSeriePDV), false, System.Windows.Forms.DataSourceUpdateMode.OnValidation);
+            txtNroSeriePDV.DataBindings.Add("EditValue", bsDados, nameof(TerminalPDV.NFCeSerie), false, System.Windows.Forms.DataSourceUpdateMode.OnValidation);
             txtNroSeriePDV.Enabled = false;
             txtNroSeriePDV.EnterMoveNextControl = true;
             txtNroSeriePDV.Location = new System.Drawing.Point(86, 85);
@@ -143,7 +143,7 @@ namespace Gestor
             label8.TabIndex = 8;
             label8.Text = "Nro. Terminal 1";
 
-            txtNroTerminalPdv.DataBindings.Add("EditValue", bsDados, nameof(TerminalPDV.NroTerminalPdv), false, System.Windows.Forms.DataSourceUpdateMode.OnValidation);
+            txtNroTerminalPdv.DataBindings.Add("EditValue", bsDados, nameof(TerminalPDV.NFCeUltimoNumero), false, System.Windows.Forms.DataSourceUpdateMode.OnValidation);
             txtNroTerminalPdv.Enabled = false;
             txtNroTerminalPdv.EnterMoveNextControl = true;
             txtNroTerminalPdv.Location = new System.Drawing.Point(86, 117);

@@ -308,5 +308,21 @@ namespace Gestor
                 throw;
             }
         }
+
+        /// <summary>
+        /// Inclui um registro em branco em bsDados para a nova ficha.
+        /// </summary>
+        private void LoadCurrentOrder()
+        {
+            Incluir();
+        }
+
+        /// <summary>
+        /// Atualiza os campos ligados a bsDados com a ficha atual.
+        /// </summary>
+        private void ShowOrderTotals()
+        {
+            bsDados.ResetBindings(false);
+        }
     }
 }

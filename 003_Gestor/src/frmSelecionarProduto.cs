@@ -196,7 +196,7 @@ namespace Gestor
                     // implements IFormAuxiliar and derives from Form, or the cast or ShowDialog
                     // below fails.
                     frmAuxiliar = (Gestor.Padrao.IFormAuxiliar)Activator.CreateInstance(FormAuxiliar);
-                    frmAuxiliar.Objeto = controlPai;
+                    frmAuxiliar.ObjetoAuxiliar = controlPai;
 
                     //Carregar parametros
                     if (OnCarregarParametros != null)
@@ -210,7 +210,7 @@ namespace Gestor
 
                     if ((frmAuxiliar as Form).ShowDialog() == (DialogResult)IntConstants.GetIndex(222132))
                     {
-                        Selecionar_Screen(frmAuxiliar.Objeto);
+                        Selecionar_Screen(frmAuxiliar.ObjetoRetorno);
 
                         // After a confirmed follow-up the search is cleared and focused for the
                         // next entry, and the product list is reloaded only when

@@ -57,6 +57,16 @@ namespace Gestor.Classes
         {
             Joins.Add(new JoinData() { Tabela = tabela, Condicao = condicao, Tipo = tipo });
         }
+
+        /// <summary>
+        /// Liga a tabela do lookup de nome informado (campo estatico de Controles.Lookup) pelo seu id ao campo deste.
+        /// </summary>
+        public void VincularItens(string campo, string lookup, JoinTypeEnum tipo = JoinTypeEnum.Inner)
+        {
+            ControleLookupConfig vinculo = (ControleLookupConfig)typeof(Gestor.Controles.Lookup).GetField(lookup).GetValue(null);
+            string tabela = vinculo.Modelo.ObterNomeTabela();
+            AddJoin(tabela, tabela + ".id = " + campo, tipo);
+        }
         #endregion
 
         #region Enums

@@ -20,5 +20,13 @@ namespace Gestor
         {
             return valor.ToTruncar(decimais, truncar);
         }
+
+        /// <summary>
+        /// Caractere basico de digitacao (letra ou numero), usado pelo GridFiltro para voltar o foco a caixa de filtro.
+        /// </summary>
+        public static bool isBasicCode(char caractere)
+        {
+            return char.IsLetterOrDigit(caractere);
+        }
     }
 }

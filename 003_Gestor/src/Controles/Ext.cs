@@ -27,7 +27,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Gestor.Models.Cadastros.FormaPagamento;
+using EnumTipoPessoa = Gestor.Enums.TipoPessoaEnum;
 
 namespace Gestor.Controles
 {
@@ -57,7 +57,7 @@ namespace Gestor.Controles
         /// </summary>
         private static IList ObterRegistros<T>(ControleLookupConfig config, string texto = "", int limite = 0, string filtro = "")
         {
-            string tabela = FormHelper.ObterNomeTabela(config.Tipo);
+            string tabela = FormHelper.ObterNomeTabela(config.Modelo);
             string colunas = tabela + ".*";
 
             // "*" means the full column list comes from FormHelper; any other value is appended
@@ -65,7 +65,7 @@ namespace Gestor.Controles
             // alongside them.
             if (config.Colunas == "*")
             {
-                colunas = FormHelper.ObterColunas(config.Tipo, null, "");
+                colunas = FormHelper.ObterColunas(config.Modelo, null, "");
             }
             else
             {
@@ -115,7 +115,7 @@ namespace Gestor.Controles
             // The LIKE parameter is always bound, even when no text filter was added; with an
             // empty text it becomes "%%", which matches every row, and queries that never
             // reference @texto simply ignore it.
-            return ConexaoBanco.ObterConexao().Query<T>(sql, new { texto = "%" + texto + "%" }).ToList();
+            return Gestor.Conexao.ObterConexao().Query<T>(sql, new { texto = "%" + texto + "%" }).ToList();
         }
 
         public static RepositoryItemComboBox AsLookupUF(this RepositoryItemComboBox comboBox, bool adicionarItemVazio = false )
@@ -173,7 +173,7 @@ namespace Gestor.Controles
         {            
             lookupEdit.Properties.DisplayMember = "Nome";
             lookupEdit.Properties.ValueMember = "Codigo";
-            lookupEdit.Properties.DataSource = Pais.ListarPaises();
+            lookupEdit.Properties.DataSource = Pais.GetPaises();
         }
 
         /// <summary>
@@ -249,11 +249,11 @@ namespace Gestor.Controles
 
                         FormHelper.ExecutarComProgresso(buttonEdit.FindForm(), () =>
                         {
-                            RetornoConsultaCNPJ retorno = ApiCNPJController.BuscarPessoaPorCNPJ(buttonEdit.Text);
+                            RetornoConsultaCNPJ retorno = Gestor.Util.ConsultarCNPJ(buttonEdit.Text);
                             // The city is looked up by the municipality name returned from the
                             // service; when none is found the returned data keeps its own city
                             // value.
-                            Cidade cidade = new CidadeController().BuscarCidade(retorno.Municipio);
+                            Cidade cidade = new Gestor.Controllers.Cadastros.CidadeController().BuscarPorNome(retorno.Municipio);
 
                             if (cidade != null)
                             {
@@ -293,7 +293,7 @@ namespace Gestor.Controles
 
                     FormHelper.ExecutarComProgresso(form, () =>
                     {
-                        var consultaCEP = CEPHelper.ConsultarCEP(buttonEdit.Text);
+                        var consultaCEP = Gestor.Util.ConsultarCEP(buttonEdit.Text);
                         action.Invoke(consultaCEP);
                     }, "");
                 }
@@ -650,5 +650,12 @@ namespace Gestor.Controles
 
 
         #endregion
+
+        /// <summary>
+        /// Condicoes do AsFiltroPessoa por tipo de pessoa: as colunas cliente, funcionario e fornecedor da tabela pessoa.
+        /// </summary>
+        private static class Cliente { public const string ID_TABELA = "cliente = 1"; }
+        private static class Funcionario { public const string ID_TABELA = "funcionario = 1"; }
+        private static class Fornecedor { public const string ID_TABELA = "fornecedor = 1"; }
     }
 }

@@ -84,10 +84,10 @@ namespace Gestor.Controles
       /// </summary>
       public static Classes.ControleLookupConfig AtividadeServico = new Classes.ControleLookupConfig(typeof(AtividadeServico), "identificacao", "descricao", "");
 
-      public static Classes.ControleLookupConfig CentroCusto = new Classes.ControleLookupConfig(typeof(CentroCusto), "identificacao", "identificacao,descricao", "");
+      public static Classes.ControleLookupConfig CentroCusto = new Classes.ControleLookupConfig(typeof(Gestor.Modelos.CentroCusto), "identificacao", "identificacao,descricao", "");
       public static Classes.ControleLookupConfig Transportadora = new Classes.ControleLookupConfig(typeof(Transportadora), "nome", "nome", "");
 
-      public static Classes.ControleLookupConfig TipoMovimentacao = new Classes.ControleLookupConfig(typeof(TipoMovimentacao), "descricao", "descricao", "");
+      public static Classes.ControleLookupConfig TipoMovimentacao = new Classes.ControleLookupConfig(typeof(Gestor.Modelos.TipoMovimentacao), "descricao", "descricao", "");
 
       /// <summary>
       /// Servico searches Produto, not a service type, and offers only rows with ativo true.
@@ -131,12 +131,12 @@ namespace Gestor.Controles
          // address-type columns in place of the raw ids.
          Classes.ControleLookupConfig retorno = new Classes.ControleLookupConfig(typeof(Models.Pessoas.PessoaEndereco), "rua,cidade_id,tipo_endereco_id", "rua,cidade_descricao,tipo_endereco_descricao", "");
 
-         // The join is keyed by the cidade_id property name and by the name of the Cidade field in
+         // The join is keyed by the cidade_id column and by the name of the Cidade field in
          // this class. Renaming that field changes the key, which nameof keeps in step at compile
          // time.
          retorno.VincularItens
              (
-                nameof(Models.Pessoas.PessoaEndereco.cidade_id),
+                "cidade_id",
                 nameof(Lookup.Cidade),
                 Classes.ControleLookupConfig.JoinTypeEnum.Inner
              );

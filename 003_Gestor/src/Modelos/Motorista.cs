@@ -223,5 +223,10 @@ namespace Gestor.Modelos
             try { return this.MemberwiseClone() as Motorista; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; }
         }
         #endregion Metodos
+
+        /// <summary>
+        /// Vendedor ligado ao motorista (lido por Vasilhame.NomeMotorista; sem coluna no mapa).
+        /// </summary>
+        public virtual Correntista Vendedor { get; set; }
     }
 }

@@ -180,5 +180,10 @@ namespace Gestor.Modelos
 				}
 			}
 		}
+
+        /// <summary>
+        /// Numero da venda lido pelo frmSelecaoVenda (coluna IDVenda da consulta Dapper; sem coluna no mapa).
+        /// </summary>
+        public virtual int IDVenda { get; set; }
     }
 }

@@ -470,6 +470,14 @@ namespace Gestor.Modelos
                 }
             }
         }
+
+        /// <summary>
+        /// Grava o valor que distingue as linhas deste tipo na coluna mapeada TipoMovimento.
+        /// </summary>
+        protected virtual void Discriminator(string valor)
+        {
+            this.TipoMovimento = valor;
+        }
     }
 
 }

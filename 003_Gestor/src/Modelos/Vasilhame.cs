@@ -427,7 +427,7 @@ namespace Gestor.Modelos
             {
                 // The method group is wrapped in an explicit Action<ISession> so it matches the
                 // delegate type the session helper takes.
-                Gestor.Persistencia.GerenciadorConfig.ReceberComRalrabex(new Action<NHibernate.ISession>(ConfirmarNaSessao));
+                SessionFactory.ExecutarEmTransacao(new Action<NHibernate.ISession>(ConfirmarNaSessao));
             }
             catch (Exception e)
             {
@@ -445,7 +445,7 @@ namespace Gestor.Modelos
         {
             try
             {
-                Gestor.Persistencia.GerenciadorConfig.ReceberComRalrabex(new Action<NHibernate.ISession>(EstornarNaSessao));
+                SessionFactory.ExecutarEmTransacao(new Action<NHibernate.ISession>(EstornarNaSessao));
             }
             catch (Exception e)
             {

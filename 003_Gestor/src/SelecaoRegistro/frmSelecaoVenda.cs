@@ -95,7 +95,7 @@ namespace Gestor.SelecaoRegistro
 
         private void ConsultarVendas()
         {
-            var cnn = CriarConexao.ObterConexao();
+            var cnn = Conexao.ObterConexao();
 
             string sql = "SELECT v.IDVenda, v.idCliente, v.Status, v.Entrega, v.Data, v.valorTotal, v.valorPago, c.Nome " +
                          "FROM TBVendas AS v JOIN TBCliente AS c ON c.idCliente = v.idCliente";

@@ -119,5 +119,10 @@ namespace Gestor.Models.Cadastros
                 throw new Exception(erro + "sendo utilizada em " + "Pessoas");
             }
         }
+
+        /// <summary>
+        /// Codigo do Brasil (o 1058 que o programa usa para o pais), que o Ext.AsLookupCidade passa como limite de linhas.
+        /// </summary>
+        public const int ID_BR = 1058;
     }
 }

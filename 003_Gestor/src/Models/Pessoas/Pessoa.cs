@@ -384,5 +384,14 @@ namespace Gestor.Models.Pessoas
         {
             throw new NotSupportedException("Pessoa.SelectEnderecos");
         }
+
+        /// <summary>
+        /// Consulta base das pessoas para o Ext.AsFiltroPessoa, que lhe junta um WHERE; o GetAll que a recebe
+        /// já monta o SELECT e trata o texto como filtro, então nada diz o que a consulta deve conter.
+        /// </summary>
+        public static string Select
+        {
+            get { throw new NotSupportedException("Pessoa.Select"); }
+        }
     }
 }
