@@ -52,7 +52,7 @@ namespace Gestor
             // loaded.
             base.Salvar();
             if (AppInfo.Configuracao != null)
-                DAO.GetSession().SaveOrUpdate(bsDados.Current as TerminalPDV);
+                SessionFactory.ExecutarEmTransacao(sessao => sessao.SaveOrUpdate(bsDados.Current as TerminalPDV));
         }
 
         protected override void Dispose(bool disposing)
