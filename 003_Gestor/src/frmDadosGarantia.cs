@@ -13,12 +13,12 @@ namespace Gestor
             this.InitializeComponent();
 
             // Needs a non-null produto; a line without one throws here.
-            this.item.Text = String.Concat(orcamentoItem.produto.codigo.ToString(), " - ", orcamentoItem.descricao);
+            this.item.Text = String.Concat(orcamentoItem.Produto.Codigo.ToString(), " - ", orcamentoItem.Descricao);
             // Zero or negative days show as an empty field instead of "0".
-            if (orcamentoItem.quantidadeDiasGarantia > 0)
-                this.quantidadeDias.Text = orcamentoItem.quantidadeDiasGarantia.ToString();
+            if (orcamentoItem.GarantiaDias > 0)
+                this.quantidadeDias.Text = orcamentoItem.GarantiaDias.ToString();
             this.orcamentoItem = orcamentoItem;
-            this.observacoes.Text = orcamentoItem.observacoesGarantia;
+            this.observacoes.Text = orcamentoItem.GarantiaObservacoes;
         }
 
         public int QuantidadeDias
@@ -52,8 +52,8 @@ namespace Gestor
         /// </summary>
         private void Salvar()
         {
-            this.orcamentoItem.quantidadeDiasGarantia = this.QuantidadeDias;
-            this.orcamentoItem.observacoesGarantia = this.Observacoes;
+            this.orcamentoItem.GarantiaDias = this.QuantidadeDias;
+            this.orcamentoItem.GarantiaObservacoes = this.Observacoes;
             this.DialogResult = DialogResult.OK;
         }
 

@@ -49,7 +49,7 @@ namespace Gestor
         {
             try
             {
-                if (!Util.IsNullOrWhiteSpace(_url))
+                if (!string.IsNullOrWhiteSpace(_url))
                 {
                     Gestor.Classes.UtilComercio.AbrirLinkNavegadorPadrao(this, _url);
                 }
@@ -82,7 +82,7 @@ namespace Gestor
         {
             try
             {
-                Util.MostrarJanelaEspera(null, "Aguarde, carregando página...");
+                Aguarde.Mostrar(null, "Aguarde, carregando página...");
             }
             catch (Exception ex)
             {
@@ -95,7 +95,7 @@ namespace Gestor
         {
             try
             {
-                Util.FecharJanelaEspera();            
+                Aguarde.Fechar(null);            
             }
             catch (Exception ex)
             {

@@ -17,5 +17,11 @@ namespace Gestor
         /// </summary>
         public enum Nome { comercial_realiza_recebimentos }
         public const Nome comercial_realiza_recebimentos = Nome.comercial_realiza_recebimentos;
+
+        /// <summary>Nomes dos campos personalizados dos compromissos da agenda (frmPesquisarAgendamento).</summary>
+        public static class ConstantesXml
+        {
+            public const string ID_REGISTRO = "ID_REGISTRO";
+        }
     }
 }

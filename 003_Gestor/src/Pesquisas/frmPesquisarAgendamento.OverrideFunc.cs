@@ -18,10 +18,23 @@ namespace Gestor.Pesquisas
 		/// </summary>
 		public override void InicializarDados()
 		{
-			FormualarioMetodos.DefinirLayoutPadraoGrid(this);
+			CarregarLayoutGrid();
 
-			FormualarioMetodos.AlternarPainelPreview(this);
+			AlternarPainelPreview();
 		}
 
+
+		/// <summary>Mostra ou esconde o painel de pré-visualização das linhas do grid.</summary>
+		private void AlternarPainelPreview()
+		{
+			var gridView = Grid?.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+			if (gridView != null)
+				gridView.OptionsView.ShowPreview = !gridView.OptionsView.ShowPreview;
+		}
+
+		private void DynamicPageRoot(Form janela, bool valor)
+		{
+			throw new System.NotSupportedException("frmPesquisarAgendamento.DynamicPageRoot");
+		}
 	}
 }

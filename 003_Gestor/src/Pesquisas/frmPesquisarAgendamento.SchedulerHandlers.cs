@@ -28,7 +28,7 @@ namespace Gestor.Pesquisas
 				{
 					// The cast throws if the grid source holds anything other than Agendamento.
 					entidade = (Agendamento)enumerator.Current;
-					DateTime dataExibicao = entidade.DataAgendamento;
+					DateTime dataExibicao = entidade.Data;
 
 					if (!string.IsNullOrEmpty(entidade.Hora))
 					{
@@ -79,11 +79,11 @@ namespace Gestor.Pesquisas
 			var entidade = e.Appointment.CustomFields[Constantes.ConstantesXml.ID_REGISTRO] as Agendamento;
 			if (entidade != null)
 			{
-				AgendarTarefa(entidade);
+				Editar(entidade);
 			}
 			else
 			{
-				FormularioHelpper.ExibirPopup<frmCadastroAgendamento>(this, e.Appointment);
+				Incluir();
 			}
 
 			// Marks the event handled so the default edit form never opens.

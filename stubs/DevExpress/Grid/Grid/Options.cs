@@ -87,6 +87,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowVerticalLines { get; set; }
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool AllowCellMerge { get; set; }
+        public bool ShowPreview { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
