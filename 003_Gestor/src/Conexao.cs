@@ -333,5 +333,6 @@ namespace Gestor
         /// </summary>
         public static MySqlConnection RetornarInstancia() { return (MySqlConnection)GetConexao(); }
         public static MySqlCommand CriarComando(this MySqlConnection conexao) { return conexao.CreateCommand(); }
+        public static MySqlCommand ObterComando(MySqlConnection conexao) { return conexao.CreateCommand(); }
     }
 }

@@ -10,6 +10,8 @@ namespace Gestor
         /// O valor como texto no formato dado (vazio: o formato padrão do tipo).
         /// </summary>
         public static string ConverterAlgumaCoisaEmString<T>(ref T valor, string formato = "") where T : System.IFormattable { return valor.ToString(formato == "" ? null : formato, null); }
+        /// <summary>O nome do parâmetro SQL de um campo ("@Campo").</summary>
+        public static string ParameterName(string campo) { return "@" + campo; }
     }
 
     public static class Utilitario

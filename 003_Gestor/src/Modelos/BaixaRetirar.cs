@@ -44,7 +44,7 @@ namespace Gestor.Modelos
             {
                 // Empty text when no client is set. Otherwise the client code is padded to six
                 // digits, followed by the name and formatted CPF/CNPJ.
-                return Cliente != null ? string.Format("{0:000000} - {1} {2}", Cliente.Codigo, Cliente.NomeCompleto, Cliente.CPFCNPJFormatado) : "";
+                return Cliente != null ? string.Format("{0:000000} - {1} {2}", Cliente.Id, Cliente.Nome, Util.FormatarCNPJCPF(Cliente.CPF_CNPJ)) : "";
             }
         }
 
@@ -95,7 +95,7 @@ namespace Gestor.Modelos
                 {
                     BaixaRetirarItem baixaRetirarItem = new BaixaRetirarItem();
                     baixaRetirarItem.SetCodigo(TrataDados.ParaInt(dr["Codigo"]));
-                    baixaRetirarItem.Produto = new Produto(TrataDados.ParaInt(dr["Produto"]));
+                    baixaRetirarItem.ProdutoID = TrataDados.ParaInt(dr["Produto"]);
                     baixaRetirarItem.BaixaRetirar = this;
                     baixaRetirarItem.ProdutoNome = TrataDados.ParaStringOuNulo(dr["ProdutoNome"]);
                     baixaRetirarItem.ProdutoCodigo = TrataDados.ParaInt(dr["ProdutoCodigo"]);
@@ -142,7 +142,7 @@ namespace Gestor.Modelos
                 // Status is stored as the enum member name, not its numeric value.
                 execSql.Parameters.AddWithValue("@p1", Status.ToString());
                 // With no client, null is sent, so the column receives NULL.
-                execSql.Parameters.AddWithValue("@p2", Cliente?.Codigo);
+                execSql.Parameters.AddWithValue("@p2", Cliente?.Id);
                 execSql.Parameters.AddWithValue("@p3", Codigo);
                 if (execSql.ExecuteNonQuery() == 0)
                 {
@@ -178,7 +178,7 @@ namespace Gestor.Modelos
 			@p2)
 			");
                 execSql.Parameters.AddWithValue("@p1", Status.ToString());
-                execSql.Parameters.AddWithValue("@p2", Cliente?.Codigo);
+                execSql.Parameters.AddWithValue("@p2", Cliente?.Id);
                 if (execSql.ExecuteNonQuery() == 0)
                 {
                     throw new Exception("Não foi possível inserir o registro!");

@@ -7,7 +7,7 @@ namespace Gestor.Modelos
 	/// Modelo para a classe <see cref="BaixaRetirarItem"/>, responsável pelas informações da
 	/// tabela baixa_retirar_item do banco de dados.
 	/// </summary>
-	public class BaixaRetirarItem : Modelo
+	public partial class BaixaRetirarItem : Modelo
 	{
 		public BaixaRetirarItem() { }
 

@@ -66,12 +66,12 @@ namespace Gestor.Pesquisas
 
             try
             {
-                criteria = Sessao.CriarSessao().CreateCriteria<BaixaRetirar>();
+                criteria = NH.CriarSessao().CreateCriteria<BaixaRetirar>();
 
                 // Between is inclusive at both ends and takes the raw editor values of the period
                 // control.
                 criteria.Add(Restrictions.Between("DtCadastro",
-                    FiltroPeriodo.DataInicial.EditValue, FiltroPeriodo.DataFinal.EditValue));
+                    FiltroPeriodo.DataInicial, FiltroPeriodo.DataFinal));
 
                 // With no status checked, no status restriction is added and both statuses are
                 // returned, the same as checking both.
@@ -301,7 +301,7 @@ namespace Gestor.Pesquisas
                 // 
                 // groupControl3
                 // 
-                this.groupControl3.CaptionImage = global::Gestor.Imagens.Imagem.iPesquisar32;
+                this.groupControl3.CaptionImage = global::Gestor.Properties.Resources.Pesquisar;
                 this.groupControl3.Controls.Add(this.splitContainerControl1_Panel2);
                 this.groupControl3.Controls.Add(this.txtPesquisar);
                 this.groupControl3.Dock = System.Windows.Forms.DockStyle.Top;
@@ -324,7 +324,7 @@ namespace Gestor.Pesquisas
                 // txtNomeRazaoPesquisar
                 // 
                 this.txtNomeRazaoPesquisar.Dock = System.Windows.Forms.DockStyle.Bottom;
-                this.txtNomeRazaoPesquisar.Image = global::Gestor.Imagens.Imagem.iPesquisar32;
+                this.txtNomeRazaoPesquisar.Image = global::Gestor.Properties.Resources.Pesquisar;
                 this.txtNomeRazaoPesquisar.Location = new System.Drawing.Point(0, 26);
                 this.txtNomeRazaoPesquisar.Name = "txtNomeRazaoPesquisar";
                 this.txtNomeRazaoPesquisar.Size = new System.Drawing.Size(275, 25);
@@ -364,7 +364,7 @@ namespace Gestor.Pesquisas
                 // 
                 // groupControl2
                 // 
-                this.groupControl2.CaptionImage = global::Gestor.Imagens.Imagem.iPesquisar32;
+                this.groupControl2.CaptionImage = global::Gestor.Properties.Resources.Pesquisar;
                 this.groupControl2.Controls.Add(this.ddbStatusBaixa);
                 this.groupControl2.Location = new System.Drawing.Point(0, 0);
                 this.groupControl2.Name = "groupControl2";
@@ -548,5 +548,31 @@ namespace Gestor.Pesquisas
         }
 
         #endregion InitializeComponent
+
+        /// <summary>
+        /// Refaz a pesquisa com os filtros atuais.
+        /// </summary>
+        private void CarregarDados()
+        {
+            Pesquisar();
+        }
+    }
+
+    /// <summary>
+    /// Registro do erro capturado pela tela antes de relançá-lo (Singletons.ExceptionLogger).
+    /// </summary>
+    internal static class GerenciadorException
+    {
+        public static void GravarExcecao(Exception ex, params object[] dados) { ex.LogError(dados); }
+    }
+
+    /// <summary>
+    /// O valor de um editor (EditValue) como texto ou número.
+    /// </summary>
+    internal static class ValorEditorExt
+    {
+        public static string ToStr(this object valor) { return valor == null ? string.Empty : valor.ToString(); }
+        public static bool EstaVazio(this object valor) { return string.IsNullOrWhiteSpace(valor.ToStr()); }
+        public static bool EhInt32(this object valor) { return int.TryParse(valor.ToStr(), out _); }
     }
 }

@@ -210,7 +210,7 @@ namespace Gestor.Forms.Retirar
                 _frmSelecaoProduto.Correntista = solicitacao.Correntista;
                 _frmSelecaoProduto.IdBaixaRetirar = solicitacao.Id;
                 _frmSelecaoProduto.SelecaoMultipla = true;
-                _frmSelecaoProduto.SelecionarObjeto += (origem, argumentos, objeto) =>
+                _frmSelecaoProduto.OnSelecionarObjeto += (origem, argumentos, objeto) =>
                 {
                     var _item = (objeto as BaixaRetirarItem);
                     // A request with Id 0 is saved first so its items can reference a persisted

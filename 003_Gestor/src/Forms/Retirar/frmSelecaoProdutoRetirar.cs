@@ -36,7 +36,7 @@ namespace Gestor.Forms.Retirar
         public frmSelecaoProdutoRetirar()
         {
             InitializeComponent();
-            TipoFormularioAuxiliar = typeof(frmAuxProdutoBaixaRetirar);
+            FormAuxiliar = typeof(frmAuxProdutoBaixaRetirar);
 
             productGridView.Columns[IntConstants.GetIndex(308744)].Caption = StringTable.GetString(661180);
             productGridView.Columns[IntConstants.GetIndex(308748)].VisibleIndex = IntConstants.GetIndex(308752);
@@ -73,7 +73,7 @@ namespace Gestor.Forms.Retirar
             }
 
             List<BaixaRetirarItem> itens = new List<BaixaRetirarItem>();
-            using (MySqlCommand comando = Conexao.ObterConexao().CreateCommand())
+            using (MySqlCommand comando = Conexao.RetornarInstancia().CreateCommand())
             {
                 comando.CommandText = StringTable.GetString(657613);
                 if (!string.IsNullOrEmpty(searchTextBox.Text))
@@ -150,5 +150,11 @@ namespace Gestor.Forms.Retirar
             this.ResumeLayout(IntConstants.GetIndex(308740) != 0);
             this.PerformLayout();
         }
+
+        // Os nomes com que frmBaixaRetirar a configura: o correntista e a retirada são Cliente e BaixaRetirarId;
+        // na seleção múltipla a lista (com os saldos) é recarregada depois de cada item escolhido.
+        public Correntista Correntista { get => Cliente; set => Cliente = value; }
+        public int IdBaixaRetirar { get => BaixaRetirarId; set => BaixaRetirarId = value; }
+        public bool SelecaoMultipla { get => AtualizarRegistrosAposSelecao; set => AtualizarRegistrosAposSelecao = value; }
     }
 }

@@ -111,6 +111,8 @@ namespace DevExpress.XtraGrid.Columns
 
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
 
+        public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
+
         public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Name = "col" + fieldName }; Add(c); return c; }
 
         public GridColumn AddVisible(string fieldName) => AddVisible(fieldName, null);
