@@ -72,10 +72,10 @@ namespace Gestor.Pesquisas
             ICriteria criteria = null;
             Disjunction disjunction = null, jcStatus = null;
 
-            var sessao = DataBase.AbrirSessao();
+            var sessao = NHibernateSession.AbrirSessao();
             DataBase.Filtrar(sessao);
 
-            criteria = sessao.CreateCriteria(Type);
+            criteria = sessao.CreateCriteria(GetTypeModelo());
 
             ICriteria _criteria = criteria.Add(Restrictions.Between("Data", filtroPeriodo1.FiltroDe, filtroPeriodo1.FiltroAte));
 
@@ -186,7 +186,7 @@ namespace Gestor.Pesquisas
         /// </summary>
         private void txtPesquisar_KeyUp(object sender, KeyEventArgs e)
         {
-            CarregarRegistro();
+            CarregarRegistros();
         }
 
         private void frmPesquisarOrcamento_FormClosing(object sender, FormClosingEventArgs e)
@@ -195,7 +195,7 @@ namespace Gestor.Pesquisas
 
         private void frmPesquisarOrcamento_Load(object sender, EventArgs e)
         {
-            if (AppInfo.Configuracao.SolicitarSenhaVenda)
+            if (AppInfo.Configuracao.ExigirSenhaVenda)
             {
                 using (var form = new frmSenhaVenda())
                 {
@@ -223,7 +223,7 @@ namespace Gestor.Pesquisas
         #region Eventos
         private void btnProcurar_Click(object sender, EventArgs e)
         {
-            CarregarRegistro();
+            CarregarRegistros();
         }
 
         private void gcRegistros_Click(object sender, EventArgs e)
@@ -236,7 +236,7 @@ namespace Gestor.Pesquisas
             // cancelled.
             if (e.AcceptValue)
             {
-                CarregarRegistro();
+                CarregarRegistros();
             }
         }
 
@@ -246,7 +246,7 @@ namespace Gestor.Pesquisas
 
         public override void btnExcluir_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExcluirRegistro();
+            ExcluirRegistroSelecionado();
         }
         #endregion
 
