@@ -124,7 +124,7 @@ namespace Gestor
                 // is empty, nothing happens.
                 Sessao.Refresh(bsDados.Current);
 
-                strArquivoXML = ((ConhecimentoTransporteEvento)bsDados.Current).Documento;
+                strArquivoXML = ((ConhecimentoTransporteEvento)bsDados.Current).XML;
 
                 if (!string.IsNullOrEmpty(strArquivoXML))
                 {
@@ -183,7 +183,7 @@ namespace Gestor
                 {
                     // An event with no correction lines is never sent. The user gets a notice, and
                     // nothing is changed or saved.
-                    if (evento.Itens.Count == 0)
+                    if (evento.ItemEvento.Count == 0)
                     {
                         MessageBox.Show(
                                    "Somente itens com Status Aguardando poderão ser enviados para a SEFAZ!",
@@ -196,12 +196,12 @@ namespace Gestor
 
                     // If Enviar throws, the status is not changed and nothing is saved, because
                     // the exception leaves the method before those steps.
-                    evento.Enviar();
+                    evento.CartaCorrecaoCTe();
 
                     // Only return codes 135 and 136 mark the event as Confirmada. Every other code
                     // becomes Erro, and Erro leaves the send button enabled so the event can be
                     // sent again.
-                    if ((evento.CodigoRetorno == 135) || (evento.CodigoRetorno == 136))
+                    if ((evento.Stat == 135) || (evento.Stat == 136))
                     {
                         evento.Status = StatusNotaFiscalEnum.Confirmada;
                     }
@@ -212,10 +212,10 @@ namespace Gestor
 
                     // The authority's reason text is shown before saving, so the status and return
                     // data are stored only after the user closes this box.
-                    var r1 = MessageBox.Show(evento.MotivoRetorno, "IMPORTANTE", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    var r1 = MessageBox.Show(evento.Motivo, "IMPORTANTE", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // The status must be set before this save so that the stored record matches
                     // the result just shown.
-                    var lRetorno = evento.Save(true);
+                    var lRetorno = evento.Salvar(true);
 
                     // Confirmada and Erro fall to the default branch of ValidarCampos and change
                     // nothing there. For those two, the send button is set in
@@ -277,7 +277,7 @@ namespace Gestor
                 // The event date is reset to today, with the time part dropped, every time a
                 // document is chosen. The access key is copied from the document here, because the
                 // key box itself is read-only.
-                Dados.DataEvento = DateTime.Now.Date;
+                Dados.Data = DateTime.Now.Date;
                 Dados.ChaveAcesso = cteSelecionado.ChaveAcesso;
             }
             catch (Exception)
@@ -367,7 +367,7 @@ namespace Gestor
         {
             try
             {
-                frmMensagem.Exibir(Mensagens.msg10, textoAjuda, Resources.Ajuda32, new DialogResult[] { DialogResult.OK });
+                MessageBox.Show(textoAjuda, Mensagens.ATENCAO, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception)
             {
@@ -385,9 +385,9 @@ namespace Gestor
                 {
                     // Every line of the current event receives the same flag. Nothing happens when
                     // there is no current event.
-                    foreach (var item in evento.Itens)
+                    foreach (var item in evento.ItemEvento)
                     {
-                        item.Selecionado = checkTodosItens.Checked;
+                        item.ItemSelecionado = checkTodosItens.Checked;
                     }
 
                     // The flags are set in code rather than through the grid, so the grid is
@@ -562,7 +562,7 @@ namespace Gestor
                     return;
                 }
 
-                if (string.IsNullOrEmpty(item.ValorAlterado) || string.IsNullOrWhiteSpace(item.ValorAlterado))
+                if (string.IsNullOrEmpty(item.NovaInformacao) || string.IsNullOrWhiteSpace(item.NovaInformacao))
                 {
                     e.ErrorText = "Código de Situação Tributário";
                     e.Valid = false;
@@ -607,10 +607,10 @@ namespace Gestor
                             // row that is removed is the one the user sees.
                             bsDados.EndEdit();
                             item = grdView.GetFocusedRow() as Gestor.Modelos.ConhecimentoTransporteEventoItem;
-                            if (MessageBox.Show(Mensagens.msg21 + (item == null ? "CTe:" : "Item: " + item.GrupoAlterado), Mensagens.msg10, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                            if (MessageBox.Show(Mensagens.msg21 + (item == null ? "CTe:" : "Item: " + item.GrupoAlterado), Mensagens.ATENCAO, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 // apaga o item atual
-                                evento.Itens.Remove(item);
+                                evento.ItemEvento.Remove(item);
                                 grdView.RefreshData();
                             }
                             // The key is marked as handled whether the user answers Yes or No, so

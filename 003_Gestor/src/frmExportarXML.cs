@@ -232,7 +232,7 @@ namespace Gestor
 
             RetornoExportarXML retorno = SingletonHolder0953.Export(dataIni, dataFim, tipo, IntConstants.GetIndex(112884) != 0, IntConstants.GetIndex(112888) != 0, caminho);
 
-            if (retorno.Sucesso)
+            if (retorno.Exportou)
             {
                 // The folder is remembered under the same keys that the Load handler reads. This
                 // happens only after a successful export.
@@ -248,20 +248,20 @@ namespace Gestor
                         // when its export produced at least one authorized, cancelled or voided
                         // document. When none did, no e-mail is sent, even though the box is
                         // checked.
-                        if (retorno.QuantidadeNFeAutorizadas > 0 || retorno.QuantidadeNFeCanceladas > 0 || retorno.QuantidadeNFeInutilizadas > 0)
+                        if (retorno.QuantidadeEmitidas > 0 || retorno.QuantidadeCanceladas > 0 || retorno.QuantidadeInutilizadas > 0)
                         {
                             // enviarEmailContador catches its own exceptions and shows them. So a
                             // failure on one family still lets the next families be mailed, and it
                             // rarely reaches the outer catch.
-                            enviarEmailContador(periodo, retorno.CaminhoXmlNFe, retorno.CaminhoRelatorioNFe);
+                            enviarEmailContador(periodo, retorno.NomeArquivo, retorno.RelatorioNotasFiscais);
                         }
                         if (retorno.QuantidadeNFCeAutorizadas > 0 || retorno.QuantidadeNFCeCanceladas > 0)
                         {
                             enviarEmailContador(periodo, retorno.CaminhoXmlNFCe, retorno.CaminhoRelatorioNFCe);
                         }
-                        if (retorno.QuantidadeCTeAutorizados > 0 || retorno.QuantidadeCTeCancelados > 0 || retorno.QuantidadeCTeInutilizados > 0)
+                        if (retorno.QuantidadeEmitidosCTe > 0 || retorno.QuantidadeCanceladosCTe > 0 || retorno.QuantidadeCTeInutilizados > 0)
                         {
-                            enviarEmailContador(periodo, retorno.CaminhoXmlCTe, retorno.CaminhoRelatorioCTe);
+                            enviarEmailContador(periodo, retorno.NomeArquivoCTe, retorno.RelatorioCTe);
                         }
                     }
                     catch (System.Exception)
@@ -279,21 +279,21 @@ namespace Gestor
                 // The first summary lists NFe counts only, and it is used whenever any NFe was
                 // processed. The second one, with all eight counts, appears only when every NFe
                 // count is zero.
-                if (retorno.QuantidadeNFeAutorizadas > 0 || retorno.QuantidadeNFeCanceladas > 0 || retorno.QuantidadeNFeInutilizadas > 0)
+                if (retorno.QuantidadeEmitidas > 0 || retorno.QuantidadeCanceladas > 0 || retorno.QuantidadeInutilizadas > 0)
                 {
-                    msg = string.Format(StringTable.GetString(191514), retorno.QuantidadeNFeAutorizadas, retorno.QuantidadeNFeCanceladas, retorno.QuantidadeNFeInutilizadas);
+                    msg = string.Format(StringTable.GetString(191514), retorno.QuantidadeEmitidas, retorno.QuantidadeCanceladas, retorno.QuantidadeInutilizadas);
                 }
                 else
                 {
                     msg = string.Format(StringTable.GetString(191800), new object[]
                     {
-                        retorno.QuantidadeNFeAutorizadas,
-                        retorno.QuantidadeNFeCanceladas,
-                        retorno.QuantidadeNFeInutilizadas,
+                        retorno.QuantidadeEmitidas,
+                        retorno.QuantidadeCanceladas,
+                        retorno.QuantidadeInutilizadas,
                         retorno.QuantidadeNFCeAutorizadas,
                         retorno.QuantidadeNFCeCanceladas,
-                        retorno.QuantidadeCTeAutorizados,
-                        retorno.QuantidadeCTeCancelados,
+                        retorno.QuantidadeEmitidosCTe,
+                        retorno.QuantidadeCanceladosCTe,
                         retorno.QuantidadeCTeInutilizados
                     });
                 }
@@ -308,7 +308,7 @@ namespace Gestor
                         var parametros = new List<string>();
                         parametros.Add(string.Format(StringTable.GetString(192301), dataIni.ToString(StringTable.GetString(192334))));
                         parametros.Add(string.Format(StringTable.GetString(192355), dataFim.ToString(StringTable.GetString(192334))));
-                        Holder1366.Show(relatorio.Arquivo, parametros, "", null);
+                        Holder1366.Show(relatorio.ConteudoRelatorio, parametros, "", null);
                         return;
                     }
                 }

@@ -131,5 +131,14 @@ namespace Gestor.Classes
             get { return _relatorioMDFe; }
             set { _relatorioMDFe = value; }
         }
+
+        /// <summary>
+        /// NFC-e counts, CT-e voidings, and the NFC-e file and report, beside the NF-e and CT-e ones above.
+        /// </summary>
+        public int QuantidadeNFCeAutorizadas { get; set; }
+        public int QuantidadeNFCeCanceladas { get; set; }
+        public int QuantidadeCTeInutilizados { get; set; }
+        public string CaminhoXmlNFCe { get; set; }
+        public string CaminhoRelatorioNFCe { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace Gestor.Modelos
         public const string DESTINATARIO_NAO_INFORMADO = "Destinatário não informado.";
         public const string REGRA_FISCAL_NAO_ENCONTRADA = "Regra fiscal não encontrada para o CST ";
         public const string ATENCAO = "Atenção";
+        public const string msg21 = "Deseja excluir o ";
     }
 }
