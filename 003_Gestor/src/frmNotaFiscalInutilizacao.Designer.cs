@@ -48,25 +48,25 @@ namespace Gestor
                 
                 if (System.Windows.Forms.MessageBox.Show("Confirma a inutilização?", "Atenção!", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    this.MensagemAguarde("Salvando...");
+                    Aguarde.Mostrar(this, "Salvando...");
                     inu = bsDados.DataSource as Gestor.Modelos.NotaFiscalInutilizacao;
-                    inu.DataInsercao = System.DateTime.Now;
-                    Retorno = NotaFiscalInutilizacao.Inutilizar(inu);
-                    inu.ChaveEvento = Retorno.ChaveEvento;
-                    inu.codigoResposta = Retorno.cStat;
-                    inu.MotivoStatus = Retorno.xMotivo;
-                    inu.NProtocolo = Retorno.nProt;
-                    inu.NumeroSequencialEvento = Retorno.NumeroSequencialEvento;
-                    inu.TipoEvento = Retorno.TipoEvento;
-                    this.TerminarMensagemAguarde();
+                    inu.DataInutilizacao = System.DateTime.Now;
+                    Retorno = Gestor.Ferramentas.NFeUtil.InutilizarNFe(inu);
+                    inu.ChaveAcessoEvento = Retorno.chNFe;
+                    inu.cStat = Retorno.cStat;
+                    inu.RetornoWS = Retorno.xMotivo;
+                    inu.Protocolo = Retorno.nProt;
+                    inu.ProtocoloDataHora = Retorno.dhRecibo;
+                    inu.XML = Retorno.XML;
+                    Aguarde.Fechar(this);
                     
-                    if (inu.codigoResposta == 102)
+                    if (inu.cStat == 102)
                     {
-                        inu.StatusNotaFiscal = Gestor.Enums.StatusNotaFiscalEnum.NotaInutilizada;
+                        inu.Status = Gestor.Enums.StatusNotaFiscalEnum.NotaInutilizada;
                     }
                     
                     System.Windows.Forms.MessageBox.Show(Retorno.xMotivo, "Atenção!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                    bool retorno = NotaFiscalInutilizacao.atualizarObjetoes(inu, false);
+                    bool retorno = inu.Salvar();
                     AtualizarCampos();
                 }
             }
@@ -84,7 +84,7 @@ namespace Gestor
             
             if (nota != null)
             {
-                switch (nota.StatusNotaFiscal)
+                switch (nota.Status)
                 {
                     case Gestor.Enums.StatusNotaFiscalEnum.NotaInutilizada:
                         lookSerie.Enabled = false;
