@@ -42,6 +42,11 @@ namespace Gestor
         private System.Windows.Forms.Label lblInformacao;
         private DevExpress.XtraEditors.LabelControl lblQtdCaractereCorrecao;
 
+        /// <summary>
+        /// Código da tela; sem ele, ImprimirRelatorio não procura o relatório.
+        /// </summary>
+        private string CodigoInterno { get; set; }
+
         public frmNotaFiscalCorrecao()
         {
             InitializeComponent();
@@ -53,7 +58,7 @@ namespace Gestor
             // DataEmissaoSaida, Numero and Cliente, so every other property on these NotaFiscal
             // objects keeps its default value. The Cliente alias is needed so the grid can show
             // Cliente.Nome.
-            IList<NotaFiscal> notas = Sessao.Current.CreateCriteria<NotaFiscal>().Add(Restrictions.Eq("StatusNotaFiscal", StatusNotaFiscalEnum.Autorizada))
+            IList<NotaFiscal> notas = Sessao.CreateCriteria<NotaFiscal>().Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Autorizada))
                 .CreateAlias("Cliente", "Cliente")
                 .SetProjection(Projections.ProjectionList()
                 .Add(Projections.Property("Id"), "Id")
@@ -64,7 +69,6 @@ namespace Gestor
                 .List<NotaFiscal>();
 
             bsNotaFiscal.DataSource = notas;
-            cbbNotaFiscal.InicializaCampos();
         }
 
         private void btnGerarCartaCorrecao_Click(object sender, EventArgs e)
@@ -83,33 +87,32 @@ namespace Gestor
 
             try
             {
-                PosicionarEspera.Exibir("Enviando carta de correção, aguarde...");
+                Aguarde.Mostrar(this, "Enviando carta de correção, aguarde...");
                 notaFiscalCorrecao = (NotaFiscalCorrecao)bsDados.Current;
 
                 // The record is saved before sending. If the send throws, it stays stored as
                 // entered, and the catch only reports the error.
-                Sessao.SalvarOuAlterar(notaFiscalCorrecao, false);
+                Sessao.SaveOrUpdate(notaFiscalCorrecao);
 
-                NFeRetornoEvento = PgerNFe.EnviarCCe(notaFiscalCorrecao);
+                NFeRetornoEvento = Gestor.Ferramentas.NFeUtil.EnviarCCe(notaFiscalCorrecao);
 
-                notaFiscalCorrecao.LoteCarta = NFeRetornoEvento.LoteEnvio;
-                notaFiscalCorrecao.ProtocoloCarta = NFeRetornoEvento.nProt;
+                notaFiscalCorrecao.Protocolo = NFeRetornoEvento.nProt;
 
                 // Any other return status, including a rejection, puts the letter back to Gravada.
                 // That keeps the send button available for another try.
                 if (NFeRetornoEvento.cStat == 135) // Aceita  
                 {
-                    notaFiscalCorrecao.StatusNotaFiscal = StatusNotaFiscalEnum.Autorizada;
+                    notaFiscalCorrecao.Status = StatusNotaFiscalEnum.Autorizada;
                 }
                 else
                 {
-                    notaFiscalCorrecao.StatusNotaFiscal = StatusNotaFiscalEnum.Gravada;
+                    notaFiscalCorrecao.Status = StatusNotaFiscalEnum.Gravada;
                 }
 
                 // The second save persists the batch, protocol and status returned by the send.
-                Sessao.SalvarOuAlterar(notaFiscalCorrecao, false);
+                Sessao.SaveOrUpdate(notaFiscalCorrecao);
 
-                PosicionarEspera.Fechar();
+                Aguarde.Fechar(this);
                 MessageBox.Show(NFeRetornoEvento.xMotivo, "Enviar carta de correção", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 // Refreshes the XML button, because the status may have just become Autorizada.
@@ -117,7 +120,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                PosicionarEspera.Fechar();
+                Aguarde.Fechar(this);
                 MessageBox.Show(ex.Message, "Erro!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -131,33 +134,33 @@ namespace Gestor
             // Once a correction is authorised, its sequence and number stay fixed, even if the
             // lookup text changes later. A null selection comes from text that matches no invoice,
             // and it leaves the fields untouched.
-            if (notaFiscalSelecionado == null || notaFiscalCorrecao.StatusNotaFiscal == StatusNotaFiscalEnum.Autorizada)
+            if (notaFiscalSelecionado == null || notaFiscalCorrecao.Status == StatusNotaFiscalEnum.Autorizada)
             {
                 return;
             }
 
             // The next event number counts only corrections already authorised for the same
             // invoice number. Rejected or unsent letters do not use up a sequence number.
-            var criteria = Sessao.Current.CreateCriteria<NotaFiscalCorrecao>()
-                .Add(Restrictions.Eq("Numero", notaFiscalSelecionado.Numero))
-                .Add(Restrictions.Eq("StatusNotaFiscal", StatusNotaFiscalEnum.Autorizada));
+            var criteria = Sessao.CreateCriteria<NotaFiscalCorrecao>()
+                .Add(Restrictions.Eq("NotaFiscal.Id", notaFiscalSelecionado.Id))
+                .Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Autorizada));
 
             IProjection[] projections = new IProjection[]
             {
                 Projections.ProjectionList()
-                    .Add(Projections.SqlFunction("coalesce", NHibernateUtil.Int32, Projections.Max("SequenciaEvento"), Projections.Constant(0)))
+                    .Add(Projections.SqlFunction("coalesce", NHibernateUtil.Int32, Projections.Max("Sequencia"), Projections.Constant(0)))
             };
 
             // Coalesce turns "no authorised correction yet" into 0, so the first letter gets 1.
             // For example, if sequences 1 and 2 are authorised, this returns 2 and the new letter
             // gets 3.
             int consulta = criteria.SetProjection(projections)
-                .AddOrder(Order.Desc("SequenciaEvento"))
+                .AddOrder(Order.Desc("Sequencia"))
                 .SetMaxResults(1)
                 .FutureValue<int>().Value;
             consulta = consulta + 1;
-            notaFiscalCorrecao.SequenciaEvento = consulta;
-            notaFiscalCorrecao.Numero = notaFiscalSelecionado.Numero;
+            notaFiscalCorrecao.Sequencia = consulta;
+            notaFiscalCorrecao.NotaFiscal = notaFiscalSelecionado;
         }
 
         private void frmNotaFiscalCorrecao_Load(object sender, EventArgs e)
@@ -176,7 +179,7 @@ namespace Gestor
 
             // Forces locking for every status except Gravada, whatever the caller asked. Sent or
             // cancelled letters therefore become read-only.
-            if (notaFiscalCorrecao == null || notaFiscalCorrecao.StatusNotaFiscal != StatusNotaFiscalEnum.Gravada)
+            if (notaFiscalCorrecao == null || notaFiscalCorrecao.Status != StatusNotaFiscalEnum.Gravada)
             {
                 travar = true;
             }
@@ -198,14 +201,14 @@ namespace Gestor
             // through to the message below.
             if (!String.IsNullOrWhiteSpace(this.CodigoInterno))
             {
-                relatorio = Sessao.Current.QueryOver<Relatorio>()
+                relatorio = Sessao.QueryOver<Relatorio>()
                     .Where(p => p.CodigoInterno == this.RelatorioPadrao)
                     .Take(1)
                     .SingleOrDefault();
 
                 if (relatorio != null)
                 {
-                    relatorio.Imprimir(this.RelatorioDinamico(relatorio), "", false, "", false, this.CodigoInterno);
+                    AbrirRelatorioSql(false);
                     return;
                 }
             }
@@ -230,11 +233,11 @@ namespace Gestor
                     salvaXML.Title = "Salvar XML";
                     // The suggested file name combines the key and the event sequence, so letters
                     // for the same key do not overwrite each other.
-                    salvaXML.FileName = String.Format("{0} - Evento de Correção {1}", notaFiscalCorrecao.ChaveCancelamento, notaFiscalCorrecao.SequenciaEvento);
+                    salvaXML.FileName = String.Format("{0} - Evento de Correção {1}", notaFiscalCorrecao.ChaveAcesso, notaFiscalCorrecao.Sequencia);
 
                     if (salvaXML.ShowDialog() == DialogResult.OK)
                     {
-                        File.WriteAllText(salvaXML.FileName, notaFiscalCorrecao.XmlEvento);
+                        File.WriteAllText(salvaXML.FileName, notaFiscalCorrecao.XML);
 
                         if (MessageBox.Show(String.Concat("Arquivo salvo com sucesso!", Environment.NewLine, "Deseja abrir o diretório onde o XML foi salvo?"), "Gerar XML", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                         {
@@ -260,7 +263,7 @@ namespace Gestor
             {
                 // The XML button appears for authorised or cancelled letters, or for any letter
                 // that already holds event XML.
-                if (notaFiscalCorrecao.StatusNotaFiscal == StatusNotaFiscalEnum.Autorizada || notaFiscalCorrecao.StatusNotaFiscal == StatusNotaFiscalEnum.Cancelada || !String.IsNullOrEmpty(notaFiscalCorrecao.XmlEvento))
+                if (notaFiscalCorrecao.Status == StatusNotaFiscalEnum.Autorizada || notaFiscalCorrecao.Status == StatusNotaFiscalEnum.Cancelada || !String.IsNullOrEmpty(notaFiscalCorrecao.XML))
                 {
                     barFiscal.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                 }
