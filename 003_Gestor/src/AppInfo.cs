@@ -168,5 +168,15 @@ namespace Gestor
         /// Recalcular os saldos dos movimentos ao estornar um título (ReceberPagar.Estornar); nada o liga.
         /// </summary>
         public static bool UsarRecalculoSaldo { get; set; }
+
+        /// <summary>
+        /// Liga os módulos que o nível de utilização da licença libera (Modulos.CarregarInfoModulos).
+        /// </summary>
+        public static void ExibirFiscal(bool exibir) { Modulos.Fiscal = exibir; }
+        public static void ExibirFinanceiro(bool exibir) { Modulos.Financeiro = exibir; }
+        public static void ExibirOrdemServico(bool exibir) { Modulos.OrdemServico = exibir; }
+        public static void ExibirSPED(bool exibir) { Modulos.SPED = exibir; }
+        public static void ExibirPdv(bool exibir) { Modulos.PDV = exibir; }
+        public static void ExibirPetshop(bool exibir) { Modulos.Petshop = exibir; }
     }
 }

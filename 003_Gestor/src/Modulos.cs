@@ -201,7 +201,7 @@ namespace Gestor
                 ConfiguracaoMDFe.VersaoWebService.TimeOut = IntConstants.GetIndex(183996);
                 // Substring throws if Ambiente is shorter than the requested start plus length.
                 // The prefix alone picks the environment type.
-                if (AppInfo.Configuracao.Ambiente.Substring(IntConstants.GetIndex(184000), IntConstants.GetIndex(184004)) == StringTable.GetString(32100))
+                if (AppInfo.Configuracao.NFE_Ambiente.Substring(IntConstants.GetIndex(184000), IntConstants.GetIndex(184004)) == StringTable.GetString(32100))
                 {
                     ConfiguracaoMDFe.VersaoWebService.TipoAmbiente = ((TipoAmbiente)IntConstants.GetIndex(184008));
                 }
@@ -211,7 +211,7 @@ namespace Gestor
                 }
 
                 // The state comes from the company's cEstado text, converted through Conversor.
-                ConfiguracaoMDFe.VersaoWebService.UfEmitente = Conversor.stringParaEstado((Estado)IntConstants.GetIndex(184016), empresa.cEstado);
+                ConfiguracaoMDFe.VersaoWebService.UfEmitente = DFe.Utils.Conversor.stringParaEstado((Estado)IntConstants.GetIndex(184016), empresa.UF);
             }
 
             nb = null;
@@ -240,5 +240,30 @@ namespace Gestor
             // configured last is the one in effect.
             ConfiguracaoMDFe.CertificadoDigital = nb;
         }
+    }
+}
+
+namespace Gestor
+{
+    /// <summary>
+    /// Extensões usadas por Modulos: o nível de utilização da licença (nada diz como decifrá-lo: recusa)
+    /// e a senha do certificado guardada em hexadecimal.
+    /// </summary>
+    internal static class ModulosExt
+    {
+        public static void Descriptografar(this string nivel, ref int num)
+        {
+            throw new NotSupportedException("Modulos.Descriptografar");
+        }
+
+        public static byte[] FromHex(this string hex)
+        {
+            var bytes = new byte[hex.Length / 2];
+            for (int i = 0; i < bytes.Length; i++)
+                bytes[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
+            return bytes;
+        }
+
+        public static string ToUnsecureString(this byte[] bytes) => Encoding.UTF8.GetString(bytes);
     }
 }

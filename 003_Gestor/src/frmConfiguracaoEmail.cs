@@ -68,7 +68,7 @@ namespace Gestor
                         // Enum.Parse needs the combo text to match a ProvedorEmailEnum member name
                         // exactly. Any other text throws, and the catch below logs it and
                         // rethrows.
-                        provedor = ConfiguracoesGlobais.DadosUsuariosEmail((ProvedorEmailEnum)Enum.Parse(typeof(ProvedorEmailEnum), this.cbbAutenticacaoTls.Text));
+                        provedor = DadosProvedorEmail.RetornarDadosProvedor((ProvedorEmailEnum)Enum.Parse(typeof(ProvedorEmailEnum), this.cbbAutenticacaoTls.Text));
 
                         // If no record is current, the preset is fetched but nothing is written.
                         confg = bsDados.Current as ConfiguracaoEmail;
@@ -219,10 +219,10 @@ namespace Gestor
                     if (string.IsNullOrEmpty(config.Servidor))
                         throw new Exception(StringTable.GetString(174701));
 
-                    if (string.IsNullOrEmpty(config.Remetente))
+                    if (string.IsNullOrEmpty(config.Usuario))
                         throw new Exception(StringTable.GetString(174742));
 
-                    if (string.IsNullOrEmpty(config.LoginRemetente))
+                    if (string.IsNullOrEmpty(config.Senha))
                         throw new Exception(StringTable.GetString(174781));
 
                     // The loading screen opens only after the three required values are present. A
@@ -230,10 +230,10 @@ namespace Gestor
                     LoadingScreen.EscreverTexto(null, StringTable.GetString(174816));
 
                     email = new MailMessage();
-                    email.From = new MailAddress(config.Remetente);
+                    email.From = new MailAddress(config.Usuario);
                     // The test message goes to the sender's own address, so success means the
                     // server accepted the login and relayed to that mailbox.
-                    email.To.Add(config.Remetente);
+                    email.To.Add(config.Usuario);
                     email.Subject = StringTable.GetString(174865);
                     email.Body = StringTable.GetString(174928);
                     email.IsBodyHtml = (IntConstants.GetIndex(98012) != 0);
@@ -246,19 +246,19 @@ namespace Gestor
                     // The credential takes the sender address as the user name and LoginRemetente
                     // as the password, matching the Remetente and LoginRemetente fields checked
                     // above.
-                    smtp.Credentials = new System.Net.NetworkCredential(config.Remetente, config.LoginRemetente);
-                    smtp.EnableSsl = (config.UsarSSL);
+                    smtp.Credentials = new System.Net.NetworkCredential(config.Usuario, config.Senha);
+                    smtp.EnableSsl = (config.ExigirSSL);
                     smtp.Send(email);
                     // The loading screen is closed on both the success path and in the catch, so a
                     // failed send never leaves it open.
                     LoadingScreen.CancelarThreadLoadingScreen();
 
-                    DialogResult confirmacao = WinErrorMessage.ShowDialog(string.Format(StringTable.GetString(175250), config.Remetente), StringTable.GetString(175416), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DialogResult confirmacao = MessageBox.Show(string.Format(StringTable.GetString(175250), config.Usuario), StringTable.GetString(175416), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception ex)
                 {
                     LoadingScreen.CancelarThreadLoadingScreen();
-                    DialogResult confirmacao = WinErrorMessage.ShowDialog(TratamentoErros.TratarException(ex), StringTable.GetString(175479), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    DialogResult confirmacao = MessageBox.Show(ex.Message, StringTable.GetString(175479), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             catch (Exception ex)

@@ -121,5 +121,10 @@ namespace Gestor.Modelos {
 		public virtual string GetCNPJ() {
 			return CNPJ_CPF;
 		}
+
+		/// <summary>
+		/// Senha do certificado digital da empresa, guardada em hexadecimal (Modulos.ConfigurarMDFe).
+		/// </summary>
+		public virtual string NFeSenhaCertificado { get; set; }
 	}
 }
