@@ -37,7 +37,7 @@ namespace Gestor
             {
                 string filtroCod = string.Empty;
 
-                session = Conexao.Session;
+                session = NH.Sessao;
                 // int.Parse throws on a non-numeric year. That error reaches the user through the
                 // catch in Search.
                 int anoselecionado = int.Parse(cmbYear.Text);
@@ -53,7 +53,7 @@ namespace Gestor
                 foreach (NotaFiscalSerie serieSelecionada in series)
                 {
                     // The window title shows which series is being scanned while the loop runs.
-                    Text = String.Format("Buscando pelas notas fiscais (Série: {0}): ({1})", serieSelecionada.cod_serie, serieSelecionada.especie_documento);
+                    Text = String.Format("Buscando pelas notas fiscais (Série: {0}): ({1})", serieSelecionada.Serie, serieSelecionada.Modelo);
 
                     // The lowest and highest stored numbers of the series bound the walk. If
                     // either comes back as 0, the whole series is skipped and adds no rows.
@@ -105,7 +105,7 @@ namespace Gestor
                             string status_federal = "";
                             // With no invoice, retorno is empty rather than null, so the later
                             // IndexOf calls only run once an invoice exists.
-                            string retorno = notaFiscal != null ? notaFiscal.ds_tp_operacao : "";
+                            string retorno = notaFiscal != null ? notaFiscal.RetornoWebservice : "";
 
                             //Caso o documento estiver vazio siginifica que nao tem autorizacao
                             if (notaFiscal == null)
@@ -113,34 +113,34 @@ namespace Gestor
                                 desc_status = "NF não faturada";
                                 status_federal = "NF não faturada";
                             }
-                            else if (notaFiscal.status == StatusNotaFiscalEnum.Cancelada)
+                            else if (notaFiscal.Status == StatusNotaFiscalEnum.Cancelada)
                             {
                                 desc_status = "NF CANCELADA";
                                 status_federal = "NF CANCELADA";
                             }
-                            else if (notaFiscal.status == StatusNotaFiscalEnum.Denegada)
+                            else if (notaFiscal.Status == StatusNotaFiscalEnum.Denegada)
                             {
                                 desc_status = "Nf DENEGADA";
                                 status_federal = "NF DENEGADA";
                             }
-                            else if (notaFiscal.status == StatusNotaFiscalEnum.PENDENTE_IMPRESSAO && string.IsNullOrEmpty(retorno))
+                            else if (notaFiscal.Status == StatusNotaFiscalEnum.PENDENTE_IMPRESSAO && string.IsNullOrEmpty(retorno))
                             {
                                 desc_status = "StatusIndisponível";
                                 status_federal = "Status indisponível";
                             }
-                            else if (notaFiscal.status == StatusNotaFiscalEnum.FATURADA && retorno.IndexOf("Autorizado") < 0)
+                            else if (notaFiscal.Status == StatusNotaFiscalEnum.FATURADA && retorno.IndexOf("Autorizado") < 0)
                             {
                                 desc_status = string.Format("NF faturada sem retorno de autorização");
                                 status_federal = "NF PENDENTE";
                             }
-                            else if (notaFiscal.status == StatusNotaFiscalEnum.PAGO && retorno.IndexOf("Uso autorizado") < 0)
+                            else if (notaFiscal.Status == StatusNotaFiscalEnum.PAGO && retorno.IndexOf("Uso autorizado") < 0)
                             {
                                 desc_status = string.Format("NF paga sem retorno de autorização");
                                 status_federal = "NF PENDENTE";
                             }
                             else
                             {
-                                desc_status = string.Format("Status  {0}", notaFiscal.status);
+                                desc_status = string.Format("Status  {0}", notaFiscal.Status);
                                 status_federal = "NF FATURADA";
                             }
 
@@ -148,7 +148,7 @@ namespace Gestor
 
                             // Only CFe and NFe species get a document model. Any other species
                             // leaves it empty.
-                            switch (serieSelecionada.especie_documento)
+                            switch (serieSelecionada.Modelo)
                             {
                                 case "CFe":
                                     especie = "65";
@@ -163,8 +163,8 @@ namespace Gestor
                             // The row number is always zero-padded to nine digits, whichever form
                             // is stored.
                             retornoEnvioNFePendente.NumeroNF = numeroNota.ToString().PadLeft(9, '0');
-                            retornoEnvioNFePendente.EspecieDocumento = serieSelecionada.especie_documento;
-                            retornoEnvioNFePendente.Serie = serieSelecionada.cod_serie;
+                            retornoEnvioNFePendente.EspecieDocumento = serieSelecionada.Modelo;
+                            retornoEnvioNFePendente.Serie = serieSelecionada.Serie;
                             retornoEnvioNFePendente.NotaFiscal = notaFiscal;
                             retornoEnvioNFePendente.d_retorno_autorizacao = desc_status;
                             retornoEnvioNFePendente.status_federal = status_federal;

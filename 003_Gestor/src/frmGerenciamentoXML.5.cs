@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Text = Trad.ajustes.frmGerenciamentoXML;
+using Textos = Trad.ajustes.frmGerenciamentoXML;
 
 namespace Gestor {
 	public partial class frmGerenciamentoXML : JanelaSemDados {
@@ -24,22 +24,22 @@ namespace Gestor {
 
 				// Entries with an empty or whitespace key are skipped without a message.
 				foreach( var nota in notasEnviadas.Where( c => !String.IsNullOrWhiteSpace( c.Chave ) ) ) {
-					SetWait( String.Format( Text._0, nota.Chave ) );
+					SetWait( String.Format( Textos._0, nota.Chave ) );
 
 					try {
 						// Each entry takes the first branch whose Modelo matches; an entry
 						// matching none is passed over silently.
 						if( nota.Modelo == "00352061761617410133005508000002291480893020" ) {
 							ReleaseInvoice( nota, checkIncludeCanceled.Checked );
-						} else if( nota.Modelo == Text._5 ) {
+						} else if( nota.Modelo == Textos._5 ) {
 							SaveInvoiceXml( nota, false );
-						} else if( nota.Modelo == Text._6 ) {
+						} else if( nota.Modelo == Textos._6 ) {
 							ProcessPendingReturn( nota );
-						} else if( nota.Modelo == Text._7 ) {
+						} else if( nota.Modelo == Textos._7 ) {
 							SaveInvoiceXml( nota, true );
 						}
 					} catch( Exception ex ) {
-						MessageBox.Show( ex.Message, Text._1, MessageBoxButtons.OK, MessageBoxIcon.Error );
+						MessageBox.Show( ex.Message, Textos._1, MessageBoxButtons.OK, MessageBoxIcon.Error );
 					}
 				}
 
@@ -61,7 +61,7 @@ namespace Gestor {
 			}
 
 			if( !String.IsNullOrWhiteSpace( nFePendenteSelecionada.Chave ) ) {
-				MessageBox.Show( nFePendenteSelecionada.Chave, Text._1, MessageBoxButtons.OK, MessageBoxIcon.Error );
+				MessageBox.Show( nFePendenteSelecionada.Chave, Textos._1, MessageBoxButtons.OK, MessageBoxIcon.Error );
 			}
 		}
 
@@ -83,12 +83,12 @@ namespace Gestor {
 
 			try {
 				if( pendingReturns == null || pendingReturns.Count() == 0 ) {
-					throw new ExceptionWithUserMessage( Text._2 );
+					throw new ExceptionWithUserMessage( Textos._2 );
 				}
 
 				// Exporting stops here while any entry awaits a cancellation reply.
 				if( pendingReturns.Count( c => c.RetornoCancelamento ) > 0 ) {
-					throw new ExceptionWithUserMessage( Text._4 );
+					throw new ExceptionWithUserMessage( Textos._4 );
 				}
 
 				UseWaitCursor = true;
@@ -106,7 +106,7 @@ namespace Gestor {
 				}
 			} catch( Exception ex ) {
 				UseWaitCursor = false;
-				MessageBox.Show( ex.Message, Text._1, MessageBoxButtons.OK, MessageBoxIcon.Error );
+				MessageBox.Show( ex.Message, Textos._1, MessageBoxButtons.OK, MessageBoxIcon.Error );
 			} finally {
 				UseWaitCursor = false;
 

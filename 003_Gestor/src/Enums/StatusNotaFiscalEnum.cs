@@ -58,6 +58,12 @@ namespace Gestor.Enums
         Transmitida,
         status_nota_fiscal_novo,
         EmCancelamento,
-        EmAutorizacao
+        EmAutorizacao,
+        // Os estados pelos quais frmGerenciamentoXML conta as notas da série: nomes ocultos, mantidos como escritos.
+        WjuthqytYqqluwn,
+        RsrDzmEBkdoEluwn,
+        YxejTxsqFMuwn,
+        BcYristG2hW1NsuK,
+        GbIfxyyjjrIl3uK
     }
 }

@@ -21,5 +21,19 @@ namespace Gestor.Modelos
         public ManifestoEletronico MDFe { get; set; }
         public string RetornoCorrecao { get; set; }
         public string Tipo { get; set; }
+
+        // Os nomes com que frmGerenciamentoXML preenche e lê a linha: número, espécie (NFe/CFe), modelo (55/65),
+        // retorno e situação; o código e a chave são os da nota.
+        public string NumeroNF { get => Numero; set => Numero = value; }
+        public string EspecieDocumento { get => Tipo; set => Tipo = value; }
+        public string EspecieDoc { get => Modelo; set => Modelo = value; }
+        public string d_retorno_autorizacao { get => Retorno; set => Retorno = value; }
+        public string status_federal { get => Status; set => Status = value; }
+        public string NrConhecimento { get; set; }
+        public string StatusRetorno { get; set; }
+        public bool RetornoEnvio { get; set; }
+        public bool RetornoCancelamento { get; set; }
+        public int Codigo => NotaFiscal != null ? NotaFiscal.Id : 0;
+        public string Chave => NotaFiscal?.ChaveAcesso;
     }
 }
