@@ -70,12 +70,15 @@ namespace Gestor.Forms.Retirar
     }
 }
 
-namespace Gestor.Funcoes
+namespace Gestor
 {
-    /// <summary>
-    /// O tipo que indica ao editor qual cadastro o filtro pesquisa.
-    /// </summary>
-    public class ManagerControles<T>
+    public static partial class Funcoes
     {
+        /// <summary>
+        /// O tipo que indica ao editor qual cadastro o filtro pesquisa.
+        /// </summary>
+        public class ManagerControles<T>
+        {
+        }
     }
 }
