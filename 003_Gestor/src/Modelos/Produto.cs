@@ -265,5 +265,26 @@ namespace Gestor.Modelos
             throw new NotSupportedException("Produto.ObterCSTCSOSN");
         }
         #endregion
+
+        /// <summary>
+        /// Preço pelo qual o inventário valoriza o estoque (Inventario.TipoPreco guarda a descrição).
+        /// </summary>
+        public enum TipoPrecoEnum
+        {
+            VENDA,
+            CUSTO_ENTRADA
+        }
+
+        /// <summary>
+        /// Quantidade deste produto pedida no pedido de compra (a que a entrada da compra lança no estoque).
+        /// </summary>
+        public virtual decimal GetQuantidadePendenteEntregaCompra(PedidoCompra pedido)
+        {
+            decimal quantidade = 0;
+            foreach (PedidoCompraItem item in pedido.Itens)
+                if (item.Produto != null && item.Produto.Id == this.Id)
+                    quantidade += item.Quantidade;
+            return quantidade;
+        }
     }
 }
