@@ -110,4 +110,12 @@ namespace Gestor
         public static void EscreverTexto(Form dono, string mensagem) { Aguarde.Mostrar(dono, mensagem); }
         public static void CancelarThreadLoadingScreen() { Aguarde.Fechar(null); }
     }
+
+    /// <summary>A tela de espera (Aguarde), com a mensagem atualizada durante a operação.</summary>
+    public static class FormHelper
+    {
+        public static void AbrirAguarde(Form dono, string mensagem) { Aguarde.Mostrar(dono, mensagem); }
+        public static void AtualizarAguarde(string mensagem) { Aguarde.Mostrar(null, mensagem); }
+        public static void FecharAguarde() { Aguarde.Fechar(null); }
+    }
 }

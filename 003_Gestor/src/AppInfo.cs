@@ -178,5 +178,14 @@ namespace Gestor
         public static void ExibirSPED(bool exibir) { Modulos.SPED = exibir; }
         public static void ExibirPdv(bool exibir) { Modulos.PDV = exibir; }
         public static void ExibirPetshop(bool exibir) { Modulos.Petshop = exibir; }
+
+        /// <summary>
+        /// Recarrega as permissões dos grupos (frmGrupoUsuario, com o controle de acesso por grupo ligado).
+        /// PermissaoUtil as consulta no banco a cada verificação; nada diz o que mais recarregar.
+        /// </summary>
+        public static void AtualizarPermissoes(bool recarregar)
+        {
+            throw new NotSupportedException("AppInfo.AtualizarPermissoes");
+        }
     }
 }

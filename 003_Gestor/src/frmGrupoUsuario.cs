@@ -355,5 +355,21 @@ namespace Gestor
             }
             base.Dispose(disposing);
         }
+
+        /// <summary>
+        /// Executa a ação; uma falha é registrada com a descrição do que se fazia e relançada.
+        /// </summary>
+        private void Verificar(Action acao, string descricao)
+        {
+            try
+            {
+                acao();
+            }
+            catch (Exception ex)
+            {
+                Singletons.ExceptionLogger.LogError(ex, this, descricao);
+                throw;
+            }
+        }
     }
 }

@@ -4022,5 +4022,10 @@ namespace Gestor.Modelos
 		public virtual string gstrSenhaPadrao { get; set; }
 		public virtual string gstrIPServidor { get; set; }
 		public virtual string gstrCodProdutorRuralMDFe { get; set; }
+
+		/// <summary>
+		/// Controle de acesso por grupo de usuários (frmGrupoUsuario recarrega as permissões ao salvar um grupo); sem mapa.
+		/// </summary>
+		public virtual bool ControleAcessoPorGrupo { get; set; }
 	}
 }

@@ -20,5 +20,11 @@ namespace Gestor.Modelos
         {
             return this.Descricao;
         }
+
+        /// <summary>
+        /// Grupo de administradores, e o valor que tinha ao carregar (frmGrupoUsuario); sem coluna no mapa.
+        /// </summary>
+        public virtual bool Administrador { get; set; }
+        public virtual bool AdministradorOriginal { get; set; }
     }
 }
