@@ -140,6 +140,7 @@ namespace Gestor
         public static ISession RepositorioGenerico() { return SessionFactory.GetSession(); }
         public static IQueryOver<T, T> QueryOver<T>() where T : class { return SessionFactory.GetSession().QueryOver<T>(); }
         public static ICriteria CreateCriteria<T>() where T : class { return SessionFactory.GetSession().CreateCriteria<T>(); }
+        public static ICriteria CreateCriteria(Type tipo, string alias) { return SessionFactory.GetSession().CreateCriteria(tipo, alias); }
     }
 
     public static class NHibernateDAO
@@ -217,5 +218,11 @@ namespace Gestor.Modelos
     {
         public static ISession ObterSessao() { return SessionFactory.GetSession(); }
         public static T Obter<T>(object id) { return ObterSessao().Get<T>(id); }
+    }
+
+    public static class SessionUtil
+    {
+        /// <summary>Sessão nova, do chamador (a transação da compra não usa a sessão compartilhada).</summary>
+        public static ISession GetNewSessionStateless() { return SessionFactory.OpenSession(); }
     }
 }
