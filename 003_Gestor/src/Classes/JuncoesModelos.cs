@@ -71,6 +71,11 @@ namespace Gestor
         public static string AsString(this string texto) { return texto ?? string.Empty; }
         public static decimal Add(this decimal valor, decimal outro) { return valor + outro; }
         public static decimal Subtract(this decimal valor, decimal outro) { return valor - outro; }
+        public static string Add(this string texto, string outro) { return texto + outro; }
+        /// <summary>
+        /// Texto do Description do membro de nome dado do enum (o nome, quando o tipo não é enum).
+        /// </summary>
+        public static string EnumDescription(this Type tipo, string nome) { return tipo.IsEnum ? ((Enum)Enum.Parse(tipo, nome)).GetDescription() : nome; }
     }
 
     /// <summary>

@@ -171,9 +171,9 @@ namespace Gestor.Ferramentas
                 if (obj is decimal)
                     p = (decimal)obj;
                 else
-                    p = obj.Formatar();
+                    p = obj.ToDecimal();
 
-                return p.Avaliar(decimais, truncar);
+                return p.ToTruncar(decimais, truncar);
             }
             catch (Exception erro)
             {
@@ -263,7 +263,7 @@ namespace Gestor.Ferramentas
                 decimais = 2;
                 // A configured value of 0 counts as "not set", so it falls back to 2 places.
                 // Values are therefore never shown with zero decimals through this path.
-                if (AppInfo.Configuracao.Double_DecimalValor != 0) { decimais = AppInfo.Configuracao.Double_DecimalValor; }
+                if (AppInfo.Configuracao.CasasDecimaisValor != 0) { decimais = AppInfo.Configuracao.CasasDecimaisValor; }
 
                 return decimais;
             }
@@ -305,7 +305,7 @@ namespace Gestor.Ferramentas
             {
                 decimais = 2;
                 // As with the value setting, 0 means "not set" and falls back to 2 places.
-                if (AppInfo.Configuracao.Double_DecimalQtde != 0) { decimais = AppInfo.Configuracao.Double_DecimalQtde; }
+                if (AppInfo.Configuracao.CasasDecimaisQuantidade != 0) { decimais = AppInfo.Configuracao.CasasDecimaisQuantidade; }
                 return decimais;
             }
             catch (Exception erro)
