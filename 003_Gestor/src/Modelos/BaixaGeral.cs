@@ -42,5 +42,11 @@ namespace Gestor.Modelos
 		public virtual string FormaPagamento { get; set; }
 		public virtual int FormaSelecionada { get; set; }
 		#endregion
+
+		/// <summary>
+		/// Documentos que a baixa quita; sem coluna no mapa, não são gravados.
+		/// </summary>
+		public virtual Receber Receber { get; set; }
+		public virtual ReceberPagar Pagar { get; set; }
 	}
 }

@@ -4,6 +4,7 @@ using Singletons;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Gestor.Modelos
 {
@@ -185,5 +186,14 @@ namespace Gestor.Modelos
         /// Numero da venda lido pelo frmSelecaoVenda (coluna IDVenda da consulta Dapper; sem coluna no mapa).
         /// </summary>
         public virtual int IDVenda { get; set; }
+
+        /// <summary>
+        /// Valor a prazo da venda: pagamentos com vencimento depois de hoje (o frmRecebimentoEntrada
+        /// mostra à parte os que vencem hoje).
+        /// </summary>
+        public virtual decimal Prazo
+        {
+            get { return Pagamentos.Where(p => p.DataVencimento.Date > DateTime.Today).Sum(p => p.ValorPago); }
+        }
     }
 }

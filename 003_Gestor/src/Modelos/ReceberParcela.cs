@@ -31,5 +31,15 @@ namespace Gestor.Modelos
                 this.valorCredito = value;
             }
         }
+
+        /// <summary>
+        /// Dados da devolução de crédito (vale estornado); sem coluna no mapa, não são gravados.
+        /// </summary>
+        public virtual ReceberPagar Pagar { get; set; }
+        public virtual decimal Pago { get; set; }
+        public virtual System.DateTime Lancto { get; set; }
+        public virtual bool DevolverCredito { get; set; }
+        public virtual int IdUsuarioPagamento { get; set; }
+        public virtual System.DateTime DtUsuarioPagamento { get; set; }
     }
 }

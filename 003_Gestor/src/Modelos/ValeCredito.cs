@@ -89,18 +89,18 @@ namespace Gestor.Modelos
                 // The receivable is negative and already fully paid, e.g. a 50.00 voucher books
                 // -50.00 with Pago -50.00.
                 receber.Valor = Valor * -1;
-                receber.Pago = receber.Valor;
-                receber.DataLancamento = DateTime.Now;
+                receber.ValorRecebido = receber.Valor;
+                receber.DataEmissao = DateTime.Now;
                 receber.Cliente = Cliente;
                 receber.Descricao = "Devolucao de Vale Credito " + Numero;
-                receber.Situacao = StatusReceberPagarEnum.Pago;
+                receber.Status = StatusReceberPagarEnum.Pago;
                 sessao.Save(receber);
 
                 var programacaoParcela = new BaixaGeral();
                 programacaoParcela.Receber = receber;
                 programacaoParcela.Pagar = receber;
-                programacaoParcela.TipoProgramacao = TipoReceberPagarEnum.Recebimento;
-                programacaoParcela.DataPagamento = DateTime.Now;
+                programacaoParcela.TipoBaixa = TipoReceberPagarEnum.Receber;
+                programacaoParcela.Data = DateTime.Now;
                 sessao.Save(programacaoParcela);
 
                 var receberParcela = new ReceberParcela();
@@ -109,14 +109,14 @@ namespace Gestor.Modelos
                 receberParcela.Valor = receber.Valor;
                 receberParcela.Pago = receber.Valor;
                 receberParcela.Data = DateTime.Now;
-                receberParcela.ProgramacaoPagamento = programacaoParcela;
+                receberParcela.Baixa = programacaoParcela;
                 // SingleOrDefault gives null when no title has TipoTitulo 1.
-                receberParcela.Titulo = sessao.QueryOver<Titulo>().Where(titulo => titulo.TipoTitulo == 1).SingleOrDefault();
+                receberParcela.Titulo = sessao.QueryOver<Titulo>().Where(titulo => titulo.TipoTitulo == (TipoTituloEnum)1).SingleOrDefault();
                 receberParcela.Funcionario = AppInfo.Funcionario;
                 receberParcela.Lancto = DateTime.Now;
                 receberParcela.DevolverCredito = true;
                 // This reads AppInfo.Funcionario.Codigo, so a signed-in clerk is required here.
-                receberParcela.IdUsuarioPagamento = AppInfo.Funcionario.Codigo;
+                receberParcela.IdUsuarioPagamento = AppInfo.Funcionario.Id;
                 receberParcela.DtUsuarioPagamento = DateTime.Now;
 
                 sessao.Save(receberParcela);
