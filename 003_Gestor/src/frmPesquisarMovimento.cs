@@ -46,7 +46,7 @@ namespace Gestor
         {
             gvMovimentos.Columns.Clear();
             SearchLookUpEdit edit = sluCorrentista;
-            var query = Database.Session.QueryOver<Correntista>();
+            var query = SessionFactory.GetSession().QueryOver<Correntista>();
             // Only active staff accounts are offered as salespeople.
             edit.Properties.DataSource = query.Where(x => x.Funcionario && !x.Inativo).List();
             DateTime hoje = DateTime.Now;
@@ -56,7 +56,7 @@ namespace Gestor
             // of next month. In February of a leap year that ends on the 29th.
             deFim.EditValue = inicioMes.AddMonths(1).AddDays(-1);
             // Runs the search at once with the default filters.
-            this.ReLoad();
+            this.RecarregarDados();
         }
         public override System.Collections.IList CarregarRegistros()
         {
@@ -73,10 +73,10 @@ namespace Gestor
                         // The range is checked only when both dates are filled in. An exception
                         // thrown here is caught below and shown to the user like any other search
                         // error.
-                        Validacao.ValidarData(deInicio.DateTime, deFim.DateTime);
+                        Ferramentas.ValidacaoUtil.ValidarDataInicialFinal(deInicio.DateTime, deFim.DateTime);
                     }
                 }
-                ISession session = Database.Session;
+                ISession session = SessionFactory.GetSession();
                 // Clearing the session drops entities NHibernate has already loaded, so each
                 // search reads fresh rows instead of objects cached from an earlier search.
                 session.Clear();
@@ -112,9 +112,9 @@ namespace Gestor
                 if (!tbProcurar.EditValue.IsNullOrEmpty())
                 {
                     id = 0;
-                    // The id starts at 0 and Validar.CampoNumerico fills it from the typed text
+                    // The id starts at 0 and int.TryParse fills it from the typed text
                     // before the criteria match on the primary key.
-                    Validar.CampoNumerico(tbProcurar.EditValue, ref id);
+                    int.TryParse(Convert.ToString(tbProcurar.EditValue), out id);
                     ICriteria _ignore4 = _consulta.Add(NHibernate.Criterion.Expression.IdEq(id));
                 }
                 // The lookup's value can be null or DBNull when no salesperson is picked, and in
@@ -127,7 +127,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                DialogResult _ignore6 = FrmMessageBox.Show(Util.TratarMensagemErro(ex), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                DialogResult _ignore6 = XtraMessageBox.Show(ex.Message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // On failure an empty list is returned, so the grid shows no rows instead of
                 // results from the previous search.
                 _registroRetorno = new System.Collections.ArrayList();
@@ -137,7 +137,15 @@ namespace Gestor
         }
         private void btnProcurar_Click(object sender, EventArgs e)
         {
-            this.ReLoad();
+            this.RecarregarDados();
+        }
+        /// <summary>
+        /// Tira a rolagem automática da janela fora do modo de design.
+        /// </summary>
+        private static void DisableScrolling(Form janela, bool modoDesign)
+        {
+            if (!modoDesign)
+                janela.AutoScroll = false;
         }
         protected override void Dispose(bool disposing)
         {

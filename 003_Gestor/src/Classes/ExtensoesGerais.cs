@@ -123,6 +123,8 @@ namespace Gestor
 
         public static XmlNode MontarNodo(this XmlNode nodo, string nome) { return nodo == null ? null : nodo[nome]; }
         public static XmlNode GetConteudo(this XmlNode nodo, string nome) { return nodo == null ? null : nodo[nome]; }
+        /// <summary>Valor de editor vazio: nulo, DBNull ou texto vazio.</summary>
+        public static bool IsNullOrEmpty(this object valor) { return valor == null || valor is DBNull || string.IsNullOrEmpty(valor.ToString()); }
     }
 
     public static class ValorExt
