@@ -82,7 +82,7 @@ namespace Gestor
 			// A saved transfer opens read-only; Editar keeps it that way.
 			if (modelo != null && modelo.Id > 0)
 			{
-				this.ModificarStatus(Enums.SituacaoNavegadorEnum.Somente_Leitura);
+				this.AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Navegador);
 			}
 		}
 
@@ -146,16 +146,16 @@ namespace Gestor
 				// current model is rebound unchanged.
 				if (modelo != null && modelo.Id == 0)
 				{
-					// CriarTransferencia returns the new transfer, which replaces the bound object
+					// EfetuarTransferencia returns the new transfer, which replaces the bound object
 					// so the form shows what was created.
-					modelo = modeloContaOrigem.CriarTransferencia(modeloContaDestino, valor, TipoTransferenciaEnum.Manual, null, true, dteData.DateTime, teHora.Text, meObservacao.Text);
+					modelo = TransferenciaConta.EfetuarTransferencia(modeloContaOrigem, modeloContaDestino, valor, TipoTransferenciaEnum.Manual, null, true, dteData.DateTime, teHora.Text, meObservacao.Text);
 				}
 				if (modelo != null)
 				{
 					bsDados.DataSource = modelo;
 				}
 				bsDados.ResetBindings(false);
-				this.ModificarStatus(Enums.SituacaoNavegadorEnum.Limpo);
+				this.AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Navegador);
 			}
 			catch (Exception ex)
 			{
@@ -170,7 +170,7 @@ namespace Gestor
 			// Editing an already saved transfer is forced back to read-only.
 			if (modelo != null && modelo.Id > 0)
 			{
-				SomenteLeitura = true;
+				this.AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Navegador);
 			}
 		}
 
@@ -186,7 +186,7 @@ namespace Gestor
 			ITransaction transacao = Sessao.BeginTransaction();
 			try
 			{
-				modelo.Excluir();
+				TransferenciaConta.ExcluirRegistro(modelo);
 				transacao.Commit();
 				// Tells the caller that data changed so it can refresh after the window closes
 				// with OK.
@@ -446,6 +446,15 @@ namespace Gestor
 			teHora.Properties.EndInit();
 			ResumeLayout(false);
 			PerformLayout();
+		}
+
+		/// <summary>
+		/// Fecha a janela devolvendo o resultado a quem a abriu.
+		/// </summary>
+		private void FechaJanela(DialogResult resultado)
+		{
+			DialogResult = resultado;
+			Close();
 		}
 	}
 }
