@@ -63,6 +63,14 @@ namespace Gestor
             #endregion
         }
 
+        /// <summary>
+        /// Põe o foco no campo com problema; true quando o campo recebeu o foco.
+        /// </summary>
+        private bool ValidaFoco(Control campo)
+        {
+            return campo.Focus();
+        }
+
         #region Preenche dados componentes da tela
 
         /// <summary>
@@ -193,12 +201,12 @@ namespace Gestor
 
                     if (!Comum.VerificaSeNuloOuVazio(strCompensacao))
                     {
-                        Objeto.CodigoCompensacao = strCompensacao;
+                        Objeto.Comp = strCompensacao;
                     }
 
                     if (!Comum.VerificaSeNuloOuVazio(strNumero))
                     {
-                        Objeto.Numero = strNumero;
+                        Objeto.NumeroCheque = strNumero;
                     }
                 }
             }
@@ -225,7 +233,7 @@ namespace Gestor
                     // The checks run in this order: holder, value, bank. The first one that fails
                     // focuses its editor and throws, so Salvar(this) is reached only when all
                     // three pass.
-                    if (Objeto.Correntista == null)
+                    if (Objeto.Cliente == null)
                     {
                         bool bValidaFoco = ValidaFoco(searchAparelhado);
 
@@ -248,14 +256,14 @@ namespace Gestor
                     }
                     #endregion
 
-                    Salvar(this);
+                    base.Salvar();
                 }
                 catch (Exception Erro)
                 {
                     // This catch shows every validation or save error to the user and does not
                     // rethrow. The outer catch sees only failures raised while the message is
                     // shown.
-                    DialogResult Resultado = Comum.Mensagem(Comum.GetMessageException(Erro), "Erro", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    DialogResult Resultado = DevExpress.XtraEditors.XtraMessageBox.Show(Erro.Message, "Erro", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 }
             }
             catch (Exception Erro)
@@ -279,11 +287,11 @@ namespace Gestor
                 // Any other index, such as no selection, leaves the mask of txtConta unchanged.
                 if (cbRegime.SelectedIndex == 0)
                 {
-                    MascaraDinamica.PreencheMascaroTextBox(txtConta, Enums.TipoMascaraEnum.CPF);
+                    Ferramentas.ValidacaoUtil.AplicarMascaraControle(txtConta, Enums.TipoMascaraEnum.CPF);
                 }
                 else if (cbRegime.SelectedIndex == IntConstants.GetIndex(28420))
                 {
-                    MascaraDinamica.PreencheMascaroTextBox(txtConta, Enums.TipoMascaraEnum.CNPJ);
+                    Ferramentas.ValidacaoUtil.AplicarMascaraControle(txtConta, Enums.TipoMascaraEnum.CNPJ);
                 }
             }
             catch (Exception Erro)
@@ -317,14 +325,14 @@ namespace Gestor
                     {
                         // Holder data is copied only while Emitente is empty. Picking another
                         // holder after that keeps the earlier emitter, person type and tax number.
-                        if (Comum.VerificaSeNuloOuVazio(Objeto.Emitente))
+                        if (Comum.VerificaSeNuloOuVazio(Objeto.Titular))
                         {
-                            Objeto.Emitente = Correntista.Nome;
+                            Objeto.Titular = Correntista.Nome;
                             Tipo = Correntista.TipoPessoa;
                             // The person type is stored as the enum member name, not its numeric
                             // value.
-                            Objeto.TipoPessoa = Tipo.ToString();
-                            Objeto.CpfCnpj = Correntista.CpfCnpj;
+                            Objeto.TipoPessoaTitular = Tipo.ToString();
+                            Objeto.CPF_CNPJ = Correntista.CPF_CNPJ;
                         }
                     }
                 }

@@ -68,6 +68,17 @@ namespace Gestor
         {
             public static void LogDeErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
         }
+
+        /// <summary>Valor numérico vazio: igual ao valor tido como vazio (ex.: 0).</summary>
+        public static bool VerificaSeNuloOuVazio(decimal valor, decimal vazio) { return valor == vazio; }
+
+        /// <summary>Campo de valor com máscara numérica de tantas casas decimais.</summary>
+        public static void FormatarValor(DevExpress.XtraEditors.TextEdit campo, int casasDecimais)
+        {
+            campo.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            campo.Properties.Mask.EditMask = "n" + casasDecimais;
+            campo.Properties.Mask.UseMaskAsDisplayFormat = true;
+        }
     }
 
     public static partial class Funcoes
