@@ -121,6 +121,11 @@ namespace Gestor
     {
         public static DataBase Instancia { get; } = new DataBase();
         public ISession SessionAtual => SessionFactory.GetSession();
+
+        /// <summary>
+        /// Aplica à sessão os filtros do NHibernate; nenhum mapa define filtro, então não há o que ligar.
+        /// </summary>
+        public static void Filtrar(ISession sessao) { }
     }
 
     public static class Sessoes

@@ -914,5 +914,15 @@ namespace Gestor.Padrao
             if (gv != null)
                 gv.OptionsSelection.ShowCheckBoxSelectorInColumnHeader = exibir ? DefaultBoolean.True : DefaultBoolean.False;
         }
+
+        /// <summary>
+        /// Permite que a pesquisa abranja todos os registros (frmPesquisarProduto liga no construtor).
+        /// </summary>
+        public bool PesquisarEmTodosOsRegistros { get; private set; }
+
+        public void PermitirPesquisarEmTodosOsRegistros(bool permitir)
+        {
+            PesquisarEmTodosOsRegistros = permitir;
+        }
     }
 }

@@ -186,7 +186,7 @@ namespace Gestor.Pesquisas
         /// </summary>
         private void txtPesquisar_KeyUp(object sender, KeyEventArgs e)
         {
-            CarregarRegistros();
+            InicializarDados();
         }
 
         private void frmPesquisarOrcamento_FormClosing(object sender, FormClosingEventArgs e)
@@ -209,21 +209,21 @@ namespace Gestor.Pesquisas
                     else
                     {
                         // Close is deferred with BeginInvoke because the form is still inside
-                        // Load; CarregarRegistro(true) below still runs once before the window
+                        // Load; InicializarDados() below still runs once before the window
                         // closes.
                         this.BeginInvoke(new System.Windows.Forms.MethodInvoker(this.Close));
                     }
                 }
             }
 
-            CarregarRegistro(true);
+            InicializarDados();
         }
         #endregion
 
         #region Eventos
         private void btnProcurar_Click(object sender, EventArgs e)
         {
-            CarregarRegistros();
+            InicializarDados();
         }
 
         private void gcRegistros_Click(object sender, EventArgs e)
@@ -236,7 +236,7 @@ namespace Gestor.Pesquisas
             // cancelled.
             if (e.AcceptValue)
             {
-                CarregarRegistros();
+                InicializarDados();
             }
         }
 

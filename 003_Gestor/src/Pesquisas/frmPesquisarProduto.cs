@@ -36,7 +36,7 @@ namespace Gestor.Pesquisas
             int valor = 0;
             int opcao = 0;
 
-            var session = ConexaoSessao.GetSession();
+            var session = SessionFactory.GetSession();
             // Clearing the session drops cached entities, so the list reflects the current
             // database state rather than objects loaded by an earlier search.
             session.Clear();
@@ -52,7 +52,7 @@ namespace Gestor.Pesquisas
                     // otherwise carry over from a previous search.
                     valor = 0;
                     bool res= Funcoes.ValidarCampoNumericoSemException(txtFiltro.Text, ref valor);
-                    criteria.Add(Restrictions.Where<Produto>(t => t.ProdId == valor));
+                    criteria.Add(Restrictions.Where<Modelos.Produto>(t => t.Id == valor));
                     break;
                 case 1:                        
                     // A description search matches the text anywhere in either the fiscal name or
@@ -78,7 +78,7 @@ namespace Gestor.Pesquisas
 
             // Each Add is combined with AND, so discontinued products are excluded whatever filter
             // type is chosen.
-            criteria.Add(Restrictions.Where<Produto>(t => t.ProdDescontinuado == false));
+            criteria.Add(Restrictions.Where<Modelos.Produto>(t => t.Inativo == false));
 
             // When this setting is non-empty, its text is appended verbatim as an SQL condition.
             // It must therefore be a valid WHERE fragment for this table.
@@ -86,7 +86,7 @@ namespace Gestor.Pesquisas
 
             if (!Funcoes.StringEstaVazia(texto))
             {
-                criteria.Add(Restrictions.Sql(texto));
+                criteria.Add(Expression.Sql(texto));
             }
 
             // This prefix match is applied in addition to the filter chosen above, not in place of
