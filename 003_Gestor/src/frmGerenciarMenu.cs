@@ -36,7 +36,7 @@ namespace Gestor
       HabilitarControles();
       // Only active account holders with a system login are offered; empty strings and nulls are
       // excluded separately because an equality test against "" does not match NULL in SQL.
-      correntistaModelBindingSource.DataSource = _SessionManager.OpenSession().CreateCriteria<Correntista>()
+      correntistaModelBindingSource.DataSource = SessionManager.OpenSession().CreateCriteria<Correntista>()
                                                                 .Add(Expression.Eq("Ativo", true))
                                                                 .Add(Expression.Not(Expression.Eq("UsuarioEmpresa", "")))
                                                                 .Add(Expression.Not(Expression.IsNull("UsuarioEmpresa")))
@@ -56,8 +56,8 @@ namespace Gestor
       // AppInfo.ListaMenuFavorito is cleared before the new favourites are loaded, and the menu
       // list is then bound to it, so the order of these three steps matters.
       AppInfo.ListaMenuFavorito = null;
-      lstFavoritos.DataSource = _SessionManager.OpenSession().CreateCriteria<MenuFavorito>()
-                                                             .Add(Expression.Eq("UsuarioEmpresa", ObterCorrentistaSelecionado()))
+      lstFavoritos.DataSource = SessionManager.OpenSession().CreateCriteria<MenuFavorito>()
+                                                             .Add(Expression.Eq("Usuario", ObterCorrentistaSelecionado()))
                                                              .List<MenuFavorito>();
       lstMenus.DataSource = AppInfo.ListaMenuFavorito;
     }
@@ -93,9 +93,9 @@ namespace Gestor
         // An empty selection is turned into an Erro so it reaches the same message box as a
         // database failure.
         if (lstMenus.SelectedItems.Count <= 0)
-          throw new Erro(AppMsg.MSG177);
+          throw new Exception(AppMsg.MSG177);
 
-        ISession session = _SessionManager.OpenSession();
+        ISession session = SessionManager.OpenSession();
         ITransaction transaction = session.BeginTransaction();
         try
         {
@@ -106,16 +106,16 @@ namespace Gestor
             // A favourite is saved only when no row exists for the same menu and account holder,
             // so favouriting an item twice adds no duplicate.
             MenuFavorito menuFavoritoSalvo = session.CreateCriteria<MenuFavorito>()
-                                                    .Add(Expression.Eq("MenuNameId", itemMenuFavorito.MenuId))
-                                                    .Add(Expression.Eq("UsuarioEmpresa", ObterCorrentistaSelecionado()))
+                                                    .Add(Expression.Eq("Codigo", itemMenuFavorito.Codigo))
+                                                    .Add(Expression.Eq("Usuario", ObterCorrentistaSelecionado()))
                                                     .SetMaxResults(1)
                                                     .UniqueResult<MenuFavorito>();
 
             if (menuFavoritoSalvo == null)
             {
               menuFavoritoSalvo = new MenuFavorito();
-              menuFavoritoSalvo.UsuarioEmpresa = ObterCorrentistaSelecionado();
-              menuFavoritoSalvo.MenuNameId = itemMenuFavorito.MenuId;
+              menuFavoritoSalvo.Usuario = ObterCorrentistaSelecionado();
+              menuFavoritoSalvo.Codigo = itemMenuFavorito.Codigo;
 
               session.Save(menuFavoritoSalvo);
             }
@@ -136,7 +136,7 @@ namespace Gestor
       }
       catch (Exception ex)
       {
-        Alerta.Informacao(MensagemUsuario.AdicionarMensagemDeExcecao(ex), AppMsg.MSG178, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        Alerta.Informacao(ex.Message, AppMsg.MSG178, MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
     }
 
@@ -145,9 +145,9 @@ namespace Gestor
       try
       {
         if (lstFavoritos.SelectedItems.Count <= 0)
-          throw new Erro(AppMsg.MSG177);
+          throw new Exception(AppMsg.MSG177);
 
-        ISession session = _SessionManager.OpenSession();
+        ISession session = SessionManager.OpenSession();
         ITransaction transaction = session.BeginTransaction();
         try
         {
@@ -158,8 +158,8 @@ namespace Gestor
             // The row is fetched again in this session before deleting it, so the list item itself
             // is never passed to Delete, and a row already gone is skipped without error.
             MenuFavorito menuFavoritoExiste = session.CreateCriteria<MenuFavorito>()
-                                                     .Add(Expression.Eq("MenuNameId", menuFavoritoSalvo.MenuNameId))
-                                                     .Add(Expression.Eq("UsuarioEmpresa", ObterCorrentistaSelecionado()))
+                                                     .Add(Expression.Eq("Codigo", menuFavoritoSalvo.Codigo))
+                                                     .Add(Expression.Eq("Usuario", ObterCorrentistaSelecionado()))
                                                      .SetMaxResults(1)
                                                      .UniqueResult<MenuFavorito>();
 
@@ -180,7 +180,7 @@ namespace Gestor
       }
       catch (Exception ex)
       {
-        DialogResult e2 = Alerta.Informacao(MensagemUsuario.AdicionarMensagemDeExcecao(ex), AppMsg.MSG178, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        DialogResult e2 = Alerta.Informacao(ex.Message, AppMsg.MSG178, MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
     }
 
