@@ -143,22 +143,22 @@ namespace Gestor
                 {
                     // Data is copied only when the lookup ends with OK. Fields the registry does
                     // not return, such as number and phones, keep what the user typed.
-                    if (cdrf.ConsultarCadastroNacional() == DialogResult.OK)
+                    if (cdrf.ShowDialog() == DialogResult.OK)
                     {
                         empresa = cdrf.DadosRetorno as IDadosEmpresa;
 
                         var emp = bsDados.Current as Empresa;
-                        emp.Nome = empresa.RazaoSocial;
-                        emp.Fantasia = empresa.NomeFantasia;
+                        emp.RazaoSocial = empresa.RazaoSocial;
+                        emp.NomeFantasia = empresa.NomeFantasia;
                         emp.CEP = empresa.CEP;
-                        emp.Endereco = empresa.Endereco;
+                        emp.Logradouro = empresa.Endereco;
                         emp.Complemento = empresa.Complemento;
                         emp.Bairro = empresa.Bairro;
                         emp.UF = empresa.UF;
                         emp.Email = empresa.EndEletronico;
                         // The registry returns state and municipality separately. The city shown
                         // on the form is the name resolved from both.
-                        emp.Cidade = Cidade.RetornarNome(empresa.UF, empresa.Cidade);
+                        emp.Cidade = Cidade.CarregarPorDescricao(empresa.UF, empresa.Cidade);
 
                         // The fields are set on the object directly, so this call makes the bound
                         // editors read them again. Without it the form keeps showing the old
@@ -197,26 +197,26 @@ namespace Gestor
 
                     if (empresa != null)
                     {
-                        empresa.Nome = configuracao.RazaoSocial;
-                        empresa.Fantasia = configuracao.Fantasia;
-                        empresa.InscEstadual = configuracao.InscricaoEstadualEmpresa;
-                        empresa.Complemento = configuracao.EmpresaComplemento;
-                        empresa.Numero = configuracao.EmpresaNumero;
-                        empresa.Telefone1 = configuracao.EmpresaTelefone1;
-                        empresa.CEP = configuracao.EmpresaCEP;
-                        empresa.Endereco = configuracao.EmpresaEndereco;
-                        empresa.Bairro = configuracao.EmpresaBairro;
-                        empresa.Email = configuracao.EmpresaEmail;
-                        empresa.UF = configuracao.EmpresaUF;
-                        empresa.Cidade = configuracao.EmpresaCidade;
-                        empresa.Telefone2 = configuracao.EmpresaTelefone2;
-                        empresa.Celular = configuracao.EmpresaCelular;
+                        empresa.RazaoSocial = configuracao.RazaoSocial;
+                        empresa.NomeFantasia = configuracao.NomeFantasia;
+                        empresa.IE_RG = configuracao.IE_RG;
+                        empresa.Complemento = configuracao.Complemento;
+                        empresa.Numero = configuracao.Numero;
+                        empresa.Telefone = configuracao.Telefone;
+                        empresa.CEP = configuracao.CEP;
+                        empresa.Logradouro = configuracao.Logradouro;
+                        empresa.Bairro = configuracao.Bairro;
+                        empresa.Email = configuracao.Email;
+                        empresa.UF = configuracao.UF;
+                        empresa.Cidade = configuracao.Cidade;
+                        empresa.Telefone2 = configuracao.Telefone2;
+                        empresa.Celular = configuracao.Celular;
 
                         ramo = configuracao.RamoAtividade;
                         // The enum is stored by its member name, so the combo items must use those
                         // same names to match.
-                        empresa.RamoAtividade = ramo.ToString();
-                        empresa.CertificadoDigital = configuracao.EmpresaCertificadoDigital;
+                        empresa.Segmento = ramo.ToString();
+                        empresa.CertificadoDigital = configuracao.NFE_CertificadoDigital;
 
                         // Same refresh as after the registry lookup, so the copied settings become
                         // visible in the editors.

@@ -4027,5 +4027,11 @@ namespace Gestor.Modelos
 		/// Controle de acesso por grupo de usuários (frmGrupoUsuario recarrega as permissões ao salvar um grupo); sem mapa.
 		/// </summary>
 		public virtual bool ControleAcessoPorGrupo { get; set; }
+
+		/// <summary>
+		/// Complemento do endereço e segundo telefone da empresa (frmEmpresa os copia para a Empresa); sem mapa.
+		/// </summary>
+		public virtual string Complemento { get; set; }
+		public virtual string Telefone2 { get; set; }
 	}
 }

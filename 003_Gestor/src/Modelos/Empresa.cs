@@ -126,5 +126,12 @@ namespace Gestor.Modelos {
 		/// Senha do certificado digital da empresa, guardada em hexadecimal (Modulos.ConfigurarMDFe).
 		/// </summary>
 		public virtual string NFeSenhaCertificado { get; set; }
+
+		/// <summary>
+		/// Complemento do endereço, e-mail e segundo telefone (frmEmpresa os copia da consulta à Receita e da configuração); sem coluna no mapa.
+		/// </summary>
+		public virtual string Complemento { get; set; }
+		public virtual string Email { get; set; }
+		public virtual string Telefone2 { get; set; }
 	}
 }
