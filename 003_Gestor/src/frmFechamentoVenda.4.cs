@@ -51,7 +51,7 @@ namespace Gestor
                             // The down payment is the total split evenly across all plan slots,
                             // rounded by FormataCasas. Example: total 1000 over 4 gives an entry
                             // of 250.
-                            entryValue = Program.FormataCasas(budget.OrcamentoTotal / plano.PlanoPagamentoQtde, IntConstants.GetIndex(114536), IntConstants.GetIndex(114540) != 0);
+                            entryValue = Funcoes.ArredondarDecimais(budget.OrcamentoTotal / plano.PlanoPagamentoQtde, IntConstants.GetIndex(114536), IntConstants.GetIndex(114540) != 0);
                         }
                     }
                     // Installments share what is left after the entry. Example: 1000 - 250 = 750
@@ -67,7 +67,7 @@ namespace Gestor
                     // raises the zero-installment exception.
                     if (rest > 0m && installmentCount > 0)
                     {
-                        installmentValue = Program.FormataCasas(rest / installmentCount, IntConstants.GetIndex(114552), IntConstants.GetIndex(114556) != 0);
+                        installmentValue = Funcoes.ArredondarDecimais(rest / installmentCount, IntConstants.GetIndex(114552), IntConstants.GetIndex(114556) != 0);
                     }
                     for (number = 1; number <= plano.PlanoPagamentoQtde; number++)
                     {
@@ -222,7 +222,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                ErrorLogMvc.CreateRecord(ex, new object[] { this, plano, voucherCode, entryTitle, installmentTitle, remaining, entryValue, rest, installmentCount, installmentValue, number, offset, existing, today, sequence, paidSum, difference, typedAmount, appliedAmount, existingCredit, voucher });
+                ExceptionLogger.LogError(ex, new object[] { this, plano, voucherCode, entryTitle, installmentTitle, remaining, entryValue, rest, installmentCount, installmentValue, number, offset, existing, today, sequence, paidSum, difference, typedAmount, appliedAmount, existingCredit, voucher });
                 throw;
             }
         }

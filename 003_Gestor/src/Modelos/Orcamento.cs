@@ -195,5 +195,11 @@ namespace Gestor.Modelos
         {
             get { return Pagamentos.Where(p => p.DataVencimento.Date > DateTime.Today).Sum(p => p.ValorPago); }
         }
+
+        // Nomes sob os quais o frmFechamentoVenda lê o orçamento: cada um repassa ao campo que o orçamento tem.
+        public virtual IList<OrcamentoPagamento> OrcamentoPagamento { get { return Pagamentos; } set { Pagamentos = value; } }
+        public virtual decimal OrcamentoSaldo { get { return ValorRestante; } set { ValorRestante = value; } }
+        public virtual decimal OrcamentoTotal { get { return ValorTotal; } set { ValorTotal = value; } }
+        public virtual decimal OrcamentoValorPago { get { return ValorPago; } set { ValorPago = value; } }
     }
 }

@@ -314,5 +314,12 @@ namespace Gestor.Modelos
         }
 
         #endregion Propriedades
+
+        // Nomes sob os quais o frmFechamentoVenda grava o pagamento: o valor aplicado (ValorPago), o digitado (ValorInformado).
+        public virtual decimal OrcamentoPagamentoValor { get { return ValorPago; } set { ValorPago = value; } }
+        public virtual decimal OrcamentoPagamentoValorParcela { get { return ValorInformado; } set { ValorInformado = value; } }
+        public virtual DateTime OrcamentoPagamentoVencimento { get { return DataVencimento; } set { DataVencimento = value; } }
+        public virtual string OrcamentoPagamentoParcela { get { return Parcela; } set { Parcela = value; } }
+        public virtual string ValeCreditoCodigo { get { return CodigoValeCredito; } set { CodigoValeCredito = value; } }
     }
 }

@@ -149,5 +149,11 @@ namespace Gestor.Modelos
 
             return retVal;
         }
+
+        // Nomes sob os quais o frmFechamentoVenda lê o plano; Titulo é o título das parcelas (TituloRestante).
+        public virtual int PlanoPagamentoQtde { get { return QuantidadeParcelas; } }
+        public virtual int PlanoPagamentoIntervalo { get { return IntervaloDias; } }
+        public virtual bool PlanoPagamentoEntrada { get { return ExigeEntrada; } }
+        public virtual Titulo Titulo { get { return TituloRestante; } }
     }
 }

@@ -124,5 +124,9 @@ namespace Gestor.Modelos
 
             return true;
         }
+
+        // Nomes sob os quais o frmFechamentoVenda lê o vale: a situação e o saldo (o valor do vale).
+        public virtual StatusValeCreditoEnum ValeCreditoSituacao { get { return Status; } }
+        public virtual decimal ValeCreditoSaldo { get { return Valor; } }
     }
 }
