@@ -163,7 +163,7 @@ namespace Gestor
             equipmentTypeLookup.CustomDisplayText += new CustomDisplayTextEventHandler(DesignHelper.LookUpEditTextEventHandler);
             // Tag holds the "Paisagem" setting from the "OrdemServico" section of the INI file,
             // read once when the form is built.
-            Tag = SO.lerConfINI("OrdemServico", "Paisagem");
+            Tag = Sistema.ObterKeyIni(@"OrdemServico\Paisagem");
             AccessibleDescription = "PRODUTO COM DEFEITO";
         }
 
@@ -187,7 +187,7 @@ namespace Gestor
 
                 // The cast with "as" turns any non-string editor value into null, so a cleared or
                 // non-text cell is stored as a null Valor rather than an empty one.
-                dado.Valor = registro.Properties.Value as string;
+                dado.ConteudoCampo = registro.Properties.Value as string;
 
                 dado.OrdemServico = item;
                 this.dados.Save(dado);
@@ -195,7 +195,7 @@ namespace Gestor
                 // Set inside the loop, so the order's equipment type only changes when the grid
                 // has at least one row; with no rows the order keeps its previous type. The value
                 // is the same on every pass.
-                item.OrdemServicoTipoEquipamento = tipoEquipamento;
+                item.TipoEquipamento = tipoEquipamento;
             }
         }
 
@@ -220,13 +220,13 @@ namespace Gestor
                 {
                     // The type is assigned before the fields are added, so the order and its new
                     // fields describe the same equipment type.
-                    item.OrdemServicoTipoEquipamento = tipo;
+                    item.TipoEquipamento = tipo;
 
                     foreach (var registro in lstDados)
                     {
                         var dadoEquip = new OrdemServicoDadosEquipamento();
-                        dadoEquip.NomeCampo = registro.NomeCampo;
-                        dadoEquip.Valor = registro.Valor;
+                        dadoEquip.DescricaoAdicional = registro.DescricaoAdicional;
+                        dadoEquip.ConteudoCampo = registro.ConteudoCampo;
                         dadoEquip.OrdemServico = item;
 
                         // Adding to the collection and saving the child are both needed. The
@@ -293,5 +293,8 @@ namespace Gestor
             equipmentTypeBindingSource.DataSource =
                 this.dados.QueryOver<OrdemServicoTipoEquipamento>().List();
         }
+
+        /// <summary>A sessão do programa com que a tela lê e grava os dados da ordem.</summary>
+        private ISession dados => SessionFactory.GetSession();
     }
 }
