@@ -28,5 +28,53 @@ namespace Gestor
         {
             return char.IsLetterOrDigit(caractere);
         }
+
+        /// <summary>
+        /// Converte o texto em inteiro sem lançar exceção: false quando não converte (o valor fica como estava).
+        /// </summary>
+        public static bool ValidarCampoNumericoSemException(string texto, ref int valor)
+        {
+            int convertido;
+            if (!int.TryParse(texto, out convertido)) return false;
+            valor = convertido;
+            return true;
+        }
+
+        /// <summary>
+        /// Só os dígitos do texto: "AB-12.3" fica "123".
+        /// </summary>
+        public static string RetornarApenasNumeros(string texto)
+        {
+            return new string(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(texto ?? string.Empty, char.IsDigit)));
+        }
+
+        /// <summary>
+        /// Valor da chave nas appSettings do arquivo de configuração (null quando não há).
+        /// </summary>
+        public static string LerSetting(string chave)
+        {
+            return System.Configuration.ConfigurationManager.AppSettings[chave];
+        }
+
+        public static bool StringEstaVazia(string texto)
+        {
+            return string.IsNullOrEmpty(texto);
+        }
+
+        /// <summary>
+        /// Restaura o layout gravado da grade (LayoutUtil, pelo nome do formulário e da grade).
+        /// </summary>
+        public static void RestaurarLayoutGrid(DevExpress.XtraGrid.Views.Grid.GridView grid)
+        {
+            Gestor.Ferramentas.LayoutUtil.CarregarLayoutGrid(grid, grid.GridControl.FindForm().Name, grid.Name);
+        }
+
+        /// <summary>
+        /// Nada diz que formatação a grade recebe.
+        /// </summary>
+        public static void FormatarGrid(DevExpress.XtraGrid.Views.Grid.GridView grid)
+        {
+            throw new NotSupportedException("Funcoes.FormatarGrid");
+        }
     }
 }
