@@ -239,5 +239,14 @@ namespace Gestor.Controllers.Servico
 
             return this.ExecuteQuery<ContratoInfoAdicional>(queryList, new { contratoId }).ToList();
         }
+
+        /// <summary>
+        /// Se algum item do contrato já está numa ordem de serviço ou NFS-e (Contrato.PreExcluir). Nada diz
+        /// em que colunas: recusa.
+        /// </summary>
+        public bool ItensFaturados(int contratoId)
+        {
+            throw new System.NotSupportedException("ContratoController.ItensFaturados");
+        }
     }
 }

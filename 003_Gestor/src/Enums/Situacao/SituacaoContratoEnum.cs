@@ -11,6 +11,7 @@ namespace Gestor.Enums.Situacao
         Aprovacao = 4,
         Ativo = 5,
         Novo = 6,
-        Vigente = 7
+        Vigente = 7,
+        Concluído = 8
     }
 }
