@@ -67,15 +67,15 @@ namespace Gestor
                     // The stored Formulario is this prefix plus the screen name, with no closing
                     // parenthesis; CarregarRelatorios builds its lookup key the same way, so both
                     // strings must change together or saved links stop matching.
-                    rel.Formulario = "Selecionar relatório(" + listaformularios.SelectedItem.ToString();
+                    rel.Janela = "Selecionar relatório(" + listaformularios.SelectedItem.ToString();
                     // The display name comes from the dialog's combo text, while the ID comes from
                     // its Relatorio object, so the two are read separately.
-                    rel.Relatorio = frmsel.cbxRelatorios.Text;
-                    rel.RelatorioID = frmsel.Relatorio.RelatorioID;
-                    object objresult = fnServidor._Session.Save(rel);
+                    rel.DescricaoRelatorio = frmsel.cbxRelatorios.Text;
+                    rel.CodigoRelatorio = frmsel.Relatorio.CodigoInterno;
+                    object objresult = SessionFactory.GetSession().Save(rel);
                     // Flush writes the insert immediately; the list on the right is not reloaded
                     // here.
-                    fnServidor._Session.Flush();
+                    SessionFactory.GetSession().Flush();
                 }
             }
             catch (Exception ex)
@@ -94,7 +94,7 @@ namespace Gestor
                 formulario = listaformularios.SelectedItem.ToString();
                 // Matches Formulario exactly, so the key must be built character for character as
                 // in sbtCadastrarRelatorio_Click.
-                IList<JanelaRelatorio> result = fnServidor._Session.CreateCriteria<JanelaRelatorio>().Add(NHibernate.Criterion.Expression.Eq("Formulario", "Selecionar relatório(" + formulario)).List<JanelaRelatorio>();
+                IList<JanelaRelatorio> result = SessionFactory.GetSession().CreateCriteria<JanelaRelatorio>().Add(NHibernate.Criterion.Expression.Eq("Janela", "Selecionar relatório(" + formulario)).List<JanelaRelatorio>();
 
                 listaReltaodiponiveis.Items.Clear();
                 foreach (JanelaRelatorio rel in result)
