@@ -86,10 +86,9 @@ namespace Gestor.Modelos {
         /// </summary>
         public virtual bool ExcluirRegistro() {
             using (ISession sessao = NHibernateHelper.CriarSessao()) {
-                sessao.Refresh(this);
                 ITransaction transacao = sessao.BeginTransaction();
                 try {
-                    sessao.Delete(this);
+                    sessao.Delete(sessao.Get<MovimentacaoEstoque>(Id));
                     transacao.Commit();
                     return true;
                 }
@@ -108,5 +107,13 @@ namespace Gestor.Modelos {
         private NotaFiscal GerarDadosPadrao() {
             throw new NotSupportedException("MovimentacaoEstoque.GerarDadosPadrao");
         }
+
+        #region Campos gravados por PedidoCompra.GerarCompra
+        public virtual DateTime DataMovimentacao { get { return Data; } set { Data = value; } }
+        public virtual DateTime DataEntrada { get { return DataEntSaiNFe; } set { DataEntSaiNFe = value; } }
+        public virtual Correntista Usuario { get; set; }
+        public virtual string TextoCpfCnpj { get; set; }
+        public virtual Transportadora Transportadora { get; set; }
+        #endregion
     }
 }
