@@ -168,5 +168,24 @@ namespace Gestor
         /// Recalcular os saldos dos movimentos ao estornar um título (ReceberPagar.Estornar); nada o liga.
         /// </summary>
         public static bool UsarRecalculoSaldo { get; set; }
+
+        /// <summary>
+        /// Liga os módulos que o nível de utilização da licença libera (Modulos.CarregarInfoModulos).
+        /// </summary>
+        public static void ExibirFiscal(bool exibir) { Modulos.Fiscal = exibir; }
+        public static void ExibirFinanceiro(bool exibir) { Modulos.Financeiro = exibir; }
+        public static void ExibirOrdemServico(bool exibir) { Modulos.OrdemServico = exibir; }
+        public static void ExibirSPED(bool exibir) { Modulos.SPED = exibir; }
+        public static void ExibirPdv(bool exibir) { Modulos.PDV = exibir; }
+        public static void ExibirPetshop(bool exibir) { Modulos.Petshop = exibir; }
+
+        /// <summary>
+        /// Recarrega as permissões dos grupos (frmGrupoUsuario, com o controle de acesso por grupo ligado).
+        /// PermissaoUtil as consulta no banco a cada verificação; nada diz o que mais recarregar.
+        /// </summary>
+        public static void AtualizarPermissoes(bool recarregar)
+        {
+            throw new NotSupportedException("AppInfo.AtualizarPermissoes");
+        }
     }
 }

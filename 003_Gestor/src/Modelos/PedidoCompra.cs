@@ -258,7 +258,7 @@ namespace Gestor.Modelos
                 ((mEstoqueItem.Quantidade * mEstoqueItem.ValorUnitario) - 0.009M) + 0.006M >= valorTotal)
             {
                 double calculo = ConverterUtil.ParaDouble(valorTotal) / ConverterUtil.ParaDouble(mEstoqueItem.Quantidade);
-                mEstoqueItem.ValorUnitario = calculo > mEstoqueItem.Produto.ValorCusto ? ConverterUtil.ParaDecimal(calculo, 2) : ConverterUtil.ParaDecimal(calculo, 6);
+                mEstoqueItem.ValorUnitario = calculo > (double)mEstoqueItem.Produto.ValorCusto ? ConverterUtil.ParaDecimal(calculo, 2) : ConverterUtil.ParaDecimal(calculo, 6);
             }
 
             mEstoqueItem.MovimentacaoEstoque = movimentacaoEstoque;
@@ -277,5 +277,23 @@ namespace Gestor.Modelos
         }
 
         #endregion
+    }
+
+    /// <summary>
+    /// O que o produto informa ao pedido de compra (fica com o pedido: o Produto não depende dele).
+    /// </summary>
+    public static class PedidoCompraProduto
+    {
+        /// <summary>
+        /// Quantidade deste produto pedida no pedido de compra (a que a entrada da compra lança no estoque).
+        /// </summary>
+        public static decimal GetQuantidadePendenteEntregaCompra(this Produto produto, PedidoCompra pedido)
+        {
+            decimal quantidade = 0;
+            foreach (PedidoCompraItem item in pedido.Itens)
+                if (item.Produto != null && item.Produto.Id == produto.Id)
+                    quantidade += item.Quantidade;
+            return quantidade;
+        }
     }
 }
