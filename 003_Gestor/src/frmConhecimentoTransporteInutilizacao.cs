@@ -18,7 +18,7 @@ namespace Gestor
         public static CTeRetornoEvento InutilizarCTe(ConhecimentoTransporteInutilizacao CTeInutilizacao)
         {
             Cybevia.DFe.Interop.Classes.CTe.CTe cte = new Cybevia.DFe.Interop.Classes.CTe.CTe();
-            cte.CertificadoArquivo = AppInfo.Configuracao.CertificadoArquivo;
+            cte.CertificadoArquivo = AppInfo.Configuracao.NFE_CertificadoDigital;
 
             // Any AmbienteCTe value other than "P", including null or empty, sends the request to
             // the homologation environment.
@@ -31,10 +31,10 @@ namespace Gestor
             cte.TipoBiblioteca = ObterTipoBiblioteca();
             // The stored certificate password is decrypted only here, just before the library uses
             // it.
-            cte.CertificadoSenha = Criptografia.Descriptografar(AppInfo.Configuracao.CertificadoSenha);
+            cte.CertificadoSenha = Criptografia.Descriptografar(AppInfo.Configuracao.NFe_CertificadoSenha);
 
-            string cnpj = AppInfo.Configuracao.Cnpj;
-            DateTime data = CTeInutilizacao.Data;
+            string cnpj = AppInfo.Configuracao.CNPJ_CPF;
+            DateTime data = CTeInutilizacao.DataInutilizacao;
             // Only the year of the record's date goes in the request, so the date set before this
             // call decides which year the range is invalidated for.
             int ano = data.Year;
@@ -103,7 +103,7 @@ namespace Gestor
             InitializeComponent();
 
             // Loads every series without a filter, and the lookup offers all of them.
-            bsNotaFiscalSerie.DataSource = this.BDadosDb.QueryOver<NotaFiscalSerie>().List();
+            bsNotaFiscalSerie.DataSource = this.Sessao.QueryOver<NotaFiscalSerie>().List();
         }
 
         private void btnInutilizar_Click(object sender, EventArgs e)
@@ -126,30 +126,30 @@ namespace Gestor
                 }
                 if (MessageBox.Show("Confirma a inutilização da numeração?", "Inutilização", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    Carregando.Mostrar(this, "Inutilizando numeração...");
+                    Aguarde.Mostrar(this, "Inutilizando numeração...");
 
                     var inutilizacao = bsDados.Current as ConhecimentoTransporteInutilizacao;
                     // Set just before sending because InutilizarCTe takes the request year from
                     // this date.
-                    inutilizacao.Data = DateTime.Now;
+                    inutilizacao.DataInutilizacao = DateTime.Now;
 
                     var retorno = InutilizarCTe(inutilizacao);
 
                     // The reply fields are copied onto the record whatever the status, so a
                     // rejected request is still saved with its cStat and message.
-                    inutilizacao.NumeroProtocolo = retorno.nProt;
-                    inutilizacao.DataRecibo = retorno.dhRecibo;
-                    inutilizacao.CStat = retorno.cStat;
-                    inutilizacao.Msg = retorno.xMotivo;
-                    inutilizacao.RetornoXML = retorno.XML;
-                    inutilizacao.Id = retorno.Id;
+                    inutilizacao.Protocolo = retorno.nProt;
+                    inutilizacao.ProtocoloDataHora = retorno.dhRecibo;
+                    inutilizacao.cStat = retorno.cStat;
+                    inutilizacao.RetornoWS = retorno.xMotivo;
+                    inutilizacao.XML = retorno.XML;
+                    inutilizacao.ChaveAcessoEvento = retorno.Id;
 
                     // Hidden before the result box so the loading indicator does not stay over the
                     // reply; an exception from the call skips this line.
-                    Carregando.Esconder(this);
+                    Aguarde.Fechar(this);
                     // Only cStat 102 marks the record as invalidated; any other code leaves the
                     // status unchanged.
-                    if (inutilizacao.CStat == 102)
+                    if (inutilizacao.cStat == 102)
                     {
                         inutilizacao.Status = StatusNotaFiscalEnum.Inutilizada;
                     }

@@ -198,6 +198,8 @@ namespace Gestor.Mapeamento
             Map(x => x.UsaIBPT);
             Map(x => x.VendaPrecificacaoRecuperacaoCustoGrade);
             References(x => x.Correntista);
+            Map(x => x.AmbienteCTe);
+            Map(x => x.BibliotecaDFe);
         }
     }
 }

@@ -4033,5 +4033,10 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual string Complemento { get; set; }
 		public virtual string Telefone2 { get; set; }
+		/// <summary>
+		/// Ambiente do CT-e ("P" produção; outro valor, homologação) e a biblioteca DF-e ("x"/"9" ACBr) da inutilização do CT-e.
+		/// </summary>
+		public virtual string AmbienteCTe { get; set; }
+		public virtual string BibliotecaDFe { get; set; }
 	}
 }

@@ -23,5 +23,8 @@ namespace Cybevia.DFe.Interop.Classes.CTe
         public int QuantidadeRegistros { get; set; }
         public string UltimoNSU { get; set; }
         public string DiretorioArquivo { get; set; }
+        /// <summary>Id do grupo de retorno (infInut) e a versão lida do XML de retorno.</summary>
+        public string Id { get; set; }
+        public string Nome { get; set; }
     }
 }
