@@ -4,6 +4,7 @@ using Singletons;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Gestor.Modelos
 {
@@ -185,5 +186,20 @@ namespace Gestor.Modelos
         /// Numero da venda lido pelo frmSelecaoVenda (coluna IDVenda da consulta Dapper; sem coluna no mapa).
         /// </summary>
         public virtual int IDVenda { get; set; }
+
+        /// <summary>
+        /// Valor a prazo da venda: pagamentos com vencimento depois de hoje (o frmRecebimentoEntrada
+        /// mostra à parte os que vencem hoje).
+        /// </summary>
+        public virtual decimal Prazo
+        {
+            get { return Pagamentos.Where(p => p.DataVencimento.Date > DateTime.Today).Sum(p => p.ValorPago); }
+        }
+
+        // Nomes sob os quais o frmFechamentoVenda lê o orçamento: cada um repassa ao campo que o orçamento tem.
+        public virtual IList<OrcamentoPagamento> OrcamentoPagamento { get { return Pagamentos; } set { Pagamentos = value; } }
+        public virtual decimal OrcamentoSaldo { get { return ValorRestante; } set { ValorRestante = value; } }
+        public virtual decimal OrcamentoTotal { get { return ValorTotal; } set { ValorTotal = value; } }
+        public virtual decimal OrcamentoValorPago { get { return ValorPago; } set { ValorPago = value; } }
     }
 }
