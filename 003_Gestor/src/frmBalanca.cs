@@ -17,7 +17,7 @@ namespace Gestor
             FolderBrowserDialog objDialogo = null;
             try
             {
-                objDialogo = Biblioteca.objDialogoPasta();
+                objDialogo = new FolderBrowserDialog();
                 if (objDialogo.ShowDialog() == DialogResult.OK)
                 {
                     // The chosen folder is written to the control, whose binding copies it into
@@ -27,7 +27,7 @@ namespace Gestor
             }
             catch (Exception erro)
             {
-                ((Excecoes)Activator.CreateInstance(typeof(Excecoes), new object[] { erro, this, sender, e, objDialogo })).gravaExcecao();
+                ((Padrao.Excecoes)Activator.CreateInstance(typeof(Padrao.Excecoes), new object[] { erro, this, sender, e, objDialogo })).gravaExcecao();
                 // Rethrows after logging, so a failure opening the dialog still reaches the
                 // caller.
                 throw;
@@ -76,7 +76,7 @@ namespace Gestor
             }
             catch (Exception erro)
             {
-                ((Excecoes)Activator.CreateInstance(typeof(Excecoes), new object[] { erro, this })).gravaExcecao();
+                ((Padrao.Excecoes)Activator.CreateInstance(typeof(Padrao.Excecoes), new object[] { erro, this })).gravaExcecao();
                 throw;
             }
         }
