@@ -84,7 +84,7 @@ namespace Gestor
             try
             {
                 notaFiscal = bsDados.Current as Gestor.Modelos.NotaFiscal;
-                session = ControllerFactory.Instance.OpenCurrentSession();
+                session = SessionFactory.GetSession();
                 transacao = session.BeginTransaction();
                 try
                 {
@@ -100,15 +100,15 @@ namespace Gestor
 
                         using (frmNotaFiscalReferenciaExportacao = new frmNotaFiscalRefExportacao())
                         {
-                            frmNotaFiscalReferenciaExportacao.CarregarDados(notaFiscal);
+                            frmNotaFiscalReferenciaExportacao.NFe = notaFiscal;
                             if (frmNotaFiscalReferenciaExportacao.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 // The reference is added to the invoice's collection before either
                                 // save, so the child is saved first and the parent is saved with
                                 // the child already in it. The grid refresh comes before the
                                 // commit, and the commit happens only when the dialog returns OK.
-                                nfrea = frmNotaFiscalReferenciaExportacao.Readequacao();
-                                notaFiscal.NotasFiscaisReferenciadasExportacao.Add(nfrea);
+                                nfrea = frmNotaFiscalReferenciaExportacao.NFeDocRefExportacao;
+                                notaFiscal.DocumentoRerenciadosExportacao.Add(nfrea);
                                 session.Save(nfrea);
                                 session.Save(notaFiscal);
                                 gridControl08.RefreshDataSource();
@@ -122,7 +122,7 @@ namespace Gestor
                     // Failures inside the dialog and save flow are shown to the user here and do
                     // not reach the outer handler. Only errors from reading the current record or
                     // opening the session or transaction go on to TratarExcecao.
-                    System.Windows.Forms.DialogResult pergunta = MessageBox.Show(ex.Message, Mensagens.ExceptionToolTip, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Error);
+                    System.Windows.Forms.DialogResult pergunta = MessageBox.Show(ex.Message, Mensagens.ATENCAO, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Error);
                 }
             }
             catch (Exception ex)
@@ -144,13 +144,13 @@ namespace Gestor
                 notaFiscal = bsDados.Current as Gestor.Modelos.NotaFiscal;
                 // Removing a reference with Delete works only while the form is out of navigation
                 // mode, meaning while inserting or editing.
-                if(e.KeyCode == Keys.Delete && SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegando)
+                if(e.KeyCode == Keys.Delete && SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegador)
                 {
                     if(gridView14.RowCount > 0)
                     {
                         // References can be unlinked only from invoices whose status is still
                         // NaoEnviado.
-                        if (notaFiscal != null && notaFiscal.Status == StatusNotaFiscalEnum.NaoEnviado)
+                        if (notaFiscal != null && notaFiscal.Status == Enums.StatusNotaFiscalEnum.NaoEnviada)
                         {
                             if(MessageBox.Show(Mensagens.DesejaExcluirRegistro, Mensagens.Pergunta, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                             {
@@ -159,7 +159,7 @@ namespace Gestor
                                 notaFiscalReferenciadaExportacao = gridView14.GetRow(gridView14.GetSelectedRows()[0]) as Gestor.Modelos.NotaFiscalReferenciadaExportacao;
                                 if(notaFiscalReferenciadaExportacao != null)
                                 {
-                                    session = ControllerFactory.Instance.OpenCurrentSession();
+                                    session = SessionFactory.GetSession();
                                     transacao = session.BeginTransaction();
                                     try
                                     {
@@ -171,7 +171,7 @@ namespace Gestor
                                         // same transaction. This keeps the session's copy of the
                                         // collection in line with the database.
                                         session.Delete(notaFiscalReferenciadaExportacao);
-                                        bool foiApagada = nfeAnuladaRectificada.NotasFiscaisReferenciadasExportacao.Remove(notaFiscalReferenciadaExportacao);
+                                        bool foiApagada = nfeAnuladaRectificada.DocumentoRerenciadosExportacao.Remove(notaFiscalReferenciadaExportacao);
                                         session.Update(nfeAnuladaRectificada);
                                         transacao.Commit();
                                         // Resetting the current item makes the bound grids drop
@@ -210,14 +210,14 @@ namespace Gestor
                 {
                     // Only unsent invoices can be put back into edit mode; other statuses are
                     // silently ignored.
-                    if (notaFiscal.Status == Gestor.Nfe.StatusNotaFiscalEnum.NaoEnviado)
+                    if (notaFiscal.Status == Gestor.Enums.StatusNotaFiscalEnum.NaoEnviada)
                     {
                         // The pending-cancel flag is set before the form switches to edit mode and
                         // before the navigator is told the state is Inserindo. The handlers that
                         // run next can therefore see it.
                         cancelamentoPendente = true;
-                        MostrarModoEdicao();
-                        gerenciadorNavegador1_ControleAlterado(this, Enums.SituacaoNavegadorEnum.Inserindo);
+                        Editar();
+                        AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Incluir);
                     }
                 }
             }
@@ -343,10 +343,10 @@ namespace Gestor
             try
             {
                 // With no state selected the lookup keeps whatever city list it had before.
-                if (!StringUtilidade.Instancia.StringVazia(comboBoxEdit11.Text))
+                if (!string.IsNullOrWhiteSpace(comboBoxEdit11.Text))
                 {
                     RepositoryItemSearchLookUpEdit searchLookup = citySearchLookUp.Properties;
-                    var query = ControllerFactory.Instance.OpenCurrentSession().QueryOver<Cidade>();
+                    var query = SessionFactory.GetSession().QueryOver<Cidade>();
                     // This builds the filter x => x.UF == selectedState so QueryOver can turn it
                     // into a SQL WHERE on the UF property. If UF is renamed on Cidade, this fails
                     // at run time, not at compile time.

@@ -11,5 +11,8 @@ namespace Gestor.Modelos
         public const string REGRA_FISCAL_NAO_ENCONTRADA = "Regra fiscal não encontrada para o CST ";
         public const string ATENCAO = "Atenção";
         public const string msg21 = "Deseja excluir o ";
+        public const string DesejaExcluirRegistro = "Deseja excluir o registro?";
+        public const string Pergunta = "Pergunta";
+        public const string InformarMinimoUmaAlternativa = "Informe ao menos uma opção.";
     }
 }
