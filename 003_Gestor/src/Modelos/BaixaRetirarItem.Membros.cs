@@ -11,7 +11,7 @@ namespace Gestor.Modelos
     {
         private const string INDENTIFICADOR_NOME = nameof(Id);
 
-        public virtual int ID => Id;
+        private int ID => Id;
         public virtual int Codigo { get => Id; set => Id = value; }
         public virtual void SetCodigo(int codigo) { Id = codigo; }
         public virtual int ProdutoId { get => ProdutoID; set => ProdutoID = value; }
