@@ -4022,5 +4022,21 @@ namespace Gestor.Modelos
 		public virtual string gstrSenhaPadrao { get; set; }
 		public virtual string gstrIPServidor { get; set; }
 		public virtual string gstrCodProdutorRuralMDFe { get; set; }
+
+		/// <summary>
+		/// Controle de acesso por grupo de usuários (frmGrupoUsuario recarrega as permissões ao salvar um grupo); sem mapa.
+		/// </summary>
+		public virtual bool ControleAcessoPorGrupo { get; set; }
+
+		/// <summary>
+		/// Complemento do endereço e segundo telefone da empresa (frmEmpresa os copia para a Empresa); sem mapa.
+		/// </summary>
+		public virtual string Complemento { get; set; }
+		public virtual string Telefone2 { get; set; }
+		/// <summary>
+		/// Ambiente do CT-e ("P" produção; outro valor, homologação) e a biblioteca DF-e ("x"/"9" ACBr) da inutilização do CT-e.
+		/// </summary>
+		public virtual string AmbienteCTe { get; set; }
+		public virtual string BibliotecaDFe { get; set; }
 	}
 }
