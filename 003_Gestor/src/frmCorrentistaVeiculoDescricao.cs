@@ -99,7 +99,7 @@ namespace Gestor
                     // otherwise the vehicle keeps its own.
                     if (aCorrentista != null)
                         veiculo.Correntista = aCorrentista;
-                    enumerator = veiculo.CorrentistaVeiculoDescricoes.GetEnumerator();
+                    enumerator = veiculo.DescricoesVeiculos.GetEnumerator();
                     try
                     {
                         while (enumerator.MoveNext())
@@ -107,7 +107,7 @@ namespace Gestor
                             descricao = enumerator.Current;
                             // Every description is pointed back at the vehicle before it is saved,
                             // so rows that were never edited are still linked when stored.
-                            descricao.CorrentistaVeiculo = veiculo;
+                            descricao.Veiculo = veiculo;
                             Sessao.SaveOrUpdate(descricao);
                         }
                     }
@@ -184,8 +184,8 @@ namespace Gestor
                         // Picking a type throws away every description already on the vehicle,
                         // including values typed in the grid, before the rows for the new type are
                         // built.
-                        veiculo.CorrentistaVeiculoDescricoes.Clear();
-                        enumerator = equipamento.Itens.GetEnumerator();
+                        veiculo.DescricoesVeiculos.Clear();
+                        enumerator = equipamento.Items.GetEnumerator();
                         try
                         {
                             while (enumerator.MoveNext())
@@ -195,12 +195,12 @@ namespace Gestor
                                 // Each new row starts with an empty value for the user to fill in.
                                 // Its label comes from the item's own description.
                                 descricao.Descricao = "";
-                                descricao.Item = item.Descricao;
+                                descricao.DescricaoAdicional = item.DescricaoAdicional;
                                 // This is set inside the loop, so the vehicle's type is only
                                 // updated when the chosen type has at least one item. With no
                                 // items, the list is still cleared but the type stays as it was.
                                 veiculo.TipoEquipamento = equipamento;
-                                veiculo.CorrentistaVeiculoDescricoes.Add(descricao);
+                                veiculo.DescricoesVeiculos.Add(descricao);
                                 descricao.Validar(IntConstants.GetIndex(4696) != 0);
                             }
                         }
@@ -237,7 +237,7 @@ namespace Gestor
                         veiculo = bsDados.Current as CorrentistaVeiculo;
                         // Rows created by a type change have no vehicle set yet, so the link is
                         // made here whenever a row is edited, as well as on save.
-                        descricao.CorrentistaVeiculo = veiculo;
+                        descricao.Veiculo = veiculo;
                         descricao.Descricao = Convert.ToString(e.Value);
                     }
                 }
