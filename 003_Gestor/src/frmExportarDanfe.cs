@@ -77,7 +77,7 @@ namespace Gestor
 
 		private void PrintDanfeDANFE()
 		{
-			frmAguarde.Exibir(null, "Exportando arquivos!");
+			Aguarde.Mostrar(null, "Exportando arquivos!");
 			ISession sessao = NHibernateHelper.CarregarSession();
 			DateTime dataInicial = cgrPeriodo.DataInicial;
 			DateTime dataFinalPeriodo = cgrPeriodo.DataFinal;
@@ -105,14 +105,14 @@ namespace Gestor
 			{
 				if (string.IsNullOrEmpty(edtLocalDestino.Text))
 				{
-					edtLocalDestino.Text = Path.Combine(AppInfo.PastaSistema, "Exportacao");
+					edtLocalDestino.Text = Path.Combine(AppInfo.AppPath, "Exportacao");
 				}
 
 				localDestino = edtLocalDestino.Text;
 			}
 			else
 			{
-				localDestino = AppInfo.PastaExportacao;
+				localDestino = Path.Combine(AppInfo.AppPath, "Exportacao");
 			}
 
 			// The text box is saved even when the custom location is unchecked, so the stored path
@@ -130,7 +130,7 @@ namespace Gestor
 
 			// When localDestino is empty the control copies fall back to the documents folder,
 			// while the NFe, CTe and MDFe folders are still built from the empty value.
-			string localControle = !string.IsNullOrEmpty(localDestino) ? Path.Combine(localDestino, "Controle") : Path.Combine(AppInfo.PastaDocumentos, "Controle");
+			string localControle = !string.IsNullOrEmpty(localDestino) ? Path.Combine(localDestino, "Controle") : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Controle");
 			// The control folder gets a timestamp suffix, e.g. "Março - 2024 - 05-04-2024
 			// 14-30-00", so each run writes a fresh folder and zip instead of mixing with earlier
 			// exports.
@@ -441,30 +441,30 @@ namespace Gestor
 					if (string.IsNullOrEmpty(contador.Email))
 						throw new Exception("O email do remtente do email não pode ser vazio para essa opção.");
 					string assunto = string.Format("Emails do periodo {0} ate {1}", dataInicial.ToShortDateString(), dataFinal.ToShortDateString());
-					string mensagem = string.Format("Segue os Emails do periodo {0} produzidos pela {1}, sistema {2}!", string.Concat(dataInicial.ToShortDateString(), " ate ", dataFinal.ToShortDateString()), AppInfo.Configuracao.Companhia, AppInfo.Configuracao.Produto);
+					string mensagem = string.Format("Segue os Emails do periodo {0} produzidos pela {1}, sistema {2}!", string.Concat(dataInicial.ToShortDateString(), " ate ", dataFinal.ToShortDateString()), AppInfo.Configuracao.RazaoSocial, Application.ProductName);
 
 					if (intQuantidadeContabil > 0)
 					{
 						if (chx_ExportarDanfeContabil.Checked == true)
 						{
-							Mail.Send(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailNF + ".zip" }, "");
+							Gestor.Ferramentas.Utilitarios.EnviarEmail(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailNF + ".zip" }, "");
 						}
 					}
 					if (intQuantidadeControle > 0 && chx_ExportarDanfeControle.Checked == true)
 					{
-						Mail.Send(configuracao, contador.Email, assunto, mensagem, new string[] { localControle + ".zip" }, "");
+						Gestor.Ferramentas.Utilitarios.EnviarEmail(configuracao, contador.Email, assunto, mensagem, new string[] { localControle + ".zip" }, "");
 					}
 
 					if (nSaidaCTe.Count > 0 && chx_ExportarDanfeCTe.Checked == true)
 					{
-						Mail.Send(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailCTe + ".zip" }, "");
+						Gestor.Ferramentas.Utilitarios.EnviarEmail(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailCTe + ".zip" }, "");
 					}
 
 					if (nSaidaMDFe.Count > 0)
 					{
 						if (chx_ExportarDanfeMDFe.Checked == true)
 						{
-							Mail.Send(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailMDFe + ".zip" }, "");
+							Gestor.Ferramentas.Utilitarios.EnviarEmail(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailMDFe + ".zip" }, "");
 						}
 					}
 				}
@@ -478,7 +478,7 @@ namespace Gestor
 			}
 			// The wait dialog is closed only on this path; an exception thrown above leaves it
 			// open.
-			frmAguarde.Fechar();
+			Aguarde.Fechar(null);
 			XtraMessageBox.Show("A operação de cópia das DANFE's e disponibilização do envio de E-mail foi finalizada!", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
@@ -503,7 +503,7 @@ namespace Gestor
 			Esc.Description = "Selecione uma pasta onde salvar os Emails:";
 			// The dialog always starts in the system "Arquivos" folder, not at the path currently
 			// in the text box.
-			Esc.SelectedPath = Path.Combine(AppInfo.PastaSistema, "Arquivos");
+			Esc.SelectedPath = Path.Combine(AppInfo.AppPath, "Arquivos");
 			folder = Esc;
 			if (folder.ShowDialog() == DialogResult.OK)
 			{

@@ -63,6 +63,13 @@ namespace Gestor
     {
         public static DateTime Agora() { return DateTime.Now; }
         public static DateTime ObterDataServidor() { return Dapper.SqlMapper.ExecuteScalar<DateTime>(Conexao.GetConexao(), "SELECT NOW()"); }
+
+        /// <summary>Nome do mês em português, com inicial maiúscula (3 = "Março").</summary>
+        public static string NomeMes(int mes)
+        {
+            string nome = new System.Globalization.CultureInfo("pt-BR").DateTimeFormat.GetMonthName(mes);
+            return char.ToUpper(nome[0]) + nome.Substring(1);
+        }
     }
 
     public static class ExtensoesModelos

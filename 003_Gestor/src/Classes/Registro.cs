@@ -51,5 +51,18 @@ namespace Gestor.Classes
         {
             return string.Format("Id: {0} - Descrição: {1}", this.Id, this.Descricao);
         }
+
+        /// <summary>Valor gravado pelo usuário (registro do Windows, HKCU\Software\Gestor\seção); vazio se não houver.</summary>
+        public static string Ler(string secao, string chave)
+        {
+            using (var k = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Gestor\" + secao))
+                return k?.GetValue(chave) as string ?? string.Empty;
+        }
+
+        public static void Gravar(string secao, string valor, string chave)
+        {
+            using (var k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Gestor\" + secao))
+                k.SetValue(chave, valor ?? string.Empty);
+        }
     }
 }

@@ -244,5 +244,11 @@ namespace Gestor.Modelos
             // never null on a newly built document.
             this.documentosAnteriores = new List<ConhecimentoTransporteDocumentoAnterior>();
         }
+
+        // O DACTE em PDF é gerado pela biblioteca do CT-e, que não está aqui (frmExportarDanfe).
+        public virtual void PegarDacte(bool pdf, string pasta)
+        {
+            throw new NotSupportedException("ConhecimentoTransporte.PegarDacte");
+        }
     }
 }

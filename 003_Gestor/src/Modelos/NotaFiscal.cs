@@ -564,5 +564,11 @@ namespace Gestor.Modelos
         {
             throw new NotSupportedException("NotaFiscal.RecalcularTotais");
         }
+
+        // O DANFE em PDF é gerado pela biblioteca da NF-e, que não está aqui (frmExportarDanfe).
+        public virtual void PegarDanfe(string arquivo, bool pdf, string impressora)
+        {
+            throw new NotSupportedException("NotaFiscal.PegarDanfe");
+        }
     }
 }
