@@ -49,5 +49,7 @@ namespace Gestor.Ferramentas
                 return str.ToString();
             } catch (Exception err) { ExceptionLogger.LogExecuteException(err, this, Secao, Chave, str); throw; }
         }
+
+        public void GravarInformacao(string secao, string chave, string valor) { Gravar(secao, chave, valor); }
     }
 }

@@ -184,7 +184,7 @@ namespace Gestor.Ferramentas
                     // before any row is written.
                     if (criarDb)
                     {
-                        using (conn = new MySqlConnection(SessionFactory.RetornaConnectionString(true)))
+                        using (conn = new MySqlConnection(SessionFactory.RetornarConnectionString(true)))
                         {
                             using (cmd = new MySqlCommand())
                             {
@@ -205,7 +205,7 @@ namespace Gestor.Ferramentas
                         VariaveisSplash.Tarefa = Constantes.VISUAL_SPLASH_RESTAURANDO;
                     }
 
-                    using (connTo = new MySqlConnection(SessionFactory.RetornaConnectionString(false)))
+                    using (connTo = new MySqlConnection(SessionFactory.RetornarConnectionString(false)))
                     {
                         using (cmdTo = new MySqlCommand())
                         {
