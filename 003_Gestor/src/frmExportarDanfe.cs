@@ -447,24 +447,24 @@ namespace Gestor
 					{
 						if (chx_ExportarDanfeContabil.Checked == true)
 						{
-							Gestor.Ferramentas.Utilitarios.EnviarEmail(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailNF + ".zip" }, "");
+							Mail.Send(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailNF + ".zip" }, "");
 						}
 					}
 					if (intQuantidadeControle > 0 && chx_ExportarDanfeControle.Checked == true)
 					{
-						Gestor.Ferramentas.Utilitarios.EnviarEmail(configuracao, contador.Email, assunto, mensagem, new string[] { localControle + ".zip" }, "");
+						Mail.Send(configuracao, contador.Email, assunto, mensagem, new string[] { localControle + ".zip" }, "");
 					}
 
 					if (nSaidaCTe.Count > 0 && chx_ExportarDanfeCTe.Checked == true)
 					{
-						Gestor.Ferramentas.Utilitarios.EnviarEmail(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailCTe + ".zip" }, "");
+						Mail.Send(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailCTe + ".zip" }, "");
 					}
 
 					if (nSaidaMDFe.Count > 0)
 					{
 						if (chx_ExportarDanfeMDFe.Checked == true)
 						{
-							Gestor.Ferramentas.Utilitarios.EnviarEmail(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailMDFe + ".zip" }, "");
+							Mail.Send(configuracao, contador.Email, assunto, mensagem, new string[] { localEmailMDFe + ".zip" }, "");
 						}
 					}
 				}

@@ -28,6 +28,33 @@ namespace Gestor.Classes
         }
     }
 
+    /// <summary>
+    /// Envio de e-mail pela conta configurada, como o teste de frmConfiguracaoEmail: usuário e senha da conta,
+    /// servidor, porta, SSL e tempo limite dela.
+    /// </summary>
+    public static class Mail
+    {
+        public static void Send(ConfiguracaoEmail conta, string destinatario, string assunto, string mensagem, string[] anexos, string cco)
+        {
+            using (var email = new System.Net.Mail.MailMessage())
+            {
+                email.From = new System.Net.Mail.MailAddress(conta.Usuario);
+                email.To.Add(destinatario);
+                if (!string.IsNullOrEmpty(cco))
+                    email.Bcc.Add(cco);
+                email.Subject = assunto;
+                email.Body = mensagem;
+                foreach (var anexo in anexos ?? new string[0])
+                    email.Attachments.Add(new System.Net.Mail.Attachment(anexo));
+                var smtp = new System.Net.Mail.SmtpClient(conta.Servidor, conta.Porta);
+                smtp.Timeout = conta.Timeout;
+                smtp.Credentials = new System.Net.NetworkCredential(conta.Usuario, conta.Senha);
+                smtp.EnableSsl = conta.ExigirSSL;
+                smtp.Send(email);
+            }
+        }
+    }
+
     /// <summary>DAMDFE do manifesto (frmExportarDanfe).</summary>
     public class MdfeDacte
     {
