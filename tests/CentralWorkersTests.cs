@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using CentralGestor.Workers;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests
@@ -49,6 +50,85 @@ namespace Tests
                 {
                     servidor.Kill();
                     Environment.SetEnvironmentVariable("MOBILE_URL", null);
+                }
+            }
+        }
+
+        // A company database with one terminal, listed in conexoes.ini (the file the workers read), and
+        // stubs/CentralServer on the given port, storing what it receives under dados.
+        private static Process BancoEServidor(string porta, string dados, string conexao)
+        {
+            using (var cx = new MySqlConnection("server=127.0.0.1;user id=root;password=010466;SslMode=none;"))
+            {
+                cx.Open();
+                new MySqlCommand("DROP DATABASE IF EXISTS c4_liberacao_test; CREATE DATABASE c4_liberacao_test; USE c4_liberacao_test; "
+                    + "CREATE TABLE configuracao (id INT, nome_fantasia TEXT, razao_social TEXT, cnpj_cpf TEXT, ie_rg TEXT, regime_tributario TEXT, logradouro TEXT, numero TEXT, bairro TEXT, uf TEXT, telefone TEXT, celular TEXT, cep TEXT); "
+                    + "INSERT INTO configuracao (id, cnpj_cpf) VALUES (1, '11222333000181'); "
+                    + "CREATE TABLE terminal (id INT, nome_computador TEXT, ip TEXT, codigo_terminal TEXT, ultimo_acesso DATETIME, data_validade DATETIME, bloqueado INT, serial TEXT, atualizar_licenca INT); "
+                    + "INSERT INTO terminal VALUES (1, 'CAIXA01', '127.0.0.1', 'T1', NOW(), NOW(), 0, '', 0)", cx).ExecuteNonQuery();
+            }
+            File.WriteAllText("conexoes.ini", "[conexao1]\ndescricao=TESTE\nservidor=127.0.0.1\nbanco_dados=c4_liberacao_test\npadrao=true\n" + conexao);
+            var info = new ProcessStartInfo("python3", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/CentralServer/server.py"))) { UseShellExecute = false };
+            info.EnvironmentVariables["CENTRAL_PORT"] = porta;
+            info.EnvironmentVariables["CENTRAL_DADOS"] = dados;
+            var servidor = Process.Start(info);
+            System.Threading.Thread.Sleep(1000);
+            return servidor;
+        }
+
+        // The licence worker asks the licence service about the company of each connection; the
+        // stand-in always refuses, so every terminal of the database is blocked.
+        [Fact]
+        public void Licence_worker_blocks_the_terminals_when_the_licence_service_refuses()
+        {
+            Environment.SetEnvironmentVariable("LIBERACAO_URL", "http://127.0.0.1:18192/Liberacao.svc");
+            using (var servidor = BancoEServidor("18192", Path.GetTempPath(), ""))
+            {
+                try
+                {
+                    new LiberacaoWorker().VerificarLiberacao(null);
+                    using (var cx = new MySqlConnection("server=127.0.0.1;user id=root;password=010466;SslMode=none;database=c4_liberacao_test"))
+                    {
+                        cx.Open();
+                        Assert.Equal(1, Convert.ToInt32(new MySqlCommand("SELECT bloqueado FROM terminal WHERE id = 1", cx).ExecuteScalar()));
+                    }
+                }
+                finally
+                {
+                    servidor.Kill();
+                    Environment.SetEnvironmentVariable("LIBERACAO_URL", null);
+                    File.Delete("conexoes.ini");
+                }
+            }
+        }
+
+        // A connection with automatic backup never made is due at once: the worker dumps the database
+        // into its folder, uploads the file to the S3 endpoint (stubs/CentralServer) under the company's
+        // CNPJ and records the day in conexoes.ini.
+        [Fact]
+        public void Backup_worker_dumps_the_database_and_uploads_it_to_the_local_endpoint()
+        {
+            string dados = Path.Combine(Path.GetTempPath(), "c4_backup_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dados);
+            Environment.SetEnvironmentVariable("S3_URL", "http://127.0.0.1:18193");
+            using (var servidor = BancoEServidor("18193", dados, "backup_automatico=true\ndiretorio_backup=" + dados + "\n"))
+            {
+                try
+                {
+                    var worker = new BackupWorker();
+                    var log = new System.Collections.Generic.List<string>();
+                    worker.OnLog += (sender, e, texto) => log.Add(texto);
+                    worker.EfetuarBackup(null);
+                    Assert.Contains("BackupWorker: backup enviado com sucesso", log);
+                    string enviado = Directory.GetFiles(Path.Combine(dados, "s3"), "*", SearchOption.AllDirectories).Single();
+                    Assert.Contains(Path.Combine("11222333000181", "bancodados"), enviado);
+                    Assert.Contains("data_ultimo_backup=" + DateTime.Today.ToShortDateString(), File.ReadAllText("conexoes.ini"));
+                }
+                finally
+                {
+                    servidor.Kill();
+                    Environment.SetEnvironmentVariable("S3_URL", null);
+                    File.Delete("conexoes.ini");
                 }
             }
         }
