@@ -132,5 +132,33 @@ namespace Tests
                 }
             }
         }
+
+        // A till sale left open and unsynced is billed into the back office: the worker finds it and
+        // FaturarVenda makes its invoiced quote and marks the sale synced. The quote reads the server's
+        // date through Gestor's shared connection, which frmPrincipal.IniciarWorkers sets as here.
+        [Fact]
+        public void Sync_worker_bills_an_unsynced_till_sale_into_the_back_office()
+        {
+            BancoGestor.Criar();
+            var venda = new Gestor.Modelos.PDVVenda { Data = DateTime.Today, Status = Gestor.Enums.StatusPDVVendaEnum.Aberta, ValorLiquido = 12.5m, ClienteNome = "JOSE DA SILVA" };
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                sessao.Save(venda);
+                sessao.Flush();
+            }
+            Gestor.Conexao.SetConexao(new MySqlConnection(Gestor.SessionFactory.MontarConnectionString(Gestor.SessionFactory.Servidor, Gestor.SessionFactory.BancoDados)));
+            var worker = new SincronizacaoWorker();
+            var log = new System.Collections.Generic.List<string>();
+            worker.OnLog += (sender, e, texto) => log.Add(texto);
+            worker.SincronizarDados(null);
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                var orcamento = sessao.QueryOver<Gestor.Modelos.Orcamento>().Where(o => o.PDV_Venda.Id == venda.Id).SingleOrDefault();
+                Assert.True(orcamento != null, string.Join("\n", log));
+                Assert.Equal(Gestor.Enums.StatusOrcamentoEnum.Faturado, orcamento.Status);
+                Assert.Equal(12.5m, orcamento.ValorTotal);
+                Assert.True(sessao.Get<Gestor.Modelos.PDVVenda>(venda.Id).Sincronizado);
+            }
+        }
     }
 }

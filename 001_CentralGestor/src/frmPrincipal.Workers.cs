@@ -12,6 +12,7 @@ namespace CentralGestor
         /// </summary>
         partial void IniciarWorkers()
         {
+            Gestor.Conexao.SetConexao(new MySql.Data.MySqlClient.MySqlConnection(Gestor.SessionFactory.MontarConnectionString(Gestor.SessionFactory.Servidor, Gestor.SessionFactory.BancoDados)));
             IniciarWorker(() => new BackupWorker());
             IniciarWorker(() => new DocFiscalWorker());
             IniciarWorker(() => new SincronizacaoWorker());
