@@ -4,7 +4,7 @@ using NHibernate.Tool.hbm2ddl;
 
 namespace Tests
 {
-    // The database the tests of Gestor's models share: made once per run from the maps, as ModelosTests makes its own.
+    // The database the tests of Gestor's models share, made once per run from the maps through SessionFactory.GetConfig.
     // SessionFactory keeps the first factory it builds for the whole process, so every test class uses this one.
     internal static class BancoGestor
     {
@@ -13,8 +13,11 @@ namespace Tests
 
         public static void Criar()
         {
+            if (criado && Gestor.SessionFactory.BancoDados == "c7_gestor") return;
+            // A test of another database (NFeEmissaoTests) may have left the program's factory on it.
             Gestor.SessionFactory.Servidor = "127.0.0.1";
             Gestor.SessionFactory.BancoDados = "c7_gestor";
+            Gestor.SessionFactory.ResetSessionFactory();
             if (criado) return;
             var nh = Gestor.SessionFactory.GetConfig().BuildConfiguration();
             using (var cx = new MySqlConnection(Servidor))

@@ -9,6 +9,7 @@ namespace Tests
         [Fact]
         public void RecalcularOS_totals_products_and_services_without_discounts()
         {
+            BancoGestor.Criar(); // the order's constructor reads its default status
             var os = new OrdemServico();
             os.Items.Add(new OrdemServicoItem { Produto = new Produto { TipoMercadoria = "00" }, Quantidade = 3, ValorUnitario = 10, Desconto = 5 });
             os.Items.Add(new OrdemServicoItem { Produto = new Produto { TipoMercadoria = "09" }, Quantidade = 1, ValorUnitario = 20, Desconto = 2 });
