@@ -168,6 +168,14 @@ internal static partial class A
         public static string c349cdf3752408f7d0b0a8023ee3be764(object a0) => throw Oculto.Chamada("A.cf8d7c8ed90cbd79c37e829f896aa271a.c349cdf3752408f7d0b0a8023ee3be764");
         public static dynamic ce0ae5c9a00351aae7c9a377e236cd5d5(object a0) => throw Oculto.Chamada("A.cf8d7c8ed90cbd79c37e829f896aa271a.ce0ae5c9a00351aae7c9a377e236cd5d5");
     }
+    internal sealed class ce25372f0fcf5c9bfed59a6644476d968<T0, T1, T2, T3, T4>
+    {
+        public ce25372f0fcf5c9bfed59a6644476d968(T0 a0, T1 a1, T2 a2, T3 a3, T4 a4) => throw Oculto.Chamada("A.ce25372f0fcf5c9bfed59a6644476d968");
+    }
+    internal sealed class c5276a4c8707085bd036afc519121ad3b<T0, T1, T2, T3>
+    {
+        public c5276a4c8707085bd036afc519121ad3b(T0 a0, T1 a1, T2 a2, T3 a3) => throw Oculto.Chamada("A.c5276a4c8707085bd036afc519121ad3b");
+    }
 }
 
 namespace Singletons
@@ -207,6 +215,15 @@ namespace Singletons
     {
         public static dynamic Call(object a0, object a1, int a2) => throw Oculto.Chamada("AmbienteSelecionador.Call");
         public static dynamic Invoke(object a0, int a1, int a2) => throw Oculto.Chamada("AmbienteSelecionador.Invoke");
+    }
+
+    internal static partial class AmountSelectors
+    {
+        internal static class SelectorHost
+        {
+            public static decimal SelectAmount(global::Gestor.Modelos.OrcamentoPagamento a0) => throw Oculto.Chamada("AmountSelectors.SelectorHost.SelectAmount");
+            public static decimal SelectTotal(global::Gestor.Modelos.OrcamentoPagamento a0) => throw Oculto.Chamada("AmountSelectors.SelectorHost.SelectTotal");
+        }
     }
 
     internal static partial class AnchorMenu

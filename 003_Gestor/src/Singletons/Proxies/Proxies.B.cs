@@ -6,6 +6,11 @@ using Singletons;
 
 namespace Singletons
 {
+    internal static partial class BaseFormDisposer
+    {
+        public static void c579af201a053d118931ef6c56b60d873(object a0, bool a1) => throw Oculto.Chamada("BaseFormDisposer.c579af201a053d118931ef6c56b60d873");
+    }
+
     internal static partial class BeaconSentinel
     {
         public static bool Call(object a0) => throw Oculto.Chamada("BeaconSentinel.Call");

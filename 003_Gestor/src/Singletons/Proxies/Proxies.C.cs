@@ -97,6 +97,11 @@ namespace Singletons
         public static void c579af201a053d118931ef6c56b60d873(global::DevExpress.XtraGrid.Views.Grid.GridView a0, string a1, string a2) => throw Oculto.Chamada("ColumnSortConfigurer.c579af201a053d118931ef6c56b60d873");
     }
 
+    internal static partial class ComumJuvenil
+    {
+        public static void ExceptionHandle(Exception ex, params object[] dados) => ExceptionLogger.HandleException(ex, dados);
+    }
+
     internal static partial class ConexaoSEFASingleton
     {
         public static dynamic GetInstance() => throw Oculto.Chamada("ConexaoSEFASingleton.GetInstance");

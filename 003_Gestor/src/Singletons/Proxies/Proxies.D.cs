@@ -23,6 +23,11 @@ namespace Singletons
         public static bool CompareAmounts(decimal a0, object a1) => throw Oculto.Chamada("DecimalComparer.CompareAmounts");
     }
 
+    internal static partial class DecimalCheck
+    {
+        public static bool Invoke(object a0, decimal a1) => throw Oculto.Chamada("DecimalCheck.Invoke");
+    }
+
     internal static partial class DefaultHolder035
     {
         public static global::System.IO.MemoryStream Call() => throw Oculto.Chamada("DefaultHolder035.Call");

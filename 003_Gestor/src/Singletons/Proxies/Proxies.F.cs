@@ -11,6 +11,11 @@ namespace Singletons
         public static void Apply(object a0, bool a1) => throw Oculto.Chamada("FableSentinel.Apply");
     }
 
+    internal static partial class FaintCedar
+    {
+        public static void DisposeBase(object a0, bool a1) => throw Oculto.Chamada("FaintCedar.DisposeBase");
+    }
+
     internal static partial class FaintKestrel
     {
         public static int Invoke(object a0) => throw Oculto.Chamada("FaintKestrel.Invoke");

@@ -36,6 +36,11 @@ namespace Singletons
         public static int GetCount(object a0) => throw Oculto.Chamada("LeaSentinel.GetCount");
     }
 
+    internal static partial class LessThanCheck
+    {
+        public static bool IsLess(object a0, object a1) => throw Oculto.Chamada("LessThanCheck.IsLess");
+    }
+
     internal static partial class LexerContext
     {
         public static void c093289eb3e7cb49de9f810e3c8fb32ca(object a0, object a1) => throw Oculto.Chamada("LexerContext.c093289eb3e7cb49de9f810e3c8fb32ca");

@@ -11,6 +11,11 @@ namespace Singletons
         public static void Call(object a0, object a1) => throw Oculto.Chamada("SalesPipeline.Call");
     }
 
+    internal static partial class SealList
+    {
+        public static void c579af201a053d118931ef6c56b60d873(global::System.Windows.Forms.Form a0, bool a1) => throw Oculto.Chamada("SealList.c579af201a053d118931ef6c56b60d873");
+    }
+
     internal static partial class SelfHolder004
     {
         public static dynamic Call(string a0, object a1) => throw Oculto.Chamada("SelfHolder004.Call");

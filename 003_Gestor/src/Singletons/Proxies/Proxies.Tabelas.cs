@@ -11,10 +11,10 @@ namespace Singletons
         public static dynamic ApplicationName => throw Oculto.Chamada("ExceptionLogger.ApplicationName");
         public static dynamic ApplicationVersion => throw Oculto.Chamada("ExceptionLogger.ApplicationVersion");
         public static dynamic CompanyName => throw Oculto.Chamada("ExceptionLogger.CompanyName");
-        public static object ReportCompleted;
+        internal static event StatusCallback ReportCompleted;
         public static bool ReportError(global::System.Exception a0) => throw Oculto.Chamada("ExceptionLogger.ReportError");
         public static bool SaveToFile(global::System.Exception a0, string a1) => throw Oculto.Chamada("ExceptionLogger.SaveToFile");
-        public static object SendCompleted;
+        internal static event CallbackHandler SendCompleted;
         public static void SendReport(Exception ex, params object[] dados) { Registrar("SendReport", ex, dados); }
         public static string UserComment;
     }

@@ -1,0 +1,8 @@
+// Delegados das janelas de diagnóstico de erros (MainForm, MainForm2) que o primeiro commit não traz: a assinatura
+// é a dos métodos que eles recebem (OnReportCompleted, UpdateResult, NotificarConclusao, AtualizarStatus).
+namespace Singletons
+{
+    internal delegate void StatusCallback(object sender, ResultEventArgs2 e);
+
+    internal delegate void CallbackHandler(object sender, ResultEventArgs2 e);
+}
