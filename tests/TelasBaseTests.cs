@@ -26,8 +26,8 @@ namespace Tests
                 {
                     "DROP DATABASE IF EXISTS base_relatorio_test",
                     "CREATE DATABASE base_relatorio_test",
-                    "CREATE TABLE base_relatorio_test.pagar (id INT PRIMARY KEY, descricao VARCHAR(30), valor DECIMAL(10,2), vencimento DATE, situacao INT)",
-                    "INSERT INTO base_relatorio_test.pagar VALUES (1, 'Aluguel', 1500, '2024-03-10', 1), (2, 'Energia', 320.5, '2024-03-20', 4), (3, 'Agua', 90, '2024-04-02', 1)",
+                    "CREATE TABLE base_relatorio_test.pagar (id INT PRIMARY KEY, descricao VARCHAR(30), valor DECIMAL(10,2), vencimento DATE, Status VARCHAR(20))",
+                    "INSERT INTO base_relatorio_test.pagar VALUES (1, 'Aluguel', 1500, '2024-03-10', 'EmAberto'), (2, 'Energia', 320.5, '2024-03-20', 'Cancelado'), (3, 'Agua', 90, '2024-04-02', 'EmAberto')",
                 })
                     new MySqlCommand(sql, cx).ExecuteNonQuery();
             }

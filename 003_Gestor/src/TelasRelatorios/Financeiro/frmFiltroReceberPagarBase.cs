@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
-using Gestor.Enums.Situacao;
+using Gestor.Enums;
 using Gestor.Views.Core;
 
 namespace Gestor.TelasRelatorios.Financeiro
@@ -52,8 +52,9 @@ namespace Gestor.TelasRelatorios.Financeiro
             SetFiltro(cboEmp, "id_empresa", "Empresa");
             if (!ckbListarCanceladas.Checked)
             {
-                ParametrosSQL["@situacaoCancelada"] = (int)SituacaoReceberPagarEnum.Cancelado;
-                Filtro.And("situacao <> @situacaoCancelada");
+                // receber/pagar guardam a situação em Status, pelo nome de StatusReceberPagarEnum (ReceberMap, PagarMap).
+                ParametrosSQL["@situacaoCancelada"] = StatusReceberPagarEnum.Cancelado.ToString();
+                Filtro.And("Status <> @situacaoCancelada");
             }
             if (chkSomentePDVFinalizado.Visible && chkSomentePDVFinalizado.Checked)
                 Filtro.And("pdv_finalizado = 1");
