@@ -35,6 +35,7 @@ namespace Gestor
     {
         public static bool validarDecimal(string texto, out decimal valor) { return texto.ConvertStringNumericaInDecimal(out valor); }
         public static bool IsNullOrEmpty(string texto) { return string.IsNullOrEmpty(texto); }
+        public static string getMensagemErro(System.Exception ex) { return ex.Message; }
     }
 
     public static partial class Uteis

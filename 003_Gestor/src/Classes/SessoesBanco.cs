@@ -59,6 +59,11 @@ namespace Gestor
         public static ISession Current => SessionFactory.GetSession();
     }
 
+    public static class Dao
+    {
+        public static ISession Instance => SessionFactory.GetSession();
+    }
+
     public static class Session
     {
         public static ISessionFactory SessionFactory => Gestor.SessionFactory.GetFactory();
