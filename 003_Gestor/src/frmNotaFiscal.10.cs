@@ -27,7 +27,7 @@ namespace Gestor
             XmlNotaFiscal notaFiscal = null;
             try
             {
-                openFileDialog = Servicos.Instancia.MostrarSelecionarArquivo();
+                openFileDialog = new OpenFileDialog();
                 if (openFileDialog.ShowDialog().Equals(DialogResult.OK))
                 {
                     // A null result means nothing was converted, and nothing is saved.

@@ -22,18 +22,18 @@ namespace Gestor
             emissaoOpcaoTres = IntConstants.GetIndex(210340) != 0;
 
             InitializeComponent();
-            Banco.Initialize(this, "Nota Fiscal");
+            ConfigurarJanela("Nota Fiscal");
 
             cmbType.Properties.Items.AddRange(Cidade.ListaUF);
             comboBoxEdit11.Properties.Items.AddRange(Cidade.ListaUF);
 
             CarregarNaturezasOperacao();
 
-            bindingSource03.DataSource = Banco.QueryOver<NotaFiscalSerie>().List<NotaFiscalSerie>();
-            bindingSource10.DataSource = Banco.QueryOver<Titulo>().List<Titulo>();
-            bindingSource05.DataSource = Banco.QueryOver<NotaFiscalMensagem>().List<NotaFiscalMensagem>();
+            bindingSource03.DataSource = Sessao.QueryOver<NotaFiscalSerie>().List<NotaFiscalSerie>();
+            bindingSource10.DataSource = Sessao.QueryOver<Titulo>().List<Titulo>();
+            bindingSource05.DataSource = Sessao.QueryOver<NotaFiscalMensagem>().List<NotaFiscalMensagem>();
             
-            bindingSource08.DataSource = Banco.QueryOver<Motorista>()
+            bindingSource08.DataSource = Sessao.QueryOver<Motorista>()
                 .Where(r => !r.Inativo)
                 .List<Motorista>();
 
@@ -51,15 +51,15 @@ namespace Gestor
             btnClonarRegistro.Visibility = BarItemVisibility.Never;
 
             // adicionar a opção de selecionar o registro
-            filtroCliente = this.SelecionarRegistro(campoCodigo, System.Windows.Forms.Keys.F12);
-            filtroCliente.SelecionarRegistro += new SelecionarRegistroHandler(FiltroCliente_SelecionarRegistro);
-            filtroCliente.CancelarSelecao += new CancelarSelecaoHandler(FiltroCliente_CancelarSelecao);
+            filtroCliente = new Gestor.Controles.FiltroCliente(this, campoCodigo, System.Windows.Forms.Keys.F12);
+            filtroCliente.SelecionarRegistro += new Gestor.Controles.GridFiltro.SelecionarRegistroHandler(FiltroCliente_SelecionarRegistro);
+            filtroCliente.OnCancelarSelecao += new Gestor.Controles.GridFiltro.CancelarSelecaoHandler(FiltroCliente_CancelarSelecao);
 
             // Only movement types marked UtilizarNFe are offered for electronic invoices.
-            bindingSource07.DataSource = Banco.QueryOver<TipoMovimentacao>()
+            bindingSource07.DataSource = Sessao.QueryOver<TipoMovimentacao>()
                 .Where(t => t.UtilizarNFe).List<TipoMovimentacao>();
 
-            repositoryItemLookUpEdit01.CustomDisplayText += DisplayTextHandlers.Instance.OnCustomDisplayText;
+            repositoryItemLookUpEdit01.CustomDisplayText += DesignHelper.LookUpEditTextEventHandler;
 
             repositoryItemSearchLookUpEdit01.ConfigurarPesquisa();
             lookUpReference.ConfigurarLookUp();
@@ -94,12 +94,12 @@ namespace Gestor
                     // The grid row and the three controls receive the same plate, Renavam and
                     // Rodado values so the row and the edit form agree.
                     var reboque = gridDuplicatas.GetFocusedRow() as NotaFiscalReboque;
-                    reboque.PlacaVeiculo = veiculo.Placa;
-                    reboque.RenavamVeiculo = veiculo.Renavam;
-                    reboque.Rodado = veiculo.Rodado;
+                    reboque.Placa = veiculo.Placa;
+                    reboque.RenavamVeiculo = veiculo.RENAVAM;
+                    reboque.Rodado = veiculo.TipoRodado;
                     controleName.Text = veiculo.Placa;
-                    controleRenavam.Text = veiculo.Renavam;
-                    controleRodado.Text = veiculo.Rodado;
+                    controleRenavam.Text = veiculo.RENAVAM;
+                    controleRodado.Text = veiculo.TipoRodado;
                 }
             }
         }
@@ -125,7 +125,7 @@ namespace Gestor
             // filtered by the part of barEditItem01's value that starts at the looked-up offset.
             if (bsDados.Current is NotaFiscal)
             {
-                clienteSearch.Properties.DataSource = Banco.QueryOver<NaturezaOperacao>()
+                clienteSearch.Properties.DataSource = Sessao.QueryOver<NaturezaOperacao>()
                     .Where(n => n.TipoMovimento == barEditItem01.EditValue.ToString().Substring(IntConstants.GetIndex(199948)))
                     .List<NaturezaOperacao>();
             }
@@ -133,7 +133,7 @@ namespace Gestor
 
         private void CarregarTransportadoras()
         {
-            bindingSource04.DataSource = Banco.QueryOver<Transportadora>().List<Transportadora>();
+            bindingSource04.DataSource = Sessao.QueryOver<Transportadora>().List<Transportadora>();
         }
 
         private void OnUfEditValueChanged(object sender, EventArgs e)
@@ -142,7 +142,7 @@ namespace Gestor
             // blank UF.
             if (!string.IsNullOrEmpty(cmbType.Text))
             {
-                var lista = Banco.QueryOver<Cidade>().Where(k => k.UF == cmbType.Text).List<Cidade>();
+                var lista = Sessao.QueryOver<Cidade>().Where(k => k.UF == cmbType.Text).List<Cidade>();
                 lookUpReference.Properties.DataSource = lista;
             }
             // The tab is enabled only when the chosen state equals string 303179, and this check

@@ -35,12 +35,12 @@ namespace Gestor
             {
                 using (var frm = new frmSelecaoVenda())
                 {
-                    if (frm.ShowCadastro() != DialogResult.OK)
+                    if (frm.ShowDialog() != DialogResult.OK)
                         return;
 
                     // Saving a new invoice and linking every selected quote share one transaction;
                     // any failure rolls back all of it.
-                    ITransaction transaction = VariavelGlobal.Instancia.Sessao.BeginTransaction();
+                    ITransaction transaction = Sessao.BeginTransaction();
                     try
                     {
                         var nota = bsDados.DataSource as NotaFiscal;
@@ -51,7 +51,7 @@ namespace Gestor
                             bool salvo = OperacaoNotaFiscal.Salvar(nota, false, false, false);
                         }
 
-                        var lstOrcamento = frm.DoPesquisar();
+                        var lstOrcamento = frm.ListaVendas;
                         foreach (var x in lstOrcamento)
                             Orcamento_NotaFiscal.DoIncluir(nota, x);
 
@@ -74,7 +74,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, Texto.global.Atencao, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, Mensagens.ATENCAO, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -85,7 +85,7 @@ namespace Gestor
         private void RefreshItems()
         {
             var nota = bsDados.DataSource as NotaFiscal;
-            ItemsBindingSource.DataSource = nota == null ? null : nota.lstOrcamentos;
+            ItemsBindingSource.DataSource = nota == null ? null : nota.ListaVendas();
         }
 
         private void OnTabPageChanged(object sender, TabPageChangedEventArgs e)
@@ -101,20 +101,20 @@ namespace Gestor
             {
                 // The transaction is opened before any checks, so it is left uncommitted when the
                 // key is not acted on, the user cancels, or DoDeletar throws.
-                var transaction = VariavelGlobal.Instancia.Sessao.BeginTransaction();
+                var transaction = Sessao.BeginTransaction();
                 var nota = bsDados.DataSource as NotaFiscal;
                 if (nota != null)
                 {
                     // Quotes can only be unlinked while the invoice is pending and the window is
                     // not in query mode.
-                    if (nota.Status == Modelos.Enum.Notas.StatusNFe.Pendente && SituacaoAtual != EditorPadrao.Modo.Consultar)
+                    if (nota.Status == Enums.StatusNotaFiscalEnum.NaoEnviada && SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegador)
                     {
                         Orcamento orcamento = OrcamentoGridView.GetFocusedRow() as Orcamento;
                         if (orcamento != null)
                         {
                             var opc = MessageBox.Show(
                                 string.Format("Deseja excluir o orçamento {0} da nota fiscal?", orcamento.Id),
-                                Texto.global.Atencao, MessageBoxButtons.OKCancel, MessageBoxIcon.Information
+                                Mensagens.ATENCAO, MessageBoxButtons.OKCancel, MessageBoxIcon.Information
                             );
                             if (opc == DialogResult.OK)
                             {
@@ -128,12 +128,12 @@ namespace Gestor
                                     // rebinding picks up the database state after the unlink.
                                     // RefreshItems runs before this reload and still reads the
                                     // evicted instance's list.
-                                    VariavelGlobal.Instancia.Sessao.Evict(nota);
-                                    bsDados.DataSource = VariavelGlobal.Instancia.Sessao.Get<NotaFiscal>(nota.Id);
+                                    Sessao.Evict(nota);
+                                    bsDados.DataSource = Sessao.Get<NotaFiscal>(nota.Id);
                                     bsDados.ResetCurrentItem();
 
                                     var rs = MessageBox.Show(
-                                        Texto.Messages.MsgOperacaoSucesso, Texto.global.Atencao,
+                                        Texto.Messages.MsgOperacaoSucesso, Mensagens.ATENCAO,
                                         MessageBoxButtons.OK, MessageBoxIcon.Information
                                     );
                                 }
@@ -141,7 +141,7 @@ namespace Gestor
                                 {
                                     var result = MessageBox.Show(
                                         ex.Message,
-                                        Texto.global.Atencao, MessageBoxButtons.OK, MessageBoxIcon.Error
+                                        Mensagens.ATENCAO, MessageBoxButtons.OK, MessageBoxIcon.Error
                                     );
                                 }
                             }
@@ -155,7 +155,7 @@ namespace Gestor
         {
             if (MotoristaGridView.SelectedRowsCount > 0)
             {
-                if (e.KeyCode == Keys.Delete && SituacaoAtual != EditorPadrao.Modo.Consultar)
+                if (e.KeyCode == Keys.Delete && SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegador)
                 {
                     // Only the first selected row is removed, even when several are selected.
                     var motorista = MotoristaGridView.GetRow(MotoristaGridView.GetSelectedRows()[0]) as NotaFiscalMotorista;
@@ -163,8 +163,8 @@ namespace Gestor
                     if (motorista != null)
                     {
                         var opc = MessageBox.Show(
-                            string.Format("Deseja excluir o motorista {0}?", motorista.Nome),
-                            Texto.global.Atencao, MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2
+                            string.Format("Deseja excluir o motorista {0}?", motorista),
+                            Mensagens.ATENCAO, MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2
                         );
 
                         // The confirmation is shown before removal; the success message appears
@@ -172,7 +172,7 @@ namespace Gestor
                         // stays in memory until the invoice is saved.
                         if (
                             opc == DialogResult.OK &&
-                            (bsDados.DataSource as NotaFiscal).lstMotoristas.Remove(motorista)
+                            (bsDados.DataSource as NotaFiscal).Motoristas.Remove(motorista)
                         ) {
                             bsDados.ResetCurrentItem();
 

@@ -23,13 +23,13 @@ namespace Gestor
             {
               nf=  bsDados.Current as Gestor.Modelos.NotaFiscal;
 
-                Gestor.Modelos.Configuracao configuracao = Db.Configuracoes.QueryOver<Gestor.Modelos.Configuracao>().SingleOrDefault();
-                var  banco = Database.MasterConnection();
+                Gestor.Modelos.Configuracao configuracao = Db.Session.QueryOver<Gestor.Modelos.Configuracao>().SingleOrDefault();
+                var  banco = Db.GetConnection();
                 string sql = "SELECT * FROM NOTAFISCAL WHERE NUMERONFE = @NumeroNfe";
                 // The query runs against the master connection, so other saved records count too.
                 // The import is rejected only when more than one record already has this NFe
                 // number; a single match passes.
-                if (banco.Query<Gestor.Modelos.NotaFiscal>(sql, new { NumeroNfe = notaFiscal.NumeroNfe }, null, true, Entidade, Comando).Count() > 1)
+                if (banco.Query<Gestor.Modelos.NotaFiscal>(sql, new { NumeroNfe = notaFiscal.Numero }, null, true, Entidade, Comando).Count() > 1)
                 {
                     throw new Exception("Nota Duplicada, guarde o arquivo e contate o Suporte técnico");
                 }
@@ -55,14 +55,14 @@ namespace Gestor
                     nf.DataInclusao = numeroXml.ToString("0");
                 }
 
-                if (string.IsNullOrEmpty(notaFiscal.ChaveNfe))
+                if (string.IsNullOrEmpty(notaFiscal.ChaveAcesso))
                 {
                     throw new Exception("Chave de acesso não informada no XML - contate o suporte Técnico!");
                 }
                 // The whole access key must equal the company's CNPJ/CPF digits exactly, or the
                 // import stops before any field of the record is changed.
-                string db = configuracao.CnpjCpf.SomenteNumeros();
-                chave = notaFiscal.ChaveNfe;
+                string db = configuracao.Cnpj.SomenteNumeros();
+                chave = notaFiscal.ChaveAcesso;
                 if (db != chave)
                 {
                     throw new Exception("Numero de nota incorreto na chave de acesso - contate o suporte Técnico!");
@@ -70,40 +70,40 @@ namespace Gestor
                 }
                 // ObterValor and ObterTexto take the current record value as the fallback, so XML
                 // fields that are absent keep what the record already holds.
-                nf.ValorProdutos = ObterValor(notaFiscal.ValorTotalProdutos, nf.ValorProdutos);
-                nf.ValorTotal = ObterValor(notaFiscal.ValorTotalNota, nf.ValorTotal);
-                nf.NumeroNota = ObterTexto(notaFiscal.NumeroNfe, nf.NumeroNota);
-                nf.ValorFrete = ObterValor(notaFiscal.ValorFrete, nf.ValorFrete);
-                nf.DataEmissao = notaFiscal.DataEmissao.Date;
-                nf.DataEntradaSaida = notaFiscal.DataEntradaSaida.Date;
-                nf.ValorSeguro = ObterValor(notaFiscal.ValorSeguro, nf.ValorSeguro);
-                nf.Serie = ObterTexto(notaFiscal.Serie, nf.Serie);
-                nf.CnpjEmitente = ObterTexto(notaFiscal.CnpjEmitente, nf.CnpjEmitente);
-                nf.CnpjDestinatario = ObterTexto(notaFiscal.CnpjDestinatario, nf.CnpjDestinatario);
+                nf.ValorProdutos = ObterValor(notaFiscal.TotalProdutos, nf.ValorProdutos);
+                nf.ValorNota = ObterValor(notaFiscal.TotalNota, nf.ValorNota);
+                nf.Numero = ObterTexto(notaFiscal.Numero, nf.Numero);
+                nf.Frete = ObterValor(notaFiscal.Frete, nf.Frete);
+                nf.DataEmissao = notaFiscal.DataHoraEmissao.Date;
+                nf.DataEntSai = notaFiscal.DataHoraEntSai.Date;
+                nf.Seguro = ObterValor(notaFiscal.Seguro, nf.Seguro);
+                nf.SerieNFe = ObterTexto(notaFiscal.Serie, nf.SerieNFe);
+                nf.CnpjEmitente = ObterTexto(notaFiscal.EmitCNPJ, nf.CnpjEmitente);
+                nf.DestinatarioCnpjCpf = ObterTexto(notaFiscal.DestCNPJ, nf.DestinatarioCnpjCpf);
                 nf.CnpjTransportador = ObterTexto(notaFiscal.CnpjTransportador, nf.CnpjTransportador);
-                nf.TipoPlacaVeiculo = ObterTexto(notaFiscal.PlacaVeiculo, nf.TipoPlacaVeiculo);
-                nf.UfPlacaVeiculo = ObterTexto(notaFiscal.VeiculoUf, nf.UfPlacaVeiculo);
-                nf.InformacoesAdicionaisComplementares = string.Concat(notaFiscal.InformacoesAdicionaisInteresseFisco, notaFiscal.InformacoesAdicionaisInteresseContribuinte);
-                nf.ProtocoloNota = ObterTexto(notaFiscal.Protocolo, nf.ProtocoloNota);
-                nf.CodigoChaveNfe = ObterTexto(notaFiscal.CodigoChaveNfe, nf.CodigoChaveNfe);
-                nf.InformacoesAdicionaisInteresse = ObterTexto(notaFiscal.InformacoesAdicionaisInteresseFisco, nf.InformacoesAdicionaisInteresse);
+                nf.VeiculoPlaca = ObterTexto(notaFiscal.PlacaVeiculo, nf.VeiculoPlaca);
+                nf.VeiculoUF = ObterTexto(notaFiscal.VeiculoUf, nf.VeiculoUF);
+                nf.InformacoesComplementares = string.Concat(notaFiscal.InformacoesAdicionaisInteresseFisco, notaFiscal.InformacoesAdicionaisInteresseContribuinte);
+                nf.Protocolo = ObterTexto(notaFiscal.NumeroProtocolo, nf.Protocolo);
+                nf.ChaveAcesso = ObterTexto(notaFiscal.ChaveAcesso, nf.ChaveAcesso);
+                nf.InformacoesFisco = ObterTexto(notaFiscal.InformacoesAdicionaisInteresseFisco, nf.InformacoesFisco);
                 // Installments are appended to the record's existing collection and never replace
                 // it. Importing the same XML again adds the same installments a second time.
                 foreach (var item in notaFiscal.Faturas)
                 {
-                    var NfFatura = nf.NotaFiscalFatura;
+                    var NfFatura = nf.Faturas;
                     var notaFiscalFatura = new Gestor.Modelos.NotaFiscalFatura();
-                    notaFiscalFatura.NumeroFatura = item.NumeroFatura;
+                    notaFiscalFatura.Numero = item.Sequencia;
                     notaFiscalFatura.DataVencimento = item.DataVencimento;
-                    notaFiscalFatura.ValorTotal = item.ValorTotal;
+                    notaFiscalFatura.Valor = item.Valor;
                     NfFatura.Add(notaFiscalFatura);
                 }
 
-                nf.ValorOutrasDespesas = ObterValor(notaFiscal.ValorOutrasDespesas, nf.ValorOutrasDespesas);
-                nf.ValorIpi = ObterValor(notaFiscal.ValorIpi, nf.ValorIpi);
+                nf.Despesas = ObterValor(notaFiscal.OutrasDespesas, nf.Despesas);
+                nf.IPI = ObterValor(notaFiscal.IPI, nf.IPI);
                 nf.CodigoServico = ObterTexto(notaFiscal.CodigoServico, nf.CodigoServico);
-                nf.BaseCalculoIcms = ObterValor(notaFiscal.BaseCalculoIcms, nf.BaseCalculoIcms);
-                nf.ValorIcms = ObterValor(notaFiscal.ValorIcms, nf.ValorIcms);
+                nf.BaseIcms = ObterValor(notaFiscal.BaseICMS, nf.BaseIcms);
+                nf.ValorIcms = ObterValor(notaFiscal.ValorICMS, nf.ValorIcms);
                 nf.BaseCalculoIpi = ObterValor(notaFiscal.BaseCalculoIpi, nf.BaseCalculoIpi);
                 // The description is the service description followed directly by the service
                 // code, with no separator.
@@ -111,17 +111,17 @@ namespace Gestor
                 nf.QuantidadeVolumes = notaFiscal.QuantidadeVolumes;
                 nf.PesoLiquido = ObterValor(notaFiscal.PesoLiquido, nf.PesoLiquido);
                 nf.PesoBruto = ObterValor(notaFiscal.PesoBruto, nf.PesoBruto);
-                nf.ValorPis = ObterValor(notaFiscal.ValorPis, nf.ValorPis);
-                nf.ValorCofins = ObterValor(notaFiscal.ValorCofins, nf.ValorCofins);
+                nf.PIS = ObterValor(notaFiscal.PIS, nf.PIS);
+                nf.COFINS = ObterValor(notaFiscal.COFINS, nf.COFINS);
                 nf.ValorServicos = ObterValor(notaFiscal.ValorServicos, nf.ValorServicos);
                 nf.ValorIssRetido = ObterValor(notaFiscal.ValorISSRetido, nf.ValorIssRetido);
-                nf.Operacao = string.Format("{0}", notaFiscal.NaturezaOperacao);
+                nf.NaturezaOperacao = string.Format("{0}", notaFiscal.NaturezaOperacao);
                 nf.Status = StatusNotaFiscalEnum.Autorizada;
                 // This overwrites the date-only value set earlier with the full date and time from
                 // the XML.
-                nf.DataEntradaSaida = notaFiscal.DataEntradaSaida;
-                nf.OrigemDestinoNota = notaFiscal.OrigemDestino;
-                nf.HoraEntradaSaida = notaFiscal.HoraEntradaSaida.TimeOfDay;
+                nf.DataEntSai = notaFiscal.DataHoraEntSai;
+                nf.DestinoOperacao = notaFiscal.OrigemDestino;
+                nf.HoraEntSai = notaFiscal.DataHoraEntSai.TimeOfDay.ToString();
                 // An empty code set by ObterTexto skips this step. A null code still enters it,
                 // because null is not equal to "".
                 if (nf.CodigoServico != "")

@@ -6,5 +6,13 @@ namespace Gestor
     public static class Texto
     {
         public static string get(int indice) { return null; }
+
+        /// <summary>
+        /// Mensagens por nome (frmNotaFiscal.8): o texto não vem no código, fica oculto.
+        /// </summary>
+        public static class Messages
+        {
+            public static readonly string MsgOperacaoSucesso = null;
+        }
     }
 }

@@ -2031,5 +2031,30 @@ namespace Gestor.Classes
 		private string destIE;
 
 		#endregion
+
+		/// <summary>
+		/// Quantidade de produtos (itens) da nota, em texto, como a importação na tela da nota (frmNotaFiscal.9) a compara.
+		/// </summary>
+		public string QuantidadeProdutos => this.Items.Count.ToString();
+
+		/// <summary>
+		/// Campos que a importação na tela da nota (frmNotaFiscal.9) lê e a leitura do XML (NFeUtil) não preenche.
+		/// </summary>
+		public string CnpjTransportador { get; set; }
+		public string PlacaVeiculo { get; set; }
+		public string VeiculoUf { get; set; }
+		public string InformacoesAdicionaisInteresseFisco { get; set; }
+		public string InformacoesAdicionaisInteresseContribuinte { get; set; }
+		public string CodigoServico { get; set; }
+		public string DescricaoServico { get; set; }
+		public string NaturezaOperacao { get; set; }
+		public string OrigemDestino { get; set; }
+		public decimal BaseCalculoIpi { get; set; }
+		public decimal QuantidadeVolumes { get; set; }
+		public decimal PesoLiquido { get; set; }
+		public decimal PesoBruto { get; set; }
+		public decimal ValorServicos { get; set; }
+		public decimal ValorISSRetido { get; set; }
+		public decimal BaseCalculoIssRetido { get; set; }
 	} // class XmlNotaFiscal
 } // namespace Gestor.Classes

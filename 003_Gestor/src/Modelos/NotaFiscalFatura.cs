@@ -113,5 +113,13 @@ namespace Gestor.Modelos
       ValorOutrasDespesas = 0;
       ValorSeguro = 0;
     }
+
+    /// <summary>
+    /// Se a parcela pode ser emitida ou reemitida (grade de faturas da tela da nota): a regra não vem no código.
+    /// </summary>
+    public virtual void ValidarEmitirOuReemitirParcela()
+    {
+      throw new System.NotSupportedException("NotaFiscalFatura.ValidarEmitirOuReemitirParcela");
+    }
   }
 }

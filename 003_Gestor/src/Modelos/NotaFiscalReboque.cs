@@ -144,5 +144,12 @@ namespace Gestor.Modelos
                 }
             }
         }
+
+        /// <summary>
+        /// Renavam e rodado do veículo escolhido para o reboque na tela da nota (frmNotaFiscal.2); o mapa não tem as colunas.
+        /// </summary>
+        public virtual string RenavamVeiculo { get; set; }
+
+        public virtual string Rodado { get; set; }
     }
 }
