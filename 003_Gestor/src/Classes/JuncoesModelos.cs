@@ -11,6 +11,11 @@ namespace Gestor
     public static partial class Principal
     {
         public static bool VerificarCampoBranco(string texto) { return string.IsNullOrWhiteSpace(texto); }
+
+        /// <summary>
+        /// A sessão atual do programa (SessionFactory), como Persistencia.Sessao.
+        /// </summary>
+        public static NHibernate.ISession Sessao => SessionFactory.GetSession();
     }
 
     public static class VerificadorTipo
@@ -115,6 +120,21 @@ namespace Gestor
     public class ExcecaoGeral : ValidacaoException
     {
         public ExcecaoGeral(string mensagem) : base(mensagem) { }
+    }
+    /// <summary>
+    /// A conexão do programa (Conexao.GetConexao) sob o nome que frmCentroCusto usa.
+    /// </summary>
+    public static class ConexaoVelreNor
+    {
+        public static System.Collections.Generic.IEnumerable<T> Query<T>(string sql) { return Dapper.SqlMapper.Query<T>(Conexao.GetConexao(), sql); }
+    }
+
+    /// <summary>
+    /// Consultas do repositório sobre a conexão do programa (CRUDExtensions).
+    /// </summary>
+    public static partial class Repositorio
+    {
+        public static T Get<T>(string filtro, object param) { return Conexao.GetConexao().Get<T>(filtro, param); }
     }
 }
 

@@ -149,5 +149,11 @@ namespace Gestor.Modelos
             }
             return saida;
         }
+
+        /// <summary>
+        /// Os nomes que frmCentroCusto usa para o Id e a Conta (código exibido, ex.: "2.003").
+        /// </summary>
+        public virtual int Codigo { get { return Id; } }
+        public virtual string CodigoExibicao { get { return Conta; } set { Conta = value; } }
     }
 }

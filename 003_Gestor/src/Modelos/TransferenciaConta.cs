@@ -277,5 +277,10 @@ namespace Gestor.Modelos
                     throw new Exception("Falha ao remover.");
             }
         }
+
+        /// <summary>
+        /// Situação da transferência na tela (não mapeada: a transferência é efetuada ao salvar).
+        /// </summary>
+        public virtual StatusTransferencia Status { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 using Dapper;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
+using Gestor.Enums;
 using Gestor.Models.Financeiro;
 using Gestor.Views.Core;
 using System;
@@ -25,12 +26,12 @@ namespace Gestor.Views.Financeiro
 
         public override void Incluir()
         {
-            using (frmSelecaoRaizCentroCusto frmSelecaoRaizCentroCusto = new frmSelecaoRaizCentroCusto())
+            using (frmCentroCustoPai frmSelecaoRaizCentroCusto = new frmCentroCustoPai())
             {
                 if (frmSelecaoRaizCentroCusto.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // Set before base.Incluir so that saving can see the chosen root.
-                    _registroCopia = frmSelecaoRaizCentroCusto.RegistroAtual;
+                    _registroCopia = frmSelecaoRaizCentroCusto.CentroCustoPai;
 
                     base.Incluir();
                     return;
@@ -87,7 +88,7 @@ namespace Gestor.Views.Financeiro
                 // Only roots whose code is above ContasPagarReceber become the parent. Otherwise
                 // Parente keeps its bound value.
                 if (_registroCopia.Codigo > (int)CodigoRaizPorExcelencia.ContasPagarReceber)
-                    registro.Parente = _registroCopia.Codigo;
+                    registro.CentroCustoPai = _registroCopia;
             }
 
             base.Salvar();
