@@ -14,7 +14,8 @@ namespace CentralGestor
         {
             Gestor.Conexao.SetConexao(new MySql.Data.MySqlClient.MySqlConnection(Gestor.SessionFactory.MontarConnectionString(Gestor.SessionFactory.Servidor, Gestor.SessionFactory.BancoDados)));
             IniciarWorker(() => new BackupWorker());
-            IniciarWorker(() => new DocFiscalWorker());
+            // As notas usam AppInfo.Configuracao, que a etapa de configuração do Gestor carrega.
+            IniciarWorker(() => { new Gestor.Infrastructure.Bootstrap.ConfigurationBootstrapper().Executar(null); return new DocFiscalWorker(); });
             IniciarWorker(() => new SincronizacaoWorker());
             IniciarWorker(() => new LiberacaoWorker());
             IniciarWorker(() => new MobileWorker());

@@ -199,6 +199,7 @@ namespace CentralGestor.Workers
                         // Runs for every note handled without an exception, so returned codes and
                         // protocols are kept even when the outcome is a refusal.
                         se.SaveOrUpdate(nf);
+                        se.Flush();
 
                     }
                     catch (Exception ex)
