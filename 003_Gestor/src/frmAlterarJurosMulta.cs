@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Gestor.Enums;
+using Gestor.Ferramentas;
 using Gestor.Modelos;
 using Gestor.Repositorios;
 using NHibernate;
@@ -58,7 +59,7 @@ namespace Gestor
 
             if (dr == DialogResult.Yes)
             {
-                session = ReceberPagarRepositorio.AbrirSessao();
+                session = NHibernateSession.AbrirSessao();
 
                 transacao = session.BeginTransaction();
 
@@ -80,9 +81,9 @@ namespace Gestor
                             {
                                 juros = 0;
 
-                                ceEditarJuros.Text.TextoParaMonetario(ref juros);
+                                ceEditarJuros.Text.ConvertStringNumericaInDecimal(out juros);
 
-                                recPag.Juros = juros;
+                                recPag.ValorJurosFinal = juros;
 
                                 recPag.Salvar();
                             }
@@ -91,9 +92,9 @@ namespace Gestor
                             {
                                 multa = 0;
 
-                                ceEditarMulta.Text.TextoParaMonetario(ref multa);
+                                ceEditarMulta.Text.ConvertStringNumericaInDecimal(out multa);
 
-                                recPag.Multa = multa;
+                                recPag.ValorMultaFinal = multa;
 
                                 recPag.Salvar();
                             }
@@ -214,10 +215,16 @@ namespace Gestor
 
         private void FrmEditarJurosMulta_Load(Object sender, EventArgs e)
         {
-            luTipoCalculo.SetEnumDataSource<TipoCalculo>(new Object[] { TipoCalculo.Original });
+            luTipoCalculo.CarregarEnumLookUp(typeof(TipoCalculo), new Object[] { TipoCalculo.Original });
         }
 
         #endregion
+
+        void Close(Form janela, DialogResult resultado)
+        {
+            janela.DialogResult = resultado;
+            janela.Close();
+        }
 
         protected override void Dispose(Boolean disposing)
         {

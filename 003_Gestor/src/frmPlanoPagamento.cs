@@ -66,7 +66,7 @@ namespace Gestor
                         // Each check moves focus to the offending editor before throwing, so the
                         // warning leaves the user on the field to correct. The first failing check
                         // stops the save.
-                        if (objFind.Parcelas < IntConstants.GetIndex(170444))
+                        if (objFind.QuantidadeParcelas < IntConstants.GetIndex(170444))
                         {
                             txtParcelas.Focus();
                             throw new System.Exception("O valor total deve ser 100% caso seja por percentual");
@@ -79,7 +79,7 @@ namespace Gestor
                         if (objFind.ValorTotal > 0)
                         {
                             // A positive total with zero instalments is refused.
-                            if (objFind.Parcelas == 0)
+                            if (objFind.QuantidadeParcelas == 0)
                             {
                                 txtParcelas.Focus();
                                 throw new System.Exception("Número de parcelas não pode ser 0");
@@ -97,7 +97,7 @@ namespace Gestor
                                     {
                                         // The link is cleared on the entity before Salvar(this)
                                         // below, so the save persists the plan without it.
-                                        objFind.Titulo = null;
+                                        objFind.TituloRestante = null;
                                     }
                                     else
                                     {
@@ -111,8 +111,8 @@ namespace Gestor
                         }
                         // Runs only after every check has passed and any Titulo removal has been
                         // confirmed.
-                        Salvar(this);
-                        if (AppInfo.Configuracao) {
+                        Salvar();
+                        if (AppInfo.Configuracao != null) {
                             // Re-reads bsDados.Current after the save rather than reusing objFind.
                             salvarTrueFalse(bsDados.Current as Gestor.Modelos.PlanoPagamento);
                         }
@@ -168,7 +168,7 @@ namespace Gestor
             try {
                 // Loads every Titulo once. Both lookups share this list, so primary and secondary
                 // offer the same choices.
-                bsTitulos.DataSource = this.QueryOver<Gestor.Modelos.Titulo>().List<Gestor.Modelos.Titulo>();
+                bsTitulos.DataSource = Sessao.QueryOver<Gestor.Modelos.Titulo>().List<Gestor.Modelos.Titulo>();
             }
             catch (System.Exception ex)
             {
@@ -200,6 +200,11 @@ namespace Gestor
                 throw;
             }
         }
+        private void salvarTrueFalse(Gestor.Modelos.PlanoPagamento plano)
+        {
+            throw new System.NotSupportedException("frmPlanoPagamento.salvarTrueFalse");
+        }
+
         protected override void Dispose(bool disposing)
         {
             try {

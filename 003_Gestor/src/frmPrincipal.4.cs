@@ -67,7 +67,7 @@ namespace Gestor
 
         private void OpenTitleForm(object sender, EventArgs e)
         {
-            AbrirFormulario(typeof(frmTitulo), "Título - Pesquisa", "Título - Pesquisa", true, false, false);
+            AbrirFormulario(typeof(Views.Financeiro.frmTitulo), "Título - Pesquisa", "Título - Pesquisa", true, false, false);
         }
 
         private void OpenCityForm(object sender, EventArgs e)

@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data.Filtering;
+using Gestor.Controllers.Financeiro;
 
 namespace Gestor
 {
@@ -42,13 +43,13 @@ namespace Gestor
             // Only active account holders flagged for credit vouchers are listed. The list is read
             // once, at construction, so changes made elsewhere appear only after the window is
             // reopened. The lookup writes the chosen Id into IdCorrentista.
-            bsCorrentistas.DataSource = S.NHibernateSession.CreateCriteria<Correntista>()
+            bsCorrentistas.DataSource = Db.Session.CreateCriteria<Correntista>()
                 .Add(NHibernate.Criterion.Restrictions.Eq("AtendeValeCredito", true))
                 .Add(NHibernate.Criterion.Restrictions.Eq("Ativo", true))
                 .List<Correntista>();
 
             // The payment reference accepts at most 20 characters.
-            CampoTexto.DefinirTamanhoMaximo(txtCodigoReferenciaPagamento, 20);
+            txtCodigoReferenciaPagamento.Properties.MaxLength = 20;
 
             // Permissions are applied after InitializeComponent, because the controls they affect
             // must already exist.
@@ -65,7 +66,7 @@ namespace Gestor
                 // Current throws here.
                 var m = bsDados.Current as ValeCredito;
                 // Any Situacao other than 0 makes the voucher read-only in this window.
-                if (m.Situacao != 0)
+                if (m.Status != 0)
                 {
                     HabilitarCampos(false);
                 }
@@ -79,7 +80,7 @@ namespace Gestor
             }
             catch (Exception erro)
             {
-                Excecao.DialogErro(erro, this, sender, e);
+                erro.Log(this, sender, e);
                 throw;
             }
         }
@@ -97,17 +98,17 @@ namespace Gestor
                         ValeCreditoController.ConfirmarPagamentoFunrural(bsDados.Current as ValeCredito);
                         Salvar();
                         BindingSourceHelper.AssumirMaster(bsDados);
-                        AtualizarNavegador(true);
+                        AtualizarNavegador();
                     }
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(Excecao.MensagemDeErro(ex), "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.ParaStringSimples(), "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception erro)
             {
-                Excecao.DialogErro(erro, this, sender, e);
+                erro.Log(this, sender, e);
                 throw;
             }
         }
@@ -125,17 +126,17 @@ namespace Gestor
                         ValeCreditoController.CancelarEntregaCombustivel(bsDados.Current as ValeCredito);
                         Salvar();
                         BindingSourceHelper.AssumirMaster(bsDados);
-                        AtualizarNavegador(true);
+                        AtualizarNavegador();
                     }
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(Excecao.MensagemDeErro(ex), "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.ParaStringSimples(), "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception erro)
             {
-                Excecao.DialogErro(erro, this, sender, e);
+                erro.Log(this, sender, e);
                 throw;
             }
         }
@@ -149,13 +150,13 @@ namespace Gestor
                 registro = bsDados.Current as ValeCredito;
                 // Both extra actions show only when a record is current and its Situacao is 0. The
                 // next line states the same rule in negated form, so change both together.
-                btnConfirmarPagamentoFunrural.Visibility = registro != null && registro.Situacao == 0 ? BarItemVisibility.Always : BarItemVisibility.Never;
-                btnCancelarEntrega.Visibility =  registro == null || registro.Situacao != 0 ? BarItemVisibility.Never : BarItemVisibility.Always;
+                btnConfirmarPagamentoFunrural.Visibility = registro != null && registro.Status == 0 ? BarItemVisibility.Always : BarItemVisibility.Never;
+                btnCancelarEntrega.Visibility =  registro == null || registro.Status != 0 ? BarItemVisibility.Never : BarItemVisibility.Always;
                 base.AtualizarNavegador();
             }
             catch (Exception ex)
             {
-                Excecao.DialogErro(ex, this, registro);
+                ex.Log(this, registro);
                 throw;
             }
         }
@@ -171,7 +172,7 @@ namespace Gestor
                 // registro is null and this throws.
                 if (registro.Id == 0)
                 {
-                    ValeCreditoController.IncluirValeCredito(registro);
+                    registro.GerarNumero();
                 }
                 base.Salvar();
                 // Refresh after saving so the toolbar reflects the new Id and any change to
@@ -180,9 +181,15 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Excecao.DialogErro(ex, this, registro);
+                ex.Log(this, registro);
                 throw;
             }
+        }
+
+        private void HabilitarCampos(bool habilitar)
+        {
+            foreach (DevExpress.XtraEditors.BaseEdit campo in new DevExpress.XtraEditors.BaseEdit[] { txtQuantidadeLitros, txtValorTotal, txtValorAbastecido, cbPendenteFaturamento, txtCodigoReferenciaPagamento })
+                campo.Properties.ReadOnly = !habilitar;
         }
 
         protected override void Dispose(bool disposing)
@@ -197,7 +204,7 @@ namespace Gestor
             }
             catch (Exception e)
             {
-                Excecao.DialogErro(e, this, disposing);
+                e.Log(this, disposing);
                 throw;
             }
         }
@@ -494,7 +501,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                Excecao.DialogErro(ex, this);
+                ex.Log(this);
                 throw;
             }
         }

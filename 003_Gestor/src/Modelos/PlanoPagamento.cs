@@ -155,5 +155,9 @@ namespace Gestor.Modelos
         public virtual int PlanoPagamentoIntervalo { get { return IntervaloDias; } }
         public virtual bool PlanoPagamentoEntrada { get { return ExigeEntrada; } }
         public virtual Titulo Titulo { get { return TituloRestante; } }
+
+        // Valores que o frmPlanoPagamento edita e confere antes de salvar (não mapeados).
+        public virtual decimal ValorTotal { get; set; }
+        public virtual bool PorPercentual { get; set; }
     }
 }

@@ -634,6 +634,19 @@ namespace Gestor.Modelos {
                 DocumentoOriginal = Documento;
             }
         }
+
+        /// <summary>
+        /// Juros e multa do atraso pelo tipo de cálculo escolhido, guardados em ValorJurosFinal e ValorMultaFinal.
+        /// </summary>
+        public virtual void GerarJurosMultaAtraso(TipoCalculo tipoCalculo) {
+            TpCalculo = tipoCalculo;
+            ValorJurosFinal = ValorJuros;
+            ValorMultaFinal = ValorMulta;
+        }
+
+        public virtual string NomearParcela() { throw new NotSupportedException("ReceberPagar.NomearParcela"); }
+
+        public virtual void CalcularTotalParcela(string parcela) { throw new NotSupportedException("ReceberPagar.CalcularTotalParcela"); }
     }
 
 

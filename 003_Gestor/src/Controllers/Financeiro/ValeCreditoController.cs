@@ -15,5 +15,9 @@ namespace Gestor.Controllers.Financeiro
         {
             new ValeCreditoController().Salvar(valeCredito, null, false);
         }
+
+        public static void ConfirmarPagamentoFunrural(Gestor.Modelos.ValeCredito valeCredito) { throw new System.NotSupportedException("ValeCreditoController.ConfirmarPagamentoFunrural"); }
+
+        public static void CancelarEntregaCombustivel(Gestor.Modelos.ValeCredito valeCredito) { throw new System.NotSupportedException("ValeCreditoController.CancelarEntregaCombustivel"); }
     }
 }
