@@ -61,7 +61,7 @@ namespace Gestor
 
 			// Without text the search keeps only the status and period conditions; with text an
 			// order matches if any one of the OR'd conditions matches.
-			if (!txtFiltro.Text.Empty())
+			if (!txtFiltro.Text.IsEmpty())
 			{
 				Disjunction caixa = Expression.Disjunction();
 				int codigo;
@@ -84,7 +84,7 @@ namespace Gestor
 			criteria
 				.AddOrder(Order.Desc("Codigo"));
 
-			grdVendas.SetDataSource(criteria.List<Orcamento>());
+			grdVendas.DataSource = criteria.List<Orcamento>();
 		}
 
 		private void btnPesquisar_Click(object sender, EventArgs e)
@@ -113,14 +113,14 @@ namespace Gestor
 
 				// Only payments that have a form get the date chosen in the entry screen;
 				// cancelling that screen leaves the order unsettled.
-				if (orcamento.Pagamentos.Where(c => c.Forma != null).Count() > 0)
+				if (orcamento.Pagamentos.Where(c => c.Titulo != null).Count() > 0)
 				{
 					using (var telaPgto = new frmRecebimentoEntrada(orcamento))
 					{
 						if (telaPgto.ShowDialog() != DialogResult.OK)
 							return;
 
-						foreach (var pagamento in orcamento.Pagamentos.Where(c => c.Forma != null).ToList())
+						foreach (var pagamento in orcamento.Pagamentos.Where(c => c.Titulo != null).ToList())
 						{
 							pagamento.DataPagamento = telaPgto.DataPagamento;
 						}
@@ -194,7 +194,7 @@ namespace Gestor
 					return;
 				}
 
-				if (Instancia.Mostrar(string.Format("Deseja emitir a nota fiscal do orçamento {0}?", orcamento.Codigo), "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				if (Instancia.Mostrar(string.Format("Deseja emitir a nota fiscal do orçamento {0}?", orcamento.Id), "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					// A pending order is settled first without the barcode question. If settlement
 					// fails or is declined, the status stays pending and the check below stops
@@ -211,7 +211,7 @@ namespace Gestor
 						throw new ApplicationException("Não é possível estornar a operação porque a mesma não está quitada.");
 					}
 
-					NotaFiscal novaNota = NotaFiscalGateway.GerarNotaFiscal(orcamento, true, null);
+					NotaFiscal novaNota = orcamento.GerarNFe(true, null);
 					novaNota.VerificarSituacao(true, false, false);
 					Instancia.AbrirTela<frmNotaFiscal>(novaNota, true, false);
 				}

@@ -29,6 +29,8 @@ namespace Gestor
             }
         }
 
+        public DateTime DataPagamento { get { throw new NotSupportedException("frmRecebimentoEntrada.DataPagamento"); } }
+
         private void btnOk_Click(object sender, EventArgs e)
         {
             IniciarRecebimento();

@@ -21,3 +21,33 @@ namespace Gestor
         public static void AssumirMaster(BindingSource bindingSource) { throw new NotSupportedException("BindingSourceHelper.AssumirMaster"); }
     }
 }
+
+namespace Gestor
+{
+    /// <summary>
+    /// Sessão, mensagens e abertura de cadastros pedidas pelo frmRecebimentoCaixa: repassam à sessão
+    /// compartilhada (SessionFactory), a MessageBox e a JanelaPadrao.Show(registro).
+    /// </summary>
+    public static class Instancia
+    {
+        public static NHibernate.ISession Session => SessionFactory.GetSession();
+
+        public static DialogResult Mostrar(string texto, string titulo, MessageBoxButtons botoes, MessageBoxIcon icone) { return MessageBox.Show(texto, titulo, botoes, icone); }
+
+        /// <summary>Abre o cadastro T no registro dado, como filha MDI da janela principal ou modal.</summary>
+        public static void AbrirTela<T>(object registro, bool mdi, bool modal = false) where T : Padrao.JanelaPadrao, new()
+        {
+            var janela = new T();
+            if (mdi && !modal)
+                janela.MdiParent = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Form>(Application.OpenForms), f => f.IsMdiContainer);
+            janela.Show(registro, modal);
+        }
+    }
+
+    public static class OrcamentoGateway
+    {
+        public static void QuitarOrcamento(Modelos.Orcamento orcamento, bool gerarFinanceiro, bool usarTransacao, Modelos.Correntista vendedor, bool imprimir) { throw new NotSupportedException("OrcamentoGateway.QuitarOrcamento"); }
+
+        public static void Estornar(Modelos.Orcamento orcamento, bool usarTransacao) { throw new NotSupportedException("OrcamentoGateway.Estornar"); }
+    }
+}

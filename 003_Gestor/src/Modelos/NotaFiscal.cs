@@ -570,5 +570,7 @@ namespace Gestor.Modelos
         {
             throw new NotSupportedException("NotaFiscal.PegarDanfe");
         }
+
+        public virtual void VerificarSituacao(bool mostrarMensagem, bool consultarSefaz, bool atualizarXml) { throw new NotSupportedException("NotaFiscal.VerificarSituacao"); }
     }
 }

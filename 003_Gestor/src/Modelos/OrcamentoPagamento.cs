@@ -321,5 +321,8 @@ namespace Gestor.Modelos
         public virtual DateTime OrcamentoPagamentoVencimento { get { return DataVencimento; } set { DataVencimento = value; } }
         public virtual string OrcamentoPagamentoParcela { get { return Parcela; } set { Parcela = value; } }
         public virtual string ValeCreditoCodigo { get { return CodigoValeCredito; } set { CodigoValeCredito = value; } }
+
+        // Data do recebimento que o frmRecebimentoCaixa grava no pagamento (não mapeada).
+        public virtual DateTime DataPagamento { get; set; }
     }
 }
