@@ -27,7 +27,7 @@ namespace Gestor
             {
                 // At least one simulated instalment is required before anything is written.
                 if (simulacoes.Count == 0)
-                    throw new Erro("É necessário definir ao menor 1 conta a receber ou pagar.");
+                    throw new Exception("É necessário definir ao menor 1 conta a receber ou pagar.");
 
                 if (MessageBox.Show("Deseja atualizar o financeiro utilizando este parcelamento?", "Pergunta", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
                     DialogResult.Yes)
@@ -39,7 +39,7 @@ namespace Gestor
                     // finally block.
                     btnGerar.Enabled = btnConfirmar.Enabled = false;
 
-                    FrmMensagem.MensagemEspera(null, "Gerando Pagamentos ou Recebimentos, aguarde...");
+                    Aguarde.Mostrar(null, "Gerando Pagamentos ou Recebimentos, aguarde...");
 
                     // The lookup can return null when nothing is selected. Slip generation below
                     // depends on this value being set.
@@ -57,20 +57,20 @@ namespace Gestor
                         // Pagar produces a receivable.
                         if (paymentType == TipoReceberPagarEnum.Pagar)
                         {
-                            receberPagar = new PagarNulo();
+                            receberPagar = new Pagar();
                         }
                         else
                         {
-                            receberPagar = new ReceberNulo();
+                            receberPagar = new Receber();
                         }
 
-                        receberPagar.Correntista = correntista;
+                        receberPagar.Cliente = correntista;
                         receberPagar.Titulo = titulo;
-                        receberPagar.Vencimento = simulacaoParcelamento.Vencimento;
-                        receberPagar.Valor = simulacaoParcelamento.ValorParcela;
+                        receberPagar.DataVencimento = simulacaoParcelamento.DataVencimento;
+                        receberPagar.ValorDocumento = simulacaoParcelamento.Valor;
                         // The total comes from the number of simulations. For example, the second
                         // of five instalments reads "Parcela 2/5.".
-                        receberPagar.Descricao = String.Format("Parcela {0}/{1}.", simulacaoParcelamento.Parcela,
+                        receberPagar.Historico = String.Format("Parcela {0}/{1}.", simulacaoParcelamento.NumeroParcela,
                             simulacoes.Count);
 
                         // The same account plan and cost centre are applied to every instalment.
@@ -78,15 +78,15 @@ namespace Gestor
                         receberPagar.CentroCusto = costCenterLookup.GetSelectedDataRow() as Gestor.Modelos.CentroCusto;
                         // The original value and the paid value both start equal to the instalment
                         // value.
-                        receberPagar.ValorOriginal = simulacaoParcelamento.ValorParcela;
-                        receberPagar.ValorPago = simulacaoParcelamento.ValorParcela;
+                        receberPagar.ValorTotal = simulacaoParcelamento.Valor;
+                        receberPagar.ValorRestante = simulacaoParcelamento.Valor;
 
                         lote.Batch.Receivables.Add(receberPagar);
                     }
 
                     // Entries are saved before any bank slips are generated. Slips are only
                     // attempted once the receivables have been stored.
-                    BancoDados.ExecuteNoTransaction(contexto.SaveReceivables);
+                    Transacao.Transmitir(contexto.SaveReceivables);
 
                     // Bank slips are only generated for payables when an account is selected and
                     // that account's ControleListaVirgula() returns 1.
@@ -94,11 +94,11 @@ namespace Gestor
                     {
                         if (lote.Account.ControleListaVirgula() == 1)
                         {
-                            BancoDados.ExecuteNoTransaction(lote.SaveBoletos);
+                            Transacao.Transmitir(lote.SaveBoletos);
                         }
                     }
 
-                    FrmMensagem.SairEspera();
+                    Aguarde.Fechar(null);
 
                     var resultado = MessageBox.Show("Parcelamento gerado com sucesso, deseja fechar a janela?",
                         "Pergunta", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -109,7 +109,7 @@ namespace Gestor
             catch (Exception ex)
             {
                 // The wait message is closed here too, so it does not stay open after a failure.
-                FrmMensagem.SairEspera();
+                Aguarde.Fechar(null);
                 var a = MessageBox.Show(ex.Message, "Pergunta", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
@@ -127,7 +127,7 @@ namespace Gestor
                         DialogResult.Yes)
                     {
                         Relatorio relatorio = Relatorio.BuscarPorNome("ListaVirgula");
-                        bool visualizar = AppInfo.Configuracao.VisualizarAntesImprimir;
+                        bool visualizar = relatorio.PermitirVisualizar;
 
                         string conteudo = "";
 
@@ -152,14 +152,14 @@ namespace Gestor
                         // aborted with an error instead of printing.
                         if (relatorio != null)
                         {
-                            byte[] arquivo = relatorio.Arquivo;
+                            byte[] arquivo = relatorio.ConteudoRelatorio;
                             string[] parametros = { String.Format("ListaVirgula={0}", conteudo) };
 
                             ImpressaoRelatorio.Imprimir(arquivo, parametros, "", visualizar, "", false, "", 1, null);
                         }
                         else
                         {
-                            throw new Erro("Ocorreu um erro ao gerar o arquivo de exportação.");
+                            throw new Exception("Ocorreu um erro ao gerar o arquivo de exportação.");
                         }
                     }
                 }

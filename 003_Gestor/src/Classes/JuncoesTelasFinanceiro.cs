@@ -51,3 +51,11 @@ namespace Gestor
         public static void Estornar(Modelos.Orcamento orcamento, bool usarTransacao) { throw new NotSupportedException("OrcamentoGateway.Estornar"); }
     }
 }
+
+namespace Gestor
+{
+    public static class ImpressaoRelatorio
+    {
+        public static void Imprimir(byte[] arquivo, string[] parametros, string impressora, bool visualizar, string arquivoDestino, bool exportar, string formato, int copias, object dados) { throw new NotSupportedException("ImpressaoRelatorio.Imprimir"); }
+    }
+}

@@ -417,5 +417,7 @@ namespace Gestor.Modelos
         /// nos demais casos.
         /// </summary>
         public virtual int TipoCliente { get { return Empresa != null && Empresa.CNPJ_CPF.SomenteNumeros().Length == 11 ? 0 : 1; } }
+
+        public virtual int ControleListaVirgula() { throw new NotSupportedException("ContaCorrente.ControleListaVirgula"); }
     }
 }

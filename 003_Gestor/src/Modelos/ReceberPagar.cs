@@ -647,6 +647,8 @@ namespace Gestor.Modelos {
         public virtual string NomearParcela() { throw new NotSupportedException("ReceberPagar.NomearParcela"); }
 
         public virtual void CalcularTotalParcela(string parcela) { throw new NotSupportedException("ReceberPagar.CalcularTotalParcela"); }
+
+        public virtual string ToStringCodigoBarra() { throw new NotSupportedException("ReceberPagar.ToStringCodigoBarra"); }
     }
 
 

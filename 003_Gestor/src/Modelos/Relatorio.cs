@@ -163,5 +163,7 @@ namespace Gestor.Modelos
                 this.visivelGerenciador = value;
             }
         }
+
+        public static Relatorio BuscarPorNome(string nome) { throw new System.NotSupportedException("Relatorio.BuscarPorNome"); }
     }
 }
