@@ -187,5 +187,12 @@ namespace Gestor
         {
             throw new NotSupportedException("AppInfo.AtualizarPermissoes");
         }
+
+        /// <summary>Nome do programa e caixa de mensagem com que frmOrcamento avisa o usuário.</summary>
+        public static string NomeProduto => System.Windows.Forms.Application.ProductName;
+        public static System.Windows.Forms.DialogResult Mensagem(string texto, string titulo, System.Windows.Forms.MessageBoxButtons botoes, System.Windows.Forms.MessageBoxIcon icone)
+        {
+            return System.Windows.Forms.MessageBox.Show(texto, titulo, botoes, icone);
+        }
     }
 }

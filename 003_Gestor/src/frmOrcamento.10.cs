@@ -50,14 +50,14 @@ namespace Gestor
                     return;
                 }
 
-                notaFiscal = Sessao.RetornaSessao().QueryOver<NotaFiscal>()
+                notaFiscal = Gestor.Sessao.RetornaSessao().QueryOver<NotaFiscal>()
                     .Where(n => n.Orcamento == orcamento && (n.Status == Enums.StatusNotaFiscalEnum.Autorizada || n.Status == Enums.StatusNotaFiscalEnum.EmDigitacao))
                     .Take(1)
                     .SingleOrDefault<NotaFiscal>();
                 if (notaFiscal != null)
                 {
                     if (MessageBox.Show(StringTable.GetString(233214), StringTable.GetString(229016), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
-                        GerenciadorJanelas.Instancia.AbrirNotaFiscal(notaFiscal, false, false);
+                        new frmNotaFiscal().Show(notaFiscal, false);
                     return;
                 }
 
@@ -72,7 +72,7 @@ namespace Gestor
                     try
                     {
                         Aguarde.Mostrar(this, StringTable.GetString(233514));
-                        notaFiscal = orcamento.GerarNotaFiscal(false, null);
+                        notaFiscal = orcamento.GerarNFe(false, null);
                         notaFiscal.VerificarSituacao(true, false, false);
                         Aguarde.Fechar(this);
                     }
@@ -83,7 +83,7 @@ namespace Gestor
                         MessageBox.Show(StringTable.GetString(233563) + erro.Message, StringTable.GetString(229016), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     if (notaFiscal != null)
-                        GerenciadorJanelas.Instancia.AbrirNotaFiscal(notaFiscal, false, false);
+                        new frmNotaFiscal().Show(notaFiscal, false);
                 }
             }
             catch (System.Exception ex)
@@ -162,7 +162,7 @@ namespace Gestor
                     codeEdit.Focus();
                     return;
                 }
-                else if (!codeEdit.Text.IsLong(ref n))
+                else if (!long.TryParse(codeEdit.Text, out n))
                 {
                     LoadProducts(); //Carrega produto pela busca dos textbox
                 }
@@ -191,13 +191,13 @@ namespace Gestor
                 or.Add(Restrictions.Like("cCodigoReferencia", codeEdit.Text, MatchMode.Anywhere));
                 or.Add(Restrictions.Like("cCodigoBarraGTIN", codeEdit.Text, MatchMode.Anywhere));
 
-                criteria = Sessao.RetornaSessao().CreateCriteria<Produto>();
+                criteria = Gestor.Sessao.RetornaSessao().CreateCriteria<Produto>();
                 criteria.Add(or);
                 criteria.Add(Restrictions.Eq("bAtivo", true));
 
                 codigoProduto = retSQL.Filtro(StringTable.GetString(24630));
                 if (!string.IsNullOrEmpty(codigoProduto))
-                    criteria.Add(Restrictions.Sql(codigoProduto));
+                    criteria.Add(Expression.Sql(codigoProduto));
                 lookupGrid.DataSource = criteria.List<Produto>();
             }
             catch (System.Exception ex)

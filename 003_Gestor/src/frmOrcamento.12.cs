@@ -30,11 +30,11 @@ namespace Gestor
             try
             {
                 var orcamento = bsDados.Current as Orcamento;
-                AppInfo.OpenSession();
+                Gestor.Sessao.OpenSession();
                 try
                 {
                     // Verificar se já existe um recibo para este orçamento
-                    var reciboExistente = Conexao.QueryOver<Recibo>()
+                    var reciboExistente = Gestor.Sessao.QueryOver<Recibo>()
                         .Where(r => r.Orcamento.Id == orcamento.Id)
                         .Take(1).SingleOrDefault();
 
@@ -43,15 +43,15 @@ namespace Gestor
                     {
                         var novoRecibo = new Recibo();
                         novoRecibo.Orcamento = orcamento;
-                        novoRecibo.Data_Recibo = DateTime.Now;
-                        bool retorno = novoRecibo.Inserir();
+                        novoRecibo.DataEmissao = DateTime.Now;
+                        bool retorno = novoRecibo.Salvar();
                     }
 
                     relatorio = Relatorios.Selecionar(StringTable.GetString(233913));
 
                     if (relatorio != null)
                     {
-                        byte[] arquivo = relatorio.Arquivo;
+                        byte[] arquivo = relatorio.ConteudoRelatorio;
                         string[] parametros = new string[1];
                         parametros[0] = "Recibo Número: " + orcamento.Id;
                         Relatorios.Visualizar(arquivo, parametros, "", false, "", false, StringTable.GetString(233913), 1, null);
@@ -97,7 +97,7 @@ namespace Gestor
                 {
                     if (!string.IsNullOrEmpty(produto.Similar))
                     {
-                        itemGrid.DataSource = Conexao.QueryOver<Produto>().Where(p => p.Similar == produto.Similar).List();
+                        itemGrid.DataSource = Gestor.Sessao.QueryOver<Produto>().Where(p => p.Similar == produto.Similar).List();
                         return;
                     }
 

@@ -50,7 +50,7 @@ namespace Gestor
             // next line throws.
             Orcamento budget = bsDados.Current as Orcamento;
             budget.Cliente = customer;
-            budget.Endereco = Correntista.EnderecoEntrega(customer);
+            budget.EntregaLogradouro = customer?.GetEnderecoLogradouro();
             codeEdit.Focus();
             // CancelEdit runs after the fields are set, discarding any pending edit on the current
             // item.

@@ -93,7 +93,7 @@ namespace Gestor
                 // additionalText stays empty and additionalDescription stays null.
                 if (Holder0427.Invoke(SingletonHolder11724.Invoke(context.Product)) > IntConstants.GetIndex(142340))
                 {
-                    frmPreencherDescricaoAdicional descriptionForm = InternalHolder008.Invoke(context.Product);
+                    frmAdicionarDescricaoAdicional descriptionForm = InternalHolder008.Invoke(context.Product);
                     if ((int)StaticHolder31.Invoke(descriptionForm) == IntConstants.GetIndex(142344))
                     {
                         additionalText = SelfTypedHolder097.Invoke(descriptionForm);

@@ -47,7 +47,7 @@ namespace Gestor
                 return;
             }
 
-            if (orcamento.Correntista == null)
+            if (orcamento.Cliente == null)
             {
                 var resultado = MessageBox.Show(@"Este orçamento não esta vinculado com Nenhum Correntista¡ 
                     Deseja associar um Correntista¡",
@@ -112,7 +112,7 @@ namespace Gestor
                         {
                             if (AppInfo.Configuracao.TransformacaoRapida)
                             {
-                                if (!FuncionarioService.ValidaPermissao(
+                                if (!Ferramentas.PermissaoUtil.VerificarPermissao(
                                     "Permite Transformação Rapida de Venda \r\n Venda Finalizada",
                                     TipoPermissaoEnum.TransformacaoRapidaVenda,
                                     accountHolder != null ? accountHolder : AppInfo.Funcionario,
@@ -191,7 +191,7 @@ namespace Gestor
                 Refresh();
                 bsDados.ResetCurrentItem();
 
-                this.AlterarModoEdicao(false);
+                this.AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Navegador);
 
                 var resultado2 =
                     MessageBox.Show(
@@ -224,7 +224,7 @@ namespace Gestor
 
             if (ListaProdutos.Count > 0)
             {
-                var resultado = new frmEncomenda(ListaProdutos, orcamento.Correntista, orcamento.Funcionario)
+                var resultado = new frmEncomenda(ListaProdutos, orcamento.Cliente, orcamento.Funcionario)
                     .ShowDialog();
             }
         }
@@ -258,7 +258,7 @@ namespace Gestor
 
                 foreach (var item in orcamento.Items)
                 {
-                    if (item.Produto.ControlaEstoque)
+                    if (!item.Produto.NaoControlarEstoque)
                     {
                         _frmTransformacao.AdicionarParcela(item.Produto, item.Quantidade);
                     }

@@ -98,7 +98,7 @@ namespace Gestor
                         // This sum caps the deduction. An amount above it is rejected before
                         // anything is written, so the loops below can never run out of lines with
                         // amount still left.
-                        itemsValue = Holder0615.GetItems(budget)
+                        itemsValue = ((IList<OrcamentoItem>)Holder0615.GetItems(budget))
                             .Where(context.IsSameProduct)
                             .Sum(DelegateCache.ItemPriceSelector ?? (DelegateCache.ItemPriceSelector = DelegateCache.Instance.GetItemDiscount));
 
@@ -110,7 +110,7 @@ namespace Gestor
 
                         // This total uses a different predicate from the cap above. Its comparison
                         // with the amount picks which of the two passes below runs.
-                        itemsTotal = Holder0615.GetItems(budget)
+                        itemsTotal = ((IList<OrcamentoItem>)Holder0615.GetItems(budget))
                             .Where(context.HasMatchingValue)
                             .Sum(DelegateCache.ItemTotalSelector ?? (DelegateCache.ItemTotalSelector = DelegateCache.Instance.GetItemTotal));
 

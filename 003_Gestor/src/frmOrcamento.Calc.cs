@@ -127,7 +127,7 @@ namespace Gestor
 			var atual = (Orcamento)SingletonHolder02725.Invoke(bsDados);
 			// The query is limited to invoices linked to the current budget.
 			var consulta = InternalHolder010.OpenSession().QueryOver<NotaFiscalServico>();
-			var notas = SingletonHolder53.Invoke(QueryFilterHolder.Invoke(consulta, x => x.Orcamento == atual));
+			var notas = SingletonHolder53.Invoke(QueryFilterHolder.Invoke(consulta, (NotaFiscalServico x) => x.Orcamento == atual));
 
 			// If invoices already exist, the user is only offered to open one and the method
 			// returns. Issuing a new invoice is then never offered.

@@ -4038,5 +4038,10 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual string AmbienteCTe { get; set; }
 		public virtual string BibliotecaDFe { get; set; }
+		// Opções que as telas de venda (frmOrcamento, frmPesquisarMesasPedidos) leem e que o ConfiguracaoMap não grava.
+		public virtual TipoVendaEnum TipoVenda { get; set; }
+		public virtual bool TransformacaoRapida { get; set; }
+		public virtual bool ParcelarTodosItens { get; set; }
+		public virtual bool BloquearCliente { get; set; }
 	}
 }

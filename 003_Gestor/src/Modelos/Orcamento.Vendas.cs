@@ -1,0 +1,31 @@
+using System;
+using Gestor.Enums;
+
+namespace Gestor.Modelos
+{
+    /// <summary>
+    /// O que frmOrcamento chama do orçamento e que nenhum outro arquivo da classe declara (o OrcamentoMap não o grava).
+    /// </summary>
+    public partial class Orcamento
+    {
+        public virtual string CanalVenda { get; set; }
+
+        public virtual void AlterarStatus(StatusOrcamentoEnum status)
+        {
+            Status = status;
+        }
+
+        // Nada diz com que condição, parâmetros ou regras as duplicatas da venda se geram (GerarReceber é outra forma).
+        public virtual bool UpdateDuplicatas(bool p1 = true, bool p2 = true, Correntista funcionario = null, bool p3 = true)
+        {
+            throw new NotSupportedException("Orcamento.UpdateDuplicatas");
+        }
+
+        public virtual int CondicaoPagamento { get; set; }
+
+        public virtual void AtualizarPrecos(Orcamento orcamento)
+        {
+            throw new NotSupportedException("Orcamento.AtualizarPrecos");
+        }
+    }
+}
