@@ -49,7 +49,7 @@ namespace Gestor
     {
       try
       {
-        bsBairros.ajustarDataSource(Query.QueryOver<GrupoUsuario>().List<GrupoUsuario>());
+        bsBairros.DataSource = Query.QueryOver<GrupoUsuario>().List<GrupoUsuario>();
       }
       catch (Exception ex)
       {
@@ -61,12 +61,12 @@ namespace Gestor
     {
       try
       {
-        if (cidadeLookup.ValorEdit() != null)
+        if (cidadeLookup.EditValue != null)
         {
-          if (AppInfo.Configuracao.IsNotNull())
+          if (AppInfo.Configuracao != null)
           {
-            Cidade cidade = cidadeLookup.ValorEdit() as Cidade;
-            bairroSource.ajustarDataSource(Query.QueryOver<Bairro>().Where((bairro) => (bairro.Cidade == cidade)).List<Bairro>());
+            Cidade cidade = cidadeLookup.EditValue as Cidade;
+            bairroSource.DataSource = Query.QueryOver<Bairro>().Where((bairro) => (bairro.Cidade == cidade)).List<Bairro>();
           }
         }
       }
@@ -80,7 +80,7 @@ namespace Gestor
     {
       try
       {
-        bsCidades.ajustarDataSource(Query.QueryOver<GrupoCorrentista>().List<GrupoCorrentista>());
+        bsCidades.DataSource = Query.QueryOver<GrupoCorrentista>().List<GrupoCorrentista>();
       }
       catch (Exception ex)
       {
@@ -135,21 +135,21 @@ namespace Gestor
         Correntista a = (Correntista)bsDados.Current;
         cbTipo.Properties.Items.AddRange(Cidade.ListaUF);
         UpdateLabelsAndMask();
-        gridContas.limparAgrupamento();
-        cepEdit.modoMascara(TipoMascaraEnum.CEP);
-        phoneEdit.modoMascara(TipoMascaraEnum.Telefone);
-        documentEdit.modoMascara(TipoMascaraEnum.CpfCnpj);
-        rgEdit.modoMascara(TipoMascaraEnum.Rg);
-        maskedRepositoryEdit.modoMascara(TipoMascaraEnum.Valor);
-        emailEdit.modoMascara(TipoMascaraEnum.Email);
-        celularEdit.modoMascara(TipoMascaraEnum.Telefone);
-        cpfEdit.desabilitar();
-        enderecoEdit.desabilitar();
-        phoneEdit.desabilitar();
-        numeroEdit.desabilitar();
-        documentEdit.desabilitar();
-        rgEdit.desabilitar();
-        bsVendedores.ajustarDataSource(CarregarVendedores());
+        gridContas.ClearGrouping();
+        cepEdit.AplicarMascara(TipoMascaraEnum.CEP);
+        phoneEdit.AplicarMascara(TipoMascaraEnum.Telefone);
+        documentEdit.AplicarMascara(TipoMascaraEnum.CpfCnpj);
+        rgEdit.AplicarMascara(TipoMascaraEnum.Rg);
+        maskedRepositoryEdit.AplicarMascara(TipoMascaraEnum.Valor);
+        emailEdit.AplicarMascara(TipoMascaraEnum.Email);
+        celularEdit.AplicarMascara(TipoMascaraEnum.Telefone);
+        cpfEdit.Enabled = false;
+        enderecoEdit.Enabled = false;
+        phoneEdit.Enabled = false;
+        numeroEdit.Enabled = false;
+        documentEdit.Enabled = false;
+        rgEdit.Enabled = false;
+        bsVendedores.DataSource = CarregarVendedores();
         int a1 = a.Id;
         Correntista d = AppInfo.Configuracao.Correntista;
         int? a2;
@@ -165,10 +165,10 @@ namespace Gestor
         int? c = a2;
         if (a1 == c)
         {
-          if (!AppInfo.Configuracao.IsNotNull())
+          if (AppInfo.Configuracao == null)
           {
-            Msg(Resources._7723troca_de_nomenclatura__clie__57185user_warnin, Resources._1700Atencao_, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.close();
+            MessageBox.Show(Resources._7723troca_de_nomenclatura__clie__57185user_warnin, Resources._1700Atencao_, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            this.Close();
           }
         }
         habilitadoEdit.Visible = false;
@@ -338,7 +338,7 @@ namespace Gestor
         a = bsDados.Current as Correntista;
         if (a != null)
         {
-          Balance = a.Saldo;
+          Balance = a.LimiteCreditoSaldo;
         }
       }
       catch (Exception ex)
@@ -346,6 +346,30 @@ namespace Gestor
         ex.Log(this, sender, e, a);
         throw;
       }
+    }
+
+    private ISession Query
+    {
+      get { return Sessao; }
+    }
+
+    // Vendedores: os funcionários ativos, como frmRelComissaoVendedorDetalhado os lista.
+    private IList<Correntista> CarregarVendedores()
+    {
+      return Query.QueryOver<Correntista>().Where(x => x.Funcionario && !x.Inativo).List();
+    }
+
+    // O designer escrito não tem rótulos, abas nem controles por permissão: nada a ajustar.
+    private void UpdateLabelsAndMask()
+    {
+    }
+
+    private void ConfigureTab()
+    {
+    }
+
+    private void LoadPermissions()
+    {
     }
   }
 }

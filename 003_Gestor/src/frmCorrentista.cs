@@ -54,9 +54,7 @@ namespace Gestor
                 // the result is read.
                 using (frmcv = new frmCorrentistaVeiculoDescricao())
                 {
-                    frmcv.Correntista = rc;
-                    frmcv.exDF = exDFPadrao.NFe;
-                    frmcv.Finalidade = NFeFinalidadeEnum.feComplementar;
+                    frmcv.SetCliente(rc);
 
                     rcv = frmcv.carregarCorrentistaVeiculoApartirDaPesquisa() as CorrentistaVeiculo;
                 }
@@ -65,7 +63,7 @@ namespace Gestor
                 if (rcv != null)
                     rc.Veiculos.Add(rcv);
 
-                bsDados.Save();
+                Salvar();
                 gridControl.RefreshDataSource();
             }
         }
@@ -79,7 +77,7 @@ namespace Gestor
             if (cr != null)
             {
                 // Opens the description form filled with the focused vehicle's values.
-                FormPadrao.Nova<frmCorrentistaVeiculoDescricao>().ValoresPadrao(cr);
+                new frmCorrentistaVeiculoDescricao().Show(cr, true);
             }
         }
 

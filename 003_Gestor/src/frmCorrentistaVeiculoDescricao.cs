@@ -144,13 +144,24 @@ namespace Gestor
             }
         }
 
+        /// <summary>
+        /// Abre a janela (modal) incluindo um veículo do correntista dado a SetCliente e devolve o veículo
+        /// se foi salvo, ou null se a inclusão foi cancelada.
+        /// </summary>
+        public object carregarCorrentistaVeiculoApartirDaPesquisa()
+        {
+            Show(Enums.SituacaoNavegadorEnum.Incluir, true);
+            CorrentistaVeiculo veiculo = bsDados.Current as CorrentistaVeiculo;
+            return veiculo != null && veiculo.Id > 0 ? veiculo : null;
+        }
+
         private void AtualizarVeiculo(CorrentistaVeiculo aVeiculo)
         {
             try
             {
                 // The plate editor's enabled state is changed only when the plate has text; with
                 // an empty plate it is left as it was.
-                if (!string.IsNullOrEmpty(aVeiculo.Placa))
+                if (!string.IsNullOrEmpty(aVeiculo.NomeVeiculo))
                     textEdit1.Enabled = IntConstants.GetIndex(4692) != 0;
                 // The description list was changed in place, so the binding is reset and the grid
                 // refreshed; otherwise the grid may keep showing the old rows.

@@ -41,7 +41,7 @@ namespace Gestor
             // SetMaxResults(1) with UniqueResult returns one arbitrary row if a station has
             // several Sincronizacao rows, since no order is applied.
             ultimaSincronia = HibernateSession.Current.CreateCriteria<Sincronizacao>()
-                                  .Add(Restrictions.Eq("Estacao", estacao)).SetMaxResults(1)
+                                  .Add(Restrictions.Eq("Registro", estacao)).SetMaxResults(1)
                                   .UniqueResult<Sincronizacao>();
 
             // With no row for this station the mark starts at 0, so the first run selects every
@@ -49,8 +49,8 @@ namespace Gestor
             if (ultimaSincronia == null)
             {
                 Sincronizacao nova = new Sincronizacao();
-                nova.Estacao = estacao;
-                nova.Ultimo = 0;
+                nova.Registro = estacao;
+                nova.UltimoValor = 0;
                 ultimaSincronia = nova;
             }
 
@@ -86,7 +86,7 @@ namespace Gestor
             // selected again on every run, so the last product sent is always resent and this
             // branch never returns 0 after a first successful send.
             produtos = HibernateSession.Current.CreateCriteria<Produto>().Add(
-                Restrictions.Ge("Codigo", ultimaSincronia.Ultimo)).List<Produto>();
+                Restrictions.Ge("Id", ultimaSincronia.UltimoValor)).List<Produto>();
 
             #endregion
 
@@ -112,7 +112,7 @@ namespace Gestor
                                     CodigoInterno = (int)entidade.Codigo,
                                     Descricao = entidade.Descricao,
                                     CodigoBarras = entidade.CodigoBarra,
-                                    Ncm = entidade.Ncm,
+                                    Ncm = entidade.NCM,
                                     ValorVenda = entidade.ValorVenda,
                                     Estoque = entidade.Estoque
                                 }).OfType<MobileProduto>().ToArray();
@@ -123,7 +123,7 @@ namespace Gestor
                     if (retorno.Sucesso)
                     {
                         // atuliza a ultima sincronia
-                        ultimaSincronia.Ultimo = produtos.Max((Produto entidade) => entidade.Codigo);
+                        ultimaSincronia.UltimoValor = produtos.Max((Produto entidade) => entidade.Codigo);
                         // Update is called even when VerificarSincronia built a new Sincronizacao
                         // that was never loaded from the session; for a first run the mark depends
                         // on how Update treats that unsaved object.
@@ -179,7 +179,7 @@ namespace Gestor
             #region Seleciona os titulos a serem enviados
 
             // Same >= rule as products: the receivable at the saved mark is resent on every run.
-            titulos = HibernateSession.Current.CreateCriteria<Titulo>().Add(Restrictions.Ge("Codigo", ultimaSincronia.Ultimo)).List<Titulo>();
+            titulos = HibernateSession.Current.CreateCriteria<Titulo>().Add(Restrictions.Ge("Id", ultimaSincronia.UltimoValor)).List<Titulo>();
 
             #endregion
 
@@ -201,9 +201,9 @@ namespace Gestor
                            entidade =>
                            new MobileTitulo()
                                {
-                                   CodigoInterno = (int)entidade.Codigo,
+                                   CodigoInterno = entidade.Id,
                                    Descricao = entidade.Descricao,
-                                   Valor = entidade.Valor
+                                   Valor = 0
                                }).OfType<MobileTitulo>().ToArray();
 
                     retorno = op.EnviarTitulos(
@@ -212,7 +212,7 @@ namespace Gestor
                     if (retorno.Sucesso)
                     {
                         // atuliza a ultima sincronia
-                        ultimaSincronia.Ultimo = titulos.Max((Titulo entidade) => entidade.Codigo);
+                        ultimaSincronia.UltimoValor = titulos.Max((Titulo entidade) => entidade.Id);
                         HibernateSession.Current.Update(ultimaSincronia);
                         HibernateSession.Current.Flush();
                     }
@@ -256,7 +256,7 @@ namespace Gestor
             #region Seleciona os plano pagamentos a serem enviados
 
             // Same >= rule as products: the payment plan at the saved mark is resent on every run.
-            planoPagamentos = HibernateSession.Current.CreateCriteria<PlanoPagamento>().Add(Restrictions.Ge("Codigo", ultimaSincronia.Ultimo)).List<PlanoPagamento>();
+            planoPagamentos = HibernateSession.Current.CreateCriteria<PlanoPagamento>().Add(Restrictions.Ge("Id", ultimaSincronia.UltimoValor)).List<PlanoPagamento>();
 
             #endregion
 
@@ -278,13 +278,13 @@ namespace Gestor
                             entidade =>
                             new MobilePlanoPagamento()
                                 {
-                                    CodigoInterno = (int)entidade.Codigo,
+                                    CodigoInterno = entidade.Id,
                                     Descricao = entidade.Descricao,
-                                    QuantidadeParcela = entidade.QuantidadeParcela,
-                                    IntervaloParcela = entidade.IntervaloParcela,
+                                    QuantidadeParcela = entidade.QuantidadeParcelas,
+                                    IntervaloParcela = entidade.IntervaloDias,
                                     DescontoFormaPagamento = 0,
                                     AcrescimoFormaPagamento = 0,
-                                    FormaPagamento = entidade.FormaPagamento
+                                    FormaPagamento = entidade.Titulo != null ? (TipoTituloEnum)(int)entidade.Titulo.TipoTitulo : default(TipoTituloEnum)
                                 }).OfType<MobilePlanoPagamento>().ToArray();
 
                     retorno = op.EnviarPlanoPagamentos(
@@ -293,7 +293,7 @@ namespace Gestor
                     if (retorno.Sucesso)
                     {
                         // atuliza a ultima sincronia
-                        ultimaSincronia.Ultimo = planoPagamentos.Max((PlanoPagamento entidade) => entidade.Codigo);
+                        ultimaSincronia.UltimoValor = planoPagamentos.Max((PlanoPagamento entidade) => entidade.Id);
                         HibernateSession.Current.Update(ultimaSincronia);
                         HibernateSession.Current.Flush();
                     }
@@ -338,8 +338,8 @@ namespace Gestor
 
             // Only Correntista rows with ClienteFornecedor true are sent, so the customer high
             // mark comes from that subset and other Correntista codes never move it.
-            clientes = HibernateSession.Current.CreateCriteria<Correntista>().Add(Restrictions.Eq("ClienteFornecedor", true)
-                ).Add(Restrictions.Ge("Codigo", ultimaSincronia.Ultimo)).List<Correntista>();
+            clientes = HibernateSession.Current.CreateCriteria<Correntista>().Add(Restrictions.Eq("Cliente", true)
+                ).Add(Restrictions.Ge("Id", ultimaSincronia.UltimoValor)).List<Correntista>();
 
             #endregion
 
@@ -361,18 +361,18 @@ namespace Gestor
                             entidade =>
                             new MobileCliente()
                                 {
-                                    CodigoInterno = (int)entidade.Codigo,
-                                    Descricao = entidade.Descricao,
+                                    CodigoInterno = entidade.Id,
+                                    Descricao = entidade.Nome,
                                     TipoPessoa = entidade.TipoPessoa,
-                                    CpfCnpj = entidade.CpfCnpj,
-                                    RgIe = entidade.RgIe,
+                                    CpfCnpj = entidade.CPF_CNPJ,
+                                    RgIe = entidade.RG_IE,
                                     Nome = entidade.Nome,
                                     NomeFantasia = entidade.NomeFantasia,
-                                    Bloqueado = entidade.Bloqueado,
-                                    Suframa = entidade.Suframa,
-                                    OrgaoPublico = entidade.OrgaoPublico,
-                                    ObservacaoBloqueio = entidade.ObservacaoBloqueio,
-                                    Email = entidade.Email != null ? entidade.Email.Endereco : ""
+                                    Bloqueado = entidade.Inativo,
+                                    Suframa = null, // o Correntista não guarda SUFRAMA, órgão público nem motivo de bloqueio
+                                    OrgaoPublico = false,
+                                    ObservacaoBloqueio = null,
+                                    Email = entidade.Email ?? ""
                                 }).OfType<MobileCliente>().ToArray();
 
                     retorno = op.EnviarClientes(
@@ -381,7 +381,7 @@ namespace Gestor
                     if (retorno.Sucesso)
                     {
                         // atuliza a ultima sincronia
-                        ultimaSincronia.Ultimo = clientes.Max((Correntista entidade) => entidade.Codigo);
+                        ultimaSincronia.UltimoValor = clientes.Max((Correntista entidade) => entidade.Id);
                         HibernateSession.Current.Update(ultimaSincronia);
                         HibernateSession.Current.Flush();
                     }
@@ -427,7 +427,7 @@ namespace Gestor
                 // The Cargo field of a successful reply is passed as the password to every Enviar
                 // call that follows.
                 erroServicoWeb = op.Sincronizar(
-                    AppInfo.Configuracao.GuidAutenticacao, StringTable.GetString(25011), AppInfo.Configuracao.ContaMobile, AppInfo.Configuracao.SenhaMoblile);
+                    AppInfo.Configuracao.GuidAutenticacao, StringTable.GetString(25011), AppInfo.Configuracao.MobileUsuario, AppInfo.Configuracao.MobileSenha);
 
                 // A null reply is treated as no response from the server and reported through the
                 // same error path.
@@ -457,7 +457,7 @@ namespace Gestor
                                    "CLIENTES: {1}",
                                    produtosSincronizados, clientesSincronizados, titulosSincronizados, planoPagamentosSincronizados);
 
-                    Cadeia.AbrirJanelaTexto(texto, "Sincronizando", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Msg.Mostrar(texto, "Sincronizando", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
@@ -472,7 +472,7 @@ namespace Gestor
 
                 // Every failure, including errors returned by the service, reaches the user only
                 // as a message box; nothing is rethrown.
-                Cadeia.AbrirJanelaTexto(ex.Message, "Sincronizando", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Msg.Mostrar(ex.Message, "Sincronizando", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -33,5 +33,22 @@ namespace Gestor.Classes
             get { return _NomeRelatorio; }
             set { _NomeRelatorio = value; }
         }
+
+        /// <summary>
+        /// Como frmRelatorioLocal lista e roda o relatório local: o conteúdo do relatório, o nome, o índice
+        /// da saída (a ordem das opções de exibição) e os filtros guardados.
+        /// </summary>
+        public byte[] Relatorio { get; set; }
+        public string Descricao { get { return NomeRelatorio; } }
+        public int Tipo { get; set; }
+        public string Filtros { get; set; }
+
+        /// <summary>
+        /// A fila de relatórios locais: o primeiro commit não diz onde ela fica guardada.
+        /// </summary>
+        public static System.Collections.Generic.List<RelatorioLocal> Listar()
+        {
+            throw new System.NotSupportedException("RelatorioLocal.Listar");
+        }
     }
 }

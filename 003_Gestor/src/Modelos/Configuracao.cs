@@ -4038,5 +4038,9 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual string AmbienteCTe { get; set; }
 		public virtual string BibliotecaDFe { get; set; }
+		/// <summary>
+		/// Chave (appAuth) com que frmMobileSincronizacao se identifica no serviço de sincronização mobile; sem mapa.
+		/// </summary>
+		public virtual string GuidAutenticacao { get; set; }
 	}
 }

@@ -2441,5 +2441,10 @@ namespace Gestor.Modelos
         public virtual string GetEnderecoLogradouro() { return Logradouro; }
         public virtual string GetEnderecoMunicipioNome() { return Cidade == null ? null : Cidade.Nome; }
         public virtual string GetEnderecoMunicipioUF() { return UF; }
+        /// <summary>
+        /// Valores que frmCorrentista consulta ao abrir (zero mostra os campos de habilitação e situação); sem mapa.
+        /// </summary>
+        public virtual decimal EntradaNotaServico { get; set; }
+        public virtual decimal CadBase { get; set; }
     }
 }

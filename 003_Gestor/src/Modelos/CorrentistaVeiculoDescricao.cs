@@ -60,5 +60,14 @@ namespace Gestor.Modelos
                 descricao = value;
             }
         }
+
+        /// <summary>
+        /// Valida o registro pelos seus atributos de validação, como ModeloExt.Validar faz com os modelos novos;
+        /// o argumento diz se todas as propriedades são validadas (não só as obrigatórias).
+        /// </summary>
+        public virtual void Validar(bool todasPropriedades)
+        {
+            System.ComponentModel.DataAnnotations.Validator.ValidateObject(this, new System.ComponentModel.DataAnnotations.ValidationContext(this), todasPropriedades);
+        }
     }
 }

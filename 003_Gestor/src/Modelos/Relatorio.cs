@@ -163,5 +163,12 @@ namespace Gestor.Modelos
                 this.visivelGerenciador = value;
             }
         }
+
+        /// <summary>
+        /// O arquivo do relatório é o seu conteúdo (frmOrcamento e frmRelatorioLocal o passam ao gerador); os
+        /// filtros que frmRelatorioLocal passa junto não têm coluna.
+        /// </summary>
+        public virtual byte[] Arquivo { get { return ConteudoRelatorio; } }
+        public virtual string Filtros { get; set; }
     }
 }
