@@ -4043,5 +4043,9 @@ namespace Gestor.Modelos
 		public virtual bool TransformacaoRapida { get; set; }
 		public virtual bool ParcelarTodosItens { get; set; }
 		public virtual bool BloquearCliente { get; set; }
+		/// <summary>
+		/// Chave (appAuth) com que frmMobileSincronizacao se identifica no serviço de sincronização mobile; sem mapa.
+		/// </summary>
+		public virtual string GuidAutenticacao { get; set; }
 	}
 }
