@@ -4038,5 +4038,14 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual string AmbienteCTe { get; set; }
 		public virtual string BibliotecaDFe { get; set; }
+		// Opções que as telas de venda (frmOrcamento, frmPesquisarMesasPedidos) leem e que o ConfiguracaoMap não grava.
+		public virtual TipoVendaEnum TipoVenda { get; set; }
+		public virtual bool TransformacaoRapida { get; set; }
+		public virtual bool ParcelarTodosItens { get; set; }
+		public virtual bool BloquearCliente { get; set; }
+		/// <summary>
+		/// Chave (appAuth) com que frmMobileSincronizacao se identifica no serviço de sincronização mobile; sem mapa.
+		/// </summary>
+		public virtual string GuidAutenticacao { get; set; }
 	}
 }

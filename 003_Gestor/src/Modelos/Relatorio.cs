@@ -165,5 +165,12 @@ namespace Gestor.Modelos
         }
 
         public static Relatorio BuscarPorNome(string nome) { throw new System.NotSupportedException("Relatorio.BuscarPorNome"); }
+
+        /// <summary>
+        /// O arquivo do relatório é o seu conteúdo (frmOrcamento e frmRelatorioLocal o passam ao gerador); os
+        /// filtros que frmRelatorioLocal passa junto não têm coluna.
+        /// </summary>
+        public virtual byte[] Arquivo { get { return ConteudoRelatorio; } }
+        public virtual string Filtros { get; set; }
     }
 }
