@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DFe.Classes.Entidades;
 
 namespace Gestor
@@ -13,5 +14,57 @@ namespace Gestor
         public static Estado ConverterUF(string uf) { return uf.EstadoSigla(); }
         public static bool StringNuloOuVazio(string texto) { return string.IsNullOrEmpty(texto); }
         public static void TrataErro(Exception ex, params object[] dados) { Singletons.ExceptionLogger.LogError(ex, dados); }
+
+        public enum TipoMascaraData { Curta }
+        public enum TipoMascaraHora { Curta }
+
+        /// <summary>Os campos de data da janela recebem a máscara de data curta.</summary>
+        public static void DefinirDataMascaraTextBoxes(System.Windows.Forms.Control janela, TipoMascaraData tipo)
+        {
+            foreach (var campo in Padrao.JanelaPadrao.GetControles(janela.Controls).OfType<DevExpress.XtraEditors.DateEdit>())
+            {
+                campo.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
+                campo.Properties.Mask.EditMask = "d";
+            }
+        }
+
+        /// <summary>Os campos de hora da janela recebem a máscara de hora curta.</summary>
+        public static void DefinirHoraMascaraTextBoxes(System.Windows.Forms.Control janela, TipoMascaraHora tipo)
+        {
+            foreach (var campo in Padrao.JanelaPadrao.GetControles(janela.Controls).OfType<DevExpress.XtraEditors.TimeEdit>())
+            {
+                campo.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
+                campo.Properties.Mask.EditMask = "t";
+            }
+        }
+
+        public static void ConfigurarSearchLookUp(DevExpress.XtraEditors.SearchLookUpEdit busca, string campoExibicao, string campoValor)
+        {
+            busca.Properties.DisplayMember = campoExibicao;
+            busca.Properties.ValueMember = campoValor;
+        }
+
+        public static void CarregarTheme(DevExpress.XtraEditors.XtraForm janela)
+        {
+            janela.LookAndFeel.UseDefaultLookAndFeel = true;
+        }
+
+        /// <summary>O texto convertido em número; o que não converte deixa o valor como está.</summary>
+        public static void ConvertTextBoxPara(string texto, ref decimal valor)
+        {
+            decimal convertido;
+            if (decimal.TryParse(texto, out convertido))
+                valor = convertido;
+        }
+
+        public static bool ModoEdicao(Padrao.JanelaPadrao janela)
+        {
+            return janela.SituacaoAtual == Enums.SituacaoNavegadorEnum.Incluir || janela.SituacaoAtual == Enums.SituacaoNavegadorEnum.Editar;
+        }
+
+        public static decimal ArredondaDecimal2decimais(decimal valor, string moeda)
+        {
+            return Math.Round(valor, 2);
+        }
     }
 }

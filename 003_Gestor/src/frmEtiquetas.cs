@@ -160,7 +160,7 @@ namespace Gestor
                     // empty string.
                     if (etiqueta.Produto.EstoquePorEmbalagem != null)
                     {
-                        linha["Fator"] = etiqueta.Produto.EstoquePorEmbalagem.Fator;
+                        linha["Fator"] = etiqueta.Produto.EstoquePorEmbalagem.FatorConversao;
                     }
 
                     dataTable.Rows.Add(linha);
@@ -302,7 +302,7 @@ namespace Gestor
         {
             using (frmSelecionarProduto frm = new frmSelecionarProduto())
             {
-                frm.SelecionarObjeto += delegate(object sender2, EventArgs e2, object produtoSelecionado)
+                frm.OnSelecionarObjeto += delegate(object sender2, EventArgs e2, object produtoSelecionado)
                 {
                     Produto produto = produtoSelecionado as Produto;
 

@@ -25,10 +25,10 @@ namespace Gestor
                 // (-1) gives false. The date is passed with its time part removed.
                 this.Inventario = (Gestor.BancoDados.Repositorios.Inventario_Estoque_Atual.Inventario_Estoque_Atualizar(this.dtInicio.DateTime.Date, this.cbeFornecedor.SelectedIndex == 1, this.ckConsigInv.Checked, this.ckConsigTerc.Checked));
                 Gestor.BancoDados.Repositorios.Xxx_RepositorioBancoDados.Xxx_Backup();
-                // Setting Yes closes a modal form and tells the caller that Inventario holds the
+                // Setting OK closes a modal form and tells the caller that Inventario holds the
                 // new result. On error it stays unset, so the form stays open and Inventario keeps
                 // its earlier value.
-                this.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                this.DialogResult = System.Windows.Forms.DialogResult.OK;
             }
             catch (Exception ex)
             {

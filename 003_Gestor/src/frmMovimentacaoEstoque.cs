@@ -244,7 +244,7 @@ namespace Gestor
                 // Both aliases use left outer joins, so a product with no Tipo or no Referencia
                 // still comes back; with inner joins those products would be dropped from the
                 // list.
-                productList = Sessao.Current.Session.CreateCriteria<Gestor.Modelos.Produto>().
+                productList = Sessao.CreateCriteria<Gestor.Modelos.Produto>().
                 Add(Expression.Eq("Inativo", false)).
                 Add(Restrictions.Not(Restrictions.Eq("Classificacao", "Servico"))).
                 CreateAlias("Tipo", "Tipo", NHibernate.SqlCommand.JoinType.LeftOuterJoin).
@@ -271,7 +271,7 @@ namespace Gestor
             {
                 // The filter is built from a lambda that QueryOver turns into SQL, so it runs in
                 // the database and not over rows already in memory.
-                holderBindingSource.DataSource = Sessao.Current.Session.QueryOver<Gestor.Modelos.Correntista>().
+                holderBindingSource.DataSource = Sessao.QueryOver<Gestor.Modelos.Correntista>().
                     Where(e => !e.Inativo && e.Fornecedor).
                     List<Gestor.Modelos.Correntista>();
             }
@@ -292,7 +292,7 @@ namespace Gestor
             {
                 // Every Titulo row comes back in one query; the size of the lookup grows with the
                 // table.
-                titleBindingSource.DataSource = Sessao.Current.Session.QueryOver<Gestor.Modelos.Titulo>().List<Gestor.Modelos.Titulo>();
+                titleBindingSource.DataSource = Sessao.QueryOver<Gestor.Modelos.Titulo>().List<Gestor.Modelos.Titulo>();
             }
             catch (Exception ex)
             {

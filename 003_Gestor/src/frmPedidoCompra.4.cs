@@ -115,7 +115,7 @@ namespace Gestor
                                         throw new ArgumentException("O saldo do pedido está com o valor zerado!");
                                     }
 
-                                    if (item.Data == null)
+                                    if (item.DataPedido == null)
                                     {
                                         throw new ArgumentException("No pedido está sem data de lançamento!");
                                     }
@@ -337,7 +337,7 @@ namespace Gestor
 
                     // The generated movement is only shown to the user here and is not saved by
                     // this method.
-                    movimentacaoEstoque = item.GerarMovimentacaoEstoque();
+                    movimentacaoEstoque = item.GerarCompra();
                     textoMensagem = "Uma movimentação de estoque foi gerada com sucesso e será utilizada na nota fiscal de entrada de compra?";
                     OpenStockMovement(movimentacaoEstoque, textoMensagem);
                 }

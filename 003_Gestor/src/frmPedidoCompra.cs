@@ -234,7 +234,7 @@ namespace Gestor
             var unidades = new List<ProdutoUnidade>();
             // A null main unit is still added as an entry, and a main unit that also appears in
             // Unidades shows up twice.
-            unidades.Add(produto.Unidade);
+            unidades.Add(new ProdutoUnidade { Produto = produto, Unidade = produto.Unidade });
 
             if (produto.Unidades != null)
                 if (produto.Unidades.Count > 0)
@@ -258,7 +258,7 @@ namespace Gestor
         {
             // nameof keeps the criterion tied to the property name, so renaming the property also
             // changes the mapped name used in the query.
-            var criteria = GetSession.CreateCriteria<Produto>().Add(Restrictions.Eq(nameof(Produto.Ativo), true));
+            var criteria = GetSession.CreateCriteria<Produto>().Add(Restrictions.Eq(nameof(Produto.Inativo), false));
             bsProdutos.DataSource = criteria.List<Produto>();
         }
 
@@ -273,11 +273,11 @@ namespace Gestor
 
 
         /// <summary>
-        /// Suppliers are filtered on TipoCadastro equal to true and on Ativo.
+        /// Suppliers are filtered on Fornecedor equal to true and on not Inativo.
         /// </summary>
         private void CarregarFornecedores()
         {
-            var criteria2 = GetSession.CreateCriteria<Correntista>().Add(Restrictions.Eq(nameof(Correntista.TipoCadastro), true)).Add(Restrictions.Eq(nameof(Correntista.Ativo), true));
+            var criteria2 = GetSession.CreateCriteria<Correntista>().Add(Restrictions.Eq(nameof(Correntista.Fornecedor), true)).Add(Restrictions.Eq(nameof(Correntista.Inativo), false));
             bsFornecedores.DataSource = criteria2.List();
         }
 
@@ -288,7 +288,7 @@ namespace Gestor
         /// </summary>
         private void CarregarCorrentistas()
         {
-            var criteria4 = GetSession.CreateCriteria<Correntista>().Add(Restrictions.Eq(nameof(Correntista.TipoCadastro), true)).Add(Restrictions.Eq(nameof(Correntista.Ativo), true));
+            var criteria4 = GetSession.CreateCriteria<Correntista>().Add(Restrictions.Eq(nameof(Correntista.Fornecedor), true)).Add(Restrictions.Eq(nameof(Correntista.Inativo), false));
             bsCorrentistas.DataSource = criteria4.List();
         }
 

@@ -702,5 +702,16 @@ namespace Gestor
         }
 
         #endregion Designer
+
+        /// <summary>Abre a seleção de produto e devolve a janela, com o produto escolhido, depois de fechada.</summary>
+        public static frmSelecionarProduto ExibirSelecao()
+        {
+            frmSelecionarProduto selecao = new frmSelecionarProduto();
+            selecao.ShowDialog();
+            return selecao;
+        }
+
+        /// <summary>O produto escolhido (ObjetoRetorno), que o pedido de compra põe na sua busca de produto.</summary>
+        public object Quantidade { get { return ObjetoRetorno; } }
     }
 }

@@ -158,7 +158,7 @@ namespace Gestor
                     bindingSourceDestino.DataSource = tra.Desmontados;
                     return;
                 }
-                bindingSourceOrigem.DataSource = new List<Modelos.TransformacaoItem>();
+                bindingSourceOrigem.DataSource = new List<Modelos.TransformacaoOrigem>();
                 bindingSourceDestino.DataSource = new List<Modelos.TransformacaoDestino>();
             }
             catch (Exception ex)

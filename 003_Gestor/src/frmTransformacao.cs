@@ -237,7 +237,7 @@ namespace Gestor
                     // The changed flag and navigation state are reset only after a successful
                     // save, so a failed save leaves the form in edit mode with its data intact.
                     DadosAlterados = false;
-                    AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Nulo);
+                    AlterarSituacaoNavegacao(Enums.SituacaoNavegadorEnum.Navegador);
                 }
                 catch (Exception ex)
                 {
@@ -266,11 +266,11 @@ namespace Gestor
 
                 // A new entry unlocks the fields; editing and the idle state lock them; any other
                 // state leaves the fields as they are before the default navigation runs.
-                if (situacao == Enums.SituacaoNavegadorEnum.Novo)
+                if (situacao == Enums.SituacaoNavegadorEnum.Incluir)
                 {
                     TravarDestravarCampos(false);
                 }
-                else if (situacao == Enums.SituacaoNavegadorEnum.Alterar || situacao == Enums.SituacaoNavegadorEnum.Nulo)
+                else if (situacao == Enums.SituacaoNavegadorEnum.Editar || situacao == Enums.SituacaoNavegadorEnum.Navegador)
                 {
                     TravarDestravarCampos(true);
                 }

@@ -36,6 +36,31 @@ namespace Gestor
         public static NHibernate.ISession GetSession() { return SessionFactory.OpenSession(); }
 
         public static void FecharSessao(NHibernate.ISession sessao) { sessao.Flush(); sessao.Close(); }
+
+        /// <summary>
+        /// Os nomes que frmGerarInventario chama: a tela de espera aberta antes do trabalho e fechada depois (Aguarde)
+        /// e a geração do inventário do estoque atual (Inventario.GerarInventario).
+        /// </summary>
+        public static class Repositorios
+        {
+            public static class Xxx_RepositorioBancoDados
+            {
+                public static void Xxx_Backup(System.Windows.Forms.Form dono, string mensagem) { Aguarde.Mostrar(dono, mensagem); }
+                public static void Xxx_Backup() { Aguarde.Fechar(null); }
+            }
+
+            public static class Inventario_Estoque_Atual
+            {
+                /// <summary>
+                /// O inventário na data, do estoque atual, a preço de custo quando pedido; as duas opções de consignação
+                /// não têm parâmetro em Inventario.GerarInventario.
+                /// </summary>
+                public static Modelos.Inventario Inventario_Estoque_Atualizar(System.DateTime data, bool precoCusto, bool consignadoInventario, bool consignadoTerceiros)
+                {
+                    return Modelos.Inventario.GerarInventario(data, precoCusto, false, true);
+                }
+            }
+        }
     }
 
     /// <summary>

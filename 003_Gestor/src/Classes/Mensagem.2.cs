@@ -29,6 +29,15 @@ namespace Gestor
         {
             return ShowDialog(titulo, mensagem, botoes, icone);
         }
+
+        /// <summary>
+        /// Registra a exceção com os dados da tela (ExceptionLogger) e mostra a mensagem dela; quem chama relança.
+        /// </summary>
+        public static void MostrarExcecao(Exception ex, params object[] dados)
+        {
+            Singletons.ExceptionLogger.LogError(ex, dados);
+            MessageBox.Show(ErrorHelper.ObterMensagemErro(ex), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
     }
 
     public static class ErrorHelper

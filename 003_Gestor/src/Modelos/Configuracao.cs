@@ -4038,5 +4038,10 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual string AmbienteCTe { get; set; }
 		public virtual string BibliotecaDFe { get; set; }
+
+		/// <summary>Formato das quantidades e valores decimais (casas de CasasDecimaisQuantidade).</summary>
+		public virtual string FormatoDecimal { get { return "n" + CasasDecimaisQuantidade; } }
+		/// <summary>Formato dos valores monetários (casas de CasasDecimaisValor).</summary>
+		public virtual string FormatoMonetario { get { return "n" + CasasDecimaisValor; } }
 	}
 }

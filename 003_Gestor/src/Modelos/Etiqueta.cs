@@ -26,5 +26,7 @@ namespace Gestor.Modelos
         {
             return this.Descricao;
         }
+
+        public string Nome { get { return CodigoRelatorio; } }
     }
 }

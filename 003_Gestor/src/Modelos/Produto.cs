@@ -274,5 +274,17 @@ namespace Gestor.Modelos
             VENDA,
             CUSTO_ENTRADA
         }
+
+        #region Campos lidos pelas etiquetas (frmEtiquetas) e pelo pedido de compra
+        public virtual decimal Preco { get { return ValorVenda; } }
+        public virtual string Ean { get { return CodigoBarra; } }
+        public virtual DateTime? Validade { get { return DataValidade; } }
+        public virtual decimal PrecoPromocional { get { return RetornarValorVenda(true); } }
+        public virtual decimal Peso { get { return PesoLiquido; } }
+        /// <summary>A primeira unidade de embalagem além da principal (Unidades).</summary>
+        public virtual ProdutoUnidade EstoquePorEmbalagem { get { return Unidades == null || Unidades.Count == 0 ? null : Unidades[0]; } }
+        public virtual string Moeda { get; set; }
+        public virtual string Nome { get { return Descricao; } }
+        #endregion
     }
 }

@@ -69,5 +69,12 @@ namespace Gestor.Modelos
             }
             catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; }
         }
+
+        #region Campos lidos pela tela de transformação (frmTransformacao)
+        public virtual Produto Produto { get { return ProdutoPrincipal; } set { ProdutoPrincipal = value; } }
+        public virtual Produto Componente { get { return ProdutoComposto; } }
+        public virtual decimal Quantidade { get { return QtdUtilizada; } }
+        public virtual decimal Custo { get { return ProdutoComposto == null ? decimal.Zero : ProdutoComposto.ValorCusto; } }
+        #endregion
     }
 }

@@ -163,5 +163,7 @@ namespace Gestor.Modelos
                 this.visivelGerenciador = value;
             }
         }
+
+        public virtual byte[] Conteudo { get { return ConteudoRelatorio; } }
     }
 }

@@ -893,5 +893,21 @@ where tbcompostosubproduto.idproduto = @idproduto";
         {
             Aguarde.Executar(null, acao, mensagem);
         }
+
+        #region Campos lidos pela tela de transformação (frmTransformacao)
+        public virtual Gestor.BaseTipoEntidade TipoEntidade { get; set; }
+        public virtual Gestor.Enums.TransformacaoEnum TransformacaoEnum { get; set; }
+        public virtual Gestor.SituacaoTransformacao Situacao { get; set; }
+        public virtual int Transformado { get; set; }
+        public virtual decimal Quantidade { get; set; }
+        public virtual int Codigo { get { return Id; } }
+        public virtual IList<TransformacaoDestino> Itens { get { return DestinoTransformacao; } }
+        public virtual IList<TransformacaoDestino> Destino { get { return DestinoTransformacao; } }
+        public virtual IList<TransformacaoDestino> Desmontados { get { return DestinoTransformacao; } }
+        /// <summary>Os insumos (origens) de todos os destinos.</summary>
+        public virtual IList<TransformacaoOrigem> InsumosMontagem { get { return DestinoTransformacao.SelectMany(d => d.Origens ?? new List<TransformacaoOrigem>()).ToList(); } }
+        /// <summary>A transformação veio de um documento de origem.</summary>
+        public virtual bool HasOrigem() { return NumeroDocumentoOrigem != 0; }
+        #endregion
     }
 }

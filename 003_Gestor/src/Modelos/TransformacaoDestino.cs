@@ -223,5 +223,21 @@ namespace Gestor.Modelos
         public virtual Produto Produto { get { return ProdutoDestino; } set { ProdutoDestino = value; } }
         public virtual decimal Custo { get; set; }
         #endregion
+
+        #region Campos lidos pela tela de transformação (frmTransformacao)
+        public virtual decimal Quantidade { get { return QtdeProduzida; } set { QtdeProduzida = value; } }
+        public virtual decimal QuantidadePrevista { get { return QtdeProgramada; } set { QtdeProgramada = value; } }
+        public virtual decimal QuantidadeFinal { get; set; }
+        public virtual decimal Fator { get; set; }
+        public virtual int ProdutoId { get { return ProdutoDestinoID; } }
+        public virtual Produto Kit { get { return ProdutoDestino; } }
+        public virtual IList<TransformacaoOrigem> Origem { get { return OrigemTransformacao; } set { OrigemTransformacao = value; } }
+        /// <summary>Recalcula sobra e perda de cada origem.</summary>
+        public virtual void Calcular()
+        {
+            foreach (TransformacaoOrigem origem in Origens)
+                origem.Calcular();
+        }
+        #endregion
     }
 }

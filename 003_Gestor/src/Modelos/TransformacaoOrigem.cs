@@ -275,5 +275,30 @@ namespace Gestor.Modelos
         public virtual int IdProdutoDestino { get; set; }
         public virtual int InfAdicto { get; set; }
         #endregion
+
+        #region Campos lidos pela tela de transformação (frmTransformacao)
+        public virtual Produto Produto { get { return ProdutoOrigem; } set { ProdutoOrigem = value; } }
+        public virtual int ProdutoOrigemId { get { return ProdutoOrigemID; } }
+        public virtual decimal QuantidadePrevista { get { return QtdeProgramada; } set { QtdeProgramada = value; } }
+        public virtual decimal QuantidadeMovimentada { get { return QtdeUtilizada; } }
+        public virtual decimal Sobra { get { return QtdeSobra; } set { QtdeSobra = value; } }
+        public virtual decimal Perda { get { return QtdePerda; } set { QtdePerda = value; } }
+        public virtual decimal QtSobra { get { return QtdeSobra; } set { QtdeSobra = value; } }
+        public virtual decimal QtFalta { get { return QtdePerda; } set { QtdePerda = value; } }
+        public virtual decimal QtTransformada { get; set; }
+        public virtual decimal QtTransfFinal { get; set; }
+        public virtual decimal QtTotalTransformada { get { return QtTransformada + QtTransfFinal; } }
+        public virtual void AtualizarSaldo() { throw new NotSupportedException("TransformacaoOrigem.AtualizarSaldo"); }
+
+        /// <summary>
+        /// A diferença entre a quantidade usada e a prevista vai para a sobra (usou mais) ou para a perda (usou
+        /// menos), como a tela faz ao gerar as origens.
+        /// </summary>
+        public virtual void Calcular()
+        {
+            Sobra = Quantidade > QuantidadePrevista ? Quantidade - QuantidadePrevista : decimal.Zero;
+            Perda = QuantidadePrevista > Quantidade ? QuantidadePrevista - Quantidade : decimal.Zero;
+        }
+        #endregion
     }
 }

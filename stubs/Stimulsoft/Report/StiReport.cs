@@ -1,4 +1,5 @@
 // Stand-in for the Stimulsoft Reports engine (the host that loads the plug-in), which can't be had here.
+using System.Collections.Generic;
 using Stimulsoft.Report.Dictionary;
 
 namespace Stimulsoft.Report
@@ -7,6 +8,19 @@ namespace Stimulsoft.Report
     public class StiReport
     {
         public StiDictionary Dictionary { get; } = new StiDictionary();
+
+        /// <summary>The template's bytes as Load got them (this stand-in doesn't read them).</summary>
+        public byte[] Template { get; private set; }
+
+        public void Load(byte[] template) { Template = template; }
+
+        /// <summary>The data registered for the report (RegData): the dictionary's data store.</summary>
+        public List<StiData> DataStore => Dictionary.DataStore;
+
+        public void RegData(string name, string alias, object data) { Dictionary.DataStore.Add(new StiData(name, data)); }
+
+        /// <summary>This stand-in has no printer engine: printing does nothing.</summary>
+        public void Print() { }
     }
 
     public enum StiRetrieveColumnsMode

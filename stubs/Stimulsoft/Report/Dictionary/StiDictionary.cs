@@ -32,6 +32,9 @@ namespace Stimulsoft.Report.Dictionary
                 if (dataSource.ConnectOnStart) dataSource.Connect(loadData);
             }
         }
+
+        /// <summary>Aligns the dictionary with the registered data: this stand-in keeps no columns to align.</summary>
+        public void Synchronize() { }
     }
 
     /// <summary>Data sources of a dictionary; an added source belongs to that dictionary.</summary>
