@@ -165,5 +165,11 @@ namespace Gestor.Modelos
         }
 
         public virtual byte[] Conteudo { get { return ConteudoRelatorio; } }
+        /// <summary>
+        /// O arquivo do relatório é o seu conteúdo (frmOrcamento e frmRelatorioLocal o passam ao gerador); os
+        /// filtros que frmRelatorioLocal passa junto não têm coluna.
+        /// </summary>
+        public virtual byte[] Arquivo { get { return ConteudoRelatorio; } }
+        public virtual string Filtros { get; set; }
     }
 }
