@@ -166,6 +166,8 @@ namespace Gestor.Modelos
 
         public static Relatorio BuscarPorNome(string nome) { throw new System.NotSupportedException("Relatorio.BuscarPorNome"); }
 
+        public virtual byte[] Conteudo { get { return ConteudoRelatorio; } }
+
         /// <summary>
         /// O arquivo do relatório é o seu conteúdo (frmOrcamento e frmRelatorioLocal o passam ao gerador); os
         /// filtros que frmRelatorioLocal passa junto não têm coluna.
