@@ -1,0 +1,61 @@
+using System;
+using System.Windows.Forms;
+
+// Nomes que as telas de vale-crédito, recebimento no caixa e parcelamento chamam e que nada no
+// programa tem nem descreve: lançam NotSupportedException (a janela que os pede não abre / a ação não roda).
+namespace Gestor
+{
+    public static class Permissao
+    {
+        /// <summary>Permissões da rotina aplicadas à janela; sem elas a janela não abre.</summary>
+        public static void AplicarPermissoes(Form janela, string rotina) { throw new NotSupportedException("Permissao.AplicarPermissoes"); }
+    }
+
+    public static class Ajuda
+    {
+        public static void DefinirTopico(Form janela, string topico) { throw new NotSupportedException("Ajuda.DefinirTopico"); }
+    }
+
+    public static class BindingSourceHelper
+    {
+        public static void AssumirMaster(BindingSource bindingSource) { throw new NotSupportedException("BindingSourceHelper.AssumirMaster"); }
+    }
+}
+
+namespace Gestor
+{
+    /// <summary>
+    /// Sessão, mensagens e abertura de cadastros pedidas pelo frmRecebimentoCaixa: repassam à sessão
+    /// compartilhada (SessionFactory), a MessageBox e a JanelaPadrao.Show(registro).
+    /// </summary>
+    public static class Instancia
+    {
+        public static NHibernate.ISession Session => SessionFactory.GetSession();
+
+        public static DialogResult Mostrar(string texto, string titulo, MessageBoxButtons botoes, MessageBoxIcon icone) { return MessageBox.Show(texto, titulo, botoes, icone); }
+
+        /// <summary>Abre o cadastro T no registro dado, como filha MDI da janela principal ou modal.</summary>
+        public static void AbrirTela<T>(object registro, bool mdi, bool modal = false) where T : Padrao.JanelaPadrao, new()
+        {
+            var janela = new T();
+            if (mdi && !modal)
+                janela.MdiParent = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Form>(Application.OpenForms), f => f.IsMdiContainer);
+            janela.Show(registro, modal);
+        }
+    }
+
+    public static class OrcamentoGateway
+    {
+        public static void QuitarOrcamento(Modelos.Orcamento orcamento, bool gerarFinanceiro, bool usarTransacao, Modelos.Correntista vendedor, bool imprimir) { throw new NotSupportedException("OrcamentoGateway.QuitarOrcamento"); }
+
+        public static void Estornar(Modelos.Orcamento orcamento, bool usarTransacao) { throw new NotSupportedException("OrcamentoGateway.Estornar"); }
+    }
+}
+
+namespace Gestor
+{
+    public static class ImpressaoRelatorio
+    {
+        public static void Imprimir(byte[] arquivo, string[] parametros, string impressora, bool visualizar, string arquivoDestino, bool exportar, string formato, int copias, object dados) { throw new NotSupportedException("ImpressaoRelatorio.Imprimir"); }
+    }
+}
