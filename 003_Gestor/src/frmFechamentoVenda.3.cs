@@ -47,21 +47,21 @@ namespace Gestor
                 {
                     // The total is the sum of the payments already recorded on the quote, before
                     // this one is added.
-                    total = budget.OrcamentoPagamento.Sum(x => x.Valor);
+                    total = budget.OrcamentoPagamento.Sum(x => x.ValorPago);
                     visualizaPlano = new frmSelecionarPlanoPagamento(budget, tipoTitulo, total);
                     try
                     {
                         if (visualizaPlano.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             planoPagamento = visualizaPlano.PlanoPagamento;
-                            tf = planoPagamento.Acrescimo;
+                            tf = planoPagamento.AcrescimoPadrao;
                             // The plan's surcharge rate is applied to the goods total plus freight
                             // and added to any surcharge already on the quote. For example, a rate
                             // of 0.05 on 1000 plus 100 freight adds 55.
-                            budget.Acrescimo = budget.Acrescimo + (Funcoes.ConverterParaDecimal(tf.ToString(), StringTable.GetString(193224)) * (budget.ValorTotal + (budget.Frete)));
+                            budget.ValorAcrescimo = budget.ValorAcrescimo + (Funcoes.ConverterParaDecimal(tf.ToString(), StringTable.GetString(193224)) * (budget.ValorTotal + (budget.ValorFreteProdutosTotal)));
                             tf = planoPagamento.Juros;
                             // Interest builds up the same way as the surcharge, on the same base.
-                            budget.Juros = budget.Juros + (Funcoes.ConverterParaDecimal(tf.ToString(), StringTable.GetString(193224)) * (budget.ValorTotal + (budget.Frete)));
+                            budget.Juros = budget.Juros + (Funcoes.ConverterParaDecimal(tf.ToString(), StringTable.GetString(193224)) * (budget.ValorTotal + (budget.ValorFreteProdutosTotal)));
 
                             this.ApplySecondInstallment();
                             this.ApplyFirstInstallment();
@@ -90,7 +90,7 @@ namespace Gestor
                     {
                         if (cnd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
-                            extra = cnd.ValeCredito;
+                            extra = cnd.Codigo;
                         }
                         else
                         {
@@ -109,14 +109,14 @@ namespace Gestor
 
                 // The session is opened only after both dialogs have been accepted, so an early
                 // return never leaves a transaction open.
-                session = Auxiliar.Conexao.CreateSession();
+                session = Gestor.Sessao.OpenSession();
                 ts = session.BeginTransaction();
 
                 try
                 {
                     this.itemsGrid.BeginUpdate();
                     this.BuildPayments(planoPagamento, extra);
-                    budget.Recalcular();
+                    budget.RecalcularOrcamento();
 
                     session.Merge(budget);
                     ts.Commit();
@@ -145,7 +145,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                DialogResult da = MessageBox.Show(FuncoesBanco.GetMessageExceptionFromMessage(ex), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult da = MessageBox.Show(ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // The label is refreshed after success and after a reported error, but not after a

@@ -83,7 +83,7 @@ namespace Gestor
                     oVasilhame = bsDados.Current as Vasilhame;
                     // With no current record or no client, focus goes to the client field. The
                     // exception only carries the message to the catch below.
-                    if (oVasilhame == null || oVasilhame.ProvedorCliente == null)
+                    if (oVasilhame == null || oVasilhame.Cliente == null)
                     {
                         txtCodigoCorrentista.Focus();
                         throw new Exception(StringTable.GetString(54771));
@@ -94,14 +94,14 @@ namespace Gestor
                         {
                             oVasilhame.FinalizarEntrada();
                             MessageBox.Show(StringTable.GetString(54936), StringTable.GetString(54875), (MessageBoxButtons)IntConstants.GetIndex(25548), (MessageBoxIcon)IntConstants.GetIndex(25552));
-                            AlterarSituacao((Enums.SituacaoNavegadorEnum)IntConstants.GetIndex(25556));
+                            AlterarSituacaoNavegacao((Enums.SituacaoNavegadorEnum)IntConstants.GetIndex(25556));
                         }
                     }
                     else if (MessageBox.Show(StringTable.GetString(54983), StringTable.GetString(54875), (MessageBoxButtons)IntConstants.GetIndex(25560), (MessageBoxIcon)IntConstants.GetIndex(25564)) == (DialogResult)IntConstants.GetIndex(25568))
                     {
                         oVasilhame.FinalizarRegistro();
                         MessageBox.Show(StringTable.GetString(55048), StringTable.GetString(54875), (MessageBoxButtons)IntConstants.GetIndex(25572), (MessageBoxIcon)IntConstants.GetIndex(25576));
-                        AlterarSituacao((Enums.SituacaoNavegadorEnum)IntConstants.GetIndex(25580));
+                        AlterarSituacaoNavegacao((Enums.SituacaoNavegadorEnum)IntConstants.GetIndex(25580));
                     }
                     // Runs even when the user declines, so the bound controls always show the
                     // record's current state.
@@ -591,7 +591,7 @@ namespace Gestor
         {
             try
             {
-                (bsDados.Current as Vasilhame).ProvedorCliente = registro as Correntista;
+                (bsDados.Current as Vasilhame).Cliente = registro as Correntista;
                 txtCodigoCorrentista.Focus();
                 // The reference changed on the object itself, so the bound controls are refreshed
                 // by hand.

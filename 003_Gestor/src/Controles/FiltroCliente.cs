@@ -66,6 +66,9 @@ namespace Gestor.Controles
         public bool PermitirExclusao { get; set; }
         public string Titulo { get; set; }
         public object RegistroSelecionado { get; private set; }
+        // Marcas com que frmVasilhame pede clientes e/ou fornecedores; a lista (Pessoa) não tem essa marca para filtrar.
+        public bool FiltrarClientes { get; set; }
+        public bool FiltrarFornecedores { get; set; }
 
         /// <summary>Ação chamada quando um cliente é escolhido.</summary>
         public void aoClicar(Action acao)

@@ -9,6 +9,8 @@ namespace Gestor.Modelos
     public partial class Orcamento
     {
         public virtual string CanalVenda { get; set; }
+        // Juros do plano de pagamento somados na venda (frmFechamentoVenda); o OrcamentoMap não os grava.
+        public virtual decimal Juros { get; set; }
 
         public virtual void AlterarStatus(StatusOrcamentoEnum status)
         {

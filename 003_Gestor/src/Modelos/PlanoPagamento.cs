@@ -159,5 +159,7 @@ namespace Gestor.Modelos
         // Valores que o frmPlanoPagamento edita e confere antes de salvar (não mapeados).
         public virtual decimal ValorTotal { get; set; }
         public virtual bool PorPercentual { get; set; }
+        // Taxa de juros do plano que frmFechamentoVenda soma à venda (não mapeada).
+        public virtual decimal Juros { get; set; }
     }
 }

@@ -487,5 +487,20 @@ namespace Gestor.Modelos
                 throw;
             }
         }
+
+        // Movimento (entrada ou saída) e transportadora que frmVasilhame mostra; o VasilhameMap não os grava.
+        public virtual MovimentacaoEnum Movimentacao { get; set; }
+        public virtual Correntista Transportadora { get; set; }
+
+        /// <summary>frmVasilhame fecha o registro, de entrada ou não, confirmando-o.</summary>
+        public virtual void FinalizarEntrada() { Confirmar(); }
+        public virtual void FinalizarRegistro() { Confirmar(); }
+    }
+
+    /// <summary>Movimento do vasilhame (frmVasilhame).</summary>
+    public enum MovimentacaoEnum
+    {
+        Entrada,
+        Saida
     }
 }

@@ -165,7 +165,7 @@ namespace Gestor.Pesquisas
             // for this Correntista; when it returns false the list is limited to that Correntista.
             if (_Correntista != null)
             {
-                if (!ConfigRepositorio.Buscar(Conexao.StringDeConexao, TipoPermissaoEnum.TipoCorrentista, _Correntista, false, false))
+                if (!ConfigRepositorio.Buscar(Conexao.GetCurrentConnectionString(), TipoPermissaoEnum.TipoCorrentista, _Correntista, false, false))
                 {
                     criteria.Add(Restrictions.Eq("Correntista", _Correntista));
                 }
