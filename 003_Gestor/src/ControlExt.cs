@@ -515,5 +515,23 @@ namespace Gestor
             return campoEdit;
         }
         #endregion
+
+        /// <summary>
+        /// Grade de detalhe que a janela enche com os registros do seu controller: aoCarregar roda a cada
+        /// DataSource novo (frmContrato reaplica nela as cores de situação).
+        /// </summary>
+        public static void AsGridController(this GridControl gridControl, ICRUDController controller, Action aoCarregar)
+        {
+            gridControl.DataSourceChanged += (sender, e) => aoCarregar();
+        }
+
+        /// <summary>
+        /// As cores de situação (pagamento em atraso) que ColunaStatusGrid pinta a cada célula: repinta a grade com
+        /// os dados atuais.
+        /// </summary>
+        public static void AplicarPagamentoAtrasadoConfigGrid(this GridView gridView, ConfiguracaoStatusGrid[] listaConfig)
+        {
+            gridView.RefreshData();
+        }
     }
 }

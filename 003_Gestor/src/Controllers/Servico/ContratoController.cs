@@ -69,29 +69,27 @@ namespace Gestor.Controllers.Servico
 
                     // Each receivable is labeled "n/total" using the installment count; with three
                     // installments the second reads "Parcela 2/3".
-                    receber.Descricao = string.Format("CONTRATO: {0} - Parcela {1}/{2}", fatura.Descricao, fatura.Parcela, listaFaturas.Count());
-                    receber.Data = System.DateTime.Now;
-                    receber.Vencimento = fatura.Vencimento;
-                    receber.VencimentoOriginal = fatura.Vencimento;
+                    receber.Historico = string.Format("CONTRATO: {0} - Parcela {1}/{2}", fatura.Obs, fatura.NumParcela, listaFaturas.Count());
+                    receber.DataEmissao = System.DateTime.Now;
+                    receber.DataVencimento = fatura.DataVencimento;
                     receber.Origem = OrigemReceberPagarEnum.Contrato;
-                    receber.ValorParcela = fatura.Valor;
+                    receber.ValorDocumento = fatura.Valor;
                     receber.Situacao = SituacaoReceberPagarEnum.Aberto;
                     receber.Documento = contrato.Id.ToString();
-                    receber.PlanoContaID = fatura.PlanoContaId;
-                    receber.CentroCustoID = fatura.CentroCustoId;
-                    receber.ClienteID = contrato.ClienteId;
-                    receber.SubCompetencia = contrato.Competencia;
-                    receber.TituloID = fatura.TituloId;
+                    receber.PlanoContaId = fatura.PlanoContaId;
+                    receber.CentroCustoId = fatura.CentroCustoId;
+                    receber.PessoaId = contrato.ClienteId;
+                    receber.TituloId = fatura.TituloId;
 
                     // Saving the receivable first gives it the Id that the installment records
                     // next as ReceberID, so this order must stay.
                     Save(receber, trans);
 
-                    fatura.ReceberID = receber.Id;
+                    fatura.ReceberId = receber.Id;
                     Save(fatura, trans);
 
                     //se o cliente tem cobranca boleto
-                    if (contrato.ProcessarBoletoAutomatico)
+                    if (contrato.GerarBoleto)
                     {
                         // The financial controller is created lazily, only when the first slip is
                         // needed, and then reused for every installment.
@@ -160,9 +158,9 @@ namespace Gestor.Controllers.Servico
                     // Installment number zero means "assign next": the current count plus one,
                     // counted inside the transaction so installments added earlier in this loop
                     // are included.
-                    if (fatura.Parcela == 0)
+                    if (fatura.NumParcela == 0)
                     {
-                        fatura.Parcela = Count<ContratoFatura>(SQLQuery.Relatorio.Vazio,
+                        fatura.NumParcela = Count<ContratoFatura>(SQLQuery.Relatorio.Vazio,
                                                                         contrato,
                                                                         null,
                                                                         trans) + 1;
@@ -172,7 +170,7 @@ namespace Gestor.Controllers.Servico
 
                     // The in-memory list is updated before commit, so on a failure it can hold
                     // installments that were rolled back.
-                    contrato.Faturas.Add(fatura);
+                    contrato.ListaFaturas.Add(fatura);
                 }
 
                 FinalizarTransacao(true, trans);
@@ -196,8 +194,8 @@ namespace Gestor.Controllers.Servico
 
                 // Credit is quantity times unit price and net is credit minus debit; 3 at 10.00
                 // with 5.00 debit gives 30.00 and 25.00.
-                item.ValorCredito = item.Quantidade * item.ValorUnitario;
-                item.ValorLiquido = item.ValorCredito - item.ValorDebito;
+                item.ValorBruto = item.Quantidade * item.ValorUnitario;
+                item.ValorLiquido = item.ValorBruto - item.ValorDesconto;
 
                 Save(item, trans);
 
@@ -209,7 +207,7 @@ namespace Gestor.Controllers.Servico
                 // duplicate it in the list.
                 if (primeiroLancamento)
                 {
-                    contrato.Lancamentos.Add(item);
+                    contrato.ListaItens.Add(item);
                 }
 
                 return item;
@@ -247,6 +245,56 @@ namespace Gestor.Controllers.Servico
         public bool ItensFaturados(int contratoId)
         {
             throw new System.NotSupportedException("ContratoController.ItensFaturados");
+        }
+            /// <summary>
+        /// Transação aberta na conexão compartilhada; FinalizarTransacao a confirma, EstornarTransacao a desfaz.
+        /// </summary>
+        private IDbTransaction ExecuteTransaction()
+        {
+            return Conexao.GetConexao().BeginTransaction();
+        }
+
+        private void FinalizarTransacao(bool confirmar, IDbTransaction transacao)
+        {
+            if (confirmar)
+                transacao.Commit();
+            else
+                transacao.Rollback();
+        }
+
+        private void EstornarTransacao(IDbTransaction transacao)
+        {
+            transacao.Rollback();
+        }
+
+        /// <summary>
+        /// Executa o comando SQL com os valores do registro, na transação; devolve o primeiro valor que ele retornar.
+        /// </summary>
+        private object Save(string sql, object registro, IDbTransaction transacao)
+        {
+            return transacao.Connection.ExecuteScalar(sql, registro, transacao);
+        }
+
+        /// <summary>
+        /// SELECT de todas as colunas da tabela do modelo (o seu TableAttribute, como Count a lê) e a consulta com o filtro.
+        /// </summary>
+        private string MontaSelect(System.Type modelo)
+        {
+            return "SELECT * FROM " + System.Attribute.GetCustomAttribute(modelo, typeof(System.ComponentModel.DataAnnotations.Schema.TableAttribute)).ObterCriteriaPropriedade("Name");
+        }
+
+        private string MontaQuery(string select, string filtro)
+        {
+            return select + " " + filtro;
+        }
+
+        /// <summary>
+        /// Cancela o contrato (os botões Cancelar contrato de frmContrato) e o grava.
+        /// </summary>
+        public void ContratoSituacao(Contrato contrato)
+        {
+            contrato.Situacao = SituacaoContratoEnum.Cancelado;
+            Save(contrato);
         }
     }
 }

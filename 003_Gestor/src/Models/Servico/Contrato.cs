@@ -276,6 +276,14 @@ namespace Gestor.Models.Servico
             get { return _ListaFaturas; }
             set { _ListaFaturas = value; }
         }
+
+        /// <summary>
+        /// Retenções de PIS, COFINS e CSLL que ContratoController.RecalcularContrato lê da linha do contrato; sem
+        /// atributo de coluna, como ClienteNome.
+        /// </summary>
+        public decimal PisRetencao { get; set; }
+        public decimal CofinsRetencao { get; set; }
+        public decimal CsllRetencao { get; set; }
     }
 
     /// <summary>

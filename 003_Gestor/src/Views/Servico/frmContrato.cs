@@ -107,8 +107,8 @@ namespace Gestor.Views.Servico {
         public frmContrato() {
             InitializeComponent();
 
-            ComboBoxEditAtendenteNovoContrato.AsMapeado();
-            ComboBoxEditClienteNovoContrato.AsMapeado();
+            ComboBoxEditAtendenteNovoContrato.AsFiltroFuncionario();
+            ComboBoxEditClienteNovoContrato.AsFiltroCliente();
             cdeInfoAdicional.AsLookup<InfoAdicional>(Lookup.InfoAdicionalContrato);
 
             // Both grids share the contract controller. After loading, the callback reapplies the
@@ -118,7 +118,7 @@ namespace Gestor.Views.Servico {
 
             // The invoice grid is styled from gridColumnStatusCor using the same status
             // configuration as the colouring above.
-            gridViewFatura.GridViewStyle(gridColumnStatusCor, ConfiguracaoStatusGrid);
+            gridViewFatura.ColunaStatusGrid(gridColumnStatusCor, ConfiguracaoStatusGrid);
         }
         #endregion
 
@@ -153,20 +153,20 @@ namespace Gestor.Views.Servico {
 
                     // The dialog is disposed when the handler leaves, whether or not the user
                     // saved.
-                    using var form = new frmGeraFatura();
+                    using var form = new frmGerarFatura();
 
-                    if (form.Exec() == ExecReturn.Save) {
+                    if (form.ShowDialog() == DialogResult.Yes) {
                         // Only a Save result generates invoices; any other result leaves the
                         // contract untouched apart from the save above.
-                        Executar(this, () => {
-                            _contratoController.GeraContratoFaturas(registroAtual, new List<ContratoFatura> { form.Fatura });
+                        ExecutarComAguarde(() => {
+                            _contratoController.InserirFaturaContrato(registroAtual, form.ListaFaturas);
                             // Reloads the whole form, not just the invoice grid, so the tab
                             // contents and navigator reflect the new invoice.
                             Preencher();
                         }, "");
                     }
                 } catch (Exception ex) {
-                    this.Error(ex, true);
+                    TratarException(ex);
                 }
             }
         }
@@ -187,20 +187,20 @@ namespace Gestor.Views.Servico {
                             break;
                     }
 
-                    using var form = new frmDetalheFatura();
+                    using var form = new frmGerarFatura();
 
-                    if (form.Exec() == ExecReturn.Save) {
+                    if (form.ShowDialog() == DialogResult.Yes) {
                         // Saves again with the extra arguments if the first save still left the Id
                         // at zero, so GeraContratoFaturas never receives an unsaved contract.
                         if (registroAtual.Id == 0)
                             _contratoController.Save(registroAtual, null, false);
 
-                        _contratoController.GeraContratoFaturas(registroAtual, new ContratoFatura[] { form.Fatura }.ToList());
+                        _contratoController.InserirFaturaContrato(registroAtual, form.ListaFaturas);
                         PreencherFatura();
                     }
                 }
             } catch (Exception ex) {
-                this.Error(ex, true);
+                TratarException(ex);
             }
         }
         #endregion
@@ -217,19 +217,19 @@ namespace Gestor.Views.Servico {
                     if (registroAtual.Id == 0)
                         _contratoController.Save(registroAtual);
 
-                    Executar(this, () => {
+                    ExecutarComAguarde(() => {
                         // Works on a freshly loaded instance instead of the bound record, then
                         // persists it with Edit before refreshing the buttons and the form.
-                        Contrato contrato = _contratoController.Edit<Contrato>(registroAtual.Id);
+                        Contrato contrato = _contratoController.Get<Contrato>(registroAtual.Id);
                         _contratoController.ContratoSituacao(contrato);
-                        _contratoController.Edit(contrato);
+                        _contratoController.Save(contrato);
 
                         AtualizarNavegador();
                         Preencher();
                     }, "");
                 }
             } catch (Exception ex) {
-                this.Error(ex, true);
+                TratarException(ex);
             }
         }
         #endregion
@@ -245,7 +245,7 @@ namespace Gestor.Views.Servico {
                 try {
                     // Nothing changes unless the user confirms with OK.
                     if (XtraMessageBox.Show("Deseja gerar o contrato?", "Gerar contrato") == DialogResult.OK) {
-                        Executar(this, () => {
+                        ExecutarComAguarde(() => {
                             registroAtual.Situacao = SituacaoContratoEnum.Ativo;
                             _contratoController.Save(registroAtual);
                             AtualizarNavegador();
@@ -255,7 +255,7 @@ namespace Gestor.Views.Servico {
                     // Puts the bound record back to Novo when activation throws, so the form does
                     // not show Ativo for a contract that was not saved as active.
                     registroAtual.Situacao = SituacaoContratoEnum.Novo;
-                    this.Error(ex, true);
+                    TratarException(ex);
                 }
             }
         }
@@ -271,7 +271,7 @@ namespace Gestor.Views.Servico {
             if (registroAtual != null) {
                 try {
                     if (XtraMessageBox.Show("Deseja cancelar o contrato?", "Cancelar contrato") == DialogResult.OK) {
-                        Executar(this, () => {
+                        ExecutarComAguarde(() => {
                             _contratoController.ContratoSituacao(registroAtual);
                             AtualizarNavegador();
                         }, "");
@@ -333,9 +333,9 @@ namespace Gestor.Views.Servico {
             if (InvokeRequired) {
                 if (contratoFatura != null && registroAtual != null) {
                     if (registroAtual.Situacao == SituacaoContratoEnum.Ativo) {
-                        Executar(this, () => {
-                            using var form = new frmGeraFatura(contratoFatura);
-                            if (form.Exec() == ExecReturn.Save)
+                        ExecutarComAguarde(() => {
+                            using var form = new frmGerarFatura(contratoFatura);
+                            if (form.ShowDialog() == DialogResult.Yes)
                                 PreencherFatura();
                         }, "");
                     }
@@ -365,7 +365,7 @@ namespace Gestor.Views.Servico {
         /// </summary>
         private void PreencherItens() {
             Contrato contratoViewModel = RegistroAtual<Contrato>();
-            gridControlItensNovoContrato.DataSource = _contratoController.GetAll<ContratoItem>(x => x.Contrato == contratoViewModel);
+            gridControlItensNovoContrato.DataSource = _contratoController.GetAll<ContratoItem>("WHERE contrato_id = @Id", new { Id = contratoViewModel == null ? 0 : contratoViewModel.Id });
         }
         #endregion
 
@@ -373,7 +373,7 @@ namespace Gestor.Views.Servico {
         private void PreencherFatura() {
             Contrato contratoViewModel = RegistroAtual<Contrato>();
             // With no current record, Id falls back to default (0).
-            gridControlFaturaNovoContrato.DataSource = _contratoController.GetFaturas(contratoViewModel == null ? default : contratoViewModel.Id);
+            gridControlFaturaNovoContrato.DataSource = _contratoController.ListaFaturas(contratoViewModel == null ? default : contratoViewModel.Id);
         }
         #endregion
         #endregion
@@ -389,6 +389,19 @@ namespace Gestor.Views.Servico {
             gridControlFaturaNovoContrato.DataSource = null;
         }
         #endregion
+        #endregion
+
+        #region Preencher
+        /// <summary>
+        /// Recarrega a aba visível do contrato atual.
+        /// </summary>
+        private void Preencher() {
+            NovoContrato_SelectedPageChanged();
+        }
+
+        private void PreencherObservacao() {
+            memoEditObservacao.EditValue = RegistroAtual<Contrato>()?.Observacao;
+        }
         #endregion
     }
 }

@@ -15,9 +15,20 @@ namespace Gestor.Views.Servico
             InitializeComponent();
 
             cbTitulo.AsLookup<Titulo>(Lookup.Titulo);
-            cbCentroCusto.AsLookup<CentroCusto>(Lookup.CentroCusto);
+            cbCentroCusto.AsLookup<Gestor.Modelos.CentroCusto>(Lookup.CentroCusto);
             cbPlanoCusto.AsLookup<PlanoConta>(Lookup.PlanoConta);
-            txtValor.TipoMascara(TipoMascaraEnum.Moeda);
+            txtValor.AplicarMascara(TipoMascaraEnum.Moeda);
+        }
+
+        /// <summary>
+        /// A janela aberta sobre uma fatura do contrato (duplo clique na grade de faturas): os campos começam
+        /// com o valor, o vencimento e a observação dela.
+        /// </summary>
+        public frmGerarFatura(ContratoFatura fatura) : this()
+        {
+            txtValor.EditValue = fatura.Valor;
+            dtPrimeiroVencimento.EditValue = fatura.DataVencimento;
+            txtObservacao.EditValue = fatura.Obs;
         }
 
         private List<ContratoFatura> _faturas = new List<ContratoFatura>();
@@ -75,14 +86,14 @@ namespace Gestor.Views.Servico
                         {
                             ContratoId = i + 1,
                             Valor = txtValor.Text.ToDecimal(),
-                            Vencimento = vencimento,
+                            DataVencimento = vencimento,
                             TituloId = (cbTitulo.EditValue as Titulo).Id,
-                            Observacao = txtObservacao.Text
+                            Obs = txtObservacao.Text
                         };
 
                         if (cbCentroCusto.EditValue != null)
                         {
-                            contratoFatura.CentroCustoId = (cbCentroCusto.EditValue as CentroCusto).Id;
+                            contratoFatura.CentroCustoId = (cbCentroCusto.EditValue as Gestor.Modelos.CentroCusto).Id;
                         }
 
                         if (cbPlanoCusto.EditValue != null)
@@ -119,14 +130,14 @@ namespace Gestor.Views.Servico
                         {
                             ContratoId = i + 1,
                             Valor = txtValor.Text.ToDecimal(),
-                            Vencimento = vencimento,
+                            DataVencimento = vencimento,
                             TituloId = (cbTitulo.EditValue as Titulo).Id,
-                            Observacao = txtObservacao.Text
+                            Obs = txtObservacao.Text
                         };
 
                         if (cbCentroCusto.EditValue != null)
                         {
-                            contratoFatura.CentroCustoId = (cbCentroCusto.EditValue as CentroCusto).Id;
+                            contratoFatura.CentroCustoId = (cbCentroCusto.EditValue as Gestor.Modelos.CentroCusto).Id;
                         }
 
                         if (cbPlanoCusto.EditValue != null)
@@ -142,7 +153,7 @@ namespace Gestor.Views.Servico
             }
             catch (Exception e)
             {
-                "Erro ao gerar as faturas".Alerta(e.Message);
+                Gestor.Utils.Mensagem.Alerta("Erro ao gerar as faturas", e.Message);
             }
         }
 
