@@ -95,5 +95,7 @@ namespace Gestor
             return solicitar && MessageBox.Show(mensagem, NOME_SISTEMA, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes
                 && Ferramentas.PermissaoUtil.SolicitarLiberacao(rotina, funcionario, tipoPermissao).Liberado;
         }
+
+        public static string pastaResponse { get { throw new NotSupportedException("AppInfo.pastaResponse"); } }
     }
 }

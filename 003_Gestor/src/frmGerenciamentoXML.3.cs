@@ -115,29 +115,17 @@ namespace Gestor
                 // The event handler and configuration must be in place before StatusServico, so
                 // that progress is logged and the service knows its settings.
                 objNFe = Helpers.Arquivos.NotaFiscal.montarObjetoRetornoStatudNFe(notaFiscal);
-                objNFe.LogProgress += new SuperNF.LogProgressEventHandler(Servicos.Nfe.onProgress);
-                objNFe.carregarConfiguracoes(AppInfo.Configuracao);
-                objNFe.Nfe.Chave = notaFiscal.Chave;
-                objNFe.Nfe.NFIsEntrada = notaFiscal.IsEntrada;
-                objNFe.Nfe.ModeloDocumento = Convert.ToInt32(notaFiscal.CodigoModeloDocumento);
-                objNFe.Nfe.NotaIdentificacao.Serie = Convert.ToInt32(notaFiscal.Serie);
+                objNFe.Ide.modelo = Convert.ToInt32(notaFiscal.Modelo);
+                objNFe.Ide.serie = Convert.ToInt32(notaFiscal.Serie.Serie);
 
                 // Invoices issued before 31 Dec 2009 get FormaEmissao "1". This changes the entity
                 // itself, which SaveInvoiceXml may later save.
                 if (notaFiscal.DataEmissao < new DateTime(2009, 12, 31))
                 {
-                    notaFiscal.FormaEmissao = "1";
+                    notaFiscal.TipoEmissao = "1";
                 }
 
-                objNFe.Nfe.VersaoSchema = notaFiscal.VersaoLayout;
-
-                // A certificate is prepared only for invoices issued on or after 1 Aug 2012.
-                if (Convert.ToDateTime(notaFiscal.DataEmissao) >= new DateTime(2012, 08, 01))
-                {
-                    objNFe.PrepareCertificado();
-                }
-
-                statusRetornoProcessamento = objNFe.StatusServico();
+                statusRetornoProcessamento = objNFe.StatusServico().xMotivo;
 
                 // A reply shorter than 7 characters is taken as a failure, and its text goes into
                 // the exception message.
@@ -146,7 +134,7 @@ namespace Gestor
                     throw new Exception("Erro ao Consultar o NFE: " + statusRetornoProcessamento);
                 }
 
-                Helpers.Arquivos.NotaFiscal.transferirObjetoParaNotaFiscal(notaFiscal, objNFe.Nfe);
+                Helpers.Arquivos.NotaFiscal.transferirObjetoParaNotaFiscal(notaFiscal, objNFe);
 
                 return Helpers.Arquivos.NotaFiscal.obterMensagemRetornoConsultaStatusNFe(notaFiscal);
             }
@@ -180,13 +168,13 @@ namespace Gestor
                 #region step1
                 try
                 {
-                    Servicos.Nfe.onProgress("Modificando a Nota / ID: " + retornoEnvioNFePendente);
+                    SetWait("Modificando a Nota / ID: " + retornoEnvioNFePendente);
 
                     notaFiscal = session.Get<NotaFiscal>(Convert.ToInt32(retornoEnvioNFePendente.Codigo));
 
                     // A missing key stops processing, because both the file names and the query
                     // need it.
-                    if (Helpers.Strings.nullOrEmpty(notaFiscal.Chave))
+                    if (string.IsNullOrEmpty(notaFiscal.ChaveAcesso))
                     {
                         throw new Exception("Esta nota já está com statusRetorno igual a emitida, portanto nao pode ser alterada manualmente: " + Convert.ToString(notaFiscal));
                     }
@@ -202,11 +190,11 @@ namespace Gestor
                         // issued 15 Mar 2021 is looked up under "202103".
                         mensagem = originalDate.ToString("yyyyMM");
 
-                        nomeArquivo = Path.Combine(AppInfo.pastaResponse, "XML", notaFiscal.Chave + "-nfe.xml");
+                        nomeArquivo = Path.Combine(AppInfo.pastaResponse, "XML", notaFiscal.ChaveAcesso + "-nfe.xml");
 
                         // The second path nests the digits-only CNPJ, the model and the month
                         // folder under the response XML folder.
-                        aux = Path.Combine(AppInfo.pastaResponse, "XML", Helpers.Strings.somenteNumeros(AppInfo.Configuracao.Cnpj), retornoEnvioNFePendente.Modelo, mensagem, notaFiscal.Chave + "-nfe.xml");
+                        aux = Path.Combine(AppInfo.pastaResponse, "XML", AppInfo.Configuracao.CNPJ_CPF.SomenteNumeros(), retornoEnvioNFePendente.Modelo, mensagem, notaFiscal.ChaveAcesso + "-nfe.xml");
 
                         if (File.Exists(nomeArquivo))
                         {
@@ -230,7 +218,7 @@ namespace Gestor
 
                     // Only XML containing a protNFe element is saved. Anything else, including an
                     // empty result, ends at the exception below, which turns into the row status.
-                    if (!Helpers.Strings.nullOrEmpty(retornoConsulta))
+                    if (!string.IsNullOrEmpty(retornoConsulta))
                     {
                         if (retornoConsulta.IndexOf("<protNFe") >= 0)
                         {
@@ -253,7 +241,7 @@ namespace Gestor
                                     notaFiscalXML = xml;
                                 }
 
-                                notaFiscalXML.XML = retornoConsulta;
+                                notaFiscalXML.XMLAutorizacao = retornoConsulta;
                                 session.SaveOrUpdate(notaFiscalXML);
 
                                 // The invoice is saved as well, so the fields set by BuildNFeXml
@@ -286,8 +274,8 @@ namespace Gestor
                     // Failures here update the row text and refresh the grid; only errors outside
                     // this block reach the logger and are rethrown.
                     innerException = ex;
-                    retornoEnvioNFePendente.StatusRetorno = Servicos.errorMessage(innerException).Trim();
-                    Servicos.refreshGridView(gridView);
+                    retornoEnvioNFePendente.StatusRetorno = innerException.ParaStringSimples().Trim();
+                    gridView.RefreshData();
                 }
             }
             catch (Exception ex)
@@ -312,7 +300,7 @@ namespace Gestor
             try
             {
                 session = NHibernateHelper.OpenSession();
-                Servicos.Nfe.onProgress("Cancelando a Nota / ID: " + Convert.ToString(retornoEnvioNFePendente.Codigo));
+                SetWait("Cancelando a Nota / ID: " + Convert.ToString(retornoEnvioNFePendente.Codigo));
 
                 #region step1
                 try
@@ -321,14 +309,14 @@ namespace Gestor
 
                     if (atualizarSefaz)
                     {
-                        if (notaFiscal.FormaEmissao == null)
+                        if (notaFiscal.TipoEmissao == null)
                         {
-                            notaFiscal.FormaEmissao = AppInfo.Configuracao.formaDeEmissao;
+                            notaFiscal.TipoEmissao = AppInfo.Configuracao.formaDeEmissao;
                         }
 
                         // The send date is set to the exit/entry date before the cancellation
                         // request.
-                        notaFiscal.DataEnvio = notaFiscal.DataHoraSaidaEntrada;
+                        notaFiscal.DataEnvio = notaFiscal.DataEntSai;
 
                         enumerator = notaFiscal.Items.GetEnumerator();
                         try
@@ -349,13 +337,13 @@ namespace Gestor
                             }
                         }
 
-                        Servicos.Nfe.cancelarNotaFiscal(notaFiscal);
+                        Ferramentas.NFeUtil.CancelarNFe(notaFiscal);
                         session.SaveOrUpdate(notaFiscal);
                     }
 
                     // Cancelada is set after SaveOrUpdate and no flush follows in this method, so
                     // on the default path this flag may never be persisted.
-                    notaFiscal.Cancelada = 1;
+                    notaFiscal.Status = Enums.StatusNotaFiscalEnum.Cancelada;
                     retornoEnvioNFePendente.StatusRetorno = "Nota cancelada com sucesso!";
 
                     #endregion
@@ -363,8 +351,8 @@ namespace Gestor
                 catch (Exception ex2)
                 {
                     ex = ex2;
-                    retornoEnvioNFePendente.StatusRetorno = Servicos.errorMessage(ex);
-                    Servicos.refreshGridView(gridView);
+                    retornoEnvioNFePendente.StatusRetorno = ex.ParaStringSimples();
+                    gridView.RefreshData();
                 }
             }
             catch (Exception ex2)

@@ -29,13 +29,13 @@ namespace Gestor
 
                 // NFID.Value throws when NFID has no value; that exception lands in the outer
                 // catch and becomes the pending return's message.
-                processor.Invoice = nhSession.Get<NotaFiscal>(processor.PendingReturn.NFID.Value);
+                processor.Invoice = nhSession.Get<NotaFiscal>(processor.PendingReturn.Codigo);
 
                 // With no stored event return, nothing is parsed and only a fixed message is set
                 // on the pending return.
-                if (!string.IsNullOrEmpty(processor.Invoice.NFeProcNFeRetEvento))
+                if (!string.IsNullOrEmpty(processor.Invoice.XML_Cancelamento))
                 {
-                    processor.EventReturn = Xml.ProcessarRetornoNFeEvento(processor.Invoice.NFeProcNFeRetEvento);
+                    processor.EventReturn = Xml.ProcessarRetornoNFeEvento(processor.Invoice.XML_Cancelamento);
 
                     // A stored return that parses to null is reported as having no readable
                     // return, and processing stops without touching the invoice.
@@ -47,29 +47,29 @@ namespace Gestor
 
                     // A status of zero means no status was read from the return; the method stops
                     // after recording the message, so no voiding is attempted here.
-                    if (processor.EventReturn.CStat == 0)
+                    if (processor.EventReturn.cStat == 0)
                     {
                         processor.PendingReturn.AdicionarMensagemRetorno("Foi configurado no Configurações para forçar o cancelamento da Nota sem retorno autorizado da SEFAZ , Isso quer dizer, que se não teve uma consulta do SEFAZ, o sistema irá considerar a operação desta Nota Fiscal como Cancelada pela falta de consulta. Nota Fiscal tentará cancelar ");
                         return;
                     }
 
-                    if (processor.EventReturn.CStat == IntConstants.GetIndex(59032))
+                    if (processor.EventReturn.cStat == IntConstants.GetIndex(59032))
                     {
                         // The voiding request covers a single number: the start and end of the
                         // range are both the invoice's own number.
                         var context = new EventContext();
                         var notaFiscalInutilizacao = new NotaFiscalInutilizacao();
-                        notaFiscalInutilizacao.DtaHrConfirmacaoSituacao = DateTime.Now;
-                        notaFiscalInutilizacao.Numero = processor.Invoice.Numero;
+                        notaFiscalInutilizacao.DataInutilizacao = DateTime.Now;
+                        notaFiscalInutilizacao.NumeroInicial = processor.Invoice.Numero;
                         notaFiscalInutilizacao.NumeroFinal = processor.Invoice.Numero;
                         notaFiscalInutilizacao.Serie = processor.Invoice.Serie;
                         notaFiscalInutilizacao.Justificativa = StringTable.GetString(114137);
                         // The authority's answer fills protocol, access key and situation before
                         // the status is examined, so all three branches see them.
-                        context.EventReturn = ServicoNFe.InutilizarNumeracao(notaFiscalInutilizacao);
-                        notaFiscalInutilizacao.NumeroProtocolo = context.EventReturn.NProt;
-                        notaFiscalInutilizacao.NumeroChaveAcesso = context.EventReturn.ChNFe;
-                        notaFiscalInutilizacao.Situacao = context.EventReturn.Motivo;
+                        context.EventReturn = Ferramentas.NFeUtil.InutilizarNFe(notaFiscalInutilizacao);
+                        notaFiscalInutilizacao.Protocolo = context.EventReturn.nProt;
+                        notaFiscalInutilizacao.ChaveAcessoEvento = context.EventReturn.chNFe;
+                        notaFiscalInutilizacao.RetornoWS = context.EventReturn.xMotivo;
 
                         // Statuses for which a matching voiding record may already exist; in that
                         // case the stored record is completed rather than a fresh one saved.
@@ -79,7 +79,7 @@ namespace Gestor
 
                         // Accepted voiding: validate the new record, then persist it and archive
                         // the returned XML.
-                        if (context.EventReturn.CStat == IntConstants.GetIndex(59044))
+                        if (context.EventReturn.cStat == IntConstants.GetIndex(59044))
                         {
                             notaFiscalInutilizacao.Validar(IntConstants.GetIndex(59048) != 0);
                             SaveReturnFiles(processor.Invoice, processor.PendingReturn, context.EventReturn, notaFiscalInutilizacao, nhSession);
@@ -98,8 +98,8 @@ namespace Gestor
                             // Any other status: the returned XML is archived under a name built
                             // from access key and status, and the reason is written to the pending
                             // return with nothing persisted.
-                            var nomeArquivo = string.Format(StringTable.GetString(114275), context.EventReturn.ChNFe, context.EventReturn.CStat);
-                            var pasta = Path.GetDirectoryName(context.EventReturn.Arquivo);
+                            var nomeArquivo = string.Format(StringTable.GetString(114275), context.EventReturn.chNFe, context.EventReturn.cStat);
+                            var pasta = Path.GetDirectoryName(context.EventReturn.DiretorioArquivo);
                             var caminho = Path.Combine(pasta, nomeArquivo);
                             // Path.Combine runs before this check; GetDirectoryName returns null
                             // for a root path, and Combine throws on null, so that case fails
@@ -116,19 +116,19 @@ namespace Gestor
                             // first archived copy.
                             if (!File.Exists(caminho))
                             {
-                                File.WriteAllText(caminho, context.EventReturn.StrXMLRetorno);
+                                File.WriteAllText(caminho, context.EventReturn.XML);
                             }
 
-                            processor.PendingReturn.MensagemRetorno = string.Concat(StringTable.GetString(114298), context.EventReturn.Motivo);
+                            processor.PendingReturn.StatusRetorno = string.Concat(StringTable.GetString(114298), context.EventReturn.xMotivo);
                         }
                     }
-                    else if (processor.EventReturn.CStat == IntConstants.GetIndex(59056))
+                    else if (processor.EventReturn.cStat == IntConstants.GetIndex(59056))
                     {
                         try
                         {
                             // Applies the authorised event inside a transaction; a failure is
                             // rethrown and then recorded by the outer catch.
-                            Sessoes.ExecutarTransacao(processor.ApplyEventReturn);
+                            Transacao.Transmitir(processor.ApplyEventReturn);
                         }
                         catch (Exception ex)
                         {
@@ -138,7 +138,7 @@ namespace Gestor
                 }
                 else
                 {
-                    processor.PendingReturn.MensagemRetorno = StringTable.GetString(114343);
+                    processor.PendingReturn.StatusRetorno = StringTable.GetString(114343);
                 }
             }
             catch (Exception ex)
@@ -157,22 +157,22 @@ namespace Gestor
             var dataRecebimento = default(DateTime);
             if (notaFiscalInutilizacao != null)
             {
-                if (string.IsNullOrEmpty(notaFiscalInutilizacao.NumeroChaveAcesso))
+                if (string.IsNullOrEmpty(notaFiscalInutilizacao.ChaveAcessoEvento))
                 {
-                    notaFiscalInutilizacao.NumeroChaveAcesso = arr.chNFe;
+                    notaFiscalInutilizacao.ChaveAcessoEvento = arr.chNFe;
                 }
 
-                if (notaFiscalInutilizacao.CodigoRetorno == 0)
+                if (notaFiscalInutilizacao.cStat == 0)
                 {
-                    notaFiscalInutilizacao.CodigoRetorno = arr.cStat;
+                    notaFiscalInutilizacao.cStat = arr.cStat;
                 }
 
                 // DhRecbto is converted only when no confirmation time is set yet; the converted
                 // value is assigned even if conversion leaves it at default.
-                if (notaFiscalInutilizacao.DtaHrConfirmacaoSituacao == DateTime.MinValue)
+                if (notaFiscalInutilizacao.DataInutilizacao == DateTime.MinValue)
                 {
                     Tratamento.Atribuir(arr.dhRecibo, out dataRecebimento);
-                    notaFiscalInutilizacao.DtaHrConfirmacaoSituacao = dataRecebimento;
+                    notaFiscalInutilizacao.DataInutilizacao = dataRecebimento;
                 }
 
                 if (string.IsNullOrEmpty(notaFiscalInutilizacao.Justificativa))
@@ -180,24 +180,24 @@ namespace Gestor
                     notaFiscalInutilizacao.Justificativa = arr.xMotivo;
                 }
 
-                if (string.IsNullOrEmpty(notaFiscalInutilizacao.NumeroProtocolo))
+                if (string.IsNullOrEmpty(notaFiscalInutilizacao.Protocolo))
                 {
-                    notaFiscalInutilizacao.NumeroProtocolo = arr.nProt;
+                    notaFiscalInutilizacao.Protocolo = arr.nProt;
                 }
 
-                if (string.IsNullOrEmpty(notaFiscalInutilizacao.DataHoraRecebimento))
+                if (string.IsNullOrEmpty(notaFiscalInutilizacao.ProtocoloDataHora))
                 {
-                    notaFiscalInutilizacao.DataHoraRecebimento = arr.dhRecibo;
+                    notaFiscalInutilizacao.ProtocoloDataHora = arr.dhRecibo;
                 }
 
-                if (string.IsNullOrEmpty(notaFiscalInutilizacao.Situacao))
+                if (string.IsNullOrEmpty(notaFiscalInutilizacao.RetornoWS))
                 {
-                    notaFiscalInutilizacao.Situacao = arr.xMotivo;
+                    notaFiscalInutilizacao.RetornoWS = arr.xMotivo;
                 }
 
-                if (string.IsNullOrEmpty(notaFiscalInutilizacao.RetornoTxt))
+                if (string.IsNullOrEmpty(notaFiscalInutilizacao.XML))
                 {
-                    notaFiscalInutilizacao.RetornoTxt = arr.XML;
+                    notaFiscalInutilizacao.XML = arr.XML;
                 }
             }
 
@@ -216,14 +216,14 @@ namespace Gestor
             processor.EventReturn = arr;
             processor.Invoice = notaFiscal;
             processor.PendingReturn = retornoEnvioNFePendente;
-            Sessoes.ExecutarTransacao(processor.ApplyVoiding);
+            Transacao.Transmitir(processor.ApplyVoiding);
 
             // One status gets a name of access key plus a fixed suffix; every other status gets a
             // name that also carries the status code.
-            var nomeArquivo = processor.EventReturn.CStat == IntConstants.GetIndex(59060)
-                ? string.Concat(processor.EventReturn.ChNFe, StringTable.GetString(114476))
-                : string.Format(StringTable.GetString(114422), processor.EventReturn.ChNFe, StringTable.GetString(114453), processor.EventReturn.CStat);
-            var pasta = Path.GetDirectoryName(processor.EventReturn.Arquivo);
+            var nomeArquivo = processor.EventReturn.cStat == IntConstants.GetIndex(59060)
+                ? string.Concat(processor.EventReturn.chNFe, StringTable.GetString(114476))
+                : string.Format(StringTable.GetString(114422), processor.EventReturn.chNFe, StringTable.GetString(114453), processor.EventReturn.cStat);
+            var pasta = Path.GetDirectoryName(processor.EventReturn.DiretorioArquivo);
             string newfilePath = Path.Combine(pasta, nomeArquivo);
 
             if (!string.IsNullOrEmpty(pasta))
@@ -236,7 +236,7 @@ namespace Gestor
 
             if (!File.Exists(newfilePath))
             {
-                File.WriteAllText(newfilePath, processor.EventReturn.StrXMLRetorno);
+                File.WriteAllText(newfilePath, processor.EventReturn.XML);
             }
         }
 
@@ -254,8 +254,8 @@ namespace Gestor
                 return null;
             }
 
-            Tratamento.Atribuir(notaFiscalInutilizacao.Serie, out serie);
-            Tratamento.Atribuir(notaFiscalInutilizacao.Numero, out numero);
+            Tratamento.Atribuir(notaFiscalInutilizacao.Serie.Serie, out serie);
+            Tratamento.Atribuir(notaFiscalInutilizacao.NumeroInicial, out numero);
             notaFiscalInutilizacao = InternalHolder010.OpenSession().CreateCriteria<NotaFiscalInutilizacao>()
                 .Add(Restrictions.Or(
                     Restrictions.Eq("Serie", serie.ToString().PadLeft(IntConstants.GetIndex(59064), (char)IntConstants.GetIndex(59068))),
@@ -263,7 +263,7 @@ namespace Gestor
                 .Add(Restrictions.Or(
                     Restrictions.Eq("Numero", numero.ToString().PadLeft(IntConstants.GetIndex(59072), (char)IntConstants.GetIndex(59076))),
                     Restrictions.Eq("Numero", numero.ToString())))
-                .Add(Restrictions.Eq("ModeloNotaFiscal", notaFiscalInutilizacao.ModeloNotaFiscal))
+                .Add(Restrictions.Eq("ModeloNotaFiscal", notaFiscalInutilizacao.Serie.Modelo))
                 .UniqueResult<NotaFiscalInutilizacao>();
 
             return notaFiscalInutilizacao;

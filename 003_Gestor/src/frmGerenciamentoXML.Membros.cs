@@ -35,6 +35,53 @@ namespace Gestor
         {
             RefreshGrid();
         }
+
+        /// <summary>A nota pendente, a nota e o retorno do evento que ProcessPendingReturn trata.</summary>
+        private sealed class EventReturnProcessor
+        {
+            public RetornoEnvioNFePendente PendingReturn;
+            public NotaFiscal Invoice;
+            public SuperNF.Classes.NFeRetornoEvento EventReturn;
+
+            internal void ApplyEventReturn(NHibernate.ISession sessao) { throw new NotSupportedException("frmGerenciamentoXML.EventReturnProcessor.ApplyEventReturn"); }
+        }
+
+        private sealed class EventContext
+        {
+            public SuperNF.Classes.NFeRetornoEvento EventReturn;
+
+            internal bool MatchesStatus(int situacao) { return EventReturn.cStat == situacao; }
+        }
+
+        private sealed class InvoiceVoidProcessor
+        {
+            public NotaFiscalInutilizacao Voiding;
+            public SuperNF.Classes.NFeRetornoEvento EventReturn;
+            public NotaFiscal Invoice;
+            public RetornoEnvioNFePendente PendingReturn;
+
+            internal void ApplyVoiding(NHibernate.ISession sessao) { throw new NotSupportedException("frmGerenciamentoXML.InvoiceVoidProcessor.ApplyVoiding"); }
+        }
+
+        private static class Servicos
+        {
+            internal static class Estoque
+            {
+                internal static void estornarItem(NotaFiscalItem item) { throw new NotSupportedException("frmGerenciamentoXML.Servicos.Estoque.estornarItem"); }
+            }
+        }
+
+        private static class Xml
+        {
+            internal static SuperNF.Classes.NFeRetornoEvento ProcessarRetornoNFeEvento(string xml) { throw new NotSupportedException("frmGerenciamentoXML.Xml.ProcessarRetornoNFeEvento"); }
+        }
+
+        /// <summary>O valor do texto no tipo pedido; o padrão do tipo quando o texto não se converte.</summary>
+        private static class Tratamento
+        {
+            internal static void Atribuir(string texto, out DateTime valor) { DateTime.TryParse(texto, out valor); }
+            internal static void Atribuir(string texto, out int valor) { int.TryParse(texto, out valor); }
+        }
     }
 
     /// <summary>
@@ -61,5 +108,22 @@ namespace Trad.ajustes
         public static string _5 => null;
         public static string _6 => null;
         public static string _7 => null;
+    }
+}
+
+namespace Gestor.Helpers
+{
+    /// <summary>
+    /// Montagem da consulta da nota pelo componente SuperNF que o frmGerenciamentoXML pede: nada no
+    /// programa diz como o objeto é montado nem como o retorno volta à nota.
+    /// </summary>
+    public static class Arquivos
+    {
+        public static class NotaFiscal
+        {
+            public static SuperNF.NFe montarObjetoRetornoStatudNFe(Gestor.Modelos.NotaFiscal notaFiscal) { throw new System.NotSupportedException("Arquivos.NotaFiscal.montarObjetoRetornoStatudNFe"); }
+            public static void transferirObjetoParaNotaFiscal(Gestor.Modelos.NotaFiscal notaFiscal, SuperNF.NFe nfe) { throw new System.NotSupportedException("Arquivos.NotaFiscal.transferirObjetoParaNotaFiscal"); }
+            public static string obterMensagemRetornoConsultaStatusNFe(Gestor.Modelos.NotaFiscal notaFiscal) { throw new System.NotSupportedException("Arquivos.NotaFiscal.obterMensagemRetornoConsultaStatusNFe"); }
+        }
     }
 }

@@ -4052,5 +4052,8 @@ namespace Gestor.Modelos
 		/// Chave (appAuth) com que frmMobileSincronizacao se identifica no serviço de sincronização mobile; sem mapa.
 		/// </summary>
 		public virtual string GuidAutenticacao { get; set; }
+
+		// Forma de emissão que o frmGerenciamentoXML põe na nota que não tem uma (não mapeada).
+		public virtual string formaDeEmissao { get; set; }
 	}
 }

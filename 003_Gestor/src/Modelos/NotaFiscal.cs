@@ -572,5 +572,8 @@ namespace Gestor.Modelos
         }
 
         public virtual void VerificarSituacao(bool mostrarMensagem, bool consultarSefaz, bool atualizarXml) { throw new NotSupportedException("NotaFiscal.VerificarSituacao"); }
+
+        // Data do envio que o frmGerenciamentoXML marca antes do cancelamento (não mapeada).
+        public virtual DateTime DataEnvio { get; set; }
     }
 }

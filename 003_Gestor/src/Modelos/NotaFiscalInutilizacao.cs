@@ -498,5 +498,7 @@ namespace Gestor.Modelos
 				throw;
 			}
 		}
+
+        public virtual void Validar(bool opcao) { throw new NotSupportedException("NotaFiscalInutilizacao.Validar"); }
 	}
 }

@@ -35,5 +35,11 @@ namespace Gestor.Modelos
         public bool RetornoCancelamento { get; set; }
         public int Codigo => NotaFiscal != null ? NotaFiscal.Id : 0;
         public string Chave => NotaFiscal?.ChaveAcesso;
+
+        /// <summary>Junta a mensagem ao texto de retorno da linha (StatusRetorno).</summary>
+        public void AdicionarMensagemRetorno(string mensagem)
+        {
+            StatusRetorno = string.IsNullOrEmpty(StatusRetorno) ? mensagem : StatusRetorno + System.Environment.NewLine + mensagem;
+        }
     }
 }
