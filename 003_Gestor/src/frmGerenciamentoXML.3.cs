@@ -112,13 +112,13 @@ namespace Gestor
 
             try
             {
-                // The event handler and configuration must be in place before StatusServico, so
-                // that progress is logged and the service knows its settings.
+                // The object comes configured (certificate, UF, environment) from
+                // montarObjetoRetornoStatudNFe; SuperNF.NFe has no progress event.
                 objNFe = Helpers.Arquivos.NotaFiscal.montarObjetoRetornoStatudNFe(notaFiscal);
                 objNFe.Ide.modelo = Convert.ToInt32(notaFiscal.Modelo);
                 objNFe.Ide.serie = Convert.ToInt32(notaFiscal.Serie.Serie);
 
-                // Invoices issued before 31 Dec 2009 get FormaEmissao "1". This changes the entity
+                // Invoices issued before 31 Dec 2009 get TipoEmissao "1". This changes the entity
                 // itself, which SaveInvoiceXml may later save.
                 if (notaFiscal.DataEmissao < new DateTime(2009, 12, 31))
                 {
@@ -194,7 +194,7 @@ namespace Gestor
 
                         // The second path nests the digits-only CNPJ, the model and the month
                         // folder under the response XML folder.
-                        aux = Path.Combine(AppInfo.pastaResponse, "XML", AppInfo.Configuracao.CNPJ_CPF.SomenteNumeros(), retornoEnvioNFePendente.Modelo, mensagem, notaFiscal.ChaveAcesso + "-nfe.xml");
+                        aux = Path.Combine(AppInfo.pastaResponse, "XML", AppInfo.Configuracao.Cnpj.SomenteNumeros(), retornoEnvioNFePendente.Modelo, mensagem, notaFiscal.ChaveAcesso + "-nfe.xml");
 
                         if (File.Exists(nomeArquivo))
                         {
