@@ -116,7 +116,7 @@ namespace Gestor
                 {
                     this.itemsGrid.BeginUpdate();
                     this.BuildPayments(planoPagamento, extra);
-                    budget.RecalcularOrcamento();
+                    budget.Recalcular();
 
                     session.Merge(budget);
                     ts.Commit();

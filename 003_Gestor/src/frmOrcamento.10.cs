@@ -72,7 +72,7 @@ namespace Gestor
                     try
                     {
                         Aguarde.Mostrar(this, StringTable.GetString(233514));
-                        notaFiscal = orcamento.GerarNFe(false, null);
+                        notaFiscal = orcamento.GerarNotaFiscal(false, null);
                         notaFiscal.VerificarSituacao(true, false, false);
                         Aguarde.Fechar(this);
                     }

@@ -46,7 +46,7 @@ namespace Gestor
         /// <summary>Os totais do orçamento atual recalculados e mostrados.</summary>
         private void AtualizarTotais()
         {
-            ((Orcamento)bsDados.Current).RecalcularOrcamento();
+            ((Orcamento)bsDados.Current).Recalcular();
             bsDados.ResetCurrentItem();
         }
 

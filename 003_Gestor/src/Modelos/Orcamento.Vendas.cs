@@ -25,6 +25,18 @@ namespace Gestor.Modelos
 
         public virtual int CondicaoPagamento { get; set; }
 
+        // GerarNFe (Orcamento.3.cs) e RecalcularOrcamento (Orcamento.5.cs) fazem isto em partes escritas contra outros
+        // modelos, que ficam fora do build: nada aqui as substitui.
+        public virtual NotaFiscal GerarNotaFiscal(bool alterarTipoOperacao, NotaFiscalSerie serie)
+        {
+            throw new NotSupportedException("Orcamento.GerarNotaFiscal");
+        }
+
+        public virtual void Recalcular()
+        {
+            throw new NotSupportedException("Orcamento.Recalcular");
+        }
+
         public virtual void AtualizarPrecos(Orcamento orcamento)
         {
             throw new NotSupportedException("Orcamento.AtualizarPrecos");
