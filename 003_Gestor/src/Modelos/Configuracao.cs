@@ -4038,6 +4038,11 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual string AmbienteCTe { get; set; }
 		public virtual string BibliotecaDFe { get; set; }
+
+		/// <summary>Formato das quantidades e valores decimais (casas de CasasDecimaisQuantidade).</summary>
+		public virtual string FormatoDecimal { get { return "n" + CasasDecimaisQuantidade; } }
+		/// <summary>Formato dos valores monetários (casas de CasasDecimaisValor).</summary>
+		public virtual string FormatoMonetario { get { return "n" + CasasDecimaisValor; } }
 		// Opções que as telas de venda (frmOrcamento, frmPesquisarMesasPedidos) leem e que o ConfiguracaoMap não grava.
 		public virtual TipoVendaEnum TipoVenda { get; set; }
 		public virtual bool TransformacaoRapida { get; set; }
