@@ -35,7 +35,7 @@ namespace Gestor
         private Sincronizacao VerificarSincronia(string estacao)
         {
             // Returns the stored high mark for one station key, or a new unsaved object with
-            // Ultimo = 0 when none exists.
+            // UltimoValor = 0 when none exists.
             Sincronizacao ultimaSincronia = null;
 
             // SetMaxResults(1) with UniqueResult returns one arbitrary row if a station has
@@ -45,7 +45,7 @@ namespace Gestor
                                   .UniqueResult<Sincronizacao>();
 
             // With no row for this station the mark starts at 0, so the first run selects every
-            // record with Codigo >= 0.
+            // record with Id >= 0.
             if (ultimaSincronia == null)
             {
                 Sincronizacao nova = new Sincronizacao();
@@ -82,7 +82,7 @@ namespace Gestor
 
             #region Seleciona os produtos a serem enviados
 
-            // Ge (>=) rather than Gt means the record whose Codigo equals the saved high mark is
+            // Ge (>=) rather than Gt means the record whose Id equals the saved high mark is
             // selected again on every run, so the last product sent is always resent and this
             // branch never returns 0 after a first successful send.
             produtos = HibernateSession.Current.CreateCriteria<Produto>().Add(
