@@ -162,7 +162,7 @@ namespace Gestor.Controllers.Servico
                     {
                         fatura.NumParcela = Count<ContratoFatura>(SQLQuery.Relatorio.Vazio,
                                                                         contrato,
-                                                                        null,
+                                                                        "id",
                                                                         trans) + 1;
                     }
 
