@@ -359,7 +359,7 @@ namespace Gestor
       return Query.QueryOver<Correntista>().Where(x => x.Funcionario && !x.Inativo).List();
     }
 
-    // O designer escrito não tem rótulos, abas nem controles por permissão: nada a ajustar.
+    // O designer escrito não tem rótulos nem abas: nada a ajustar.
     private void UpdateLabelsAndMask()
     {
     }
@@ -368,8 +368,10 @@ namespace Gestor
     {
     }
 
+    // Nada diz que permissões a tela carrega: recusa.
     private void LoadPermissions()
     {
+      throw new NotSupportedException("frmCorrentista.LoadPermissions");
     }
   }
 }
