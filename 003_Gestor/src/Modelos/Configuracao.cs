@@ -4048,6 +4048,7 @@ namespace Gestor.Modelos
 		public virtual bool TransformacaoRapida { get; set; }
 		public virtual bool ParcelarTodosItens { get; set; }
 		public virtual bool BloquearCliente { get; set; }
+		public virtual bool PainelBarraDeStatus { get; set; }
 		/// <summary>
 		/// Chave (appAuth) com que frmMobileSincronizacao se identifica no serviço de sincronização mobile; sem mapa.
 		/// </summary>

@@ -37,6 +37,17 @@ namespace Gestor.Modelos
             throw new NotSupportedException("Orcamento.Recalcular");
         }
 
+        // Nada diz o que se apaga ou fecha, nem com que efeitos no estoque e no financeiro (frmPesquisarMesasPedidos).
+        public virtual void ExcluirTodosOsItens()
+        {
+            throw new NotSupportedException("Orcamento.ExcluirTodosOsItens");
+        }
+
+        public virtual void Fechar(bool p1, bool p2, object p3, bool p4)
+        {
+            throw new NotSupportedException("Orcamento.Fechar");
+        }
+
         public virtual void AtualizarPrecos(Orcamento orcamento)
         {
             throw new NotSupportedException("Orcamento.AtualizarPrecos");

@@ -67,7 +67,7 @@ namespace Gestor.Pesquisas
 
                         // The search is rerun only after a successful commit, so the cards stop
                         // showing orders whose items were just removed.
-                        ImplementarPesquisa();
+                        Pesquisar();
                     }
                     catch (Exception ex)
                     {
@@ -79,12 +79,12 @@ namespace Gestor.Pesquisas
 
         private string GetModeTitle()
         {
-            if ((int)AppInfo.Configuracao.TipoParaPesquisa == IntConstants.GetIndex(257444))
+            if ((int)AppInfo.Configuracao.TipoControlePedido == IntConstants.GetIndex(257444))
             {
                 return StringTable.GetString(211234);
             }
 
-            if ((int)AppInfo.Configuracao.TipoParaPesquisa == IntConstants.GetIndex(257448))
+            if ((int)AppInfo.Configuracao.TipoControlePedido == IntConstants.GetIndex(257448))
             {
                 return StringTable.GetString(242623);
             }
@@ -115,9 +115,9 @@ namespace Gestor.Pesquisas
 
             LoadOrders();
 
-            tabPage.PageVisible = AppInfo.Configuracao.MostrarMesas;
+            tabPage.PageVisible = AppInfo.Configuracao.HabilitarControleMesa;
 
-            if (AppInfo.Configuracao.MostrarMesas)
+            if (AppInfo.Configuracao.HabilitarControleMesa)
             {
                 // The extra status choice is added only when tables are shown, matching the
                 // visibility of the table tab.
@@ -188,7 +188,7 @@ namespace Gestor.Pesquisas
 
         private void RefreshView()
         {
-            ImplementarPesquisa();
+            Pesquisar();
         }
 
         private void OnGridMouseDown(object sender, EventArgs e)
@@ -217,8 +217,8 @@ namespace Gestor.Pesquisas
                     // The search window is hidden while the order is open, and the list is
                     // searched again before the window is shown.
                     Hide();
-                    Program.ObterPrincipal().AbrirOrcamento(orcamento, IntConstants.GetIndex(257528) != 0);
-                    ImplementarPesquisa();
+                    new frmOrcamento().Show(orcamento, IntConstants.GetIndex(257528) != 0);
+                    Pesquisar();
                     Show();
                     detailTextEdit.Focus();
                 }
@@ -227,7 +227,7 @@ namespace Gestor.Pesquisas
 
         private void OnRefreshRequested(object sender, EventArgs e)
         {
-            ImplementarPesquisa();
+            Pesquisar();
         }
     }
 }

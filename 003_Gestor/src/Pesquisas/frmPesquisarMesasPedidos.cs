@@ -187,7 +187,7 @@ namespace Gestor.Pesquisas
                 // Only orders in the Pedido status can be sent; one line is added per order in any
                 // other status, so an empty message means every order is valid.
                 foreach (var orcamento in listaOrcamentos.Where(x => x.Status != StatusOrcamentoEnum.Pedido))
-                    mensagem += string.Format(StringTable.GetString(209847), orcamento.Codigo, orcamento.Status.ToString());
+                    mensagem += string.Format(StringTable.GetString(209847), orcamento.Id, orcamento.Status.ToString());
 
                 // The deliverer window opens only when no order failed validation; otherwise the
                 // collected lines are shown together and nothing is sent.
@@ -199,7 +199,7 @@ namespace Gestor.Pesquisas
                     // The search is reloaded only when the deliverer window returns OK, so
                     // cancelling it leaves the list as it was.
                     if (frmEntregador.ShowDialog() == DialogResult.OK)
-                        this.AtualizarPesquisa();
+                        this.Atualizar();
                 }
                 else
                     MessageBox.Show(mensagem, StringTable.GetString(209981), MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -256,7 +256,7 @@ namespace Gestor.Pesquisas
 
                 // The transaction is opened on a freshly created session before any order is
                 // closed, so every Fechar call below is saved by the single Commit, or none is.
-                var transacao = FabricaSessao.CriarSessao().BeginTransaction();
+                var transacao = Gestor.Sessao.FabricarSessao().BeginTransaction();
 
                 // Each order is closed with the same three flags, read from IntConstants; the null
                 // argument is passed unchanged for every order.
@@ -279,7 +279,7 @@ namespace Gestor.Pesquisas
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Information);
 
-                    this.AtualizarPesquisa();
+                    this.Atualizar();
                 }
                 catch (Exception ex) {
                     var result6 = MessageBox.Show(
