@@ -66,5 +66,11 @@ namespace Gestor
         {
             return Math.Round(valor, 2);
         }
+
+        /// <summary>Cópia do registro (ICloneable, como Modelo.Clonar), para não depender da instância de outra janela.</summary>
+        public static T Clonar<T>(T registro) where T : class
+        {
+            return (T)((ICloneable)registro).Clone();
+        }
     }
 }

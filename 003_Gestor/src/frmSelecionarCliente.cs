@@ -14,7 +14,7 @@ using Gestor.Padrao;
 
 namespace Gestor
 {
-    public class frmSelecionarCliente : DevExpress.XtraEditors.XtraForm
+    public partial class frmSelecionarCliente : DevExpress.XtraEditors.XtraForm
     {
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.SimpleButton btnCancelar;
@@ -74,17 +74,17 @@ namespace Gestor
                 selectPesquisaCorrentista.Add(Expression.Like(Propriedade.NomePropriedade<Correntista>(x => x.RazaoSocial), txtPesquisa.Text, MatchMode.Anywhere));
                 // Only dots are removed here, so dashes and slashes typed by the user must also
                 // appear in the stored value for this condition to match.
-                selectPesquisaCorrentista.Add(Expression.Like(Propriedade.NomePropriedade<Correntista>(x => x.InscricaoEStadual), txtPesquisa.Text.Replace(".", ""), MatchMode.Anywhere));
-                selectPesquisaCorrentista.Add(Expression.Like(Propriedade.NomePropriedade<Correntista>(x => x.CpfCnpj), txtPesquisa.Text.Replace(".", ""), MatchMode.Anywhere));
+                selectPesquisaCorrentista.Add(Expression.Like(Propriedade.NomePropriedade<Correntista>(x => x.RG_IE), txtPesquisa.Text.Replace(".", ""), MatchMode.Anywhere));
+                selectPesquisaCorrentista.Add(Expression.Like(Propriedade.NomePropriedade<Correntista>(x => x.CPF_CNPJ), txtPesquisa.Text.Replace(".", ""), MatchMode.Anywhere));
                 // Codigo is matched as text through raw SQL so a partial code can match anywhere
                 // in it. Dashes, dots and slashes are removed first, so a formatted document typed
                 // as "12.345-6/7" is searched as "%1234567%".
                 selectPesquisaCorrentista.Add(Expression.Sql("{alias}.Codigo LIKE ?", "%" + txtPesquisa.Text.Replace("-", "").Replace(".", "").Replace("/", "") + "%", NHibernateUtil.String));
 
-                var criteriaCorrentista = Util.obterNHSessao().CreateCriteria<Correntista>()
+                var criteriaCorrentista = Gestor.Sessao.RetornaSessao().CreateCriteria<Correntista>()
                     .Add(selectPesquisaCorrentista);
                 // Deactivated customers are never listed, whatever matches the search text.
-                criteriaCorrentista.Add(Expression.Eq(Propriedade.NomePropriedade<Correntista>(x => x.Desativado), false));
+                criteriaCorrentista.Add(Expression.Eq(Propriedade.NomePropriedade<Correntista>(x => x.Inativo), false));
 
                 //chama como fixo
                 if (!Validacao.IsNullOrEmpty(this.FiltroFixo))
@@ -100,10 +100,10 @@ namespace Gestor
             selectPesquisaMotorista = new Disjunction();
             selectPesquisaMotorista.Add(Expression.Like("NomeFantasia", txtPesquisa.Text, MatchMode.Anywhere));
             selectPesquisaMotorista.Add(Expression.Like(Propriedade.NomePropriedade<Motorista>(x => x.RG), txtPesquisa.Text.Replace(".", ""), MatchMode.Anywhere));
-            selectPesquisaMotorista.Add(Expression.Like(Propriedade.NomePropriedade<Motorista>(x => x.CpfCnpj), txtPesquisa.Text.Replace(".", ""), MatchMode.Anywhere));
+            selectPesquisaMotorista.Add(Expression.Like(Propriedade.NomePropriedade<Motorista>(x => x.CPF_CNPJ), txtPesquisa.Text.Replace(".", ""), MatchMode.Anywhere));
             selectPesquisaMotorista.Add(Expression.Sql("{alias}.Codigo LIKE ?", "%" + txtPesquisa.Text.Replace("-", "").Replace(".", "").Replace("/", "") + "%", NHibernateUtil.String));
 
-            var criteriaMotorista = Util.obterNHSessao().CreateCriteria<Motorista>()
+            var criteriaMotorista = Gestor.Sessao.RetornaSessao().CreateCriteria<Motorista>()
                 .Add(selectPesquisaMotorista);
 
             //chama como fixo
@@ -276,7 +276,7 @@ namespace Gestor
 
                 metodos.Visibilidade(frmMotoristaNovo, true);
 
-                metodos.MudaSituacaoControles(frmMotoristaNovo, Enums.SituacaoNavegadorEnum.Inserir);
+                metodos.MudaSituacaoControles(frmMotoristaNovo, Enums.SituacaoNavegadorEnum.Incluir);
 
                 if (Msg.Pergunta(Negocio.Idioma.Mensagens.ClienteSincronizadoPergunta, Negocio.Idioma.Mensagens.ClienteSincronizadoTitulo)
                     .Equals(System.Windows.Forms.DialogResult.Yes))

@@ -19,6 +19,11 @@ namespace Gestor
         {
             return MessageBox.Show(mensagem, titulo, botoes, icone);
         }
+
+        public static DialogResult Pergunta(string mensagem, string titulo)
+        {
+            return MessageBox.Show(mensagem, titulo, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
     }
 
     public static class BancoDados

@@ -22,5 +22,8 @@ namespace Gestor.Enums
         // nome usado por ViewModelPadrao (ViewModel/Core) ao editar
         , PREVIEW_EDICAO
 
+        // nome usado por frmSelecionarCliente ao abrir o cadastro de correntistas para pesquisa
+        , Pesquisar
+
     }
 }

@@ -1,0 +1,13 @@
+using System;
+
+namespace Gestor.Negocio.Idioma
+{
+    /// <summary>
+    /// Textos das mensagens que frmSelecionarCliente mostra; não estão no primeiro commit.
+    /// </summary>
+    public static class Mensagens
+    {
+        public static string ClienteSincronizadoPergunta { get { throw new NotSupportedException("Mensagens.ClienteSincronizadoPergunta"); } }
+        public static string ClienteSincronizadoTitulo { get { throw new NotSupportedException("Mensagens.ClienteSincronizadoTitulo"); } }
+    }
+}
