@@ -1,0 +1,17 @@
+using System;
+
+namespace Gestor.TelasRelatorios
+{
+    /// <summary>
+    /// Ações que frmGerarRelatorio pede sob o nome Verbos. AbrirFormRelatorios abre "a tela de impressão de
+    /// relatórios" (F1, btImprimirRelatorios); qual das telas de relatórios é (frmRelatorio, Views/Relatorios/frmRelatorio,
+    /// frmRelatorioLocal), o primeiro commit não diz.
+    /// </summary>
+    internal static class Verbos
+    {
+        public static void AbrirFormRelatorios(frmGerarRelatorio tela)
+        {
+            throw new NotSupportedException("Verbos.AbrirFormRelatorios");
+        }
+    }
+}
