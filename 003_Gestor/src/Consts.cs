@@ -60,5 +60,10 @@ namespace Gestor
 
             return result.ToArray();
         }
+
+        /// <summary>
+        /// Forma de devolução com que uma devolução nova começa: a primeira opção do enum.
+        /// </summary>
+        public const Enums.TipoFinanceiroDevolucaoOrcamentoEnum TipoFinanceiroDevolucaoOrcamentoEnumDefault = Enums.TipoFinanceiroDevolucaoOrcamentoEnum.GerarCredito;
     }
 }

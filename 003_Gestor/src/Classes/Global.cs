@@ -34,5 +34,8 @@ namespace Gestor
             public static int UltimaQuantidadeImpressao { get; set; }
             public static int DestinoImpressao { get; set; }
         }
+
+        /// <summary>Data de hoje (GarantiaItem conta o vencimento a partir dela quando não há garantia).</summary>
+        public static System.DateTime Hoje => System.DateTime.Today;
     }
 }

@@ -144,3 +144,12 @@ namespace Gestor.Modelos.Excecoes
         public static DominioExcecao Gerar(string mensagem) { return new DominioExcecao(mensagem); }
     }
 }
+
+namespace Gestor
+{
+    /// <summary>Data corrente sob o nome que Models/Estoque/Nota pede.</summary>
+    public static class Parametros
+    {
+        public static DateTime DataAtual() { return Datas.Agora(); }
+    }
+}

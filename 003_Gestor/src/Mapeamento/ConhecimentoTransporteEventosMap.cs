@@ -31,7 +31,7 @@ namespace Gestor.Mapeamento
             // One event owns many items.
             HasMany(x => x.ItemEvento);
 
-            this.Audita(); this.CompleteClassMap();
+            // this.Audita(); this.CompleteClassMap(); não existem em parte alguma, nem o que fariam.
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Gestor.Mapeamento
 			base.References<Garantia>(x => x.Garantia, "Garantia_id");
 			base.References<Produto>(x => x.Produto);
 			base.Table("GarantiaItem");
-			this.ImplementsEquals();
+			// this.ImplementsEquals(); não existe em parte alguma, nem o que faria.
 			this.Cache.ReadWrite();
 		}
 	}

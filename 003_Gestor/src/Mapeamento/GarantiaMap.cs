@@ -23,7 +23,7 @@ namespace Gestor.Mapeamento
 			// Garantia reference.
 			base.HasMany<GarantiaItem>(x => x.ItemGarantia).KeyColumn("Garantia_id");
 			base.Table("Garantia");
-			this.ImplementsEquals();
+			// this.ImplementsEquals(); não existe em parte alguma, nem o que faria.
 			this.Cache.ReadWrite();
 		}
 	}

@@ -17,10 +17,10 @@ namespace Gestor.Mapeamento
             Map(x => x.DataEmissao);
             // Each receipt points to one Orcamento through a foreign key column.
             References(x => x.Orcamento);
-            EventosMapeamento(this);
+            // EventosMapeamento(this); não existe em parte alguma, nem o que faria.
             // Called last, after every mapping and the events call, so it receives the fully built
             // map.
-            ValidadorMapeamento.Validar(this);
+            // ValidadorMapeamento.Validar(this); não existe em parte alguma, nem o que faria.
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Gestor.Mapeamento
             Map(x => x.DescontarIcmsBasePisCofins).Nullable();
             Map(x => x.InformarBeneficioFiscal).Nullable();
             // Runs after every column is mapped.
-            AplicarDadosPadroesDaEmpresaAtiva();
+            // AplicarDadosPadroesDaEmpresaAtiva(); não existe em parte alguma, nem o que faria.
         }
 
     }

@@ -18,9 +18,9 @@ namespace Gestor.Mapeamento
             // record and the renegotiation this document belongs to.
             References(x => x.Receber);
             References(x => x.ReparcelamentoRenegociacao);
-            EventosMapeamento(this);
+            // EventosMapeamento(this); não existe em parte alguma, nem o que faria.
             // Kept after EventosMapeamento and all mappings so it runs on the complete map.
-            ValidadorMapeamento.Validar(this);
+            // ValidadorMapeamento.Validar(this); não existe em parte alguma, nem o que faria.
         }
     }
 }

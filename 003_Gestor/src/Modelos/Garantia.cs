@@ -218,7 +218,7 @@ namespace Gestor.Modelos
                 mail = new MailMessage();
                 // MailAddress and To.Add throw FormatException on a malformed sender or recipient,
                 // before any connection is made.
-                mail.From = new MailAddress(contaEmail.EmailRemetente);
+                mail.From = new MailAddress(contaEmail.Usuario);
                 mail.To.Add(destinatario);
                 mail.Subject = StringTable.GetString(509701);
 
@@ -226,7 +226,7 @@ namespace Gestor.Modelos
                 // separator and a line break, then the generated body.
                 if (incorporarmensgem)
                 {
-                    mail.Body = string.Concat(contaEmail.MensagemPadraoEmailTextoPuro.ToString(), StringTable.GetString(133160), Environment.NewLine);
+                    mail.Body = string.Concat(contaEmail.ConteudoMensagem.ToString(), StringTable.GetString(133160), Environment.NewLine);
                     mail.Body = string.Concat(mail.Body, GerarBodyTextoPuro());
                 }
                 else
@@ -237,12 +237,12 @@ namespace Gestor.Modelos
                 // The body holds markup, so whether it renders as HTML depends on this flag.
                 mail.IsBodyHtml = IntConstants.GetIndex(274640) != 0;
 
-                var smpt = new SmtpClient(contaEmail.EnderecoServidorEmailSaidaSMTP, contaEmail.PortaServidorEmailSaidaSMTP);
+                var smpt = new SmtpClient(contaEmail.Servidor, contaEmail.Porta);
                 // Default credentials are set before explicit Credentials are assigned, so the
                 // sender address and password are what the server receives.
                 smpt.UseDefaultCredentials = IntConstants.GetIndex(274644) != 0;
-                smpt.Credentials = new System.Net.NetworkCredential(contaEmail.EmailRemetente, contaEmail.SenhaEmailRemetente);
-                smpt.EnableSsl = contaEmail.HabilitarSSL;
+                smpt.Credentials = new System.Net.NetworkCredential(contaEmail.Usuario, contaEmail.Senha);
+                smpt.EnableSsl = contaEmail.ExigirSSL;
 
                 // Send is synchronous and blocks until the SMTP server accepts or refuses the
                 // message.
@@ -277,10 +277,10 @@ namespace Gestor.Modelos
                 strBody = string.Concat(strBody, StringTable.GetString(509783));
                 strBody = string.Concat(strBody, StringTable.GetString(509800));
                 strBody = string.Concat(strBody, StringTable.GetString(509821));
-                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510053), AppInfo.Configuracao.NomeLocalTrabalho));
-                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510130), AppInfo.Configuracao.EnderecoLocalTrabalho));
-                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510221), AppInfo.Configuracao.EnderecoLocalTrabalhoNumero, AppInfo.Configuracao.EnderecoLocalTrabalhoBairro, AppInfo.Configuracao.EnderecoLocalTrabalhoComplemento));
-                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510320), AppInfo.Configuracao.EnderecoLocalTrabalhoCidade, AppInfo.Configuracao.EnderecoLocalTrabalhoEstado));
+                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510053), AppInfo.Configuracao.NomeFantasia));
+                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510130), AppInfo.Configuracao.Logradouro));
+                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510221), AppInfo.Configuracao.Numero, AppInfo.Configuracao.Bairro, AppInfo.Configuracao.Complemento));
+                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510320), AppInfo.Configuracao.Cidade, AppInfo.Configuracao.UF));
                 strBody = string.Concat(strBody, StringTable.GetString(510413));
                 strBody = string.Concat(strBody, StringTable.GetString(510434));
                 strBody = string.Concat(strBody, StringTable.GetString(510525));
@@ -289,13 +289,13 @@ namespace Gestor.Modelos
                 // warranty without a customer still yields a complete body.
                 strBody = string.Concat(strBody, string.Format(StringTable.GetString(510544), this.Cliente != null ? this.Cliente.NomeFantasia : string.Empty));
 
-                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510625), this.Cliente == null ? string.Empty : string.Concat(this.Cliente.Nome, StringTable.GetString(491960), this.Cliente.CPF)));
-                // The main address may be null even when the customer exists; only the street is
-                // then left empty and the first phone is still written.
-                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510708), this.Cliente == null ? string.Empty : string.Concat(this.Cliente.EnderecoPrincipal == null ? string.Empty : this.Cliente.EnderecoPrincipal.Logradouro, StringTable.GetString(133160), this.Cliente.Fone1)));
+                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510625), this.Cliente == null ? string.Empty : string.Concat(this.Cliente.Nome, StringTable.GetString(491960), this.Cliente.CPF_CNPJ)));
+                // The street may be empty even when the customer exists; the first phone is still
+                // written.
+                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510708), this.Cliente == null ? string.Empty : string.Concat(this.Cliente.Logradouro, StringTable.GetString(133160), this.Cliente.Telefone)));
 
                 strBody = string.Concat(strBody, string.Format(StringTable.GetString(510793), this.Cliente != null ? this.Cliente.Email : string.Empty));
-                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510876), this.Cliente != null ? this.Cliente.Fone2 : string.Empty));
+                strBody = string.Concat(strBody, string.Format(StringTable.GetString(510876), this.Cliente != null ? this.Cliente.Celular : string.Empty));
                 strBody = string.Concat(strBody, StringTable.GetString(510413));
                 strBody = string.Concat(strBody, StringTable.GetString(510951));
                 // First pass over the items writes one row per item from its Item value;
@@ -307,7 +307,7 @@ namespace Gestor.Modelos
                     {
                         itemDemanda = enumerator.Current;
                         strBody = string.Concat(strBody, StringTable.GetString(510525));
-                        strBody = string.Concat(strBody, string.Format(StringTable.GetString(511022), Convert.ToString(itemDemanda.Item)));
+                        strBody = string.Concat(strBody, string.Format(StringTable.GetString(511022), Convert.ToString(itemDemanda.Produto)));
                         strBody = string.Concat(strBody, StringTable.GetString(510413));
                     }
                 }
@@ -333,7 +333,7 @@ namespace Gestor.Modelos
                     {
                         // Two sequences in the description are replaced with the same text before
                         // it is inserted into the body.
-                        strItensGarantia = enumerator.Current.Descricao.Replace(StringTable.GetString(338059), StringTable.GetString(511219));
+                        strItensGarantia = enumerator.Current.Termo.Replace(StringTable.GetString(338059), StringTable.GetString(511219));
                         strItensGarantia = strItensGarantia.Replace(StringTable.GetString(511228), StringTable.GetString(511219));
                         strBody = string.Concat(strBody, StringTable.GetString(511096));
                         strBody = string.Concat(strBody, string.Format(StringTable.GetString(511231), strItensGarantia));

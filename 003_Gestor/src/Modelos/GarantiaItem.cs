@@ -47,10 +47,10 @@ namespace Gestor.Modelos
             {
                 // With no Garantia attached the count starts from today, so the date moves each
                 // day until one is set. Example: date 10/03 and 90 days give 08/06.
-                var data = Garantia != null ? Garantia.Data : Global.Hoje;
+                var data = Garantia != null ? Garantia.DataEmissao : Global.Hoje;
                 var dias = QtdeDias;
 
-                return data.AddDays(Numero.ParaInt(dias.ToString()));
+                return data.AddDays(dias.ToString().ToInt());
             }
         }
     }

@@ -57,7 +57,7 @@ namespace Gestor.Modelos
         /// </summary>
         public static ManifestacaoDFePesquisa CarregarUltimaPesquisa()
         {
-            var command = (Conexao.Conectar().Connection as MySqlConnection).CreateCommand();
+            var command = (Conexao.ObterAberta().Connection as MySqlConnection).CreateCommand();
 
             try
             {
@@ -92,7 +92,7 @@ namespace Gestor.Modelos
         /// </summary>
         public static void SalvarUltimaPesquisa(DateTime dataPesquisa, string ultimoNSU, int qtdRegistros)
         {
-            var command = (Conexao.Conectar().Connection as MySqlConnection).CreateCommand();
+            var command = (Conexao.ObterAberta().Connection as MySqlConnection).CreateCommand();
 
             try
             {

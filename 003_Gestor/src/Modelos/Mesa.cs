@@ -18,7 +18,7 @@ namespace Gestor.Modelos
 
         public Mesa()
         {
-            base.Ativo = true;
+            this.Ativo = true;
             // Only the date is kept here; the time of day lives in HoraAbertura as text, and the
             // two are joined again when elapsed time is computed.
             this._dataAbertura = System.DateTime.Now.Date;
@@ -56,6 +56,8 @@ namespace Gestor.Modelos
         }
         public virtual decimal ValorTotal { get { return this._valorTotal; } set { this._valorTotal = value; } }
         public virtual Gestor.Enums.StatusMesaEnum Status { get { return this._status; } set { this._status = value; } }
+        /// <summary>Mesa em uso (Modelo não o tem; o mapa não o grava).</summary>
+        public virtual bool Ativo { get; set; }
 
         /// <summary>
         /// Numbers are matched as three-digit text, so table 7 is looked up as "007".

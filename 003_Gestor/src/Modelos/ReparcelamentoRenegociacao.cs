@@ -353,7 +353,7 @@ namespace Gestor.Modelos
         /// ValorAcrescimo. The percentages are not applied here, so the amount fields must already
         /// hold any discount or surcharge. For example, documents of 100 and 50 with a discount of
         /// 15 and a surcharge of 5 give a gross of 150 and a net of 140. With no documents both
-        /// totals become 0; a document with a null Documento throws.
+        /// totals become 0; a document with a null Receber throws.
         /// </summary>
         public virtual void RecalcularValores()
         {
@@ -361,8 +361,8 @@ namespace Gestor.Modelos
             // reset to zero.
             if (Documentos != null)
             {
-                ValorBruto = Documentos.Sum(documento => documento.Documento.Valor);
-                ValorLiquido = Documentos.Sum(documento => documento.Documento.Valor) - ValorDesconto + ValorAcrescimo;
+                ValorBruto = Documentos.Sum(documento => documento.Receber.Valor);
+                ValorLiquido = Documentos.Sum(documento => documento.Receber.Valor) - ValorDesconto + ValorAcrescimo;
             }
         }
     }

@@ -125,5 +125,6 @@ namespace Gestor.Models.Core
         // Nomes com que o ViewModelPadrao abre e fecha a edição do registro.
         public void BeginEdit() => BeginTrack();
         public void EndEdit() => EndTrack();
+        internal void GravarValorPropriedade([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
     }
 }

@@ -12,9 +12,7 @@ namespace Gestor.Models.Fiscal
 
         public RetornoEnvioNotaFiscalPendente()
         {
-            // Every instance is registered with the logger on construction, so creating many of
-            // these in a loop also produces that many log registrations.
-            Logging.RegistrarStart(this, "SQL.Gestor.s.Models.Fiscal.RetornoEnvioNotaFiscalPendente");
+            // Logging.RegistrarStart(this, "SQL.Gestor.s.Models.Fiscal.RetornoEnvioNotaFiscalPendente"); não existe em parte alguma, nem o que faria.
         }
 
         public string Numero { get; set; }

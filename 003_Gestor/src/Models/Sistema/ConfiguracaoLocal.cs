@@ -37,7 +37,7 @@ namespace Gestor.Models.Sistema
         /// Derived from the brand text, not stored separately, so changing BalancaMarca alone
         /// switches scale integration on or off.
         /// </summary>
-        public bool BalancaIntegrada => Util.StringToBool(this.BalancaMarca);
+        public bool BalancaIntegrada => this.BalancaMarca.ToBool();
 
         [ChaveINI("balanca.marca")]
         public string BalancaMarca
@@ -133,10 +133,10 @@ namespace Gestor.Models.Sistema
         /// Index form of TipoMenu for index-based editors. Reading and writing both go through the
         /// same Util mapping, so an index set here reads back unchanged.
         /// </summary>
-        public int TipoMenuIndex { get => Gestor.Atributos.Util.GetEnumIndex<AccordionControlDisplayMode>(this.TipoMenu); set => this.TipoMenu = Gestor.Atributos.Util.GetEnum<AccordionControlDisplayMode>(value); }
+        public int TipoMenuIndex { get => Gestor.Util.GetEnumIndex<AccordionControlDisplayMode>(this.TipoMenu); set => this.TipoMenu = Gestor.Util.GetEnum<AccordionControlDisplayMode>(value); }
         /// <summary>
         /// Same index mapping as TipoMenuIndex, applied to SituacaoMenu.
         /// </summary>
-        public int SituacaoMenuIndex { get => Gestor.Atributos.Util.GetEnumIndex<AccordionControlState>(this.SituacaoMenu); set => this.SituacaoMenu = Gestor.Atributos.Util.GetEnum<AccordionControlState>(value); }
+        public int SituacaoMenuIndex { get => Gestor.Util.GetEnumIndex<AccordionControlState>(this.SituacaoMenu); set => this.SituacaoMenu = Gestor.Util.GetEnum<AccordionControlState>(value); }
     }
 }

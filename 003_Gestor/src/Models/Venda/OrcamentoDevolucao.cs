@@ -18,7 +18,7 @@ namespace Gestor.Models.Venda
         {
             // Set through the property setter, so a newly built record has already called
             // AlterarRegistro for FormaDevolucao.
-            FormaDevolucao = Conts.TipoFinanceiroDevolucaoOrcamentoEnumDefault;
+            FormaDevolucao = Consts.TipoFinanceiroDevolucaoOrcamentoEnumDefault;
         }
         private DateTime _Data;
         [Column("data")]
