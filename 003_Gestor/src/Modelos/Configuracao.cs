@@ -4038,5 +4038,19 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual string AmbienteCTe { get; set; }
 		public virtual string BibliotecaDFe { get; set; }
+
+		/// <summary>Formato das quantidades e valores decimais (casas de CasasDecimaisQuantidade).</summary>
+		public virtual string FormatoDecimal { get { return "n" + CasasDecimaisQuantidade; } }
+		/// <summary>Formato dos valores monetários (casas de CasasDecimaisValor).</summary>
+		public virtual string FormatoMonetario { get { return "n" + CasasDecimaisValor; } }
+		// Opções que as telas de venda (frmOrcamento, frmPesquisarMesasPedidos) leem e que o ConfiguracaoMap não grava.
+		public virtual TipoVendaEnum TipoVenda { get; set; }
+		public virtual bool TransformacaoRapida { get; set; }
+		public virtual bool ParcelarTodosItens { get; set; }
+		public virtual bool BloquearCliente { get; set; }
+		/// <summary>
+		/// Chave (appAuth) com que frmMobileSincronizacao se identifica no serviço de sincronização mobile; sem mapa.
+		/// </summary>
+		public virtual string GuidAutenticacao { get; set; }
 	}
 }
