@@ -56,3 +56,18 @@ namespace Gestor.Helpers
         public static bool ConverterValor(string texto, out decimal valor) { return texto.ConvertStringNumericaInDecimal(out valor); }
     }
 }
+
+namespace Gestor
+{
+    /// <summary>
+    /// Valores lidos de um MySqlDataReader (ManifestacaoDFe): um DBNull dá o padrão do tipo.
+    /// </summary>
+    public static class ConverterValor
+    {
+        public static int ParaInt(object valor) { return valor.ToInt(); }
+        public static string ParaString(object valor) { return valor == null || valor is System.DBNull ? null : valor.ToString(); }
+        public static System.DateTime ParaDatetime(object valor) { return valor == null || valor is System.DBNull ? default(System.DateTime) : System.Convert.ToDateTime(valor); }
+        public static decimal ParaDecimal(object valor) { return valor == null || valor is System.DBNull ? 0 : System.Convert.ToDecimal(valor); }
+        public static bool ParaBool(object valor) { return valor != null && !(valor is System.DBNull) && System.Convert.ToBoolean(valor); }
+    }
+}

@@ -140,7 +140,7 @@ namespace Gestor.Modelos
             // midnight of that day, so events on the same day cannot be ordered by this value.
             DateTime dEvento = DateTime.Now;
 
-            cmm = Principal.mySQLConnect().CreateCommand();
+            cmm = Conexao.RetornarInstancia().CreateCommand();
             try
             {
                 cmm.CommandText = "call registrar_evento_manifestacao(?chave_acesso, ?is, ?mz, ?nc, ?xml, ?ng)";
@@ -180,7 +180,7 @@ namespace Gestor.Modelos
             // already shows the new XML and DonwloadEfetuado reads "Sim" while the row does not.
             this.XML = xml;
 
-            cmm = Principal.mySQLConnect().CreateCommand();
+            cmm = Conexao.RetornarInstancia().CreateCommand();
             try
             {
                 cmm.CommandText = "call atualizar_xml_manifestacaodfe(?xml, ?id)";
@@ -213,7 +213,7 @@ namespace Gestor.Modelos
             // call fails.
             this.SituacaoNFe = novoStatus;
 
-            cmm = Principal.mySQLConnect().CreateCommand();
+            cmm = Conexao.RetornarInstancia().CreateCommand();
             try
             {
                 cmm.CommandText = "call atualizar_manifestacaodfe_status(?jk, ?id)";
@@ -278,7 +278,7 @@ namespace Gestor.Modelos
             ManifestacaoDFe criterio = null;
             try
             {
-                getCommand = Principal.mySQLConnect().CreateCommand();
+                getCommand = Conexao.RetornarInstancia().CreateCommand();
                 getCommand.CommandText =
                     "select * from manifestacaodfe " +
                     "where chave_acesso = ?chave limit 1";
@@ -322,7 +322,7 @@ namespace Gestor.Modelos
             MySqlCommand cmm = null;
             try
             {
-                cmm = Principal.mySQLConnect().CreateCommand();
+                cmm = Conexao.RetornarInstancia().CreateCommand();
                 try
                 {
                     // This check and the later one at the end both depend on Id not changing
