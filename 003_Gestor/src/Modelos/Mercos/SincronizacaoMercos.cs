@@ -79,27 +79,27 @@ namespace Gestor.Modelos.Mercos {
             // exception is wrapped like any API error.
             try {
                 // Obter todos os produtos
-                var produtos = await controller.GetProdutos(ultimoProduto?.DataAlteracao);
+                var produtos = await controller.GetAllProdutos(ultimoProduto?.UltimaAlteracao);
                 SyncProdutos = produtos;
 
                 // Obter todas as formas de pagamento
-                var formasPag = await controller.GetFormasPag(ultimaFormaPagamento?.DataAlteracao);
+                var formasPag = await controller.GetAllFormasPagamento(ultimaFormaPagamento?.UltimaAlteracao);
                 SyncFormasPagamento = formasPag;
 
                 // Obter todas as condições de pagamento
-                var condicoesPag = await controller.GetCondicoesPag(ultimaCondicaoPagamento?.DataAlteracao);
+                var condicoesPag = await controller.GetAllCondicoesPagamento(ultimaCondicaoPagamento?.UltimaAlteracao);
                 SyncCondicoesPagamento = condicoesPag;
 
                 // Obter todos os pedidos
-                var pedidos = await controller.GetPedidos(ultimoPedido?.DataAlteracao);
+                var pedidos = await controller.GetAllPedidos(ultimoPedido?.UltimaAlteracao);
                 SyncPedidos = pedidos;
 
                 // Obter todos os clientes
-                var clientes = await controller.GetClientes(ultimoCliente?.DataAlteracao);
+                var clientes = await controller.GetAllClientes(ultimoCliente?.UltimaAlteracao);
                 SyncClientes = clientes;
 
                 // Obter todos os vendedores
-                var vendedor = await controller.GetVendedores(ultimoVendedor?.DataAlteracao);
+                var vendedor = await controller.GetAllVendedores(ultimoVendedor?.UltimaAlteracao);
                 SyncVendedores = vendedor;
             } catch (Exception ex) {
                 // Any failure, including one from the controller, surfaces as this single
