@@ -4048,9 +4048,13 @@ namespace Gestor.Modelos
 		public virtual bool TransformacaoRapida { get; set; }
 		public virtual bool ParcelarTodosItens { get; set; }
 		public virtual bool BloquearCliente { get; set; }
+		public virtual bool PainelBarraDeStatus { get; set; }
 		/// <summary>
 		/// Chave (appAuth) com que frmMobileSincronizacao se identifica no serviço de sincronização mobile; sem mapa.
 		/// </summary>
 		public virtual string GuidAutenticacao { get; set; }
+
+		// Forma de emissão que o frmGerenciamentoXML põe na nota que não tem uma (não mapeada).
+		public virtual string formaDeEmissao { get; set; }
 	}
 }

@@ -25,6 +25,29 @@ namespace Gestor.Modelos
 
         public virtual int CondicaoPagamento { get; set; }
 
+        // GerarNFe (Orcamento.3.cs) e RecalcularOrcamento (Orcamento.5.cs) fazem isto em partes escritas contra outros
+        // modelos, que ficam fora do build: nada aqui as substitui.
+        public virtual NotaFiscal GerarNotaFiscal(bool alterarTipoOperacao, NotaFiscalSerie serie)
+        {
+            throw new NotSupportedException("Orcamento.GerarNotaFiscal");
+        }
+
+        public virtual void Recalcular()
+        {
+            throw new NotSupportedException("Orcamento.Recalcular");
+        }
+
+        // Nada diz o que se apaga ou fecha, nem com que efeitos no estoque e no financeiro (frmPesquisarMesasPedidos).
+        public virtual void ExcluirTodosOsItens()
+        {
+            throw new NotSupportedException("Orcamento.ExcluirTodosOsItens");
+        }
+
+        public virtual void Fechar(bool p1, bool p2, object p3, bool p4)
+        {
+            throw new NotSupportedException("Orcamento.Fechar");
+        }
+
         public virtual void AtualizarPrecos(Orcamento orcamento)
         {
             throw new NotSupportedException("Orcamento.AtualizarPrecos");
