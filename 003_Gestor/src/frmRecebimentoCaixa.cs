@@ -211,7 +211,7 @@ namespace Gestor
 						throw new ApplicationException("Não é possível estornar a operação porque a mesma não está quitada.");
 					}
 
-					NotaFiscal novaNota = orcamento.GerarNFe(true, null);
+					NotaFiscal novaNota = NotaFiscalGateway.GerarNotaFiscal(orcamento, true, null);
 					novaNota.VerificarSituacao(true, false, false);
 					Instancia.AbrirTela<frmNotaFiscal>(novaNota, true, false);
 				}

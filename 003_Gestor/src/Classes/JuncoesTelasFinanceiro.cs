@@ -50,6 +50,14 @@ namespace Gestor
 
         public static void Estornar(Modelos.Orcamento orcamento, bool usarTransacao) { throw new NotSupportedException("OrcamentoGateway.Estornar"); }
     }
+
+    /// <summary>
+    /// A nota da venda seria a de Orcamento.GerarNFe, mas Orcamento.3.cs, que a tem, foi escrito contra outro modelo de nota.
+    /// </summary>
+    public static class NotaFiscalGateway
+    {
+        public static Modelos.NotaFiscal GerarNotaFiscal(Modelos.Orcamento orcamento, bool alterarTipoOperacao, Modelos.NotaFiscalSerie serie) { throw new NotSupportedException("NotaFiscalGateway.GerarNotaFiscal"); }
+    }
 }
 
 namespace Gestor
