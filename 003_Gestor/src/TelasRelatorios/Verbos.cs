@@ -9,7 +9,7 @@ namespace Gestor.TelasRelatorios
     /// </summary>
     internal static class Verbos
     {
-        public static void AbrirFormRelatorios(frmGerarRelatorio tela)
+        public static void AbrirFormRelatorios(System.Windows.Forms.Form tela)
         {
             throw new NotSupportedException("Verbos.AbrirFormRelatorios");
         }
