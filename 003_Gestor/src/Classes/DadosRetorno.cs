@@ -44,7 +44,7 @@ namespace Gestor.Classes
                         return nomeCliente;
 
                     // Obtém o RECEBER e retorna o nome do cliente
-                    var receber = DadosRetornoB.ObterRecebimentoPeloNossoNumero(this);
+                    var receber = SessionFactory.GetSession().QueryOver<Receber>().Where(r => r.NossoNumero == NossoNumero).Take(1).SingleOrDefault();
 
                     // No receivable matches this entry's NossoNumero, so the getter yields null
                     // rather than the empty string the field starts with; callers must handle
@@ -54,7 +54,7 @@ namespace Gestor.Classes
 
                     // A failure inside either lookup is logged with this entry and rethrown, so a
                     // grid reading this column sees the exception.
-                    return ReceberB.ObterNomeCliente(receber);
+                    return receber.NomeCliente;
                 }
                 catch (Exception x)
                 {
@@ -459,5 +459,14 @@ namespace Gestor.Classes
         }
 
         #endregion Propriedades
+
+        /// <summary>
+        /// Imagens da situação para o grid (em branco: as do produto não estão no repositório).
+        /// </summary>
+        private static class Imagens
+        {
+            internal static readonly Image Pagamento = new Bitmap(16, 16);
+            internal static readonly Image Desconto = new Bitmap(16, 16);
+        }
     }
 }

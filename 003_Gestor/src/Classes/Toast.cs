@@ -10,15 +10,15 @@ namespace Gestor.Classes
     {
         /// <summary>
         /// With no control or form given, the main window's alert control and the main window
-        /// itself are used, so FormPrincipal.Principal() must already exist.
+        /// itself are used, so Program.ObterPrincipal() must already exist.
         /// </summary>
         public static void Confirm(string msg, AlertControl alertControl = null, Form form = null)
         {
             if (alertControl == null)
-                alertControl = FormPrincipal.Principal().AlertControl;
+                alertControl = Program.ObterPrincipal().AlertControl;
 
             if (form == null)
-                form = FormPrincipal.Principal();
+                form = Program.ObterPrincipal();
 
             // Create alert with simple text.
             AlertInfo info = new AlertInfo("", msg, true);

@@ -211,5 +211,10 @@ namespace Gestor.Menus
                 throw;
             }
         }
+
+        /// <summary>
+        /// Texto do menu do atalho (o da janela fica em Descricao).
+        /// </summary>
+        public string TextoMenu { get; set; }
     }
 }

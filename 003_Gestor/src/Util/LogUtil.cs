@@ -25,7 +25,7 @@ namespace Gestor.Ferramentas
                 log.Observacao                 = observacao;
                 // The responsible user is stored as code and name joined by a dash, e.g. code 12
                 // and name Ana give "12-Ana".
-                log.Usuario                    = AppInfo.Funcionario.Codigo + "-" + AppInfo.Funcionario.Nome;
+                log.Usuario                    = AppInfo.Funcionario.Id + "-" + AppInfo.Funcionario.Nome;
                 log.DataHora                   = System.DateTime.Now;
                 trans                          = Sessoes.DaoBase.BeginTransaction(IsolationLevel.Serializable);
 

@@ -19,11 +19,11 @@ namespace Gestor.Ferramentas
             {
                 ItemMenuFavorito objItemMenu = new ItemMenuFavorito();
                 objItemMenu.Codigo = codigo;
-                objItemMenu.TextoTela = textoTela;
-                objItemMenu.Pesquisa = pesquisa;
-                objItemMenu.Tela = tela;
+                objItemMenu.Descricao = textoTela;
+                objItemMenu.FormPesquisa = pesquisa;
+                objItemMenu.FormCadastro = tela;
                 objItemMenu.TextoMenu = textoMenu;
-                objItemMenu.LocalTela = localTela;
+                objItemMenu.NomeTabela = localTela;
                 return objItemMenu;
             }
             catch (Exception ex)

@@ -323,8 +323,8 @@ namespace Gestor.Ferramentas
                                 // All of the invoice's items are grouped with one shared key
                                 // selector, and one summary record is built per group. Two items
                                 // that produce the same key are folded into a single summary.
-                                registrosC190 = AppServices.SingletonHolder09819.Call(nota)
-                                    .GroupBy(DelegateCache.Handlers.SelectC190GroupKey)
+                                registrosC190 = ((IEnumerable<NotaFiscalItem>)AppServices.SingletonHolder09819.Call(nota))
+                                    .GroupBy<NotaFiscalItem, Tuple<string, string, decimal>>(DelegateCache.Handlers.SelectC190GroupKey)
                                     .Select(DelegateCache.Handlers.CreateRegistroC190)
                                     .ToList();
                                 // The summaries are added to the record's own collection through

@@ -110,5 +110,13 @@ namespace Gestor.Ferramentas
 
             return resultado;
         }
+
+        /// <summary>
+        /// Nada diz qual serviço reiniciar (nenhum nome chega aqui).
+        /// </summary>
+        private static bool ReiniciarServico()
+        {
+            throw new NotSupportedException("ServicoUtil.ReiniciarServico");
+        }
     }
 }

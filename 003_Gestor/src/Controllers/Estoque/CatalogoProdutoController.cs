@@ -15,8 +15,8 @@ namespace Gestor.Controllers.Estoque
         {
             // The EAN is appended unencoded to the query string, so a value containing & or #
             // changes the request.
-            var url = ConfigurationManager.Link_ConsultaEAN;
-            url = $"{url}?cnpjusuario={Plataforma.Autenticacao.UsuarioLogado.Usuario.CnpjSemFormatacao}&ean={ean}";
+            var url = Funcoes.LerSetting("Link_ConsultaEAN");
+            url = $"{url}?cnpjusuario={AppInfo.Configuracao.CNPJ_CPF.SomenteNumeros()}&ean={ean}";
 
             var client = new RestClient(url);
             var request = new RestRequest(Method.GET);

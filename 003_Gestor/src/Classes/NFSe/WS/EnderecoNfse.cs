@@ -32,7 +32,7 @@ namespace Gestor.Classes.NFSe.WS
                 {
                     // The state is appended only when the municipality code resolves; an unknown
                     // code omits both city and Uf. Complemento and Cep are never included.
-                    var municipio = Cidade.GetCidadeByCodigoBrasil(CodigoMunicipio);
+                    var municipio = new Controllers.Cadastros.CidadeController().BuscarPorIBGE(long.Parse(CodigoMunicipio));
 
                     if (municipio != null)
                         endereco.Append($", {municipio.Nome} - {Uf}");

@@ -194,7 +194,7 @@ namespace Gestor.Classes.NFSe.WS {
 
 					// The municipality code is stored as a string but looked up as an int, so
 					// leading zeros are dropped before the lookup.
-					Models.Cadastros.Cidade cidade = this.cidadeController.GetCidadeByCodigo(int.Parse(this.CodigoMunicipio));
+					Models.Cadastros.Cidade cidade = this.cidadeController.BuscarPorIBGE(int.Parse(this.CodigoMunicipio));
 					if (cidade != null)
 						nomeCidade = cidade.Nome;
 				}
@@ -219,7 +219,7 @@ namespace Gestor.Classes.NFSe.WS {
 					// ItemListaServico alone.
 					Models.Servico.TipoServico servidoMunicipal = this.cidadeController.Get<Models.Servico.TipoServico>("CodigoServico", this);
 					if (servidoMunicipal != null)
-						itemListaServico = servidoMunicipal.Codigo + " - " + servidoMunicipal.Servico;
+						itemListaServico = servidoMunicipal.CodigoServico + " - " + servidoMunicipal.Descricao;
 				}
 
 				return itemListaServico;
