@@ -62,16 +62,16 @@ namespace Gestor.Ferramentas
                 manualGetMDFeParsed.Numero = node3[StringTable.GetString(374487)].InnerText;
                 // The whole document, as re-serialized by XmlDocument, is stored on the record
                 // alongside the parsed fields.
-                manualGetMDFeParsed.arquivo = document.OuterXml;
+                manualGetMDFeParsed.Xml = document.OuterXml;
 
-                manualGetMDFeParsed.chave = node.Attributes["Id"].InnerText.Substring(IntConstants.GetIndex(234856), IntConstants.GetIndex(234860));
-                manualGetMDFeParsed.ProtocoloAutorizacao = GetElementText(node2["infProt"]["nProt"]);
+                manualGetMDFeParsed.ChaveAcesso = node.Attributes["Id"].InnerText.Substring(IntConstants.GetIndex(234856), IntConstants.GetIndex(234860));
+                manualGetMDFeParsed.Protocolo = GetElementText(node2["infProt"]["nProt"]);
                 time = Convert.ToDateTime(GetElementText(node2["infProt"]["dhRecbto"]));
                 // The authorization timestamp is converted to local time before storing, so it is
                 // not kept in the offset or zone given in the XML.
-                manualGetMDFeParsed.DataHoraAutorizacao = time.ToLocalTime();
-                manualGetMDFeParsed.DataHoraEmissao = Convert.ToDateTime(node3["dhEmi"].InnerText.Replace(StringTable.GetString(367806), StringTable.GetString(133160)).Substring(IntConstants.GetIndex(234864), IntConstants.GetIndex(234868)));
-                time = manualGetMDFeParsed.DataHoraEmissao;
+                manualGetMDFeParsed.ProtocoloDataHora = time.ToLocalTime().ToString();
+                time = Convert.ToDateTime(node3["dhEmi"].InnerText.Replace(StringTable.GetString(367806), StringTable.GetString(133160)).Substring(IntConstants.GetIndex(234864), IntConstants.GetIndex(234868)));
+                manualGetMDFeParsed.HoraEmissao = time.ToString(StringTable.GetString(506184));
                 // Keeps only the calendar date of the issue time, with the time of day set to
                 // midnight.
                 manualGetMDFeParsed.DataEmissao = time.Date;

@@ -1,5 +1,4 @@
 using Gestor.Classes;
-using Gestor.Ferramentas.Entities.Excecoes;
 using NFe.Classes.Servicos.Tipos;
 using System;
 using System.Security.Cryptography.X509Certificates;
@@ -49,9 +48,9 @@ namespace Gestor.Ferramentas
                 ide["cNF"].InnerText = novaChaveAcessoXML;
                 ide["cDV"].InnerText = novaChaveAcesso.Substring(43, 1);
                 ide["tpEmis"].InnerText = novaChaveAcesso.Substring(34, 1);
-                // The environment comes from configuration, not from the key. Any value other than
-                // "Produção" yields "2".
-                ide["tpAmb"].InnerText = AppInfo.Configuracao.Ambiente == "Produção" ? "1" : "2";
+                // The environment comes from configuration (NFE_Ambiente), not from the key: "2"
+                // yields "2" (homologação), any other value "1", as NFeUtil.Eventos reads it.
+                ide["tpAmb"].InnerText = AppInfo.Configuracao.NFE_Ambiente == "2" ? "2" : "1";
 
                 emit = infNFe["emit"];
                 if (emit != null)
@@ -129,7 +128,7 @@ namespace Gestor.Ferramentas
                 // The cargo value is optional and stays at its default when absent. Parsing uses
                 // the current culture.
                 if (vCarga != null)
-                    XMLNFe.ValorProdutos = Convert.ToDecimal(vCarga.InnerText);
+                    XMLNFe.vCarga = Convert.ToDecimal(vCarga.InnerText);
 
                 XMLNFe.Numero = ide["nCT"].InnerText;
 
@@ -142,7 +141,7 @@ namespace Gestor.Ferramentas
                 XMLNFe.DataEmissao = Convert.ToDateTime(ide["dhEmi"].InnerText.Replace("T", " ").Substring(0, 19));
 
                 data = XMLNFe.DataEmissao;
-                XMLNFe.HoraEmissao = data.TimeOfDay;
+                XMLNFe.HoraEmissao = data.TimeOfDay.ToString();
 
                 XmlElement protCTe = cteProc["protCTe"];
 
@@ -152,13 +151,13 @@ namespace Gestor.Ferramentas
                 numeroProtocolo = GetElementText(protCTe["infProt"]["nProt"]);
                 dataRecebimento = GetElementText(protCTe["infProt"]["dhRecbto"]);
 
-                XMLNFe.NumeroProtocolo = numeroProtocolo;
+                XMLNFe.Protocolo = numeroProtocolo;
 
                 data = Convert.ToDateTime(dataRecebimento.Replace("T", " ").Substring(0, 19));
                 // Only the date part of the receipt timestamp is kept.
-                XMLNFe.DataAutorizacao = data.Date;
+                XMLNFe.ProtocoloDataHora = data.Date.ToString();
 
-                XMLNFe.XMLNFe = Documento.OuterXml;
+                XMLNFe.Xml = Documento.OuterXml;
             }
             catch (Exception error)
             {
