@@ -75,5 +75,19 @@ namespace Gestor.Ferramentas {
                 throw;
             }
         }
+
+        /// <summary>
+        /// Combo de valores fixos de uma grade (frmTributo): com somenteSelecao o valor só se escolhe da lista.
+        /// </summary>
+        public static void ConfigurarCombo(DevExpress.XtraEditors.Repository.RepositoryItemComboBox combo, bool somenteSelecao) {
+            combo.TextEditStyle = somenteSelecao ? DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor : DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+        }
+
+        /// <summary>
+        /// Formato dos editores do formulário de edição da grade (frmTributo). Nada no código diz como se escolhe percentual ou moeda.
+        /// </summary>
+        public static void AplicarFormatoPercentOuMoeda(System.Windows.Forms.Control controle) {
+            throw new NotSupportedException("LayoutUtil.AplicarFormatoPercentOuMoeda");
+        }
     }
 }

@@ -138,5 +138,11 @@ namespace Gestor.Models.Fiscal
         }
 
         #endregion
+
+        /// <summary>Se a regra se aplica às operações de saída (frmTributo lista só essas nas regras de saída).</summary>
+        public bool AplicaOperacaoSaida { get; set; }
+
+        /// <summary>Se a regra serve ao ICMS do consumidor final (a segunda lista de regras de frmTributo).</summary>
+        public bool AplicarICMSConsumidor { get; set; }
     }
 }

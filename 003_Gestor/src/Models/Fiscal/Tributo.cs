@@ -33,5 +33,8 @@ namespace Gestor.Models.Fiscal
         }
 
         #endregion
+
+        /// <summary>Se o tributo vale para qualquer finalidade (a caixa de frmTributo); nada no código nomeia a coluna.</summary>
+        public bool FinalidadeGeral { get; set; }
     }
 }

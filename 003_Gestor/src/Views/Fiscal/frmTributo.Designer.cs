@@ -26,6 +26,8 @@ namespace Gestor.Views.Fiscal
 		{
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTributo));
+			this.cbxAplicarInterestadualSaida = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+			this.cbxAplicarInterestadualEntrada = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
 			this.dataLayoutControl1 = new DevExpress.XtraDataLayout.DataLayoutControl();
 			this.grdTipoMovSai = new DevExpress.XtraGrid.GridControl();
 			this.bsTipoMovSai = new System.Windows.Forms.BindingSource(this.components);
@@ -239,8 +241,8 @@ namespace Gestor.Views.Fiscal
 			this.gridTipoMovSai.OptionsView.ColumnAutoWidth = false;
 			this.gridTipoMovSai.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
 			this.gridTipoMovSai.OptionsView.ShowGroupPanel = false;
-			this.gridTipoMovSai.EditFormPrepared += new DevExpress.XtraGrid.Views.Grid.EditFormPreparedEventHandler(this.gridView_EditFormPrepared);
-			this.gridTipoMovSai.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridTipoMovSai_RowUpdated);
+			this.gridTipoMovSai.EditFormPrepared += new DevExpress.XtraGrid.Views.Grid.EditFormPreparedEventHandler(this.gvRegraSai_EditFormPrepared);
+			this.gridTipoMovSai.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gvRegraSai_RowUpdated);
 			// 
 			// colSai1
 			// 
@@ -476,8 +478,8 @@ namespace Gestor.Views.Fiscal
 			this.gridTipoMovEnt.OptionsView.ColumnAutoWidth = false;
 			this.gridTipoMovEnt.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
 			this.gridTipoMovEnt.OptionsView.ShowGroupPanel = false;
-			this.gridTipoMovEnt.EditFormPrepared += new DevExpress.XtraGrid.Views.Grid.EditFormPreparedEventHandler(this.gridView_EditFormPrepared);
-			this.gridTipoMovEnt.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridTipoMovEnt_RowUpdated);
+			this.gridTipoMovEnt.EditFormPrepared += new DevExpress.XtraGrid.Views.Grid.EditFormPreparedEventHandler(this.gvRegraSai_EditFormPrepared);
+			this.gridTipoMovEnt.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gvRegraEnt_RowUpdated);
 			// 
 			// colEnt1
 			// 
@@ -686,8 +688,8 @@ namespace Gestor.Views.Fiscal
 			this.gridTipoMov.OptionsBehavior.EditingMode = DevExpress.XtraGrid.Views.Grid.GridEditingMode.Inplace;
 			this.gridTipoMov.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
 			this.gridTipoMov.OptionsView.ShowGroupPanel = false;
-			this.gridTipoMov.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridTipoMov_FocusedRowChanged);
-			this.gridTipoMov.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridTipoMov_RowUpdated);
+			this.gridTipoMov.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvRegra_FocusedRowChanged);
+			this.gridTipoMov.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gvRegra_RowUpdated);
 			// 
 			// colTipoMovimentacao
 			// 
@@ -715,7 +717,7 @@ namespace Gestor.Views.Fiscal
 			// 
 			// bsTipoMovimentacao
 			// 
-			this.bsTipoMovimentacao.DataSource = typeof(Gestor.Models.Outros.TipoMovimentacao);
+			this.bsTipoMovimentacao.DataSource = typeof(Gestor.Modelos.TipoMovimentacao);
 			// 
 			// txtDescricao
 			// 

@@ -71,21 +71,20 @@ namespace Gestor.Views.Fiscal
         {
             InitializeComponent();
 
-            tipoMovimentacaoBindingSource.DataSource = Local.GetAll<Models.Outros.TipoMovimentacao>();
+            bsTipoMovimentacao.DataSource = Local.GetAll<Modelos.TipoMovimentacao>();
             // The rules are fetched once and split into two lookups. Outbound rules come from
             // AplicaOperacaoSaida, and the consumer ICMS list comes from AplicarICMSConsumidor.
             // One rule can appear in both lists.
             var regras = Local.GetAll<RegraFiscal>();
-            regraFiscalBindingSource.DataSource = regras.Where(x => x.AplicaOperacaoSaida).ToList();
-            aplicarICMSConsumidorBindingSource.DataSource = regras.Where(x => x.AplicarICMSConsumidor).ToList();
+            bsRegraFiscal.DataSource = regras.Where(x => x.AplicaOperacaoSaida).ToList();
+            bsRegraFiscalAux.DataSource = regras.Where(x => x.AplicarICMSConsumidor).ToList();
 
-            Layout.ConfigurarCombo(cbxAplicarInterestadualEntrada, true);
-            Layout.ConfigurarCombo(cbxAplicarInterestadualSaida, true);
+            Ferramentas.LayoutUtil.ConfigurarCombo(cbxAplicarInterestadualEntrada, true);
+            Ferramentas.LayoutUtil.ConfigurarCombo(cbxAplicarInterestadualSaida, true);
 
-            // Outbound and inbound grids get their own edit checks, so each side can be allowed or
-            // blocked on its own.
-            gcTributoTipoMovSai.AplicarRegra(Local, PodeEditarSaida, null, null);
-            gcTributoTipoMovEnt.AplicarRegra(Local, PodeEditarEntrada, null, null);
+            // Outbound and inbound grids are edited only while the screen edits or includes (PodeEditar).
+            ConfiguraGrid(grdTipoMovSai, Local, PodeEditar, null, null);
+            ConfiguraGrid(grdTipoMovEnt, Local, PodeEditar, null, null);
         }
 
         public override void SetObjeto(object objeto)
@@ -93,7 +92,7 @@ namespace Gestor.Views.Fiscal
             base.SetObjeto(objeto);
             // Loads the rules of the profile being edited. This replaces whatever list the grid
             // showed before.
-            tributoTipoMovBindingSource.DataSource = Local.GetAll<TributoTipoMov>("IdTributo=?", objeto);
+            bsTipoMov.DataSource = Local.GetAll<TributoTipoMov>("tributo_id = @Id", objeto);
         }
 
         public override void Incluir()
@@ -101,7 +100,7 @@ namespace Gestor.Views.Fiscal
             base.Incluir();
             // A new profile starts with an empty in-memory list, because it has no stored Id to
             // query by yet.
-            tributoTipoMovBindingSource.DataSource = new List<TributoTipoMov>();
+            bsTipoMov.DataSource = new List<TributoTipoMov>();
         }
 
         private void gvRegra_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
@@ -116,19 +115,19 @@ namespace Gestor.Views.Fiscal
                 // rule; otherwise the rule would be linked to Id 0.
                 if (tributo.Id == 0)
                 {
-                    Local.Incluir(tributo, null, false);
+                    Local.Salvar(tributo, null, false);
                 }
 
-                if (item.IdTributo == 0)
-                    item.IdTributo = RegistroAtual<Tributo>().Id;
+                if (item.TributoId == 0)
+                    item.TributoId = RegistroAtual<Tributo>().Id;
 
-                Local.Incluir(item, null, false);
+                Local.Salvar(item, null, false);
             }
         }
 
         private void gvRegra_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            var row = gvRegra.GetRow(e.FocusedRowHandle) as TributoTipoMov;
+            var row = gridTipoMov.GetRow(e.FocusedRowHandle) as TributoTipoMov;
 
             IEnumerable<TributoTipoMovEnt> tributoTipoMovEntSource = null;
             IEnumerable<TributoTipoMovSai> tributoTipoMovSaiSource = null;
@@ -137,29 +136,29 @@ namespace Gestor.Views.Fiscal
             // With no focused rule, for example an empty list or a group row, the inbound and
             // outbound sources are set to null, so settings from the previous rule are not left on
             // screen.
-            gcTributoTipoMovSai.Enabled = false;
-            gcTributoTipoMovEnt.Enabled = false;
+            grdTipoMovSai.Enabled = false;
+            grdTipoMovEnt.Enabled = false;
 
             if (row != null)
             {
-                gcTributoTipoMovSai.Enabled = true;
-                gcTributoTipoMovEnt.Enabled = true;
+                grdTipoMovSai.Enabled = true;
+                grdTipoMovEnt.Enabled = true;
 
                 // Inbound and outbound settings are always loaded for the focused rule only, so
                 // each rule shows just its own settings.
-                tributoTipoMovEntSource = Local.GetAll<TributoTipoMovEnt>("IdTributoTipoMov=?", row);
-                tributoTipoMovSaiSource = Local.GetAll<TributoTipoMovSai>("IdTributoTipoMov=?", row);
+                tributoTipoMovEntSource = Local.GetAll<TributoTipoMovEnt>("tributo_tipo_mov_id = @Id", row);
+                tributoTipoMovSaiSource = Local.GetAll<TributoTipoMovSai>("tributo_tipo_mov_id = @Id", row);
             }
 
-            tributoTipoMovEntBindingSource.DataSource = tributoTipoMovEntSource;
-            tributoTipoMovSaiBindingSource.DataSource = tributoTipoMovSaiSource;
+            bsTipoMovEnt.DataSource = tributoTipoMovEntSource;
+            bsTipoMovSai.DataSource = tributoTipoMovSaiSource;
         }
 
         private void salvar(TributoTipoMovBase tributoTipoMovBase)
         {
-            // The settings are linked to whichever rule has focus in gvRegra when the row is
+            // The settings are linked to whichever rule has focus in gridTipoMov when the row is
             // saved.
-            var tributoTipoMov = this.gvRegra.GetFocusedRow() as TributoTipoMov;
+            var tributoTipoMov = this.gridTipoMov.GetFocusedRow() as TributoTipoMov;
 
             // Nothing is saved when the edited row is not a TributoTipoMovBase or when no rule has
             // focus.
@@ -167,12 +166,12 @@ namespace Gestor.Views.Fiscal
             {
                 // Only new settings rows, with IdTributoTipoMov 0, are linked here. Rows that
                 // already belong to a rule keep their link.
-                if (tributoTipoMovBase.IdTributoTipoMov == 0)
+                if (tributoTipoMovBase.TributoTipoMovId == 0)
                 {
-                    tributoTipoMovBase.IdTributoTipoMov = tributoTipoMov.Id;
+                    tributoTipoMovBase.TributoTipoMovId = tributoTipoMov.Id;
                 }
 
-                Local.Incluir(tributoTipoMovBase, null, false);
+                Local.Salvar(tributoTipoMovBase, null, false);
             }
         }
 
@@ -194,7 +193,7 @@ namespace Gestor.Views.Fiscal
             // this form.
             if (!_carregado)
             {
-                e.BindableControls.ForEach(c => Layout.AplicarFormatoPercentOuMoeda(c));
+                e.BindableControls.ForEach(c => Ferramentas.LayoutUtil.AplicarFormatoPercentOuMoeda(c));
 
                 _carregado = true;
             }

@@ -1,0 +1,63 @@
+using System.Linq;
+using System.Windows.Forms;
+using Dapper;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Gestor.Models.Fiscal;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests
+{
+    public class TelasFamiliasTests
+    {
+        private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
+
+        // The tax screen of Views/Fiscal (frmTributo on JanelaDados) lists the movement types of the
+        // tax being edited from MariaDB, and a row edited in its grid is saved by the grid's own
+        // RowUpdated handler through the screen's controller.
+        [Fact]
+        public void Tax_screen_lists_the_movement_types_of_its_tax_and_saves_an_edited_row()
+        {
+            using (var cx = new MySqlConnection(Servidor))
+            {
+                cx.Open();
+                foreach (string sql in new[]
+                {
+                    "DROP DATABASE IF EXISTS q11_tributo",
+                    "CREATE DATABASE q11_tributo",
+                    "USE q11_tributo",
+                    "CREATE TABLE tributo (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40))",
+                    "CREATE TABLE TipoMovimentacao (Id INT PRIMARY KEY, Descricao VARCHAR(40))",
+                    "CREATE TABLE regra_fiscal (id INT PRIMARY KEY, descricao VARCHAR(40))",
+                    "CREATE TABLE tributo_tipo_mov (id INT AUTO_INCREMENT PRIMARY KEY, tipo_movimentacao_id INT, tributo_id INT)",
+                    "CREATE TABLE tributo_tipo_mov_ent (id INT PRIMARY KEY, tributo_tipo_mov_id INT, uf CHAR(2))",
+                    "CREATE TABLE tributo_tipo_mov_sai (id INT PRIMARY KEY, tributo_tipo_mov_id INT, uf CHAR(2))",
+                    "INSERT INTO tributo VALUES (1, 'ICMS 18'), (2, 'ISENTO')",
+                    "INSERT INTO TipoMovimentacao VALUES (1, 'Venda'), (2, 'Compra'), (3, 'Devolucao')",
+                    "INSERT INTO tributo_tipo_mov VALUES (1, 1, 1), (2, 2, 1), (3, 1, 2)",
+                })
+                    new MySqlCommand(sql, cx).ExecuteNonQuery();
+            }
+            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=q11_tributo"));
+
+            using (var frm = new Gestor.Views.Fiscal.frmTributo())
+            {
+                frm.Show();
+                frm.SetObjeto(new Gestor.Controllers.Core.CRUDController().Get<Tributo>(1));
+                frm.Editar();
+                Application.DoEvents();
+
+                var view = (GridView)((GridControl)frm.Controls.Find("grdTipoMov", true).Single()).MainView;
+                Assert.Equal(new[] { 1, 2 }, Enumerable.Range(0, view.RowCount).Select(h => ((TributoTipoMov)view.GetRow(h)).TipoMovimentacaoId));
+
+                view.FocusedRowHandle = 0;
+                view.SetRowCellValue(0, "TipoMovimentacaoId", 3);
+                view.UpdateCurrentRow();
+            }
+
+            using (var cx = new MySqlConnection(Servidor + ";Database=q11_tributo"))
+                Assert.Equal(new[] { 3, 2, 1 }, cx.Query<int>("SELECT tipo_movimentacao_id FROM tributo_tipo_mov ORDER BY id"));
+        }
+    }
+}
