@@ -59,5 +59,32 @@ namespace Tests
             using (var cx = new MySqlConnection(Servidor + ";Database=q11_tributo"))
                 Assert.Equal(new[] { 3, 2, 1 }, cx.Query<int>("SELECT tipo_movimentacao_id FROM tributo_tipo_mov ORDER BY id"));
         }
+
+        // Serviços: the service-order search, opened as frmPrincipal.AbrirPesquisa opens it
+        // (Util.AbrirFormParaSelecionarRegistro with frmOrdemServico as the record screen), lists
+        // the orders saved in the database when the setting asks searches to load their records.
+        [Fact]
+        public void Service_order_search_lists_the_saved_orders()
+        {
+            BancoGestor.Criar();
+            object id;
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                id = sessao.Save(new Gestor.Modelos.OrdemServico());
+                sessao.Flush();
+            }
+            // Configuracao's constructor runs a hidden call: the setting is put on an uninitialized one.
+            Gestor.AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
+            Gestor.AppInfo.Configuracao.CarregarRegistrosPesquisa = true;
+            // The search shows its buttons by the user's permissions; a user outside any group has them all (PermissaoUtil).
+            Gestor.AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "Q11", Funcionario = true };
+            using (var frm = Gestor.Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarOrdemServico), typeof(Gestor.frmOrdemServico), "", null, null))
+            {
+                Application.DoEvents();
+                var grade = (GridControl)frm.Controls.Find("grdDados", true).Single();
+                Assert.Contains(((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.OrdemServico>(), o => o.Id.Equals(id));
+            }
+        }
+
     }
 }
