@@ -73,18 +73,27 @@ namespace Tests
                 id = sessao.Save(new Gestor.Modelos.OrdemServico());
                 sessao.Flush();
             }
+            var configuracao = Gestor.AppInfo.Configuracao;
+            var funcionario = Gestor.AppInfo.Funcionario;
             // Configuracao's constructor runs a hidden call: the setting is put on an uninitialized one.
             Gestor.AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
             Gestor.AppInfo.Configuracao.CarregarRegistrosPesquisa = true;
             // The search shows its buttons by the user's permissions; a user outside any group has them all (PermissaoUtil).
             Gestor.AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "Q11", Funcionario = true };
-            using (var frm = Gestor.Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarOrdemServico), typeof(Gestor.frmOrdemServico), "", null, null))
+            try
             {
-                Application.DoEvents();
-                var grade = (GridControl)frm.Controls.Find("grdDados", true).Single();
-                Assert.Contains(((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.OrdemServico>(), o => o.Id.Equals(id));
+                using (var frm = Gestor.Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarOrdemServico), typeof(Gestor.frmOrdemServico), "", null, null))
+                {
+                    Application.DoEvents();
+                    var grade = (GridControl)frm.Controls.Find("grdDados", true).Single();
+                    Assert.Contains(((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.OrdemServico>(), o => o.Id.Equals(id));
+                }
+            }
+            finally
+            {
+                Gestor.AppInfo.Configuracao = configuracao;
+                Gestor.AppInfo.Funcionario = funcionario;
             }
         }
-
     }
 }
