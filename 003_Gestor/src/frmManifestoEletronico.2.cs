@@ -17,9 +17,9 @@ namespace Gestor
 		/// </summary>
 		private void SelectVehicle()
 		{
-            frmSelecionarVeiculo frm = frmSelecionarVeiculo.Novo();
+            frmSelecionarVeiculo frm = new frmSelecionarVeiculo();
             frm.Text = StringTable.GetString(119619);
-            if (frm.Selecionar(this) == Resultado.SELECIONADO)
+            if (frm.ShowDialog(this) == DialogResult.OK)
             {
                 // The current binding item is expected to be a ManifestoEletronico; any other item
                 // gives null here.
@@ -27,37 +27,37 @@ namespace Gestor
 
                 Gestor.Modelos.ManifestoEletronicoReboque manifestoEletronicoReboque = new Gestor.Modelos.ManifestoEletronicoReboque();
 
-                manifestoEletronicoReboque.ManifestoEletronico = entidade;
-                manifestoEletronicoReboque.Veiculo = frm.Veiculo;
-                entidade.Reboques.Add(manifestoEletronicoReboque);
+                manifestoEletronicoReboque.MDFe = entidade;
+                manifestoEletronicoReboque.Veiculo = frm.VeiculoSelecionado;
+                entidade.Reboque.Add(manifestoEletronicoReboque);
 
-                Alterado = true;
+                DadosAlterados = true;
                 // A vehicle added here is never marked as the main one.
                 manifestoEletronicoReboque.Principal = false;
                 bsDados.ResetCurrentItem();
 
                 // Looks up rows already stored in the session for this manifest and vehicle pair;
                 // the list is empty when no such row exists yet.
-                IList<Gestor.Modelos.ManifestoEletronicoReboque> lista = Fachada.DaoBase.Session().CreateCriteria<Gestor.Modelos.ManifestoEletronicoReboque>()
+                IList<Gestor.Modelos.ManifestoEletronicoReboque> lista = Sessao.CreateCriteria<Gestor.Modelos.ManifestoEletronicoReboque>()
                                                                                                    .Add(Restrictions.Eq(StringTable.GetString(117660), entidade))
                                                                                                    .Add(Restrictions.Eq(StringTable.GetString(119668), manifestoEletronicoReboque.Veiculo))
                                                                                                    .List<Gestor.Modelos.ManifestoEletronicoReboque>();
                 if (lista.Count == 0)
                 {
-                    entidade.Reboques.Add(manifestoEletronicoReboque);
+                    entidade.Reboque.Add(manifestoEletronicoReboque);
                 }
 
                 // The grid is rebound to the manifest's collection so the new vehicle is shown.
-                bindingSource.DataSource = entidade.Reboques;
+                bindingSource.DataSource = entidade.Reboque;
 
-                atualizarInterface();
+                AtualizarNavegador();
                 gridControl.Refresh();
                 gridControl.RefreshDataSource();
             }
 
             // Runs whether or not a vehicle was selected, so cancelling the selection still
             // refreshes the interface.
-            atualizarInterface();
+            AtualizarNavegador();
             gridControl.RefreshDataSource();
 		}
 
@@ -75,7 +75,7 @@ namespace Gestor
             {
                 // A null or empty insurer rejects the row; the early return leaves Alterado
                 // untouched.
-                if (String.IsNullOrEmpty(entidade.Seguradora))
+                if (String.IsNullOrEmpty(entidade.NomeSeguradora))
                 {
                     e.ErrorText = StringTable.GetString(61948);
                     e.Valid = false;
@@ -83,7 +83,7 @@ namespace Gestor
                 }
 
                 // Only a row that passes validation marks the form as changed.
-                Alterado = true;
+                DadosAlterados = true;
             }
         }
 
@@ -131,7 +131,7 @@ namespace Gestor
 
             NHibernate.ITransaction transacao = null;
             // Delete is ignored while the screen is only being viewed.
-            if (e.KeyData == Keys.Delete && SituacaoAtual != Situacao.VISUALIZANDO)
+            if (e.KeyData == Keys.Delete && SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegador)
             {
                 // Deletion needs at least two rows, so the last insurance row can never be removed
                 // with the Delete key.
@@ -190,7 +190,7 @@ namespace Gestor
             NHibernate.ITransaction transacao = null;
             if (e.KeyData == Keys.Delete)
             {
-                if (SituacaoAtual != Situacao.VISUALIZANDO)
+                if (SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegador)
                 {
                     // As with insurers, at least one contracting party must remain; with a single
                     // row Delete does nothing.
@@ -207,7 +207,7 @@ namespace Gestor
                                 Gestor.Modelos.ManifestoEletronicoContratante entidade = gridViewContratante.GetRow(gridViewContratante.GetSelectedRows()[0]) as Gestor.Modelos.ManifestoEletronicoContratante;
                                 Gestor.Modelos.ManifestoEletronico manifesto = bsDados.Current as Gestor.Modelos.ManifestoEletronico;
 
-                                manifesto.Contratantes.Remove(entidade);
+                                manifesto.Contratante.Remove(entidade);
                                 Sessao.Save(manifesto);
                                 transacao.Commit();
 
@@ -240,7 +240,7 @@ namespace Gestor
             {
                 // The editing state and the minimum of two loading rows are checked together, so
                 // Delete does nothing when either fails.
-                if (SituacaoAtual != Situacao.VISUALIZANDO && gridViewCarregamento.RowCount > 1)
+                if (SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegador && gridViewCarregamento.RowCount > 1)
                 {
                     if (MessageBox.Show(StringTable.GetString(12220), StringTable.GetString(20252), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -253,7 +253,7 @@ namespace Gestor
                             Gestor.Modelos.ManifestoEletronicoCarregamento entidade = gridViewCarregamento.GetRow(gridViewCarregamento.GetSelectedRows()[0]) as Gestor.Modelos.ManifestoEletronicoCarregamento;
                             Gestor.Modelos.ManifestoEletronico manifesto = bsDados.Current as Gestor.Modelos.ManifestoEletronico;
 
-                            manifesto.Carregamentos.Remove(entidade);
+                            manifesto.Carregamento.Remove(entidade);
                             Sessao.Save(manifesto);
                             transacao.Commit();
 
@@ -283,7 +283,7 @@ namespace Gestor
             NHibernate.ITransaction transacao = null;
             if (e.KeyData == Keys.Delete)
             {
-                if (SituacaoAtual != Situacao.VISUALIZANDO)
+                if (SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegador)
                 {
                     // Unlike the other lists, CIOT rows have no minimum count, so the last one can
                     // be deleted.
@@ -298,7 +298,7 @@ namespace Gestor
                             Gestor.Modelos.ManifestoEletronicoCiot entidade = gridViewCiot.GetRow(gridViewCiot.GetSelectedRows()[0]) as Gestor.Modelos.ManifestoEletronicoCiot;
                             Gestor.Modelos.ManifestoEletronico manifesto = bsDados.Current as Gestor.Modelos.ManifestoEletronico;
 
-                            manifesto.Ciots.Remove(entidade);
+                            manifesto.CIOT.Remove(entidade);
                             Sessao.Save(manifesto);
                             transacao.Commit();
 

@@ -22,7 +22,7 @@ namespace Gestor
             try 
             {
                 documento = new ManifestoEletronicoDocumento();
-                documento.Tipo = StringTable.GetString(58011);
+                documento.TipoDocumento = StringTable.GetString(58011);
                 documento.Cidade = this.lookUpCidadeCarregamento.EditValue as Cidade;
 
                 // Acessa a tela de digitação da chave do documento
@@ -33,14 +33,14 @@ namespace Gestor
                     ManifestoEletronico me = this.bsDados.DataSource as ManifestoEletronico;
 
                     // Verifica se ja foi adicionado
-                    if (me.Documentos.Where(d => d.Chave == documento.Chave || (d.NotaFiscalPropria != null && documento.NotaFiscalPropria != null && d.NotaFiscalPropria.IdNotaFiscalPropriaTipo == documento.NotaFiscalPropria.IdNotaFiscalPropriaTipo && d.NotaFiscalPropria.IdNotaFiscalPropria > 0)).Count() >= 3)
+                    if (me.Documento.Where(d => d.ChaveAcesso == documento.ChaveAcesso).Count() >= 3)
                         throw new Exception(StringTable.GetString(118812));
 
                     // The list refresh, the change flag and the binding reset run after each add
                     // so the grid and the save state match the manifest's collection.
-                    me.Documentos.Add(documento);
+                    me.Documento.Add(documento);
                     this.AtualizarListaDocumentos(); // Atualiza lista na tela
-                    this.MarcarAlteracao(true);
+                    this.SetDadosAlterados(true);
                     this.bsDados.ResetCurrentItem();
                 }
             }
@@ -78,10 +78,10 @@ namespace Gestor
             // save and cancel buttons. Without a bound manifest, locking throws instead of
             // choosing a default.
             if (me != null)
-                switch ((ManifestoEletronicoSituacaoEnum) me.Situacao)
+                switch (me.Status)
                 {
-                    case ManifestoEletronicoSituacaoEnum.Em_Digitacao: permiteEdicao = true; break;
-                    case ManifestoEletronicoSituacaoEnum.Pre_Importacao: permiteEdicao = true; break;
+                    case StatusNotaFiscalEnum.NaoEmitido: permiteEdicao = true; break;
+                    case StatusNotaFiscalEnum.NaoVerificado: permiteEdicao = true; break;
                     default: permiteEdicao = false; break;
                 }
             else
@@ -121,24 +121,24 @@ namespace Gestor
 
                         ManifestoEletronico me = this.bsDados.DataSource as ManifestoEletronico;
 
-                        // Only the key is compared here, unlike the typed-key path; a fourth copy
+                        // Only the key is compared here; a fourth copy
                         // of the same key stops the loop, and files earlier in the selection stay
                         // added.
-                        if (me.Documentos.Where(d => d.Chave == documentoXml.Chave).Count() >= 3)
+                        if (me.Documento.Where(d => d.ChaveAcesso == documentoXml.ChaveAcesso).Count() >= 3)
                             throw new Exception(StringTable.GetString(117672));
 
                         ManifestoEletronicoDocumento docto = new ManifestoEletronicoDocumento();
-                        docto.Tipo = StringTable.GetString(58011);
-                        docto.Chave = documentoXml.Chave;
+                        docto.TipoDocumento = StringTable.GetString(58011);
+                        docto.ChaveAcesso = documentoXml.ChaveAcesso;
                         docto.Cidade = this.lookUpCidadeCarregamento.EditValue as Cidade;
                         // The file is read again to keep the full XML with the document, so a file
                         // changed or removed after the reader ran throws here, after the key was
                         // already checked.
-                        docto.Xml = File.ReadAllText(caminho);
-                        me.Documentos.Add(docto);
+                        docto.XML = File.ReadAllText(caminho);
+                        me.Documento.Add(docto);
 
                         this.AtualizarListaDocumentos(); // Atualiza lista na tela
-                        this.MarcarAlteracao(true);
+                        this.SetDadosAlterados(true);
                         this.bsDados.ResetCurrentItem();
                     }
                 }
@@ -162,7 +162,7 @@ namespace Gestor
             {
                 // Every issued invoice is brought in at once, with no selection by the user; a
                 // null or empty result does nothing.
-                nf = NotaFiscalServico.ListarPorStatus(StatusNotaFiscalEnum.Emitida);
+                nf = this.Sessao.QueryOver<NotaFiscal>().Where(n => n.Status == StatusNotaFiscalEnum.Emitida).List().ToList();
                 if (nf != null && nf.Count > 0) 
                 {
                     ManifestoEletronico mde = this.bsDados.DataSource as ManifestoEletronico;
@@ -171,20 +171,20 @@ namespace Gestor
                     foreach (NotaFiscal nfi in nf) 
                     {
                         // Verifica se ja foi adicionado
-                        if (mde.Documentos.Where(d => d.Numero == nfi.Numero).Count() >= 3)
+                        if (mde.Documento.Where(d => d.Numero == nfi.Numero).Count() >= 3)
                             throw new Exception(StringTable.GetString(117672));
                     
                         ManifestoEletronicoDocumento mdfe = new ManifestoEletronicoDocumento();
-                        mdfe.Chave = nfi.ChaveAcesso;
-                        mdfe.Tipo = StringTable.GetString(113525);
+                        mdfe.ChaveAcesso = nfi.ChaveAcesso;
+                        mdfe.TipoDocumento = StringTable.GetString(113525);
                         // Invoices from this list go to the unloading city and use the unloading
                         // type, while typed and imported keys go to loading.
                         mdfe.Cidade = this.lookUpCidadeDescarregamento.EditValue as Cidade;
-                        mdfe.Xml = nfi.Xml;
-                        mde.Documentos.Add(mdfe);
+                        mdfe.XML = nfi.XML;
+                        mde.Documento.Add(mdfe);
 
                         this.AtualizarListaDocumentos(); // Atualiza lista na tela
-                        this.MarcarAlteracao(true);
+                        this.SetDadosAlterados(true);
                         this.bsDados.ResetCurrentItem();
                     }
                 }
@@ -205,7 +205,7 @@ namespace Gestor
                 documento = new ManifestoEletronicoDocumento();
                 // This is the same as the loading path, except for the document type and that the
                 // unloading city is used.
-                documento.Tipo = StringTable.GetString(113525);
+                documento.TipoDocumento = StringTable.GetString(113525);
                 documento.Cidade = this.lookUpCidadeDescarregamento.EditValue as Cidade;
                 
                 // Acessa a tela de digitação da chave do documento
@@ -216,12 +216,12 @@ namespace Gestor
                     ManifestoEletronico me = this.bsDados.DataSource as ManifestoEletronico;
 
                     // Verifica se ja foi adicionado
-                    if (me.Documentos.Where(d => d.Chave == documento.Chave || (d.NotaFiscalPropria != null && documento.NotaFiscalPropria != null && d.NotaFiscalPropria.IdNotaFiscalPropriaTipo == documento.NotaFiscalPropria.IdNotaFiscalPropriaTipo && d.NotaFiscalPropria.IdNotaFiscalPropria > 0)).Count() >= 3)
+                    if (me.Documento.Where(d => d.ChaveAcesso == documento.ChaveAcesso).Count() >= 3)
                         throw new Exception(StringTable.GetString(118812));
 
-                    me.Documentos.Add(documento);
+                    me.Documento.Add(documento);
                     this.AtualizarListaDocumentos(); // Atualiza lista na tela
-                    this.MarcarAlteracao(true);
+                    this.SetDadosAlterados(true);
                     this.bsDados.ResetCurrentItem();
                 }
             }
@@ -234,6 +234,15 @@ namespace Gestor
                 if (frmChave != null)
                     frmChave.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Atualiza a lista de documentos do manifesto na tela.
+        /// </summary>
+        private void AtualizarListaDocumentos()
+        {
+            this.gridControl.DataSource = (this.bsDados.DataSource as ManifestoEletronico).Documento;
+            this.gridControl.RefreshDataSource();
         }
     }
 }

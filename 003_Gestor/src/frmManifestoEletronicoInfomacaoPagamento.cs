@@ -75,7 +75,7 @@ namespace Gestor
             this.InitializeComponent();
             // The mask is applied after InitializeComponent because the control does not exist
             // before that call.
-            Formatacao.SetMask(this.txtSolicitacaoCep, TipoMascaraEnum.CEP);
+            this.txtSolicitacaoCep.AplicarMascara(TipoMascaraEnum.CEP);
         }
 
         #region properties

@@ -27,5 +27,10 @@ namespace Gestor.Modelos
         {
             return UtilEntidades.Clone(this) as ManifestoEletronicoReboque;
         }
+
+        /// <summary>
+        /// Veículo principal do manifesto (frmManifestoEletronico marca os reboques incluídos como não principais); não mapeado.
+        /// </summary>
+        public virtual bool Principal { get; set; }
     }
 }

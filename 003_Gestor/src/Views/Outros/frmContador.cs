@@ -8,18 +8,16 @@ namespace Gestor.Views.Outros
         {
             InitializeComponent();
 
-            Titulo = "Cadastro de Contadores";
+            Text = "Cadastro de Contadores";
 
-            // The last argument matches each field's digit count: CNPJ 14, CPF 11, CEP 8, and
-            // phone 11 with area code.
-            Utilidades.Formatacao.CriarMascaraDinamica(txtCnpj, TipoMascaraEnum.CNPJ, 14);
-            Utilidades.Formatacao.CriarMascaraDinamica(txtCpf, TipoMascaraEnum.CPF, 11);
-            Utilidades.Formatacao.CriarMascaraDinamica(txtCep, TipoMascaraEnum.CEP, 8);
-            Utilidades.Formatacao.CriarMascaraDinamica(txtTelefone, TipoMascaraEnum.Telefone, 11);
-            Utilidades.Formatacao.CriarMascaraDinamica(txtCelular, TipoMascaraEnum.Telefone, 11);
+            txtCnpj.AplicarMascara(TipoMascaraEnum.CNPJ);
+            txtCpf.AplicarMascara(TipoMascaraEnum.CPF);
+            txtCep.AplicarMascara(TipoMascaraEnum.CEP);
+            txtTelefone.AplicarMascara(TipoMascaraEnum.Telefone);
+            txtCelular.AplicarMascara(TipoMascaraEnum.Telefone);
 
             // The UF combo is configured before the city lookup is linked to it.
-            Utilidades.Combos.ConfigurarComboUf(cmbUf, false);
+            cmbUf.ListaUFs(false);
             Utilidades.Combos.VincularMunicipios(lkpMunicipio, cmbUf);
         }
     }
