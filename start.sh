@@ -5,7 +5,9 @@ set -euo pipefail
 cd "$(dirname "$0")"
 case "${1:-}" in
   Gestor) exe=003_Gestor/bin/Release/Gestor.exe  # the database type the installer writes to HKCU\Software\Gestor (Mono keeps it in ~/.mono)
-    r=~/.mono/registry/CurrentUser/software/gestor; [ -f $r/values.xml ] || { mkdir -p $r; echo '<values><value name="TipoBancoUsado" type="string">MySql</value></values>' > $r/values.xml; } ;;
+    r=~/.mono/registry/CurrentUser/software/gestor; [ -f $r/values.xml ] || { mkdir -p $r; echo '<values><value name="TipoBancoUsado" type="string">MySQL</value></values>' > $r/values.xml; }
+    # the connection list the selection dialog reads (conexoes.ini in the working folder): this machine's MariaDB
+    [ -f conexoes.ini ] || printf '[conexao1]\ndescricao=Gestor local\nservidor=127.0.0.1\nbanco_dados=gestor\nporta=3306\nordem=1\npadrao=True\n' > conexoes.ini ;;
   CentralGestor) exe=001_CentralGestor/bin/Release/CentralGestor.exe
     python3 stubs/CentralServer/server.py & export MOBILE_URL=http://127.0.0.1:18091/Mobile.svc LIBERACAO_URL=http://127.0.0.1:18091/Liberacao.svc S3_URL=http://127.0.0.1:18091 ;;
   GallaNor) exe=008_GallaNor/bin/Release/GallaNor.exe ;;

@@ -330,7 +330,7 @@ namespace Gestor
                     {
                         // The database is created and the session is retried once. If the retry
                         // also fails, that exception reaches the caller.
-                        if (ex.InnerException.GetBaseException().Message.IndexOf("Unknown database") > 0)
+                        if (ex.InnerException.GetBaseException().Message.IndexOf("Unknown database") > -1)
                         {
                             UtilSQL.CriarDatabase();
                             result = SessionFactory.GetFactory().OpenSession();
