@@ -31,23 +31,23 @@ namespace Gestor
                 {
                     var numeros = new Dictionary<string, string>();
 
-                    if (cManifesto.Documentos.Count == 0)
+                    if (cManifesto.Documento.Count == 0)
                         throw new Exception("O manifesto deverá ter como referência pelo menos 1 conhecimento de transporte inicial.");
 
-                    foreach (var doc in cManifesto.Documentos)
+                    foreach (var doc in cManifesto.Documento)
                     {
                         // A document without XML counts as not authorised, and one such document
                         // stops the whole batch.
-                        if (String.IsNullOrEmpty(doc.Xml))
-                            throw new Exception(String.Format("Não foi possível avericar o CTe: {0}. Ele deverá estar autorizado pela SEFAZ.", doc.Chave));
+                        if (String.IsNullOrEmpty(doc.XML))
+                            throw new Exception(String.Format("Não foi possível avericar o CTe: {0}. Ele deverá estar autorizado pela SEFAZ.", doc.ChaveAcesso));
 
                         // Adding a duplicate access key throws, which aborts the whole endorsement
                         // before anything is sent.
-                        numeros.Add(doc.Chave, doc.Xml);
+                        numeros.Add(doc.ChaveAcesso, doc.XML);
                     }
 
                     var seguradora = new PortoSeguro();
-                    var codigos = seguradora.ConsultarCodigos(numeros);
+                    var codigos = seguradora.AverbarSeguro(numeros);
 
                     foreach (var chave in codigos.Keys)
                     {
@@ -64,26 +64,26 @@ namespace Gestor
                         var seguro = new ManifestoEletronicoSeguro()
                         {
                             NomeSeguradora = "Porto Seguro",
-                            NumeroApolice = AppInfo.Configuracao.NumeroApoliceSeguro,
+                            NumeroApolice = AppInfo.Configuracao.NumeroApolice,
                             NumeroAverbacao = codigos[chave],
                             CnpjSeguradora = "00000000000000",
-                            CnpjResponsavel = cManifesto.Empresa.Cnpj,
-                            ValorCarga = valor,
-                            Manifesto = cManifesto
+                            CNPJ_CPF = cManifesto.Empresa.CNPJ_CPF,
+                            ValorMercadoriaAverbacao = valor,
+                            MDFe = cManifesto
                         };
 
                         // Endorsement numbers already on the manifest are skipped, so pressing the
                         // button again does not record the same endorsement twice.
                         if (cManifesto.Seguros.Count(x => x.NumeroAverbacao == codigos[chave]) == 0)
                         {
-                            AppController.Create().GravarObjeto(seguro);
+                            seguro.Salvar();
                             cManifesto.Seguros.Add(seguro);
                         }
                     }
 
                     // The manifest is saved even when no new endorsement was added, and the dialog
                     // closes with OK only after that save succeeds.
-                    AppController.Create().GravarObjeto(cManifesto);
+                    cManifesto.Salvar();
                     DialogResult = DialogResult.OK;
                 }
             }
@@ -91,14 +91,14 @@ namespace Gestor
             {
                 // Every failure, including the validation messages above, is shown here, and the
                 // dialog stays open for another try.
-                MessageBox.Show(erro.GetMensagemErro(), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(erro.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         private void cmdOK_Click(object sender, EventArgs e)
         {
             // Carregar runs under a progress message, and its own catch handles errors.
-            Formulario.Executar("Averbando o manifesto...", () => Carregar());
+            Util.ExecutarComOverlay(this, () => Carregar(), "Averbando o manifesto...");
         }
 
         protected override void Dispose(bool disposing)

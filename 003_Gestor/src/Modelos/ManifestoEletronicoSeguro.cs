@@ -247,5 +247,10 @@ namespace Gestor.Modelos
         private decimal _valorMercadoriaAverbacao;
 
         private string _cnpjCpf;
+
+        /// <summary>
+        /// CNPJ da seguradora (frmManifestoEletronicoAverbacao); não mapeado.
+        /// </summary>
+        public virtual string CnpjSeguradora { get; set; }
     }
 }

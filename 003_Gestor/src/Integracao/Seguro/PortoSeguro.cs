@@ -66,8 +66,8 @@ namespace Gestor.Integracao.Seguro
 					Dictionary<string, string> dictionary = new Dictionary<string, string>();
 					dictionary.Add(StringTable.GetString(368552), StringTable.GetString(654031));
 					dictionary.Add(StringTable.GetString(622846), StringTable.GetString(303454));
-					dictionary.Add(StringTable.GetString(654042), AppInfo.Configuracao.UsuarioAverbacao);
-					dictionary.Add(StringTable.GetString(654051), AppInfo.Configuracao.SenhaAverbacao);
+					dictionary.Add(StringTable.GetString(654042), AppInfo.Configuracao.Seguradora_Usuario);
+					dictionary.Add(StringTable.GetString(654051), AppInfo.Configuracao.Seguradora_Senha);
 					FormUrlEncodedContent formUrlEncodedContent = new FormUrlEncodedContent(dictionary);
 					HttpResponseMessage httpResponseMessage = httpClient.PostAsync(this.urlAverbar, formUrlEncodedContent).Result;
 					// A non-success status code is not treated as an error here; the method
@@ -81,11 +81,11 @@ namespace Gestor.Integracao.Seguro
 						}
 						// The response is checked in order: unparsable body, rejected credentials,
 						// then a missing session, each with its own message.
-						if (portoSeguroLogin.Sucesso == IntConstants.GetIndex(306380))
+						if (portoSeguroLogin.success == IntConstants.GetIndex(306380))
 						{
 							throw new Exception(StringTable.GetString(205974));
 						}
-						if (portoSeguroLogin.Sessao == null)
+						if (portoSeguroLogin.DadosLogin == null)
 						{
 							throw new Exception(StringTable.GetString(654060));
 						}
@@ -106,7 +106,7 @@ namespace Gestor.Integracao.Seguro
 					{
 						Name = StringTable.GetString(654169),
 						Filename = StringTable.GetString(654192),
-						contentStream = memoryStream
+						Stream = memoryStream
 					}
 				}, new NameValueCollection
 				{
@@ -133,15 +133,15 @@ namespace Gestor.Integracao.Seguro
 				if (!string.IsNullOrEmpty(text))
 				{
 					PortoSeguroUpload portoSeguroUpload = JsonConvert.DeserializeObject<PortoSeguroUpload>(text);
-					if (portoSeguroUpload.Retorno.Sucesso == IntConstants.GetIndex(306392))
+					if (Convert.ToInt32(portoSeguroUpload.success) == IntConstants.GetIndex(306392))
 					{
 						throw new Exception(StringTable.GetString(654267));
 					}
-					if (portoSeguroUpload.Retorno.Erro == IntConstants.GetIndex(306396))
+					if (Convert.ToInt32(portoSeguroUpload.error != null) == IntConstants.GetIndex(306396))
 					{
 						throw new Exception(StringTable.GetString(654433));
 					}
-					return portoSeguroUpload.Protocolo;
+					return portoSeguroUpload.Protocol;
 				}
 				else
 				{
@@ -218,7 +218,7 @@ namespace Gestor.Integracao.Seguro
 						requestStream.Write(bytes, 0, bytes.Length);
 						// The file content is copied from the stream's current position, so a
 						// stream already read to its end would send an empty part.
-						uploadFile.contentStream.CopyTo(requestStream);
+						uploadFile.Stream.CopyTo(requestStream);
 						bytes = Encoding.ASCII.GetBytes(Environment.NewLine);
 						requestStream.Write(bytes, 0, bytes.Length);
 					}

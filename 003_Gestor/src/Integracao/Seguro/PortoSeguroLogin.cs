@@ -4,6 +4,8 @@ namespace Gestor.Integracao.Seguro
 {
     public class PortoSeguroLogin
     {
+        public int success { get; set; }
+
         public int logout { get; set; }
 
         /// <summary>
