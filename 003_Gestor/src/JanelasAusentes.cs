@@ -7,22 +7,6 @@ namespace Gestor
 {
     // Janelas e consultas que a janela principal abre e que o código não traz: nada diz o que mostram ou fazem.
 
-    public class DFLancamentoManual : Form
-    {
-        public DFLancamentoManual(TipoTransferenciaEnum tipo)
-        {
-            throw new NotSupportedException("DFLancamentoManual");
-        }
-    }
-
-    public class DFTransferenciaContaEmprestimo : Form
-    {
-        public DFTransferenciaContaEmprestimo()
-        {
-            throw new NotSupportedException("DFTransferenciaContaEmprestimo");
-        }
-    }
-
     public class frmCorrentistaPrecoDiferenciado : Form
     {
         public frmCorrentistaPrecoDiferenciado()
