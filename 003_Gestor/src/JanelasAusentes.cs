@@ -7,14 +7,6 @@ namespace Gestor
 {
     // Janelas e consultas que a janela principal abre e que o código não traz: nada diz o que mostram ou fazem.
 
-    public class frmCorrentistaPrecoDiferenciado : Form
-    {
-        public frmCorrentistaPrecoDiferenciado()
-        {
-            throw new NotSupportedException("frmCorrentistaPrecoDiferenciado");
-        }
-    }
-
     public class frmObterEmpresa : Form
     {
         public frmObterEmpresa()
