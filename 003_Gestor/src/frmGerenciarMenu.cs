@@ -37,9 +37,9 @@ namespace Gestor
       // Only active account holders with a system login are offered; empty strings and nulls are
       // excluded separately because an equality test against "" does not match NULL in SQL.
       correntistaModelBindingSource.DataSource = SessionManager.OpenSession().CreateCriteria<Correntista>()
-                                                                .Add(Expression.Eq("Ativo", true))
-                                                                .Add(Expression.Not(Expression.Eq("UsuarioEmpresa", "")))
-                                                                .Add(Expression.Not(Expression.IsNull("UsuarioEmpresa")))
+                                                                .Add(Expression.Eq("Inativo", false))
+                                                                .Add(Expression.Not(Expression.Eq("Usuario", "")))
+                                                                .Add(Expression.Not(Expression.IsNull("Usuario")))
                                                                 .List<Correntista>();
     }
 

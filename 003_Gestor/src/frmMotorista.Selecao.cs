@@ -6,7 +6,7 @@ namespace Gestor
     /// O que frmSelecionarCliente chama ao incluir um motorista. Nada diz o que o parâmetro muda na janela nem onde ela
     /// guarda o motorista digitado.
     /// </summary>
-    partial class frmMotorista
+    partial class frmMotorista : Padrao.JanelaPadrao
     {
         public frmMotorista() { }
 

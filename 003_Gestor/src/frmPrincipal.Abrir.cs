@@ -57,7 +57,7 @@ namespace Gestor
 
         public void AbrirFormularioPesquisaModal(Type tipoPesquisa, Type tipoCadastro, string textoJanela, object[] parametrosPesquisa, object[] parametrosCadastro, string nomeLayout)
         {
-            using (var pesquisa = (Form)Activator.CreateInstance(tipoPesquisa, tipoCadastro, Util.NomeModelo(tipoCadastro), parametrosCadastro, nomeLayout))
+            using (var pesquisa = (Form)Activator.CreateInstance(tipoPesquisa, tipoPesquisa.GetConstructors().Any(c => c.GetParameters().Length == 4) ? new object[] { tipoCadastro, Util.NomeModelo(tipoCadastro), parametrosCadastro, nomeLayout } : new object[] { tipoCadastro, Util.NomeModelo(tipoCadastro), parametrosCadastro }))
             {
                 pesquisa.Text = textoJanela;
                 pesquisa.ShowDialog(this);

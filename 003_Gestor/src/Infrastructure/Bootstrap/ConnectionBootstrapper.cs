@@ -75,6 +75,8 @@ namespace Gestor.Infrastructure.Bootstrap
             DadosConexaoResolvida = dadosConexao;
 
             ConfigurarPersistencia();
+            // A conexão Dapper do programa (Conexao.GetConexao) no mesmo banco, como o 001 a dá.
+            Conexao.SetConexao(new MySql.Data.MySqlClient.MySqlConnection(SessionFactory.MontarConnectionString(SessionFactory.Servidor, SessionFactory.BancoDados)));
         }
 
         /// <summary>
