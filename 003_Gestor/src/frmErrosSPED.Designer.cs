@@ -26,7 +26,7 @@ namespace Gestor
 			global::Gestor.Padrao.JanelaPadrao janela = null;
 			if (global::Auxiliares.StringUtil.IsIn(movimento, "A,B,C,D,I"))
 			{
-				janela = new global::Gestor.TelaCFOP();
+				janela = new global::Gestor.frmNaturezaOperacao();
 			}
 			else if (global::Auxiliares.StringUtil.IsIn(movimento, "0,1,9"))
 			{

@@ -45,7 +45,7 @@ namespace Gestor
                 Gestor.Modelos.Inventario inventario = lkpInventario.EditValue as Gestor.Modelos.Inventario;
                 if (chkBalancete.Checked && inventario == null) {
                     inventario = new Gestor.Modelos.Inventario();
-                    inventario.Data = dtpFinal.DateTime;
+                    inventario.DataFinal = dtpFinal.DateTime;
                 }
                 if (Holder1177.Generate(dtpInicial.DateTime.Date, dtpFinal.DateTime.Date,
                     lkpContador.EditValue as Gestor.Modelos.Contador,

@@ -120,5 +120,15 @@ namespace Gestor.Classes
         private string mensagem;
 
         #endregion Propriedades
+
+        /// <summary>
+        /// Entidade mapeada de onde vem o erro; o duplo clique em frmErrosSPED busca nela o registro de id Linha.
+        /// </summary>
+        public string Origem { get; set; }
+
+        /// <summary>
+        /// Id do registro de Origem; 0 quando o erro não aponta um registro.
+        /// </summary>
+        public int Linha { get; set; }
     }
 }
