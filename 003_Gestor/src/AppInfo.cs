@@ -194,5 +194,10 @@ namespace Gestor
         {
             return System.Windows.Forms.MessageBox.Show(texto, titulo, botoes, icone);
         }
+
+        /// <summary>
+        /// Usuários já carregados, para escolher a quem vale uma configuração de relatório; nada a preenche.
+        /// </summary>
+        public static List<Gestor.Models.Pessoas.Pessoa> ListaUsuarios = new List<Gestor.Models.Pessoas.Pessoa>();
     }
 }

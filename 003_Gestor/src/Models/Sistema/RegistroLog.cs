@@ -68,5 +68,15 @@ namespace Gestor.Models.Sistema
         { 
             get => historico; set => historico = value; 
         }
+
+        /// <summary>
+        /// Nomes com que frmAuditoriaDetalhe (e o seu designer) lê o registro: os mesmos campos acima.
+        /// </summary>
+        [NotMapped]
+        public string Descricao { get => Historico; set => Historico = value; }
+        [NotMapped]
+        public int IdRegistro { get => CodigoRegistro; set => CodigoRegistro = value; }
+        [NotMapped]
+        public string Acao { get => Operacao; set => Operacao = value; }
     }
 }
