@@ -12,5 +12,10 @@ namespace Gestor
         {
             throw new NotSupportedException("Configuracoes(Form)");
         }
+
+        /// <summary>
+        /// Caixa cego (frmAberturaMovimento); nada o liga.
+        /// </summary>
+        public static bool BL_CEGO { get; set; }
     }
 }

@@ -125,6 +125,8 @@ namespace Gestor
         public static XmlNode GetConteudo(this XmlNode nodo, string nome) { return nodo == null ? null : nodo[nome]; }
         /// <summary>Valor de editor vazio: nulo, DBNull ou texto vazio.</summary>
         public static bool IsNullOrEmpty(this object valor) { return valor == null || valor is DBNull || string.IsNullOrEmpty(valor.ToString()); }
+        /// <summary>Valor do texto de abertura de caixa (frmAberturaMovimento); nada diz o que o argumento muda.</summary>
+        public static decimal ToDblTry(this string texto, bool exibir) { throw new NotSupportedException("TextoExt.ToDblTry"); }
     }
 
     public static class ValorExt
