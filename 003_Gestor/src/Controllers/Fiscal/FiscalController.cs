@@ -962,5 +962,13 @@ namespace Gestor.Controllers.Fiscal
                 EnviarEmailXML(mes, ano, SistemaController.EmpresaAtual().RazaoSocial, cnpj, arquivoDeInventario, email, download);
             }
         }
+
+        /// <summary>
+        /// Nomes com que frmSelecaoCertificado pede o certificado: os mesmos passos de cima.
+        /// </summary>
+        public byte[] SelecionarCertificado() => SelecionarCertificadoPFX();
+        public X509Certificate2 ObterCertificadoPorByte(byte[] arquivo, string senha) => LerCertificadoPFX(arquivo, senha);
+        public X509Certificate2 SelecionarStore() => SelecionarCertificadoRepositorio();
+        public string ObterNomeCertificado(X509Certificate2 certificado) => certificado.Subject;
     }
 }

@@ -221,5 +221,27 @@ namespace Gestor.Views.Core
                 }
             }
         }
+
+        /// <summary>
+        /// Com título: a caixa pede o texto como Show(isPassword, msg) e mostra o título na barra.
+        /// </summary>
+        public static InputBoxResult Show(string titulo, string msg, bool isPassword)
+        {
+            InputBox dialog = new InputBox();
+            try
+            {
+                dialog.Text = titulo;
+                if (isPassword)
+                    dialog.txtMessage.PasswordChar = '*';
+                if (!string.IsNullOrEmpty(msg))
+                    dialog.lblMsg.Text = msg;
+                DialogResult result = dialog.ShowDialog();
+                return new InputBoxResult { Result = result, Text = result == DialogResult.OK ? dialog.txtMessage.Text : null };
+            }
+            finally
+            {
+                dialog.Dispose();
+            }
+        }
     }
 }

@@ -24,5 +24,7 @@ namespace Gestor.Views.Core
             get { return text; }
             set { text = value; }
         }
+
+        public DialogResult DialogResult => Result;
     }
 }
