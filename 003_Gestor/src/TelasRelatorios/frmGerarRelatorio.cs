@@ -77,5 +77,9 @@ namespace Gestor.TelasRelatorios
         {
             DialogResult = DialogResult.OK;
         }
+
+        /// <summary>Nomes com que as telas derivadas encerram o filtro: como GerarRelatorio, devolvem OK a quem gera o relatório com Parametros.</summary>
+        public void ExibirRelatorio() { DialogResult = DialogResult.OK; }
+        public void LancarRelatorio(frmGerarRelatorio tela) { tela.DialogResult = DialogResult.OK; }
     }
 }

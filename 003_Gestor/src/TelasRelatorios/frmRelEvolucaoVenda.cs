@@ -132,7 +132,7 @@ namespace Gestor.TelasRelatorios
 						DateTime inicio = dtDe;
 						if (dtDe.Date == DateTime.MinValue)
 						{
-							DateTime criacao = orcamentos[IntConstants.GetIndex(241604)].DataCriacao;
+							DateTime criacao = orcamentos[IntConstants.GetIndex(241604)].CriadoEm.Value;
 							inicio = new DateTime(criacao.Year, IntConstants.GetIndex(241608), IntConstants.GetIndex(241612));
 						}
 						DateTime referencia = inicio.AddMonths(incremento);
@@ -170,7 +170,7 @@ namespace Gestor.TelasRelatorios
 					// period on fixed month and day values.
 					if (dtDe.Date == DateTime.MinValue && orcamentos != null)
 					{
-						DateTime criacao = orcamentos[IntConstants.GetIndex(241640)].DataCriacao;
+						DateTime criacao = orcamentos[IntConstants.GetIndex(241640)].CriadoEm.Value;
 						inicio = new DateTime(criacao.Year, IntConstants.GetIndex(241644), IntConstants.GetIndex(241648));
 					}
 					// For example, a start of 2023-03-10 gives an end of 2023-12-31. The next

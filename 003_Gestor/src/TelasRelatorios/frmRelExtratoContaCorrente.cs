@@ -55,7 +55,7 @@ namespace Gestor.TelasRelatorios
                 }
                 // The account filter is added to Parametros before the base report runs; the base
                 // call consumes whatever has been added.
-                Parametros.Add("Criterio=" + "[VGS].CodigoConta_int = " + contaCorrente.CodigoConta_int);            
+                Parametros.Add("Criterio=" + "[VGS].CodigoConta_int = " + contaCorrente.Id);            
                 List<string> parametrosPeriodo = Parametros;
                 string strDataInicial = "CriterioData=";
                 translation = filtroPeriodo.DataInicial;

@@ -33,7 +33,7 @@ namespace Gestor.TelasRelatorios.Estoque
                 var combo = checkedComboBoxEdit1.Properties.Items;
 
                 var item = new DevExpress.XtraEditors.Controls.CheckedListBoxItem();
-                item.Description = trib.Nome;
+                item.Description = trib.Descricao;
                 // The item stores the tax Id, not its name, so two taxes with the same name stay
                 // separate when filtering.
                 item.Value = trib.Id;

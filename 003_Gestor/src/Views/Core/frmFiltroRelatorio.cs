@@ -234,5 +234,8 @@ namespace Gestor.Views.Core
             if (fundo > ClientSize.Height - pnlBotoes.Height)
                 ClientSize = new Size(ClientSize.Width, fundo + pnlBotoes.Height);
         }
+
+        /// <summary>frmFiltroAjusteSintetico pede esta ordenação; nada diz quais opções são.</summary>
+        public void AdicionarOpcoesOrderbym2() { throw new NotSupportedException("frmFiltroRelatorio.AdicionarOpcoesOrderbym2"); }
     }
 }
