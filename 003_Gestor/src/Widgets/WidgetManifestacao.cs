@@ -34,7 +34,7 @@ namespace Gestor.Widgets {
            // The query yields the highest ID_NF_RECEBIDA, or 0 on an empty table, so it always
            // returns one row; the count shown is that ID, not a row count.
            string query="SELECT IF(MAX(ID_NF_RECEBIDA) IS NOT NULL, MAX(ID_NF_RECEBIDA),0) FROM tb_nfe_recebida";
-           var quantidadeNotasManifestadas = Conexao.Cx().Query<int>(query).SingleOrDefault();
+           var quantidadeNotasManifestadas = Conexao.GetConexao().Query<int>(query).SingleOrDefault();
 
             // Zero means no received NFe, which selects the pending panel.
             if(quantidadeNotasManifestadas > 0) {

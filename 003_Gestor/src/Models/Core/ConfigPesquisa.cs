@@ -118,5 +118,15 @@ namespace Gestor.Models.Core
             }
             return retorno;
         }
+
+        // Presets of Gestor.Pesquisas (PesquisaPadrao*): the title is the setup's description, the model its type.
+        public string Titulo { get => Descricao; set => Descricao = value; }
+        public Type Model { get => Modelo; set => Modelo = value; }
+        public Type Tipo { get => Modelo; set => Modelo = value; }
+        public bool PesquisaMultipla { get; set; }
+        public int AumentativoTela { get; set; }
+        public string ParameterPesquisa { get; set; }
+        public bool ApenasPesquisar { get; set; }
+        public string Relatorio { get; set; }
     }
 }
