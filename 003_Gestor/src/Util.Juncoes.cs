@@ -72,5 +72,12 @@ namespace Gestor
         {
             return (T)((ICloneable)registro).Clone();
         }
+
+        /// <summary>Abre a janela na posição pedida pelo chamador (frmAlterarNomeColuna, junto da coluna).</summary>
+        public static void FormatoForm(System.Windows.Forms.Form form, System.Drawing.Point posicao)
+        {
+            form.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            form.Location = posicao;
+        }
     }
 }

@@ -45,7 +45,7 @@ namespace Gestor
 
         void frmConsolidarComissao_Load(object sender, EventArgs e)
         {
-            var s = SessaoNHibernate.ObterSessao();
+            var s = SessionFactory.GetSession();
             // Only employees who are not inactive are offered for selection.
             var q = s.QueryOver<Correntista>().Where(c => c.Funcionario && !c.Inativo);
 
@@ -75,7 +75,7 @@ namespace Gestor
                 // Nothing is read or changed unless the user answers Yes.
                 if (XtraMessageBox.Show("Deseja consolidar a comissão para o funcionário selecionado?", "Consolidação de Comissões", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    s = SessaoNHibernate.ObterSessao();
+                    s = SessionFactory.GetSession();
                     p = Projections.ProjectionList();
                     p.Add(Projections.Property("Funcionario.PercentualComissao"), "PercentualComissao");
                     p.Add(Projections.Property("Valor"), "Valor");
@@ -102,7 +102,7 @@ namespace Gestor
                     {
                         // The delete and the saves share one transaction. Either the period's
                         // entries are replaced entirely or nothing changes.
-                        var cs = s.CreateQuery("delete from Comissao where DataRecebimento between :dtini and :dtfim")
+                        var cs = s.CreateQuery("delete from Comissao where Data between :dtini and :dtfim")
                             .SetParameter("dtini", fpData.DataInicio)
                             .SetParameter("dtfim", fpData.DataFim)
                             .ExecuteUpdate();
@@ -119,7 +119,7 @@ namespace Gestor
                             var data = Convert.ToDateTime(array[5].ToString());
                             var vencimento = Convert.ToDateTime(array[6].ToString());
                             Func<Comissao, bool> f =
-                                (c => c.DataRecebimento == data
+                                (c => c.Data == data
                                     && c.Funcionario == temp.Funcionario
                                 );
 
@@ -136,7 +136,7 @@ namespace Gestor
                             // to 2 places. With percentual 5, valor 200 and com 80: 5 × 200 / 100
                             // = 10, then 10 × 80 / 100 = 8.00.
                             var valComissao = (((percentual * valor) / 100M) * com / 100M)
-                                .ToCurrency(2, true);
+                                .Arredondar(2);
 
                             // Amounts are accumulated into one entry per receipt date.
                             // SingleOrDefault throws if the list ever holds two entries matching
@@ -144,10 +144,10 @@ namespace Gestor
                             var comissao = comissoes.Where(f).SingleOrDefault();
                             if (comissao == null)
                             {
-                                comissao = new Comissao() { DataRecebimento = data };
+                                comissao = new Comissao() { Data = data, Funcionario = temp.Funcionario };
                                 comissoes.Add(comissao);
                             }
-                            comissao.Valor += valComissao;
+                            comissao.ValorComissao += valComissao;
                         }
                         foreach (var comissao in comissoes)
                             s.Save(comissao);

@@ -35,11 +35,11 @@ namespace Gestor
 			// the sale total, lblVendedor the return total. Their designer captions are replaced
 			// here.
 			lblQuantidade.Text = Convert.ToString(devolucao.Orcamento.Id);
-			lblProduto.Text = devolucao.Orcamento.Total.ToString("n2");
+			lblProduto.Text = devolucao.Orcamento.ValorTotal.ToString("n2");
 			lblVendedor.Text = devolucao.ValorDevolucao.ToString("n2");
 			// Loads every Receber whose Venda is this sale's Orcamento. An empty result leaves the
 			// grid with no rows, and the dialog still opens.
-			IList<Modelos.Receber> receber = Instancia.Get<ISession>().CreateCriteria<Modelos.Receber>().Add(Restrictions.Eq("Venda", devolucao.Orcamento)).List<Modelos.Receber>();
+			IList<Modelos.Receber> receber = Instancia.Session.CreateCriteria<Modelos.Receber>().Add(Restrictions.Eq("Venda", devolucao.Orcamento)).List<Modelos.Receber>();
 			grdReceber.DataSource = receber;
 		}
 		void btnOk_Click(object sender, EventArgs e)

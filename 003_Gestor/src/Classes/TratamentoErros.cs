@@ -11,6 +11,14 @@ namespace Gestor
         public static void RegistrarErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
     }
 
+    /// <summary>
+    /// this.RegistrarErro(ex, ...) das telas (frmFormaDevolucaoVenda, frmRelAuditoria): a origem vai junto aos dados.
+    /// </summary>
+    public static class RegistroErroExt
+    {
+        public static void RegistrarErro(this object origem, Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, origem, dados); }
+    }
+
     public static class ALog
     {
         public static void Add(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }

@@ -2446,5 +2446,9 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual decimal EntradaNotaServico { get; set; }
         public virtual decimal CadBase { get; set; }
+        /// <summary>
+        /// Senha do gestor (frmAlterarSenha, quadro "Alterar a senha do gestor"), guardada criptografada; sem coluna no mapeamento.
+        /// </summary>
+        public virtual string SenhaGestor { get; set; }
     }
 }
