@@ -22,9 +22,9 @@ namespace Gestor
             // show Descricao.
             corBindingSource.DataSource = Singletons.InternalHolder010.OpenSession().CreateCriteria<GradeCor>().List<GradeCor>();
             tamanhoBindingSource.DataSource = Singletons.InternalHolder010.OpenSession().CreateCriteria<GradeTamanho>().List<GradeTamanho>();
-            // The grid edits item.Grade in place, so rows added, changed or deleted here already
+            // The grid edits item.ListaGrade in place, so rows added, changed or deleted here already
             // change the item. Voltar and Escape close the dialog without undoing those edits.
-            itemBindingSource.DataSource = item.Grade;
+            itemBindingSource.DataSource = item.ListaGrade;
 
             _item = item;
             _permitirAlteracao = permitirAlteracao;
@@ -60,7 +60,7 @@ namespace Gestor
         {
             var valTotalItens = _item.Quantidade;
 
-            var valTotalGrade = _item.Grade.Sum(g => g.Quantidade);
+            var valTotalGrade = _item.ListaGrade.Sum(g => g.Quantidade);
 
             return valTotalItens - valTotalGrade;
         }
@@ -74,7 +74,7 @@ namespace Gestor
             var totalComBonificados = CalculaQuantidadeTotalGrade();
             lblTotalComBonificacao.Text = totalComBonificados.ToString("n3");
 
-            var valorTotalBonificadas = _item.Grade.Sum(g => g.Quantidade);
+            var valorTotalBonificadas = _item.ListaGrade.Sum(g => g.Quantidade);
 
             lblTotalBonificadas.Text = valorTotalBonificadas.ToString("n3");
         }
@@ -107,21 +107,21 @@ namespace Gestor
 
             if (row.Cor == null)
             {
-                row.Valido = _permitirAlteracao;
+                row.RegistroValido = _permitirAlteracao;
                 e.Valid = _permitirAlteracao;
                 e.ErrorText = "*Selecione a cor e o tamanho da item!";
             }
 
             if (row.Tamanho == null)
             {
-                row.Valido = _permitirAlteracao;
+                row.RegistroValido = _permitirAlteracao;
                 e.Valid = _permitirAlteracao;
                 e.ErrorText = "*Selecione o tamanho da item!";
             }
 
             if (row.Quantidade == 0)
             {
-                row.Valido = _permitirAlteracao;
+                row.RegistroValido = _permitirAlteracao;
                 e.Valid = _permitirAlteracao;
                 e.ErrorText = "*Digite a quantidade da item!";
             }
@@ -136,11 +136,11 @@ namespace Gestor
             {
                 e.ErrorText = "*Impossível adicionar item com a cor e tamanho repetidos, altere os campos e tente novamente";
                 e.Valid = _permitirAlteracao;
-                row.Valido = false;
+                row.RegistroValido = false;
             }
             else
             {
-                row.Valido = true;
+                row.RegistroValido = true;
                 e.Valid = true;
             }
         }
@@ -209,7 +209,7 @@ namespace Gestor
                             // BeginUpdate and EndUpdate hold the repaint while the bound list
                             // changes, and the totals are refreshed afterwards.
                             grdGrade.BeginUpdate();
-                            _item.Grade.Remove(row);
+                            _item.ListaGrade.Remove(row);
 
                             grdGrade.EndUpdate();
                             AtualizaValoresTotais();
@@ -221,7 +221,7 @@ namespace Gestor
 
         private void btnVoltarParcela_Click(object sender, EventArgs e)
         {
-            // Closes the dialog with Cancel, but changes already made to item.Grade remain.
+            // Closes the dialog with Cancel, but changes already made to item.ListaGrade remain.
             DialogResult = DialogResult.Cancel;
         }
 
