@@ -21,7 +21,7 @@ namespace Gestor
             if( nfRef == null )
             {
                 nfRef = new NotaFiscalReferenciada();
-                nfRef.TipoDocumentoReferenciado = TipoDocumentoReferenciadoEnum.NotaFiscalModelo1_1A;
+                nfRef.Tipo = TipoDocumentoReferenciadoEnum.NotaFiscalModelo1_1A;
             }
             bsNotaFiscal.DataSource = nfRef;
 
@@ -43,12 +43,12 @@ namespace Gestor
                 rgTipoChave.SelectedIndex == 3 )
             {
                 gbConsultarPorChave.Visible = true;
-                Util.FuncoesControles.ProximoCampo( this, teChaveAcesso );
+                teChaveAcesso.Focus();
             }
             else if( rgTipoChave.SelectedIndex == 1 )
             {
                 gbConsultarPorDados.Visible = true;
-                Util.FuncoesControles.ProximoCampo( this, teCNPJEmitente );
+                teCNPJEmitente.Focus();
             }
         }
 
@@ -70,7 +70,7 @@ namespace Gestor
                     rgTipoChave.SelectedIndex == 2 ||
                     rgTipoChave.SelectedIndex == 3 )
                 {
-                    Janelas.SaoCamposPreenchidos( gbConsultarPorChave, null, null, null );
+                    Helper.ValidarCampos( gbConsultarPorChave, null, null, null );
 
                     // Only the length is checked here; a 44-character key is accepted whatever
                     // characters it holds.
@@ -84,7 +84,7 @@ namespace Gestor
                 }
                 else
                 {
-                    Janelas.SaoCamposPreenchidos( gbConsultarPorDados, null, null, null );
+                    Helper.ValidarCampos( gbConsultarPorDados, null, null, null );
                 }
 
                 // Fields are bound with OnPropertyChanged, so by this point the bound object
@@ -97,16 +97,16 @@ namespace Gestor
                 switch( rgTipoChave.SelectedIndex )
                 {
                     case 0:
-                        NotaFiscalRef.TipoDocumentoReferenciado = TipoDocumentoReferenciadoEnum.NotaFiscalEletronica;
+                        NotaFiscalRef.Tipo = TipoDocumentoReferenciadoEnum.NotaFiscalEletronica;
                         break;
                     case 1:
-                        NotaFiscalRef.TipoDocumentoReferenciado = TipoDocumentoReferenciadoEnum.NotaFiscalModelo1_1A;
+                        NotaFiscalRef.Tipo = TipoDocumentoReferenciadoEnum.NotaFiscalModelo1_1A;
                         break;
                     case 2:
-                        NotaFiscalRef.TipoDocumentoReferenciado = TipoDocumentoReferenciadoEnum.CupomFiscalModelo2D;
+                        NotaFiscalRef.Tipo = TipoDocumentoReferenciadoEnum.CupomFiscalModelo2D;
                         break;
                     case 3:
-                        NotaFiscalRef.TipoDocumentoReferenciado = TipoDocumentoReferenciadoEnum.OutrosDocumentosFiscais;
+                        NotaFiscalRef.Tipo = TipoDocumentoReferenciadoEnum.OutrosDocumentosFiscais;
                         break;
                 }
 
@@ -114,7 +114,7 @@ namespace Gestor
             }
             catch( Exception ex )
             {
-                DialogResult resposta = DevExpress.XtraEditors.XtraMessageBox.Show( Util.comuns.RetornaMensagemDeErro( ex ), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Stop );
+                DialogResult resposta = DevExpress.XtraEditors.XtraMessageBox.Show( ErrorHelper.ObterMensagemErro( ex ), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Stop );
             }
         }
 

@@ -69,6 +69,8 @@ namespace Gestor
                 throw;
             }
         }
+        // Nada diz em que ordem as colunas ficam.
+        private void OrdenarColunas() { throw new NotSupportedException("frmSelecaoNFeNFCeCTe.OrdenarColunas"); }
         /// <summary>
         /// Not called from the constructor. Callers must call it after construction for the saved
         /// layout to apply. A missing file is skipped silently.
@@ -112,7 +114,7 @@ namespace Gestor
 
                     // Text search is added only when the box is not empty. The disjunction matches
                     // rows where any one of its conditions matches.
-                    if (!CrossCutting.Biblioteca.IsNull(txbPesquisar.Text))
+                    if (!txbPesquisar.Text.IsNull())
                     {
                         disjunction.Add(Restrictions.Like(StringTable.GetString(9836), txbPesquisar.Text, MatchMode.Anywhere));
                         // The two properties in this Or sit inside the outer disjunction, so the
@@ -131,7 +133,7 @@ namespace Gestor
                     objetos.Add(Restrictions.Eq(StringTable.GetString(40364), StringTable.GetString(14415)));
                     objetos.Add(Restrictions.Eq(StringTable.GetString(13878), StatusNotaFiscalEnum.Autorizada));
 
-                    if (!CrossCutting.Biblioteca.IsNull(txbPesquisar.Text))
+                    if (!txbPesquisar.Text.IsNull())
                     {
                         disjunction.Add(Restrictions.Like(StringTable.GetString(9836), txbPesquisar.Text, MatchMode.Anywhere));
                         disjunction.Add(Restrictions.Or(Restrictions.Like(StringTable.GetString(33870), txbPesquisar.Text, MatchMode.Anywhere),
@@ -146,7 +148,7 @@ namespace Gestor
                     // status and by a single text property.
                     objetos.Add(Restrictions.Eq(StringTable.GetString(13878), StatusNotaFiscalEnum.Autorizada));
 
-                    if (!CrossCutting.Biblioteca.IsNull(txbPesquisar.Text))
+                    if (!txbPesquisar.Text.IsNull())
                     {
                         objetos.Add(Restrictions.Like(StringTable.GetString(14330), txbPesquisar.Text, MatchMode.Anywhere));
                     }

@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Enums;
 using Gestor.Modelos;
 using NHibernate.Criterion;
+using Gestor.Ferramentas;
 using Singletons;
 
 namespace Gestor
@@ -39,11 +40,11 @@ namespace Gestor
             {
                 this.Text = StringTable.GetString(42048);
                 label1.Text = StringTable.GetString(42137);
-                Memoria.RestaurarLayoutGrid(GridViewNotas, StringTable.GetString(26968), StringTable.GetString(41275));
+                LayoutUtil.CarregarLayoutGrid(GridViewNotas, StringTable.GetString(26968), StringTable.GetString(41275));
             }
             else
             {
-                Memoria.RestaurarLayoutGrid(GridViewNotas, StringTable.GetString(26968), StringTable.GetString(41254));
+                LayoutUtil.CarregarLayoutGrid(GridViewNotas, StringTable.GetString(26968), StringTable.GetString(41254));
             }
         }
 
@@ -149,14 +150,14 @@ namespace Gestor
                     GridViewCte.RefreshData();
                     // Layout is restored after binding, because columns exist only once a data
                     // source is set.
-                    Memoria.RestaurarLayoutGrid(GridViewCte, StringTable.GetString(26968), StringTable.GetString(41254));
+                    LayoutUtil.CarregarLayoutGrid(GridViewCte, StringTable.GetString(26968), StringTable.GetString(41254));
                     return;
                 }
 
                 ListaConhecimentoTransporte.Add(GridViewNotas.GetFocusedRow() as ConhecimentoTransporte);
                 GridControlCte.DataSource = ListaConhecimentoTransporte;
                 GridViewCte.RefreshData();
-                Memoria.RestaurarLayoutGrid(GridViewCte, StringTable.GetString(26968), StringTable.GetString(41275));
+                LayoutUtil.CarregarLayoutGrid(GridViewCte, StringTable.GetString(26968), StringTable.GetString(41275));
             }
             catch (Exception)
             {
@@ -284,10 +285,10 @@ namespace Gestor
                 // group key, matching the keys used when restoring in the constructor.
                 if (!this.BuscaCTe)
                 {
-                    Memoria.SalvarLayoutGrid(GridViewNotas, StringTable.GetString(26968), StringTable.GetString(41254));
+                    LayoutUtil.SalvarLayoutGrid(GridViewNotas, StringTable.GetString(26968), StringTable.GetString(41254));
                     return;
                 }
-                Memoria.SalvarLayoutGrid(GridViewNotas, StringTable.GetString(26968), StringTable.GetString(41275));
+                LayoutUtil.SalvarLayoutGrid(GridViewNotas, StringTable.GetString(26968), StringTable.GetString(41275));
             }
             catch (Exception exception)
             {

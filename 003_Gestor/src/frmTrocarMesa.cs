@@ -6,6 +6,7 @@ namespace Gestor {
     using System;
     using System.Drawing;
     using System.Windows.Forms;
+    using Recursos = Gestor.Properties.Resources;
 
     /// <summary>
     /// Dialog that moves an open order to another table; closes with OK only after the save, Cancel

@@ -34,6 +34,8 @@ namespace Gestor
         public static void Refresh(object registro) { Current.Refresh(registro); }
         public static void Flush() { Current.Flush(); }
         public static void FecharTransacao() { var transacao = Current.GetCurrentTransaction(); if (transacao != null && transacao.IsActive) transacao.Commit(); else Current.Flush(); }
+        public static object PersistirObjeto(object registro) { Current.SaveOrUpdate(registro); FecharTransacao(); return registro; }
+        public static void Apagar() { Current.Clear(); }
     }
 
     public static class NHibernateSession

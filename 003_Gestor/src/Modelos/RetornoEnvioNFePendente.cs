@@ -41,5 +41,10 @@ namespace Gestor.Modelos
         {
             StatusRetorno = string.IsNullOrEmpty(StatusRetorno) ? mensagem : StatusRetorno + System.Environment.NewLine + mensagem;
         }
+
+        // Lidos por frmVisualizarDadosNFePendente.
+        public string MensagemOriginal { get; set; }
+        public string Metodo { get; set; }
+        public string NumeroRegistro { get; set; }
     }
 }
