@@ -22,7 +22,7 @@ namespace Gestor.Controles
 
             // With no saved note the editor keeps its current text.
             if (anotacao != null)
-                mmAnotacao.Text = anotacao.Anotacao;
+                mmAnotacao.Text = anotacao.Mensagem;
         }
 
         void btnSalvar_Click(object sender, EventArgs e)
@@ -31,9 +31,9 @@ namespace Gestor.Controles
             // so a save after the note was created elsewhere updates that row instead of inserting
             // a second one; with no note yet, a new entity is created.
             var anotacao = SessionManager.CurrentSession.CreateCriteria<Anotacoes>().Add(Restrictions.Eq("Funcionario.Id", AppInfo.Funcionario.Id)).SetMaxResults(1).UniqueResult<Anotacoes>() ?? new Anotacoes();
-            anotacao.Anotacao = mmAnotacao.Text;
-            anotacao.Data = DateTime.Now;
-            anotacao.NomeUrl = AppInfo.Funcionario.NomeUrl;
+            anotacao.Mensagem = mmAnotacao.Text;
+            anotacao.AtualizadoEm = DateTime.Now;
+            anotacao.AtualizadoPor = AppInfo.Funcionario.Nome;
             anotacao.Funcionario = AppInfo.Funcionario;
 
             // SaveOrUpdate inserts when the entity is new and updates otherwise, so the same call
@@ -76,7 +76,7 @@ namespace Gestor.Controles
             }
             catch (Exception ex)
             {
-                Common.tratarErro( ex, this, disposing );
+                Singletons.ExceptionLogger.TratarErro( ex, this, disposing );
                 // The error is handled and then rethrown, so disposal failures still reach the
                 // caller.
                 throw;
@@ -146,7 +146,7 @@ namespace Gestor.Controles
                 this.ResumeLayout(false);
             } catch (Exception ex)
             {
-                Common.tratarErro( ex, this );
+                Singletons.ExceptionLogger.TratarErro( ex, this );
                 throw;
             }
         }

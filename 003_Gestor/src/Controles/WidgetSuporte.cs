@@ -99,7 +99,7 @@ namespace Gestor.Controles
 					StringTable.GetString(303460),
 					StringTable.GetString(501423),
 					StringTable.GetString(371537)
-				}.Reverse().ToList();
+				}.AsEnumerable().Reverse().ToList();
 
 				subKey = null;
 				array2 = new string[]
@@ -201,7 +201,7 @@ namespace Gestor.Controles
 					StringTable.GetString(14485),
 					StaticHolder99.Call(SelfHolder36.Call(SingletonHolder0406.Call(InstanceHolder0082.Invoke()))),
 					StringTable.GetString(14485),
-					DefinicoesApp.Versao);
+					AppInfo.VersaoApp);
 
 				lblyunyydesk.Text = StringTable.GetString(186937) + textoCompleto2;
 			}

@@ -4056,5 +4056,8 @@ namespace Gestor.Modelos
 
 		// Forma de emissão que o frmGerenciamentoXML põe na nota que não tem uma (não mapeada).
 		public virtual string formaDeEmissao { get; set; }
+
+		// Endereço de suporte que o WidgetSuporte mostra; sem mapa (vazio: o rótulo fica com o texto do designer).
+		public virtual string URLSuporte { get; set; }
 	}
 }
