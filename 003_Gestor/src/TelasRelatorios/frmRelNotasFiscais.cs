@@ -79,7 +79,7 @@ namespace Gestor.TelasRelatorios
                 cliente = this.cbCliente.EditValue as Modelos.Correntista;
                 if (cliente != null)
                 {
-                    this.Parametros.Add("ALL_CORRENTISTA=" + cliente.Codigo.ToString());
+                    this.Parametros.Add("ALL_CORRENTISTA=" + cliente.Id.ToString());
                 }
             }
             base.GerarRelatorio();
@@ -115,7 +115,7 @@ namespace Gestor.TelasRelatorios
                 {
                     // The test is a linear Contains on an IList, so the cost grows with customers
                     // times returned rows, and a code returned several times matches just once.
-                    if (lstCorrentistaComNota.Contains(c.Codigo))
+                    if (lstCorrentistaComNota.Contains(c.Id))
                     {
                         lstCorrentistaRetorno.Add(c);
                     }

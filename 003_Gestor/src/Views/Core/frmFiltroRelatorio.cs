@@ -237,5 +237,9 @@ namespace Gestor.Views.Core
 
         /// <summary>frmFiltroAjusteSintetico pede esta ordenação; nada diz quais opções são.</summary>
         public void AdicionarOpcoesOrderbym2() { throw new NotSupportedException("frmFiltroRelatorio.AdicionarOpcoesOrderbym2"); }
+
+        /// <summary>frmFiltroVendaDesconto enche com estes os combos venda.tipo e venda.tipo_grupo; nada diz quais são os valores.</summary>
+        public void CarregarTipos(CheckedComboBoxEdit combo) { throw new NotSupportedException("frmFiltroRelatorio.CarregarTipos"); }
+        public void CarregarTiposGrupo(CheckedComboBoxEdit combo) { throw new NotSupportedException("frmFiltroRelatorio.CarregarTiposGrupo"); }
     }
 }
