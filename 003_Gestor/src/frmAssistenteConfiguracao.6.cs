@@ -27,12 +27,12 @@ public partial class frmAssistenteConfiguracao : DevExpress.XtraEditors.XtraForm
             // designer values.
             if (configuration != null)
             {
-                buttonCertificado.Text = configuration.Certificado;
-                certificateNameEdit.Text = configuration.NomeCertificado;
-                databaseNameEdit.Text = configuration.NomeBanco;
-                passwordEdit.Text = configuration.SenhaBanco;
-                autoConfigCheck.Checked = configuration.ConfiguracaoAutomatica;
-                checkNotaServicos.Checked = configuration.NotaServicos;
+                buttonCertificado.Text = configuration.gstrCaminhoCertificado;
+                certificateNameEdit.Text = configuration.NFE_CertificadoDigital;
+                databaseNameEdit.Text = configuration.gstrIPServidor;
+                passwordEdit.Text = configuration.gstrCodProdutorRuralMDFe;
+                autoConfigCheck.Checked = configuration.blnCriarSeriesNFCe;
+                checkNotaServicos.Checked = configuration.blnCriarUsuarioAdmin;
             }
         }
         catch (Exception ex)
