@@ -194,5 +194,16 @@ namespace Gestor
         {
             return System.Windows.Forms.MessageBox.Show(texto, titulo, botoes, icone);
         }
+
+        /// <summary>
+        /// Configuração do serviço NF-e da empresa atual (FiscalController.GetConfiguracaoNFe), no protocolo pedido
+        /// (manifestação do destinatário).
+        /// </summary>
+        public static NFe.Utils.ConfiguracaoServico ObterConfiguracaoServico(System.Net.SecurityProtocolType protocolo)
+        {
+            var configuracao = new Controllers.Fiscal.FiscalController().GetConfiguracaoNFe(AcessoDados.EmpresaId);
+            configuracao.ProtocoloDeSeguranca = protocolo;
+            return configuracao;
+        }
     }
 }

@@ -19,9 +19,9 @@ namespace Gestor
         {
             InitializeComponent();
             this.manifestacao = manifestacao;
-            this.label5.Text = string.Format("Emitente: {0} ({1})", manifestacao.xNomeEmit, manifestacao.CNPJEmit);
-            this.label6.Text = string.Format("Chave de acesso: {0}", manifestacao.chNFe);
-            DateTime dataEmissao = manifestacao.dhEmi;
+            this.label5.Text = string.Format("Emitente: {0} ({1})", manifestacao.RazaoSocial, manifestacao.CNPJ_CPF);
+            this.label6.Text = string.Format("Chave de acesso: {0}", manifestacao.ChaveAcesso);
+            DateTime dataEmissao = manifestacao.DataEmissao;
             this.lblDataEmissao.Text = dataEmissao.ToString("G");
         }
 
@@ -121,7 +121,7 @@ namespace Gestor
                 // The send runs only after the user confirms. ExecutarAcao runs EnviarManifestacao
                 // with the progress message.
                 if (MessageBox.Show("Você realmente deseja enviar o evento de Manifestação para a nota fiscal?", "Enviar Manifestação", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                    ManifestacaoEvento.ExecutarAcao("Enviando o evento de manifestação...", new Action(this.EnviarManifestacao));
+                    UnitOfWork.Run("Enviando o evento de manifestação...", new Action(this.EnviarManifestacao));
             }
             catch (Exception ex)
             {
@@ -156,8 +156,8 @@ namespace Gestor
             // Lot id and event sequence are always sent as 1.
             int idLote = 1;
             int sequenciaEvento = 1;
-            string chaveNFe = this.manifestacao.chNFe;
-            string cnpj = Funcoes.SomenteNumeros(AppInfo.Configuracao.Cnpj);
+            string chaveNFe = this.manifestacao.ChaveAcesso;
+            string cnpj = TextoExt.SomenteNumeros(AppInfo.Configuracao.Cnpj);
             string justificativa;
             // A blank justification is sent as null; any other text is sent trimmed.
             if (!string.IsNullOrWhiteSpace(this.memJustificativa.Text))
@@ -198,7 +198,7 @@ namespace Gestor
                 // dialog with OK.
                 if (retAut.cStat == 135 || retAut.cStat == 136)
                 {
-                    this.manifestacao.Evento = ObterDescricaoEvento(nfeTipoEvento);
+                    this.manifestacao.SituacaoManifesto = ObterDescricaoEvento(nfeTipoEvento);
                     MessageBox.Show("Evento de manifestação registrado com sucesso!", "Manifestação", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.DialogResult = DialogResult.OK;
                     return;
