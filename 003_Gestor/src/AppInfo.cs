@@ -205,5 +205,10 @@ namespace Gestor
             configuracao.ProtocoloDeSeguranca = protocolo;
             return configuracao;
         }
+
+        /// <summary>
+        /// Usuários já carregados, para escolher a quem vale uma configuração de relatório; nada a preenche.
+        /// </summary>
+        public static List<Gestor.Models.Pessoas.Pessoa> ListaUsuarios = new List<Gestor.Models.Pessoas.Pessoa>();
     }
 }
