@@ -70,7 +70,7 @@ namespace Gestor
                     rgTipoChave.SelectedIndex == 2 ||
                     rgTipoChave.SelectedIndex == 3 )
                 {
-                    Helper.ValidarCampos( gbConsultarPorChave, null, null, null );
+                    Janelas.SaoCamposPreenchidos( gbConsultarPorChave, null, null, null );
 
                     // Only the length is checked here; a 44-character key is accepted whatever
                     // characters it holds.
@@ -84,7 +84,7 @@ namespace Gestor
                 }
                 else
                 {
-                    Helper.ValidarCampos( gbConsultarPorDados, null, null, null );
+                    Janelas.SaoCamposPreenchidos( gbConsultarPorDados, null, null, null );
                 }
 
                 // Fields are bound with OnPropertyChanged, so by this point the bound object

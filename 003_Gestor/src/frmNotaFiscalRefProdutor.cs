@@ -30,7 +30,7 @@ namespace Gestor
       {
         // Throws on the first invalid field in gcDados; the catch shows its message and the dialog
         // stays open, so NotaFiscalRef keeps its earlier value.
-        Helper.ValidarCampos(gcDados, null, null, null);
+        Janelas.SaoCamposPreenchidos(gcDados, null, null, null);
         NotaFiscalRef = bindingSource.Current as NotaFiscalReferenciada;
         DialogResult = System.Windows.Forms.DialogResult.OK;
       }

@@ -4,10 +4,10 @@ using DevExpress.XtraEditors;
 
 namespace Gestor
 {
-    // Validação dos campos de um painel (frmNotaFiscalRefProdutor): lança na primeira edição inválida.
-    public static class Helper
+    // Conferência dos campos de um painel (frmNotaFiscalRefNF, frmNotaFiscalRefProdutor): lança na primeira edição inválida.
+    public static partial class Janelas
     {
-        public static void ValidarCampos(Control painel, object a1, object a2, object a3)
+        public static void SaoCamposPreenchidos(Control painel, object a1, object a2, object a3)
         {
             foreach (Control c in painel.Controls)
             {
@@ -15,7 +15,7 @@ namespace Gestor
                 if (edit != null && !edit.DoValidate())
                     throw new Exception(edit.ErrorText);
                 if (edit == null && c.HasChildren)
-                    ValidarCampos(c, a1, a2, a3);
+                    SaoCamposPreenchidos(c, a1, a2, a3);
             }
         }
     }
