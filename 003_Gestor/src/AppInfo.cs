@@ -196,6 +196,17 @@ namespace Gestor
         }
 
         /// <summary>
+        /// Configuração do serviço NF-e da empresa atual (FiscalController.GetConfiguracaoNFe), no protocolo pedido
+        /// (manifestação do destinatário).
+        /// </summary>
+        public static NFe.Utils.ConfiguracaoServico ObterConfiguracaoServico(System.Net.SecurityProtocolType protocolo)
+        {
+            var configuracao = new Controllers.Fiscal.FiscalController().GetConfiguracaoNFe(AcessoDados.EmpresaId);
+            configuracao.ProtocoloDeSeguranca = protocolo;
+            return configuracao;
+        }
+
+        /// <summary>
         /// Usuários já carregados, para escolher a quem vale uma configuração de relatório; nada a preenche.
         /// </summary>
         public static List<Gestor.Models.Pessoas.Pessoa> ListaUsuarios = new List<Gestor.Models.Pessoas.Pessoa>();
