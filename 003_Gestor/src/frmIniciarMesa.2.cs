@@ -28,7 +28,7 @@ namespace Gestor
                 string num = $"{vnMesa}";
                 num = num.PadLeft(3, '0');
 
-                var mesaSalva = Vestabelecimento.Session.CreateCriteria<Mesa>()
+                var mesaSalva = Db.Session.CreateCriteria<Mesa>()
                 .Add(Restrictions.Eq(Db.Mesa.Numero, num))
                 .Add(Restrictions.Eq(Db.Mesa.Status, StatusMesaEnum.Iniciado));
 
@@ -129,9 +129,9 @@ namespace Gestor
                 mesaLocal.Status = StatusMesaEnum.Iniciado;
 
                 // Every click inserts a new row, even when the table is already marked as started.
-                var mesaNova = Vestabelecimento.Session.Save(mesaLocal);
+                var mesaNova = Db.Session.Save(mesaLocal);
 
-                Vestabelecimento.Session.Flush();
+                Db.Session.Flush();
                 // Setting the dialog result closes a modal form and reports success to the caller.
                 this.DialogResult = System.Windows.Forms.DialogResult.OK; 
             }

@@ -38,6 +38,9 @@ namespace Gestor
             Singletons.ExceptionLogger.LogError(ex, dados);
             MessageBox.Show(ErrorHelper.ObterMensagemErro(ex), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+
+        /// <summary>Mensagem.Erro(ex, this, ...) das telas (frmIniciarMesa): o mesmo que MostrarExcecao.</summary>
+        public static void Erro(Exception ex, params object[] dados) { MostrarExcecao(ex, dados); }
     }
 
     public static class ErrorHelper

@@ -192,6 +192,13 @@ namespace Gestor
             conexao.Open();
             return conexao;
         }
+
+        /// <summary>Nomes das propriedades de Mesa nos critérios (frmIniciarMesa).</summary>
+        public static class Mesa
+        {
+            public const string Numero = "Numero";
+            public const string Status = "Status";
+        }
     }
 
     /// <summary>
