@@ -161,5 +161,14 @@ namespace Gestor.Controles
             this.grpPeriodo.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        private Gestor.Dominio.Enumeradores.TipoData data;
+
+        /// <summary>A data de que o período parte (frmRelTotalCompraAjuste: DataAtual, o período de hoje).</summary>
+        public Gestor.Dominio.Enumeradores.TipoData Data
+        {
+            get { return data; }
+            set { data = value; IndicePeriodo = (int)TipoPeriodoEnum.Hoje; }
+        }
     }
 }
