@@ -11,6 +11,11 @@ namespace Gestor
         public static void RegistrarErro(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
     }
 
+    public static class LoggerService
+    {
+        public static void Log(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
+    }
+
     public static class ALog
     {
         public static void Add(Exception ex, params object[] dados) { ExceptionLogger.LogError(ex, dados); }
