@@ -23,7 +23,7 @@ namespace Tests
             AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
             AppInfo.Configuracao.Empresa = empresa;
 
-            var conta = new ContaCorrente { Banco = new Banco { CodigoBanco = "104", Descricao = "Caixa" }, Agencia = "1234", NumeroConta = "56789-0", Titular = "Empresa", Instrucao1 = "", Instrucao2 = "" };
+            var conta = new ContaCorrente { NomeConta = "Caixa Econômica", Banco = new Banco { CodigoBanco = "104", Descricao = "Caixa" }, Agencia = "1234", NumeroConta = "56789-0", Titular = "Empresa", Instrucao1 = "", Instrucao2 = "" };
             var cliente = new Correntista { Nome = "Cliente", CPF_CNPJ = "12345678909" };
             conta.Banco.Salvar();
             conta.Salvar();
