@@ -26,7 +26,7 @@ namespace Gestor.TelasRelatorios
             {
                 // Runs on form Load as well as on the button, so the lookup is filled before the
                 // user can pick. Only employees not marked inactive are listed.
-                customerSource.DataSource = sessao
+                customerSource.DataSource = Sessao.Current
                     .QueryOver<Correntista>()
                     .Where(x => x.Funcionario && !x.Inativo)
                     .List();
@@ -56,11 +56,11 @@ namespace Gestor.TelasRelatorios
                 // With no salesperson picked, the @vendedor parameter is left out entirely rather
                 // than sent empty.
                 if (vendedor != null)
-                    Parametros.Add($"@vendedor {vendedor.IDCorrentista}");
+                    Parametros.Add($"@vendedor {vendedor.Id}");
 
                 // Runs only after every parameter has been added, so the report never sees a
                 // partial set.
-                Exibir();
+                ExibirRelatorio();
             }
             catch (Exception ex)
             {

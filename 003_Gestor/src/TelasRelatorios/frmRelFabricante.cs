@@ -14,8 +14,8 @@ namespace Gestor.TelasRelatorios
 
         private void frmRelFabricante_Load(object sender, EventArgs e)
         {
-            glkFabricante.Properties.DataSource = sessao.QueryOver<Fabricante>().Where(x => x.Inativo != true).List();
-            glkFuncionario.Properties.DataSource = sessao.QueryOver<Correntista>().Where(x => x.Funcionario).List();
+            glkFabricante.Properties.DataSource = Sessao.Current.QueryOver<Fabricante>().Where(x => x.Inativo != true).List();
+            glkFuncionario.Properties.DataSource = Sessao.Current.QueryOver<Correntista>().Where(x => x.Funcionario).List();
             // Resets the designer's empty-string value so that each box starts with no selection.
             glkFuncionario.EditValue = null;
             glkFabricante.EditValue = null;
@@ -41,7 +41,7 @@ namespace Gestor.TelasRelatorios
             grupos.Add(string.Format("{0};{1}", filtroPeriodo.DataInicio.ToString("dd/MM/yyyy"), filtroPeriodo.DataFim.ToString("dd/MM/yyyy")));
             Parametros.Add(string.Concat("Grupos", string.Join(",", grupos)));
             // Runs only after every parameter has been added.
-            Relatorio();
+            ExibirRelatorio();
         }
 
         protected override void Dispose(bool disposing)

@@ -30,8 +30,8 @@ namespace Gestor.TelasRelatorios
                 if (cnpjcpf != null)
                 {
                     Modelos.Correntista correntista = new Modelos.Correntista();
-                    correntista.CNPJCPF = cnpjcpf;
-                    correntista.NomeRazaoSocial = NoNames[i];
+                    correntista.CPF_CNPJ = cnpjcpf;
+                    correntista.RazaoSocial = NoNames[i];
                     fornecedores.Add(correntista);
                     i += 1;
                 }
@@ -77,7 +77,7 @@ namespace Gestor.TelasRelatorios
             {
                 Gestor.Modelos.Correntista fornecedor = this.chkBoxControl.EditValue as Gestor.Modelos.Correntista;
                 Parametros.Add("pNomeFornecedor" + fornecedor.Nome);
-                Colunas.Add("pNomeFornecedor" + fornecedor.GetNomeRazaoSocial());
+                Colunas.Add("pNomeFornecedor" + fornecedor.RazaoSocial);
             }
 
             // Index 0 is the blank entry, so only a real recipient type adds a filter and a
@@ -112,7 +112,7 @@ namespace Gestor.TelasRelatorios
             // The report has to split the summary on this same separator string.
             Parametros.Add("pColunas" + string.Join("!@#$%¨&*((*&¨%$#¨", Colunas));
 
-            RelatorioGerar.New(this);
+            ExibirRelatorio();
         }
     }
 }
