@@ -42,15 +42,15 @@ namespace Gestor.TelasRelatorios
             {
                 // data is reassigned from start to end so the error log records the last date
                 // read.
-                data = periodFilter.IntervaloPeriodo.Inicio;
+                data = periodFilter.DataInicial;
                 Parametros.Add("De: " + data.ToString("dd/MM/yyyy"));
-                data = periodFilter.IntervaloPeriodo.Final;
+                data = periodFilter.DataFinal;
                 Parametros.Add("Até: " + data.ToString("dd/MM/yyyy"));
                 // No selection yields null here, so the employee line is simply omitted and the
                 // report runs unfiltered by name.
                 c = customerLookUp.GetSelectedDataRow() as Correntista;
                 if (c != null)
-                    Parametros.Add(string.Format("Funcionário: {0} - {1}", c.Codigo, c.NomeFantasia));
+                    Parametros.Add(string.Format("Funcionário: {0} - {1}", c.Id, c.NomeFantasia));
                 // Parameters must be added before this call so the base report sees them.
                 base.GerarRelatorio();
             }
@@ -67,7 +67,7 @@ namespace Gestor.TelasRelatorios
             try
             {
                 // Only records flagged as employees and not inactive are offered in the lookup.
-                customerSource.DataSource = Sessao.CriarCriteria<Correntista>().Add(NHibernate.Criterion.Expression.Eq("Funcionario", true)).Add(NHibernate.Criterion.Expression.Eq("Inativo", false)).List<Correntista>();
+                customerSource.DataSource = Sessao.Current.CreateCriteria<Correntista>().Add(NHibernate.Criterion.Expression.Eq("Funcionario", true)).Add(NHibernate.Criterion.Expression.Eq("Inativo", false)).List<Correntista>();
             }
             catch (Exception ex)
             {
