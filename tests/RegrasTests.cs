@@ -1,0 +1,28 @@
+using Gestor.Ferramentas;
+using Gestor.Utilitarios;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Regras dos utilitários de 003 em que os trabalhos se apoiam: validação da chave de acesso e valor por extenso.
+    /// </summary>
+    public class RegrasTests
+    {
+        [Fact]
+        public void Chave_de_acesso_vale_com_mascara_quando_tem_44_digitos_e_modelo_55_ou_65()
+        {
+            Assert.True(DFeReferenciadoUtil.ChaveAcessoValida("3519 0112 3456 7800 0195 5500 1000 0001 2310 0000 1234"));
+            Assert.False(DFeReferenciadoUtil.ChaveAcessoValida("35190112345678000195570010000001231000001234"));
+            Assert.False(DFeReferenciadoUtil.ChaveAcessoValida("3519011234567800019555001000000123100000123"));
+        }
+
+        [Fact]
+        public void Valor_por_extenso_escreve_reais_e_centavos_e_recusa_zero()
+        {
+            Assert.Equal("um mil e duzentos e trinta e quatro reais e cinquenta centavos", FuncoesRel.EscreverExtenso(1234.5m).Trim());
+            Assert.Equal("um milhão de reais", FuncoesRel.EscreverExtenso(1000000m).Trim());
+            Assert.Equal("Valor Zerado ou Fora do Intervalo!", FuncoesRel.EscreverExtenso(0));
+        }
+    }
+}
