@@ -1,3 +1,4 @@
+﻿using System.Collections.Generic;
 using System;
 
 namespace Gestor.Controles
@@ -54,6 +55,27 @@ namespace Gestor.Controles
             Modelo = modelo;
             Pesquisa = pesquisa;
             TipoPesquisa = tipo;
+        }
+
+        // Os nomes com que as telas de relatório leem a seleção (frmRelMovimentacaoProduto, frmRelListaServicos, frmRelVendaProduto).
+        public string ValueMember { get => CampoId; set => CampoId = value; }
+        public List<object> Opcoes { get; set; }
+        public bool UsarTodos { get; set; }
+        public string SpaceholderText { get; set; }
+        public Type CheckedIndexsObjectsType { get; set; }
+        public bool ValidateOnlyOnLosingFocus { get; set; }
+        public int QtdeSelecionados() => TotalRegistros;
+        public int CountItens => TotalRegistros;
+        public bool TodosSelecionados() => TodosRegistrosSelecionados;
+        public bool MarcarTodos => TodosRegistrosSelecionados;
+        public bool PossuiFiltro => TotalRegistros > 0 && !TodosRegistrosSelecionados;
+        public string GetValoresSelecionados() => EditValue as string;
+        public string CampoItensSeparadosFalse => EditValue as string;
+        public string CheckedItemsFiltro => Descricao;
+
+        public static void EstilizarCombobox(CheckedComboBoxFilter filtro, Type modelo)
+        {
+            filtro.Modelo = modelo;
         }
     }
 }
