@@ -36,6 +36,7 @@ namespace Gestor
         public static void FecharTransacao() { var transacao = Current.GetCurrentTransaction(); if (transacao != null && transacao.IsActive) transacao.Commit(); else Current.Flush(); }
         public static object PersistirObjeto(object registro) { Current.SaveOrUpdate(registro); FecharTransacao(); return registro; }
         public static void Apagar() { Current.Clear(); }
+        public static ISession SessaoAtual => SessionFactory.GetSession();
     }
 
     public static class NHibernateSession

@@ -2450,5 +2450,8 @@ namespace Gestor.Modelos
         /// Senha do gestor (frmAlterarSenha, quadro "Alterar a senha do gestor"), guardada criptografada; sem coluna no mapeamento.
         /// </summary>
         public virtual string SenhaGestor { get; set; }
+
+        /// <summary>Texto do correntista nos filtros dos relatórios (frmRelVendaProduto): o mesmo de ToString, "Id - RazaoSocial".</summary>
+        public static string Formatar(Correntista correntista) => correntista?.ToString();
     }
 }

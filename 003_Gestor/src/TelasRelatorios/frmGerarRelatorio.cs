@@ -81,5 +81,6 @@ namespace Gestor.TelasRelatorios
         /// <summary>Nomes com que as telas derivadas encerram o filtro: como GerarRelatorio, devolvem OK a quem gera o relatório com Parametros.</summary>
         public void ExibirRelatorio() { DialogResult = DialogResult.OK; }
         public void LancarRelatorio(frmGerarRelatorio tela) { tela.DialogResult = DialogResult.OK; }
+        public void GerarRelatorioPrincipal() { ExibirRelatorio(); }
     }
 }
