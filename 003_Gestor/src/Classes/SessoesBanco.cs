@@ -246,3 +246,11 @@ namespace Gestor.Modelos
         public static ISession GetNewSessionStateless() { return SessionFactory.OpenSession(); }
     }
 }
+
+namespace Gestor.Modelos
+{
+    public static class GestorSession
+    {
+        public static ISession CriarSession() { return Gestor.SessionFactory.OpenSession(); }
+    }
+}
