@@ -36,6 +36,7 @@ namespace Gestor
         public static void FecharTransacao() { var transacao = Current.GetCurrentTransaction(); if (transacao != null && transacao.IsActive) transacao.Commit(); else Current.Flush(); }
         public static object PersistirObjeto(object registro) { Current.SaveOrUpdate(registro); FecharTransacao(); return registro; }
         public static void Apagar() { Current.Clear(); }
+        public static ISession SessaoAtual => SessionFactory.GetSession();
     }
 
     public static class NHibernateSession
@@ -243,5 +244,13 @@ namespace Gestor.Modelos
     {
         /// <summary>Sessão nova, do chamador (a transação da compra não usa a sessão compartilhada).</summary>
         public static ISession GetNewSessionStateless() { return SessionFactory.OpenSession(); }
+    }
+}
+
+namespace Gestor.Modelos
+{
+    public static class GestorSession
+    {
+        public static ISession CriarSession() { return Gestor.SessionFactory.OpenSession(); }
     }
 }
