@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Infrastructure.Persistence;
 using Gestor.Models.Pessoas;
 using NHibernate.Criterion;
@@ -19,16 +17,7 @@ namespace Gestor.Controles
 
         public FiltroCliente()
         {
-            var view = new GridView();
-            var grid = new GridControl { Dock = DockStyle.Fill, MainView = view };
-            view.GridControl = grid;
-            view.Columns.AddVisible("RazaoSocial", "Razão social");
-            view.Columns.AddVisible("NomeFantasia", "Nome fantasia");
-            view.Columns.AddVisible("CNPJ_CPF", "CNPJ/CPF");
-            view.OptionsBehavior.Editable = false;
-            Controls.Add(grid);
-            Size = new System.Drawing.Size(450, 200);
-            Grid = grid;
+            MontarGrid("RazaoSocial", "Razão social", "NomeFantasia", "Nome fantasia", "CNPJ_CPF", "CNPJ/CPF");
             OnSelecionarRegistro += (sender, e, registro) =>
             {
                 RegistroSelecionado = registro;
@@ -38,12 +27,7 @@ namespace Gestor.Controles
 
         public FiltroCliente(Form formulario, TextEdit controle, Keys atalhoPesquisa) : this()
         {
-            AtalhoPesquisaCompleta = atalhoPesquisa;
-            Parent = formulario;
-            VincularFiltro(controle);
-            Visible = false;
-            BringToFront();
-            TabStop = false;
+            VincularAoFormulario(formulario, controle, atalhoPesquisa);
         }
 
         public FiltroCliente(TextEdit controle, bool permitirCadastro, bool permitirEdicao, bool permitirExclusao, string titulo)

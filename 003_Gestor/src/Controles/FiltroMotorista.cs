@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Infrastructure.Persistence;
 using Gestor.Modelos;
 using NHibernate.Criterion;
@@ -15,21 +13,8 @@ namespace Gestor.Controles
     {
         public FiltroMotorista(Form formulario, TextEdit controle, Keys atalhoPesquisa)
         {
-            var view = new GridView();
-            var grid = new GridControl { Dock = DockStyle.Fill, MainView = view };
-            view.GridControl = grid;
-            view.Columns.AddVisible("NomeFantasia", "Nome");
-            view.Columns.AddVisible("CPF_CNPJ", "CPF/CNPJ");
-            view.OptionsBehavior.Editable = false;
-            Controls.Add(grid);
-            Size = new System.Drawing.Size(450, 200);
-            Grid = grid;
-            AtalhoPesquisaCompleta = atalhoPesquisa;
-            Parent = formulario;
-            VincularFiltro(controle);
-            Visible = false;
-            BringToFront();
-            TabStop = false;
+            MontarGrid("NomeFantasia", "Nome", "CPF_CNPJ", "CPF/CNPJ");
+            VincularAoFormulario(formulario, controle, atalhoPesquisa);
         }
 
         public event SelecionarRegistroHandler SelecionarRegistro

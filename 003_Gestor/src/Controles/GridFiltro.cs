@@ -468,6 +468,37 @@ namespace Gestor.Controles
             }
         }
         #endregion
+        #region "Montagem em código"
+        /// <summary>
+        /// O grid de busca dos filtros montados em código (FiltroCliente, FiltroMotorista): uma coluna
+        /// visível por par campo, título.
+        /// </summary>
+        protected void MontarGrid(params string[] camposTitulos)
+        {
+            var view = new GridView();
+            var grid = new GridControl { Dock = DockStyle.Fill, MainView = view };
+            view.GridControl = grid;
+            for (int i = 0; i < camposTitulos.Length; i += 2)
+                view.Columns.AddVisible(camposTitulos[i], camposTitulos[i + 1]);
+            view.OptionsBehavior.Editable = false;
+            Controls.Add(grid);
+            Size = new System.Drawing.Size(450, 200);
+            Grid = grid;
+        }
+
+        /// <summary>
+        /// Liga o filtro à caixa de texto do formulário; fica oculto até a pesquisa.
+        /// </summary>
+        protected void VincularAoFormulario(Form formulario, TextEdit controle, Keys atalhoPesquisa)
+        {
+            AtalhoPesquisaCompleta = atalhoPesquisa;
+            Parent = formulario;
+            VincularFiltro(controle);
+            Visible = false;
+            BringToFront();
+            TabStop = false;
+        }
+        #endregion
         #region "Dispose"
         /// <summary>
         /// Clean up any resources being used.
