@@ -11,7 +11,7 @@ namespace Gestor
     {
         public frmObterEmpresa()
         {
-            throw new NotSupportedException("frmObterEmpresa");
+            throw new NotSupportedException("A janela frmObterEmpresa não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
         }
     }
 
@@ -31,6 +31,14 @@ namespace Gestor
         }
     }
 
+    public class frmConhecimentoTransporteLacre : Form
+    {
+        public frmConhecimentoTransporteLacre()
+        {
+            throw new NotSupportedException("A janela frmConhecimentoTransporteLacre não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
+        }
+    }
+
     public class MovimentoDAO
     {
         public static MovimentoDAO GetInstanceComTransacao()
@@ -40,7 +48,7 @@ namespace Gestor
 
         public Movimento BuscarViagemNaoEncerrada(ContaCorrente contaCorrente, Correntista correntista, DateTime dataEncerramento)
         {
-            throw new NotSupportedException("MovimentoDAO.BuscarViagemNaoEncerrada");
+            throw new NotSupportedException("MovimentoDAO.BuscarViagemNaoEncerrada não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
         }
     }
 
@@ -53,7 +61,7 @@ namespace Gestor
 
         private void EncerrarViagem(Movimento movimento, bool confirmar)
         {
-            throw new NotSupportedException("frmPrincipal.EncerrarViagem");
+            throw new NotSupportedException("frmPrincipal.EncerrarViagem não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
         }
     }
 }

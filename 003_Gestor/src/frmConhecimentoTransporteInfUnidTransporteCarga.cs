@@ -103,13 +103,13 @@ namespace Gestor
             {
                 // Reverse of the cast in AtualizaUnidadeTransporte: the enum value is used as the
                 // combo position.
-                cmbTipoUnidade.SelectedIndex = (int)UnidadeTransporte.Tipo;
-                txtCodigo.Text = UnidadeTransporte.Codigo;
+                cmbTipoUnidade.SelectedIndex = (int)UnidadeTransporte.TpUnidadeTransp;
+                txtCodigo.Text = UnidadeTransporte.IdUnidadeTransporte;
                 // N2 matches the "n2" numeric mask on the field, e.g. 1234.5 shows as 1,234.50
                 // under a culture using comma grouping.
-                txtQuantidadeRateio.Text = UnidadeTransporte.QuantidadeRateio.ToString("N2");
-                gridLacre.DataSource = UnidadeTransporte.Lacres;
-                gridUnidadeCarga.DataSource = UnidadeTransporte.UnidadeCargas;
+                txtQuantidadeRateio.Text = UnidadeTransporte.QtdeRateada.ToString("N2");
+                gridLacre.DataSource = UnidadeTransporte.ListaLacre;
+                gridUnidadeCarga.DataSource = UnidadeTransporte.ListaUnidadeCarga;
             }
         }
 
@@ -126,20 +126,20 @@ namespace Gestor
                 // Casts the combo position straight to the enum, so the item list built in
                 // InitializeComponent must stay in the same order as CTeTipoUnidadeTransporteEnum
                 // values.
-                UnidadeTransporte.Tipo = (CTeTipoUnidadeTransporteEnum)cmbTipoUnidade.SelectedIndex;
-                UnidadeTransporte.Codigo = txtCodigo.Text;
+                UnidadeTransporte.TpUnidadeTransp = (CTeTipoUnidadeTransporteEnum)cmbTipoUnidade.SelectedIndex;
+                UnidadeTransporte.IdUnidadeTransporte = txtCodigo.Text;
                 // Parses with the current culture, the same culture the N2 text on load was
                 // written with.
-                UnidadeTransporte.QuantidadeRateio = decimal.Parse(txtQuantidadeRateio.Text);
+                UnidadeTransporte.QtdeRateada = decimal.Parse(txtQuantidadeRateio.Text);
 
                 for (var t = 0; t < gridViewLacre.RowCount; t++)
                 {
-                    UnidadeTransporte.Lacres.Add(gridViewLacre.GetRow(t) as Gestor.Modelos.ConhecimentoTransporteUnidadeTransporteLacre);
+                    UnidadeTransporte.ListaLacre.Add(gridViewLacre.GetRow(t) as Gestor.Modelos.ConhecimentoTransporteUnidadeTransporteLacre);
                 }
 
                 for (var t = 0; t < gvUnidadeCarga.RowCount; t++)
                 {
-                    UnidadeTransporte.UnidadeCargas.Add(gvUnidadeCarga.GetRow(t) as Gestor.Modelos.ConhecimentoTransporteUnidadeTransporteUnidadeCarga);
+                    UnidadeTransporte.ListaUnidadeCarga.Add(gvUnidadeCarga.GetRow(t) as Gestor.Modelos.ConhecimentoTransporteUnidadeTransporteUnidadeCarga);
                 }
 
                 return true;
