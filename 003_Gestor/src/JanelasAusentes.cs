@@ -39,6 +39,14 @@ namespace Gestor
         }
     }
 
+    public class frmConhecimentoTransporteOutrosDocumentos : Form
+    {
+        public frmConhecimentoTransporteOutrosDocumentos()
+        {
+            throw new NotSupportedException("A janela frmConhecimentoTransporteOutrosDocumentos não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
+        }
+    }
+
     public class MovimentoDAO
     {
         public static MovimentoDAO GetInstanceComTransacao()

@@ -1,6 +1,7 @@
 // Membros de frmConhecimentoTransporte cujos nomes e alvos estão ocultos e não fazem parte do primeiro commit: cada um tem só
 // a assinatura que os chamadores pedem e lança Oculto.Chamada.
 using System;
+using Gestor.Modelos;
 using Singletons;
 
 namespace Gestor
@@ -8,5 +9,14 @@ namespace Gestor
     partial class frmConhecimentoTransporte : global::Gestor.Padrao.JanelaPadrao
     {
         internal object c66f712df67200fe41e231d304062017d => throw Oculto.Chamada("frmConhecimentoTransporte.c66f712df67200fe41e231d304062017d");
+
+        // Fechamento de OnAddDocumentClick (.9): a janela de outros documentos escolhida e a comparação oculta dos documentos já
+        // incluídos com o que ela traz.
+        private sealed class DocumentSelection
+        {
+            public frmConhecimentoTransporteOutrosDocumentos DocumentId;
+
+            public bool MatchesDocumentId(ConhecimentoTransporteDocumento documento) => throw Oculto.Chamada("frmConhecimentoTransporte.DocumentSelection.MatchesDocumentId");
+        }
     }
 }
