@@ -19,7 +19,7 @@ namespace Gestor {
                 if (e.KeyCode == Keys.Delete && item != null) {
                     // Documents on an authorized record, or a screen in view-only mode, cannot be
                     // removed.
-                    if (!item.Autorizado && SituacaoAtual != Gestor.Padrao.SituacaoJanela.Visualizacao) {
+                    if (item.Status != Gestor.Enums.StatusNotaFiscalEnum.Autorizada && SituacaoAtual != Gestor.Enums.SituacaoNavegadorEnum.Navegador) {
                         bsDados.EndEdit();
                         var selecionado = view.GetFocusedRow() as Gestor.Modelos.ConhecimentoTransporteDocumento;
                         if (MessageBox.Show(string.Format(@"Deseja realmente excluir DOCUMENTO {0}?", selecionado == null ? "???" : string.Concat("Nota ", selecionado.Numero, " / ", selecionado.Serie)), "Excluir documento", MessageBoxButtons.YesNo, MessageBoxIcon.None) == DialogResult.Yes) {
@@ -27,10 +27,10 @@ namespace Gestor {
                                 // Single throws when the focused document is not in the collection
                                 // or appears more than once, so the null check below never sees a
                                 // missing match.
-                                documento = item.Documentos.Single(p => Equals(p, selecionado));
+                                documento = item.ListaDocumentos.Single(p => Equals(p, selecionado));
 
                                 if (documento != null)
-                                    item.Documentos.Remove(documento);
+                                    item.ListaDocumentos.Remove(documento);
                             }
 
                             // The grid row is deleted even when the focused row was not a
@@ -69,14 +69,14 @@ namespace Gestor {
                         // Only the first tax-table row whose description contains the third-party
                         // transport marker is used; when none matches, ValorTributos keeps the
                         // passed-in amount and InformacaoTributos is left unchanged.
-                        tb = FluentNHibernateConfigureContainer.OpenSession().CreateCriteria<Gestor.Modelos.TaxClassification>().Add(Restrictions.Like(nameof(Gestor.Modelos.TaxClassification.Descricao), Gestor.Modelos.TaxClassification.TransporteTerceiro, MatchMode.Anywhere)).List<Gestor.Modelos.TaxClassification>().FirstOrDefault();
+                        tb = SessionFactory.OpenSession().CreateCriteria<Gestor.Modelos.TaxClassification>().Add(Restrictions.Like(nameof(Gestor.Modelos.TaxClassification.Descricao), Gestor.Modelos.TaxClassification.TransporteTerceiro, MatchMode.Anywhere)).List<Gestor.Modelos.TaxClassification>().FirstOrDefault();
                         if (tb != null) {
                             // Each rate is a percentage of ValorTotal, so a total of 1000.00 with
                             // a national rate of 4.5 gives 1000 / 100 * 4.5 = 45.00; the state and
                             // municipal parts are computed the same way and summed.
-                            var aliqNacional = ctes.ValorTotal / 100 * tb.AliquotaNacional;
-                            cc = ctes.ValorTotal / 100 * tb.AliquotaEstadual;
-                            cd = ctes.ValorTotal / 100 * tb.AliquotaMunicipal;
+                            var aliqNacional = ctes.ValorPrestacaoServico / 100 * tb.ImpostosFederais;
+                            cc = ctes.ValorPrestacaoServico / 100 * tb.ImpostosEstaduais;
+                            cd = ctes.ValorPrestacaoServico / 100 * tb.ImpostosMunicipais;
                             ce = aliqNacional + cc + cd;
                             ctes.ValorTributos = ce;
                             ctes.InformacaoTributos = string.Format("Valor aproximado dos tributos: {0:N2}", ce);
@@ -96,7 +96,7 @@ namespace Gestor {
             Gestor.Modelos.ConhecimentoTransporte ctes = null;
             Gestor.Modelos.ConhecimentoTransporteMotorista ctem = null;
             try {
-                tr = FluentNHibernateConfigureContainer.GetSession(this).BeginTransaction();
+                tr = SessionFactory.GetSession().BeginTransaction();
                 try {
                     ctes = bsDados.Current as Gestor.Modelos.ConhecimentoTransporte;
                     // Single throws if the driver is absent or duplicated; that error goes through
@@ -107,7 +107,7 @@ namespace Gestor {
                         ctes.Motoristas.Remove(ctem);
                     // The merge and commit run in the same transaction as the removal, so the
                     // driver list is saved only if the commit succeeds.
-                    FluentNHibernateConfigureContainer.GetSession(this).Merge(ctes);
+                    SessionFactory.GetSession().Merge(ctes);
                     tr.Commit();
                     bsDados.EndEdit();
                 } catch (Exception ex) {
@@ -129,7 +129,7 @@ namespace Gestor {
             Gestor.Modelos.ConhecimentoTransporte ctes = null;
             Gestor.Modelos.ConhecimentoTransporteComponente ctec = null;
             try {
-                tr = FluentNHibernateConfigureContainer.GetSession(this).BeginTransaction();
+                tr = SessionFactory.GetSession().BeginTransaction();
                 try {
                     ctes = bsDados.Current as Gestor.Modelos.ConhecimentoTransporte;
                     // Single throws if the component is absent or duplicated; the inner handler
@@ -138,7 +138,7 @@ namespace Gestor {
                     if (ctec != null) {
                         var isRemoved = ctes.Componentes.Remove(ctec);
                     }
-                    FluentNHibernateConfigureContainer.GetSession(this).Merge(ctes);
+                    SessionFactory.GetSession().Merge(ctes);
                     tr.Commit();
                     bsDados.EndEdit();
                 } catch (Exception ex) {
@@ -162,7 +162,7 @@ namespace Gestor {
                 if (i != null) {
                     // An insurance row without a responsible policy holder is rejected, and the
                     // message is shown through the InvalidRowException handler.
-                    if (string.IsNullOrEmpty(i.ApoliceResponsavel)) {
+                    if (string.IsNullOrEmpty(i.Responsavel)) {
                         e.ErrorText = @"Apolice responsavel não informado.";
                         e.Valid = false;
                         return;

@@ -836,6 +836,7 @@ namespace Gestor
             this.DocumentsGrid.Size = new System.Drawing.Size(600, 200);
             this.DocumentsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.DocumentsGridView });
             this.DocumentsGridView.GridControl = this.DocumentsGrid;
+            this.DocumentsGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleDocumentoKeyDown);
             this.Controls.Add(this.DocumentsGrid);
             this.groupControl1.Location = new System.Drawing.Point(12, 12);
             this.groupControl1.Name = "groupControl1";

@@ -83,5 +83,9 @@ namespace Gestor.Modelos
 		public virtual decimal ValorCarga { get { return cargoValue; } set { cargoValue = value; } }
 		public virtual string OutrasCaracteristicas { get { return notes; } set { notes = value; } }
 		public virtual int DigitoVerificador { get { return checkDigit; } set { checkDigit = value; } }
+		/// <summary>
+		/// Texto dos tributos aproximados que a janela escreve junto de ValorTributos (sem coluna no mapa).
+		/// </summary>
+		public virtual string InformacaoTributos { get; set; }
 	}
 }

@@ -20,6 +20,12 @@ namespace Gestor.Modelos
         public virtual string Versao { get; set; }
         public virtual string Fonte { get; set; }
         public virtual string Excecao { get; set; }
+
+        /// <summary>
+        /// Trecho da descrição que marca a linha de transporte de terceiros (frmConhecimentoTransporte.RecalculateTaxes):
+        /// nada no código diz qual é.
+        /// </summary>
+        public static string TransporteTerceiro => throw new System.NotSupportedException("TaxClassification.TransporteTerceiro");
     }
 
 }
