@@ -37,7 +37,7 @@ namespace Gestor
                         {
                             // Writes only the stored authorized XML; a null XmlAutorizado produces
                             // an empty file rather than an error.
-                            File.WriteAllText(saveFileDialog.FileName, cteJanela.XmlAutorizado);
+                            File.WriteAllText(saveFileDialog.FileName, cteJanela.XML);
                         }
                     }
                 }
@@ -65,7 +65,7 @@ namespace Gestor
                     // The row is typed as CTe before the dialog opens; both queries below filter
                     // on this type, so the duplicate check and the grid reload cover only CTe-type
                     // documents.
-                    documento.TipoDocumento = CTeTipoDocumento.CTe;
+                    documento.TipoDocumento = CTeTipoDocumento.NFe;
                     documento.Descricao = "Informe a chave de acesso da NFe para que possa ser utilizada como documento da CTe";
                     cfDigitarChaveAcessoNFe = new frmDigitarChaveAcessoNFeCTe(documento);
 
@@ -76,7 +76,7 @@ namespace Gestor
                         // Checks the in-memory list first; a duplicate here raises an exception
                         // that the inner catch shows as a message box, so nothing is added and the
                         // grid is not reloaded.
-                        if (cteJanela.CTeDocumentos.Where(w => w.ChaveAcessoDocumento.Equals(documento.ChaveAcessoDocumento)).Count() > 0)
+                        if (cteJanela.ListaDocumentos.Where(w => w.ChaveAcesso.Equals(documento.ChaveAcesso)).Count() > 0)
                         {
                             throw new Exception("Chave de acesso já adicionada");
                         }
@@ -86,24 +86,24 @@ namespace Gestor
                         // key already persisted is skipped silently while one only in memory
                         // raises the error above.
                         if (NHibernateHelper.OpenSession().CreateCriteria<ConhecimentoTransporteDocumento>()
-                                                            .Add(Restrictions.Eq("TipoDocumento", CTeTipoDocumento.CTe))
-                                                            .Add(Restrictions.Eq("ConhecimentoTransporte", this.bsDados.Current as ConhecimentoTransporte))
-                                                            .Add(Restrictions.Eq("ChaveAcessoDocumento", documento.ChaveAcessoDocumento))
+                                                            .Add(Restrictions.Eq("TipoDocumento", CTeTipoDocumento.NFe))
+                                                            .Add(Restrictions.Eq("CTe", this.bsDados.Current as ConhecimentoTransporte))
+                                                            .Add(Restrictions.Eq("ChaveAcesso", documento.ChaveAcesso))
                                                             .List<ConhecimentoTransporteDocumento>().Count == 0)
                         {
-                            cteJanela.CTeDocumentos.Add(documento);
-                            this.VincularBolean(true);
+                            cteJanela.ListaDocumentos.Add(documento);
+                            this.SetDadosAlterados(true);
                         }
-                        this.bsDados.UpdateCurrentItem();
+                        this.bsDados.EndEdit();
 
                         // Rebinds the grid from a fresh query rather than from CTeDocumentos, so
                         // the grid shows what the database holds for this document, not the
                         // in-memory list.
-                        bindingDocumentos.DataSource = NHibernateHelper.OpenSession().CreateCriteria<ConhecimentoTransporteDocumento>()
-                                                            .Add(Restrictions.Eq("TipoDocumento", CTeTipoDocumento.CTe))
-                                                            .Add(Restrictions.Eq("ConhecimentoTransporte", this.bsDados.Current as ConhecimentoTransporte))
+                        DocumentsBindingSource.DataSource = NHibernateHelper.OpenSession().CreateCriteria<ConhecimentoTransporteDocumento>()
+                                                            .Add(Restrictions.Eq("TipoDocumento", CTeTipoDocumento.NFe))
+                                                            .Add(Restrictions.Eq("CTe", this.bsDados.Current as ConhecimentoTransporte))
                                                             .List<ConhecimentoTransporteDocumento>();
-                        gridDocumentos.RefreshDataSource();
+                        DocumentsGrid.RefreshDataSource();
                     }
                 }
                 catch (Exception ex)
@@ -144,15 +144,15 @@ namespace Gestor
                         // Deletion is allowed only for a document with Codigo 0 and a window not
                         // in Visualizacao mode; otherwise the key press is left unhandled and
                         // reaches the grid.
-                        if (cteJanela.Codigo == 0 && this.SituacaoAtual != SituacaoJanela.Visualizacao)
+                        if (cteJanela.Id == 0 && this.SituacaoAtual != Gestor.Enums.SituacaoNavegadorEnum.Navegador)
                         {
-                            bsDados.UpdateCurrentItem();
+                            bsDados.EndEdit();
 
                             quantidadeSelecionada = grvQuantidades.GetFocusedRow() as ConhecimentoTransporteQuantidade;
 
                             // The prompt is shown even when no row is focused, but removal happens
                             // only on Yes with a non-null row.
-                            if (MessageBox.Show(String.Format("Você deseja utilizar o modo automatico para adicionar uma quantidade do tipo {0} manualmente?", quantidadeSelecionada == null ? "<Não definido>" : String.Concat("Medida: ", String.Concat(quantidadeSelecionada.TipoMedida, " - ", quantidadeSelecionada.UnidadeMedida))), "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
+                            if (MessageBox.Show(String.Format("Você deseja utilizar o modo automatico para adicionar uma quantidade do tipo {0} manualmente?", quantidadeSelecionada == null ? "<Não definido>" : String.Concat("Medida: ", String.Concat(quantidadeSelecionada.TipoMedida, " - ", quantidadeSelecionada.CodigoUnidade))), "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
                                 && quantidadeSelecionada != null)
                             {
                                 // Single throws if the focused row is not in Quantidades or
@@ -169,8 +169,8 @@ namespace Gestor
                             // Marking the key handled keeps the grid from running its own Delete
                             // handling on top of the removal above.
                             e.Handled = true;
-                            bsDados.UpdateCurrentItem();
-                            this.VincularBolean(true);
+                            bsDados.EndEdit();
+                            this.SetDadosAlterados(true);
                         }
                     }
                 }
@@ -189,7 +189,7 @@ namespace Gestor
 
             try
             {
-                bsDados.UpdateCurrentItem();
+                bsDados.EndEdit();
 
                 quantidade = e.Row as ConhecimentoTransporteQuantidade;
                 cteJanela = (bsDados.Current as ConhecimentoTransporte);
@@ -198,7 +198,7 @@ namespace Gestor
                 {
                     // The checks return at the first failure, so the user sees one error at a time
                     // in this order: UnidadeMedida, TipoMedida, Quantidade.
-                    if (string.IsNullOrEmpty(quantidade.UnidadeMedida))
+                    if (string.IsNullOrEmpty(quantidade.CodigoUnidade))
                     {
                         e.ErrorText = "A UnidadeMedida deve ser informado!";
                         e.Valid = false;
@@ -232,7 +232,7 @@ namespace Gestor
                     bool cteValido = cteJanela.Validar(true);
                     bool quantidadeValida = quantidade.Validar(true);
 
-                    this.VincularBolean(true);
+                    this.SetDadosAlterados(true);
                 }
             }
             catch (Exception ex)

@@ -11,6 +11,10 @@ namespace Gestor
         }
 
         private System.Windows.Forms.BindingSource CidadeBindingSource;
+        private DevExpress.XtraEditors.LookUpEdit ClearableLookUpA;
+        private DevExpress.XtraEditors.LookUpEdit ClearableLookUpB;
+        private DevExpress.XtraEditors.LookUpEdit ClearableLookUpC;
+        private DevExpress.XtraEditors.LookUpEdit ClearableLookUpD;
         private System.Windows.Forms.BindingSource DocumentsBindingSource;
         private DevExpress.XtraGrid.GridControl DocumentsGrid;
         private DevExpress.XtraGrid.Views.Grid.GridView DocumentsGridView;
@@ -537,6 +541,10 @@ namespace Gestor
             this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn31 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.CidadeBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.ClearableLookUpA = new DevExpress.XtraEditors.LookUpEdit();
+            this.ClearableLookUpB = new DevExpress.XtraEditors.LookUpEdit();
+            this.ClearableLookUpC = new DevExpress.XtraEditors.LookUpEdit();
+            this.ClearableLookUpD = new DevExpress.XtraEditors.LookUpEdit();
             this.DocumentsBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.DocumentsGrid = new DevExpress.XtraGrid.GridControl();
             this.DocumentsGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -838,6 +846,30 @@ namespace Gestor
             this.DocumentsGridView.GridControl = this.DocumentsGrid;
             this.DocumentsGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleDocumentoKeyDown);
             this.Controls.Add(this.DocumentsGrid);
+            this.ClearableLookUpA.Location = new System.Drawing.Point(12, 17424);
+            this.ClearableLookUpA.Name = "ClearableLookUpA";
+            this.ClearableLookUpA.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton("Limpar", DevExpress.XtraEditors.Controls.ButtonPredefines.Delete));
+            this.ClearableLookUpA.Size = new System.Drawing.Size(250, 22);
+            this.ClearableLookUpA.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.LimparCampoA);
+            this.Controls.Add(this.ClearableLookUpA);
+            this.ClearableLookUpB.Location = new System.Drawing.Point(12, 17452);
+            this.ClearableLookUpB.Name = "ClearableLookUpB";
+            this.ClearableLookUpB.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton("Limpar", DevExpress.XtraEditors.Controls.ButtonPredefines.Delete));
+            this.ClearableLookUpB.Size = new System.Drawing.Size(250, 22);
+            this.ClearableLookUpB.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.LimparCampoB);
+            this.Controls.Add(this.ClearableLookUpB);
+            this.ClearableLookUpC.Location = new System.Drawing.Point(12, 17480);
+            this.ClearableLookUpC.Name = "ClearableLookUpC";
+            this.ClearableLookUpC.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton("Limpar", DevExpress.XtraEditors.Controls.ButtonPredefines.Delete));
+            this.ClearableLookUpC.Size = new System.Drawing.Size(250, 22);
+            this.ClearableLookUpC.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.LimparCampoC);
+            this.Controls.Add(this.ClearableLookUpC);
+            this.ClearableLookUpD.Location = new System.Drawing.Point(12, 17508);
+            this.ClearableLookUpD.Name = "ClearableLookUpD";
+            this.ClearableLookUpD.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton("Limpar", DevExpress.XtraEditors.Controls.ButtonPredefines.Delete));
+            this.ClearableLookUpD.Size = new System.Drawing.Size(250, 22);
+            this.ClearableLookUpD.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.LimparCampoD);
+            this.Controls.Add(this.ClearableLookUpD);
             this.groupControl1.Location = new System.Drawing.Point(12, 12);
             this.groupControl1.Name = "groupControl1";
             this.groupControl1.Size = new System.Drawing.Size(600, 200);

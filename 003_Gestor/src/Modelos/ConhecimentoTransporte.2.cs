@@ -87,5 +87,13 @@ namespace Gestor.Modelos
 		/// Texto dos tributos aproximados que a janela escreve junto de ValorTributos (sem coluna no mapa).
 		/// </summary>
 		public virtual string InformacaoTributos { get; set; }
+		/// <summary>
+		/// Valida o registro pelos seus atributos de validação, como CorrentistaVeiculoDescricao.Validar; o argumento diz se
+		/// todas as propriedades são validadas (não só as obrigatórias).
+		/// </summary>
+		public virtual bool Validar(bool todasPropriedades)
+		{
+			return System.ComponentModel.DataAnnotations.Validator.TryValidateObject(this, new System.ComponentModel.DataAnnotations.ValidationContext(this), null, todasPropriedades);
+		}
 	}
 }

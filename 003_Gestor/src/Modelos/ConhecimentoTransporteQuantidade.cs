@@ -180,6 +180,15 @@ namespace Gestor.Modelos
         #region Métodos
 
         /// <summary>
+        /// Valida o registro pelos seus atributos de validação, como CorrentistaVeiculoDescricao.Validar; o argumento diz se
+        /// todas as propriedades são validadas (não só as obrigatórias).
+        /// </summary>
+        public virtual bool Validar(bool todasPropriedades)
+        {
+            return System.ComponentModel.DataAnnotations.Validator.TryValidateObject(this, new System.ComponentModel.DataAnnotations.ValidationContext(this), null, todasPropriedades);
+        }
+
+        /// <summary>
         /// Clona a Referência atual.
         /// </summary>
         /// <returns>ConhecimentoTransporteQuantidade.</returns>
