@@ -83,5 +83,17 @@ namespace Gestor.Modelos
 		public virtual decimal ValorCarga { get { return cargoValue; } set { cargoValue = value; } }
 		public virtual string OutrasCaracteristicas { get { return notes; } set { notes = value; } }
 		public virtual int DigitoVerificador { get { return checkDigit; } set { checkDigit = value; } }
+		/// <summary>
+		/// Texto dos tributos aproximados que a janela escreve junto de ValorTributos (sem coluna no mapa).
+		/// </summary>
+		public virtual string InformacaoTributos { get; set; }
+		/// <summary>
+		/// Valida o registro pelos seus atributos de validação, como CorrentistaVeiculoDescricao.Validar; o argumento diz se
+		/// todas as propriedades são validadas (não só as obrigatórias).
+		/// </summary>
+		public virtual bool Validar(bool todasPropriedades)
+		{
+			return System.ComponentModel.DataAnnotations.Validator.TryValidateObject(this, new System.ComponentModel.DataAnnotations.ValidationContext(this), null, todasPropriedades);
+		}
 	}
 }
