@@ -22,6 +22,8 @@ namespace Tests
             Assert.True(licenca.DeveAbortar);
             Assert.True(Protecao.Bloqueado);
 
+            // The unsaved employee is put back afterwards: orders saved later take AppInfo.Funcionario (OrcamentoMap).
+            var funcionario = AppInfo.Funcionario;
             AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
             Program.FormPrincipal = new frmPrincipal();
             using (var principal = Program.FormPrincipal)
@@ -29,6 +31,7 @@ namespace Tests
                 principal.BarManager.Items.OfType<BarButtonItem>().Single(i => i.Caption == "Contas a Receber").PerformClick();
                 Assert.IsType<Gestor.Pesquisas.frmPesquisarPagarReceber>(principal.MdiChildren.Single());
             }
+            AppInfo.Funcionario = funcionario;
         }
     }
 }

@@ -57,7 +57,7 @@ namespace Gestor
 				.CreateAlias("Funcionario", "Funcionario");
 
 			criteria
-				.Add(Expression.Between("Data", periodo.Inicio, periodo.Fim));
+				.Add(Expression.Between("DataEmissao", periodo.Inicio, periodo.Fim));
 
 			// Without text the search keeps only the status and period conditions; with text an
 			// order matches if any one of the OR'd conditions matches.
@@ -70,19 +70,19 @@ namespace Gestor
 				// "12a" is matched just against customer name and invoice reference.
 				if (int.TryParse(txtFiltro.Text, out codigo))
 				{
-					caixa.Add(Expression.Eq("Codigo", codigo));
+					caixa.Add(Expression.Eq("Id", codigo));
 				}
 
 				caixa
 					.Add(Expression.Like("NomeCliente", txtFiltro.Text, MatchMode.Anywhere))
-					.Add(Expression.Like("NotaFiscalReferindoCodigo", txtFiltro.Text, MatchMode.Anywhere));
+					.Add(Expression.Like("NumeroDocumentoFiscal", txtFiltro.Text, MatchMode.Anywhere));
 
 				criteria.Add(caixa);
 			}
 
 			// Newest orders first, by descending code.
 			criteria
-				.AddOrder(Order.Desc("Codigo"));
+				.AddOrder(Order.Desc("Id"));
 
 			grdVendas.DataSource = criteria.List<Orcamento>();
 		}
@@ -516,7 +516,7 @@ namespace Gestor
 			// colNumero
 			// 
 			this.colNumero.Caption = "Número";
-			this.colNumero.FieldName = "Numero";
+			this.colNumero.FieldName = "Id";
 			this.colNumero.Name = "colNumero";
 			this.colNumero.Visible = true;
 			this.colNumero.VisibleIndex = 0;
@@ -554,7 +554,7 @@ namespace Gestor
 			// colData
 			// 
 			this.colData.Caption = "Emissão";
-			this.colData.FieldName = "Data";
+			this.colData.FieldName = "DataEmissao";
 			this.colData.Name = "colData";
 			this.colData.Visible = true;
 			this.colData.VisibleIndex = 4;

@@ -389,7 +389,7 @@ namespace Gestor.Controles
                 filtroSelect += $" WHERE ({String.Join(" OR ", filtrosWhere)} )";
             }
 
-                var pessoas = crudController.GetAll<Pessoa>(filtroSelect).ToList();
+                var pessoas = Gestor.Conexao.ObterConexao().Query<Pessoa>(filtroSelect).ToList();
 
                         
             lookupEditBase.Properties.DataSource = pessoas;

@@ -74,6 +74,8 @@ namespace Gestor.Mapeamento {
 			Map(x => x.ValorSeguroProdutosTotal);
 			Map(x => x.DataFaturamento);
 			Map(x => x.IdMercos).Column("IdMercos");
+			Map(x => x.Excluido);
+			References(x => x.Funcionario);
 			#if FASTREPORT
 			#else
 			Cache.ReadWrite().IncludeAll().Region("RG_ORCAMENTOS");

@@ -50,6 +50,8 @@ namespace Gestor.Modelos
         public virtual decimal ValorSeguroProdutosTotal { get; set; }
         public virtual DateTime? DataFaturamento { get; set; }
         public virtual int? IdMercos { get; set; }
+        public virtual bool Excluido { get; set; }
+        public virtual Correntista Funcionario { get; set; }
         public virtual Transportadora Transportadora { get; set; }
         public virtual Movimento Movimento { get; set; }
         public virtual PlanoPagamento PlanoPagamento { get; set; }

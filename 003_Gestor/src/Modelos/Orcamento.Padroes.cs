@@ -10,7 +10,6 @@ namespace Gestor.Modelos
         public virtual bool PreVenda { get; set; }
         public virtual string DistribuidoraPetroleo { get; set; }
         public virtual string BaseNCMPadrao { get; set; }
-        public virtual Correntista Funcionario { get; set; }
         public virtual string UtilizoModeloComplementar1 { get; set; }
         public virtual DateTime DataEntrada { get; set; }
     }

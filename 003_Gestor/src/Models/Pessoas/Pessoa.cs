@@ -386,12 +386,11 @@ namespace Gestor.Models.Pessoas
         }
 
         /// <summary>
-        /// Consulta base das pessoas para o Ext.AsFiltroPessoa, que lhe junta um WHERE; o GetAll que a recebe
-        /// já monta o SELECT e trata o texto como filtro, então nada diz o que a consulta deve conter.
+        /// Consulta base das pessoas para o Ext.AsFiltroPessoa, que lhe junta um WHERE.
         /// </summary>
         public static string Select
         {
-            get { throw new NotSupportedException("Pessoa.Select"); }
+            get { return "SELECT * FROM pessoa"; }
         }
     }
 }
