@@ -1,4 +1,5 @@
 using Gestor.Controllers.Servico;
+using Gestor.Enums.Situacao;
 using Gestor.Models.Servico;
 using System.Windows.Forms;
 
@@ -14,14 +15,14 @@ namespace Gestor.Views.Servico
         private bool PodeEditar()
         {
             if(RegistroAtual<Contrato>() != null)
-                return RegistroAtual<Contrato>().Status != EnumContratoStatus.Cancelado;
+                return RegistroAtual<Contrato>().Situacao != SituacaoContratoEnum.Cancelado;
             return true;
         }
 
         private bool PodeCancelar()
         {
             if(RegistroAtual<Contrato>() != null)
-                return RegistroAtual<Contrato>().Status != EnumContratoStatus.Cancelado;
+                return RegistroAtual<Contrato>().Situacao != SituacaoContratoEnum.Cancelado;
             // With no contract loaded there is nothing to cancel, so this returns false, unlike
             // PodeEditar which allows editing when none is shown.
             return false;
