@@ -127,6 +127,8 @@ namespace Gestor
         public static bool IsNullOrEmpty(this object valor) { return valor == null || valor is DBNull || string.IsNullOrEmpty(valor.ToString()); }
         /// <summary>Valor do texto de abertura de caixa (frmAberturaMovimento); nada diz o que o argumento muda.</summary>
         public static decimal ToDblTry(this string texto, bool exibir) { throw new NotSupportedException("TextoExt.ToDblTry"); }
+        /// <summary>Parâmetro de relatório "nome=valor", como RelatorioUtil.GerarRelatorio o separa (frmRelFluxoCaixa).</summary>
+        public static string ParametroSql(this string nome, object valor) { return nome + "=" + valor; }
     }
 
     public static class ValorExt

@@ -37,6 +37,12 @@ namespace Gestor
         public static object PersistirObjeto(object registro) { Current.SaveOrUpdate(registro); FecharTransacao(); return registro; }
         public static void Apagar() { Current.Clear(); }
         public static ISession SessaoAtual => SessionFactory.GetSession();
+        public static ISession CurrentHibernateSession => SessionFactory.GetSession();
+    }
+
+    public static class Geral
+    {
+        public static ISession Sessao => SessionFactory.GetSession();
     }
 
     public static class NHibernateSession

@@ -82,5 +82,7 @@ namespace Gestor.TelasRelatorios
         public void ExibirRelatorio() { DialogResult = DialogResult.OK; }
         public void LancarRelatorio(frmGerarRelatorio tela) { tela.DialogResult = DialogResult.OK; }
         public void GerarRelatorioPrincipal() { ExibirRelatorio(); }
+        public void MontaParametrosFiltro(frmGerarRelatorio tela) { LancarRelatorio(tela); }
+        public void HabilitarVisualizacao() { ExibirRelatorio(); }
     }
 }

@@ -51,7 +51,7 @@ namespace Gestor.TelasRelatorios
             var FuncionarioSelecionado = customerLookUp.EditValue as Correntista;
             if (FuncionarioSelecionado != null)
             {
-                Parametros.Add("@VENDEDOR|" + FuncionarioSelecionado.NomeCompleto);
+                Parametros.Add("@VENDEDOR|" + FuncionarioSelecionado.Nome);
             }
 
             // Runs after the report-specific parameters have been added.

@@ -27,7 +27,7 @@ namespace Gestor.TelasRelatorios
             }
             catch (Exception erro)
             {
-                frmMsg.Erro(erro, this); 
+                Mensagem.Erro(erro, this); 
                 // The error is shown to the user and then rethrown, so callers still see the
                 // failure.
                 throw;
@@ -64,7 +64,7 @@ namespace Gestor.TelasRelatorios
             }
             catch (Exception erro)
             {
-                frmMsg.Erro(erro, this);
+                Mensagem.Erro(erro, this);
                 throw;
             }
           
@@ -82,7 +82,7 @@ namespace Gestor.TelasRelatorios
             }
             catch (Exception erro)
             {
-                frmMsg.Erro(erro, this, disposing);
+                Mensagem.Erro(erro, this, disposing);
                 throw;
             }
           
