@@ -51,5 +51,35 @@ namespace Tests
                 Assert.Empty(fila);
             }
         }
+
+        // The cash-flow report filter lists the bank accounts and sends the period and the chosen account to the report
+        // as "name=value" parameters, then closes with OK for the caller to run the report.
+        [Fact]
+        public void Cash_flow_filter_sends_the_period_and_the_chosen_account()
+        {
+            BancoGestor.Criar();
+            int id;
+            using (var s = SessionFactory.OpenSession())
+            using (var t = s.BeginTransaction())
+            {
+                var nova = new ContaCorrente { NomeConta = "Conta movimento", Instrucao1 = "", Instrucao2 = "" };
+                s.Save(nova);
+                t.Commit();
+                id = nova.Id;
+            }
+
+            using (var frm = new Gestor.TelasRelatorios.frmRelFluxoCaixa())
+            {
+                var conta = (DevExpress.XtraEditors.SearchLookUpEdit)frm.Controls.Find("searchLookUpEdit1", true).Single();
+                conta.EditValue = ((IEnumerable<ContaCorrente>)((BindingSource)conta.Properties.DataSource).DataSource).Single(c => c.Id == id);
+                frm.GerarRelatorio();
+
+                Assert.Equal(3, frm.Parametros.Count);
+                Assert.StartsWith("@inicioVencimento=", frm.Parametros[0]);
+                Assert.StartsWith("@fimVencimento=", frm.Parametros[1]);
+                Assert.Equal("@ContaBancaria=" + id, frm.Parametros[2]);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+        }
     }
 }
