@@ -37,5 +37,8 @@ namespace Gestor
 
         /// <summary>Data de hoje (GarantiaItem conta o vencimento a partir dela quando não há garantia).</summary>
         public static System.DateTime Hoje => System.DateTime.Today;
+
+        /// <summary>Passo com que frmRelRecebimentosBaixaReceber encerra o filtro: como GerarRelatorio, devolve OK a quem gera o relatório.</summary>
+        public static void AdicionarAbasTela(TelasRelatorios.frmGerarRelatorio tela) { tela.ExibirRelatorio(); }
     }
 }

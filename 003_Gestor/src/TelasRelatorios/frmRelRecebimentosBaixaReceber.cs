@@ -128,7 +128,7 @@ namespace Gestor.TelasRelatorios
             if (titulo != null)
             {
                 Parametros.Add(string.Format(StringTable.GetString(477940), titulo.Id));
-                ColunasCondicional.Add(string.Format(StringTable.GetString(477977), titulo.Id, titulo.Nome));
+                ColunasCondicional.Add(string.Format(StringTable.GetString(477977), titulo.Id, titulo.Descricao));
             }
 
             // All caption fragments go into one parameter joined with "||". Any fragment that
@@ -142,8 +142,8 @@ namespace Gestor.TelasRelatorios
         {
             // Only clients that are not inactive can be picked. All titles are loaded without a
             // filter.
-            correntistaBindingSource.DataSource = Repositorio.Instancia.Sessao.QueryOver<Correntista>().Where(c => c.Cliente && !c.Inativo).List();
-            BaixarTituloBindingSource.DataSource = Repositorio.Instancia.Sessao.QueryOver<Titulo>().List();
+            correntistaBindingSource.DataSource = Sessao.Current.QueryOver<Correntista>().Where(c => c.Cliente && !c.Inativo).List();
+            BaixarTituloBindingSource.DataSource = Sessao.Current.QueryOver<Titulo>().List();
         }
 
         void lkpTitulo_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
