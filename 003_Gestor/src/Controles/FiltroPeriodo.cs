@@ -52,9 +52,10 @@ namespace Gestor.Controles
             set { dtInicial.DateTime = value; }
         }
 
+        /// <summary>O fim do último dia (23:59:59), como RetornoFiltroPeriodo dá os períodos, para que os filtros "entre" o incluam.</summary>
         public DateTime DataFinal
         {
-            get { return dtFinal.DateTime.Date; }
+            get { return dtFinal.DateTime.Date.AddDays(1).AddSeconds(-1); }
             set { dtFinal.DateTime = value; }
         }
 
