@@ -140,6 +140,8 @@ namespace Tests
         public void Sync_worker_bills_an_unsynced_till_sale_into_the_back_office()
         {
             BancoGestor.Criar();
+            // CentralGestor has no logged employee: an order it bills has none (other tests leave one in AppInfo).
+            Gestor.AppInfo.Funcionario = null;
             var venda = new Gestor.Modelos.PDVVenda { Data = DateTime.Today, Status = Gestor.Enums.StatusPDVVendaEnum.Aberta, ValorLiquido = 12.5m, ClienteNome = "JOSE DA SILVA" };
             using (var sessao = Gestor.SessionFactory.OpenSession())
             {
