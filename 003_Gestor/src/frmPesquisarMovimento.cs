@@ -142,7 +142,7 @@ namespace Gestor
         /// <summary>
         /// Tira a rolagem automática da janela fora do modo de design.
         /// </summary>
-        private static void DisableScrolling(Form janela, bool modoDesign)
+        internal static void DisableScrolling(Form janela, bool modoDesign)
         {
             if (!modoDesign)
                 janela.AutoScroll = false;

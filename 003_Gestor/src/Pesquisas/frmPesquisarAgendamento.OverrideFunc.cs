@@ -32,9 +32,12 @@ namespace Gestor.Pesquisas
 				gridView.OptionsView.ShowPreview = !gridView.OptionsView.ShowPreview;
 		}
 
+		/// <summary>
+		/// O mesmo ajuste (janela, modo de design) que frmPesquisarMovimento faz no construtor logo após ligar o Grid.
+		/// </summary>
 		private void DynamicPageRoot(Form janela, bool valor)
 		{
-			throw new System.NotSupportedException("frmPesquisarAgendamento.DynamicPageRoot");
+			frmPesquisarMovimento.DisableScrolling(janela, valor);
 		}
 	}
 }
