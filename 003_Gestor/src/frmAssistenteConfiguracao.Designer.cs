@@ -57,6 +57,14 @@ namespace Gestor
             actionButton.Text = "Instalar";
             simpleButton1.Text = "Testar";
             button2.Text = "Carregar";
+            // Uma linha por tabela, na ordem em que LoadTableChecklist as conta.
+            checkedListBoxControlItens.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem(0, "Cidades"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(1, "Naturezas de operação"),
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem(2, "Tributos"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(3, "Classificações fiscais"),
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem(4, "Plano de contas"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(5, "Unidades"),
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem(6, "Títulos"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(7, "Planos de pagamento"),
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem(8, "Regras fiscais"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(9, "Grupos de usuários"),
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem(10, "Países") });
             autoConfigCheck.Properties.Caption = "Criar as séries da NFC-e";
             checkNotaServicos.Properties.Caption = "Criar a série da nota de serviços";
             checkCriarUsuario.Properties.Caption = "Criar o usuário";
@@ -92,6 +100,21 @@ namespace Gestor
             wizard.CancelClick += OnWizardClosing;
             wizard.FinishClick += OnFormLoad;
             wizard.FinishClick += (s, e) => Close();
+            databasePage.PageValidating += ValidateWizardPage;
+            wizard.SelectedPageChanging += HandlePageChanging;
+            button1.Click += ShowInitialPage;
+            welcomePage.PageInit += LoadTableChecklist;
+            adminPasswordConfirmEdit.Leave += ValidatePasswordMatch;
+            certificatePage.PageInit += BindSettingsToControls;
+            autoConfigCheck.CheckedChanged += UpdateManualOption;
+            checkNotaServicos.CheckedChanged += OnAuthModeChanged;
+            buttonCertificado.ButtonClick += SelectCertificate;
+            ownerPage.PageInit += HandleFlagsRefresh;
+            checkCriarUsuario.CheckedChanged += HandleFlagsChanged;
+            ownerPage.PageValidating += ValidateDatabasePage;
+            skinPage.PageInit += SelectDefaultSkin;
+            pictureBox1.Click += ShowPreviousSkin;
+            pictureBox2.Click += ShowNextSkin;
 
             ClientSize = new Size(640, 720);
             Controls.Add(wizard);

@@ -4059,5 +4059,15 @@ namespace Gestor.Modelos
 
 		// Endereço de suporte que o WidgetSuporte mostra; sem mapa (vazio: o rótulo fica com o texto do designer).
 		public virtual string URLSuporte { get; set; }
+
+		/// <summary>
+		/// Os textos que o assistente de configuração mostra nas perguntas sobre os dados iniciais.
+		/// </summary>
+		public static class configTextos
+		{
+			public static string MensagemInformacao => "Informação";
+			public static string DispensarDadosIniciais => "Os dados iniciais já estão no banco de dados. Deseja dispensar o carregamento?";
+			public static string TemCertezaDispensarDadosBasicos => "Tem certeza que deseja dispensar os dados básicos?";
+		}
 	}
 }
