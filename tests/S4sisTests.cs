@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using Gestor;
 using Gestor.Modelos;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests
@@ -56,6 +57,35 @@ namespace Tests
                 Assert.False(paises.Enabled);
                 Assert.Equal(CheckState.Checked, paises.CheckState);
                 Assert.True(form.Enabled);
+            }
+        }
+
+        // The employee password screen (CRUDController.AutenticarFuncionario opens it) finds the Pessoa whose stored MD5
+        // password matches the typed one and closes with OK and that employee.
+        [Fact]
+        public void Password_screen_authenticates_the_employee_with_the_typed_password()
+        {
+            const string servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
+            using (var cx = new MySqlConnection(servidor))
+            {
+                cx.Open();
+                foreach (string sql in new[]
+                {
+                    "DROP DATABASE IF EXISTS s4sis_senha", "CREATE DATABASE s4sis_senha", "USE s4sis_senha",
+                    "CREATE TABLE Pessoa (Id INT PRIMARY KEY, Nome VARCHAR(40), Apelido VARCHAR(20), Administrador BIT, Ativo BIT, senha VARCHAR(32))",
+                    "INSERT INTO Pessoa VALUES (1, 'Ana', 'ana', 0, 1, MD5('outra')), (2, 'Bruno', 'bruno', 1, 1, MD5('s3nh@'))",
+                })
+                    new MySqlCommand(sql, cx).ExecuteNonQuery();
+            }
+            Conexao.SetConexao(new MySqlConnection(servidor + ";Database=s4sis_senha"));
+
+            using (var form = new Gestor.Views.Permissao.frmAutenticacaoSenha())
+            {
+                form.Show();
+                form.Controls.Find("txtSenha", true).Single().Text = "s3nh@";
+                ((SimpleButton)form.Controls.Find("btnConfirmar", true).Single()).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("Bruno", form.Funcionario.Nome);
             }
         }
 

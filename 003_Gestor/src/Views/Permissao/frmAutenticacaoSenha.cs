@@ -38,7 +38,7 @@ namespace Gestor.Views.Permissao
                 if (txtSenha.Text.IsEmpty())
                     throw new Exception("Por favor preencha todas informações!");
 
-                Funcionario = _Controller.Get<Pessoa>(
+                Funcionario = Dapper.SqlMapper.QueryFirstOrDefault<Pessoa>(Conexao.GetConexao(),
                      "SELECT Id,Nome, Apelido, Administrador,Ativo from Pessoa where senha = @Senha",
                      new
                      {
