@@ -26,12 +26,12 @@ namespace Tests
             Conexao.SetConexao(new MySqlConnection(SessionFactory.MontarConnectionString(SessionFactory.Servidor, SessionFactory.BancoDados)));
             var funcionario = AppInfo.Funcionario;
             AppInfo.Funcionario = null;
-            object faturado;
+            object faturado, excluido, aberto;
             using (var sessao = SessionFactory.OpenSession())
             {
                 faturado = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Faturado, NomeCliente = "ANA" });
-                sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Faturado, NomeCliente = "BRUNO", Excluido = true });
-                sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Aberto, NomeCliente = "CARLA" });
+                excluido = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Faturado, NomeCliente = "BRUNO", Excluido = true });
+                aberto = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Aberto, NomeCliente = "CARLA" });
                 sessao.Flush();
             }
             AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
@@ -59,7 +59,10 @@ namespace Tests
                 timer.Dispose();
                 AppInfo.Funcionario = funcionario;
             }
-            Assert.Equal(new[] { (int)faturado }, listados);
+            // Orders other tests saved in the shared database may be listed too.
+            Assert.Contains((int)faturado, listados);
+            Assert.DoesNotContain((int)excluido, listados);
+            Assert.DoesNotContain((int)aberto, listados);
         }
 
         // Contratos opens with its attendant lookup filled by Ext.AsFiltroFuncionario: the people of
