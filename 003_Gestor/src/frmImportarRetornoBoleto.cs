@@ -43,7 +43,7 @@ namespace Gestor
         {
             // Only accounts of type BoletoBancario are listed, loaded through the inherited
             // session when the window opens.
-            cntaCorrenteBindingSource.DataSource = objSessao.CreateCriteria(typeof(ContaCorrente)).Add(
+            cntaCorrenteBindingSource.DataSource = Sessao.Current.CreateCriteria(typeof(ContaCorrente)).Add(
                 Restrictions.Eq("Tipo", TipoContaCorrenteEnum.BoletoBancario)).List<ContaCorrente>();
         }
 
@@ -80,9 +80,9 @@ namespace Gestor
                 }
 
                 // When Importar returns false, no message is shown and the window stays open.
-                if (RetornoBoleto.Importar(conta, txtArquivo.Text))
+                if (Ferramentas.BoletoUtil.ProcessarRetornoBancario(conta, txtArquivo.Text))
                 {
-                    Utilidades.MostrarMensagem("Arquivo de retorno importado com sucesso.", "Consultar", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("Arquivo de retorno importado com sucesso.", "Consultar", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // Setting DialogResult closes the modal window with OK only after a successful
                     // import.
                     this.DialogResult = DialogResult.OK;
@@ -93,7 +93,7 @@ namespace Gestor
             {
                 // Every error, including the validation ones above, reaches the user as a message
                 // box and leaves the window open for another try.
-                DialogResult msgRetorno = Utilidades.MostrarMensagem(ex.Message, "Consultar", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                DialogResult msgRetorno = MessageBox.Show(ex.Message, "Consultar", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

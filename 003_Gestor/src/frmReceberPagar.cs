@@ -150,13 +150,21 @@ namespace Gestor
         {
             if (accountType == TipoReceberPagarEnum.Pagar)
             {
-                clientBindingSource.DataSource = HibernateSessao.Current.QueryOver<Correntista>().Where(x => x.Fornecedor).List<Correntista>();
+                clientBindingSource.DataSource = Sessao.QueryOver<Correntista>().Where(x => x.Fornecedor).List<Correntista>();
 
             }
             else
             {
-                clientBindingSource.DataSource = HibernateSessao.Current.QueryOver<Correntista>().Where(x => x.Cliente).List<Correntista>();
+                clientBindingSource.DataSource = Sessao.QueryOver<Correntista>().Where(x => x.Cliente).List<Correntista>();
             }
+        }
+
+        /// <summary>
+        /// Recarrega a lista de títulos da sessão atual.
+        /// </summary>
+        public void AtualizarTitulos()
+        {
+            bsTitulos.DataSource = Sessao.QueryOver<Titulo>().List<Titulo>();
         }
 
         #endregion
@@ -181,7 +189,7 @@ namespace Gestor
                     return;
                 // The screen is refreshed only on OK. Cancelling leaves the bound item and the
                 // title list as they were.
-                if (new frmGerarParcelas(bsDados.DataSource as ReceberPagar).ShowDialog() == DialogResult.OK)
+                if (new frmGerarParcelamento(accountType).ShowDialog() == DialogResult.OK)
                 {
                     bsDados.ResetCurrentItem();
                     AtualizarTitulos();
@@ -200,7 +208,7 @@ namespace Gestor
         private void HandleKeyDown(object sender, KeyEventArgs e)
         {
             var receberPagarAtual = bsDados.DataSource as ReceberPagar;
-            if (e.KeyCode == Keys.Insert && receberPagarAtual != null && receberPagarAtual.Situacao == 0 && SituacaoAtual == 0)
+            if (e.KeyCode == Keys.Insert && receberPagarAtual != null && receberPagarAtual.Status == 0 && SituacaoAtual == 0)
             {
                 var correntistaView = new frmSelecionarCliente();
                 correntistaView.Text = StringTable.GetString(261564);
@@ -213,7 +221,7 @@ namespace Gestor
                         MessageBox.Show("Nenhum cliente foi selecionado!", "Gestor", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    receberPagarAtual.Correntista = correntistaView.ClienteSelecionado;
+                    receberPagarAtual.Cliente = correntistaView.ClienteSelecionado;
                     // Assigning the property alone does not update the bound editors, so the
                     // binding source is reset to redraw them.
                     bsDados.ResetCurrentItem();
@@ -237,7 +245,7 @@ namespace Gestor
             ReceberPagar receberPagar = bsDados.DataSource as ReceberPagar;
             if (receberPagar != null)
             {
-                if (receberPagar.Correntista == null)
+                if (receberPagar.Cliente == null)
                 {
                     var title = $" {(receberPagar is Receber ? "Receber" : "Pagar")}";
                     var result = MessageBox.Show(StringTable.GetString(261729) + title,
@@ -247,7 +255,7 @@ namespace Gestor
                 }
                 // Zero and negative amounts are both rejected. For example, a value of 0.00 or -10
                 // fails here, while 0.01 passes.
-                if (receberPagar.Valor <= decimal.Zero)
+                if (receberPagar.ValorTotal <= decimal.Zero)
                 {
                     var result = MessageBox.Show("Valor não pode ser zero ou inválido.",
                         "Gestor", MessageBoxButtons.OK, MessageBoxIcon.Warning);
