@@ -102,6 +102,7 @@ namespace Gestor
             this.clientLookUp.Location = new System.Drawing.Point(12, 68);
             this.clientLookUp.Name = "clientLookUp";
             this.clientLookUp.Size = new System.Drawing.Size(250, 22);
+            this.clientLookUp.Properties.DataSource = this.clientBindingSource;
             this.Controls.Add(this.clientLookUp);
             this.referenceLabel.Location = new System.Drawing.Point(12, 96);
             this.referenceLabel.Name = "referenceLabel";
@@ -210,6 +211,7 @@ namespace Gestor
             this.addButton.Location = new System.Drawing.Point(12, 1552);
             this.addButton.Name = "addButton";
             this.addButton.Size = new System.Drawing.Size(250, 22);
+            this.addButton.Click += new System.EventHandler(this.HandleSaveClick);
             this.Controls.Add(this.addButton);
             this.editorDatas.Location = new System.Drawing.Point(12, 1580);
             this.editorDatas.Name = "editorDatas";
@@ -266,6 +268,7 @@ namespace Gestor
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmReceberPagar";
+            this.KeyDown += new KeyEventHandler(this.HandleKeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
