@@ -72,20 +72,20 @@ namespace Gestor
 
             if (Cliente != null)
             {
-                qry.Add(Expression.Eq("Idcorrentista", Cliente));
+                qry.Add(Expression.Eq("Cliente", Cliente));
             }
 
             if ((lbValor) > 0)
             {
                 // The alias is created only together with the invoice filter, so a customer-only
                 // search runs without it.
-                qry.CreateAlias("Idcorrentista", "Idcorrentista");
-                qry.Add(Expression.Eq("Numfatura", lbValor));
+                qry.CreateAlias("Cliente", "Cliente");
+                qry.Add(Expression.Eq("Id", lbValor));
             }
             // Search filters by customer only when one is picked and by invoice number only when
             // the text parses to a positive integer; 0, empty or non-numeric text matches all
-            // invoices. Rows flagged Excluido are dropped after loading, then ordered by Idcompra.
-            var sw = qry.List<Receber>().Where(x => x.Excluido == false).OrderBy(x => x.Idcompra).ToList();
+            // invoices. Cancelled rows are dropped after loading, then ordered by Id.
+            var sw = qry.List<Receber>().Where(x => x.Status != Enums.StatusReceberPagarEnum.Cancelado).OrderBy(x => x.Id).ToList();
             // Replaces the available list wholesale, so titles already moved to the selected list
             // can reappear here after a new search; the duplicate check in AdicionarRegistro is
             // what keeps them from being selected twice.
@@ -119,10 +119,10 @@ namespace Gestor
             {
                 try
                 {
-                    // Duplicates are detected by Idcompra, not by reference, so two rows sharing a
-                    // purchase id count as the same title. SelecionarTodos passes false to skip
+                    // Duplicates are detected by Id, not by reference, so two loaded copies of the
+                    // same title count as one. SelecionarTodos passes false to skip
                     // this check for the rows it copies.
-                    if (RegistrosSelecionados.Any(x => x.Idcompra == registro.Idcompra) && verificarDuplicado)
+                    if (RegistrosSelecionados.Any(x => x.Id == registro.Id) && verificarDuplicado)
                     {
                         throw new Exception("Título já selecionado");
                     }
@@ -158,7 +158,7 @@ namespace Gestor
             if (gridViewSelected.GetFocusedRow() is Receber vg)
             {
                 RegistrosSelecionados.Remove(vg);
-                // Puts the title back at the end of the available list, not in its Idcompra order.
+                // Puts the title back at the end of the available list, not in its Id order.
                 Registros.Add(vg);
 
                 gridControlSelected.DataSource = RegistrosSelecionados;
@@ -171,9 +171,9 @@ namespace Gestor
 
         private void AtualizarTotal()
         {
-            // Sums Valor, not Valortotal; an empty selection shows 0 formatted with two decimals
+            // Sums ValorDocumento, not ValorTotal; an empty selection shows 0 formatted with two decimals
             // in the current culture.
-            labelTotal.Text = RegistrosSelecionados.Sum(x => x.Valor).ToString("N2");
+            labelTotal.Text = RegistrosSelecionados.Sum(x => x.ValorDocumento).ToString("N2");
         }
 
         private void frmSelecionarReceber_KeyDown(object sender, KeyEventArgs e)
@@ -504,7 +504,7 @@ namespace Gestor
             // availableColumn2
             // 
             this.availableColumn2.Caption = "Idcorrentista";
-            this.availableColumn2.FieldName = "Idcorrentista";
+            this.availableColumn2.FieldName = "NomeCliente";
             this.availableColumn2.Name = "availableColumn2";
             this.availableColumn2.Visible = true;
             this.availableColumn2.VisibleIndex = 1;
@@ -513,7 +513,7 @@ namespace Gestor
             // availableColumn3
             // 
             this.availableColumn3.Caption = "Documento";
-            this.availableColumn3.FieldName = "Numerodocumento";
+            this.availableColumn3.FieldName = "Documento";
             this.availableColumn3.Name = "availableColumn3";
             this.availableColumn3.Visible = true;
             this.availableColumn3.VisibleIndex = 2;
@@ -522,7 +522,7 @@ namespace Gestor
             // availableColumn4
             // 
             this.availableColumn4.Caption = "Fatura";
-            this.availableColumn4.FieldName = "Numfatura";
+            this.availableColumn4.FieldName = "Numero";
             this.availableColumn4.Name = "availableColumn4";
             this.availableColumn4.Visible = true;
             this.availableColumn4.VisibleIndex = 3;
@@ -531,7 +531,7 @@ namespace Gestor
             // availableColumn5
             // 
             this.availableColumn5.Caption = "Compra";
-            this.availableColumn5.FieldName = "Idcompra";
+            this.availableColumn5.FieldName = "Orcamento.Id";
             this.availableColumn5.Name = "availableColumn5";
             this.availableColumn5.Visible = true;
             this.availableColumn5.VisibleIndex = 4;
@@ -549,7 +549,7 @@ namespace Gestor
             // availableColumn7
             // 
             this.availableColumn7.Caption = "Valor";
-            this.availableColumn7.FieldName = "Valor";
+            this.availableColumn7.FieldName = "ValorDocumento";
             this.availableColumn7.Name = "availableColumn7";
             this.availableColumn7.Visible = true;
             this.availableColumn7.VisibleIndex = 6;
@@ -558,7 +558,7 @@ namespace Gestor
             // availableColumn8
             // 
             this.availableColumn8.Caption = "Valor total";
-            this.availableColumn8.FieldName = "Valortotal";
+            this.availableColumn8.FieldName = "ValorTotal";
             this.availableColumn8.Name = "availableColumn8";
             this.availableColumn8.Visible = true;
             this.availableColumn8.VisibleIndex = 7;
@@ -610,7 +610,7 @@ namespace Gestor
             // lookupColumn2
             // 
             this.lookupColumn2.Caption = "CPF/CNPJ";
-            this.lookupColumn2.FieldName = "Cpfcnpj";
+            this.lookupColumn2.FieldName = "CPF_CNPJ";
             this.lookupColumn2.Name = "lookupColumn2";
             this.lookupColumn2.Visible = true;
             this.lookupColumn2.VisibleIndex = 1;
@@ -626,7 +626,7 @@ namespace Gestor
             // 
             // lookupColumn4
             // 
-            this.lookupColumn4.FieldName = "Fantasia";
+            this.lookupColumn4.FieldName = "NomeFantasia";
             this.lookupColumn4.Name = "lookupColumn4";
             this.lookupColumn4.Visible = true;
             this.lookupColumn4.VisibleIndex = 3;
@@ -692,7 +692,7 @@ namespace Gestor
             // selectedColumn2
             // 
             this.selectedColumn2.Caption = "Idcorrentista";
-            this.selectedColumn2.FieldName = "Idcorrentista";
+            this.selectedColumn2.FieldName = "NomeCliente";
             this.selectedColumn2.Name = "selectedColumn2";
             this.selectedColumn2.Visible = true;
             this.selectedColumn2.VisibleIndex = 1;
@@ -701,7 +701,7 @@ namespace Gestor
             // selectedColumn3
             // 
             this.selectedColumn3.Caption = "Documento";
-            this.selectedColumn3.FieldName = "Numerodocumento";
+            this.selectedColumn3.FieldName = "Documento";
             this.selectedColumn3.Name = "selectedColumn3";
             this.selectedColumn3.Visible = true;
             this.selectedColumn3.VisibleIndex = 2;
@@ -710,7 +710,7 @@ namespace Gestor
             // selectedColumn4
             // 
             this.selectedColumn4.Caption = "Fatura";
-            this.selectedColumn4.FieldName = "Numfatura";
+            this.selectedColumn4.FieldName = "Numero";
             this.selectedColumn4.Name = "selectedColumn4";
             this.selectedColumn4.Visible = true;
             this.selectedColumn4.VisibleIndex = 3;
@@ -719,7 +719,7 @@ namespace Gestor
             // selectedColumn5
             // 
             this.selectedColumn5.Caption = "Compra";
-            this.selectedColumn5.FieldName = "Idcompra";
+            this.selectedColumn5.FieldName = "Orcamento.Id";
             this.selectedColumn5.Name = "selectedColumn5";
             this.selectedColumn5.Visible = true;
             this.selectedColumn5.VisibleIndex = 4;
@@ -737,7 +737,7 @@ namespace Gestor
             // selectedColumn7
             // 
             this.selectedColumn7.Caption = "Valor";
-            this.selectedColumn7.FieldName = "Valor";
+            this.selectedColumn7.FieldName = "ValorDocumento";
             this.selectedColumn7.Name = "selectedColumn7";
             this.selectedColumn7.Visible = true;
             this.selectedColumn7.VisibleIndex = 6;
@@ -746,7 +746,7 @@ namespace Gestor
             // selectedColumn8
             // 
             this.selectedColumn8.Caption = "Valor total";
-            this.selectedColumn8.FieldName = "Valortotal";
+            this.selectedColumn8.FieldName = "ValorTotal";
             this.selectedColumn8.Name = "selectedColumn8";
             this.selectedColumn8.Visible = true;
             this.selectedColumn8.VisibleIndex = 7;
