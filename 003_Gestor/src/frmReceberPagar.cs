@@ -203,7 +203,7 @@ namespace Gestor
 
         /// <summary>
         /// Insert opens client selection only when the bound item is a ReceberPagar and both its
-        /// Situacao and SituacaoAtual are 0. In every other state the key does nothing.
+        /// Status and SituacaoAtual are 0. In every other state the key does nothing.
         /// </summary>
         private void HandleKeyDown(object sender, KeyEventArgs e)
         {
