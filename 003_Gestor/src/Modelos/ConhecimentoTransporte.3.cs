@@ -52,30 +52,30 @@ namespace Gestor.Modelos
                     // schemes. The branch constant and the two document types come from
                     // IntConstants, so changing one of these indices without the others mismatches
                     // the type and the document stored with it.
-                    if ((int)value.RegistroEspecializadoTomador == IntConstants.GetIndex(274192))
+                    if ((int)value.TipoPessoa == IntConstants.GetIndex(274192))
                     {
-                        // In this branch the document comes from ExportadorUFEmbarque and falls
-                        // back to DocumentoPadrao when that is null or empty.
-                        TomadorDocumento = !ValidacaoUtil.EhNuloOuVazio(value.ExportadorUFEmbarque)
-                                               ? value.ExportadorUFEmbarque
-                                               : DocumentoPadrao;
+                        // In this branch the document comes from CPF_CNPJ (the foreign id) and falls
+                        // back to the document already stored when that is null or empty.
+                        TomadorCNPJCPF = !ValidacaoUtil.EhNuloOuVazio(value.CPF_CNPJ)
+                                               ? value.CPF_CNPJ
+                                               : TomadorCNPJCPF;
                         TomadorTipoDoc = (TipoDocumentoEnum)IntConstants.GetIndex(274196);
                     }
                     else
                     {
                         TomadorTipoDoc = (TipoDocumentoEnum)IntConstants.GetIndex(274200);
-                        // In this branch an empty CPFCNPJ is replaced by a fixed entry from the
-                        // string table, so TomadorDocumento is never left empty here.
-                        TomadorDocumento = !ValidacaoUtil.EhNuloOuVazio(value.CPFCNPJ)
-                                               ? value.CPFCNPJ
+                        // In this branch an empty CPF_CNPJ is replaced by a fixed entry from the
+                        // string table, so TomadorCNPJCPF is never left empty here.
+                        TomadorCNPJCPF = !ValidacaoUtil.EhNuloOuVazio(value.CPF_CNPJ)
+                                               ? value.CPF_CNPJ
                                                : StringTable.GetString(94352);
                     }
 
                     // Each field keeps what was already entered and is filled from the payer only
                     // if it is null or empty. Choosing a second payer therefore leaves the first
                     // payer's values in place unless the fields are cleared beforehand.
-                    TomadorCNPJCPF = !ValidacaoUtil.EhNuloOuVazio(TomadorCNPJCPF) ? TomadorCNPJCPF : value.CNPJCPFTomador;
-                    TomadorIE = !ValidacaoUtil.EhNuloOuVazio(TomadorIE) ? TomadorIE : value.RGInscricaoEstadual;
+                    TomadorCNPJCPF = !ValidacaoUtil.EhNuloOuVazio(TomadorCNPJCPF) ? TomadorCNPJCPF : value.CPF_CNPJ;
+                    TomadorIE = !ValidacaoUtil.EhNuloOuVazio(TomadorIE) ? TomadorIE : value.RG_IE;
                     TomadorRazaoSocial = !ValidacaoUtil.EhNuloOuVazio(TomadorRazaoSocial)
                                              ? TomadorRazaoSocial
                                              : value.Nome;
@@ -89,13 +89,13 @@ namespace Gestor.Modelos
                     TomadorComplemento = !ValidacaoUtil.EhNuloOuVazio(TomadorComplemento)
                                              ? TomadorComplemento
                                              : value.Complemento;
-                    TomadorBairro = !ValidacaoUtil.EhNuloOuVazio(TomadorBairro) ? TomadorBairro : value.Bairro;
+                    TomadorBairro = !ValidacaoUtil.EhNuloOuVazio(TomadorBairro) ? TomadorBairro : value.NomeBairro;
                     // Municipality and country are objects, so only null counts as empty here. An
                     // instance that is set but blank is kept as it is.
-                    TomadorMunicipio = TomadorMunicipio != null
-                                           ? TomadorMunicipio
-                                           : value.Municipio;
-                    TomadorPais = TomadorPais != null ? TomadorPais : value.Pais;
+                    TomadorCidade = TomadorCidade != null
+                                           ? TomadorCidade
+                                           : value.Cidade;
+                    TomadorPais = TomadorPais != null ? TomadorPais : value.Pais?.Codigo;
                     TomadorCEP = !ValidacaoUtil.EhNuloOuVazio(TomadorCEP) ? TomadorCEP : value.CEP;
                 }
             }

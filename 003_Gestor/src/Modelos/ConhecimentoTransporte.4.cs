@@ -129,13 +129,13 @@ namespace Gestor.Modelos
                 // so removing the sender does not blank the document.
                 if (value != null)
                 {
-                    // Foreign parties carry a country code instead of a CNPJ, so they take a
+                    // Foreign parties carry their foreign id instead of a CNPJ, so they take a
                     // separate branch for the document and its type.
-                    if (value.TipoDocumento == TipoDocumentoEnum.Estrangeiro)
+                    if (value.TipoPessoa == TipoPessoaEnum.Estrangeiro)
                     {
-                        // The country code goes into the document field only when the party has
+                        // The foreign id goes into the document field only when the party has
                         // one. Otherwise the document typed earlier stays.
-                        this.RemetenteCNPJCPF = (string.IsNullOrEmpty(value.CodigoPais) ? this.RemetenteCNPJCPF : value.CodigoPais);
+                        this.RemetenteCNPJCPF = (string.IsNullOrEmpty(value.CPF_CNPJ) ? this.RemetenteCNPJCPF : value.CPF_CNPJ);
                         // The document type is always reset to match the picked party, even when
                         // the document value itself was kept.
                         this.RemetenteTipoDoc = TipoDocumentoEnum.Estrangeiro;
@@ -145,28 +145,28 @@ namespace Gestor.Modelos
                         this.RemetenteTipoDoc = TipoDocumentoEnum.CPF;
                         // Unlike the fields below, the document is always overwritten. When the
                         // party has no CNPJ, a string table entry is used in its place.
-                        this.RemetenteCNPJCPF = (!string.IsNullOrEmpty(value.CNPJ) ? value.CNPJ : Singletons.StringTable.GetString(94352));
+                        this.RemetenteCNPJCPF = (!string.IsNullOrEmpty(value.CPF_CNPJ) ? value.CPF_CNPJ : Singletons.StringTable.GetString(94352));
                     }
                     // From here on, a field that already has a non-empty value is kept. Only blank
                     // fields take the party's data. Picking a second party after a first therefore
                     // leaves the first party's details in any field that was filled. To take the
                     // new party's data, clear the fields before assigning.
-                    this.RemetenteIE = (!string.IsNullOrEmpty(this.RemetenteIE) ? this.RemetenteIE : value.InscricaoEstadual);
-                    this.RemetenteRazaoSocial = (!string.IsNullOrEmpty(this.RemetenteRazaoSocial) ? this.RemetenteRazaoSocial : value.Razao);
-                    this.RemetenteNomeFantasia = (!string.IsNullOrEmpty(this.RemetenteNomeFantasia) ? this.RemetenteNomeFantasia : value.Fantasia);
+                    this.RemetenteIE = (!string.IsNullOrEmpty(this.RemetenteIE) ? this.RemetenteIE : value.RG_IE);
+                    this.RemetenteRazaoSocial = (!string.IsNullOrEmpty(this.RemetenteRazaoSocial) ? this.RemetenteRazaoSocial : value.RazaoSocial);
+                    this.RemetenteNomeFantasia = (!string.IsNullOrEmpty(this.RemetenteNomeFantasia) ? this.RemetenteNomeFantasia : value.NomeFantasia);
                     this.RemetenteLogradouro = (!string.IsNullOrEmpty(this.RemetenteLogradouro) ? this.RemetenteLogradouro : value.Logradouro);
                     this.RemetenteNumero = (!string.IsNullOrEmpty(this.RemetenteNumero) ? this.RemetenteNumero : value.Numero);
                     this.RemetenteComplemento = (!string.IsNullOrEmpty(this.RemetenteComplemento) ? this.RemetenteComplemento : value.Complemento);
-                    this.RemetenteBairro = (!string.IsNullOrEmpty(this.RemetenteBairro) ? this.RemetenteBairro : value.Bairro);
+                    this.RemetenteBairro = (!string.IsNullOrEmpty(this.RemetenteBairro) ? this.RemetenteBairro : value.NomeBairro);
                     this.RemetenteCEP = (!string.IsNullOrEmpty(this.RemetenteCEP) ? this.RemetenteCEP : value.CEP);
                     // UF and city are tested only against null, not emptiness. An empty UF string
                     // counts as entered and blocks the party's UF.
                     this.RemetenteUF = (this.RemetenteUF != null ? this.RemetenteUF : value.UF);
                     // City is an entity reference and is filled from the party's IBGE city only
                     // when none is set yet.
-                    this.RemetenteCidade = (this.RemetenteCidade != null ? this.RemetenteCidade : value.IBGECidade);
+                    this.RemetenteCidade = (this.RemetenteCidade != null ? this.RemetenteCidade : value.Cidade);
                     // Only the party's first phone is used.
-                    this.RemetenteTelefone = (!string.IsNullOrEmpty(this.RemetenteTelefone) ? this.RemetenteTelefone : value.Telefone1);
+                    this.RemetenteTelefone = (!string.IsNullOrEmpty(this.RemetenteTelefone) ? this.RemetenteTelefone : value.Telefone);
                 }
             }
         }
