@@ -27,9 +27,12 @@ namespace Tests
             var funcionario = AppInfo.Funcionario;
             AppInfo.Funcionario = null;
             object faturado, excluido, aberto;
+            // The order's customer is loaded with it (CorrentistaMap: the credit formulas are read only when asked for).
+            var cliente = new Correntista { Nome = "ANA", Usuario = "ana" };
+            cliente.Salvar();
             using (var sessao = SessionFactory.OpenSession())
             {
-                faturado = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Faturado, NomeCliente = "ANA" });
+                faturado = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Faturado, NomeCliente = "ANA", Cliente = sessao.Load<Correntista>(cliente.Id) });
                 excluido = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Faturado, NomeCliente = "BRUNO", Excluido = true });
                 aberto = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Aberto, NomeCliente = "CARLA" });
                 sessao.Flush();

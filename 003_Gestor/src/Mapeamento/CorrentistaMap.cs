@@ -51,12 +51,14 @@ namespace Gestor.Mapeamento
    // are not cancelled (status 'C'), with isnull giving 0 when none exist. Example: total 500, 200
    // paid upfront, 100 paid on term, gives 200.
    Map(x => x.LimiteCreditoUtilizado)
-    .Formula("isnull((select sum(Total-RecebidoAVista-RecebidoAPrazo) from receber where idCorrentista = id and status<>'C'),0)");
+    .Formula("isnull((select sum(Total-RecebidoAVista-RecebidoAPrazo) from receber where idCorrentista = id and status<>'C'),0)")
+    .LazyLoad();
    // Repeats the used-credit subquery instead of referring to LimiteCreditoUtilizado, because a
    // formula cannot see another mapped property; keep both subqueries in step. A null limit counts
    // as 0, so limit 1000 and 200 used gives 800.
    Map(x => x.LimiteCreditoSaldo)
-    .Formula("isnull(LimiteCredito,0) - isnull((select sum(Total-RecebidoAVista-RecebidoAPrazo) from receber where idCorrentista = id and status<>'C'),0)");
+    .Formula("isnull(LimiteCredito,0) - isnull((select sum(Total-RecebidoAVista-RecebidoAPrazo) from receber where idCorrentista = id and status<>'C'),0)")
+    .LazyLoad();
    Map(x => x.Complemento);
    Map(x => x.InscricaoMunicipal);
    HasMany(x => x.Referencias);
