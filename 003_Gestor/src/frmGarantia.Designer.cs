@@ -3,6 +3,11 @@ namespace Gestor
 {
     partial class frmGarantia
     {
+        public frmGarantia()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.LabelControl labelControl2;
@@ -42,5 +47,17 @@ namespace Gestor
         private void editControl1_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) { }
         private void gridControl1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
         private void gridView1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e) { }
+        private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e) { }
+        private void gridView1_CellValueChanging(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e) { }
+        private void gridLookUpEdit2_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) { }
+        private void frmGarantia_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
+        private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { }
+
+        // Called before printing: the required (tagged) fields of the window are filled; Validar throws naming the first empty one.
+        private bool validarOperacoes()
+        {
+            Validar();
+            return true;
+        }
     }
 }

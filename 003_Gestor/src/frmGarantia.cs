@@ -30,9 +30,9 @@ c3126035b170e4ecb6d5567fc5c2efcc0.Properties.ValueMember = StringTable.GetString
 // When a warranty is already current, its first item's text is shown before any new one is built.
 if (bsDados.Current != null)
 {
-if ((bsDados.Current as Gestor.Modelos.Garantia).Itens.Count > IntConstants.GetIndex(116872))
+if ((bsDados.Current as Gestor.Modelos.Garantia).ItemGarantia.Count > IntConstants.GetIndex(116872))
 {
-cc934e3bb4cde2d7801f1e47eef9d2107.EditValue = (bsDados.Current as Gestor.Modelos.Garantia).Itens[IntConstants.GetIndex(116876)].Texto;
+cc934e3bb4cde2d7801f1e47eef9d2107.EditValue = (bsDados.Current as Gestor.Modelos.Garantia).ItemGarantia[IntConstants.GetIndex(116876)].Termo;
 }
 }
 
@@ -40,13 +40,13 @@ cc934e3bb4cde2d7801f1e47eef9d2107.EditValue = (bsDados.Current as Gestor.Modelos
 // early and skips the focused-row text below.
 if (cf77b7224d7394df4341c3887684ec66b.ToList().Count > IntConstants.GetIndex(116880))
 {
-Novo();
-// Novo() makes a new warranty current in bsDados, so the cast here picks up that new record.
+Incluir();
+// Incluir() makes a new warranty current in bsDados, so the cast here picks up that new record.
 Gestor.Modelos.Garantia x = bsDados.Current as Gestor.Modelos.Garantia;
 
 x.Cliente = c847c5c38803ca2badec5157e4d2a5125;
 x.Funcionario = c6183c587e19584e960a491c836bc2429;
-x.Data = DateTime.Now;
+x.DataEmissao = DateTime.Now;
 
 foreach (Gestor.Modelos.Produto produto in cf77b7224d7394df4341c3887684ec66b)
 {
@@ -54,7 +54,7 @@ Gestor.Modelos.GarantiaItem item = new Gestor.Modelos.GarantiaItem();
 
 item.Produto = produto;
 item.Garantia = x;
-item.PrazoGarantia = produto.PrazoGarantia;
+item.QtdeDias = produto.GarantiaDias;
 
 // The term is looked up again for every product, each time through a new session.
 Gestor.Modelos.TermoGarantia termo = InternalHolder010.OpenSession()
@@ -69,20 +69,20 @@ if (termo != null)
 object[] partes = new object[IntConstants.GetIndex(116892)];
 partes[IntConstants.GetIndex(116896)] = item.Produto.Descricao;
 partes[IntConstants.GetIndex(116900)] = StringTable.GetString(195284);
-partes[IntConstants.GetIndex(116904)] = item.PrazoGarantia;
+partes[IntConstants.GetIndex(116904)] = item.QtdeDias;
 partes[IntConstants.GetIndex(116908)] = StringTable.GetString(195295);
 // DataValidade is read after PrazoGarantia is set, so it reflects this product's term.
-partes[IntConstants.GetIndex(116912)] = item.DataValidade.ToString(StringTable.GetString(6924));
+partes[IntConstants.GetIndex(116912)] = item.VencimentoGarantia.ToString(StringTable.GetString(6924));
 
-item.Texto = termo.Texto.Replace(StringTable.GetString(195265), string.Concat(partes));
+item.Termo = termo.Termo.Replace(StringTable.GetString(195265), string.Concat(partes));
 // Placeholders are replaced in two passes, so the customer name must be set on the warranty before
 // this loop runs.
-item.Texto = item.Texto.Replace(StringTable.GetString(195374), x.Cliente.Nome);
+item.Termo = item.Termo.Replace(StringTable.GetString(195374), x.Cliente.Nome);
 }
 
-Gestor.DAO.FW.Sessao(this).Save(item);
+Sessao.Save(item);
 
-x.Itens.Add(item);
+x.ItemGarantia.Add(item);
 }
 
 // The current warranty and grid are refreshed so the newly added items appear.
@@ -101,7 +101,7 @@ as Gestor.Modelos.GarantiaItem;
 
 if (itemSelecionado != null)
 {
-cc934e3bb4cde2d7801f1e47eef9d2107.EditValue = itemSelecionado.Texto;
+cc934e3bb4cde2d7801f1e47eef9d2107.EditValue = itemSelecionado.Termo;
 }
 }
 
