@@ -65,12 +65,12 @@ namespace Gestor
             string cod;
             // Referencia takes precedence and Codigo is only the fallback. For example, Referencia
             // "  " with Codigo 42 shows "42", and Referencia "A10" shows "A10".
-            if (string.IsNullOrWhiteSpace(ProdutoPrincipal.Referencia)) {
+            if (string.IsNullOrWhiteSpace(ProdutoPrincipal.CodigoReferencia)) {
                 int codigoOriginal = ProdutoPrincipal.Codigo;
                 cod = codigoOriginal.ToString();
             } else
             {
-                cod = ProdutoPrincipal.Referencia;
+                cod = ProdutoPrincipal.CodigoReferencia;
             }
             edtProdutoPrincipal.Text = cod;
             // This field shows the main product's description, not a quantity.
@@ -93,21 +93,22 @@ namespace Gestor
         // Localiza o produto de composição
         private void ProcuraProduto()
         {
-            var frm = frmSelecionarProduto.ProdutoSelecao();
+            var frm = new frmSelecionarProduto();
             frm.TipoBusca = TipoBuscaProdutoEnum.Normal;
-            frm.ShowDialogPai(ProdutoPrincipal);
+            frm.ProdutoPrincipal = ProdutoPrincipal;
+            frm.ShowDialog(this);
 
-            if (frm.Resultado == ResultadoSelecionarProduto.Selecionado)
+            if (frm.ObjetoRetorno != null)
             {
                 // Pega o produto retornado
-                var prod = (Produto)frm.RetornoDaSelecao;
+                var prod = frm.ObjetoRetorno as Produto;
                 // If the search returns no product, the code field keeps its old text. The
                 // description is still reloaded from that text.
                 if (prod != null)
                 {
-                    edtComposicaoCodigo.Text = (string.IsNullOrWhiteSpace(prod.Referencia)
+                    edtComposicaoCodigo.Text = (string.IsNullOrWhiteSpace(prod.CodigoReferencia)
                         ? prod.Codigo.ToString()
-                        : prod.Referencia);
+                        : prod.CodigoReferencia);
                 }
                 // This passes null so the code just written to the field is looked up again with
                 // ProdutoPrincipal as context, rather than using the selected object directly.
@@ -148,7 +149,7 @@ namespace Gestor
                     var item = ListaComposicoes[i];
                     // A blank or whitespace Referencia falls back to the numeric Codigo, the same
                     // rule used to fill the code fields.
-                    var cod = string.IsNullOrWhiteSpace(item.Referencia) ? item.Codigo.ToString() : item.Referencia;
+                    var cod = string.IsNullOrWhiteSpace(item.CodigoReferencia) ? item.Codigo.ToString() : item.CodigoReferencia;
                     // Each component is looked up again by its own code against the new main
                     // product, so the list always holds instances from that lookup. An item that
                     // no longer resolves becomes null here and is removed just below.
@@ -296,7 +297,7 @@ namespace Gestor
                 // Cria um QueryOver para ProdutoComposicao
                 var query = NHibernateSession.GetCurrentSession().QueryOver<ProdutoComposicao>();
 
-                if (query.Where(p => p.ProdutoPrincipal == ProdutoPrincipal && p.ProdutoComposto == prodComposicao).RowCount() == 0)
+                if (query.Where(p => p.ProdutoPrincipal == ProdutoPrincipal && p.ProdutoComposto == prodComposicao).RowCount() > 0)
                 {
 
                     MessageBox.Show("A composição já existe para o produto principal!", "ATENÇÃO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
