@@ -297,7 +297,7 @@ namespace Gestor
                 // Cria um QueryOver para ProdutoComposicao
                 var query = NHibernateSession.GetCurrentSession().QueryOver<ProdutoComposicao>();
 
-                if (query.Where(p => p.ProdutoPrincipal == ProdutoPrincipal && p.ProdutoComposto == prodComposicao).RowCount() > 0)
+                if (query.Where(p => p.ProdutoPrincipal == ProdutoPrincipal && p.ProdutoComposto == prodComposicao).RowCount() == 0)
                 {
 
                     MessageBox.Show("A composição já existe para o produto principal!", "ATENÇÃO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
