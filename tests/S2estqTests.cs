@@ -1,0 +1,47 @@
+using System.Reflection;
+using Gestor;
+using Gestor.Modelos;
+using Xunit;
+
+namespace Tests
+{
+    public class S2estqTests
+    {
+        private static T Campo<T>(object form, string nome)
+        {
+            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        // The sale's composition dialog (frmMontarComposicaoProduto, opened by the order for a composed product) takes a
+        // component typed by its reference code, found in the database among the main product's registered components.
+        [Fact]
+        public void Composition_dialog_adds_the_component_typed_by_its_reference()
+        {
+            BancoGestor.Criar("s2estq_gestor");
+            var principal = new Produto { Descricao = "Kit s2estq" };
+            var componente = new Produto { Descricao = "Parafuso s2estq", CodigoReferencia = "S2-PAR" };
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                sessao.Save(principal);
+                sessao.Save(componente);
+                sessao.Save(new ProdutoComposicao { ProdutoPrincipal = principal, ProdutoComposto = componente, QtdUtilizada = 2 });
+                sessao.Flush();
+            }
+
+            using (var frm = new frmMontarComposicaoProduto(principal))
+            {
+                Campo<DevExpress.XtraEditors.TextEdit>(frm, "edtComposicaoCodigo").Text = "S2-PAR";
+                // The "Adicionar" button's handler (the button is not clickable while the dialog is not shown).
+                // Run apart: a failed lookup stops on a message box, which must fail the test rather than hang it.
+                var adicionar = new System.Threading.Thread(() => typeof(frmMontarComposicaoProduto)
+                    .GetMethod("btnAdicionar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, System.EventArgs.Empty })) { IsBackground = true };
+                adicionar.Start();
+                Assert.True(adicionar.Join(30000), "the dialog stopped on a message");
+
+                var adicionado = Assert.Single(frm.ListaComposicoes);
+                Assert.Equal(componente.Id, adicionado.Id);
+                Assert.Equal(principal.Codigo.ToString(), Campo<DevExpress.XtraEditors.TextEdit>(frm, "edtProdutoPrincipal").Text);
+            }
+        }
+    }
+}
