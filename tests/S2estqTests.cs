@@ -43,5 +43,42 @@ namespace Tests
                 Assert.Equal(principal.Codigo.ToString(), Campo<DevExpress.XtraEditors.TextEdit>(frm, "edtProdutoPrincipal").Text);
             }
         }
+            // "Gerar compra" of the purchase order screen (frmPedidoCompra.GerarCompra -> PedidoCompra.GerarCompra): the order
+        // becomes a processed stock entry holding its items, saved and linked back to the order.
+        [Fact]
+        public void Purchase_order_generates_its_stock_entry()
+        {
+            BancoGestor.Criar("s2estq_gestor");
+            var pedido = new PedidoCompra();
+            var fornecedor = new Correntista { Nome = "Fornecedor s2estq", Fornecedor = true };
+            fornecedor.Salvar();
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                var produto = new Produto { Descricao = "Porca s2estq" };
+                sessao.Save(produto);
+                pedido.Fornecedor = fornecedor;
+                var item = new PedidoCompraItem { PedidoCompra = pedido, Produto = produto, Quantidade = 3, ValorUnitario = 10, ValorTotal = 30 };
+                pedido.Itens.Add(item);
+                sessao.Save(pedido);
+                sessao.Save(item);
+                sessao.Flush();
+            }
+
+            MovimentacaoEstoque entrada = null;
+            // Run apart: a failure ends on a message box, which must fail the test rather than hang it.
+            var gerar = new System.Threading.Thread(() => entrada = pedido.GerarCompra()) { IsBackground = true };
+            gerar.Start();
+            Assert.True(gerar.Join(30000), "GerarCompra stopped on a message");
+
+            Assert.NotNull(entrada);
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                var gravada = sessao.Get<MovimentacaoEstoque>(entrada.Id);
+                var item = Assert.Single(gravada.Items);
+                Assert.Equal(3m, item.Quantidade);
+                Assert.Equal(Gestor.Enums.TipoMovimentacaoEstoqueEnum.Entrada, gravada.Tipo);
+                Assert.Equal(entrada.Id, sessao.Get<PedidoCompra>(pedido.Id).MovimentacaoEstoque.Id);
+            }
+        }
     }
 }

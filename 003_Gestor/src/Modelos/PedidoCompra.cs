@@ -269,8 +269,9 @@ namespace Gestor.Modelos
 
             movimentacaoEstoque.Items.Add(mEstoqueItem);
 
-            // Salvo o tupla livro fiscal
-            session.SaveOrUpdate(mEstoqueItem.TuplaLivroFiscal);
+            // Salvo o tupla livro fiscal, quando o item do pedido tem um
+            if (mEstoqueItem.TuplaLivroFiscal != null)
+                session.SaveOrUpdate(mEstoqueItem.TuplaLivroFiscal);
 
             // O item da movimentação deverá ser atualizado juntamente com a movimentacao
             session.SaveOrUpdate(movimentacaoEstoque);
