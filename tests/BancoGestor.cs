@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using MySql.Data.MySqlClient;
 using NHibernate.Tool.hbm2ddl;
@@ -10,32 +9,31 @@ namespace Tests
     internal static class BancoGestor
     {
         private const string Servidor = "server=127.0.0.1;user id=root;password=010466;SslMode=none;";
-        private static readonly HashSet<string> criados = new HashSet<string>();
+        private static bool criado;
 
-        // nome: a database of the caller's own (helpers running at once must not drop each other's).
-        public static void Criar(string nome = "c7_gestor")
+        public static void Criar()
         {
-            if (criados.Contains(nome) && Gestor.SessionFactory.BancoDados == nome) return;
+            if (criado && Gestor.SessionFactory.BancoDados == "c7_gestor") return;
             // A test of another database (NFeEmissaoTests) may have left the program's factory on it.
             Gestor.SessionFactory.Servidor = "127.0.0.1";
-            Gestor.SessionFactory.BancoDados = nome;
+            Gestor.SessionFactory.BancoDados = "c7_gestor";
             Gestor.SessionFactory.ResetSessionFactory();
-            if (criados.Contains(nome)) return;
+            if (criado) return;
             var nh = Gestor.SessionFactory.GetConfig().BuildConfiguration();
             using (var cx = new MySqlConnection(Servidor))
             {
                 cx.Open();
-                new MySqlCommand("SET FOREIGN_KEY_CHECKS = 0; DROP DATABASE IF EXISTS `" + nome + "`; CREATE DATABASE `" + nome + "` CHARACTER SET utf8", cx).ExecuteNonQuery();
+                new MySqlCommand("SET FOREIGN_KEY_CHECKS = 0; DROP DATABASE IF EXISTS c7_gestor; CREATE DATABASE c7_gestor CHARACTER SET utf8", cx).ExecuteNonQuery();
                 foreach (var banco in nh.ClassMappings.Select(c => c.Table.Schema).Where(b => b != null).Distinct())
                     new MySqlCommand("CREATE DATABASE IF NOT EXISTS `" + banco + "` CHARACTER SET utf8", cx).ExecuteNonQuery();
                 foreach (var classe in nh.ClassMappings)
                     classe.Table.SchemaActions = NHibernate.Mapping.SchemaAction.All;
                 // The tables of those databases that other test databases point at are dropped and made again.
-                cx.ChangeDatabase(nome);
+                cx.ChangeDatabase("c7_gestor");
                 new MySqlCommand("SET FOREIGN_KEY_CHECKS = 0", cx).ExecuteNonQuery();
                 new SchemaExport(nh).Create(false, true, cx);
             }
-            criados.Add(nome);
+            criado = true;
         }
     }
 }

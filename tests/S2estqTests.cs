@@ -17,7 +17,7 @@ namespace Tests
         [Fact]
         public void Composition_dialog_adds_the_component_typed_by_its_reference()
         {
-            BancoGestor.Criar("s2estq_gestor");
+            BancoGestor.Criar();
             var principal = new Produto { Descricao = "Kit s2estq" };
             var componente = new Produto { Descricao = "Parafuso s2estq", CodigoReferencia = "S2-PAR" };
             using (var sessao = SessionFactory.OpenSession())
@@ -48,7 +48,7 @@ namespace Tests
         [Fact]
         public void Purchase_order_generates_its_stock_entry()
         {
-            BancoGestor.Criar("s2estq_gestor");
+            BancoGestor.Criar();
             var pedido = new PedidoCompra();
             var fornecedor = new Correntista { Nome = "Fornecedor s2estq", Fornecedor = true };
             fornecedor.Salvar();
