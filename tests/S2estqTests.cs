@@ -43,7 +43,8 @@ namespace Tests
                 Assert.Equal(principal.Codigo.ToString(), Campo<DevExpress.XtraEditors.TextEdit>(frm, "edtProdutoPrincipal").Text);
             }
         }
-            // "Gerar compra" of the purchase order screen (frmPedidoCompra.GerarCompra -> PedidoCompra.GerarCompra): the order
+
+        // "Gerar compra" of the purchase order screen (frmPedidoCompra.GerarCompra -> PedidoCompra.GerarCompra): the order
         // becomes a processed stock entry holding its items, saved and linked back to the order.
         [Fact]
         public void Purchase_order_generates_its_stock_entry()
