@@ -52,12 +52,5 @@ namespace Gestor
         private void gridLookUpEdit2_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) { }
         private void frmGarantia_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
         private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { }
-
-        // Called before printing: the required (tagged) fields of the window are filled; Validar throws naming the first empty one.
-        private bool validarOperacoes()
-        {
-            Validar();
-            return true;
-        }
     }
 }
