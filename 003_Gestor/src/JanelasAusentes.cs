@@ -15,22 +15,6 @@ namespace Gestor
         }
     }
 
-    public class frmFiltraPorValor : Form
-    {
-        public frmFiltraPorValor(DevExpress.XtraGrid.Columns.GridColumn coluna, System.Drawing.Point posicao)
-        {
-            throw new NotSupportedException("frmFiltraPorValor");
-        }
-    }
-
-    public class frmOpcoesGrid : Form
-    {
-        public frmOpcoesGrid(DevExpress.XtraGrid.Views.Grid.GridView grade)
-        {
-            throw new NotSupportedException("frmOpcoesGrid");
-        }
-    }
-
     public class frmConhecimentoTransporteLacre : Form
     {
         public frmConhecimentoTransporteLacre()
@@ -62,9 +46,11 @@ namespace Gestor
 
     public partial class frmPrincipal
     {
+        // A retirada de dinheiro do caixa: o lançamento manual de uma conta a outra, do tipo Sangria.
         private void SangriaRetiradaDinheiroCaixaMostrarForm(Action aoConcluir)
         {
-            throw new NotSupportedException("frmPrincipal.SangriaRetiradaDinheiroCaixaMostrarForm");
+            if (new DFLancamentoManual(TipoTransferenciaEnum.Sangria) { Text = "Sangria" }.ShowDialog() == DialogResult.OK)
+                aoConcluir();
         }
 
         private void EncerrarViagem(Movimento movimento, bool confirmar)

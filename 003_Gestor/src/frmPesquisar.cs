@@ -402,7 +402,7 @@ namespace Gestor
             
             point = view.GridControl.PointToScreen(point);
 
-            frmFiltraPorValor frmFiltraPorValor = new frmFiltraPorValor(column, point);
+            JanelaFiltroColuna frmFiltraPorValor = new JanelaFiltroColuna(column, point);
             var result = frmFiltraPorValor.ShowDialog(this);
             
         }
@@ -419,7 +419,7 @@ namespace Gestor
                 {
                     // The options window acts on the focused view, which may be a detail view
                     // rather than gridView2.
-                    DialogResult teste = new frmOpcoesGrid(grid.FocusedView as GridView).ShowDialog();
+                    DialogResult teste = new JanelaConfiguracaoGrid(grid.FocusedView as GridView).ShowDialog();
                 }
             }
 
