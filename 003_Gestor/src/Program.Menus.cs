@@ -12,12 +12,12 @@ namespace Gestor
     {
         public static void DefinirAcessosMenu(Form janela, bool p1)
         {
-            throw new NotSupportedException("Program.DefinirAcessosMenu");
+            throw new NotSupportedException("Program.DefinirAcessosMenu não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
         }
 
         public static BarItem ObterItemMenu(Form janela, int indice)
         {
-            throw new NotSupportedException("Program.ObterItemMenu");
+            throw new NotSupportedException("Program.ObterItemMenu não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
         }
     }
 }

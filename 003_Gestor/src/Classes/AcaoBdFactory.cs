@@ -26,12 +26,12 @@ namespace Gestor
 
         public void RecuperaCusto(Promocao promocao)
         {
-            throw new NotSupportedException("PromocaoDao.RecuperaCusto");
+            throw new NotSupportedException("PromocaoDao.RecuperaCusto não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
         }
 
         public void AplicaPromocaoProduto()
         {
-            throw new NotSupportedException("PromocaoDao.AplicaPromocaoProduto");
+            throw new NotSupportedException("PromocaoDao.AplicaPromocaoProduto não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
         }
     }
 }

@@ -74,7 +74,7 @@ namespace Gestor
         /// </summary>
         public static void FormatarGrid(DevExpress.XtraGrid.Views.Grid.GridView grid)
         {
-            throw new NotSupportedException("Funcoes.FormatarGrid");
+            throw new NotSupportedException("Funcoes.FormatarGrid não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
         }
     }
 }

@@ -8,17 +8,17 @@ namespace Gestor
     public static class Permissao
     {
         /// <summary>Permissões da rotina aplicadas à janela; sem elas a janela não abre.</summary>
-        public static void AplicarPermissoes(Form janela, string rotina) { throw new NotSupportedException("Permissao.AplicarPermissoes"); }
+        public static void AplicarPermissoes(Form janela, string rotina) { throw new NotSupportedException("Permissao.AplicarPermissoes não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso."); }
     }
 
     public static class Ajuda
     {
-        public static void DefinirTopico(Form janela, string topico) { throw new NotSupportedException("Ajuda.DefinirTopico"); }
+        public static void DefinirTopico(Form janela, string topico) { throw new NotSupportedException("Ajuda.DefinirTopico não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
     }
 
     public static class BindingSourceHelper
     {
-        public static void AssumirMaster(BindingSource bindingSource) { throw new NotSupportedException("BindingSourceHelper.AssumirMaster"); }
+        public static void AssumirMaster(BindingSource bindingSource) { throw new NotSupportedException("BindingSourceHelper.AssumirMaster não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
     }
 }
 
@@ -46,9 +46,9 @@ namespace Gestor
 
     public static class OrcamentoGateway
     {
-        public static void QuitarOrcamento(Modelos.Orcamento orcamento, bool gerarFinanceiro, bool usarTransacao, Modelos.Correntista vendedor, bool imprimir) { throw new NotSupportedException("OrcamentoGateway.QuitarOrcamento"); }
+        public static void QuitarOrcamento(Modelos.Orcamento orcamento, bool gerarFinanceiro, bool usarTransacao, Modelos.Correntista vendedor, bool imprimir) { throw new NotSupportedException("OrcamentoGateway.QuitarOrcamento não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
 
-        public static void Estornar(Modelos.Orcamento orcamento, bool usarTransacao) { throw new NotSupportedException("OrcamentoGateway.Estornar"); }
+        public static void Estornar(Modelos.Orcamento orcamento, bool usarTransacao) { throw new NotSupportedException("OrcamentoGateway.Estornar não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
     }
 
     /// <summary>
@@ -56,7 +56,7 @@ namespace Gestor
     /// </summary>
     public static class NotaFiscalGateway
     {
-        public static Modelos.NotaFiscal GerarNotaFiscal(Modelos.Orcamento orcamento, bool alterarTipoOperacao, Modelos.NotaFiscalSerie serie) { throw new NotSupportedException("NotaFiscalGateway.GerarNotaFiscal"); }
+        public static Modelos.NotaFiscal GerarNotaFiscal(Modelos.Orcamento orcamento, bool alterarTipoOperacao, Modelos.NotaFiscalSerie serie) { throw new NotSupportedException("NotaFiscalGateway.GerarNotaFiscal não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
     }
 }
 
@@ -64,6 +64,6 @@ namespace Gestor
 {
     public static class ImpressaoRelatorio
     {
-        public static void Imprimir(byte[] arquivo, string[] parametros, string impressora, bool visualizar, string arquivoDestino, bool exportar, string formato, int copias, object dados) { throw new NotSupportedException("ImpressaoRelatorio.Imprimir"); }
+        public static void Imprimir(byte[] arquivo, string[] parametros, string impressora, bool visualizar, string arquivoDestino, bool exportar, string formato, int copias, object dados) { throw new NotSupportedException("ImpressaoRelatorio.Imprimir não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
     }
 }

@@ -562,16 +562,16 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual void RecalcularTotais()
         {
-            throw new NotSupportedException("NotaFiscal.RecalcularTotais");
+            throw new NotSupportedException("NotaFiscal.RecalcularTotais não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
         }
 
         // O DANFE em PDF é gerado pela biblioteca da NF-e, que não está aqui (frmExportarDanfe).
         public virtual void PegarDanfe(string arquivo, bool pdf, string impressora)
         {
-            throw new NotSupportedException("NotaFiscal.PegarDanfe");
+            throw new NotSupportedException("NotaFiscal.PegarDanfe não faz parte do primeiro commit: passa pela biblioteca da NF-e, que não está aqui.");
         }
 
-        public virtual void VerificarSituacao(bool mostrarMensagem, bool consultarSefaz, bool atualizarXml) { throw new NotSupportedException("NotaFiscal.VerificarSituacao"); }
+        public virtual void VerificarSituacao(bool mostrarMensagem, bool consultarSefaz, bool atualizarXml) { throw new NotSupportedException("NotaFiscal.VerificarSituacao não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
 
         // Data do envio que o frmGerenciamentoXML marca antes do cancelamento (não mapeada).
         public virtual DateTime DataEnvio { get; set; }

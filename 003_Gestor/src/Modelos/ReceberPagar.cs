@@ -644,11 +644,11 @@ namespace Gestor.Modelos {
             ValorMultaFinal = ValorMulta;
         }
 
-        public virtual string NomearParcela() { throw new NotSupportedException("ReceberPagar.NomearParcela"); }
+        public virtual string NomearParcela() { throw new NotSupportedException("ReceberPagar.NomearParcela não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
 
-        public virtual void CalcularTotalParcela(string parcela) { throw new NotSupportedException("ReceberPagar.CalcularTotalParcela"); }
+        public virtual void CalcularTotalParcela(string parcela) { throw new NotSupportedException("ReceberPagar.CalcularTotalParcela não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
 
-        public virtual string ToStringCodigoBarra() { throw new NotSupportedException("ReceberPagar.ToStringCodigoBarra"); }
+        public virtual string ToStringCodigoBarra() { throw new NotSupportedException("ReceberPagar.ToStringCodigoBarra não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
     }
 
 
