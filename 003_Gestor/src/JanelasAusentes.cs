@@ -5,7 +5,7 @@ using Gestor.Modelos;
 
 namespace Gestor
 {
-    // Janelas e consultas que a janela principal abre e que o código não traz: nada diz o que mostram ou fazem.
+    // Janelas e consultas que a janela principal abre e que o código não traz: as que nada diz o que mostram ou fazem lançam.
 
     public class frmObterEmpresa : Form
     {
@@ -19,7 +19,7 @@ namespace Gestor
     {
         public frmConhecimentoTransporteLacre()
         {
-            throw new NotSupportedException("A janela frmConhecimentoTransporteLacre não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
+            throw new NotSupportedException("A janela frmConhecimentoTransporteLacre não faz parte do primeiro commit (não está oculta: não existe em parte alguma); quem a abre não lhe passa nem lê nada.");
         }
     }
 
@@ -27,7 +27,7 @@ namespace Gestor
     {
         public frmConhecimentoTransporteOutrosDocumentos()
         {
-            throw new NotSupportedException("A janela frmConhecimentoTransporteOutrosDocumentos não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
+            throw new NotSupportedException("A janela frmConhecimentoTransporteOutrosDocumentos não faz parte do primeiro commit (não está oculta: não existe em parte alguma); a tela do CT-e a cria, mostra e lê só por chamadas ocultas.");
         }
     }
 
