@@ -5,7 +5,7 @@ using Gestor.Modelos;
 
 namespace Gestor
 {
-    // Janelas e consultas que a janela principal abre e que o código não traz: nada diz o que mostram ou fazem.
+    // Janelas e consultas que a janela principal abre e que o código não traz: as que nada diz o que mostram ou fazem lançam.
 
     public class frmObterEmpresa : Form
     {
@@ -15,27 +15,11 @@ namespace Gestor
         }
     }
 
-    public class frmFiltraPorValor : Form
-    {
-        public frmFiltraPorValor(DevExpress.XtraGrid.Columns.GridColumn coluna, System.Drawing.Point posicao)
-        {
-            throw new NotSupportedException("frmFiltraPorValor");
-        }
-    }
-
-    public class frmOpcoesGrid : Form
-    {
-        public frmOpcoesGrid(DevExpress.XtraGrid.Views.Grid.GridView grade)
-        {
-            throw new NotSupportedException("frmOpcoesGrid");
-        }
-    }
-
     public class frmConhecimentoTransporteLacre : Form
     {
         public frmConhecimentoTransporteLacre()
         {
-            throw new NotSupportedException("A janela frmConhecimentoTransporteLacre não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
+            throw new NotSupportedException("A janela frmConhecimentoTransporteLacre não faz parte do primeiro commit (não está oculta: não existe em parte alguma); quem a abre não lhe passa nem lê nada.");
         }
     }
 
@@ -43,7 +27,7 @@ namespace Gestor
     {
         public frmConhecimentoTransporteOutrosDocumentos()
         {
-            throw new NotSupportedException("A janela frmConhecimentoTransporteOutrosDocumentos não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
+            throw new NotSupportedException("A janela frmConhecimentoTransporteOutrosDocumentos não faz parte do primeiro commit (não está oculta: não existe em parte alguma); a tela do CT-e a cria, mostra e lê só por chamadas ocultas.");
         }
     }
 
@@ -62,9 +46,11 @@ namespace Gestor
 
     public partial class frmPrincipal
     {
+        // A retirada de dinheiro do caixa: o lançamento manual de uma conta a outra, do tipo Sangria.
         private void SangriaRetiradaDinheiroCaixaMostrarForm(Action aoConcluir)
         {
-            throw new NotSupportedException("frmPrincipal.SangriaRetiradaDinheiroCaixaMostrarForm");
+            if (new DFLancamentoManual(TipoTransferenciaEnum.Sangria) { Text = "Sangria" }.ShowDialog() == DialogResult.OK)
+                aoConcluir();
         }
 
         private void EncerrarViagem(Movimento movimento, bool confirmar)
