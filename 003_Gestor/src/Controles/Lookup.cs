@@ -30,13 +30,13 @@ namespace Gestor.Controles
       /// plain SerieFiscal above has no filter and lists every type.
       /// </summary>
       public static Classes.ControleLookupConfig SerieFiscalNFe = new Classes.ControleLookupConfig(typeof(SerieFiscal), "descricao", "descricao",
-                                      "tipo_nota_fiscal_id eq 2");
+                                      "tipo_nota_fiscal_id = 2");
 
       public static Classes.ControleLookupConfig SerieFiscalNFSe = new Classes.ControleLookupConfig(typeof(SerieFiscal), "descricao", "descricao",
-                                      "tipo_nota_fiscal_id eq 5");
+                                      "tipo_nota_fiscal_id = 5");
 
       public static Classes.ControleLookupConfig SerieFiscalCTe = new Classes.ControleLookupConfig(typeof(SerieFiscal), "descricao", "descricao",
-                                      "tipo_nota_fiscal_id eq 1");
+                                      "tipo_nota_fiscal_id = 1");
 
       /// <summary>
       /// Fornecedor, Cliente and Funcionario all search Pessoa by nome and show nome and cpf_cnpj.
@@ -92,7 +92,7 @@ namespace Gestor.Controles
       /// <summary>
       /// Servico searches Produto, not a service type, and offers only rows with ativo true.
       /// </summary>
-      public static Classes.ControleLookupConfig Servico = new Classes.ControleLookupConfig(typeof(Produto), "nome", "nome", "ativo eq true");
+      public static Classes.ControleLookupConfig Servico = new Classes.ControleLookupConfig(typeof(Produto), "nome", "nome", "ativo = true");
 
 
       /// <summary>
@@ -100,12 +100,12 @@ namespace Gestor.Controles
       /// whose quant_Boletos is above zero.
       /// </summary>
       public static Classes.ControleLookupConfig ContaCorrenteBoleto = new Classes.ControleLookupConfig(typeof(ContaCorrente), "identificacao", "identificacao,numero_conta",
-                                            "quant_Boletos gt 0"
+                                            "quant_Boletos > 0"
                                             );
 
       public static Classes.ControleLookupConfig ContaCorrente = new Classes.ControleLookupConfig(typeof(ContaCorrente), "identificacao", "identificacao,numero_conta", "");
 
-      public static Classes.ControleLookupConfig InfoAdicionalContrato = new Classes.ControleLookupConfig(typeof(InfoAdicional), "descricao", "descricao", "contrato eq true");
+      public static Classes.ControleLookupConfig InfoAdicionalContrato = new Classes.ControleLookupConfig(typeof(InfoAdicional), "descricao", "descricao", "contrato = true");
 
       public static Classes.ControleLookupConfig Unidade = new Classes.ControleLookupConfig(typeof(Unidade), "sigla", "sigla", "");
       public static Classes.ControleLookupConfig ProdutoMarca = GetLookupPadrao<ProdutoMarca>();
