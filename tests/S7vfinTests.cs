@@ -43,5 +43,36 @@ namespace Tests
                 Assert.Equal(new[] { 2 }, ((System.Collections.IEnumerable)conta.Properties.DataSource).Cast<Gestor.Models.Financeiro.ContaCorrente>().Select(c => c.Id));
             }
         }
+        // Financeiro > Cheques: the cheque search, opened as the menu opens it (frmPesquisarCheque with frmCheque as the
+        // record screen), searches (Pesquisar) through the state ticked by default (Depositado). Cheque's constructor runs
+        // hidden calls, so no cheque row can be read back: the table is left empty.
+        [Fact]
+        public void Cheque_search_loads_through_its_default_state_filter()
+        {
+            Executar("s7_cheque", "CREATE TABLE Cheque (Id INT PRIMARY KEY, Situacao VARCHAR(20), DataCadastro DATETIME, DataVencimento DATETIME, Comp VARCHAR(5), Agencia VARCHAR(10), Conta VARCHAR(20), "
+                + "NumeroCheque VARCHAR(20), Valor DECIMAL(12,2), Titular VARCHAR(60), TipoPessoaTitular VARCHAR(5), CPF_CNPJ VARCHAR(20), CodigoCMC7 VARCHAR(40), Cliente_id INT, Banco_id INT)");
+            SessionFactory.Servidor = "127.0.0.1";
+            SessionFactory.BancoDados = "s7_cheque";
+            SessionFactory.ResetSessionFactory();
+            var configuracao = AppInfo.Configuracao;
+            var funcionario = AppInfo.Funcionario;
+            AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
+            AppInfo.Configuracao.CarregarRegistrosPesquisa = true;
+            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "S7", Funcionario = true };
+            try
+            {
+                using (var frm = Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarCheque), typeof(frmCheque), "", null, null))
+                {
+                    ((DevExpress.XtraEditors.SimpleButton)frm.Controls.Find("sbPesquisar", true).Single()).PerformClick();
+                    var grade = (DevExpress.XtraGrid.GridControl)frm.Controls.Find("grChequesPesquisar", true).Single();
+                    Assert.Empty((System.Collections.IList)grade.DataSource);
+                }
+            }
+            finally
+            {
+                AppInfo.Configuracao = configuracao;
+                AppInfo.Funcionario = funcionario;
+            }
+        }
     }
 }

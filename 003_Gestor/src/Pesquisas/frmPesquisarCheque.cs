@@ -77,10 +77,10 @@ namespace Gestor.Pesquisas
                 // Items are read by position, so index 0..3 must stay in the Depositado, Pendente,
                 // Compensado, Repassado order set in InitializeComponent; reordering or inserting
                 // an item silently maps a tick to the wrong state.
-                if (this.cbSituacoes.Properties.Items[0].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("tpSituacao", (object)SituacaoChequeEnum.Depositado));
-                if (this.cbSituacoes.Properties.Items[1].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("tpSituacao", (object)SituacaoChequeEnum.Pendente));
-                if (this.cbSituacoes.Properties.Items[2].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("tpSituacao", (object)SituacaoChequeEnum.Compensado));
-                if (this.cbSituacoes.Properties.Items[3].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("tpSituacao", (object)SituacaoChequeEnum.Repassado));
+                if (this.cbSituacoes.Properties.Items[0].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", (object)SituacaoChequeEnum.Depositado));
+                if (this.cbSituacoes.Properties.Items[1].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", (object)SituacaoChequeEnum.Pendente));
+                if (this.cbSituacoes.Properties.Items[2].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", (object)SituacaoChequeEnum.Compensado));
+                if (this.cbSituacoes.Properties.Items[3].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", (object)SituacaoChequeEnum.Repassado));
 
                 listaLojas.Add(critSituacao);
             }
