@@ -74,5 +74,49 @@ namespace Tests
                 AppInfo.Funcionario = funcionario;
             }
         }
+            // Fiscal > Notas Fiscais: the NF-e search, opened as the menu opens it (frmPesquisarNFe with frmNotaFiscal as
+        // the record screen), lists the notes issued in the period, of the ticked status, whose number is the one typed.
+        [Fact]
+        public void Invoice_search_lists_the_notes_of_the_period_status_and_number()
+        {
+            SessionFactory.Servidor = "127.0.0.1";
+            SessionFactory.BancoDados = "s7_nfe";
+            SessionFactory.ResetSessionFactory();
+            var nh = SessionFactory.GetConfig().BuildConfiguration();
+            Executar("s7_nfe", nh.GetClassMapping(typeof(Gestor.Modelos.NotaFiscal)).Table.SqlCreateString(NHibernate.Dialect.Dialect.GetDialect(nh.Properties), nh.BuildMapping(), null, null));
+            object certa;
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                certa = sessao.Save(new Gestor.Modelos.NotaFiscal { Numero = "000000123", Status = Gestor.Enums.StatusNotaFiscalEnum.Autorizada, DataEmissao = new System.DateTime(2026, 3, 10) });
+                sessao.Save(new Gestor.Modelos.NotaFiscal { Numero = "000000123", Status = Gestor.Enums.StatusNotaFiscalEnum.Cancelada, DataEmissao = new System.DateTime(2026, 3, 10) });
+                sessao.Save(new Gestor.Modelos.NotaFiscal { Numero = "000000123", Status = Gestor.Enums.StatusNotaFiscalEnum.Autorizada, DataEmissao = new System.DateTime(2025, 3, 10) });
+                sessao.Save(new Gestor.Modelos.NotaFiscal { Numero = "000000124", Status = Gestor.Enums.StatusNotaFiscalEnum.Autorizada, DataEmissao = new System.DateTime(2026, 3, 10) });
+                sessao.Flush();
+            }
+            var configuracao = AppInfo.Configuracao;
+            var funcionario = AppInfo.Funcionario;
+            AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
+            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "S7", Funcionario = true };
+            try
+            {
+                using (var frm = Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarNFe), typeof(frmNotaFiscal), "", null, null))
+                {
+                    var periodo = (Gestor.Controles.FiltroPeriodo)frm.Controls.Find("filtroPeriodo", true).Single();
+                    periodo.DataInicial = new System.DateTime(2026, 3, 1);
+                    periodo.DataFinal = new System.DateTime(2026, 3, 31);
+                    var status = (CheckedComboBoxEdit)frm.Controls.Find("cboFiltrarStatusNotaFiscal", true).Single();
+                    status.Properties.Items[5].CheckState = System.Windows.Forms.CheckState.Checked;
+                    frm.Controls.Find("txtPesquisar", true).Single().Text = "123";
+                    ((SimpleButton)frm.Controls.Find("btnPesquisar", true).Single()).PerformClick();
+                    var grade = (DevExpress.XtraGrid.GridControl)frm.Controls.Find("griDados", true).Single();
+                    Assert.Equal(new[] { certa }, ((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.NotaFiscal>().Select(n => (object)n.Id));
+                }
+            }
+            finally
+            {
+                AppInfo.Configuracao = configuracao;
+                AppInfo.Funcionario = funcionario;
+            }
+        }
     }
 }

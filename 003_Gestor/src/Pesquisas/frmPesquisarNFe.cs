@@ -119,7 +119,7 @@ namespace Gestor.Pesquisas
 
                 // Every search is bounded by the period control, and both dates are inclusive
                 // under Between.
-                ic.Add(Restrictions.Between("simplificada", filtroPeriodo.DataInicial, filtroPeriodo.DataFinal));
+                ic.Add(Restrictions.Between("DataEmissao", filtroPeriodo.DataInicial, filtroPeriodo.DataFinal));
                 
                 // With no status checked, no status restriction is added and every status is
                 // returned. The checked statuses are ORed together, then ANDed with the period and
@@ -134,27 +134,27 @@ namespace Gestor.Pesquisas
                     // wrong status.
                     if (cboFiltrarStatusNotaFiscal.Properties.Items[0].CheckState == CheckState.Checked)
                     {
-                        djTiposStatus.Add(Restrictions.Eq("statusNotaFiscal", StatusNotaFiscalEnum.Cancelada));
+                        djTiposStatus.Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Cancelada));
                     }
                     if (cboFiltrarStatusNotaFiscal.Properties.Items[1].CheckState == CheckState.Checked)
                     {
-                        djTiposStatus.Add(Restrictions.Eq("statusNotaFiscal", StatusNotaFiscalEnum.ContingenciaOffline));
+                        djTiposStatus.Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.ContingenciaOffline));
                     }
                     if (cboFiltrarStatusNotaFiscal.Properties.Items[2].CheckState == CheckState.Checked)
                     {
-                        djTiposStatus.Add(Restrictions.Eq("statusNotaFiscal", StatusNotaFiscalEnum.Denegada));
+                        djTiposStatus.Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Denegada));
                     }
                     if (cboFiltrarStatusNotaFiscal.Properties.Items[3].CheckState == CheckState.Checked)
                     {
-                        djTiposStatus.Add(Restrictions.Eq("statusNotaFiscal", StatusNotaFiscalEnum.Edicao));
+                        djTiposStatus.Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Edicao));
                     }
                     if (cboFiltrarStatusNotaFiscal.Properties.Items[4].CheckState == CheckState.Checked)
                     {
-                        djTiposStatus.Add(Restrictions.Eq("statusNotaFiscal", StatusNotaFiscalEnum.Rejeitada));
+                        djTiposStatus.Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Rejeitada));
                     }
                     if (cboFiltrarStatusNotaFiscal.Properties.Items[5].CheckState == CheckState.Checked)
                     {
-                        djTiposStatus.Add(Restrictions.Eq("statusNotaFiscal", StatusNotaFiscalEnum.Autorizada));
+                        djTiposStatus.Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Autorizada));
                     }
                     ic.Add(djTiposStatus);
                 }
@@ -172,12 +172,12 @@ namespace Gestor.Pesquisas
                         // Invoice numbers are stored as 9-digit zero-padded text, so a typed 123
                         // matches "000000123". Input with more than nine digits is not padded or
                         // cut, and so cannot match any stored number.
-                        djPesquisa.Add(Restrictions.Eq("numero", numero.ToString().PadLeft(9, '0')));
+                        djPesquisa.Add(Restrictions.Eq("Numero", numero.ToString().PadLeft(9, '0')));
                     }
                     // The typed text arrives upper-cased because the box uses
                     // CharacterCasing.Upper, so matching lower-case notes depends on the database
                     // collation.
-                    djPesquisa.Add(Restrictions.Like ("cObs", txtPesquisar.Text, MatchMode.Anywhere));
+                    djPesquisa.Add(Restrictions.Like ("InformacoesComplementares", txtPesquisar.Text, MatchMode.Anywhere));
                     ic.Add(djPesquisa);
                 }
 
