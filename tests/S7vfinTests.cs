@@ -118,5 +118,44 @@ namespace Tests
                 AppInfo.Funcionario = funcionario;
             }
         }
+            // Estoque > Baixa de Retiradas: the withdrawal search, opened as the menu opens it (frmPesquisarBaixaRetirar
+        // with frmBaixaRetirar as the record screen), lists the withdrawals made in the period with both states ticked.
+        [Fact]
+        public void Withdrawal_search_lists_the_withdrawals_of_the_period()
+        {
+            SessionFactory.Servidor = "127.0.0.1";
+            SessionFactory.BancoDados = "s7_retirar";
+            SessionFactory.ResetSessionFactory();
+            var nh = SessionFactory.GetConfig().BuildConfiguration();
+            Executar("s7_retirar", nh.GetClassMapping(typeof(Gestor.Modelos.BaixaRetirar)).Table.SqlCreateString(NHibernate.Dialect.Dialect.GetDialect(nh.Properties), nh.BuildMapping(), null, null));
+            object dentro;
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                dentro = sessao.Save(new Gestor.Modelos.BaixaRetirar { Status = Gestor.Enums.StatusRetirarEnum.Emitido, CriadoEm = new System.DateTime(2026, 3, 10) });
+                sessao.Save(new Gestor.Modelos.BaixaRetirar { Status = Gestor.Enums.StatusRetirarEnum.Emitido, CriadoEm = new System.DateTime(2026, 4, 10) });
+                sessao.Flush();
+            }
+            var configuracao = AppInfo.Configuracao;
+            var funcionario = AppInfo.Funcionario;
+            AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
+            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "S7", Funcionario = true };
+            try
+            {
+                using (var frm = Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarBaixaRetirar), typeof(Gestor.Forms.Retirar.frmBaixaRetirar), "", null, null))
+                {
+                    var periodo = (Gestor.Controles.FiltroPeriodo)frm.Controls.Find("FiltroPeriodo", true).Single();
+                    periodo.DataInicial = new System.DateTime(2026, 3, 1);
+                    periodo.DataFinal = new System.DateTime(2026, 3, 31);
+                    ((SimpleButton)frm.Controls.Find("txtNomeRazaoPesquisar", true).Single()).PerformClick();
+                    var grade = (DevExpress.XtraGrid.GridControl)frm.Controls.Find("gcPessoas", true).Single();
+                    Assert.Equal(new[] { dentro }, ((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.BaixaRetirar>().Select(b => (object)b.Id));
+                }
+            }
+            finally
+            {
+                AppInfo.Configuracao = configuracao;
+                AppInfo.Funcionario = funcionario;
+            }
+        }
     }
 }

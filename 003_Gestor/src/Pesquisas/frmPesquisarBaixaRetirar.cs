@@ -70,7 +70,7 @@ namespace Gestor.Pesquisas
 
                 // Between is inclusive at both ends and takes the raw editor values of the period
                 // control.
-                criteria.Add(Restrictions.Between("DtCadastro",
+                criteria.Add(Restrictions.Between("CriadoEm",
                     FiltroPeriodo.DataInicial, FiltroPeriodo.DataFinal));
 
                 // With no status checked, no status restriction is added and both statuses are
@@ -82,9 +82,9 @@ namespace Gestor.Pesquisas
                     // Items are read by position: index 0 must stay "Aguardando" and index 1
                     // "Emitido" in the designer list, or the filter maps to the wrong status.
                     if (ddbStatusBaixa.Properties.Items[0].CheckState == CheckState.Checked)
-                        disjuncao.Add(Restrictions.Eq("StatusRetirar", StatusRetirarEnum.Aguardando));
+                        disjuncao.Add(Restrictions.Eq("Status", StatusRetirarEnum.Aguardando));
                     if (ddbStatusBaixa.Properties.Items[1].CheckState == CheckState.Checked)
-                        disjuncao.Add(Restrictions.Eq("StatusRetirar", StatusRetirarEnum.Emitido));
+                        disjuncao.Add(Restrictions.Eq("Status", StatusRetirarEnum.Emitido));
 
                     criteria.Add(disjuncao);
                 }
