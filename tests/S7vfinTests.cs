@@ -157,5 +157,44 @@ namespace Tests
                 AppInfo.Funcionario = funcionario;
             }
         }
+            // Estoque > Pedidos de Compra: the purchase order search, opened as the menu opens it (frmPesquisarPedidoCompra
+        // with frmPedidoCompra as the record screen), lists the orders of the period when no text is typed.
+        [Fact]
+        public void Purchase_order_search_lists_the_orders_of_the_period()
+        {
+            SessionFactory.Servidor = "127.0.0.1";
+            SessionFactory.BancoDados = "s7_compra";
+            SessionFactory.ResetSessionFactory();
+            var nh = SessionFactory.GetConfig().BuildConfiguration();
+            Executar("s7_compra", nh.GetClassMapping(typeof(Gestor.Modelos.PedidoCompra)).Table.SqlCreateString(NHibernate.Dialect.Dialect.GetDialect(nh.Properties), nh.BuildMapping(), null, null));
+            object dentro;
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                dentro = sessao.Save(new Gestor.Modelos.PedidoCompra { DataPedido = new System.DateTime(2026, 3, 10) });
+                sessao.Save(new Gestor.Modelos.PedidoCompra { DataPedido = new System.DateTime(2026, 4, 10) });
+                sessao.Flush();
+            }
+            var configuracao = AppInfo.Configuracao;
+            var funcionario = AppInfo.Funcionario;
+            AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
+            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "S7", Funcionario = true };
+            try
+            {
+                using (var frm = Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarPedidoCompra), typeof(frmPedidoCompra), "", null, null))
+                {
+                    var periodo = (Gestor.Controles.FiltroPeriodo)frm.Controls.Find("filtroPeriodo1", true).Single();
+                    periodo.DataInicial = new System.DateTime(2026, 3, 1);
+                    periodo.DataFinal = new System.DateTime(2026, 3, 31);
+                    ((SimpleButton)frm.Controls.Find("btnPesquisar", true).Single()).PerformClick();
+                    var grade = (DevExpress.XtraGrid.GridControl)frm.Controls.Find("dgvPedidos", true).Single();
+                    Assert.Equal(new[] { dentro }, ((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.PedidoCompra>().Select(p => (object)p.Id));
+                }
+            }
+            finally
+            {
+                AppInfo.Configuracao = configuracao;
+                AppInfo.Funcionario = funcionario;
+            }
+        }
     }
 }

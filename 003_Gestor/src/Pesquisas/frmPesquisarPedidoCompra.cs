@@ -98,8 +98,8 @@ namespace Gestor.Pesquisas
           {
             // Matches anywhere in the supplier name or the observation; the disjunction ORs the
             // two, so one hit is enough.
-            disjunction.Add(Restrictions.Like(typeof(PedidoCompra).GetProperty("Fornecedor").Name.ToString() + ".Nome", txtPesquisa.Text.ToString(), MatchMode.Anywhere));
-            disjunction.Add(Restrictions.Like(typeof(PedidoCompra).GetProperty("Observacao").Name.ToString(), txtPesquisa.Text.ToString(), MatchMode.Anywhere));
+            disjunction.Add(Restrictions.Like(typeof(PedidoCompra).GetProperty("Fornecedor").Name.ToString() + ".RazaoSocial", txtPesquisa.Text.ToString(), MatchMode.Anywhere));
+            disjunction.Add(Restrictions.Like(typeof(PedidoCompra).GetProperty("Observacoes").Name.ToString(), txtPesquisa.Text.ToString(), MatchMode.Anywhere));
             // The alias name equals the property name, so the "Fornecedor.Nome" paths above
             // resolve through this join; the join is inner, so orders with no supplier drop out
             // whenever this branch runs.
@@ -111,8 +111,8 @@ namespace Gestor.Pesquisas
             // This branch matches the supplier's Nome or Fantasia, while "Todas Propriedades"
             // checks Nome and Observacao only, so a trade-name-only match shows up here but not
             // under "Todas Propriedades".
-            disjunction.Add(Restrictions.Like(typeof(PedidoCompra).GetProperty("Fornecedor").Name.ToString() + ".Nome", txtPesquisa.Text.ToString(), MatchMode.Anywhere));
-            disjunction.Add(Restrictions.Like(typeof(PedidoCompra).GetProperty("Fornecedor").Name.ToString() + ".Fantasia", txtPesquisa.Text.ToString(), MatchMode.Anywhere));
+            disjunction.Add(Restrictions.Like(typeof(PedidoCompra).GetProperty("Fornecedor").Name.ToString() + ".RazaoSocial", txtPesquisa.Text.ToString(), MatchMode.Anywhere));
+            disjunction.Add(Restrictions.Like(typeof(PedidoCompra).GetProperty("Fornecedor").Name.ToString() + ".NomeFantasia", txtPesquisa.Text.ToString(), MatchMode.Anywhere));
             criteria.CreateAlias(typeof(PedidoCompra).GetProperty("Fornecedor").Name.ToString(), typeof(PedidoCompra).GetProperty("Fornecedor").Name.ToString());
             criteria.Add(disjunction);
           }
@@ -120,7 +120,7 @@ namespace Gestor.Pesquisas
 
         // The date range applies in every case, with or without search text; Between includes both
         // ends, so a DataFinal carrying midnight leaves out orders later on that last day.
-        criteria.Add(Restrictions.Between(typeof(PedidoCompra).GetProperty("Data").Name.ToString(), (object)filtroPeriodo1.DataInicial, (object)filtroPeriodo1.DataFinal));
+        criteria.Add(Restrictions.Between(typeof(PedidoCompra).GetProperty("DataPedido").Name.ToString(), (object)filtroPeriodo1.DataInicial, (object)filtroPeriodo1.DataFinal));
         return criteria.List();
       }
       catch(Exception ex)
