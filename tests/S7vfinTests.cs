@@ -1,12 +1,17 @@
+using System;
+using System.Collections;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using Gestor;
 using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests
 {
+    // Financeiro/Fiscal menus and the searches of Pesquisas, each over a MariaDB database of its own.
     public class S7vfinTests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
@@ -22,6 +27,54 @@ namespace Tests
                     new MySqlCommand(sql, cx).ExecuteNonQuery();
             }
             Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=" + banco));
+        }
+
+        // The program's NHibernate factory on a new database holding the table of each model (made from its map) and
+        // the records given, saved through a session; returns their ids.
+        private static object[] Banco(string banco, Type[] modelos, params object[] registros)
+        {
+            SessionFactory.Servidor = "127.0.0.1";
+            SessionFactory.BancoDados = banco;
+            SessionFactory.ResetSessionFactory();
+            var nh = SessionFactory.GetConfig().BuildConfiguration();
+            Executar(banco, modelos.Select(m => nh.GetClassMapping(m).Table.SqlCreateString(NHibernate.Dialect.Dialect.GetDialect(nh.Properties), nh.BuildMapping(), null, null)).ToArray());
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                var ids = registros.Select(r => sessao.Save(r)).ToArray();
+                sessao.Flush();
+                return ids;
+            }
+        }
+
+        // Opens the search as the menus open it (Util.AbrirFormParaSelecionarRegistro), sets its period, lets the
+        // test fill the filters, presses its search button and returns the ids of the grid's rows. Configuracao's
+        // constructor runs a hidden call: the search gets an uninitialized one.
+        private static int[] Pesquisar(Type pesquisa, Type cadastro, string periodo, string botao, string grade, Action<Form> filtros = null)
+        {
+            var configuracao = AppInfo.Configuracao;
+            var funcionario = AppInfo.Funcionario;
+            AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
+            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "S7", Funcionario = true };
+            try
+            {
+                using (var frm = Util.AbrirFormParaSelecionarRegistro(null, pesquisa, cadastro, "", null, null))
+                {
+                    if (periodo != null)
+                    {
+                        var filtro = (Gestor.Controles.FiltroPeriodo)frm.Controls.Find(periodo, true).Single();
+                        filtro.DataInicial = new DateTime(2026, 3, 1);
+                        filtro.DataFinal = new DateTime(2026, 3, 31);
+                    }
+                    filtros?.Invoke(frm);
+                    ((SimpleButton)frm.Controls.Find(botao, true).Single()).PerformClick();
+                    return ((IList)((GridControl)frm.Controls.Find(grade, true).Single()).DataSource).Cast<Gestor.Modelos.Modelo>().Select(r => r.Id).ToArray();
+                }
+            }
+            finally
+            {
+                AppInfo.Configuracao = configuracao;
+                AppInfo.Funcionario = funcionario;
+            }
         }
 
         // Financeiro > Títulos opens the title screen, whose account picker (Lookup.ContaCorrenteBoleto)
@@ -40,161 +93,60 @@ namespace Tests
                 principal.BarManager.Items.OfType<BarButtonItem>().Single(i => i.Caption == "Títulos").PerformClick();
                 var tela = Assert.IsType<Gestor.Views.Financeiro.frmTitulo>(principal.MdiChildren.Single());
                 var conta = (LookUpEdit)tela.Controls.Find("lkpConta", true).Single();
-                Assert.Equal(new[] { 2 }, ((System.Collections.IEnumerable)conta.Properties.DataSource).Cast<Gestor.Models.Financeiro.ContaCorrente>().Select(c => c.Id));
+                Assert.Equal(new[] { 2 }, ((IEnumerable)conta.Properties.DataSource).Cast<Gestor.Models.Financeiro.ContaCorrente>().Select(c => c.Id));
             }
         }
-        // Financeiro > Cheques: the cheque search, opened as the menu opens it (frmPesquisarCheque with frmCheque as the
-        // record screen), searches (Pesquisar) through the state ticked by default (Depositado). Cheque's constructor runs
-        // hidden calls, so no cheque row can be read back: the table is left empty.
+
+        // Financeiro > Cheques: the cheque search (frmPesquisarCheque, record screen frmCheque) searches through the
+        // state ticked by default (Depositado). Cheque's constructor runs hidden calls, so no cheque row can be read
+        // back: the table is left empty.
         [Fact]
-        public void Cheque_search_loads_through_its_default_state_filter()
+        public void Cheque_search_runs_through_its_default_state_filter()
         {
-            Executar("s7_cheque", "CREATE TABLE Cheque (Id INT PRIMARY KEY, Situacao VARCHAR(20), DataCadastro DATETIME, DataVencimento DATETIME, Comp VARCHAR(5), Agencia VARCHAR(10), Conta VARCHAR(20), "
-                + "NumeroCheque VARCHAR(20), Valor DECIMAL(12,2), Titular VARCHAR(60), TipoPessoaTitular VARCHAR(5), CPF_CNPJ VARCHAR(20), CodigoCMC7 VARCHAR(40), Cliente_id INT, Banco_id INT)");
-            SessionFactory.Servidor = "127.0.0.1";
-            SessionFactory.BancoDados = "s7_cheque";
-            SessionFactory.ResetSessionFactory();
-            var configuracao = AppInfo.Configuracao;
-            var funcionario = AppInfo.Funcionario;
-            AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
-            AppInfo.Configuracao.CarregarRegistrosPesquisa = true;
-            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "S7", Funcionario = true };
-            try
-            {
-                using (var frm = Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarCheque), typeof(frmCheque), "", null, null))
-                {
-                    ((DevExpress.XtraEditors.SimpleButton)frm.Controls.Find("sbPesquisar", true).Single()).PerformClick();
-                    var grade = (DevExpress.XtraGrid.GridControl)frm.Controls.Find("grChequesPesquisar", true).Single();
-                    Assert.Empty((System.Collections.IList)grade.DataSource);
-                }
-            }
-            finally
-            {
-                AppInfo.Configuracao = configuracao;
-                AppInfo.Funcionario = funcionario;
-            }
+            Banco("s7_cheque", new[] { typeof(Gestor.Modelos.Cheque) });
+            Assert.Empty(Pesquisar(typeof(Gestor.Pesquisas.frmPesquisarCheque), typeof(frmCheque), null, "sbPesquisar", "grChequesPesquisar"));
         }
-            // Fiscal > Notas Fiscais: the NF-e search, opened as the menu opens it (frmPesquisarNFe with frmNotaFiscal as
-        // the record screen), lists the notes issued in the period, of the ticked status, whose number is the one typed.
+
+        // Fiscal > Notas Fiscais (and Nota Fiscal Eletrônica - Pesquisa): the NF-e search (frmPesquisarNFe, record
+        // screen frmNotaFiscal) lists the notes issued in the period, of the ticked status, whose number is the one typed.
         [Fact]
         public void Invoice_search_lists_the_notes_of_the_period_status_and_number()
         {
-            SessionFactory.Servidor = "127.0.0.1";
-            SessionFactory.BancoDados = "s7_nfe";
-            SessionFactory.ResetSessionFactory();
-            var nh = SessionFactory.GetConfig().BuildConfiguration();
-            Executar("s7_nfe", nh.GetClassMapping(typeof(Gestor.Modelos.NotaFiscal)).Table.SqlCreateString(NHibernate.Dialect.Dialect.GetDialect(nh.Properties), nh.BuildMapping(), null, null));
-            object certa;
-            using (var sessao = SessionFactory.OpenSession())
+            Func<string, Gestor.Enums.StatusNotaFiscalEnum, int, Gestor.Modelos.NotaFiscal> nota = (numero, status, ano) =>
+                new Gestor.Modelos.NotaFiscal { Numero = numero, Status = status, DataEmissao = new DateTime(ano, 3, 10) };
+            var ids = Banco("s7_nfe", new[] { typeof(Gestor.Modelos.NotaFiscal) },
+                nota("000000123", Gestor.Enums.StatusNotaFiscalEnum.Autorizada, 2026), nota("000000123", Gestor.Enums.StatusNotaFiscalEnum.Cancelada, 2026),
+                nota("000000123", Gestor.Enums.StatusNotaFiscalEnum.Autorizada, 2025), nota("000000124", Gestor.Enums.StatusNotaFiscalEnum.Autorizada, 2026));
+
+            Assert.Equal(new[] { ids[0] }, Pesquisar(typeof(Gestor.Pesquisas.frmPesquisarNFe), typeof(frmNotaFiscal), "filtroPeriodo", "btnPesquisar", "griDados", frm =>
             {
-                certa = sessao.Save(new Gestor.Modelos.NotaFiscal { Numero = "000000123", Status = Gestor.Enums.StatusNotaFiscalEnum.Autorizada, DataEmissao = new System.DateTime(2026, 3, 10) });
-                sessao.Save(new Gestor.Modelos.NotaFiscal { Numero = "000000123", Status = Gestor.Enums.StatusNotaFiscalEnum.Cancelada, DataEmissao = new System.DateTime(2026, 3, 10) });
-                sessao.Save(new Gestor.Modelos.NotaFiscal { Numero = "000000123", Status = Gestor.Enums.StatusNotaFiscalEnum.Autorizada, DataEmissao = new System.DateTime(2025, 3, 10) });
-                sessao.Save(new Gestor.Modelos.NotaFiscal { Numero = "000000124", Status = Gestor.Enums.StatusNotaFiscalEnum.Autorizada, DataEmissao = new System.DateTime(2026, 3, 10) });
-                sessao.Flush();
-            }
-            var configuracao = AppInfo.Configuracao;
-            var funcionario = AppInfo.Funcionario;
-            AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
-            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "S7", Funcionario = true };
-            try
-            {
-                using (var frm = Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarNFe), typeof(frmNotaFiscal), "", null, null))
-                {
-                    var periodo = (Gestor.Controles.FiltroPeriodo)frm.Controls.Find("filtroPeriodo", true).Single();
-                    periodo.DataInicial = new System.DateTime(2026, 3, 1);
-                    periodo.DataFinal = new System.DateTime(2026, 3, 31);
-                    var status = (CheckedComboBoxEdit)frm.Controls.Find("cboFiltrarStatusNotaFiscal", true).Single();
-                    status.Properties.Items[5].CheckState = System.Windows.Forms.CheckState.Checked;
-                    frm.Controls.Find("txtPesquisar", true).Single().Text = "123";
-                    ((SimpleButton)frm.Controls.Find("btnPesquisar", true).Single()).PerformClick();
-                    var grade = (DevExpress.XtraGrid.GridControl)frm.Controls.Find("griDados", true).Single();
-                    Assert.Equal(new[] { certa }, ((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.NotaFiscal>().Select(n => (object)n.Id));
-                }
-            }
-            finally
-            {
-                AppInfo.Configuracao = configuracao;
-                AppInfo.Funcionario = funcionario;
-            }
+                ((CheckedComboBoxEdit)frm.Controls.Find("cboFiltrarStatusNotaFiscal", true).Single()).Properties.Items[5].CheckState = CheckState.Checked;
+                frm.Controls.Find("txtPesquisar", true).Single().Text = "123";
+            }).Cast<object>());
         }
-            // Estoque > Baixa de Retiradas: the withdrawal search, opened as the menu opens it (frmPesquisarBaixaRetirar
-        // with frmBaixaRetirar as the record screen), lists the withdrawals made in the period with both states ticked.
+
+        // Estoque > Baixa de Retiradas: the withdrawal search (frmPesquisarBaixaRetirar, record screen frmBaixaRetirar)
+        // lists the withdrawals registered in the period, both states ticked by default.
         [Fact]
         public void Withdrawal_search_lists_the_withdrawals_of_the_period()
         {
-            SessionFactory.Servidor = "127.0.0.1";
-            SessionFactory.BancoDados = "s7_retirar";
-            SessionFactory.ResetSessionFactory();
-            var nh = SessionFactory.GetConfig().BuildConfiguration();
-            Executar("s7_retirar", nh.GetClassMapping(typeof(Gestor.Modelos.BaixaRetirar)).Table.SqlCreateString(NHibernate.Dialect.Dialect.GetDialect(nh.Properties), nh.BuildMapping(), null, null));
-            object dentro;
-            using (var sessao = SessionFactory.OpenSession())
-            {
-                dentro = sessao.Save(new Gestor.Modelos.BaixaRetirar { Status = Gestor.Enums.StatusRetirarEnum.Emitido, CriadoEm = new System.DateTime(2026, 3, 10) });
-                sessao.Save(new Gestor.Modelos.BaixaRetirar { Status = Gestor.Enums.StatusRetirarEnum.Emitido, CriadoEm = new System.DateTime(2026, 4, 10) });
-                sessao.Flush();
-            }
-            var configuracao = AppInfo.Configuracao;
-            var funcionario = AppInfo.Funcionario;
-            AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
-            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "S7", Funcionario = true };
-            try
-            {
-                using (var frm = Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarBaixaRetirar), typeof(Gestor.Forms.Retirar.frmBaixaRetirar), "", null, null))
-                {
-                    var periodo = (Gestor.Controles.FiltroPeriodo)frm.Controls.Find("FiltroPeriodo", true).Single();
-                    periodo.DataInicial = new System.DateTime(2026, 3, 1);
-                    periodo.DataFinal = new System.DateTime(2026, 3, 31);
-                    ((SimpleButton)frm.Controls.Find("txtNomeRazaoPesquisar", true).Single()).PerformClick();
-                    var grade = (DevExpress.XtraGrid.GridControl)frm.Controls.Find("gcPessoas", true).Single();
-                    Assert.Equal(new[] { dentro }, ((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.BaixaRetirar>().Select(b => (object)b.Id));
-                }
-            }
-            finally
-            {
-                AppInfo.Configuracao = configuracao;
-                AppInfo.Funcionario = funcionario;
-            }
+            var ids = Banco("s7_retirar", new[] { typeof(Gestor.Modelos.BaixaRetirar) },
+                new Gestor.Modelos.BaixaRetirar { Status = Gestor.Enums.StatusRetirarEnum.Emitido, CriadoEm = new DateTime(2026, 3, 10) },
+                new Gestor.Modelos.BaixaRetirar { Status = Gestor.Enums.StatusRetirarEnum.Emitido, CriadoEm = new DateTime(2026, 4, 10) });
+
+            Assert.Equal(new[] { ids[0] }, Pesquisar(typeof(Gestor.Pesquisas.frmPesquisarBaixaRetirar), typeof(Gestor.Forms.Retirar.frmBaixaRetirar),
+                "FiltroPeriodo", "txtNomeRazaoPesquisar", "gcPessoas").Cast<object>());
         }
-            // Estoque > Pedidos de Compra: the purchase order search, opened as the menu opens it (frmPesquisarPedidoCompra
-        // with frmPedidoCompra as the record screen), lists the orders of the period when no text is typed.
+
+        // Estoque > Pedidos de Compra: the purchase order search (frmPesquisarPedidoCompra, record screen
+        // frmPedidoCompra) lists the orders of the period when no text is typed.
         [Fact]
         public void Purchase_order_search_lists_the_orders_of_the_period()
         {
-            SessionFactory.Servidor = "127.0.0.1";
-            SessionFactory.BancoDados = "s7_compra";
-            SessionFactory.ResetSessionFactory();
-            var nh = SessionFactory.GetConfig().BuildConfiguration();
-            Executar("s7_compra", nh.GetClassMapping(typeof(Gestor.Modelos.PedidoCompra)).Table.SqlCreateString(NHibernate.Dialect.Dialect.GetDialect(nh.Properties), nh.BuildMapping(), null, null));
-            object dentro;
-            using (var sessao = SessionFactory.OpenSession())
-            {
-                dentro = sessao.Save(new Gestor.Modelos.PedidoCompra { DataPedido = new System.DateTime(2026, 3, 10) });
-                sessao.Save(new Gestor.Modelos.PedidoCompra { DataPedido = new System.DateTime(2026, 4, 10) });
-                sessao.Flush();
-            }
-            var configuracao = AppInfo.Configuracao;
-            var funcionario = AppInfo.Funcionario;
-            AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
-            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "S7", Funcionario = true };
-            try
-            {
-                using (var frm = Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarPedidoCompra), typeof(frmPedidoCompra), "", null, null))
-                {
-                    var periodo = (Gestor.Controles.FiltroPeriodo)frm.Controls.Find("filtroPeriodo1", true).Single();
-                    periodo.DataInicial = new System.DateTime(2026, 3, 1);
-                    periodo.DataFinal = new System.DateTime(2026, 3, 31);
-                    ((SimpleButton)frm.Controls.Find("btnPesquisar", true).Single()).PerformClick();
-                    var grade = (DevExpress.XtraGrid.GridControl)frm.Controls.Find("dgvPedidos", true).Single();
-                    Assert.Equal(new[] { dentro }, ((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.PedidoCompra>().Select(p => (object)p.Id));
-                }
-            }
-            finally
-            {
-                AppInfo.Configuracao = configuracao;
-                AppInfo.Funcionario = funcionario;
-            }
+            var ids = Banco("s7_compra", new[] { typeof(Gestor.Modelos.PedidoCompra) },
+                new Gestor.Modelos.PedidoCompra { DataPedido = new DateTime(2026, 3, 10) }, new Gestor.Modelos.PedidoCompra { DataPedido = new DateTime(2026, 4, 10) });
+
+            Assert.Equal(new[] { ids[0] }, Pesquisar(typeof(Gestor.Pesquisas.frmPesquisarPedidoCompra), typeof(frmPedidoCompra), "filtroPeriodo1", "btnPesquisar", "dgvPedidos").Cast<object>());
         }
     }
 }
