@@ -77,14 +77,15 @@ namespace Tests
             }
         }
 
-        // Financeiro > Títulos opens the title screen, whose account picker (Lookup.ContaCorrenteBoleto)
-        // offers only the accounts that issue bank slips (quant_Boletos above zero).
+        // Financeiro > Títulos opens the title screen, whose account picker (Lookup.ContaCorrenteBoleto) offers only the
+        // accounts that issue bank slips (quant_Boletos above zero); a title added there is saved in the titulo table.
         [Fact]
-        public void Titles_menu_opens_the_title_screen_with_only_the_accounts_that_issue_slips()
+        public void Titles_menu_offers_the_slip_accounts_and_saves_a_new_title()
         {
             Executar("s7_titulo",
                 "CREATE TABLE conta_corrente (id INT PRIMARY KEY, identificacao VARCHAR(40), numero_conta VARCHAR(20), quant_Boletos INT)",
-                "INSERT INTO conta_corrente VALUES (1, 'Caixa', '1', 0), (2, 'Banco', '2', 3)");
+                "INSERT INTO conta_corrente VALUES (1, 'Caixa', '1', 0), (2, 'Banco', '2', 3)",
+                "CREATE TABLE titulo (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), codigo_pdv VARCHAR(10), gerenciador_tef VARCHAR(10), tipo_titulo INT, tipo_recebimento INT, conta_corrente_id INT)");
 
             AppInfo.Funcionario = new Gestor.Modelos.Correntista { Nome = "Maria", Usuario = "maria" };
             Program.FormPrincipal = new frmPrincipal();
@@ -94,7 +95,13 @@ namespace Tests
                 var tela = Assert.IsType<Gestor.Views.Financeiro.frmTitulo>(principal.MdiChildren.Single());
                 var conta = (LookUpEdit)tela.Controls.Find("lkpConta", true).Single();
                 Assert.Equal(new[] { 2 }, ((IEnumerable)conta.Properties.DataSource).Cast<Gestor.Models.Financeiro.ContaCorrente>().Select(c => c.Id));
+
+                tela.Incluir();
+                tela.RegistroAtual<Gestor.Models.Financeiro.Titulo>().Descricao = "BOLETO";
+                tela.Salvar(true);
             }
+            using (var cx = new MySqlConnection(Servidor + ";Database=s7_titulo"))
+                Assert.Equal(new[] { "BOLETO" }, Dapper.SqlMapper.Query<string>(cx, "SELECT descricao FROM titulo"));
         }
 
         // Financeiro > Cheques: the cheque search (frmPesquisarCheque, record screen frmCheque) searches through the
