@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class S9verTests
+    public class CTeParticipantesTests
     {
         // Picking the sender of a CT-e fills the sender fields from the account holder: the document always,
         // the others only where nothing was typed.

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class S1ctTests
+    public class CTeUnidadeTransporteTests
     {
         private static T Campo<T>(Form janela, string nome)
         {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class S2estqTests
+    public class ComposicaoPedidoCompraTests
     {
         private static T Campo<T>(object form, string nome)
         {

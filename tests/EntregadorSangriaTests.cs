@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class S10nseTests
+    public class EntregadorSangriaTests
     {
         // Mesas/Pedidos > enviar para entrega: the chosen deliverer (a carrier) and the status Entrega go to every order.
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class S5vestTests
+    public class ProdutoSubgrupoTests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
 

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class S8relTests
+    public class RelatoriosTests
     {
         // "Sistema > Relatórios Locais": the screen opens with the reports that can be run (directory entries left out)
         // in its search field and the local queue, which nothing fills, empty.

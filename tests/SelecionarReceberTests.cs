@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class S3finTests
+    public class SelecionarReceberTests
     {
         // The receivables picker (renegotiation): its search lists the titles of the customer it is given, leaving out
         // the other customers' and the cancelled ones.

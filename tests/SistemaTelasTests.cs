@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class S4sisTests
+    public class SistemaTelasTests
     {
         // Main menu "Vendas > Agendamentos" opens the appointment search modally; a timer closes it once it is shown.
         [Fact]

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class S6vvenTests
+    public class VendasMenuTests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
 
