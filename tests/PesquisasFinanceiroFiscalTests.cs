@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     // Financeiro/Fiscal menus and the searches of Pesquisas, each over a MariaDB database of its own.
-    public class S7vfinTests
+    public class PesquisasFinanceiroFiscalTests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
 
