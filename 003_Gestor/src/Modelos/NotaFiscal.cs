@@ -4,6 +4,7 @@ using NHibernate;
 using NHibernate.Proxy;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Singletons;
 
 namespace Gestor.Modelos
@@ -558,11 +559,24 @@ namespace Gestor.Modelos
         public virtual string CFOPPadraoItens { get; set; }
 
         /// <summary>
-        /// Recalcula os totais da nota depois de MovimentacaoEstoque.GerarNFe mudar os itens; o código não diz quais.
+        /// RecalcularNota (NotaFiscal.5.cs) sobre os campos deste modelo: produtos e serviços, IPI, PIS, COFINS, frete,
+        /// ICMS, ICMS ST, ICMS da UF de destino e desconto somados dos itens; a nota soma produtos, IPI, frete, seguro,
+        /// ICMS ST, ICMS da UF de destino, ICMS e despesas, menos o desconto. Seguro e despesas ficam os da nota (os
+        /// itens não os têm).
         /// </summary>
         public virtual void RecalcularTotais()
         {
-            throw new NotSupportedException("NotaFiscal.RecalcularTotais");
+            ValorProdutos = Items.Where(i => i.Produto == null || !i.Produto.Servico).Sum(i => i.ValorBruto);
+            ValorServicos = Items.Where(i => i.Produto != null && i.Produto.Servico).Sum(i => i.ValorBruto);
+            IPI = Items.Sum(i => i.ValorIPI);
+            PIS = Items.Sum(i => i.ValorPIS);
+            COFINS = Items.Sum(i => i.ValorCOFINS);
+            Frete = Items.Sum(i => i.ValorFrete);
+            ValorIcmsSt = Items.Sum(i => i.ValorICMSST);
+            ValorIcms = Items.Sum(i => i.ValorICMS);
+            ValorICMSUFDest = Items.Sum(i => i.ValorICMSUFDest);
+            Desconto = Items.Sum(i => i.ValorDesconto);
+            ValorNota = ValorProdutos + IPI + Frete + Seguro + ValorIcmsSt + ValorICMSUFDest + ValorIcms + Despesas - Desconto;
         }
 
         // O DANFE em PDF é gerado pela biblioteca da NF-e, que não está aqui (frmExportarDanfe).

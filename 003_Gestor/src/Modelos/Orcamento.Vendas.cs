@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Gestor.Enums;
 
 namespace Gestor.Modelos
@@ -25,16 +26,24 @@ namespace Gestor.Modelos
 
         public virtual int CondicaoPagamento { get; set; }
 
-        // GerarNFe (Orcamento.3.cs) e RecalcularOrcamento (Orcamento.5.cs) fazem isto em partes escritas contra outros
-        // modelos, que ficam fora do build: nada aqui as substitui.
+        // GerarNFe (Orcamento.3.cs) faz isto numa parte escrita contra outro modelo, que fica fora do build.
         public virtual NotaFiscal GerarNotaFiscal(bool alterarTipoOperacao, NotaFiscalSerie serie)
         {
             throw new NotSupportedException("Orcamento.GerarNotaFiscal");
         }
 
+        /// <summary>
+        /// RecalcularOrcamento (Orcamento.5.cs) sobre os campos deste modelo: totais dos itens, desconto dos itens,
+        /// total menos o desconto e mais o acréscimo e a entrega do orçamento, pago (pagamentos não excluídos) e restante.
+        /// </summary>
         public virtual void Recalcular()
         {
-            throw new NotSupportedException("Orcamento.Recalcular");
+            TotalProdutos = Items.Where(i => i.Produto == null || !i.Produto.Servico).Sum(i => i.ValorBruto);
+            TotalServicos = Items.Where(i => i.Produto != null && i.Produto.Servico).Sum(i => i.ValorBruto);
+            DescontoItens = Items.Sum(i => i.ValorDesconto);
+            ValorTotal = Items.Sum(i => i.ValorLiquido) - ValorDesconto + ValorAcrescimo + ValorEntrega;
+            ValorPago = Pagamentos.Where(p => !p.RegistroExcluido).Sum(p => p.ValorPago);
+            ValorRestante = ValorTotal - ValorPago;
         }
 
         // Nada diz o que se apaga ou fecha, nem com que efeitos no estoque e no financeiro (frmPesquisarMesasPedidos).
