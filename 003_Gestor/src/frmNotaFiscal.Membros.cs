@@ -80,19 +80,22 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Quebra do orçamento ligado à nota (frmNotaFiscal.8): InserirVenda/RemoverVenda da nota estão nas versões
-        /// da classe que ficam fora do build (NotaFiscal.12/.13).
+        /// Venda ligada à nota e desligada dela (frmNotaFiscal.8). InserirVenda (NotaFiscal.13) numera e limita pelas
+        /// consultas ocultas 596059/596400, escolhe os itens por um filtro oculto (GetUsados) e acha a linha do mesmo
+        /// produto e venda por nomes ocultos, com itens da nota que guardam a venda (o NotaFiscalItem daqui não a tem);
+        /// as vendas chegam do frmSelecaoVenda (tabela TBVendas, só IDVenda). RemoverVenda (NotaFiscal.12) devolve
+        /// quantidades de sinistro/devolução e apaga volumes que este modelo não tem.
         /// </summary>
         private static class Orcamento_NotaFiscal
         {
             public static void DoIncluir(NotaFiscal nota, Orcamento orcamento)
             {
-                throw new NotSupportedException("frmNotaFiscal.Orcamento_NotaFiscal.DoIncluir");
+                throw new NotSupportedException("frmNotaFiscal.Orcamento_NotaFiscal.DoIncluir: InserirVenda (NotaFiscal.13) depende de consultas e nomes ocultos e de itens da nota ligados à venda, que este modelo não tem.");
             }
 
             public static void DoDeletar(NotaFiscal nota, Orcamento orcamento)
             {
-                throw new NotSupportedException("frmNotaFiscal.Orcamento_NotaFiscal.DoDeletar");
+                throw new NotSupportedException("frmNotaFiscal.Orcamento_NotaFiscal.DoDeletar: RemoverVenda (NotaFiscal.12) é de outro modelo (quantidades de sinistro/devolução, volumes), sem par neste.");
             }
         }
 

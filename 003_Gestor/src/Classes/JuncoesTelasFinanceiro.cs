@@ -52,11 +52,11 @@ namespace Gestor
     }
 
     /// <summary>
-    /// A nota da venda seria a de Orcamento.GerarNFe, mas Orcamento.3.cs, que a tem, foi escrito contra outro modelo de nota.
+    /// A nota da venda é a de Orcamento.GerarNotaFiscal (GerarNFe de Orcamento.3.cs sobre este modelo).
     /// </summary>
     public static class NotaFiscalGateway
     {
-        public static Modelos.NotaFiscal GerarNotaFiscal(Modelos.Orcamento orcamento, bool alterarTipoOperacao, Modelos.NotaFiscalSerie serie) { throw new NotSupportedException("NotaFiscalGateway.GerarNotaFiscal"); }
+        public static Modelos.NotaFiscal GerarNotaFiscal(Modelos.Orcamento orcamento, bool alterarTipoOperacao, Modelos.NotaFiscalSerie serie) { return orcamento.GerarNotaFiscal(alterarTipoOperacao, serie); }
     }
 }
 

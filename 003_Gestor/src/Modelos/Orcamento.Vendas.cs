@@ -26,10 +26,58 @@ namespace Gestor.Modelos
 
         public virtual int CondicaoPagamento { get; set; }
 
-        // GerarNFe (Orcamento.3.cs) faz isto numa parte escrita contra outro modelo, que fica fora do build.
+        /// <summary>
+        /// GerarNFe (Orcamento.3.cs) sobre os campos deste modelo: a nota, não gravada, do cliente (que a preenche), da
+        /// transportadora e da série dados, com um item por item do orçamento (um produto sem NCM interrompe tudo) e
+        /// os totais recalculados; a venda a prazo ganha uma fatura por pagamento, na parte que os itens faturam.
+        /// </summary>
         public virtual NotaFiscal GerarNotaFiscal(bool alterarTipoOperacao, NotaFiscalSerie serie)
         {
-            throw new NotSupportedException("Orcamento.GerarNotaFiscal");
+            var nota = new NotaFiscal();
+            nota.DataEmissao = DateTime.Now.Date;
+            nota.Orcamento = this;
+            nota.Cliente = Cliente;
+            nota.Transportadora = Transportadora;
+            nota.DestinatarioUf = Cliente.UF;
+            nota.InformacoesComplementares = Cliente.Observacoes;
+            if (!alterarTipoOperacao)
+                nota.TipoMovimentacao = AppInfo.Configuracao.TipoMovimentacao;
+            if (serie != null)
+                nota.Serie = serie;
+
+            int numeroItem = 0;
+            foreach (OrcamentoItem item in Items)
+            {
+                numeroItem += 1;
+                if (item.Produto.NCM == null) { throw new Exception("Produto " + item.Produto.Descricao); }
+                NotaFiscalItem notaItem = new NotaFiscalItem();
+                notaItem.Produto = item.Produto;
+                notaItem.Descricao = item.Produto.Descricao;
+                notaItem.NotaFiscal = nota;
+                notaItem.Sequencia = numeroItem;
+                notaItem.Quantidade = item.Quantidade;
+                notaItem.UnidadeTributacao = item.Unidade != null ? item.Unidade : item.Produto.Unidade?.Sigla;
+                notaItem.ValorUnitario = item.ValorUnitario;
+                notaItem.ValorDesconto = item.ValorDesconto;
+                notaItem.ValorAcrescimo = item.ValorAcrescimo;
+                notaItem.Tributo = item.Produto.Tributo;
+                notaItem.CFOP = notaItem.Tributo?.CFOP;
+                notaItem.RecalcularItem();
+                nota.Items.Add(notaItem);
+            }
+            nota.RecalcularTotais();
+
+            if (Prazo > 0)
+            {
+                int parcelaItem = 1;
+                decimal percentualFaturado = (Items.Sum(i => i.ValorLiquido) * 100 / ValorTotal).Arredondar(2);
+                foreach (OrcamentoPagamento pagamento in Pagamentos)
+                {
+                    nota.Faturas.Add(new NotaFiscalFatura { NotaFiscal = nota, Numero = parcelaItem.ToString(), DataVencimento = pagamento.DataVencimento, Valor = (pagamento.ValorPago * (percentualFaturado / 100)).Arredondar(2) });
+                    parcelaItem += 1;
+                }
+            }
+            return nota;
         }
 
         /// <summary>
