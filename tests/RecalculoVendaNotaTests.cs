@@ -12,7 +12,7 @@ namespace Tests
     /// Os cálculos que frmOrcamento/frmFechamentoVenda (Orcamento.Recalcular), frmNotaFiscal e MovimentacaoEstoque.GerarNFe
     /// (NotaFiscal.RecalcularTotais) e o botão de NF-e do orçamento (Orcamento.GerarNotaFiscal) pedem ao modelo.
     /// </summary>
-    public class S12calcTests
+    public class RecalculoVendaNotaTests
     {
         private static Produto Produto(string descricao, string tipo)
         {
