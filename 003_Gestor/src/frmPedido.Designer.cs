@@ -342,6 +342,7 @@ namespace Gestor
             this.buttonConfirm.Location = new System.Drawing.Point(12, 2672);
             this.buttonConfirm.Name = "buttonConfirm";
             this.buttonConfirm.Size = new System.Drawing.Size(250, 22);
+            this.buttonConfirm.Click += new System.EventHandler(this.OnSaveClicked);
             this.Controls.Add(this.buttonConfirm);
             this.lookUpCustomerGroup.Location = new System.Drawing.Point(12, 2700);
             this.lookUpCustomerGroup.Name = "lookUpCustomerGroup";
@@ -394,6 +395,7 @@ namespace Gestor
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmPedido";
+            this.Shown += new System.EventHandler(this.OnFormShown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -211,6 +211,7 @@ namespace Gestor
             this.cidadeLookUp.Name = "cidadeLookUp";
             this.cidadeLookUp.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.cidadeLookUp);
+            this.cidadeLookUp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
             this.labelQuantidade.Location = new System.Drawing.Point(12, 1062);
             this.labelQuantidade.Name = "labelQuantidade";
             this.labelQuantidade.Size = new System.Drawing.Size(250, 22);
@@ -231,6 +232,9 @@ namespace Gestor
             this.gridItens.Name = "gridItens";
             this.gridItens.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridItens);
+            this.gridItens.MainView = this.itemsGrid;
+            this.itemsGrid.GridControl = this.gridItens;
+            this.itemsGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
             this.lookUpFormaPagamento.Location = new System.Drawing.Point(12, 1384);
             this.lookUpFormaPagamento.Name = "lookUpFormaPagamento";
             this.lookUpFormaPagamento.Size = new System.Drawing.Size(250, 22);
@@ -275,6 +279,9 @@ namespace Gestor
             this.gridPagamentos.Name = "gridPagamentos";
             this.gridPagamentos.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridPagamentos);
+            this.gridPagamentos.MainView = this.invoiceGrid;
+            this.invoiceGrid.GridControl = this.gridPagamentos;
+            this.invoiceGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
             this.labelParcelas.Location = new System.Drawing.Point(12, 1874);
             this.labelParcelas.Name = "labelParcelas";
             this.labelParcelas.Size = new System.Drawing.Size(250, 22);
@@ -339,6 +346,7 @@ namespace Gestor
             this.checkEntregaCliente.Name = "checkEntregaCliente";
             this.checkEntregaCliente.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.checkEntregaCliente);
+            this.checkEntregaCliente.CheckedChanged += new System.EventHandler(this.OnLockCheckChanged);
             this.groupContato.Location = new System.Drawing.Point(12, 2504);
             this.groupContato.Name = "groupContato";
             this.groupContato.Size = new System.Drawing.Size(600, 200);
@@ -478,6 +486,14 @@ namespace Gestor
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmPedidoCompra";
+            this.approveButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ApproveButtonItemClick);
+            this.buttonImprimir.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ReceiveButtonItemClick);
+            this.barra.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.approveButton, this.buttonImprimir });
+            this.barSecundaria.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.approveButton, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.buttonImprimir)});
+            this.Load += new System.EventHandler(this.HandleFormLoad);
+            this.Load += new System.EventHandler(this.CarregarFormulario);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
