@@ -77,6 +77,7 @@ namespace Gestor
             this.barItemExcluir.Caption = "&Desmontar";
             this.barItemExcluir.Name = "barItemExcluir";
             this.barItemExcluir.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnBarItemClickSalvar);
+            this.btnSalvar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSaveItemClick);
             this.barra.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barItemIncluir, this.barItemExcluir });
             this.barSecundaria.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barItemIncluir, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
@@ -256,6 +257,7 @@ namespace Gestor
             this.destinationGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidarDestinoLinha);
             this.destinationGridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnDestinoRowDeleting);
             this.destinationGridView.EditFormPrepared += new DevExpress.XtraGrid.Views.Grid.EditFormPreparedEventHandler(this.OnEditFormPrepared);
+            this.destinationGridView.ShowingPopupEditForm += new DevExpress.XtraGrid.Views.Grid.ShowingPopupEditFormEventHandler(this.OnShowingPopupEditForm2);
             this.gridProdutos.DataSource = this.bindingSourceOrigem;
             this.gridProdutos.MainView = this.gridViewDetalhes;
             this.gridProdutos.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.riBuscaDestino, this.riTextoDetalhe, this.riTextoTipo });
@@ -263,6 +265,7 @@ namespace Gestor
             this.gridViewDetalhes.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleEditKeyDown);
             this.gridViewDetalhes.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidarLinhaProduto);
             this.gridViewDetalhes.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnOrigemRowClick);
+            this.gridViewDetalhes.ShowingPopupEditForm += new DevExpress.XtraGrid.Views.Grid.ShowingPopupEditFormEventHandler(this.OnShowingPopupEditForm);
             this.riBuscaProduto.DisplayMember = "Descricao";
             this.riBuscaProduto.View = this.viewProdutos;
             this.riBuscaDestino.DisplayMember = "Descricao";

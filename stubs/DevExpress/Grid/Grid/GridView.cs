@@ -42,6 +42,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event EditFormPreparedEventHandler EditFormPrepared;
+        public event ShowingPopupEditFormEventHandler ShowingPopupEditForm;
 
         public void ClearGrouping() { foreach (var c in Columns) c.GroupIndex = -1; GroupCount = 0; }
         public void ShowFindPanel() => OptionsFind.AlwaysVisible = true;
