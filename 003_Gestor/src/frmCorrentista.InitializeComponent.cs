@@ -13,6 +13,9 @@ namespace Gestor
         }
 
         private DevExpress.XtraGrid.GridControl gridControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewVeiculos;
+        private CheckedListBoxControl chkGrupo;
+        private SimpleButton btnAdicionarVeiculo;
 
         private void InitializeComponent()
         {
@@ -40,10 +43,18 @@ namespace Gestor
             this.situacaoEdit = new TextEdit();
             this.cbResumoTipo = new ComboBoxEdit();
             this.gridControl = new DevExpress.XtraGrid.GridControl();
+            this.gridViewVeiculos = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.chkGrupo = new CheckedListBoxControl();
+            this.btnAdicionarVeiculo = new SimpleButton();
             this.SuspendLayout();
             this.gridControl.Location = new System.Drawing.Point(12, 460);
             this.gridControl.Name = "gridControl";
-            this.gridControl.Size = new System.Drawing.Size(250, 22);
+            this.gridControl.Size = new System.Drawing.Size(600, 150);
+            this.gridControl.DataSource = this.bsDados;
+            this.gridControl.DataMember = "Veiculos";
+            this.gridControl.MainView = this.gridViewVeiculos;
+            this.gridViewVeiculos.GridControl = this.gridControl;
+            this.gridViewVeiculos.DoubleClick += new System.EventHandler(this.OpenVehicleDescription);
             this.Controls.Add(this.gridControl);
             this.txtNome.Location = new System.Drawing.Point(12, 12);
             this.txtNome.Name = "txtNome";
@@ -109,8 +120,27 @@ namespace Gestor
             this.cbResumoTipo.Name = "cbResumoTipo";
             this.cbResumoTipo.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.cbResumoTipo);
+            this.chkGrupo.Location = new System.Drawing.Point(12, 618);
+            this.chkGrupo.Name = "chkGrupo";
+            this.chkGrupo.Size = new System.Drawing.Size(250, 66);
+            this.chkGrupo.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            new DevExpress.XtraEditors.Controls.CheckedListBoxItem(0, "Cliente"),
+            new DevExpress.XtraEditors.Controls.CheckedListBoxItem(1, "Fornecedor"),
+            new DevExpress.XtraEditors.Controls.CheckedListBoxItem(2, "Funcionário")});
+            this.chkGrupo.ItemCheck += new DevExpress.XtraEditors.Controls.ItemCheckEventHandler(this.OnGrupoItemChecked);
+            this.Controls.Add(this.chkGrupo);
+            this.btnAdicionarVeiculo.Location = new System.Drawing.Point(12, 692);
+            this.btnAdicionarVeiculo.Name = "btnAdicionarVeiculo";
+            this.btnAdicionarVeiculo.Size = new System.Drawing.Size(250, 22);
+            this.btnAdicionarVeiculo.Text = "Adicionar Veículo";
+            this.btnAdicionarVeiculo.Click += new System.EventHandler(this.SaveHolder);
+            this.Controls.Add(this.btnAdicionarVeiculo);
             this.gridControl.KeyDown += this.OnGridKeyDown;
-            this.ClientSize = new System.Drawing.Size(640, 488);
+            this.cbTipo.EditValueChanged += new System.EventHandler(this.FilterCidadeLookup);
+            this.copyEdit.Validated += new System.EventHandler(this.ValidateCopyEdit);
+            this.Load += new System.EventHandler(this.LoadFormData);
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(640, 722);
             this.Name = "frmCorrentista";
             this.ResumeLayout(false);
             this.PerformLayout();
