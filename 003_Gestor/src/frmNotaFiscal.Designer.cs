@@ -432,6 +432,8 @@ namespace Gestor
             this.tabControl01.Name = "tabControl01";
             this.tabControl01.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.tabControl01);
+            this.tabControl01.TabPages.Add(this.OrcamentosTabPage);
+            this.tabControl01.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.OnTabPageChanged);
             this.tabControl02.Location = new System.Drawing.Point(12, 824);
             this.tabControl02.Name = "tabControl02";
             this.tabControl02.Size = new System.Drawing.Size(600, 200);
@@ -452,6 +454,8 @@ namespace Gestor
             this.campoCodigo.Name = "campoCodigo";
             this.campoCodigo.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.campoCodigo);
+            this.campoCodigo.Enter += new System.EventHandler(this.OnCampoCodigoEnter);
+            this.campoCodigo.Leave += new System.EventHandler(this.OnCampoCodigoLeave);
             this.label12.Location = new System.Drawing.Point(12, 1146);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(250, 22);
@@ -492,6 +496,7 @@ namespace Gestor
             this.cmbType.Name = "cmbType";
             this.cmbType.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.cmbType);
+            this.cmbType.EditValueChanged += new System.EventHandler(this.OnUfEditValueChanged);
             this.label17.Location = new System.Drawing.Point(12, 1426);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(250, 22);
@@ -540,6 +545,7 @@ namespace Gestor
             this.PrimaryTextEdit.Name = "PrimaryTextEdit";
             this.PrimaryTextEdit.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.PrimaryTextEdit);
+            this.PrimaryTextEdit.Leave += new System.EventHandler(this.OnSecondarySave);
             this.label23.Location = new System.Drawing.Point(12, 1762);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(250, 22);
@@ -572,6 +578,7 @@ namespace Gestor
             this.SecondaryTextEdit.Name = "SecondaryTextEdit";
             this.SecondaryTextEdit.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.SecondaryTextEdit);
+            this.SecondaryTextEdit.Leave += new System.EventHandler(this.OnPrimarySave);
             this.label27.Location = new System.Drawing.Point(12, 1986);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(250, 22);
@@ -596,6 +603,7 @@ namespace Gestor
             this.campoNumero.Name = "campoNumero";
             this.campoNumero.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.campoNumero);
+            this.campoNumero.Leave += new System.EventHandler(this.SalvarCampoNumero);
             this.label30.Location = new System.Drawing.Point(12, 2154);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(250, 22);
@@ -636,6 +644,8 @@ namespace Gestor
             this.gridControl01.Name = "gridControl01";
             this.gridControl01.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridControl01);
+            this.gridControl01.MainView = this.gridItems;
+            this.gridItems.GridControl = this.gridControl01;
             this.lookUpReference.Location = new System.Drawing.Point(12, 2798);
             this.lookUpReference.Name = "lookUpReference";
             this.lookUpReference.Size = new System.Drawing.Size(250, 22);
@@ -688,6 +698,10 @@ namespace Gestor
             this.gridControl02.Name = "gridControl02";
             this.gridControl02.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridControl02);
+            this.gridControl02.Enter += new System.EventHandler(this.OnGridEnterState);
+            this.gridImpostos.ShowingPopupEditForm += new DevExpress.XtraGrid.Views.Grid.ShowingPopupEditFormEventHandler(this.OnShowingPopupEditForm);
+            this.gridControl02.MainView = this.gridImpostos;
+            this.gridImpostos.GridControl = this.gridControl02;
             this.comboBoxEdit04.Location = new System.Drawing.Point(12, 3526);
             this.comboBoxEdit04.Name = "comboBoxEdit04";
             this.comboBoxEdit04.Size = new System.Drawing.Size(250, 22);
@@ -824,6 +838,9 @@ namespace Gestor
             this.gridControl03.Name = "gridControl03";
             this.gridControl03.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridControl03);
+            this.gridDuplicatas.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidarReboque);
+            this.gridControl03.MainView = this.gridDuplicatas;
+            this.gridDuplicatas.GridControl = this.gridControl03;
             this.panel02.Location = new System.Drawing.Point(12, 5570);
             this.panel02.Name = "panel02";
             this.panel02.Size = new System.Drawing.Size(600, 200);
@@ -960,6 +977,8 @@ namespace Gestor
             this.gridControl04.Name = "gridControl04";
             this.gridControl04.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridControl04);
+            this.gridControl04.MainView = this.gridReferences;
+            this.gridReferences.GridControl = this.gridControl04;
             this.panel03.Location = new System.Drawing.Point(12, 7796);
             this.panel03.Name = "panel03";
             this.panel03.Size = new System.Drawing.Size(600, 200);
@@ -972,6 +991,8 @@ namespace Gestor
             this.gridControl05.Name = "gridControl05";
             this.gridControl05.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridControl05);
+            this.gridControl05.MainView = this.gridProducers;
+            this.gridProducers.GridControl = this.gridControl05;
             this.panel04.Location = new System.Drawing.Point(12, 8244);
             this.panel04.Name = "panel04";
             this.panel04.Size = new System.Drawing.Size(600, 200);
@@ -1012,6 +1033,10 @@ namespace Gestor
             this.detailsGrid.Name = "detailsGrid";
             this.detailsGrid.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.detailsGrid);
+            this.MotoristaGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleMotoristaKeyDown);
+            this.MotoristaGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidarMotorista);
+            this.detailsGrid.MainView = this.MotoristaGridView;
+            this.MotoristaGridView.GridControl = this.detailsGrid;
             this.checkEdit02.Location = new System.Drawing.Point(12, 8888);
             this.checkEdit02.Name = "checkEdit02";
             this.checkEdit02.Size = new System.Drawing.Size(250, 22);
@@ -1024,6 +1049,7 @@ namespace Gestor
             this.simpleButton09.Name = "simpleButton09";
             this.simpleButton09.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.simpleButton09);
+            this.simpleButton09.Click += new System.EventHandler(this.ImportVenda);
             this.label69.Location = new System.Drawing.Point(12, 9154);
             this.label69.Name = "label69";
             this.label69.Size = new System.Drawing.Size(250, 22);
@@ -1032,6 +1058,7 @@ namespace Gestor
             this.campoCodigoOrcamento.Name = "campoCodigoOrcamento";
             this.campoCodigoOrcamento.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.campoCodigoOrcamento);
+            this.campoCodigoOrcamento.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GerarNotaDeOrcamento);
             this.label70.Location = new System.Drawing.Point(12, 9210);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(250, 22);
@@ -1040,6 +1067,9 @@ namespace Gestor
             this.gridControl07.Name = "gridControl07";
             this.gridControl07.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridControl07);
+            this.OrcamentoGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleOrcamentoKeyDown);
+            this.gridControl07.MainView = this.OrcamentoGridView;
+            this.OrcamentoGridView.GridControl = this.gridControl07;
             this.comboBoxEdit09.Location = new System.Drawing.Point(12, 9448);
             this.comboBoxEdit09.Name = "comboBoxEdit09";
             this.comboBoxEdit09.Size = new System.Drawing.Size(250, 22);
@@ -1060,6 +1090,9 @@ namespace Gestor
             this.gridControl08.Name = "gridControl08";
             this.gridControl08.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.gridControl08);
+            this.gridView14.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDownRemoveReference);
+            this.gridControl08.MainView = this.gridView14;
+            this.gridView14.GridControl = this.gridControl08;
             this.panel05.Location = new System.Drawing.Point(12, 9770);
             this.panel05.Name = "panel05";
             this.panel05.Size = new System.Drawing.Size(600, 200);
@@ -1068,6 +1101,7 @@ namespace Gestor
             this.simpleButton10.Name = "simpleButton10";
             this.simpleButton10.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.simpleButton10);
+            this.simpleButton10.Click += new System.EventHandler(this.ExportReferencesClick);
             this.comboBoxEdit10.Location = new System.Drawing.Point(12, 10008);
             this.comboBoxEdit10.Name = "comboBoxEdit10";
             this.comboBoxEdit10.Size = new System.Drawing.Size(250, 22);
@@ -1108,6 +1142,7 @@ namespace Gestor
             this.citySearchLookUp.Name = "citySearchLookUp";
             this.citySearchLookUp.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.citySearchLookUp);
+            this.citySearchLookUp.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.OnCityChanging);
             this.label77.Location = new System.Drawing.Point(12, 10470);
             this.label77.Name = "label77";
             this.label77.Size = new System.Drawing.Size(250, 22);
@@ -1120,6 +1155,7 @@ namespace Gestor
             this.comboBoxEdit11.Name = "comboBoxEdit11";
             this.comboBoxEdit11.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.comboBoxEdit11);
+            this.comboBoxEdit11.EditValueChanged += new System.EventHandler(this.PopulateCities);
             this.textEdit50.Location = new System.Drawing.Point(12, 10554);
             this.textEdit50.Name = "textEdit50";
             this.textEdit50.Size = new System.Drawing.Size(250, 22);
@@ -1163,6 +1199,15 @@ namespace Gestor
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmNotaFiscal";
+            this.barEditItem02.EditValueChanged += new System.EventHandler(this.ProcessarExclusaoNota);
+            this.barLargeButtonItem01.Caption = "Importar XML";
+            this.barLargeButtonItem01.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ImportXmlClick);
+            this.barLargeButtonItem02.Caption = "Editar Nota";
+            this.barLargeButtonItem02.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ToggleEditModeClick);
+            this.barra.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barLargeButtonItem01, this.barLargeButtonItem02 });
+            this.barSecundaria.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barLargeButtonItem01, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barLargeButtonItem02)});
             this.ResumeLayout(false);
             this.PerformLayout();
         }
