@@ -12,6 +12,10 @@ namespace Gestor
 
     partial class frmOrcamento
     {
+        private BarLargeButtonItem btnGerarOrdemServico;
+        private BarLargeButtonItem btnFinalizar;
+        private BarLargeButtonItem btnNotasServico;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -249,6 +253,8 @@ namespace Gestor
             this.customerGrid.Name = "customerGrid";
             this.customerGrid.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.customerGrid);
+            this.customerGrid.MainView = this.customerGridView;
+            this.customerGridView.GridControl = this.customerGrid;
             this.paymentGroup.Location = new System.Drawing.Point(12, 1496);
             this.paymentGroup.Name = "paymentGroup";
             this.paymentGroup.Size = new System.Drawing.Size(600, 200);
@@ -321,6 +327,8 @@ namespace Gestor
             this.codeEdit.Name = "codeEdit";
             this.codeEdit.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.codeEdit);
+            this.codeEdit.EditValueChanged += new System.EventHandler(this.HandleCodeChanged);
+            this.codeEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown2);
             this.saveButton.Location = new System.Drawing.Point(12, 2364);
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(250, 22);
@@ -341,6 +349,7 @@ namespace Gestor
             this.amountEdit.Name = "amountEdit";
             this.amountEdit.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.amountEdit);
+            this.amountEdit.Validated += new System.EventHandler(this.ValidateAmount);
             this.clientAddressLabel.Location = new System.Drawing.Point(12, 2504);
             this.clientAddressLabel.Name = "clientAddressLabel";
             this.clientAddressLabel.Size = new System.Drawing.Size(250, 22);
@@ -357,6 +366,7 @@ namespace Gestor
             this.amountEdit2.Name = "amountEdit2";
             this.amountEdit2.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.amountEdit2);
+            this.amountEdit2.Leave += new System.EventHandler(this.CheckSearchText);
             this.clientEmailLabel.Location = new System.Drawing.Point(12, 2616);
             this.clientEmailLabel.Name = "clientEmailLabel";
             this.clientEmailLabel.Size = new System.Drawing.Size(250, 22);
@@ -389,6 +399,8 @@ namespace Gestor
             this.inputTextEdit.Name = "inputTextEdit";
             this.inputTextEdit.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.inputTextEdit);
+            this.inputTextEdit.EditValueChanged += new System.EventHandler(this.OnCodeChanged);
+            this.inputTextEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDiscountKeyDown);
             this.totalCaptionLabel.Location = new System.Drawing.Point(12, 3022);
             this.totalCaptionLabel.Name = "totalCaptionLabel";
             this.totalCaptionLabel.Size = new System.Drawing.Size(250, 22);
@@ -401,6 +413,7 @@ namespace Gestor
             this.quantityEdit.Name = "quantityEdit";
             this.quantityEdit.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.quantityEdit);
+            this.quantityEdit.EditValueChanged += new System.EventHandler(this.OnDescontoChanged);
             this.unitPriceLabel.Location = new System.Drawing.Point(12, 3288);
             this.unitPriceLabel.Name = "unitPriceLabel";
             this.unitPriceLabel.Size = new System.Drawing.Size(250, 22);
@@ -409,6 +422,7 @@ namespace Gestor
             this.txtValorFrete.Name = "txtValorFrete";
             this.txtValorFrete.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.txtValorFrete);
+            this.txtValorFrete.EditValueChanged += new System.EventHandler(this.OnFreteChanged);
             this.subtotalLabel.Location = new System.Drawing.Point(12, 3344);
             this.subtotalLabel.Name = "subtotalLabel";
             this.subtotalLabel.Size = new System.Drawing.Size(250, 22);
@@ -417,6 +431,7 @@ namespace Gestor
             this.discountEdit2.Name = "discountEdit2";
             this.discountEdit2.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.discountEdit2);
+            this.discountEdit2.Validated += new System.EventHandler(this.OnClienteValidated);
             this.itemTotalLabel.Location = new System.Drawing.Point(12, 3400);
             this.itemTotalLabel.Name = "itemTotalLabel";
             this.itemTotalLabel.Size = new System.Drawing.Size(250, 22);
@@ -437,6 +452,9 @@ namespace Gestor
             this.productsGrid.Name = "productsGrid";
             this.productsGrid.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.productsGrid);
+            this.itemsGridView2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AddBudgetItem);
+            this.productsGrid.MainView = this.itemsGridView2;
+            this.itemsGridView2.GridControl = this.productsGrid;
             this.priceTypeCombo.Location = new System.Drawing.Point(12, 3904);
             this.priceTypeCombo.Name = "priceTypeCombo";
             this.priceTypeCombo.Size = new System.Drawing.Size(250, 22);
@@ -489,6 +507,10 @@ namespace Gestor
             this.lookupGrid.Name = "lookupGrid";
             this.lookupGrid.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.lookupGrid);
+            this.itemsGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+            this.itemsGridView.FocusedRowObjectChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowObjectChangedEventHandler(this.OnItemsFocusedRowChanged);
+            this.lookupGrid.MainView = this.itemsGridView;
+            this.itemsGridView.GridControl = this.lookupGrid;
             this.lblPromoStatus.Location = new System.Drawing.Point(12, 4632);
             this.lblPromoStatus.Name = "lblPromoStatus";
             this.lblPromoStatus.Size = new System.Drawing.Size(250, 22);
@@ -505,6 +527,7 @@ namespace Gestor
             this.searchLookUp.Name = "searchLookUp";
             this.searchLookUp.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.searchLookUp);
+            this.searchLookUp.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.OnProductLookupChanging);
             this.stateComboBox.Location = new System.Drawing.Point(12, 4926);
             this.stateComboBox.Name = "stateComboBox";
             this.stateComboBox.Size = new System.Drawing.Size(250, 22);
@@ -605,6 +628,10 @@ namespace Gestor
             this.itemGrid.Name = "itemGrid";
             this.itemGrid.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.itemGrid);
+            this.mainGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnProductsKeyDown);
+            this.mainGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.OnProductsSelectionChanged);
+            this.itemGrid.MainView = this.mainGridView;
+            this.mainGridView.GridControl = this.itemGrid;
             this.mainGridHintLabel.Location = new System.Drawing.Point(12, 6354);
             this.mainGridHintLabel.Name = "mainGridHintLabel";
             this.mainGridHintLabel.Size = new System.Drawing.Size(250, 22);
@@ -612,6 +639,35 @@ namespace Gestor
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmOrcamento";
+            this.btnGerarOrdemServico = new BarLargeButtonItem();
+            this.btnFinalizar = new BarLargeButtonItem();
+            this.btnNotasServico = new BarLargeButtonItem();
+            this.btnGerarOrdemServico.Caption = "Gerar O.S.";
+            this.btnGerarOrdemServico.Name = "btnGerarOrdemServico";
+            this.btnFinalizar.Caption = "Finalizar";
+            this.btnFinalizar.Name = "btnFinalizar";
+            this.btnNotasServico.Caption = "NFS-e";
+            this.btnNotasServico.Name = "btnNotasServico";
+            this.saveBarItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleSaveClick);
+            this.printBarItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandlePrintClick);
+            this.receiptButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnReceiptButtonClick);
+            this.editItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToolbarItemClick);
+            this.btnGerarOrdemServico.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ConvertBudgetToOrder);
+            this.btnFinalizar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFinalizeClick);
+            this.btnNotasServico.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowServiceInvoices);
+            this.barra.Items.AddRange(new BarItem[] { this.saveBarItem, this.printBarItem, this.receiptButton, this.editItem, this.btnGerarOrdemServico, this.btnFinalizar, this.btnNotasServico });
+            this.barSecundaria.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
+            new LinkPersistInfo(this.editItem, true),
+            new LinkPersistInfo(this.btnFinalizar),
+            new LinkPersistInfo(this.saveBarItem),
+            new LinkPersistInfo(this.btnGerarOrdemServico),
+            new LinkPersistInfo(this.btnNotasServico),
+            new LinkPersistInfo(this.printBarItem),
+            new LinkPersistInfo(this.receiptButton)});
+            this.bsDados.CurrentChanged += new System.EventHandler(this.OnRefreshRequested2);
+            this.bsDados.CurrentChanged += new System.EventHandler(this.UpdateStatusMessage);
+            this.bsDados.CurrentChanged += new System.EventHandler(this.UpdateTotalLabel);
+            this.Load += new System.EventHandler(this.OnLoadForm);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -9,6 +9,8 @@ namespace DevExpress.Data
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum SummaryMode { Mixed, AllRows, Selection }
     public enum CustomSummaryProcess { Start, Calculate, Finalize }
+    public class SelectionChangedEventArgs : EventArgs { }
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }
 
 namespace DevExpress.Data.Filtering

@@ -95,6 +95,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
@@ -592,6 +593,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(old, now));
+                SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
                 var row = GetRow(now);
                 if (!ReferenceEquals(row, lastRowObject)) { lastRowObject = row; FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(now, row)); }
             }
