@@ -329,6 +329,7 @@ namespace Gestor
             this.Controls.Add(this.codeEdit);
             this.codeEdit.EditValueChanged += new System.EventHandler(this.HandleCodeChanged);
             this.codeEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown2);
+            this.codeEdit.Leave += new System.EventHandler(this.ClearProductSelection);
             this.saveButton.Location = new System.Drawing.Point(12, 2364);
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(250, 22);
@@ -383,6 +384,7 @@ namespace Gestor
             this.mainTabControl.Name = "mainTabControl";
             this.mainTabControl.Size = new System.Drawing.Size(600, 200);
             this.Controls.Add(this.mainTabControl);
+            this.mainTabControl.TabPages.AddRange(new XtraTabPage[] { this.customerTabPage, this.itemsTabPage, this.detailsTab, this.notesTabPage });
             this.sellerLabel.Location = new System.Drawing.Point(12, 2910);
             this.sellerLabel.Name = "sellerLabel";
             this.sellerLabel.Size = new System.Drawing.Size(250, 22);
@@ -668,6 +670,8 @@ namespace Gestor
             this.bsDados.CurrentChanged += new System.EventHandler(this.UpdateStatusMessage);
             this.bsDados.CurrentChanged += new System.EventHandler(this.UpdateTotalLabel);
             this.Load += new System.EventHandler(this.OnLoadForm);
+            this.Load += new System.EventHandler(this.LoadFormData);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown2);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
