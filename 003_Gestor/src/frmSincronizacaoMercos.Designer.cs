@@ -162,6 +162,7 @@ namespace Gestor
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.pictureBox1);
+            this.mainTabControl.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.RefreshGridViews);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmSincronizacaoMercos";

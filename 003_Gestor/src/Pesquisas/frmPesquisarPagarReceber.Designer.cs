@@ -11,6 +11,10 @@ namespace Gestor.Pesquisas
 
     partial class frmPesquisarPagarReceber
     {
+        private BarLargeButtonItem buttonAgrupar;
+        private BarLargeButtonItem buttonAlterarJurosMulta;
+        private BarLargeButtonItem buttonGerarParcelamento;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -70,6 +74,9 @@ namespace Gestor.Pesquisas
             this.columnPagamento = new GridColumn();
             this.columnJuros = new GridColumn();
             this.columnDesconto = new GridColumn();
+            this.buttonAgrupar = new BarLargeButtonItem();
+            this.buttonAlterarJurosMulta = new BarLargeButtonItem();
+            this.buttonGerarParcelamento = new BarLargeButtonItem();
             this.SuspendLayout();
             this.resultsGrid.MainView = this.gridResultados;
             this.gridResultados.GridControl = this.resultsGrid;
@@ -274,6 +281,29 @@ namespace Gestor.Pesquisas
             this.labelTotais.Name = "labelTotais";
             this.labelTotais.Size = new System.Drawing.Size(250, 22);
             this.Controls.Add(this.labelTotais);
+            this.cmbFiltroData.Properties.Items.AddRange(new object[] { "Hoje", "Próximos 30 dias", "Mês atual", "Ano atual", "Período" });
+            this.cmbFiltroData.SelectedIndexChanged += new System.EventHandler(this.OnPeriodChanged);
+            this.gridResultados.KeyDown += new KeyEventHandler(this.HandleGridKeyDown);
+            this.checkedComboSituacao.KeyDown += new KeyEventHandler(this.HandleSituationKeyDown);
+            this.buttonFechar.Click += new System.EventHandler(this.HandleCloseClick);
+            this.buttonAgrupar.Caption = "Agrupar parcelas";
+            this.buttonAlterarJurosMulta.Caption = "Alterar juros e multa";
+            this.buttonGerarParcelamento.Caption = "Gerar parcelamento";
+            this.barManager1.Items.AddRange(new BarItem[] { this.buttonToggleTipo, this.menuAcoes, this.buttonExcluir, this.buttonImprimir, this.buttonAgrupar, this.buttonAlterarJurosMulta, this.buttonGerarParcelamento });
+            this.menuAcoes.AddItem(this.buttonExcluir);
+            this.menuAcoes.AddItem(this.buttonImprimir);
+            this.menuAcoes.AddItem(this.buttonAgrupar);
+            this.menuAcoes.AddItem(this.buttonAlterarJurosMulta);
+            this.menuAcoes.AddItem(this.buttonGerarParcelamento);
+            this.navigatorBar.AddItem(this.buttonToggleTipo);
+            this.navigatorBar.AddItem(this.menuAcoes);
+            this.buttonToggleTipo.ItemClick += new ItemClickEventHandler(this.ProcessarSelecao);
+            this.buttonExcluir.ItemClick += new ItemClickEventHandler(this.HandleRemoveClick);
+            this.buttonAgrupar.ItemClick += new ItemClickEventHandler(this.HandleCancelClick);
+            this.buttonAlterarJurosMulta.ItemClick += new ItemClickEventHandler(this.OpenChangeInterestDialog);
+            this.buttonGerarParcelamento.ItemClick += new ItemClickEventHandler(this.OpenInstallmentGenerator);
+            this.KeyPreview = true;
+            this.KeyDown += new KeyEventHandler(this.HandleKeyDownClose);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
             this.Name = "frmPesquisarPagarReceber";
