@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class S13wireTests
+    public class PesquisaPagarReceberTests
     {
         // Financeiro > Contas a Receber: choosing "this month" in the receivables search's period box fills the two
         // date edits with the month's first and last day and locks them (OnPeriodChanged on cmbFiltroData).
