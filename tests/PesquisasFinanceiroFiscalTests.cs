@@ -12,8 +12,12 @@ using Xunit;
 namespace Tests
 {
     // Financeiro/Fiscal menus and the searches of Pesquisas, each over a MariaDB database of its own.
-    public class PesquisasFinanceiroFiscalTests
+    public class PesquisasFinanceiroFiscalTests : System.IDisposable
     {
+        // The employee these tests log in is put back afterwards: orders saved later take AppInfo.Funcionario.
+        private readonly Gestor.Modelos.Correntista funcionario = Gestor.AppInfo.Funcionario;
+        public void Dispose() { Gestor.AppInfo.Funcionario = funcionario; }
+
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
 
         private static void Executar(string banco, params string[] comandos)

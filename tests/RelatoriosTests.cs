@@ -9,8 +9,12 @@ using Xunit;
 
 namespace Tests
 {
-    public class RelatoriosTests
+    public class RelatoriosTests : System.IDisposable
     {
+        // The employee these tests log in is put back afterwards: orders saved later take AppInfo.Funcionario.
+        private readonly Gestor.Modelos.Correntista funcionario = Gestor.AppInfo.Funcionario;
+        public void Dispose() { Gestor.AppInfo.Funcionario = funcionario; }
+
         // "Sistema > Relatórios Locais": the screen opens with the reports that can be run (directory entries left out)
         // in its search field and the local queue, which nothing fills, empty.
         [Fact]

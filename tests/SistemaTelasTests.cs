@@ -11,8 +11,12 @@ using Xunit;
 
 namespace Tests
 {
-    public class SistemaTelasTests
+    public class SistemaTelasTests : System.IDisposable
     {
+        // The employee these tests log in is put back afterwards: orders saved later take AppInfo.Funcionario.
+        private readonly Gestor.Modelos.Correntista funcionario = Gestor.AppInfo.Funcionario;
+        public void Dispose() { Gestor.AppInfo.Funcionario = funcionario; }
+
         // Main menu "Vendas > Agendamentos" opens the appointment search modally; a timer closes it once it is shown.
         [Fact]
         public void Appointments_menu_item_opens_the_appointment_search()
