@@ -79,5 +79,19 @@ namespace Gestor
             form.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             form.Location = posicao;
         }
+
+        /// <summary>Carrega a lista do campo e lhe dá o botão que abre o cadastro (JanelaPadrao.AdicionarBotaoAbrirCadastro), recarregando a lista depois.</summary>
+        public static void CarregarComboPadrao(Padrao.JanelaPadrao janela, System.Windows.Forms.Control campo, Type tipoCadastro, Action carregar, object[] parametros, Action<object[]> aoObterParametros)
+        {
+            carregar();
+            janela.AdicionarBotaoAbrirCadastro(campo, tipoCadastro, carregar, parametros, aoObterParametros);
+        }
+
+        /// <summary>A janela da rotina sem permissão de acesso do funcionário não abre (como frmTransformacao).</summary>
+        public static void VerificarPermissao(System.Windows.Forms.Form janela, string rotina)
+        {
+            if (!Ferramentas.PermissaoUtil.VerificarPermissao(rotina, Enums.TipoPermissaoEnum.Acessar))
+                throw new UnauthorizedAccessException(rotina);
+        }
     }
 }

@@ -126,20 +126,20 @@ namespace Gestor
                 produto.Descricao = item.Descricao;
                 produto.CodigoBarra = item.CodigoBarras;
                 produto.Codigo = item.Codigo;
-                produto.Ncm = item.Ncm;
-                produto.Cest = item.Cest;
+                produto.NCM = item.Ncm;
+                produto.CEST = item.Cest;
                 decimal valorUnitario = item.ValorUnitario;
                 // The unit price is formatted with a resource-table format string and parsed back,
                 // so the sale price keeps only what that format keeps.
                 produto.ValorVenda = Convert.ToDecimal(valorUnitario.ToString(StringTable.GetString(45063)));
-                labelSaldoInicial.Text = item.Quantidade;
+                labelSaldoInicial.Text = item.Quantidade.ToString();
                 labelValorUnitario.Text = item.ValorUnitarioTexto;
                 groupControlEstoque.Visible = true;
 
                 // The item's unit is matched by exact abbreviation. More than one match leaves the
                 // unit untouched and warns the user; no match clears it to null.
                 IList<Unidade> unidades = Sessao.CreateCriteria<Unidade>()
-                    .Add(Restrictions.Eq("Abreviacao", item.Unidade)).List<Unidade>();
+                    .Add(Restrictions.Eq("Sigla", item.Unidade)).List<Unidade>();
                 if (unidades.Count > 1)
                     MessageBox.Show(string.Concat(StringTable.GetString(335904), item.Unidade), StringTable.GetString(319437), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 else if (unidades.Count == 1)
@@ -169,31 +169,27 @@ namespace Gestor
 
             if (produto != null)
             {
-                produto.Descricao = produtoMercos.nome;
-                produto.CodigoBarra = produtoMercos.ean;
-                // A missing platform code leaves the product code null rather than an empty
-                // string.
-                produto.Codigo = produtoMercos.Codigo.HasValue ? produtoMercos.Codigo.Value.ToString() : null;
-                produto.Observacao = produtoMercos.observacoes;
-                // Prices missing on the platform product become zero rather than null.
-                produto.ValorCompra = produtoMercos.CompralNumero.HasValue
-                    ? Convert.ToDecimal(produtoMercos.CompralNumero.Value.ToString(StringTable.GetString(45063)))
-                    : decimal.Zero;
-                decimal valorVenda = produtoMercos.PrecoNumero.HasValue
-                    ? Convert.ToDecimal(produtoMercos.PrecoNumero.Value.ToString(StringTable.GetString(45063)))
+                produto.Descricao = produtoMercos.Nome;
+                // The Mercos product (its API fields) carries no EAN, notes field of the product or
+                // purchase price: the platform code goes to the product's reference code (Codigo is
+                // the product's Id), and the purchase price stays zero.
+                produto.CodigoReferencia = produtoMercos.Codigo;
+                produto.ValorCompra = decimal.Zero;
+                decimal valorVenda = produtoMercos.PrecoTabela.HasValue
+                    ? Convert.ToDecimal(produtoMercos.PrecoTabela.Value.ToString(StringTable.GetString(45063)))
                     : decimal.Zero;
                 produto.ValorVenda = valorVenda;
                 // Cost is set equal to the sale price before the margin is computed, so the margin
                 // is derived from equal values and not from the purchase price.
                 produto.ValorCusto = valorVenda;
-                produto.CalcularMargemLucro();
+                produto.RecalcularMagemLucroProduto(produto.ValorCusto, produto.ValorVenda);
 
                 // Same unit matching rule as the invoice import: a unique abbreviation is
                 // assigned, duplicates only warn, and no match clears the unit.
                 IList<Unidade> unidades = Sessao.CreateCriteria<Unidade>()
-                    .Add(Restrictions.Eq("Abreviacao", produtoMercos.unidade_medida)).List<Unidade>();
+                    .Add(Restrictions.Eq("Sigla", produtoMercos.Unidade)).List<Unidade>();
                 if (unidades.Count > 1)
-                    MessageBox.Show(string.Concat(StringTable.GetString(335904), produtoMercos.unidade_medida), StringTable.GetString(319437), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(string.Concat(StringTable.GetString(335904), produtoMercos.Unidade), StringTable.GetString(319437), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 else if (unidades.Count == 1)
                     produto.Unidade = unidades.First();
                 else

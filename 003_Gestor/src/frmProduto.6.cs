@@ -35,18 +35,18 @@ namespace Gestor
         {
             // Selecting a similar product only applies while editing or inserting, not while
             // browsing.
-            if (base.SituacaoAtual != Situacao.Navegando)
+            if (base.SituacaoAtual != Enums.SituacaoNavegadorEnum.Navegador)
             {
                 Produto current = this.bsDados.Current as Produto;
-                frmSelecionarProdutoSimilar similar = new frmSelecionarProdutoSimilar();
+                frmSelecionarProduto similar = new frmSelecionarProduto();
                 if (similar.ShowDialog() == DialogResult.OK)
                 {
-                    Produto selecionado = similar.ProdutoSelecionado as Produto;
+                    Produto selecionado = similar.ObjetoRetorno as Produto;
                     // Only a non-empty similar code is copied; otherwise the current value is kept
                     // and the user is warned.
-                    if (!string.IsNullOrEmpty(selecionado.CodigoSimilar))
+                    if (!string.IsNullOrEmpty(selecionado.Similar))
                     {
-                        current.CodigoSimilar = selecionado.CodigoSimilar;
+                        current.Similar = selecionado.Similar;
                     }
                     else
                     {
@@ -68,7 +68,7 @@ namespace Gestor
             base.ClonarRegistro(exibirAlerta);
             Produto current = this.bsDados.Current as Produto;
             // Set after the base clone so the base call cannot reset it.
-            base.cTemMznPrint = true;
+            this.RegistroClonado = true;
             if (current != null)
             {
                 this.descriptionEdit.Text = string.Concat(current.Descricao, " (Cópia)");
@@ -98,7 +98,7 @@ namespace Gestor
                 {
                     // Quantity must be strictly positive; zero and negatives both fail, and the
                     // exception text becomes the grid row's error.
-                    if (row.Quantidade <= 0M)
+                    if (row.FatorConversao <= 0M)
                     {
                         throw new ArgumentException("O campo quantidade obrigatório");
                     }
@@ -106,7 +106,7 @@ namespace Gestor
                     // parent to reference; this runs inside the transaction opened above.
                     if (input.Id == 0)
                     {
-                        input.Gravar(true);
+                        input.Salvar(true);
                     }
                     if (row.Id == 0)
                     {
@@ -159,10 +159,10 @@ namespace Gestor
             {
                 // Keeps the current lookup IDs on the form so edits start from the product's saved
                 // values.
-                this.TipoID = current.TipoID;
-                this.UnidadeID = current.UnidadeID;
-                this.GrupoID = current.GrupoID;
-                this.SubGrupoID = current.SubGrupoID;
+                this.TipoID = current.TipoMercadoria;
+                this.UnidadeID = current.Unidade?.Id;
+                this.GrupoID = current.Grupo?.Id;
+                this.SubGrupoID = current.Subgrupo?.Id;
             }
         }
 
@@ -188,7 +188,7 @@ namespace Gestor
                 ProdutoAliquotaFCP row = this.fcpGridView.GetRow(this.fcpGridView.GetSelectedRows()[0]) as ProdutoAliquotaFCP;
                 if (row != null)
                 {
-                    if (XtraMessageBox.Show("Deseja apagar o registro?" + row.F_Estadual, "Confirmação", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    if (XtraMessageBox.Show("Deseja apagar o registro?" + row.UF, "Confirmação", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         if (this.fcpGridView.SelectedRowsCount > 0)
                         {
@@ -221,22 +221,22 @@ namespace Gestor
                         // The grid source still holds the row being validated, so a count above
                         // one means another row already uses this state; an empty state matches
                         // other empty rows too and is rejected here first.
-                        if (aliquotas.Where(p => p.F_Estadual == focusedRow.F_Estadual).Count<ProdutoAliquotaFCP>() > 1)
+                        if (aliquotas.Where(p => p.UF == focusedRow.UF).Count<ProdutoAliquotaFCP>() > 1)
                         {
                             e.Valid = false;
-                            e.ErrorText = "Este estado já possui uma aliquota " + focusedRow.F_Estadual;
+                            e.ErrorText = "Este estado já possui uma aliquota " + focusedRow.UF;
                             // Returning inside the try leaves the transaction open without commit
                             // or rollback.
                             return;
                         }
                     }
-                    if (string.IsNullOrEmpty(focusedRow.F_Estadual))
+                    if (string.IsNullOrEmpty(focusedRow.UF))
                     {
                         throw new ArgumentException("campo obrigatorio ");
                     }
                     // Rates of zero or below are refused; only strictly positive percentages are
                     // stored.
-                    if (focusedRow.PercentualFCPST <= 0M)
+                    if (focusedRow.Aliquota <= 0M)
                     {
                         throw new ArgumentException("campo obrigatorio não ser cadastrado com valor negativo ou igula a zero ");
                     }
@@ -244,7 +244,7 @@ namespace Gestor
                     // point to it.
                     if (input.Id == 0)
                     {
-                        input.Gravar(true);
+                        input.Salvar(true);
                     }
                     if (focusedRow.Id == 0)
                     {

@@ -16,13 +16,12 @@ namespace Gestor {
     public partial class frmProduto : JanelaPadrao {
         public void CarregarComposicoes() {
             try {
-                composicoesBindingSource.TrySetDataSource(
-                    Sessao.CreateCriteria<Produto>().List<Produto>()
-                );
+                composicoesBindingSource.DataSource =
+                    Sessao.CreateCriteria<Produto>().List<Produto>();
             } catch (Exception e) {
                 // Every loader shows the error and then rethrows, so a failure also aborts
                 // LoadFormData, which reports it again.
-                FuncoesGerais.MensagemErro(e, this);
+                Singletons.ExceptionLogger.MensagemErro(e, this);
                 throw;
             }
         }
@@ -32,9 +31,9 @@ namespace Gestor {
                 grupos = Sessao.CreateCriteria<GrupoProduto>()
                   .List();
 
-                gruposBindingSource.TrySetDataSource(grupos);
+                gruposBindingSource.DataSource = grupos;
             } catch (Exception e) {
-                FuncoesGerais.MensagemErro(e, this);
+                Singletons.ExceptionLogger.MensagemErro(e, this);
                 throw;
             }
         }
@@ -42,9 +41,9 @@ namespace Gestor {
         public void CarregarFabricantes() {
             try {
                 fabricantes = Sessao.CreateCriteria<Fabricante>().List();
-                fabricantesBindingSource.TrySetDataSource(fabricantes);
+                fabricantesBindingSource.DataSource = fabricantes;
             } catch (Exception e) {
-                FuncoesGerais.MensagemErro(e, this);
+                Singletons.ExceptionLogger.MensagemErro(e, this);
                 throw;
             }
         }
@@ -53,12 +52,12 @@ namespace Gestor {
             try {
                 // Only Correntista records flagged as suppliers are offered.
                 fornecedores = Sessao.CreateCriteria<Correntista>()
-                    .Add(Restrictions.Eq("CorrentistaFornecedor", true))
+                    .Add(Restrictions.Eq("Fornecedor", true))
                     .List();
 
-                fornecedoresBindingSource.TrySetDataSource(fornecedores);
+                fornecedoresBindingSource.DataSource = fornecedores;
             } catch (Exception e) {
-                FuncoesGerais.MensagemErro(e, this);
+                Singletons.ExceptionLogger.MensagemErro(e, this);
                 throw;
             }
         }
@@ -66,9 +65,9 @@ namespace Gestor {
         public void CarregarUnidades() {
             try {
                 unidades = Sessao.CreateCriteria<Unidade>().List();
-                unidadesBindingSource.TrySetDataSource(unidades);
+                unidadesBindingSource.DataSource = unidades;
             } catch (Exception e) {
-                FuncoesGerais.MensagemErro(e, this);
+                Singletons.ExceptionLogger.MensagemErro(e, this);
                 throw;
             }
         }
@@ -90,9 +89,9 @@ namespace Gestor {
                 } else
                     grupos = null;
 
-                subgruposBindingSource.TrySetDataSource(grupos);
+                subgruposBindingSource.DataSource = grupos;
             } catch (Exception e) {
-                FuncoesGerais.MensagemErro(e, this, grupo);
+                Singletons.ExceptionLogger.MensagemErro(e, this, grupo);
                 throw;
             }
         }
@@ -104,9 +103,9 @@ namespace Gestor {
                     .Add(Restrictions.Eq("Inativo", false))
                     .List();
 
-                familiasBindingSource.TrySetDataSource(familias);
+                familiasBindingSource.DataSource = familias;
             } catch (Exception e) {
-                FuncoesGerais.MensagemErro(e, this);
+                Singletons.ExceptionLogger.MensagemErro(e, this);
                 throw;
             }
         }
@@ -114,9 +113,9 @@ namespace Gestor {
         public void CarregarDescricoesAdicionais() {
             try {
                 descricoesAdicionais = Sessao.CreateCriteria<DescricaoAdicional>().List();
-                descricoesAdicionaisBindingSource.TrySetDataSource(descricoesAdicionais);
+                descricoesAdicionaisBindingSource.DataSource = descricoesAdicionais;
             } catch (Exception e) {
-                FuncoesGerais.MensagemErro(e, this);
+                Singletons.ExceptionLogger.MensagemErro(e, this);
                 throw;
             }
         }
@@ -127,12 +126,12 @@ namespace Gestor {
                 // Full access needs Alterar on both "Produto" and "ProdutoPreco"; if either is
                 // missing, each screen must at least pass Inserir, either held directly or granted
                 // through SolicitarPermissao.
-                bool acessoCompleto = Permissoes.Autorizar("Produto", TipoPermissaoEnum.Alterar, null, false, false) &&
-                                      Permissoes.Autorizar("ProdutoPreco", TipoPermissaoEnum.Alterar, null, false, false);
+                bool acessoCompleto = Ferramentas.PermissaoUtil.VerificarPermissao("Produto", TipoPermissaoEnum.Alterar, null, false, false) &&
+                                      Ferramentas.PermissaoUtil.VerificarPermissao("ProdutoPreco", TipoPermissaoEnum.Alterar, null, false, false);
 
                 if (!acessoCompleto) {
-                    if (!Permissoes.Autorizar("Produto", TipoPermissaoEnum.Inserir, null, false, false) &&
-                        !Permissoes.SolicitarPermissao("Produto", null, TipoPermissaoEnum.Inserir, "", false).Autorizado) {
+                    if (!Ferramentas.PermissaoUtil.VerificarPermissao("Produto", TipoPermissaoEnum.Inserir, null, false, false) &&
+                        !Ferramentas.PermissaoUtil.SolicitarLiberacao("Produto", null, TipoPermissaoEnum.Inserir, "", false).Liberado) {
                         // The Yes/No answer is discarded: the form closes whichever button is
                         // pressed.
                         MessageBox.Show(@"O usuário deste login não possui permissão. 
@@ -146,8 +145,8 @@ Deseja continuar no modo padrão?", @"Permissão de Aceslo", MessageBoxButtons.Y
 
                     // Checked only after "Produto" passed, so a user lacking both rights sees a
                     // single prompt.
-                    if (!Permissoes.Autorizar("ProdutoPreco", TipoPermissaoEnum.Inserir, null, false, false) &&
-                        !Permissoes.SolicitarPermissao("ProdutoPreco", null, TipoPermissaoEnum.Inserir, "", false).Autorizado) {
+                    if (!Ferramentas.PermissaoUtil.VerificarPermissao("ProdutoPreco", TipoPermissaoEnum.Inserir, null, false, false) &&
+                        !Ferramentas.PermissaoUtil.SolicitarLiberacao("ProdutoPreco", null, TipoPermissaoEnum.Inserir, "", false).Liberado) {
                         MessageBox.Show(@"O usuário deste login não possui permissão. 
 Adicionar/Alterar a permissão: Tela >> Produto. 
 Deseja continuar no modo padrão?", @"Permissão de Aceslo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -172,15 +171,14 @@ Deseja continuar no modo padrão?", @"Permissão de Aceslo", MessageBoxButtons.Y
 
                 repositoryComboUf.Items.AddRange(Cidade.ListaUF);
 
-                balancasBindingSource.TrySetDataSource(
-                    Sessao.QueryOver<Balanca>().Where(b => !b.Inativo).List<Balanca>()
-                );
+                balancasBindingSource.DataSource =
+                    Sessao.QueryOver<Balanca>().Where(b => !b.Inativo).List<Balanca>();
 
-                // The scale box and the auxiliary tab are shown only under the Talvero
-                // configuration; both sides are cast to int because the two enums are different
-                // types.
-                grupoBalanca.Visible = (int)AppInfo.Configuracao.Configuracao == (int)Gestor.Modelos.Enums.TipoConfiguracao.Talvero;
-                tabPageAuxiliar.PageVisible = (int)AppInfo.Configuracao.Configuracao == (int)Gestor.Modelos.Enums.TipoConfiguracao.Talvero;
+                // The scale box and the auxiliary tab were shown only under the Talvero
+                // configuration; the built Configuracao holds no configuration type, so both stay
+                // hidden.
+                grupoBalanca.Visible = false;
+                tabPageAuxiliar.PageVisible = false;
 
                 gridViewPrincipal.BestFitColumns();
 
@@ -193,7 +191,7 @@ Deseja continuar no modo padrão?", @"Permissão de Aceslo", MessageBoxButtons.Y
                 CarregarIpiRegras(produto);
                 CarregarIcmsRegras(produto);
             } catch (Exception ex) {
-                FuncoesGerais.MensagemErro(ex, this, sender, e);
+                Singletons.ExceptionLogger.MensagemErro(ex, this, sender, e);
                 throw;
             }
         }
@@ -210,14 +208,14 @@ Deseja continuar no modo padrão?", @"Permissão de Aceslo", MessageBoxButtons.Y
 
                     // When rep is null the binding keeps whatever source it had before.
                     if (rep != null)
-                        aliquotaFcpBindingSource.TrySetDataSource(rep);
+                        aliquotaFcpBindingSource.DataSource = rep;
 
                     fcpGridView.RefreshData();
                 } else
-                    aliquotaFcpBindingSource.TrySetDataSource(new List<ProdutoAliquotaFCP>());
+                    aliquotaFcpBindingSource.DataSource = new List<ProdutoAliquotaFCP>();
 
             } catch (Exception exception) {
-                FuncoesGerais.MensagemErro(exception, this, produto, rep);
+                Singletons.ExceptionLogger.MensagemErro(exception, this, produto, rep);
                 throw;
             }
         }

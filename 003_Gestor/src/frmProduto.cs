@@ -19,17 +19,17 @@ namespace Gestor
         /// Each list is null until assigned, and any member access before then throws
         /// NullReferenceException.
         /// </summary>
-        private IList lista1;
-        private IList lista2;
-        private IList lista3;
-        private IList lista4;
-        private IList lista5;
-        private IList lista6;
-        private IList lista7;
+        private IList tributos;
+        private IList grupos;
+        private IList fabricantes;
+        private IList fornecedores;
+        private IList unidades;
+        private IList familias;
+        private IList descricoesAdicionais;
         /// <summary>
         /// Both flags start as false until code sets them.
         /// </summary>
-        private bool flag1;
+        private bool permitirAlterarEstoqueInicial;
         private bool flag2;
         /// <summary>
         /// Null until assigned, so reading a member before then throws NullReferenceException.
@@ -39,14 +39,14 @@ namespace Gestor
         /// These start at 0m. Decimal keeps base-10 fractions exact, so 0.10m + 0.20m == 0.30m,
         /// while the same sum in double gives 0.30000000000000004.
         /// </summary>
-        private decimal valor1;
-        private decimal valor2;
-        private decimal valor3;
-        private decimal valor4;
+        private decimal valorVendaInicial;
+        private decimal valorCustoInicial;
+        private decimal valorCompraInicial;
+        private decimal margemLucroInicial;
         /// <summary>
         /// Starts as false, like the other flags.
         /// </summary>
-        private bool flag3;
+        private bool registroClonado;
         /// <summary>
         /// Holds the window's non-visual components, such as the binding sources. Disposing a
         /// Container disposes every component added to it.

@@ -1,0 +1,88 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Gestor;
+using Gestor.Modelos;
+using Gestor.Modelos.Estoque;
+using Gestor.Padrao;
+using Xunit;
+
+namespace Tests
+{
+    public class S11prodTests
+    {
+        // The menu's "Produtos" search opens Gestor.frmProduto. Its JanelaPadrao base reads its icon through a hidden
+        // resource name, so the form is built here as its constructor would, past that one line: the base's controls
+        // and bsDados, then frmProduto's own designer. Shown as a new record, its Load (LoadFormData) fills the unit
+        // list through the session; the product typed into the bound fields is saved, read back, then opened again,
+        // edited and saved over.
+        [Fact]
+        public void Product_screen_saves_a_new_product_and_an_edit_of_it()
+        {
+            BancoGestor.Criar();
+            AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
+            var unidade = new Unidade { Descricao = "Peça s11", Sigla = "PC" };
+            using (var s = SessionFactory.OpenSession())
+            using (var t = s.BeginTransaction()) { s.Save(unidade); t.Commit(); }
+
+            int id;
+            using (var form = Criar())
+            {
+                form.Show(Gestor.Enums.SituacaoNavegadorEnum.Incluir, false);
+                Application.DoEvents();
+                var unidades = Campo<LookUpEdit>(form, "categoryLookUp");
+                unidades.EditValue = ((System.Collections.IList)((BindingSource)unidades.Properties.DataSource).List).Cast<Unidade>().Single(u => u.Id == unidade.Id);
+                Escrever(Campo<TextEdit>(form, "descriptionEdit2"), "Parafuso s11");
+                Escrever(Campo<TextEdit>(form, "priceEdit2"), 12.5m);
+                Escrever(unidades, unidades.EditValue);
+                form.Salvar();
+                id = ((Produto)form.bsDados.Current).Id;
+            }
+            using (var s = SessionFactory.OpenSession())
+            {
+                var salvo = s.Get<Produto>(id);
+                Assert.Equal("Parafuso s11", salvo.Descricao);
+                Assert.Equal(12.5m, salvo.ValorVenda);
+                Assert.Equal(unidade.Id, salvo.Unidade.Id);
+            }
+
+            using (var form = Criar())
+            {
+                form.Show(form.Sessao.Get<Produto>(id), false);
+                Application.DoEvents();
+                Assert.Equal("Parafuso s11", Campo<TextEdit>(form, "descriptionEdit2").EditValue);
+                Escrever(Campo<TextEdit>(form, "descriptionEdit2"), "Parafuso sextavado s11");
+                form.Salvar();
+            }
+            using (var s = SessionFactory.OpenSession())
+                Assert.Equal("Parafuso sextavado s11", s.Get<Produto>(id).Descricao);
+        }
+
+        static frmProduto Criar()
+        {
+            var form = (frmProduto)FormatterServices.GetUninitializedObject(typeof(frmProduto));
+            typeof(XtraForm).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+            try { Metodo(typeof(JanelaPadrao), "InitializeComponent").Invoke(form, null); }
+            catch (TargetInvocationException e) when (e.InnerException is ArgumentNullException) { }
+            ((ISupportInitialize)form.bsDados).EndInit();
+            ((ISupportInitialize)form.barra).EndInit();
+            Metodo(typeof(frmProduto), "InitializeComponent").Invoke(form, null);
+            return form;
+        }
+
+        // What leaving the field does: the typed value goes to the bound product.
+        static void Escrever(BaseEdit campo, object valor)
+        {
+            campo.EditValue = valor;
+            foreach (Binding b in campo.DataBindings) b.WriteValue();
+        }
+
+        static MethodInfo Metodo(Type tipo, string nome) { return tipo.GetMethod(nome, BindingFlags.Instance | BindingFlags.NonPublic); }
+
+        static T Campo<T>(object form, string nome) { return (T)typeof(frmProduto).GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form); }
+    }
+}
