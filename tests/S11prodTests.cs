@@ -15,11 +15,11 @@ namespace Tests
 {
     public class S11prodTests
     {
-        // The menu's "Produtos" search opens Gestor.frmProduto. Its JanelaPadrao base reads its icon through a hidden
-        // resource name, so the form is built here as its constructor would, past that one line: the base's controls
-        // and bsDados, then frmProduto's own designer. Shown as a new record, its Load (LoadFormData) fills the unit
-        // list through the session; the product typed into the bound fields is saved, read back, then opened again,
-        // edited and saved over.
+        // The menu's "Produtos" search (frmPesquisarProduto) opens Gestor.frmProduto for a new record or a chosen one
+        // (JanelaPesquisa.Incluir/Editar). Its JanelaPadrao base reads its icon through a hidden resource name, so the
+        // form is built here as its constructor would, past that one line: the base's controls and bsDados, then
+        // frmProduto's own designer. Shown, its Load (LoadFormData) fills the unit list through the session; the
+        // product typed into the bound fields is saved, read back, then opened again, edited and saved over.
         [Fact]
         public void Product_screen_saves_a_new_product_and_an_edit_of_it()
         {
@@ -27,15 +27,25 @@ namespace Tests
             AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
             var unidade = new Unidade { Descricao = "Peça s11", Sigla = "PC" };
             using (var s = SessionFactory.OpenSession())
-            using (var t = s.BeginTransaction()) { s.Save(unidade); t.Commit(); }
+            using (var t = s.BeginTransaction())
+            {
+                s.Save(unidade);
+                s.Save(new Correntista { Nome = "Fornecedor s11", Fornecedor = true, Uuid = Guid.NewGuid().ToString() });
+                s.Save(new Correntista { Nome = "Cliente s11", Fornecedor = false, Uuid = Guid.NewGuid().ToString() });
+                t.Commit();
+            }
 
             int id;
             using (var form = Criar())
             {
-                form.Show(Gestor.Enums.SituacaoNavegadorEnum.Incluir, false);
+                form.AtualizarSituacaoNavegador(Gestor.Enums.SituacaoNavegadorEnum.Inclusao, false);
                 Application.DoEvents();
                 var unidades = Campo<LookUpEdit>(form, "categoryLookUp");
                 unidades.EditValue = ((System.Collections.IList)((BindingSource)unidades.Properties.DataSource).List).Cast<Unidade>().Single(u => u.Id == unidade.Id);
+                // The supplier list holds only the people marked as suppliers.
+                var fornecedores = ((BindingSource)Campo<LookUpEdit>(form, "lookUpFornecedor").Properties.DataSource).List.Cast<Correntista>().Select(c => c.Nome).ToList();
+                Assert.Contains("Fornecedor s11", fornecedores);
+                Assert.DoesNotContain("Cliente s11", fornecedores);
                 Escrever(Campo<TextEdit>(form, "descriptionEdit2"), "Parafuso s11");
                 Escrever(Campo<TextEdit>(form, "priceEdit2"), 12.5m);
                 Escrever(unidades, unidades.EditValue);
@@ -52,7 +62,7 @@ namespace Tests
 
             using (var form = Criar())
             {
-                form.Show(form.Sessao.Get<Produto>(id), false);
+                form.AtualizarSituacaoNavegador(form.Sessao.Get<Produto>(id), false);
                 Application.DoEvents();
                 Assert.Equal("Parafuso s11", Campo<TextEdit>(form, "descriptionEdit2").EditValue);
                 Escrever(Campo<TextEdit>(form, "descriptionEdit2"), "Parafuso sextavado s11");
