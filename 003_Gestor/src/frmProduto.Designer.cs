@@ -1628,6 +1628,7 @@ namespace Gestor
             this.lookUpTributo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsDados, "Tributo", true));
             this.gridViewPrincipal.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.SaveProductUnit);
             this.fcpGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.SaveFcpRow);
+            this.fcpGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DeleteFcpOnKey);
             this.Load += new System.EventHandler(this.LoadFormData);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(640, 700);
