@@ -170,9 +170,9 @@ namespace Gestor
             if (produto != null)
             {
                 produto.Descricao = produtoMercos.Nome;
-                // The Mercos product (its API fields) carries no EAN, notes field of the product or
-                // purchase price: the platform code goes to the product's reference code (Codigo is
-                // the product's Id), and the purchase price stays zero.
+                // ProdutoMercos holds no EAN nor purchase price, and Produto no notes field: the
+                // platform code goes to the product's reference code (Codigo is the product's Id),
+                // and the purchase price stays zero.
                 produto.CodigoReferencia = produtoMercos.Codigo;
                 produto.ValorCompra = decimal.Zero;
                 decimal valorVenda = produtoMercos.PrecoTabela.HasValue
