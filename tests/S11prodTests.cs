@@ -18,7 +18,7 @@ namespace Tests
         // The menu's "Produtos" search (frmPesquisarProduto) opens Gestor.frmProduto for a new record or a chosen one
         // (JanelaPesquisa.Incluir/Editar). Its JanelaPadrao base reads its icon through a hidden resource name, so the
         // form is built here as its constructor would, past that one line: the base's controls and bsDados, then
-        // frmProduto's own designer. Shown, its Load (LoadFormData) fills the unit list through the session; the
+        // frmProduto's own designer. Shown, its Load (LoadFormData) fills the unit and supplier lists through the session; the
         // product typed into the bound fields is saved, read back, then opened again, edited and saved over.
         [Fact]
         public void Product_screen_saves_a_new_product_and_an_edit_of_it()
@@ -41,14 +41,13 @@ namespace Tests
                 form.AtualizarSituacaoNavegador(Gestor.Enums.SituacaoNavegadorEnum.Inclusao, false);
                 Application.DoEvents();
                 var unidades = Campo<LookUpEdit>(form, "categoryLookUp");
-                unidades.EditValue = ((System.Collections.IList)((BindingSource)unidades.Properties.DataSource).List).Cast<Unidade>().Single(u => u.Id == unidade.Id);
                 // The supplier list holds only the people marked as suppliers.
                 var fornecedores = ((BindingSource)Campo<LookUpEdit>(form, "lookUpFornecedor").Properties.DataSource).List.Cast<Correntista>().Select(c => c.Nome).ToList();
                 Assert.Contains("Fornecedor s11", fornecedores);
                 Assert.DoesNotContain("Cliente s11", fornecedores);
                 Escrever(Campo<TextEdit>(form, "descriptionEdit2"), "Parafuso s11");
                 Escrever(Campo<TextEdit>(form, "priceEdit2"), 12.5m);
-                Escrever(unidades, unidades.EditValue);
+                Escrever(unidades, ((BindingSource)unidades.Properties.DataSource).List.Cast<Unidade>().Single(u => u.Id == unidade.Id));
                 form.Salvar();
                 id = ((Produto)form.bsDados.Current).Id;
             }
