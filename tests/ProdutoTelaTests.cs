@@ -13,8 +13,12 @@ using Xunit;
 
 namespace Tests
 {
-    public class S11prodTests
+    public class ProdutoTelaTests : IDisposable
     {
+        // The employee this test logs in is put back afterwards: orders saved later take AppInfo.Funcionario.
+        private readonly Correntista funcionario = AppInfo.Funcionario;
+        public void Dispose() { AppInfo.Funcionario = funcionario; }
+
         // The menu's "Produtos" search (frmPesquisarProduto) opens Gestor.frmProduto for a new record or a chosen one
         // (JanelaPesquisa.Incluir/Editar). Its JanelaPadrao base reads its icon through a hidden resource name, so the
         // form is built here as its constructor would, past that one line: the base's controls and bsDados, then
