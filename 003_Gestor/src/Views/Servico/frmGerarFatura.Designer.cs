@@ -77,9 +77,9 @@ namespace Gestor.Views.Servico
                             var year = data.Year;
                             var month = data.Month;
 
-                            data = new DateTime(year, month, Math.Min(txtQtdDiasVencimento.Text.ToInt(), DateTime.DaysInMonth(year, month)));
+                            data = new DateTime(year, month, 1).AddMonths(i);
 
-                            vencimento = data.AddMonths(i);
+                            vencimento = new DateTime(data.Year, data.Month, Math.Min(txtQtdDiasVencimento.Text.ToInt(), DateTime.DaysInMonth(data.Year, data.Month)));
                         }
 
                         var contratoFatura = new ContratoFatura

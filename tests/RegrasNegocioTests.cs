@@ -1,0 +1,161 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Threading;
+using Gestor;
+using Gestor.Classes;
+using Gestor.Enums;
+using Gestor.Ferramentas;
+using Gestor.Modelos;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Regras de negócio em que os trabalhos do Gestor se apoiam: juros e multa de títulos em atraso,
+    /// períodos dos filtros, saldo de estoque recalculado e conversões.
+    /// </summary>
+    public class RegrasNegocioTests
+    {
+        private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
+
+        // The configuration's constructor reads hidden values: the rules read only the fields set here.
+        private static T ComConfiguracao<T>(int carencia, TipoPrecoEnum tipoJuros, Func<T> acao)
+        {
+            var anterior = AppInfo.Configuracao;
+            AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
+            AppInfo.Configuracao.CarenciaMultaJuros = carencia;
+            AppInfo.Configuracao.TipoJurosReceberPagar = tipoJuros;
+            try { return acao(); }
+            finally { AppInfo.Configuracao = anterior; }
+        }
+
+        // Simple interest (the configured default) runs by the day at a thirtieth of the monthly rate on what is
+        // left to receive, the fine is flat; neither is charged within the grace days.
+        [Fact]
+        public void Late_receivable_gets_daily_interest_and_a_flat_fine_only_after_the_grace_days()
+        {
+            ComConfiguracao(3, TipoPrecoEnum.Simples, () =>
+            {
+                var receber = new Receber { ValorTotal = 1000m, ValorRecebido = 400m, PercentualJuros = 3m, PercentualMulta = 2m };
+                receber.DataVencimento = DateTime.Now.AddDays(-10).AddHours(-1);
+                Assert.Equal(6.00m, receber.ValorJuros);
+                Assert.Equal(12.00m, receber.ValorMulta);
+
+                receber.DataVencimento = DateTime.Now.AddDays(-3).AddHours(-1);
+                Assert.Equal(0m, receber.ValorJuros);
+                Assert.Equal(0m, receber.ValorMulta);
+                return 0;
+            });
+        }
+
+        // Compound interest grows the monthly rate over the months late, part-months counted by their days.
+        [Fact]
+        public void Compound_interest_compounds_the_monthly_rate_over_the_months_late()
+        {
+            ComConfiguracao(0, TipoPrecoEnum.Composto, () =>
+            {
+                var receber = new Receber { ValorTotal = 1000m, PercentualJuros = 3m, DataVencimento = new DateTime(2026, 1, 10) };
+                Assert.Equal(60.90m, receber.PrevisaoJuros(new DateTime(2026, 3, 10)));
+                Assert.Equal(14.41m, receber.PrevisaoJuros(new DateTime(2026, 1, 25)));
+                Assert.Equal(1060.90m, receber.PrevisaoValorCorrigido(new DateTime(2026, 3, 10)));
+                return 0;
+            });
+        }
+
+        // The period filter: a month runs from its first day to the end of its last, next week starts seven days
+        // after this week's first day, and a final date before the initial one is refused.
+        [Fact]
+        public void Period_filter_covers_whole_days_and_an_inverted_period_is_refused()
+        {
+            var hoje = DateTime.Today;
+            var mes = RetornoFiltroPeriodo.GetDadosPeriodo(TipoPeriodoEnum.EsteMes);
+            Assert.Equal(new DateTime(hoje.Year, hoje.Month, 1), mes.DataInicial);
+            Assert.Equal(new DateTime(hoje.Year, hoje.Month, 1).AddMonths(1).AddDays(-1), mes.DataFinal.Date);
+
+            var proximo = RetornoFiltroPeriodo.GetDadosPeriodo(TipoPeriodoEnum.ProximoMes);
+            Assert.Equal(new DateTime(hoje.Year, hoje.Month, 1).AddMonths(1), proximo.DataInicial);
+            Assert.Equal(proximo.DataInicial.AddMonths(1).AddDays(-1), proximo.DataFinal);
+
+            var semana = RetornoFiltroPeriodo.GetDadosPeriodo(TipoPeriodoEnum.EstaSemana);
+            var seguinte = RetornoFiltroPeriodo.GetDadosPeriodo(TipoPeriodoEnum.ProximaSemana);
+            Assert.InRange(hoje, semana.DataInicial, semana.DataFinal);
+            Assert.Equal(semana.DataInicial.AddDays(7), seguinte.DataInicial);
+            Assert.Equal(semana.DataFinal.AddDays(7), seguinte.DataFinal);
+            Assert.Equal(new TimeSpan(23, 59, 59), semana.DataFinal.TimeOfDay);
+
+            ValidacaoUtil.ValidarDataInicialFinal(hoje, hoje);
+            Assert.Throws<Exception>(() => ValidacaoUtil.ValidarDataInicialFinal(hoje, hoje.AddDays(-1)));
+        }
+
+        // A contract's invoices ("Gerar fatura"): monthly ones fall due on the day given, or the month's last day
+        // when it is shorter; the "Personalizada" ones every given number of months from the first due date.
+        [Fact]
+        public void Contract_invoices_fall_due_on_the_given_day_of_each_month_or_every_given_months()
+        {
+            // The window's pickers read the titles, cost centres and account plans through the program's connection.
+            using (var cx = new MySqlConnection(Servidor))
+            {
+                cx.Open();
+                foreach (string sql in new[]
+                {
+                    "DROP DATABASE IF EXISTS s15regras_fatura",
+                    "CREATE DATABASE s15regras_fatura",
+                    "USE s15regras_fatura",
+                    "CREATE TABLE titulo (id INT PRIMARY KEY, descricao VARCHAR(40))",
+                    "CREATE TABLE plano_conta (id INT PRIMARY KEY, identificacao VARCHAR(20), descricao VARCHAR(40))",
+                    "CREATE TABLE CentroCusto (id INT PRIMARY KEY, identificacao VARCHAR(20), descricao VARCHAR(40))",
+                })
+                    new MySqlCommand(sql, cx).ExecuteNonQuery();
+            }
+            Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=s15regras_fatura"));
+
+            System.Collections.Generic.List<Gestor.Models.Servico.ContratoFatura> Gerar(int frequencia, string dias)
+            {
+                using (var frm = new Gestor.Views.Servico.frmGerarFatura())
+                {
+                    Campo<DevExpress.XtraEditors.ComboBoxEdit>(frm, "cbFrequenciaCobrancaMeses").SelectedIndex = frequencia;
+                    Campo<DevExpress.XtraEditors.TextEdit>(frm, "txtQtdFatura").Text = "3";
+                    Campo<DevExpress.XtraEditors.TextEdit>(frm, "txtQtdDiasVencimento").Text = dias;
+                    Campo<DevExpress.XtraEditors.SearchLookUpEdit>(frm, "cbTitulo").EditValue = new Gestor.Models.Financeiro.Titulo { Id = 7 };
+                    Campo<DevExpress.XtraEditors.TextEdit>(frm, "txtValor").Text = "150";
+                    Campo<DevExpress.XtraEditors.DateEdit>(frm, "dtPrimeiroVencimento").DateTime = new DateTime(2026, 2, 10);
+                    frm.GetType().GetMethod("GerarFatura", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, null);
+                    return frm.ListaFaturas;
+                }
+            }
+
+            var mensais = Gerar(0, "30");
+            Assert.Equal(new[] { new DateTime(2026, 2, 10), new DateTime(2026, 3, 30), new DateTime(2026, 4, 30) }, mensais.Select(f => f.DataVencimento));
+            Assert.All(mensais, f => Assert.Equal(150m, f.Valor));
+            Assert.All(mensais, f => Assert.Equal(7, f.TituloId));
+
+            var trimestrais = Gerar(1, "3");
+            Assert.Equal(new[] { new DateTime(2026, 2, 10), new DateTime(2026, 5, 10), new DateTime(2026, 8, 10) }, trimestrais.Select(f => f.DataVencimento));
+        }
+
+        private static T Campo<T>(object form, string nome)
+        {
+            return (T)form.GetType().GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        // Values written into SQL text take a dot as the decimal mark whatever the culture.
+        [Fact]
+        public void Decimal_for_sql_takes_a_dot_in_the_brazilian_culture()
+        {
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                Assert.Equal("1234.56", 1234.56m.ToDecimalSQL());
+                Assert.Equal("-0.5", (-0.5m).ToDecimalSQL());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+    }
+}
