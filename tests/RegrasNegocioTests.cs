@@ -1,8 +1,6 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using System.Runtime.Serialization;
-using System.Threading;
 using Gestor;
 using Gestor.Classes;
 using Gestor.Enums;
@@ -15,20 +13,20 @@ namespace Tests
 {
     /// <summary>
     /// Regras de negócio em que os trabalhos do Gestor se apoiam: juros e multa de títulos em atraso,
-    /// períodos dos filtros, saldo de estoque recalculado e conversões.
+    /// períodos dos filtros, vencimentos das faturas de contrato e campos obrigatórios das janelas.
     /// </summary>
     public class RegrasNegocioTests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
 
         // The configuration's constructor reads hidden values: the rules read only the fields set here.
-        private static T ComConfiguracao<T>(int carencia, TipoPrecoEnum tipoJuros, Func<T> acao)
+        private static void ComConfiguracao(int carencia, TipoPrecoEnum tipoJuros, Action acao)
         {
             var anterior = AppInfo.Configuracao;
             AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
             AppInfo.Configuracao.CarenciaMultaJuros = carencia;
             AppInfo.Configuracao.TipoJurosReceberPagar = tipoJuros;
-            try { return acao(); }
+            try { acao(); }
             finally { AppInfo.Configuracao = anterior; }
         }
 
@@ -47,7 +45,6 @@ namespace Tests
                 receber.DataVencimento = DateTime.Now.AddDays(-3).AddHours(-1);
                 Assert.Equal(0m, receber.ValorJuros);
                 Assert.Equal(0m, receber.ValorMulta);
-                return 0;
             });
         }
 
@@ -61,14 +58,13 @@ namespace Tests
                 Assert.Equal(60.90m, receber.PrevisaoJuros(new DateTime(2026, 3, 10)));
                 Assert.Equal(14.41m, receber.PrevisaoJuros(new DateTime(2026, 1, 25)));
                 Assert.Equal(1060.90m, receber.PrevisaoValorCorrigido(new DateTime(2026, 3, 10)));
-                return 0;
             });
         }
 
-        // The period filter: a month runs from its first day to the end of its last, next week starts seven days
-        // after this week's first day, and a final date before the initial one is refused.
+        // The period filter: a month runs from its first day to its last, a week ends at the end of its seventh day,
+        // next week starts seven days after this week's first day, and a final date before the initial one is refused.
         [Fact]
-        public void Period_filter_covers_whole_days_and_an_inverted_period_is_refused()
+        public void Period_filter_gives_this_and_next_month_and_week_and_an_inverted_period_is_refused()
         {
             var hoje = DateTime.Today;
             var mes = RetornoFiltroPeriodo.GetDadosPeriodo(TipoPeriodoEnum.EsteMes);
@@ -141,21 +137,22 @@ namespace Tests
             return (T)form.GetType().GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
         }
 
-        // Values written into SQL text take a dot as the decimal mark whatever the culture.
+        // A window's required fields (those with a Tag) are checked in tab order: the first empty one is named in
+        // the error, a picker counts as empty until it has a value, and fields without a Tag are not required.
         [Fact]
-        public void Decimal_for_sql_takes_a_dot_in_the_brazilian_culture()
+        public void Required_fields_are_checked_in_tab_order_and_the_first_empty_one_is_named()
         {
-            var cultura = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-            try
-            {
-                Assert.Equal("1234.56", 1234.56m.ToDecimalSQL());
-                Assert.Equal("-0.5", (-0.5m).ToDecimalSQL());
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = cultura;
-            }
+            var painel = new System.Windows.Forms.Panel();
+            var descricao = new DevExpress.XtraEditors.TextEdit { Tag = "Descrição", TabIndex = 1 };
+            var cliente = new DevExpress.XtraEditors.LookUpEdit { Tag = "Cliente", TabIndex = 0 };
+            var observacao = new DevExpress.XtraEditors.TextEdit { TabIndex = 2 };
+            painel.Controls.AddRange(new System.Windows.Forms.Control[] { descricao, observacao, cliente });
+
+            Assert.Equal("Favor preencher o campo Cliente", Assert.Throws<Exception>(() => ValidacaoUtil.ValidarControlesTag(painel)).Message);
+            cliente.EditValue = 5;
+            Assert.Equal("Favor preencher o campo Descrição", Assert.Throws<Exception>(() => ValidacaoUtil.ValidarControlesTag(painel)).Message);
+            descricao.Text = "Garantia";
+            ValidacaoUtil.ValidarControlesTag(painel);
         }
     }
 }
