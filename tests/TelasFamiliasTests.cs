@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Dapper;
 using DevExpress.XtraGrid;
@@ -93,6 +94,79 @@ namespace Tests
             {
                 Gestor.AppInfo.Configuracao = configuracao;
                 Gestor.AppInfo.Funcionario = funcionario;
+            }
+        }
+            private static void Criar(string banco, params string[] comandos)
+        {
+            using (var cx = new MySqlConnection(Servidor))
+            {
+                cx.Open();
+                new MySqlCommand("DROP DATABASE IF EXISTS " + banco + "; CREATE DATABASE " + banco, cx).ExecuteNonQuery();
+                cx.ChangeDatabase(banco);
+                foreach (string sql in comandos)
+                    new MySqlCommand(sql, cx).ExecuteNonQuery();
+            }
+            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=" + banco));
+        }
+
+        // Widgets: the manifestation tile (Atualizar) shows the pending panel while no received NFe is
+        // stored, and the "found" panel with the highest received-NFe id once there are some.
+        [Fact]
+        public void Manifestation_widget_loads_the_received_invoices()
+        {
+            Criar("s18_widget", "CREATE TABLE tb_nfe_recebida (ID_NF_RECEBIDA INT PRIMARY KEY)");
+            using (var form = new Form())
+            using (var widget = new Gestor.Widgets.WidgetManifestacao())
+            {
+                form.Controls.Add(widget);
+                form.Show();
+                widget.Atualizar();
+                Assert.True(widget.Controls.Find("PainelPendente", true).Single().Visible);
+                Assert.False(widget.Controls.Find("Painelok", true).Single().Visible);
+
+                using (var cx = new MySqlConnection(Servidor + ";Database=s18_widget"))
+                    cx.Execute("INSERT INTO tb_nfe_recebida VALUES (1), (2), (3)");
+                widget.Atualizar();
+                Assert.True(widget.Controls.Find("Painelok", true).Single().Visible);
+                Assert.False(widget.Controls.Find("PainelPendente", true).Single().Visible);
+                Assert.Equal("3 NFe localizadas", widget.Controls.Find("WidgetManifestacaoDescricao", true).Single().Text);
+            }
+        }
+
+        private static void Tecla(Control controle, Keys tecla)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controle, new object[] { new KeyEventArgs(tecla) });
+        }
+
+        // Seleção de registro: the invoice screen's "import sale" (frmNotaFiscal.ImportVenda) opens
+        // frmSelecaoVenda: Enter in the search box lists the sales of the customers whose name matches,
+        // Enter on a row moves it to the picked list (and out of the results), and the select button
+        // closes with OK handing the picked sales back.
+        [Fact]
+        public void Sale_picker_lists_the_matching_sales_and_hands_back_the_picked_one()
+        {
+            Criar("s18_selvenda",
+                "CREATE TABLE TBCliente (idCliente INT PRIMARY KEY, Nome VARCHAR(40))",
+                "CREATE TABLE TBVendas (IDVenda INT PRIMARY KEY, idCliente INT, Status INT, Entrega DATETIME, Data DATETIME, valorTotal DECIMAL(10,2), valorPago DECIMAL(10,2))",
+                "INSERT INTO TBCliente VALUES (1, 'PAULO SILVA'), (2, 'ANA')",
+                "INSERT INTO TBVendas VALUES (10, 1, 0, NOW(), NOW(), 50, 0), (11, 2, 0, NOW(), NOW(), 20, 0), (12, 1, 0, NOW(), NOW(), 30, 30)");
+            using (var frm = new Gestor.SelecaoRegistro.frmSelecaoVenda())
+            {
+                frm.Show();
+                var pesquisa = frm.Controls.Find("txtPesq", true).Single();
+                var grade = (GridControl)frm.Controls.Find("gridControlPrincipal", true).Single();
+                pesquisa.Text = "PAULO";
+                Tecla(pesquisa, Keys.Enter);
+                Assert.Equal(new[] { 10, 12 }, ((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.Orcamento>().Select(o => o.IDVenda).OrderBy(i => i));
+
+                var view = (GridView)grade.MainView;
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(h => ((Gestor.Modelos.Orcamento)view.GetRow(h)).IDVenda == 12);
+                Tecla(grade, Keys.Return);
+                Assert.Equal(new[] { 10 }, ((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.Orcamento>().Select(o => o.IDVenda));
+
+                ((DevExpress.XtraEditors.SimpleButton)frm.Controls.Find("btnSelecaoNormal", true).Single()).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(12, frm.ListaVendas.Single().IDVenda);
             }
         }
     }

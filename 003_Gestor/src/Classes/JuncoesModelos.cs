@@ -67,7 +67,12 @@ namespace Gestor
     public static class Datas
     {
         public static DateTime Agora() { return DateTime.Now; }
-        public static DateTime ObterDataServidor() { return Dapper.SqlMapper.ExecuteScalar<DateTime>(Conexao.GetConexao(), "SELECT NOW()"); }
+        public static DateTime ObterDataServidor()
+        {
+            // Numa conexão à parte: o construtor de Orcamento chama isto também enquanto o Dapper lê na conexão compartilhada (frmSelecaoVenda).
+            using (var conexao = (MySql.Data.MySqlClient.MySqlConnection)((MySql.Data.MySqlClient.MySqlConnection)Conexao.GetConexao()).Clone())
+                return Dapper.SqlMapper.ExecuteScalar<DateTime>(conexao, "SELECT NOW()");
+        }
 
         /// <summary>Nome do mês em português, com inicial maiúscula (3 = "Março").</summary>
         public static string NomeMes(int mes)
