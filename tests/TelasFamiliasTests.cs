@@ -169,5 +169,60 @@ namespace Tests
                 Assert.Equal(12, frm.ListaVendas.Single().IDVenda);
             }
         }
+            // The tables Contratos reads: its people lookups (pessoa), its additional-information lookup
+        // (info_adicional; Lookup.InfoAdicionalContrato filters on a contrato flag), contracts and items.
+        private static void CriarContratos()
+        {
+            Criar("s18_contrato",
+                "CREATE TABLE pessoa (id INT PRIMARY KEY, nome VARCHAR(40), cliente BOOL, funcionario BOOL, fornecedor BOOL)",
+                "CREATE TABLE info_adicional (id INT PRIMARY KEY, descricao VARCHAR(40), modulo VARCHAR(20), contrato BOOL)",
+                "CREATE TABLE contrato (id INT PRIMARY KEY, cliente_id INT, vendedor_id INT, vigencia_inicio DATETIME, vigencia_fim DATETIME, situacao INT, valor_bruto DECIMAL(10,2), valor_desconto DECIMAL(10,2), valor_liquido DECIMAL(10,2), gerar_boleto BOOL, gerar_nfse_faturamento BOOL, observacao TEXT, info_adicional_id INT)",
+                "CREATE TABLE contrato_item (id INT PRIMARY KEY, contrato_id INT, servico_nome VARCHAR(40), servico_id INT, valor_unitario DECIMAL(10,2), quantidade DECIMAL(10,2), valor_bruto DECIMAL(10,2), valor_desconto DECIMAL(10,2), valor_liquido DECIMAL(10,2))",
+                "CREATE TABLE contrato_fatura (id INT PRIMARY KEY, num_parcela INT, contrato_id INT, titulo_id INT, valor DECIMAL(10,2), data_vencimento DATETIME, centro_custo_id INT, plano_conta_id INT, obs VARCHAR(40), receber_id INT)",
+                "INSERT INTO contrato_fatura (id, num_parcela, contrato_id, valor) VALUES (1, 1, 2, 90), (2, 1, 1, 100), (3, 2, 1, 100)",
+                "INSERT INTO info_adicional VALUES (1, 'CLAUSULA SLA', NULL, 1), (2, 'OBS NOTA', NULL, 0)",
+                "INSERT INTO contrato (id, situacao, vigencia_inicio, vigencia_fim) VALUES (1, 0, NOW(), NOW()), (2, 0, NOW(), NOW())",
+                "INSERT INTO contrato_item (id, contrato_id, servico_nome) VALUES (1, 1, 'SUPORTE'), (2, 2, 'HOSPEDAGEM'), (3, 1, 'BACKUP')");
+        }
+
+        // The contract screen's designer names none of its controls: they are read from its fields.
+        private static object Campo(Form frm, string nome)
+        {
+            return frm.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+        }
+
+        // Serviços: Contratos (frmPrincipal.OpenContractForm opens Views.Servico.frmContrato) shows, on
+        // its items tab and on its invoices tab, the rows of the contract on screen and only those.
+        [Fact]
+        public void Contract_screen_lists_the_items_of_its_contract()
+        {
+            CriarContratos();
+            using (var frm = new Gestor.Views.Servico.frmContrato())
+            {
+                frm.Show();
+                frm.SetObjeto(new Gestor.Controllers.Core.CRUDController().Get<Gestor.Models.Servico.Contrato>(1));
+                Application.DoEvents();
+                var grade = (GridControl)Campo(frm, "gridControlItensNovoContrato");
+                Assert.Equal(new[] { "SUPORTE", "BACKUP" }, ((System.Collections.IEnumerable)grade.DataSource).Cast<Gestor.Models.Servico.ContratoItem>().Select(i => i.ServicoNome));
+
+                var abas = (DevExpress.XtraLayout.TabbedControlGroup)Campo(frm, "NovoContrato");
+                abas.SelectedTabPage = (DevExpress.XtraLayout.LayoutControlGroup)Campo(frm, "layoutControlGroupFatura");
+                grade = (GridControl)Campo(frm, "gridControlFaturaNovoContrato");
+                Assert.Equal(new[] { 1, 2 }, ((System.Collections.IEnumerable)grade.DataSource).Cast<Gestor.Models.Servico.ContratoFatura>().Select(f => f.NumParcela));
+            }
+        }
+
+        // Controles: the lookup extension (Ext.AsLookup with Lookup.InfoAdicionalContrato) fills the
+        // contract screen's additional-information picker with the texts meant for contracts only.
+        [Fact]
+        public void Contract_screen_lookup_offers_only_the_contract_texts()
+        {
+            CriarContratos();
+            using (var frm = new Gestor.Views.Servico.frmContrato())
+            {
+                var lookup = (DevExpress.XtraEditors.SearchLookUpEdit)Campo(frm, "cdeInfoAdicional");
+                Assert.Equal(new[] { "CLAUSULA SLA" }, ((System.Collections.IEnumerable)lookup.Properties.DataSource).Cast<Gestor.Models.Sistema.InfoAdicional>().Select(i => i.Descricao));
+            }
+        }
     }
 }

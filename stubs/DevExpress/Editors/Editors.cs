@@ -195,7 +195,8 @@ namespace DevExpress.XtraEditors
         }
         static bool ValuesEqual(object a, object b)
         {
-            if (a == null) return b == null;
+            // null and DBNull are the same empty value (a binding pushes DBNull for a null field).
+            if (a == null || a == DBNull.Value) return b == null || b == DBNull.Value;
             if (a is Array || b is Array) return ReferenceEquals(a, b);
             return a.Equals(b) && (b == null || a.GetType() == b.GetType());
         }

@@ -223,7 +223,7 @@ namespace Gestor.Controllers.Servico
         public IEnumerable<ContratoFatura> ListaFaturas(int idContrato)
         {
             var selectTable = this.MontaSelect(typeof(ContratoFatura));
-            var queryList = this.MontaQuery(selectTable, "WHERE ContratoId = @idContrato");
+            var queryList = this.MontaQuery(selectTable, "WHERE contrato_id = @idContrato");
 
             // The list is materialized, so callers can enumerate and count it more than once
             // without re-running the query.

@@ -365,7 +365,7 @@ namespace Gestor.Views.Servico {
         /// </summary>
         private void PreencherItens() {
             Contrato contratoViewModel = RegistroAtual<Contrato>();
-            gridControlItensNovoContrato.DataSource = _contratoController.GetAll<ContratoItem>("WHERE contrato_id = @Id", new { Id = contratoViewModel == null ? 0 : contratoViewModel.Id });
+            gridControlItensNovoContrato.DataSource = _contratoController.GetAll<ContratoItem>("contrato_id = @Id", new { Id = contratoViewModel == null ? 0 : contratoViewModel.Id });
         }
         #endregion
 
