@@ -197,9 +197,10 @@ namespace Tests
         public void Contract_screen_lists_the_items_of_its_contract()
         {
             CriarContratos();
-            using (var frm = new Gestor.Views.Servico.frmContrato())
+            using (var principal = new Gestor.frmPrincipal())
             {
-                frm.Show();
+                principal.BarManager.Items.OfType<DevExpress.XtraBars.BarButtonItem>().Single(i => i.Caption == "Contratos").PerformClick();
+                var frm = principal.MdiChildren.OfType<Gestor.Views.Servico.frmContrato>().Single();
                 frm.SetObjeto(new Gestor.Controllers.Core.CRUDController().Get<Gestor.Models.Servico.Contrato>(1));
                 Application.DoEvents();
                 var grade = (GridControl)Campo(frm, "gridControlItensNovoContrato");
