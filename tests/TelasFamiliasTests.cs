@@ -169,8 +169,9 @@ namespace Tests
                 Assert.Equal(12, frm.ListaVendas.Single().IDVenda);
             }
         }
-            // The tables Contratos reads: its people lookups (pessoa), its additional-information lookup
-        // (info_adicional; Lookup.InfoAdicionalContrato filters on a contrato flag), contracts and items.
+
+        // The tables Contratos reads: its people lookups (pessoa), its additional-information lookup
+        // (info_adicional; Lookup.InfoAdicionalContrato filters on a contrato flag), contracts, items, invoices.
         private static void CriarContratos()
         {
             Criar("s18_contrato",
@@ -194,7 +195,7 @@ namespace Tests
         // Serviços: Contratos (frmPrincipal.OpenContractForm opens Views.Servico.frmContrato) shows, on
         // its items tab and on its invoices tab, the rows of the contract on screen and only those.
         [Fact]
-        public void Contract_screen_lists_the_items_of_its_contract()
+        public void Contract_screen_lists_the_items_and_invoices_of_its_contract()
         {
             CriarContratos();
             using (var principal = new Gestor.frmPrincipal())
