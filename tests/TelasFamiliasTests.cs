@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Dapper;
 using DevExpress.XtraGrid;
@@ -93,6 +94,136 @@ namespace Tests
             {
                 Gestor.AppInfo.Configuracao = configuracao;
                 Gestor.AppInfo.Funcionario = funcionario;
+            }
+        }
+            private static void Criar(string banco, params string[] comandos)
+        {
+            using (var cx = new MySqlConnection(Servidor))
+            {
+                cx.Open();
+                new MySqlCommand("DROP DATABASE IF EXISTS " + banco + "; CREATE DATABASE " + banco, cx).ExecuteNonQuery();
+                cx.ChangeDatabase(banco);
+                foreach (string sql in comandos)
+                    new MySqlCommand(sql, cx).ExecuteNonQuery();
+            }
+            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=" + banco));
+        }
+
+        // Widgets: the manifestation tile (Atualizar) shows the pending panel while no received NFe is
+        // stored, and the "found" panel with the highest received-NFe id once there are some.
+        [Fact]
+        public void Manifestation_widget_loads_the_received_invoices()
+        {
+            Criar("s18_widget", "CREATE TABLE tb_nfe_recebida (ID_NF_RECEBIDA INT PRIMARY KEY)");
+            using (var form = new Form())
+            using (var widget = new Gestor.Widgets.WidgetManifestacao())
+            {
+                form.Controls.Add(widget);
+                form.Show();
+                widget.Atualizar();
+                Assert.True(widget.Controls.Find("PainelPendente", true).Single().Visible);
+                Assert.False(widget.Controls.Find("Painelok", true).Single().Visible);
+
+                using (var cx = new MySqlConnection(Servidor + ";Database=s18_widget"))
+                    cx.Execute("INSERT INTO tb_nfe_recebida VALUES (1), (2), (3)");
+                widget.Atualizar();
+                Assert.True(widget.Controls.Find("Painelok", true).Single().Visible);
+                Assert.False(widget.Controls.Find("PainelPendente", true).Single().Visible);
+                Assert.Equal("3 NFe localizadas", widget.Controls.Find("WidgetManifestacaoDescricao", true).Single().Text);
+            }
+        }
+
+        private static void Tecla(Control controle, Keys tecla)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controle, new object[] { new KeyEventArgs(tecla) });
+        }
+
+        // Seleção de registro: the invoice screen's "import sale" (frmNotaFiscal.ImportVenda) opens
+        // frmSelecaoVenda: Enter in the search box lists the sales of the customers whose name matches,
+        // Enter on a row moves it to the picked list (and out of the results), and the select button
+        // closes with OK handing the picked sales back.
+        [Fact]
+        public void Sale_picker_lists_the_matching_sales_and_hands_back_the_picked_one()
+        {
+            Criar("s18_selvenda",
+                "CREATE TABLE TBCliente (idCliente INT PRIMARY KEY, Nome VARCHAR(40))",
+                "CREATE TABLE TBVendas (IDVenda INT PRIMARY KEY, idCliente INT, Status INT, Entrega DATETIME, Data DATETIME, valorTotal DECIMAL(10,2), valorPago DECIMAL(10,2))",
+                "INSERT INTO TBCliente VALUES (1, 'PAULO SILVA'), (2, 'ANA')",
+                "INSERT INTO TBVendas VALUES (10, 1, 0, NOW(), NOW(), 50, 0), (11, 2, 0, NOW(), NOW(), 20, 0), (12, 1, 0, NOW(), NOW(), 30, 30)");
+            using (var frm = new Gestor.SelecaoRegistro.frmSelecaoVenda())
+            {
+                frm.Show();
+                var pesquisa = frm.Controls.Find("txtPesq", true).Single();
+                var grade = (GridControl)frm.Controls.Find("gridControlPrincipal", true).Single();
+                pesquisa.Text = "PAULO";
+                Tecla(pesquisa, Keys.Enter);
+                Assert.Equal(new[] { 10, 12 }, ((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.Orcamento>().Select(o => o.IDVenda).OrderBy(i => i));
+
+                var view = (GridView)grade.MainView;
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(h => ((Gestor.Modelos.Orcamento)view.GetRow(h)).IDVenda == 12);
+                Tecla(grade, Keys.Return);
+                Assert.Equal(new[] { 10 }, ((System.Collections.IList)grade.DataSource).Cast<Gestor.Modelos.Orcamento>().Select(o => o.IDVenda));
+
+                ((DevExpress.XtraEditors.SimpleButton)frm.Controls.Find("btnSelecaoNormal", true).Single()).PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(12, frm.ListaVendas.Single().IDVenda);
+            }
+        }
+
+        // The tables Contratos reads: its people lookups (pessoa), its additional-information lookup
+        // (info_adicional; Lookup.InfoAdicionalContrato filters on a contrato flag), contracts, items, invoices.
+        private static void CriarContratos()
+        {
+            Criar("s18_contrato",
+                "CREATE TABLE pessoa (id INT PRIMARY KEY, nome VARCHAR(40), cliente BOOL, funcionario BOOL, fornecedor BOOL)",
+                "CREATE TABLE info_adicional (id INT PRIMARY KEY, descricao VARCHAR(40), modulo VARCHAR(20), contrato BOOL)",
+                "CREATE TABLE contrato (id INT PRIMARY KEY, cliente_id INT, vendedor_id INT, vigencia_inicio DATETIME, vigencia_fim DATETIME, situacao INT, valor_bruto DECIMAL(10,2), valor_desconto DECIMAL(10,2), valor_liquido DECIMAL(10,2), gerar_boleto BOOL, gerar_nfse_faturamento BOOL, observacao TEXT, info_adicional_id INT)",
+                "CREATE TABLE contrato_item (id INT PRIMARY KEY, contrato_id INT, servico_nome VARCHAR(40), servico_id INT, valor_unitario DECIMAL(10,2), quantidade DECIMAL(10,2), valor_bruto DECIMAL(10,2), valor_desconto DECIMAL(10,2), valor_liquido DECIMAL(10,2))",
+                "CREATE TABLE contrato_fatura (id INT PRIMARY KEY, num_parcela INT, contrato_id INT, titulo_id INT, valor DECIMAL(10,2), data_vencimento DATETIME, centro_custo_id INT, plano_conta_id INT, obs VARCHAR(40), receber_id INT)",
+                "INSERT INTO contrato_fatura (id, num_parcela, contrato_id, valor) VALUES (1, 1, 2, 90), (2, 1, 1, 100), (3, 2, 1, 100)",
+                "INSERT INTO info_adicional VALUES (1, 'CLAUSULA SLA', NULL, 1), (2, 'OBS NOTA', NULL, 0)",
+                "INSERT INTO contrato (id, situacao, vigencia_inicio, vigencia_fim) VALUES (1, 0, NOW(), NOW()), (2, 0, NOW(), NOW())",
+                "INSERT INTO contrato_item (id, contrato_id, servico_nome) VALUES (1, 1, 'SUPORTE'), (2, 2, 'HOSPEDAGEM'), (3, 1, 'BACKUP')");
+        }
+
+        // The contract screen's designer names none of its controls: they are read from its fields.
+        private static object Campo(Form frm, string nome)
+        {
+            return frm.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+        }
+
+        // Serviços: Contratos (frmPrincipal.OpenContractForm opens Views.Servico.frmContrato) shows, on
+        // its items tab and on its invoices tab, the rows of the contract on screen and only those.
+        [Fact]
+        public void Contract_screen_lists_the_items_and_invoices_of_its_contract()
+        {
+            CriarContratos();
+            using (var principal = new Gestor.frmPrincipal())
+            {
+                principal.BarManager.Items.OfType<DevExpress.XtraBars.BarButtonItem>().Single(i => i.Caption == "Contratos").PerformClick();
+                var frm = principal.MdiChildren.OfType<Gestor.Views.Servico.frmContrato>().Single();
+                frm.SetObjeto(new Gestor.Controllers.Core.CRUDController().Get<Gestor.Models.Servico.Contrato>(1));
+                Application.DoEvents();
+                var grade = (GridControl)Campo(frm, "gridControlItensNovoContrato");
+                Assert.Equal(new[] { "SUPORTE", "BACKUP" }, ((System.Collections.IEnumerable)grade.DataSource).Cast<Gestor.Models.Servico.ContratoItem>().Select(i => i.ServicoNome));
+
+                var abas = (DevExpress.XtraLayout.TabbedControlGroup)Campo(frm, "NovoContrato");
+                abas.SelectedTabPage = (DevExpress.XtraLayout.LayoutControlGroup)Campo(frm, "layoutControlGroupFatura");
+                grade = (GridControl)Campo(frm, "gridControlFaturaNovoContrato");
+                Assert.Equal(new[] { 1, 2 }, ((System.Collections.IEnumerable)grade.DataSource).Cast<Gestor.Models.Servico.ContratoFatura>().Select(f => f.NumParcela));
+            }
+        }
+
+        // Controles: the lookup extension (Ext.AsLookup with Lookup.InfoAdicionalContrato) fills the
+        // contract screen's additional-information picker with the texts meant for contracts only.
+        [Fact]
+        public void Contract_screen_lookup_offers_only_the_contract_texts()
+        {
+            CriarContratos();
+            using (var frm = new Gestor.Views.Servico.frmContrato())
+            {
+                var lookup = (DevExpress.XtraEditors.SearchLookUpEdit)Campo(frm, "cdeInfoAdicional");
+                Assert.Equal(new[] { "CLAUSULA SLA" }, ((System.Collections.IEnumerable)lookup.Properties.DataSource).Cast<Gestor.Models.Sistema.InfoAdicional>().Select(i => i.Descricao));
             }
         }
     }
