@@ -110,7 +110,7 @@ namespace Gestor.Controllers.Estoque
 
         public void ZerarEstoque()
         {
-            var produtos = GetAll<Produto>("where status = 1", null);
+            var produtos = GetAll<Produto>("status = 1", null);
             var contProdutos = produtos.Count();
 
             if (Models.Sistema.Params.Settings.PadraoEmpresaId == null)
