@@ -47,9 +47,9 @@ namespace Gestor
         {
             InitializeComponent();
             // The group list is read once, at construction, from the session returned by
-            // Sessao.Obter(); groups added while the form is open will not appear in the lookup
+            // Sessao; groups added while the form is open will not appear in the lookup
             // until it is reopened.
-            grupoUsuarioBindingSource.DataSource = Sessao.Obter().QueryOver<Gestor.Modelos.GrupoUsuario>().List<Gestor.Modelos.GrupoUsuario>();
+            grupoUsuarioBindingSource.DataSource = Sessao.QueryOver<Gestor.Modelos.GrupoUsuario>().List<Gestor.Modelos.GrupoUsuario>();
         }
         void txtFone1_EditValueChanged(object sender, System.EventArgs e)
         {
@@ -57,14 +57,16 @@ namespace Gestor
         }
         void btnAlterarSenha_Click(object sender, System.EventArgs e)
         {
-            var frmSenha = new Gestor.frmAlterarSenha();
+            // frmAlterarSenha grava a senha criptografada na conta que recebe; esta conta leva a senha atual e traz a nova.
+            var conta = new Correntista { Senha = ((Funcionario)bsDados.Current).Senha };
+            var frmSenha = new Gestor.frmAlterarSenha(conta);
             // The password is set only when the dialog returns OK; cancelling leaves the record
             // unchanged.
             if (frmSenha.ShowDialog() == DialogResult.OK)
             {
                 // The new password goes only to the record under bsDados.Current, so a record must
                 // be current before the dialog is shown or the cast has nothing to act on.
-                Funcionario.defenirSenha((Funcionario)bsDados.Current, frmSenha.Senha);
+                ((Funcionario)bsDados.Current).Senha = conta.Senha;
             }
         }
 

@@ -1901,6 +1901,12 @@ namespace Gestor.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+                public static System.Drawing.Bitmap bgInicio {
+            get {
+                object obj = ResourceManager.GetObject("bgInicio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
                 public static string btnCancelarPedido__Name {
             get {
                 return ResourceManager.GetString("btnCancelarPedido__Name", resourceCulture);

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using Gestor.Controles;
 using Gestor.Models.Pessoas;
 using Gestor.Views.Core;
-using static Gestor.Models.Utils.Utils;
 
 namespace Gestor.TelasRelatorios.Fiscal
 {
@@ -35,9 +34,9 @@ namespace Gestor.TelasRelatorios.Fiscal
 
         private void frmFiltroNFe_Load(object sender, EventArgs e)
         {
-            // When LugarChamador.Verificar returns true the load stops here, so the company lookup
+            // When ChamadaPorTelaPrincipal is true the load stops here, so the company lookup
             // is never filled.
-            if (LugarChamador.Verificar(this))
+            if (ChamadaPorTelaPrincipal)
                 return;
 
             cbxEmpresa.CarregarEmpresas();
@@ -48,14 +47,14 @@ namespace Gestor.TelasRelatorios.Fiscal
         {
             // Both statuses start checked in the designer, so by default cancelled NF-e are
             // included too.
-            FiltrosPadrao.ClasfPeriodo(this, filtroPeriodo1);
-            FiltrosPadrao.CarregarStatus(this, cbxStatus, "NFeEmitida", "Status");
+            SetFiltroPeriodo(filtroPeriodo1);
+            SetFiltro(cbxStatus, "NFeEmitida", "Status");
             // GetSelectedDataRow is null when no company is picked, and the issuer filter is then
             // skipped entirely.
             var empresa = cbxEmpresa.GetSelectedDataRow() as Pessoa;
             if (empresa != null)
             {
-                FiltrosPadrao.Pessoa(this, "Empresa", empresa.Nome, new Campo("empresa_id", empresa.PK()));
+                AdicionarCondicao("empresa_id", "Empresa", new List<object> { empresa.Id }, empresa.Nome);
             }
             // Runs last so the base call sees every filter registered above.
             base.GerarRelatorio();

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using NFe.Classes;
+using Gestor.Biblioteca.Utilidades;
 
 namespace Gestor.TelasRelatorios.Produtos
 {

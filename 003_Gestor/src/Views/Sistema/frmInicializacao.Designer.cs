@@ -119,7 +119,7 @@ namespace Gestor.Views.Sistema
             // peLogo
             // 
             this.peLogo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.peLogo.EditValue = global::Gestor.Recursos.Resources.bgInicio;
+            this.peLogo.EditValue = global::Gestor.Properties.Resources.bgInicio;
             this.peLogo.Location = new System.Drawing.Point(301, 32);
             this.peLogo.Name = "peLogo";
             this.peLogo.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
