@@ -78,6 +78,7 @@ namespace Gestor.Controles
         public string Documento { get; set; }    // CPF ou CNPJ
         public string Celular { get; set; }
         public string Telefone { get; set; }
+        public string Email { get; set; }
 
         // Propriedade que indica se o aniversariante faz aniversário HOJE
         public bool AniversarioHoje { get; set; }

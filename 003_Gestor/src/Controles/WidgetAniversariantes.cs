@@ -46,23 +46,23 @@ namespace Gestor.Controles
                     // DateTime.MinValue placeholder. The week window is applied in memory after
                     // the list is loaded, because it compares day and month only.
                     lista = SessaoAtual.Atual.CreateCriteria<Correntista>()
-                        .Add(NHibernate.Criterion.Restrictions.Eq("Ativo", true))
+                        .Add(NHibernate.Criterion.Restrictions.Eq("Inativo", false))
                         .Add(NHibernate.Criterion.Restrictions.IsNotNull("DataNascimento"))
                         .Add(NHibernate.Criterion.Restrictions.Not(NHibernate.Criterion.Restrictions.Eq("DataNascimento", DateTime.MinValue)))
                         .List<Correntista>()
                         .Where(c => DentroJanelaNiver(c.DataNascimento, hoje))
                         .Select(c => new AniversarianteInfo
                         {
-                            CodigoCorrentista = c.Codigo,
-                            Nome = c.Fantasia ?? c.RazaoSocial ?? "",
-                            Documento = c.Documento ?? "",
-                            Data = c.DataNascimento,
+                            Id = c.Id,
+                            Nome = c.NomeFantasia ?? c.RazaoSocial ?? "",
+                            Documento = c.CPF_CNPJ ?? "",
+                            DataNascimento = c.DataNascimento,
                             Email = c.Email ?? "",
-                            Telefone = c.Telefone1 ?? "",
-                            EhHoje = MesmoDiaMes(c.DataNascimento, hoje),
+                            Telefone = c.Telefone ?? "",
+                            AniversarioHoje = MesmoDiaMes(c.DataNascimento, hoje),
                         })
-                        .OrderBy(a => a.Data.Month)
-                        .ThenBy(a => a.Data.Day)
+                        .OrderBy(a => a.DataNascimento.Month)
+                        .ThenBy(a => a.DataNascimento.Day)
                         .ThenBy(a => a.Nome)
                         .ToList();
 
@@ -142,7 +142,7 @@ namespace Gestor.Controles
                 if (grid == null) return;
                 info = grid.GetRow(e.RowHandle) as AniversarianteInfo;
                 if (info == null) return;
-                if (info.EhHoje)
+                if (info.AniversarioHoje)
                 {
                     e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
                     e.Appearance.BackColor = Color.MistyRose;
@@ -177,7 +177,7 @@ namespace Gestor.Controles
                 info = grid.GetRow(e.RowHandle) as AniversarianteInfo;
                 if (info == null) return;
 
-                if (info.EhHoje)
+                if (info.AniversarioHoje)
                 {
                     icone = "•";
                     fonteIcone = new Font("Segoe UI", 8.5f);
@@ -226,7 +226,7 @@ namespace Gestor.Controles
                 // whichever row is already focused, if there is one.
                 info = grid.GetFocusedRow() as AniversarianteInfo;
                 if (info == null) return;
-                AbrirCorrentista(info.CodigoCorrentista);
+                AbrirCorrentista(info.Id);
             }
             catch (Exception ex)
             {
@@ -252,7 +252,7 @@ namespace Gestor.Controles
                     }
                     else
                     {
-                        Controlador.Instancia.AbrirCorrentista(correntista, true);
+                        new frmCorrentista().Abrir(correntista, true);
                         // Reloads the list after the record is opened, since it may have been
                         // edited or deactivated there.
                         PopularAniversariantes();
