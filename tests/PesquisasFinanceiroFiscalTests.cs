@@ -31,7 +31,7 @@ namespace Tests
 
         // The program's NHibernate factory on a new database holding the table of each model (made from its map) and
         // the records given, saved through a session; returns their ids.
-        private static object[] Banco(string banco, Type[] modelos, params object[] registros)
+        internal static object[] Banco(string banco, Type[] modelos, params object[] registros)
         {
             SessionFactory.Servidor = "127.0.0.1";
             SessionFactory.BancoDados = banco;
@@ -49,7 +49,7 @@ namespace Tests
         // Opens the search as the menus open it (Util.AbrirFormParaSelecionarRegistro), sets its period, lets the
         // test fill the filters, presses its search button and returns the ids of the grid's rows. Configuracao's
         // constructor runs a hidden call: the search gets an uninitialized one.
-        private static int[] Pesquisar(Type pesquisa, Type cadastro, string periodo, string botao, string grade, Action<Form> filtros = null)
+        internal static int[] Pesquisar(Type pesquisa, Type cadastro, string periodo, string botao, string grade, Action<Form> filtros = null)
         {
             var configuracao = AppInfo.Configuracao;
             var funcionario = AppInfo.Funcionario;

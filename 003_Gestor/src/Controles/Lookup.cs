@@ -39,22 +39,22 @@ namespace Gestor.Controles
                                       "tipo_nota_fiscal_id = 1");
 
       /// <summary>
-      /// Fornecedor, Cliente and Funcionario all search Pessoa by nome and show nome and cpf_cnpj.
-      /// They differ only in the empresa_id each filter is pinned to.
+      /// Fornecedor, Cliente and Funcionario all search Pessoa by razao_social and show razao_social and cnpj_cpf.
+      /// They differ only in the flag (fornecedor, cliente, funcionario) each filter asks for.
       /// </summary>
-      public static Classes.ControleLookupConfig Fornecedor = new Classes.ControleLookupConfig(typeof(Pessoa), "nome", "nome,cpf_cnpj",
-                                       "empresa_id eq {BD7FFD65-CE49-4C9B-8FC6-20CBC0FD22F7}");
+      public static Classes.ControleLookupConfig Fornecedor = new Classes.ControleLookupConfig(typeof(Pessoa), "razao_social", "razao_social,cnpj_cpf",
+                                       "fornecedor = true");
 
 
 
 
 
-      public static Classes.ControleLookupConfig Cliente = new Classes.ControleLookupConfig(typeof(Pessoa), "nome", "nome,cpf_cnpj",
-                                      "empresa_id eq {5BD00CFF-EAE6-4727-AD2C-60A6CD2CB9A5}");
+      public static Classes.ControleLookupConfig Cliente = new Classes.ControleLookupConfig(typeof(Pessoa), "razao_social", "razao_social,cnpj_cpf",
+                                      "cliente = true");
 
 
-      public static Classes.ControleLookupConfig Funcionario = new Classes.ControleLookupConfig(typeof(Pessoa), "nome", "nome,cpf_cnpj",
-                                       "empresa_id eq {7DEFCB7B-A7D6-4F62-B4DF-6F31C97D3CD1}");
+      public static Classes.ControleLookupConfig Funcionario = new Classes.ControleLookupConfig(typeof(Pessoa), "razao_social", "razao_social,cnpj_cpf",
+                                       "funcionario = true");
 
 
 

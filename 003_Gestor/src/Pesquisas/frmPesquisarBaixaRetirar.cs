@@ -103,17 +103,17 @@ namespace Gestor.Pesquisas
                     // Only positive numbers are tried as an ID; 0 or negative input falls back to
                     // the name matches.
                     if (IDPessoaPesquisar > 0)
-                        pesquisar.Add(Restrictions.Eq("ID", IDPessoaPesquisar));
+                        pesquisar.Add(Restrictions.Eq("Id", IDPessoaPesquisar));
 
-                    pesquisar.Add(Restrictions.Like("NomeRazaoSocial", txtPesquisar.EditValue.ToStr(),
+                    pesquisar.Add(Restrictions.Like("Pessoa.RazaoSocial", txtPesquisar.EditValue.ToStr(),
                         MatchMode.Anywhere));
-                    pesquisar.Add(Restrictions.Like("XFantasia", txtPesquisar.EditValue.ToStr(),
+                    pesquisar.Add(Restrictions.Like("Pessoa.NomeFantasia", txtPesquisar.EditValue.ToStr(),
                         MatchMode.Anywhere));
 
                     // The Pessoa alias is created only when text is typed, so the name columns are
-                    // joined only for a text search; without the alias the NomeRazaoSocial and
-                    // XFantasia restrictions would not resolve.
-                    criteria.CreateAlias("Pessoa", "Pessoa")
+                    // joined only for a text search; without the alias the RazaoSocial and
+                    // NomeFantasia restrictions would not resolve.
+                    criteria.CreateAlias("Cliente", "Pessoa")
                         .Add(pesquisar);
                 }
 

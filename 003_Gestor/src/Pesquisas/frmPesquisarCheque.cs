@@ -89,17 +89,18 @@ namespace Gestor.Pesquisas
             {
                 Junction orPesquisa = Restrictions.Disjunction();
 
-                // The alias is needed for the Cliente.nsNome restriction below and is created only
+                // The alias is needed for the Cliente.RazaoSocial restriction below and is created only
                 // when text is typed, so the join is added just for a text search.
                 listaLojas.CreateAlias("Cliente", "Cliente");
+                listaLojas.CreateAlias("Banco", "Banco", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
                 // The code is numeric, so it is cast to text for LIKE; typing "12" matches codes
                 // 12, 112 and 1203.
-                orPesquisa.Add(Restrictions.Like("cast(iCodigo AS CHAR)", this.txtPesquisar.Text, MatchMode.Anywhere));
-                orPesquisa.Add(Restrictions.Like("dsNumeroCheque", this.txtPesquisar.Text, MatchMode.Anywhere));
-                orPesquisa.Add(Restrictions.Like("nsNomeInstituicaoFinanceira", this.txtPesquisar.Text, MatchMode.Anywhere));
-                orPesquisa.Add(Restrictions.Like("nsNomeTitular", this.txtPesquisar.Text, MatchMode.Anywhere));
+                orPesquisa.Add(Restrictions.Like(Projections.Cast(NHibernateUtil.String, Projections.Property("Id")), this.txtPesquisar.Text, MatchMode.Anywhere));
+                orPesquisa.Add(Restrictions.Like("NumeroCheque", this.txtPesquisar.Text, MatchMode.Anywhere));
+                orPesquisa.Add(Restrictions.Like("Banco.Descricao", this.txtPesquisar.Text, MatchMode.Anywhere));
+                orPesquisa.Add(Restrictions.Like("Titular", this.txtPesquisar.Text, MatchMode.Anywhere));
                 orPesquisa.Add(Restrictions.Like("nsNomeEmitente", this.txtPesquisar.Text, MatchMode.Anywhere));
-                orPesquisa.Add(Restrictions.Like("Cliente.nsNome", this.txtPesquisar.Text, MatchMode.Anywhere));
+                orPesquisa.Add(Restrictions.Like("Cliente.RazaoSocial", this.txtPesquisar.Text, MatchMode.Anywhere));
                 orPesquisa.Add(Restrictions.Like("dsObservacao", this.txtPesquisar.Text, MatchMode.Anywhere));
 
                 listaLojas.Add(orPesquisa);

@@ -35,16 +35,16 @@ namespace Gestor.Pesquisas {
                     // for code 0 instead of raising an error.
                     int.TryParse(searchTextEdit.Text, out busca);
                     if (comboStatus.Text == "CODIGO") {
-                        criteria.Add(Restrictions.Eq("Codigo", (object)busca));
+                        criteria.Add(Restrictions.Eq("Id", (object)busca));
                     } else if (comboStatus.Text == "CodigoBarras") {
                         // Barcode is compared as the raw text, not the parsed number, so leading
                         // zeros are kept.
                         criteria.Add(Restrictions.Eq("CodigoBarras", searchTextEdit.Text));
                     } else if (comboStatus.Text == "CONTROLE MESA") {
-                        // The inner join drops orders that have no MesaPedido, even when their Obs
+                        // The inner join drops orders that have no MesaPedido, even when their Observacoes
                         // would match the text.
                         criteria.CreateAlias("MesaPedido", "MesaPedido", JoinType.InnerJoin);
-                        criteria.Add(Restrictions.Or(Restrictions.Like("MesaPedido.ControleId", searchTextEdit.Text, MatchMode.Anywhere), Restrictions.Like("Obs", searchTextEdit.Text, MatchMode.Anywhere)));
+                        criteria.Add(Restrictions.Or(Restrictions.Like("MesaPedido.ControleId", searchTextEdit.Text, MatchMode.Anywhere), Restrictions.Like("Observacoes", searchTextEdit.Text, MatchMode.Anywhere)));
                     }
                 }
                 // With nothing checked, no status restriction is added and orders of every status
@@ -66,7 +66,7 @@ namespace Gestor.Pesquisas {
                 }
                 // Between includes both ends of the period; an order stamped exactly at DataFinal
                 // is still listed.
-                criteria.Add(Restrictions.Between("DataCadastro", (object)filterPeriod.DataInicial, (object)filterPeriod.DataFinal));
+                criteria.Add(Restrictions.Between("DataEmissao", (object)filterPeriod.DataInicial, (object)filterPeriod.DataFinal));
                 return criteria.List();
             } catch (Exception ex) {
                 // criteria, busca and statusFiltro are logged as they stood when the failure

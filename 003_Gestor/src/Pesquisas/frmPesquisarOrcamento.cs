@@ -77,7 +77,7 @@ namespace Gestor.Pesquisas
 
             criteria = sessao.CreateCriteria(GetTypeModelo());
 
-            ICriteria _criteria = criteria.Add(Restrictions.Between("Data", filtroPeriodo1.FiltroDe, filtroPeriodo1.FiltroAte));
+            ICriteria _criteria = criteria.Add(Restrictions.Between("DataEmissao", filtroPeriodo1.FiltroDe, filtroPeriodo1.FiltroAte));
 
             disjunction = Restrictions.Disjunction();
 
@@ -150,10 +150,10 @@ namespace Gestor.Pesquisas
             // even when the text would match by code or user.
             if (cbExibir.Properties.Items[1].CheckState == CheckState.Checked)
             {
-                criteria.CreateAlias("Correntista", "Correntista", JoinType.InnerJoin);
+                criteria.CreateAlias("Cliente", "Correntista", JoinType.InnerJoin);
                 criteria.CreateAlias("Correntista.Cidade", "Cidade", JoinType.InnerJoin);
-                disjunction.Add(Restrictions.InsensitiveLike("Correntista.NomeRazaoSocial", txtPesquisar.Text, MatchMode.Anywhere));
-                disjunction.Add(Restrictions.InsensitiveLike("Cidade.Descricao", txtPesquisar.Text, MatchMode.Anywhere));
+                disjunction.Add(Restrictions.InsensitiveLike("Correntista.RazaoSocial", txtPesquisar.Text, MatchMode.Anywhere));
+                disjunction.Add(Restrictions.InsensitiveLike("Cidade.Nome", txtPesquisar.Text, MatchMode.Anywhere));
             }
 
             if (cbExibir.Properties.Items[2].CheckState == CheckState.Checked)
@@ -167,7 +167,7 @@ namespace Gestor.Pesquisas
             {
                 if (!ConfigRepositorio.Buscar(Conexao.GetCurrentConnectionString(), TipoPermissaoEnum.TipoCorrentista, _Correntista, false, false))
                 {
-                    criteria.Add(Restrictions.Eq("Correntista", _Correntista));
+                    criteria.Add(Restrictions.Eq("Cliente", _Correntista));
                 }
             }
 

@@ -58,18 +58,18 @@ namespace Gestor.Pesquisas
                     // A description search matches the text anywhere in either the fiscal name or
                     // the regular name.
                     criteria.Add(Restrictions.Or(
-                                                Restrictions.Like("t.ProdNomeFiscal", txtFiltro.Text, MatchMode.Anywhere),
-                                                Restrictions.Like("t.ProdNome", txtFiltro.Text, MatchMode.Anywhere)     
+                                                Restrictions.Like("DescricaoCompleta", txtFiltro.Text, MatchMode.Anywhere),
+                                                Restrictions.Like("Descricao", txtFiltro.Text, MatchMode.Anywhere)     
                                                 ));
                     break;
                 case 2:
-                    criteria.Add(Restrictions.Like("t.ProdEAN", txtFiltro.Text, MatchMode.Anywhere));
+                    criteria.Add(Restrictions.Like("CodigoBarra", txtFiltro.Text, MatchMode.Anywhere));
                     break;
                 case 3:
                     // Only the digits of the typed text are matched. For example, "AB-12.3"
                     // becomes "123".
                     criteria.Add(
-                        Restrictions.Like("t.ProdParCode",
+                        Restrictions.Like("CodigoReferencia",
                         Funcoes.RetornarApenasNumeros(txtFiltro.Text),
                         MatchMode.Anywhere));
                     break;
@@ -92,7 +92,7 @@ namespace Gestor.Pesquisas
             // This prefix match is applied in addition to the filter chosen above, not in place of
             // it.
             if (chkRegVenc.Checked)
-                criteria.Add(Restrictions.Like("t.ProdNome", txtFiltro.Text, MatchMode.Start));
+                criteria.Add(Restrictions.Like("Descricao", txtFiltro.Text, MatchMode.Start));
 
             return criteria.List();
         }
@@ -101,7 +101,7 @@ namespace Gestor.Pesquisas
         {
             if (e.KeyCode == Keys.Enter)
             {
-                this.CarregarRegistros();
+                this.Atualizar();
             }
         }
 
@@ -113,7 +113,7 @@ namespace Gestor.Pesquisas
             // the selected type.
             if (e.KeyCode == Keys.F1)
             {
-                if (cboPesquisarPor.SelectedIndex + 1 > cboPesquisarPor.Properties.Items.Count)
+                if (cboPesquisarPor.SelectedIndex + 1 >= cboPesquisarPor.Properties.Items.Count)
                     cboPesquisarPor.SelectedIndex = 0;
                 else
                 {
@@ -121,7 +121,7 @@ namespace Gestor.Pesquisas
                     cboPesquisarPor.SelectedIndex = opcao + 1;
                 }
 
-                this.CarregarRegistros();
+                this.Atualizar();
                 return;
             }
 

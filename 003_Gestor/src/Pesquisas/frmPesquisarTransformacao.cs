@@ -125,8 +125,8 @@ namespace Gestor.Pesquisas
 
         #endregion Métodos de Eventos
 
-        /// <summary>Parâmetros de pesquisa recebidos pelo construtor.</summary>
-        private object[] Parametros { get { return modelParams; } }
+        /// <summary>Parâmetros da pesquisa: o tipo do modelo pesquisado (o da janela de cadastro).</summary>
+        private object[] Parametros { get { return new object[] { GetTypeModelo() }; } }
 
         /// <summary>Alias da tabela pesquisada na consulta (o nome do modelo).</summary>
         private string AliasTabela { get { return NomeTabela; } }
