@@ -26,10 +26,10 @@ public partial class frmRelVendasPorEntregador : frmGerarRelatorio
     {
         // All periods are loaded unfiltered from the shared session; the default choice is made in
         // memory below.
-        var _Movimentos = frmPrincipal.Instance.ObterSessao().QueryOver<Movimento>()
+        var _Movimentos = Sessao.Current.QueryOver<Movimento>()
             .List();
         bsMovimentos.DataSource = _Movimentos;
-        bsTransportadoras.DataSource = frmPrincipal.Instance.ObterSessao().QueryOver<Transportadora>().List();
+        bsTransportadoras.DataSource = Sessao.Current.QueryOver<Transportadora>().List();
         // Only a non-empty list gets a default selection: the highest Id is taken as the latest
         // period. With no rows the editor stays null and GerarRelatorio refuses to run.
         if (_Movimentos?.Count > 0)
@@ -55,11 +55,11 @@ public partial class frmRelVendasPorEntregador : frmGerarRelatorio
         // EditValue holds the whole bound Movimento (no ValueMember is set), so the cast yields
         // the object and only its Id goes to the report. Both null checks above must run first, or
         // these casts would throw.
-        Parametros.Add(new KeyValuePair<string, object>("Movimento", (gluMovimento.EditValue as Movimento).Id));
-        Parametros.Add(new KeyValuePair<string, object>("Transportadora", (gluTransportadora.EditValue as Transportadora).Id));
+        Parametros.Add("Movimento=" + (gluMovimento.EditValue as Movimento).Id);
+        Parametros.Add("Transportadora=" + (gluTransportadora.EditValue as Transportadora).Id);
         // Parameters are added before the report screen is called, which reads them from this
         // form.
-        ControleTelas.ChamaTelaRelVendasPorEntregador(this);
+        MontaParametrosFiltro(this);
     }
 
     protected override void Dispose(bool disposing)
