@@ -29,7 +29,7 @@ namespace Gestor.Views.Fiscal
     private DevExpress.XtraGrid.Columns.GridColumn colAliquotaEstadual;
     private Label lblNiveis;
     private CheckedComboBoxEdit cbNCM;
-    private NCMController _controller = new NCMController();
+    private Controllers.Core.CRUDController _controller = new Controllers.Core.CRUDController();
 
     public frmSelecionarNCM()
     {
