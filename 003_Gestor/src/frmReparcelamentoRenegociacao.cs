@@ -51,17 +51,24 @@ namespace Gestor {
             GerenciaObjControle(this, typeof(ReparcelamentoRenegociacao));
         }
 
+        /// <summary>
+        /// Dá à janela o modelo que ela gerencia: CarregarRegistros consulta "From NomeModelo".
+        /// </summary>
+        private static void GerenciaObjControle(JanelaPadrao janela, Type tipoModelo) {
+            janela.NomeModelo = tipoModelo.Name;
+        }
+
         private void frmReparcelamentoRenegociacao_Load(object sender, EventArgs e) {
             IList<Modelos.Empresa> empresas;
             var criCliente = cslcCliente.Properties;
             // Only customers that are flagged Cliente and are not inactive are offered in the
             // customer lookup.
-            criCliente.DataSource = SessionOperations.Session.QueryOver<Correntista>()
+            criCliente.DataSource = Sessao.QueryOver<Correntista>()
             .Where(cliente => cliente.Cliente && !cliente.Inativo).List();
             
-            cslcPlanoConta.Properties.DataSource = SessionOperations.Session.QueryOver<PlanoConta>().List();
-            cslcCentroCusto.Properties.DataSource = SessionOperations.Session.QueryOver<CentroCusto>().List();
-            empresas = SessionOperations.Session.QueryOver<Empresa>().List();
+            cslcPlanoConta.Properties.DataSource = Sessao.QueryOver<PlanoConta>().List();
+            cslcCentroCusto.Properties.DataSource = Sessao.QueryOver<CentroCusto>().List();
+            empresas = Sessao.QueryOver<Empresa>().List();
             lkpEmpresa.Properties.DataSource = empresas;
             // The company is filled in automatically only when exactly one exists. With none or
             // with several, the user has to choose.
@@ -99,7 +106,7 @@ namespace Gestor {
                                     // any picked receivable. The exception rolls back the whole
                                     // transaction before anything is saved, so the documents list
                                     // is unchanged.
-                                    if (resultado.Documentos.Any(d => form.RegistrosSelecionados.Any(r => r.Correntista == d.Receber.Correntista)))
+                                    if (resultado.Documentos.Any(d => form.RegistrosSelecionados.Any(r => r.Cliente == d.Receber.Cliente)))
                                         throw new Exception("Cliente com venda a receber já consta em outro documento");
                                     foreach (Modelos.Receber receber in form.RegistrosSelecionados) {
                                         Modelos.ReparcelamentoRenegociacaoDocumento nd 
@@ -116,9 +123,9 @@ namespace Gestor {
                                     }
 
                                     // Totals are recomputed only after every picked receivable has
-                                    // been attached, so ValorDocumentos and ValorTotal cover the
+                                    // been attached, so ValorBruto and ValorLiquido cover the
                                     // whole batch.
-                                    resultado.AtualizarTotais();
+                                    resultado.RecalcularValores();
                                     Session.Save(resultado);
                                     transacao.Commit();
                                 } catch (Exception exp) {
@@ -174,7 +181,7 @@ namespace Gestor {
                             // Remove returns false when the document is not in the collection.
                             // Totals are then recomputed over the list as it stands.
                             bool fCancelar = reparcelamento.Documentos.Remove(documentoReceber);
-                            reparcelamento.AtualizarTotais();
+                            reparcelamento.RecalcularValores();
                             Session.Update(reparcelamento);
                             transacao.Commit();
                         } catch (Exception exp) {
@@ -485,7 +492,7 @@ namespace Gestor {
             // 
             // dteData
             // 
-            this.dteData.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsDados, "Data", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dteData.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsDados, "DataEmissao", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dteData.EditValue = null;
             this.dteData.Location = new System.Drawing.Point(450, 27);
             this.dteData.MenuManager = this.barra;
@@ -545,7 +552,7 @@ namespace Gestor {
             // lblValorDocumentos
             // 
             this.lblValorDocumentos.AutoSize = true;
-            this.lblValorDocumentos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsDados, "ValorDocumentos", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "N2"));
+            this.lblValorDocumentos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsDados, "ValorBruto", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "N2"));
             this.lblValorDocumentos.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
             this.lblValorDocumentos.Location = new System.Drawing.Point(180, 422);
             this.lblValorDocumentos.MinimumSize = new System.Drawing.Size(150, 0);
@@ -578,7 +585,7 @@ namespace Gestor {
             // lblValorTotal
             // 
             this.lblValorTotal.AutoSize = true;
-            this.lblValorTotal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsDados, "ValorTotal", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "N2"));
+            this.lblValorTotal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsDados, "ValorLiquido", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "N2"));
             this.lblValorTotal.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
             this.lblValorTotal.Location = new System.Drawing.Point(620, 422);
             this.lblValorTotal.MinimumSize = new System.Drawing.Size(150, 0);
