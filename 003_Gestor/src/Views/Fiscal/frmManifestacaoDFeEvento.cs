@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Gestor.Controllers.Fiscal;
 using Gestor.Models.Fiscal;
 using Gestor.Services;
-using Gestor.Ferramentas.Extensoes;
 using Gestor.Views.Core;
 using NFe.Classes.Servicos.Evento;
 using NFe.Classes.Servicos.Tipos;
@@ -50,9 +49,9 @@ namespace Gestor.Views.Fiscal {
         public frmManifestacaoDFeEvento(ManifestacaoDFe manifestacao) {
             InitializeComponent();
             manifDF = manifestacao;
-            lblChave.Text = String.Format("CHAVE: {0}", manifestacao.Id);
-            lblEmitente.Text = String.Format("EMITENTE: {0}, CNPJ: {1}", manifestacao.Nome, manifestacao.CNPJ);
-            lblDhManif.Text = String.Format("DATA: {0}", manifestacao.Data.ToString());
+            lblChave.Text = String.Format("CHAVE: {0}", manifestacao.ChaveAcesso);
+            lblEmitente.Text = String.Format("EMITENTE: {0}, CNPJ: {1}", manifestacao.RazaoSocial, manifestacao.CNPJ_CPF);
+            lblDhManif.Text = String.Format("DATA: {0}", manifestacao.DataEmissao.ToString());
         }
 
         /// <summary>
@@ -101,7 +100,7 @@ namespace Gestor.Views.Fiscal {
         }
 
         void AtualizarGrid() {
-            bsEventos.DataSource = Controller.ListarManifestacoesEventos(manifDF);
+            bsEventos.DataSource = Controller.ListarManifestacaoDFeEvento(manifDF.Id);
         }
 
         void btnEnviar_Click(object sender, EventArgs e) {
@@ -118,26 +117,26 @@ namespace Gestor.Views.Fiscal {
 
                 // Sending happens only after an explicit Yes; No leaves the form unchanged.
                 if (System.Windows.Forms.MessageBox.Show("Deseja realmente manifestar este documento?", "Gestor", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
-                    Invoke(() => EnviarManifestacao(), "");
+                    ActionHelper(() => EnviarManifestacao(), "");
 
             } catch (Exception ex) {
-                Services.MessageBox.Show("Erro: ", ex.Message);
+                Utils.Mensagem.Erro("Erro: ", ex.Message);
             }
         }
 
         void EnviarManifestacao() {
             NFeTipoEvento eventoManifestacao = PegarTipoEvento();
-            infEventoRet retorno = Controller.ManifestarDocumento(manifDF, eventoManifestacao, txtJustificativa.Text);
+            infEventoRet retorno = Controller.EnviarManifestacaoDFe(manifDF, eventoManifestacao, txtJustificativa.Text);
             if (retorno != null) {
                 // Both 135 and 136 count as a recorded event; any other status shows the
                 // authority's xMotivo text.
                 if (retorno.cStat == 135 | retorno.cStat == 136) {
-                    Gestor.Services.MessageBox.Show("Documento manifestado com sucesso.");
+                    System.Windows.Forms.MessageBox.Show("Documento manifestado com sucesso.");
                 } else {
-                    Services.MessageBox.Show("Erro: ", retorno.xMotivo);
+                    Utils.Mensagem.Erro("Erro: ", retorno.xMotivo);
                 }
             } else {
-                Services.MessageBox.Show("Erro: ", "Não foi possível manifestar Documento.");
+                Utils.Mensagem.Erro("Erro: ", "Não foi possível manifestar Documento.");
             }
             // The grid is reloaded whatever the outcome, so the list reflects the authority's
             // records even after a rejection or a null return.
@@ -418,7 +417,7 @@ namespace Gestor.Views.Fiscal {
             // colEvento
             // 
             colEvento.Caption = "Evento";
-            colEvento.FieldName = "Evento";
+            colEvento.FieldName = "DescricaoEvento";
             colEvento.MinWidth = 20;
             colEvento.Name = "colEvento";
             colEvento.OptionsColumn.AllowEdit = false;
@@ -430,7 +429,7 @@ namespace Gestor.Views.Fiscal {
             // colData
             // 
             colData.Caption = "Data";
-            colData.FieldName = "Data";
+            colData.FieldName = "DataEvento";
             colData.MinWidth = 20;
             colData.Name = "colData";
             colData.OptionsColumn.AllowEdit = false;
@@ -442,7 +441,7 @@ namespace Gestor.Views.Fiscal {
             // colMotivo
             // 
             colMotivo.Caption = "Motivo";
-            colMotivo.FieldName = "Motivo";
+            colMotivo.FieldName = "Retorno";
             colMotivo.MinWidth = 20;
             colMotivo.Name = "colMotivo";
             colMotivo.OptionsColumn.AllowEdit = false;
