@@ -80,10 +80,10 @@ namespace Gestor
                 // Clearing the session drops entities NHibernate has already loaded, so each
                 // search reads fresh rows instead of objects cached from an earlier search.
                 session.Clear();
-                _consulta = session.CreateCriteria(GetType());
+                _consulta = session.CreateCriteria(typeof(Movimento));
                 if (!deInicio.EditValue.IsNullOrEmpty())
                 {
-                    string propriedade = "Lancto";
+                    string propriedade = "DataAbertura";
                     SqlMaxDate = deInicio.DateTime;
                     // The lower bound uses the date part only, so records from midnight of the
                     // start day onward are included.
@@ -91,9 +91,9 @@ namespace Gestor
                 }
                 if (!deFim.EditValue.IsNullOrEmpty())
                 {
-                    string propriedade = "Lancto";
+                    string propriedade = "DataAbertura";
                     SqlMaxDate = deFim.DateTime;
-                    // The upper bound is also truncated to midnight of the end day, so Lancto is
+                    // The upper bound is also truncated to midnight of the end day, so DataAbertura is
                     // compared against 00:00 of that day.
                     ICriteria _ignore = _consulta.Add(NHibernate.Criterion.Expression.Le(propriedade, SqlMaxDate.Date));
                 }
@@ -121,7 +121,7 @@ namespace Gestor
                 // both cases no salesperson filter is added.
                 if (!(sluCorrentista.EditValue == null) && !(sluCorrentista.EditValue is DBNull))
                 {
-                    ICriteria _ignore5 = _consulta.Add(NHibernate.Criterion.Expression.Eq("Correntista", sluCorrentista.EditValue));
+                    ICriteria _ignore5 = _consulta.Add(NHibernate.Criterion.Expression.Eq("Funcionario", sluCorrentista.EditValue));
                 }
                 _registroRetorno = _consulta.List();
             }
