@@ -54,5 +54,46 @@ namespace Tests
                 }
             }
         }
+
+        // Estoque > Etiquetas: the label screen offers the saved reports as label templates, a report without a
+        // description as a blank entry.
+        [Fact]
+        public void Labels_menu_offers_the_saved_reports_as_templates()
+        {
+            BancoGestor.Criar();
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                sessao.Save(new Relatorio { Descricao = "Etiqueta 3 colunas", CodigoInterno = "ETQ3" });
+                sessao.Save(new Relatorio { CodigoInterno = "SEMNOME" });
+                sessao.Flush();
+            }
+            var funcionario = AppInfo.Funcionario;
+            AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
+            string[] modelos = null;
+            using (var timer = new Timer { Interval = 200 })
+            using (var principal = new frmPrincipal())
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var tela = Application.OpenForms.OfType<frmEtiquetas>().FirstOrDefault();
+                    if (tela == null) return;
+                    timer.Stop();
+                    modelos = ((DevExpress.XtraEditors.ComboBoxEdit)tela.Controls.Find("cmbEtiqueta", true).Single()).Properties.Items.Cast<Etiqueta>().Select(m => m.CodigoRelatorio).ToArray();
+                    tela.Close();
+                };
+                timer.Start();
+                try
+                {
+                    principal.BarManager.Items.OfType<DevExpress.XtraBars.BarButtonItem>().Single(i => i.Caption == "Etiquetas").PerformClick();
+                }
+                finally
+                {
+                    AppInfo.Funcionario = funcionario;
+                }
+            }
+            // Reports other tests saved in the shared database may be offered too.
+            Assert.Contains("ETQ3", modelos);
+            Assert.Contains("SEMNOME", modelos);
+        }
     }
 }

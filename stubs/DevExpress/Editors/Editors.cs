@@ -551,7 +551,7 @@ namespace DevExpress.XtraEditors
                     cb.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
                     cb.BeginUpdate();
                     cb.Items.Clear();
-                    foreach (var i in ItemsList) cb.Items.Add(ItemText(i));
+                    foreach (var i in ItemsList) cb.Items.Add(ItemText(i) ?? "");
                     cb.MaxDropDownItems = Math.Max(1, DropDownRows);
                     cb.EndUpdate();
                     if (cb.DropDownStyle == ComboBoxStyle.DropDown) { cb.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 0; }
