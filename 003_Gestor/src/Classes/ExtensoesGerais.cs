@@ -54,6 +54,10 @@ namespace Gestor
         public static string Fi(this string formato, params object[] args) { return string.Format(formato, args); }
         public static string Trocar(this string texto, string antigo, string novo) { return texto.Replace(antigo, novo); }
         public static string CombinarPath(this string caminho, string complemento) { return Path.Combine(caminho, complemento); }
+        /// <summary>
+        /// Os textos da lista num só, separados por vírgula (o resumo dos filtros de um relatório).
+        /// </summary>
+        public static string Juntar(this System.Collections.Generic.IEnumerable<string> textos) { return string.Join(", ", textos); }
 
         /// <summary>
         /// Só os dígitos do texto (CNPJ, CPF, CEP, telefone).

@@ -20,7 +20,7 @@ namespace Gestor.TelasRelatorios
             InitializeComponent();
 
             // The list holds only active customers and is loaded once, when the window is built.
-            correntistaBindingSource.DataSource = session.CreateCriteria(typeof(Correntista)).Add(NHibernate.Criterion.Expression.Eq("E_CLIENTE", true)).Add(NHibernate.Criterion.Expression.Eq("ATIVO", true)).List<Correntista>();
+            correntistaBindingSource.DataSource = Sessao.Current.CreateCriteria(typeof(Correntista)).Add(NHibernate.Criterion.Expression.Eq("Cliente", true)).Add(NHibernate.Criterion.Expression.Eq("Inativo", false)).List<Correntista>();
         }
 
         #region eventos
@@ -47,13 +47,13 @@ namespace Gestor.TelasRelatorios
                 string inicio = data.ToString("dd/MM/yyyy");
                 data = filtroPeriodo1.DataFinal;
                 campos.Add("Periodo=" + inicio + data.ToString("dd/MM/yyyy"));
-                cliente = correntistaBindingSource1SearchLookUpEdit.GetSelecionado() as Correntista;
+                cliente = correntistaBindingSource1SearchLookUpEdit.GetSelectedDataRow() as Correntista;
                 // With no customer selected, Cliente1 is never added, and the report runs for all
                 // customers.
                 if (cliente != null)
                 {
-                    Parametros.Add("Cliente1=AND CLIE.CODI_CORR=" + cliente.CODI_CORR);
-                    campos.Add("Cliente=" + cliente.CODI_CORR + cliente.NOME_CORR);
+                    Parametros.Add("Cliente1=AND CLIE.CODI_CORR=" + cliente.Id);
+                    campos.Add("Cliente=" + cliente.Id + cliente.Nome);
 
                 }
                 // This must come after the customer step so that the summary includes the customer
@@ -68,7 +68,7 @@ namespace Gestor.TelasRelatorios
             {
                 // The error is logged with the partial state and then rethrown, so the caller
                 // still sees the failure.
-                Ex.Tratar(e, this, campos, cliente, data);
+                VerificadorDeErro.RegistrarErro(e, this, campos, cliente, data);
                 throw;
             }
         }
@@ -80,7 +80,7 @@ namespace Gestor.TelasRelatorios
             }
             catch (Exception ex)
             {
-                Ex.Tratar(ex, this, sender, e);
+                VerificadorDeErro.RegistrarErro(ex, this, sender, e);
                 throw;
             }
         }
@@ -114,7 +114,7 @@ namespace Gestor.TelasRelatorios
             }
             catch (Exception e)
             {
-                Ex.Tratar(e, this, disposing); throw;
+                VerificadorDeErro.RegistrarErro(e, this, disposing); throw;
             }
         }
         #endregion
@@ -161,8 +161,8 @@ namespace Gestor.TelasRelatorios
                 this.correntistaBindingSource1SearchLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
                 this.correntistaBindingSource1SearchLookUpEdit.Properties.DataSource = this.correntistaBindingSource;
-                this.correntistaBindingSource1SearchLookUpEdit.Properties.DisplayMember = "NOME_CORR";
-                this.correntistaBindingSource1SearchLookUpEdit.Properties.ValueMember = "Modelo";
+                this.correntistaBindingSource1SearchLookUpEdit.Properties.DisplayMember = "Nome";
+                this.correntistaBindingSource1SearchLookUpEdit.Properties.ValueMember = "Id";
                 this.correntistaBindingSource1SearchLookUpEdit.Properties.View = this.resultGrid;
                 this.correntistaBindingSource1SearchLookUpEdit.Size = new System.Drawing.Size(296, 20);
                 this.correntistaBindingSource1SearchLookUpEdit.TabIndex = 0;
@@ -184,7 +184,7 @@ namespace Gestor.TelasRelatorios
                 // nameColumn
                 // 
                 this.nameColumn.Caption = "Nome";
-                this.nameColumn.FieldName = "NOME_CORR";
+                this.nameColumn.FieldName = "Nome";
                 this.nameColumn.Name = "gridColumn239";
                 this.nameColumn.Visible = true;
                 this.nameColumn.VisibleIndex = 0;
@@ -192,7 +192,7 @@ namespace Gestor.TelasRelatorios
                 // gridColumn240
                 // 
                 this.gridColumn240.Caption = "Endereço";
-                this.gridColumn240.FieldName = "ENDERECO";
+                this.gridColumn240.FieldName = "Logradouro";
                 this.gridColumn240.Name = "gridColumn240";
                 this.gridColumn240.Visible = true;
                 this.gridColumn240.VisibleIndex = 1;
@@ -216,7 +216,7 @@ namespace Gestor.TelasRelatorios
             }
             catch (Exception e)
             {
-                Ex.Tratar(e, this);
+                VerificadorDeErro.RegistrarErro(e, this);
                 throw;
             }
         }
