@@ -20,7 +20,8 @@ namespace Tests
             using (var sessao = Gestor.SessionFactory.OpenSession())
             {
                 var cmd = sessao.Connection.CreateCommand();
-                cmd.CommandText = "INSERT INTO PRODUTOS (ID, GTIN, DESCRICAO, PVENDA, ID_RETAGUARDA) VALUES (7, '7891000100103', 'PARAFUSO SEXTAVADO', 1.25, 3)";
+                // Products other tests saved in the shared database are cleared: this one is the only change to push.
+                cmd.CommandText = "SET FOREIGN_KEY_CHECKS = 0; DELETE FROM PRODUTOS; INSERT INTO PRODUTOS (ID, GTIN, DESCRICAO, PVENDA, ID_RETAGUARDA) VALUES (7, '7891000100103', 'PARAFUSO SEXTAVADO', 1.25, 3); SET FOREIGN_KEY_CHECKS = 1";
                 cmd.ExecuteNonQuery();
             }
 
