@@ -83,13 +83,13 @@ namespace Tests
 
         // Financeiro > Títulos opens the title screen, whose account picker (Lookup.ContaCorrenteBoleto) offers only the
         // accounts that issue bank slips (quant_Boletos above zero); a title added there is saved in the titulo table.
+        // The tables are the ones the program's schema step makes (S20SchemaTests.Migrar).
         [Fact]
         public void Titles_menu_offers_the_slip_accounts_and_saves_a_new_title()
         {
-            Executar("s7_titulo",
-                "CREATE TABLE conta_corrente (id INT PRIMARY KEY, identificacao VARCHAR(40), numero_conta VARCHAR(20), quant_Boletos INT)",
-                "INSERT INTO conta_corrente VALUES (1, 'Caixa', '1', 0), (2, 'Banco', '2', 3)",
-                "CREATE TABLE titulo (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), codigo_pdv VARCHAR(10), gerenciador_tef VARCHAR(10), tipo_titulo INT, tipo_recebimento INT, conta_corrente_id INT)");
+            S20SchemaTests.Migrar("s7_titulo");
+            using (var cx = new MySqlConnection(Servidor + ";Database=s7_titulo"))
+                Dapper.SqlMapper.Execute(cx, "INSERT INTO conta_corrente (id, identificacao, numero_conta, quant_Boletos) VALUES (1, 'Caixa', '1', 0), (2, 'Banco', '2', 3)");
 
             AppInfo.Funcionario = new Gestor.Modelos.Correntista { Nome = "Maria", Usuario = "maria" };
             Program.FormPrincipal = new frmPrincipal();
