@@ -83,11 +83,11 @@ namespace Tests
 
         // Financeiro > Títulos opens the title screen, whose account picker (Lookup.ContaCorrenteBoleto) offers only the
         // accounts that issue bank slips (quant_Boletos above zero); a title added there is saved in the titulo table.
-        // The tables are the ones the program's schema step makes (S20SchemaTests.Migrar).
+        // The tables are the ones the program's schema step makes (SchemaModelosTests.Migrar).
         [Fact]
         public void Titles_menu_offers_the_slip_accounts_and_saves_a_new_title()
         {
-            S20SchemaTests.Migrar("s7_titulo");
+            SchemaModelosTests.Migrar("s7_titulo");
             using (var cx = new MySqlConnection(Servidor + ";Database=s7_titulo"))
                 Dapper.SqlMapper.Execute(cx, "INSERT INTO conta_corrente (id, identificacao, numero_conta, quant_Boletos) VALUES (1, 'Caixa', '1', 0), (2, 'Banco', '2', 3)");
 

@@ -8,7 +8,7 @@ namespace Tests
 {
     // The tables of the Dapper models (Gestor.Models.*) come from the program's DbUp step (SessionFactory.UpdateDBUp,
     // the embedded "Gestor.Script*" scripts), run after NHibernate's SchemaUpdate in Migrador.AdaptarBancoDeDados.
-    public class S20SchemaTests
+    public class SchemaModelosTests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
 
