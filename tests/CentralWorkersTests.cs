@@ -37,11 +37,21 @@ namespace Tests
                     var worker = new IntegracaoMobileWorker();
                     var log = new System.Collections.Generic.List<string>();
                     worker.OnLog += (sender, e, texto) => log.Add(texto);
-                    for (int tentativa = 0; ; tentativa++)
+                    // On a thread of its own: the worker's 20 s WinForms timer, which nothing stops, then never ticks
+                    // in the message loops of the tests that come after (Mono keeps timers per thread).
+                    Exception erro = null;
+                    var envio = new System.Threading.Thread(() =>
                     {
-                        try { worker.IniciarWorker(); break; }
-                        catch (System.ServiceModel.EndpointNotFoundException) when (tentativa < 50) { System.Threading.Thread.Sleep(100); }
-                    }
+                        for (int tentativa = 0; ; tentativa++)
+                        {
+                            try { worker.IniciarWorker(); break; }
+                            catch (System.ServiceModel.EndpointNotFoundException) when (tentativa < 50) { System.Threading.Thread.Sleep(100); }
+                            catch (Exception e) { erro = e; break; }
+                        }
+                    });
+                    envio.Start();
+                    envio.Join();
+                    Assert.Null(erro);
                     Assert.Contains("IntegracaoMobileWorker: 1 produto(s) a ser(em) enviado(s)", log);
                     string pedido = File.ReadAllText(Directory.GetFiles(Path.Combine(dados, "mobile"), "CadastrarProdutos-*.xml").Single());
                     Assert.Contains("7891000100103", pedido);
