@@ -49,7 +49,7 @@ namespace Gestor
         // A retirada de dinheiro do caixa: o lançamento manual de uma conta a outra, do tipo Sangria.
         private void SangriaRetiradaDinheiroCaixaMostrarForm(Action aoConcluir)
         {
-            if (new DFLancamentoManual(TipoTransferenciaEnum.Sangria) { Text = "Sangria" }.ShowDialog() == DialogResult.OK)
+            if (new DFLancamentoManual(TipoTransferenciaEnum.Sangria).ShowDialog() == DialogResult.OK)
                 aoConcluir();
         }
 

@@ -119,7 +119,7 @@ namespace Gestor.Pesquisas
         }
 
         // The date range applies in every case, with or without search text; Between includes both
-        // ends, so a DataFinal carrying midnight leaves out orders later on that last day.
+        // ends, and DataFinal is the end of its day, so orders later on that last day are listed.
         criteria.Add(Restrictions.Between(typeof(PedidoCompra).GetProperty("DataPedido").Name.ToString(), (object)filtroPeriodo1.DataInicial, (object)filtroPeriodo1.DataFinal));
         return criteria.List();
       }
