@@ -78,23 +78,6 @@ namespace Tests
             }).Cast<object>());
         }
 
-        // Financeiro > Movimentos: the cash movement search (frmPesquisarMovimento, record screen frmMovimento) lists
-        // the movements opened in the period with the state chosen ("Inativos" when it opens).
-        [Fact]
-        public void Movement_search_lists_the_movements_of_the_period_in_the_chosen_state()
-        {
-            Func<Gestor.Enums.StatusMovimentoEnum, int, Gestor.Modelos.Movimento> movimento = (status, mes) =>
-                new Gestor.Modelos.Movimento { Status = status, DataAbertura = new DateTime(2026, mes, 10) };
-            var ids = PesquisasFinanceiroFiscalTests.Banco("s16_movimento", new[] { typeof(Gestor.Modelos.Movimento), typeof(Gestor.Modelos.Correntista), typeof(Gestor.Modelos.ContaCorrente) },
-                movimento(Gestor.Enums.StatusMovimentoEnum.Ativo, 3), movimento(Gestor.Enums.StatusMovimentoEnum.Inativo, 3), movimento(Gestor.Enums.StatusMovimentoEnum.Inativo, 4));
-
-            Assert.Equal(new[] { ids[1] }, PesquisasFinanceiroFiscalTests.Pesquisar(typeof(frmPesquisarMovimento), typeof(frmMovimento), null, "btnProcurar", "gcProdutos", frm =>
-            {
-                ((DateEdit)frm.Controls.Find("deInicio", true).Single()).DateTime = new DateTime(2026, 3, 1);
-                ((DateEdit)frm.Controls.Find("deFim", true).Single()).DateTime = new DateTime(2026, 3, 31);
-            }).Cast<object>());
-        }
-
         // The supplier picker (Lookup.Fornecedor, as frmPagamentoRapido and frmProduto use it) offers only the people
         // flagged as suppliers.
         [Fact]

@@ -29,13 +29,13 @@ namespace Tests
         {
             BancoGestor.Criar();
             AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
-            var unidade = new Unidade { Descricao = "Peça s11", Sigla = "PC" };
+            var unidade = new Unidade { Descricao = "Peça", Sigla = "PC" };
             using (var s = SessionFactory.OpenSession())
             using (var t = s.BeginTransaction())
             {
                 s.Save(unidade);
-                s.Save(new Correntista { Nome = "Fornecedor s11", Fornecedor = true, Uuid = Guid.NewGuid().ToString() });
-                s.Save(new Correntista { Nome = "Cliente s11", Fornecedor = false, Uuid = Guid.NewGuid().ToString() });
+                s.Save(new Correntista { Nome = "Fornecedor de parafusos", Fornecedor = true, Uuid = Guid.NewGuid().ToString() });
+                s.Save(new Correntista { Nome = "Cliente do balcão", Fornecedor = false, Uuid = Guid.NewGuid().ToString() });
                 t.Commit();
             }
 
@@ -47,9 +47,9 @@ namespace Tests
                 var unidades = Campo<LookUpEdit>(form, "categoryLookUp");
                 // The supplier list holds only the people marked as suppliers.
                 var fornecedores = ((BindingSource)Campo<LookUpEdit>(form, "lookUpFornecedor").Properties.DataSource).List.Cast<Correntista>().Select(c => c.Nome).ToList();
-                Assert.Contains("Fornecedor s11", fornecedores);
-                Assert.DoesNotContain("Cliente s11", fornecedores);
-                Escrever(Campo<TextEdit>(form, "descriptionEdit2"), "Parafuso s11");
+                Assert.Contains("Fornecedor de parafusos", fornecedores);
+                Assert.DoesNotContain("Cliente do balcão", fornecedores);
+                Escrever(Campo<TextEdit>(form, "descriptionEdit2"), "Parafuso");
                 Escrever(Campo<TextEdit>(form, "priceEdit2"), 12.5m);
                 Escrever(unidades, ((BindingSource)unidades.Properties.DataSource).List.Cast<Unidade>().Single(u => u.Id == unidade.Id));
                 form.Salvar();
@@ -58,7 +58,7 @@ namespace Tests
             using (var s = SessionFactory.OpenSession())
             {
                 var salvo = s.Get<Produto>(id);
-                Assert.Equal("Parafuso s11", salvo.Descricao);
+                Assert.Equal("Parafuso", salvo.Descricao);
                 Assert.Equal(12.5m, salvo.ValorVenda);
                 Assert.Equal(unidade.Id, salvo.Unidade.Id);
             }
@@ -67,12 +67,12 @@ namespace Tests
             {
                 form.AtualizarSituacaoNavegador(form.Sessao.Get<Produto>(id), false);
                 Application.DoEvents();
-                Assert.Equal("Parafuso s11", Campo<TextEdit>(form, "descriptionEdit2").EditValue);
-                Escrever(Campo<TextEdit>(form, "descriptionEdit2"), "Parafuso sextavado s11");
+                Assert.Equal("Parafuso", Campo<TextEdit>(form, "descriptionEdit2").EditValue);
+                Escrever(Campo<TextEdit>(form, "descriptionEdit2"), "Parafuso sextavado");
                 form.Salvar();
             }
             using (var s = SessionFactory.OpenSession())
-                Assert.Equal("Parafuso sextavado s11", s.Get<Produto>(id).Descricao);
+                Assert.Equal("Parafuso sextavado", s.Get<Produto>(id).Descricao);
         }
 
         static frmProduto Criar()

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Gestor;
 using Gestor.Enums;
@@ -18,20 +17,19 @@ namespace Tests
         public void Receivables_picker_lists_the_customers_titles_without_the_cancelled()
         {
             BancoGestor.Criar();
-            var cliente = new Correntista { Nome = "Cliente s3fin", Cliente = true };
+            var cliente = new Correntista { Nome = "Cliente da renegociação", Cliente = true };
             cliente.Salvar();
-            var outro = new Correntista { Nome = "Outro s3fin", Cliente = true };
+            var outro = new Correntista { Nome = "Outro cliente", Cliente = true };
             outro.Salvar();
-            var aberto = new Receber { Cliente = cliente, Documento = "s3fin/1", ValorDocumento = 10m, ValorTotal = 10m };
+            var aberto = new Receber { Cliente = cliente, Documento = "R-1", ValorDocumento = 10m, ValorTotal = 10m };
             aberto.Salvar();
-            new Receber { Cliente = cliente, Documento = "s3fin/2", ValorDocumento = 5m, ValorTotal = 5m, Status = StatusReceberPagarEnum.Cancelado }.Salvar();
-            new Receber { Cliente = outro, Documento = "s3fin/3", ValorDocumento = 7m, ValorTotal = 7m }.Salvar();
+            new Receber { Cliente = cliente, Documento = "R-2", ValorDocumento = 5m, ValorTotal = 5m, Status = StatusReceberPagarEnum.Cancelado }.Salvar();
+            new Receber { Cliente = outro, Documento = "R-3", ValorDocumento = 7m, ValorTotal = 7m }.Salvar();
 
             using (var form = new frmSelecionarReceber { Cliente = cliente })
             {
-                // The search button's handler, as its designer wires it (not shown: the customer list that Load fills
-                // reads Correntista through CorrentistaMap's isnull formulas, which MariaDB refuses).
-                typeof(frmSelecionarReceber).GetMethod("buttonSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                form.Show();
+                Application.DoEvents();
                 var disponiveis = (List<Receber>)((DevExpress.XtraGrid.GridControl)form.Controls.Find("gridControlAvailable", true).Single()).DataSource;
                 Assert.Equal(new[] { aberto.Id }, disponiveis.Select(r => r.Id).ToArray());
             }

@@ -96,7 +96,8 @@ namespace Tests
                 Gestor.AppInfo.Funcionario = funcionario;
             }
         }
-            private static void Criar(string banco, params string[] comandos)
+
+        private static void Criar(string banco, params string[] comandos)
         {
             using (var cx = new MySqlConnection(Servidor))
             {
