@@ -13,8 +13,8 @@ namespace Tests
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
 
         // A new database as the migration step leaves it: the NHibernate tables the script extends and the Configuracao
-        // that UpdateDBUp reads afterwards (made from their maps, as SchemaUpdate makes them: this MariaDB can't run
-        // SchemaUpdate itself, MySql.Data's index schema read throws InvalidCastException; Configuracao's strings as
+        // that UpdateDBUp reads afterwards (made from their maps, as SchemaUpdate makes them: on this MariaDB SchemaUpdate
+        // can't update tables that exist, MySql.Data's index schema read throws InvalidCastException; Configuracao's strings as
         // TEXT, else its row is too large here), then the program's DbUp step.
         internal static void Migrar(string banco)
         {
