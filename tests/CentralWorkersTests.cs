@@ -8,8 +8,12 @@ using Xunit;
 
 namespace Tests
 {
-    public class CentralWorkersTests
+    public class CentralWorkersTests : IDisposable
     {
+        // The employee a test takes out of AppInfo is put back afterwards.
+        private readonly Gestor.Modelos.Correntista funcionario = Gestor.AppInfo.Funcionario;
+        public void Dispose() { Gestor.AppInfo.Funcionario = funcionario; }
+
         // The mobile integration worker reads the products whose sync sequence is past the last one sent
         // (integracao_mobile.ini, none here) through Gestor's session and sends them to the mobile
         // service; stubs/CentralServer stands in for it and stores the request.

@@ -18,8 +18,8 @@ namespace Tests
         public void Composition_dialog_adds_the_component_typed_by_its_reference()
         {
             BancoGestor.Criar();
-            var principal = new Produto { Descricao = "Kit s2estq" };
-            var componente = new Produto { Descricao = "Parafuso s2estq", CodigoReferencia = "S2-PAR" };
+            var principal = new Produto { Descricao = "Kit" };
+            var componente = new Produto { Descricao = "Parafuso", CodigoReferencia = "PAR-01" };
             using (var sessao = SessionFactory.OpenSession())
             {
                 sessao.Save(principal);
@@ -30,7 +30,7 @@ namespace Tests
 
             using (var frm = new frmMontarComposicaoProduto(principal))
             {
-                Campo<DevExpress.XtraEditors.TextEdit>(frm, "edtComposicaoCodigo").Text = "S2-PAR";
+                Campo<DevExpress.XtraEditors.TextEdit>(frm, "edtComposicaoCodigo").Text = "PAR-01";
                 // The "Adicionar" button's handler (the button is not clickable while the dialog is not shown).
                 // Run apart: a failed lookup stops on a message box, which must fail the test rather than hang it.
                 var adicionar = new System.Threading.Thread(() => typeof(frmMontarComposicaoProduto)
@@ -51,11 +51,11 @@ namespace Tests
         {
             BancoGestor.Criar();
             var pedido = new PedidoCompra();
-            var fornecedor = new Correntista { Nome = "Fornecedor s2estq", Fornecedor = true };
+            var fornecedor = new Correntista { Nome = "Fornecedor", Fornecedor = true };
             fornecedor.Salvar();
             using (var sessao = SessionFactory.OpenSession())
             {
-                var produto = new Produto { Descricao = "Porca s2estq" };
+                var produto = new Produto { Descricao = "Porca" };
                 sessao.Save(produto);
                 pedido.Fornecedor = fornecedor;
                 var item = new PedidoCompraItem { PedidoCompra = pedido, Produto = produto, Quantidade = 3, ValorUnitario = 10, ValorTotal = 30 };

@@ -19,12 +19,12 @@ namespace Tests
         {
             BancoGestor.Criar();
             Conexao.SetConexao(new MySqlConnection(SessionFactory.MontarConnectionString(SessionFactory.Servidor, SessionFactory.BancoDados)));
-            var entregador = new Transportadora { Nome = "Moto s10" };
+            var entregador = new Transportadora { Nome = "Moto Entregas" };
             entregador.Salvar();
             var pedidos = new List<Orcamento>
             {
-                new Orcamento { Status = StatusOrcamentoEnum.Pedido, NomeCliente = "ANA s10" },
-                new Orcamento { Status = StatusOrcamentoEnum.Pedido, NomeCliente = "BRUNO s10" },
+                new Orcamento { Status = StatusOrcamentoEnum.Pedido, NomeCliente = "ANA" },
+                new Orcamento { Status = StatusOrcamentoEnum.Pedido, NomeCliente = "BRUNO" },
             };
             pedidos.ForEach(p => p.Salvar());
 
@@ -58,11 +58,11 @@ namespace Tests
             var funcionarioAnterior = AppInfo.Funcionario;
             AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
             AppInfo.Configuracao.AberturaFechamentoCaixa = (TipoEncerramento)1;
-            var funcionario = new Correntista { Nome = "Caixa s10", Usuario = "s10", Funcionario = true };
+            var funcionario = new Correntista { Nome = "Caixa", Usuario = "caixa", Funcionario = true };
             funcionario.Salvar();
             AppInfo.Funcionario = funcionario;
-            var caixa = new ContaCorrente { NomeConta = "Caixa s10", Saldo = 300m, Instrucao1 = "", Instrucao2 = "" };
-            var cofre = new ContaCorrente { NomeConta = "Cofre s10", Instrucao1 = "", Instrucao2 = "" };
+            var caixa = new ContaCorrente { NomeConta = "Caixa", Saldo = 300m, Instrucao1 = "", Instrucao2 = "" };
+            var cofre = new ContaCorrente { NomeConta = "Cofre", Instrucao1 = "", Instrucao2 = "" };
             caixa.Salvar();
             cofre.Salvar();
             new Movimento(funcionario, 0, caixa).Salvar();

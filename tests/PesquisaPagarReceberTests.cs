@@ -8,12 +8,8 @@ using Xunit;
 
 namespace Tests
 {
-    public class PesquisaPagarReceberTests : System.IDisposable
+    public class PesquisaPagarReceberTests
     {
-        // The employee these tests log in is put back afterwards: orders saved later take AppInfo.Funcionario.
-        private readonly Gestor.Modelos.Correntista funcionario = Gestor.AppInfo.Funcionario;
-        public void Dispose() { Gestor.AppInfo.Funcionario = funcionario; }
-
         // Financeiro > Contas a Receber: choosing "this month" in the receivables search's period box fills the two
         // date edits with the month's first and last day and locks them (OnPeriodChanged on cmbFiltroData).
         [Fact]

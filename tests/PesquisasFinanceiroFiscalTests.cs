@@ -58,7 +58,7 @@ namespace Tests
             var configuracao = AppInfo.Configuracao;
             var funcionario = AppInfo.Funcionario;
             AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
-            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "S7", Funcionario = true };
+            AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "maria", Funcionario = true };
             try
             {
                 using (var frm = Util.AbrirFormParaSelecionarRegistro(null, pesquisa, cadastro, "", null, null))

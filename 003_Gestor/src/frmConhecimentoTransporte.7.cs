@@ -62,8 +62,8 @@ namespace Gestor
                 try
                 {
                     documento = new ConhecimentoTransporteDocumento();
-                    // The row is typed as CTe before the dialog opens; both queries below filter
-                    // on this type, so the duplicate check and the grid reload cover only CTe-type
+                    // The row is typed as NFe before the dialog opens; both queries below filter
+                    // on this type, so the duplicate check and the grid reload cover only NFe-type
                     // documents.
                     documento.TipoDocumento = CTeTipoDocumento.NFe;
                     documento.Descricao = "Informe a chave de acesso da NFe para que possa ser utilizada como documento da CTe";
@@ -96,7 +96,7 @@ namespace Gestor
                         }
                         this.bsDados.EndEdit();
 
-                        // Rebinds the grid from a fresh query rather than from CTeDocumentos, so
+                        // Rebinds the grid from a fresh query rather than from ListaDocumentos, so
                         // the grid shows what the database holds for this document, not the
                         // in-memory list.
                         DocumentsBindingSource.DataSource = NHibernateHelper.OpenSession().CreateCriteria<ConhecimentoTransporteDocumento>()
