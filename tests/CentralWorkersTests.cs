@@ -41,21 +41,14 @@ namespace Tests
                     var worker = new IntegracaoMobileWorker();
                     var log = new System.Collections.Generic.List<string>();
                     worker.OnLog += (sender, e, texto) => log.Add(texto);
-                    // On a thread of its own: the worker's 20 s WinForms timer, which nothing stops, then never ticks
-                    // in the message loops of the tests that come after (Mono keeps timers per thread).
-                    Exception erro = null;
-                    var envio = new System.Threading.Thread(() =>
+                    // The send IniciarWorker runs at once; its 20 s timer, which nothing stops, is left out so that it does
+                    // not tick inside the tests that come after.
+                    var enviar = typeof(IntegracaoMobileWorker).GetMethod("EnviarProdutos", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    for (int tentativa = 0; ; tentativa++)
                     {
-                        for (int tentativa = 0; ; tentativa++)
-                        {
-                            try { worker.IniciarWorker(); break; }
-                            catch (System.ServiceModel.EndpointNotFoundException) when (tentativa < 50) { System.Threading.Thread.Sleep(100); }
-                            catch (Exception e) { erro = e; break; }
-                        }
-                    });
-                    envio.Start();
-                    envio.Join();
-                    Assert.Null(erro);
+                        try { enviar.Invoke(worker, null); break; }
+                        catch (System.Reflection.TargetInvocationException e) when (e.InnerException is System.ServiceModel.EndpointNotFoundException && tentativa < 50) { System.Threading.Thread.Sleep(100); }
+                    }
                     Assert.Contains("IntegracaoMobileWorker: 1 produto(s) a ser(em) enviado(s)", log);
                     string pedido = File.ReadAllText(Directory.GetFiles(Path.Combine(dados, "mobile"), "CadastrarProdutos-*.xml").Single());
                     Assert.Contains("7891000100103", pedido);
