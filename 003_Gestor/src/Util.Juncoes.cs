@@ -87,7 +87,7 @@ namespace Gestor
             janela.AdicionarBotaoAbrirCadastro(campo, tipoCadastro, carregar, parametros, aoObterParametros);
         }
 
-        /// <summary>A janela da rotina sem permissão de acesso do funcionário não abre (como frmTransformacao).</summary>
+        /// <summary>A janela da rotina sem permissão de acesso do funcionário não abre (frmProduto, frmTransformacao).</summary>
         public static void VerificarPermissao(System.Windows.Forms.Form janela, string rotina)
         {
             if (!Ferramentas.PermissaoUtil.VerificarPermissao(rotina, Enums.TipoPermissaoEnum.Acessar))

@@ -19,8 +19,7 @@ namespace Gestor
         /// <summary>A rotina sem permissão de acesso do funcionário não abre.</summary>
         private void AutorizarUso(string rotina)
         {
-            if (!Ferramentas.PermissaoUtil.VerificarPermissao(rotina, Enums.TipoPermissaoEnum.Acessar))
-                throw new UnauthorizedAccessException(rotina);
+            Util.VerificarPermissao(this, rotina);
         }
 
         private void AutorizarAcao(string rotina)
