@@ -28,6 +28,8 @@ namespace Tests
                 cmd.CommandText = "SET FOREIGN_KEY_CHECKS = 0; DELETE FROM PRODUTOS; INSERT INTO PRODUTOS (ID, GTIN, DESCRICAO, PVENDA, ID_RETAGUARDA) VALUES (7, '7891000100103', 'PARAFUSO SEXTAVADO', 1.25, 3); SET FOREIGN_KEY_CHECKS = 1";
                 cmd.ExecuteNonQuery();
             }
+            // The worker reads through the program's shared session, which may still hold a product of that id an earlier test loaded.
+            Gestor.SessionFactory.GetSession().Clear();
 
             string dados = Path.Combine(Path.GetTempPath(), "c4_central_" + Guid.NewGuid().ToString("N"));
             var info = new ProcessStartInfo("python3", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/CentralServer/server.py"))) { UseShellExecute = false };
