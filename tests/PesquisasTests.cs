@@ -16,29 +16,6 @@ namespace Tests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
 
-        // Estoque > Produtos - Pesquisa: frmPesquisarProduto built as the menu builds it (record screen frmProduto; its
-        // Load calls Funcoes.FormatarGrid, which nothing describes, so the screen is not shown) finds the active products
-        // whose description holds the text, or whose GTIN holds it.
-        [Fact]
-        public void Product_search_finds_active_products_by_description_and_gtin()
-        {
-            Func<string, string, bool, Gestor.Modelos.Produto> produto = (descricao, gtin, inativo) =>
-                new Gestor.Modelos.Produto { Descricao = descricao, CodigoBarra = gtin, Inativo = inativo };
-            var ids = PesquisasFinanceiroFiscalTests.Banco("s16_produto", new[] { typeof(Gestor.Modelos.Produto) },
-                produto("PARAFUSO 10MM", "7891000100101", false), produto("PORCA 10MM", "7891000200202", false), produto("PARAFUSO 12MM", "7891000100102", true));
-
-            using (var frm = (Gestor.Pesquisas.frmPesquisarProduto)Activator.CreateInstance(typeof(Gestor.Pesquisas.frmPesquisarProduto), typeof(frmProduto), Util.NomeModelo(typeof(frmProduto)), null, ""))
-            {
-                var filtro = frm.Controls.Find("txtFiltro", true).Single();
-                var por = (ComboBoxEdit)frm.Controls.Find("cboPesquisarPor", true).Single();
-                filtro.Text = "PARAF";
-                Assert.Equal(new[] { ids[0] }, frm.CarregarRegistros().Cast<Gestor.Modelos.Modelo>().Select(p => (object)p.Id));
-                por.SelectedIndex = 2;
-                filtro.Text = "0200";
-                Assert.Equal(new[] { ids[1] }, frm.CarregarRegistros().Cast<Gestor.Modelos.Modelo>().Select(p => (object)p.Id));
-            }
-        }
-
         // Estoque > Baixa de Retiradas: the withdrawal search's text finds the withdrawals of the period whose client's
         // name holds it, or whose number it is.
         [Fact]

@@ -70,11 +70,11 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Nada diz que formatação a grade recebe.
+        /// Ajusta a fonte da grade (Utilitarios.AdaptarFonteGrid).
         /// </summary>
         public static void FormatarGrid(DevExpress.XtraGrid.Views.Grid.GridView grid)
         {
-            throw new NotSupportedException("Funcoes.FormatarGrid não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            Gestor.Ferramentas.Utilitarios.AdaptarFonteGrid(grid);
         }
     }
 }
