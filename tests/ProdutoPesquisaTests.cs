@@ -15,10 +15,10 @@ namespace Tests
 {
     public class ProdutoPesquisaTests
     {
-        // Estoque > Produtos ("Produtos - Pesquisa" runs the same AbrirProdutos): the main menu opens the product search inside the main window,
-        // its Load whole (saved grid layout, grid font). Enter in the filter lists the active products whose description
-        // or full name holds the text, never an inactive one; F1 moves to the next kind of filter (GTIN) and searches
-        // again, and from the last kind (part number) back to the first (product id).
+        // Estoque > Produtos ("Produtos - Pesquisa" runs the same AbrirProdutos): the main menu opens the product search
+        // inside the main window, its Load whole (saved grid layout, grid font). Enter in the filter lists the active
+        // products whose description or full name holds the text, never an inactive one; F1 moves to the next kind of
+        // filter (GTIN) and searches again, and from the last kind (part number) back to the first (product id).
         [Fact]
         public void Products_menu_opens_the_search_that_lists_active_products_and_F1_cycles_the_filter()
         {
