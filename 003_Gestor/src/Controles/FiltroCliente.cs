@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Gestor.Infrastructure.Persistence;
-using Gestor.Models.Pessoas;
+using Gestor.Modelos;
 using NHibernate.Criterion;
 
 namespace Gestor.Controles
@@ -17,7 +17,7 @@ namespace Gestor.Controles
 
         public FiltroCliente()
         {
-            MontarGrid("RazaoSocial", "Razão social", "NomeFantasia", "Nome fantasia", "CNPJ_CPF", "CNPJ/CPF");
+            MontarGrid("RazaoSocial", "Razão social", "NomeFantasia", "Nome fantasia", "CPF_CNPJ", "CNPJ/CPF");
             OnSelecionarRegistro += (sender, e, registro) =>
             {
                 RegistroSelecionado = registro;
@@ -68,7 +68,7 @@ namespace Gestor.Controles
 
         public override object CarregarRegistros(string textoFiltro)
         {
-            return SessionProvider.Current.GetSession().QueryOver<Pessoa>()
+            return SessionProvider.Current.GetSession().QueryOver<Correntista>()
                 .WhereRestrictionOn(p => p.RazaoSocial).IsInsensitiveLike(textoFiltro ?? string.Empty, MatchMode.Anywhere)
                 .OrderBy(p => p.RazaoSocial).Asc
                 .List();

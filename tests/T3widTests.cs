@@ -1,0 +1,91 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Gestor;
+using Gestor.Forms.Etiqueta;
+using Gestor.Modelos;
+using Xunit;
+
+namespace Tests
+{
+    public class T3widTests
+    {
+        [Fact]
+        public void Label_screen_edits_a_products_name_and_quantity()
+        {
+            BancoGestor.Criar();
+            Produto produto;
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                var id = sessao.Save(new Produto { Descricao = "Parafuso t3wid" });
+                sessao.Flush();
+                sessao.Clear();
+                produto = sessao.Get<Produto>(id);
+            }
+            var vistos = new List<string>();
+            using (var timer = new Timer { Interval = 200 })
+            using (var tela = new frmEtiquetas())
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var aux = Application.OpenForms.OfType<frmAuxiliarProdutoEtiqueta>().FirstOrDefault();
+                    if (aux == null) return;
+                    timer.Stop();
+                    vistos.Add(aux.NomeProduto + " " + aux.Quantidade);
+                    ((TextEdit)aux.Controls.Find("txtQuantidade", true).Single()).Text = "3";
+                    ((TextEdit)aux.Controls.Find("txtNomeProduto", true).Single()).Text = "PARAFUSO M6";
+                    ((SimpleButton)aux.Controls.Find("btnOk", true).Single()).PerformClick();
+                };
+                tela.Show();
+                var etiqueta = new ProdutoEtiqueta();
+                etiqueta.SetProduto(produto);
+                etiqueta.Edit(produto.Descricao);
+                etiqueta.AlteraQtd(1);
+                var lista = (IList<ProdutoEtiqueta>)typeof(frmEtiquetas).GetProperty("listaProdutos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
+                lista.Add(etiqueta);
+                var grade = (GridControl)tela.Controls.Find("grdProdutos", true).Single();
+                grade.DataSource = lista;
+                timer.Start();
+                ((DevExpress.XtraGrid.Views.Grid.GridView)grade.MainView).FocusedRowHandle = 0;
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grade, new object[] { EventArgs.Empty });
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grade.MainView;
+                vistos.Add(view.GetRowCellValue(0, "Nome") + " " + view.GetRowCellValue(0, "QtdeEtiqueta") + " " + view.GetRowCellValue(0, "Produto.Codigo"));
+            }
+            Assert.Equal(new[] { "Parafuso t3wid 1", "PARAFUSO M6 3 " + produto.Codigo }, vistos);
+        }
+
+        [Fact]
+        public void Withdrawal_customer_box_lists_and_sets_the_typed_customer()
+        {
+            BancoGestor.Criar();
+            object id;
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                id = sessao.Save(new Correntista { RazaoSocial = "MARIA T3WID", Uuid = "t3wid-1" });
+                sessao.Save(new Correntista { RazaoSocial = "JOAO T3WID", Uuid = "t3wid-2" });
+                sessao.Flush();
+            }
+            // frmBaixaRetirar (a JanelaPadrao: its designer reads its icon through a hidden name) can't be made here: the
+            // filter is bound to a box of a plain form as its Load binds it (editor.ConfigurarEditor).
+            using (var form = new Form())
+            {
+                var caixa = new TextEdit();
+                form.Controls.Add(caixa);
+                var filtro = new Gestor.Controles.FiltroCliente(form, caixa, Keys.F11);
+                object escolhido = null;
+                filtro.SelecionarRegistro += (s, e, registro) => escolhido = registro;
+                form.Show();
+                caixa.Focus();
+                caixa.Text = "maria t3";
+                Assert.Single(((IEnumerable)filtro.Grid.DataSource).Cast<object>());
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filtro.Grid, new object[] { EventArgs.Empty });
+                Assert.Equal(id, (escolhido as Correntista)?.Id);
+            }
+        }
+    }
+}
