@@ -13,8 +13,13 @@ using Xunit;
 
 namespace Tests
 {
+    // Forms/Etiqueta, Controles and the Controles widgets, over rows saved in MariaDB.
     public class T3widTests
     {
+        // Estoque > Etiquetas: double-clicking a product of the label list opens frmAuxiliarProdutoEtiqueta with its
+        // name and label count; what is saved there shows in the list. The product picker the "Novo Produto" button
+        // opens (frmSelecionarProduto) can't be made here (its designer's font name and size are hidden constants):
+        // the product is put in the screen's list as that button's handler puts it.
         [Fact]
         public void Label_screen_edits_a_products_name_and_quantity()
         {
@@ -59,8 +64,10 @@ namespace Tests
             Assert.Equal(new[] { "Parafuso t3wid 1", "PARAFUSO M6 3 " + produto.Codigo }, vistos);
         }
 
+        // The customer box of frmBaixaRetirar (FiltroCliente): typing lists the account holders whose name holds the
+        // text; double-clicking one hands it to the screen, which takes it as a Correntista.
         [Fact]
-        public void Withdrawal_customer_box_lists_and_sets_the_typed_customer()
+        public void Customer_filter_lists_the_typed_customers_and_hands_back_the_picked_one()
         {
             BancoGestor.Criar();
             object id;
@@ -85,6 +92,32 @@ namespace Tests
                 Assert.Single(((IEnumerable)filtro.Grid.DataSource).Cast<object>());
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filtro.Grid, new object[] { EventArgs.Empty });
                 Assert.Equal(id, (escolhido as Correntista)?.Id);
+            }
+        }
+
+        // WidgetAniversariantes lists the active people whose birthday falls in this week, marking today's.
+        [Fact]
+        public void Birthday_widget_lists_active_people_whose_birthday_falls_this_week()
+        {
+            BancoGestor.Criar();
+            var nascimento = DateTime.Today.AddYears(-30);
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                sessao.Save(new Correntista { RazaoSocial = "ANA T3WID", DataNascimento = nascimento, Uuid = "t3wid-3" });
+                sessao.Save(new Correntista { RazaoSocial = "BIA T3WID", DataNascimento = nascimento, Inativo = true, Uuid = "t3wid-4" });
+                sessao.Save(new Correntista { RazaoSocial = "CAIO T3WID", DataNascimento = nascimento.AddMonths(3), Uuid = "t3wid-5" });
+                sessao.Flush();
+            }
+            using (var form = new Form())
+            using (var widget = new Gestor.Controles.WidgetAniversariantes())
+            {
+                form.Controls.Add(widget);
+                form.Show();
+                widget.Atualizar();
+                var listados = ((IEnumerable<Gestor.Controles.AniversarianteInfo>)((GridControl)widget.Controls.Find("gridControl1", true).Single()).DataSource)
+                    .Where(a => a.Nome.EndsWith("T3WID")).ToList();
+                Assert.Equal(new[] { "ANA T3WID" }, listados.Select(a => a.Nome));
+                Assert.True(listados[0].AniversarioHoje);
             }
         }
     }
