@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using Dapper;
@@ -15,13 +17,17 @@ namespace Gestor.Controllers.Sistema
     public class ConfiguracaoController : CRUDController
     {
         /// <summary>
-        /// Configuração da empresa, ou null quando ela não tem nenhuma gravada.
+        /// Configuração da empresa, ou null quando ela não tem nenhuma gravada. Lida numa cópia da
+        /// conexão do programa: o construtor da NotaFiscal a pede enquanto a leitura das notas ainda
+        /// ocupa a conexão compartilhada.
         /// </summary>
         public static Configuracao GetConfiguracao(int empresaId)
         {
-            var dados = Conexao.GetConexao().Query<ConfigData>(
-                "SELECT empresa_id AS EmpresaId, chave AS Chave, valor AS Valor FROM configuracao WHERE empresa_id = @empresaId",
-                new { empresaId }).ToList();
+            List<ConfigData> dados;
+            using (var conexao = (IDbConnection)((ICloneable)Conexao.GetConexao()).Clone())
+                dados = conexao.Query<ConfigData>(
+                    "SELECT empresa_id AS EmpresaId, chave AS Chave, valor AS Valor FROM configuracao WHERE empresa_id = @empresaId",
+                    new { empresaId }).ToList();
             if (dados.Count == 0) return null;
 
             var configuracao = new Configuracao();

@@ -10,6 +10,7 @@ namespace Gestor.Views.Core
             InitializeComponent();
             // Runs after InitializeComponent so gridRegistros exists.
             this.CrieMenuLimpar(this.gridRegistros);
+            this.SetGrid(this.gridRegistros);
         }
 
         private void ListaPadrao_Load(object sender, EventArgs e)
