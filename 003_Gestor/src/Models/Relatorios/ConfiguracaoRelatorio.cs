@@ -67,5 +67,14 @@ namespace Gestor.Models.Relatorios
         public bool UtilizarMultiEscolha => multiSelecao;
         public bool MostraConfigImpressao => multiSelecao;
 
+        // O que frmAdicionarEditarConfiguracaoRelatorio edita (objeto, relatório, descrição, periodicidade, formato, destino e usuário).
+        [NotMapped] public int Objeto { get; set; }
+        [NotMapped] public int IdRelatorio { get; set; }
+        [NotMapped] public string Descricao { get; set; }
+        [NotMapped] public int Periodicidade { get; set; }
+        [NotMapped] public int Formato { get; set; }
+        [NotMapped] public string Destino { get; set; }
+        [NotMapped] public int IdUsuario { get; set; }
+
     }
 }
