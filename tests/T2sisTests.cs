@@ -26,6 +26,38 @@ namespace Tests
             Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=" + banco));
         }
 
+        // The picker's controls are named through hidden strings: they are read from its fields.
+        private static object Campo(object form, string nome)
+        {
+            return form.GetType().GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        // The connection picker the program opens at start-up (ConnectionBootstrapper, when neither the arguments nor
+        // the registry name a connection) lists the connections of conexoes.ini, starts on the default one and hands
+        // back the one picked.
+        [Fact]
+        public void Connection_picker_lists_the_connection_file_and_hands_back_the_picked_one()
+        {
+            File.WriteAllLines("conexoes.ini", new[] { "[conexao1]", "descricao=Loja", "servidor=10.0.0.5", "banco_dados=t2sis_loja", "porta=3307",
+                "[conexao2]", "descricao=Matriz", "servidor=127.0.0.1", "banco_dados=t2sis_matriz", "padrao=True" });
+            try
+            {
+                using (var frm = new Gestor.frmSelecionarDB("127.0.0.1"))
+                {
+                    frm.Show();
+                    var conexoes = (ComboBoxEdit)Campo(frm, "cbConexoes");
+                    Assert.Equal(new[] { "Loja", "Matriz" }, conexoes.Properties.Items.Cast<object>().Select(c => c.ToString()));
+                    Assert.Equal("Matriz", conexoes.SelectedItem.ToString());
+
+                    conexoes.SelectedIndex = 0;
+                    ((SimpleButton)Campo(frm, "btOK")).PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    Assert.Equal(new object[] { "10.0.0.5", "t2sis_loja", 3307 }, new object[] { frm.DadosConexao.Servidor, frm.DadosConexao.BancoDados, frm.DadosConexao.Porta });
+                }
+            }
+            finally { File.Delete("conexoes.ini"); }
+        }
+
         // The audit detail shows a log entry (Models/Sistema/RegistroLog, the "log" table) saved and read back through
         // the program's CRUDController; its history text is shown with Windows line breaks.
         [Fact]
