@@ -32,30 +32,68 @@ namespace Tests
             return form.GetType().GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
         }
 
-        // The connection picker the program opens at start-up (ConnectionBootstrapper, when neither the arguments nor
-        // the registry name a connection) lists the connections of conexoes.ini, starts on the default one and hands
-        // back the one picked.
+        // Start-up, Program.Main's first step (ConnectionBootstrapper): when neither the arguments nor the registry name
+        // a connection, the picker (frmSelecionarDB) lists those of conexoes.ini starting on the default one, and the one
+        // picked becomes the program's database. A timer answers the picker; the registry holds the database type as
+        // start.sh writes it.
         [Fact]
-        public void Connection_picker_lists_the_connection_file_and_hands_back_the_picked_one()
+        public void Start_up_picker_lists_the_connection_file_and_the_picked_connection_becomes_the_database()
         {
-            File.WriteAllLines("conexoes.ini", new[] { "[conexao1]", "descricao=Loja", "servidor=10.0.0.5", "banco_dados=t2sis_loja", "porta=3307",
-                "[conexao2]", "descricao=Matriz", "servidor=127.0.0.1", "banco_dados=t2sis_matriz", "padrao=True" });
+            Banco("t2sis_loja");
+            using (var chave = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Gestor"))
+                chave.SetValue("TipoBancoUsado", "MySQL");
+            File.WriteAllLines("conexoes.ini", new[] { "[conexao1]", "descricao=Loja", "servidor=127.0.0.1", "banco_dados=t2sis_loja", "porta=3306",
+                "[conexao2]", "descricao=Matriz", "servidor=10.0.0.2", "banco_dados=t2sis_matriz", "padrao=True" });
+            string servidor = Gestor.SessionFactory.Servidor, banco = Gestor.SessionFactory.BancoDados, porta = Gestor.SessionFactory.Porta;
+            string[] listadas = null;
+            string inicial = null;
+            var passo = new Gestor.Infrastructure.Bootstrap.ConnectionBootstrapper();
             try
             {
-                using (var frm = new Gestor.frmSelecionarDB("127.0.0.1"))
+                using (var timer = new Timer { Interval = 200 })
                 {
-                    frm.Show();
-                    var conexoes = (ComboBoxEdit)Campo(frm, "cbConexoes");
-                    Assert.Equal(new[] { "Loja", "Matriz" }, conexoes.Properties.Items.Cast<object>().Select(c => c.ToString()));
-                    Assert.Equal("Matriz", conexoes.SelectedItem.ToString());
-
-                    conexoes.SelectedIndex = 0;
-                    ((SimpleButton)Campo(frm, "btOK")).PerformClick();
-                    Assert.Equal(DialogResult.OK, frm.DialogResult);
-                    Assert.Equal(new object[] { "10.0.0.5", "t2sis_loja", 3307 }, new object[] { frm.DadosConexao.Servidor, frm.DadosConexao.BancoDados, frm.DadosConexao.Porta });
+                    timer.Tick += (s, e) =>
+                    {
+                        var frm = Application.OpenForms.OfType<Gestor.frmSelecionarDB>().FirstOrDefault();
+                        if (frm == null) return;
+                        timer.Stop();
+                        try
+                        {
+                            var conexoes = (ComboBoxEdit)Campo(frm, "cbConexoes");
+                            listadas = conexoes.Properties.Items.Cast<object>().Select(c => c.ToString()).ToArray();
+                            inicial = conexoes.SelectedItem?.ToString();
+                            conexoes.SelectedIndex = 0;
+                            ((SimpleButton)Campo(frm, "btOK")).PerformClick();
+                        }
+                        finally
+                        {
+                            // Closing the picker otherwise ends the process (AplicacaoHelper.Finalizar): the test fails instead.
+                            if (frm.DialogResult != DialogResult.OK) { frm.DadosConexao = new Gestor.DadosConexao(); frm.DialogResult = DialogResult.OK; }
+                        }
+                    };
+                    timer.Start();
+                    passo.Executar(new Contexto());
                 }
+                Assert.Equal(new[] { "Loja", "Matriz" }, listadas);
+                Assert.Equal("Matriz", inicial);
+                Assert.Equal("Loja", passo.DadosConexaoResolvida.Descricao);
+                Assert.Equal("t2sis_loja", Gestor.SessionFactory.BancoDados);
+                Assert.Equal("t2sis_loja", Gestor.Conexao.GetConexao().Database);
             }
-            finally { File.Delete("conexoes.ini"); }
+            finally
+            {
+                File.Delete("conexoes.ini");
+                Gestor.SessionFactory.Servidor = servidor;
+                Gestor.SessionFactory.BancoDados = banco;
+                Gestor.SessionFactory.Porta = porta;
+                Gestor.SessionFactory.ResetSessionFactory();
+            }
+        }
+
+        private class Contexto : Gestor.Abstractions.IBootstrapContext
+        {
+            public System.Collections.Generic.IReadOnlyList<string> Args => new string[0];
+            public System.Collections.Generic.IReadOnlyDictionary<string, string> Parametros => new System.Collections.Generic.Dictionary<string, string>();
         }
 
         // The audit detail shows a log entry (Models/Sistema/RegistroLog, the "log" table) saved and read back through
