@@ -131,10 +131,12 @@ namespace Tests
                 {
                     foreach (Form dialogo in Application.OpenForms.Cast<Form>().ToList())
                         if (dialogo.Text == "Open")
-                        {
-                            dialogo.Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = arquivo;
-                            dialogo.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-                        }
+                            try
+                            {
+                                dialogo.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = arquivo;
+                                dialogo.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                            }
+                            catch (InvalidOperationException) { dialogo.Close(); }
                         else if (dialogo is Gestor.Views.Core.InputBox)
                         {
                             dialogo.Controls.Find("txtMessage", true).Single().Text = "1234";
