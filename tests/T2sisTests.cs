@@ -9,8 +9,8 @@ using Xunit;
 
 namespace Tests
 {
-    // Screens of Views/Sistema and Views/Relatorios. Nothing in the program opens these, so each is made as its
-    // constructor asks and run through its own handlers.
+    // Screens of the Sistema and Relatorios families. The start-up picker runs as the program runs it; nothing in the
+    // program opens the others, so each is made as its constructor asks and run through its own handlers.
     public class T2sisTests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
@@ -166,29 +166,25 @@ namespace Tests
             Banco("t2sis_relatorio",
                 "CREATE TABLE relatorio (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), grupo INT, subgrupo VARCHAR(20), conteudo_relatorio BLOB, codigo VARCHAR(20))",
                 "INSERT INTO relatorio (id, descricao, grupo) VALUES (7, 'Fechamento de caixa', 0)");
-            var interno = new Relatorio { Descricao = "Vendas do mês" };
-            Gestor.AppInfo.ListaRelatorios.Add(interno);
+            // An existing configuration, its texts filled (Mono's binding, unlike .NET's, throws pushing an empty editor
+            // back into a null text).
             var configuracao = new ConfiguracaoRelatorio { Modulo = "VENDA", Descricao = "Vendas", Destino = "" };
-            try
+            using (var frm = new Gestor.Views.Relatorios.frmAdicionarEditarConfiguracaoRelatorio(configuracao))
             {
-                using (var frm = new Gestor.Views.Relatorios.frmAdicionarEditarConfiguracaoRelatorio(configuracao))
-                {
-                    frm.Show();
-                    var relatorios = (SearchLookUpEdit)frm.Controls.Find("slMensagem", true).Single();
-                    Assert.Same(Gestor.AppInfo.ListaRelatorios, relatorios.Properties.DataSource);
+                frm.Show();
+                var relatorios = (SearchLookUpEdit)frm.Controls.Find("slMensagem", true).Single();
+                Assert.Same(Gestor.AppInfo.ListaRelatorios, relatorios.Properties.DataSource);
 
-                    ((ComboBoxEdit)frm.Controls.Find("cbObjeto", true).Single()).SelectedIndex = 1;
-                    Assert.Equal(new[] { 7 }, ((System.Collections.IEnumerable)relatorios.Properties.DataSource).Cast<Relatorio>().Select(r => r.Id));
-                    relatorios.EditValue = 7;
-                    frm.Controls.Find("txtDescricao", true).Single().Text = "Caixa semanal";
-                    ((ComboBoxEdit)frm.Controls.Find("cbPeriodicidade", true).Single()).SelectedIndex = 1;
-                    ((ButtonEdit)frm.Controls.Find("beDestino", true).Single()).EditValue = "gerencia@loja.com";
+                ((ComboBoxEdit)frm.Controls.Find("cbObjeto", true).Single()).SelectedIndex = 1;
+                Assert.Equal(new[] { 7 }, ((System.Collections.IEnumerable)relatorios.Properties.DataSource).Cast<Relatorio>().Select(r => r.Id));
+                relatorios.EditValue = 7;
+                frm.Controls.Find("txtDescricao", true).Single().Text = "Caixa semanal";
+                ((ComboBoxEdit)frm.Controls.Find("cbPeriodicidade", true).Single()).SelectedIndex = 1;
+                ((ButtonEdit)frm.Controls.Find("beDestino", true).Single()).EditValue = "gerencia@loja.com";
 
-                    Assert.Equal(new object[] { 1, 7, "Caixa semanal", 1, "gerencia@loja.com" },
-                        new object[] { configuracao.Objeto, configuracao.IdRelatorio, configuracao.Descricao, configuracao.Periodicidade, configuracao.Destino });
-                }
+                Assert.Equal(new object[] { 1, 7, "Caixa semanal", 1, "gerencia@loja.com" },
+                    new object[] { configuracao.Objeto, configuracao.IdRelatorio, configuracao.Descricao, configuracao.Periodicidade, configuracao.Destino });
             }
-            finally { Gestor.AppInfo.ListaRelatorios.Remove(interno); }
         }
 
         // A self-signed certificate with its key, password 1234.
