@@ -44,10 +44,10 @@ namespace Tests
             using (var cx = new MySqlConnection(Servidor))
             {
                 cx.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS t1list_notas; CREATE DATABASE t1list_notas; USE t1list_notas;" + tabela("nota_fiscal") + tabela("configuracao")
+                new MySqlCommand("DROP DATABASE IF EXISTS listagens_notas; CREATE DATABASE listagens_notas; USE listagens_notas;" + tabela("nota_fiscal") + tabela("configuracao")
                     + "INSERT INTO nota_fiscal (numero, natureza_operacao) VALUES ('101', 'T1LIST'), ('102', 'T1LIST'), ('103', 'OUTRA')", cx).ExecuteNonQuery();
             }
-            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=t1list_notas"));
+            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=listagens_notas"));
 
             // The invoice model reads the company in use (the login's); Configuracao's constructor runs hidden calls.
             var configuracao = Gestor.AppInfo.Configuracao;

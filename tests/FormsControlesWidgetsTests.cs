@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     // Forms/Etiqueta, Controles and the Controles widgets, over rows saved in MariaDB.
-    public class T3widTests
+    public class FormsControlesWidgetsTests
     {
         // Estoque > Etiquetas: double-clicking a product of the label list opens frmAuxiliarProdutoEtiqueta with its
         // name and label count; what is saved there shows in the list. The product picker the "Novo Produto" button
@@ -27,7 +27,7 @@ namespace Tests
             Produto produto;
             using (var sessao = SessionFactory.OpenSession())
             {
-                var id = sessao.Save(new Produto { Descricao = "Parafuso t3wid" });
+                var id = sessao.Save(new Produto { Descricao = "Parafuso etiq" });
                 sessao.Flush();
                 sessao.Clear();
                 produto = sessao.Get<Produto>(id);
@@ -61,7 +61,7 @@ namespace Tests
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)grade.MainView;
                 vistos.Add(view.GetRowCellValue(0, "Nome") + " " + view.GetRowCellValue(0, "QtdeEtiqueta") + " " + view.GetRowCellValue(0, "Produto.Codigo"));
             }
-            Assert.Equal(new[] { "Parafuso t3wid 1", "PARAFUSO M6 3 " + produto.Codigo }, vistos);
+            Assert.Equal(new[] { "Parafuso etiq 1", "PARAFUSO M6 3 " + produto.Codigo }, vistos);
         }
 
         // The customer box of frmBaixaRetirar (FiltroCliente): typing lists the account holders whose name holds the
@@ -73,8 +73,8 @@ namespace Tests
             object id;
             using (var sessao = SessionFactory.OpenSession())
             {
-                id = sessao.Save(new Correntista { RazaoSocial = "MARIA T3WID", Uuid = "t3wid-1" });
-                sessao.Save(new Correntista { RazaoSocial = "JOAO T3WID", Uuid = "t3wid-2" });
+                id = sessao.Save(new Correntista { RazaoSocial = "MARIA ETIQ", Uuid = "etiq-1" });
+                sessao.Save(new Correntista { RazaoSocial = "JOAO ETIQ", Uuid = "etiq-2" });
                 sessao.Flush();
             }
             // frmBaixaRetirar (a JanelaPadrao: its designer reads its icon through a hidden name) can't be made here: the
@@ -88,7 +88,7 @@ namespace Tests
                 filtro.SelecionarRegistro += (s, e, registro) => escolhido = registro;
                 form.Show();
                 caixa.Focus();
-                caixa.Text = "maria t3";
+                caixa.Text = "maria etiq";
                 Assert.Single(((IEnumerable)filtro.Grid.DataSource).Cast<object>());
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filtro.Grid, new object[] { EventArgs.Empty });
                 Assert.Equal(id, (escolhido as Correntista)?.Id);
@@ -103,9 +103,9 @@ namespace Tests
             var nascimento = DateTime.Today.AddYears(-30);
             using (var sessao = SessionFactory.OpenSession())
             {
-                sessao.Save(new Correntista { RazaoSocial = "ANA T3WID", DataNascimento = nascimento, Uuid = "t3wid-3" });
-                sessao.Save(new Correntista { RazaoSocial = "BIA T3WID", DataNascimento = nascimento, Inativo = true, Uuid = "t3wid-4" });
-                sessao.Save(new Correntista { RazaoSocial = "CAIO T3WID", DataNascimento = nascimento.AddMonths(3), Uuid = "t3wid-5" });
+                sessao.Save(new Correntista { RazaoSocial = "ANA ETIQ", DataNascimento = nascimento, Uuid = "etiq-3" });
+                sessao.Save(new Correntista { RazaoSocial = "BIA ETIQ", DataNascimento = nascimento, Inativo = true, Uuid = "etiq-4" });
+                sessao.Save(new Correntista { RazaoSocial = "CAIO ETIQ", DataNascimento = nascimento.AddMonths(3), Uuid = "etiq-5" });
                 sessao.Flush();
             }
             using (var form = new Form())
@@ -115,8 +115,8 @@ namespace Tests
                 form.Show();
                 widget.Atualizar();
                 var listados = ((IEnumerable<Gestor.Controles.AniversarianteInfo>)((GridControl)widget.Controls.Find("gridControl1", true).Single()).DataSource)
-                    .Where(a => a.Nome.EndsWith("T3WID")).ToList();
-                Assert.Equal(new[] { "ANA T3WID" }, listados.Select(a => a.Nome));
+                    .Where(a => a.Nome.EndsWith("ETIQ")).ToList();
+                Assert.Equal(new[] { "ANA ETIQ" }, listados.Select(a => a.Nome));
                 Assert.True(listados[0].AniversarioHoje);
             }
         }

@@ -11,7 +11,7 @@ namespace Tests
 {
     // Screens of the Sistema and Relatorios families. The start-up picker runs as the program runs it; nothing in the
     // program opens the others, so each is made as its constructor asks and run through its own handlers.
-    public class T2sisTests
+    public class SistemaFamiliaTests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
 
@@ -39,11 +39,11 @@ namespace Tests
         [Fact]
         public void Start_up_picker_lists_the_connection_file_and_the_picked_connection_becomes_the_database()
         {
-            Banco("t2sis_loja");
+            Banco("sistema_loja");
             using (var chave = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Gestor"))
                 chave.SetValue("TipoBancoUsado", "MySQL");
-            File.WriteAllLines("conexoes.ini", new[] { "[conexao1]", "descricao=Loja", "servidor=127.0.0.1", "banco_dados=t2sis_loja", "porta=3306",
-                "[conexao2]", "descricao=Matriz", "servidor=10.0.0.2", "banco_dados=t2sis_matriz", "padrao=True" });
+            File.WriteAllLines("conexoes.ini", new[] { "[conexao1]", "descricao=Loja", "servidor=127.0.0.1", "banco_dados=sistema_loja", "porta=3306",
+                "[conexao2]", "descricao=Matriz", "servidor=10.0.0.2", "banco_dados=sistema_matriz", "padrao=True" });
             string servidor = Gestor.SessionFactory.Servidor, banco = Gestor.SessionFactory.BancoDados, porta = Gestor.SessionFactory.Porta;
             string[] listadas = null;
             string inicial = null;
@@ -77,8 +77,8 @@ namespace Tests
                 Assert.Equal(new[] { "Loja", "Matriz" }, listadas);
                 Assert.Equal("Matriz", inicial);
                 Assert.Equal("Loja", passo.DadosConexaoResolvida.Descricao);
-                Assert.Equal("t2sis_loja", Gestor.SessionFactory.BancoDados);
-                Assert.Equal("t2sis_loja", Gestor.Conexao.GetConexao().Database);
+                Assert.Equal("sistema_loja", Gestor.SessionFactory.BancoDados);
+                Assert.Equal("sistema_loja", Gestor.Conexao.GetConexao().Database);
             }
             finally
             {
@@ -101,7 +101,7 @@ namespace Tests
         [Fact]
         public void Audit_detail_shows_a_log_entry_saved_in_the_database()
         {
-            Banco("t2sis_log", "CREATE TABLE log (id INT AUTO_INCREMENT PRIMARY KEY, tabela VARCHAR(40), operacao VARCHAR(20), codigo_registro INT, usuario VARCHAR(20), data_hora DATETIME, historico TEXT)");
+            Banco("sistema_log", "CREATE TABLE log (id INT AUTO_INCREMENT PRIMARY KEY, tabela VARCHAR(40), operacao VARCHAR(20), codigo_registro INT, usuario VARCHAR(20), data_hora DATETIME, historico TEXT)");
             var controller = new Gestor.Controllers.Core.CRUDController();
             var log = new Gestor.Models.Sistema.RegistroLog { Tabela = "produto", Operacao = "Alteração", CodigoRegistro = 42, Usuario = "maria", DataHora = new DateTime(2026, 5, 4, 10, 30, 0), Historico = "Preço: 10\nPreço: 12" };
             controller.Inserir(log);
@@ -121,7 +121,7 @@ namespace Tests
         [Fact]
         public void Certificate_choice_reads_the_picked_pfx_file_with_its_password()
         {
-            var arquivo = Path.Combine(Path.GetTempPath(), "t2sis_certificado.pfx");
+            var arquivo = Path.Combine(Path.GetTempPath(), "sistema_certificado.pfx");
             File.WriteAllBytes(arquivo, PFX);
             using (var frm = new Gestor.Views.Sistema.frmSelecaoCertificado())
             using (var timer = new Timer { Interval = 200 })
@@ -163,7 +163,7 @@ namespace Tests
         [Fact]
         public void Report_configuration_dialog_lists_the_reports_of_the_chosen_object_and_edits_the_configuration()
         {
-            Banco("t2sis_relatorio",
+            Banco("sistema_relatorio",
                 "CREATE TABLE relatorio (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), grupo INT, subgrupo VARCHAR(20), conteudo_relatorio BLOB, codigo VARCHAR(20))",
                 "INSERT INTO relatorio (id, descricao, grupo) VALUES (7, 'Fechamento de caixa', 0)");
             // An existing configuration, its texts filled (Mono's binding, unlike .NET's, throws pushing an empty editor
