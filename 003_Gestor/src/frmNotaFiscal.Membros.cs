@@ -11,11 +11,11 @@ namespace Gestor
     public partial class frmNotaFiscal
     {
         /// <summary>
-        /// Preferências da pesquisa do lookup com a tela de cadastro e o recarregamento da lista: o que grava não vem no código.
+        /// Botão do lookup que abre a tela de cadastro e recarrega a lista depois (JanelaPadrao.AdicionarBotaoAbrirCadastro).
         /// </summary>
-        private void SalvarPreferenciasPesquisa(Control controle, Type formCadastro, Action recarregar, object parametro1, object parametro2)
+        private void SalvarPreferenciasPesquisa(Control controle, Type formCadastro, Action recarregar, object[] parametros, Action<object[]> aoObterParametros)
         {
-            throw new NotSupportedException("frmNotaFiscal.SalvarPreferenciasPesquisa");
+            AdicionarBotaoAbrirCadastro(controle, formCadastro, recarregar, parametros, aoObterParametros);
         }
 
         /// <summary>

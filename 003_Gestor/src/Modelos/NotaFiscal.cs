@@ -579,10 +579,10 @@ namespace Gestor.Modelos
             ValorNota = ValorProdutos + IPI + Frete + Seguro + ValorIcmsSt + ValorICMSUFDest + ValorIcms + Despesas - Desconto;
         }
 
-        // O DANFE em PDF é gerado pela biblioteca da NF-e, que não está aqui (frmExportarDanfe).
+        // O DANFE em PDF gravado no arquivo (frmExportarDanfe), como o anexo do e-mail: VisualizarPDF.
         public virtual void PegarDanfe(string arquivo, bool pdf, string impressora)
         {
-            throw new NotSupportedException("NotaFiscal.PegarDanfe não faz parte do primeiro commit: passa pela biblioteca da NF-e, que não está aqui.");
+            VisualizarPDF(arquivo, false, impressora);
         }
 
         public virtual void VerificarSituacao(bool mostrarMensagem, bool consultarSefaz, bool atualizarXml) { throw new NotSupportedException("NotaFiscal.VerificarSituacao não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
