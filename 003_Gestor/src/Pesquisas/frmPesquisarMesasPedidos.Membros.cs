@@ -13,7 +13,7 @@ namespace Gestor.Pesquisas
     /// <summary>
     /// O que as outras partes da pesquisa de mesas e pedidos chamam e nenhuma delas declara. Onde o nome e as chamadas
     /// dizem o que fazer (sessão do programa, foco, próximo controle, temporizador, lista de filtros) faz isso; o resto
-    /// (permissões do usuário, layout, colunas, formulário de pedido) nada diz e lança NotSupportedException.
+    /// (permissões do usuário, layout, colunas, pedido já existente) nada diz e lança NotSupportedException.
     /// </summary>
     public partial class frmPesquisarMesasPedidos : JanelaPesquisa
     {
@@ -138,9 +138,10 @@ namespace Gestor.Pesquisas
                 throw new NotSupportedException("frmPesquisarMesasPedidos.PedidoHelper.PreencherFormPedido não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
             }
 
+            /// <summary>Abre o pedido da ficha/mesa digitada (frmPedido.AbrirInicializarFichaMesa).</summary>
             public static void PreencherFormPedido(frmPedido pedido, string texto)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.PedidoHelper.PreencherFormPedido não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+                pedido.AbrirInicializarFichaMesa(texto);
             }
         }
 
