@@ -64,6 +64,53 @@ namespace Gestor
 {
     public static class ImpressaoRelatorio
     {
-        public static void Imprimir(byte[] arquivo, string[] parametros, string impressora, bool visualizar, string arquivoDestino, bool exportar, string formato, int copias, object dados) { throw new NotSupportedException("ImpressaoRelatorio.Imprimir não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        /// <summary>
+        /// RelatorioUtil.GerarRelatorio (Util/RelatorioUtil.cs, fora do build) sobre o relatório Stimulsoft: carrega o
+        /// conteúdo, passa os parâmetros "nome=valor" às variáveis e imprime direto (na impressora indicada), grava o PDF
+        /// no arquivo ou mostra a visualização. Os sub-relatórios de detalhamento, os agrupamentos e a impressão matricial
+        /// dos manifestos dependem de componentes do modelo, de listas e telas que não estão aqui.
+        /// </summary>
+        public static void Imprimir(byte[] conteudoRelatorio, string[] parametros, string nomeImpressora, bool imprimirDireto, string arquivo, bool abrirModal, string codigoRelatorio, int quantidadeCopias, object agrupamentos)
+        {
+            if (conteudoRelatorio == null)
+                throw new ApplicationException("A propriedade conteudoRelatorio da classe Relatorio não está preenchida.");
+
+            var report = new Stimulsoft.Report.StiReport();
+            report.Load(conteudoRelatorio);
+
+            if (parametros != null)
+            {
+                foreach (var p in parametros)
+                {
+                    var parametro = p.Split(new char[] { '=' });
+                    var variavel = report.Dictionary.Variables[parametro[0]];
+                    if (variavel != null)
+                        variavel.Value = parametro[1];
+                }
+            }
+
+            var varCodigoRelatorio = report.Dictionary.Variables["CodigoRelatorio"];
+            if (varCodigoRelatorio != null)
+                varCodigoRelatorio.Value = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+
+            var variavelCodigoBarras = report.Dictionary.Variables["CodigoBarras"];
+            if (variavelCodigoBarras != null)
+                variavelCodigoBarras.Value = codigoRelatorio;
+
+            report.Compile();
+            report.Render();
+
+            if (imprimirDireto)
+            {
+                if (!string.IsNullOrEmpty(nomeImpressora))
+                    report.Print(false, new System.Drawing.Printing.PrinterSettings { PrinterName = nomeImpressora, Copies = (short)quantidadeCopias });
+                else
+                    report.Print(true);
+            }
+            else if (!string.IsNullOrEmpty(arquivo))
+                report.ExportDocument(Stimulsoft.Report.StiExportFormat.Pdf, arquivo);
+            else
+                report.Show(abrirModal);
+        }
     }
 }

@@ -21,6 +21,29 @@ namespace Stimulsoft.Report
 
         /// <summary>This stand-in has no printer engine: printing does nothing.</summary>
         public void Print() { }
+
+        public void Print(bool showPrintDialog) { }
+
+        public void Print(bool showPrintDialog, System.Drawing.Printing.PrinterSettings printerSettings) { }
+
+        /// <summary>This stand-in neither compiles nor renders the template (it doesn't read it).</summary>
+        public void Compile() { }
+
+        public void Render() { }
+
+        /// <summary>This stand-in has no viewer: showing does nothing.</summary>
+        public void Show(bool dialogWindow) { }
+
+        /// <summary>This stand-in has no exporter: no file can be written.</summary>
+        public void ExportDocument(StiExportFormat exportFormat, string file)
+        {
+            throw new System.NotSupportedException("Stimulsoft stand-in: no exporter to write " + file);
+        }
+    }
+
+    public enum StiExportFormat
+    {
+        Pdf
     }
 
     public enum StiRetrieveColumnsMode

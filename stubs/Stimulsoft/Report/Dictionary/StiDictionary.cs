@@ -13,6 +13,9 @@ namespace Stimulsoft.Report.Dictionary
 
         public List<StiData> DataStore { get; } = new List<StiData>();
 
+        /// <summary>The report's variables (this stand-in reads none from the template).</summary>
+        public StiVariablesCollection Variables { get; } = new StiVariablesCollection();
+
         public StiDictionary()
         {
             DataSources = new StiDataSourcesCollection(this);
@@ -52,6 +55,28 @@ namespace Stimulsoft.Report.Dictionary
             item.Dictionary = dictionary;
             base.InsertItem(index, item);
         }
+    }
+
+    /// <summary>Variables of a dictionary, also found by name (null when there is none).</summary>
+    public class StiVariablesCollection : Collection<StiVariable>
+    {
+        public StiVariable this[string name]
+        {
+            get
+            {
+                foreach (StiVariable variable in this)
+                    if (variable.Name == name) return variable;
+                return null;
+            }
+        }
+    }
+
+    /// <summary>A report variable: name and value.</summary>
+    public class StiVariable
+    {
+        public string Name { get; set; }
+
+        public string Value { get; set; }
     }
 
     /// <summary>A named piece of data (a connection, a table ...) kept in the data store.</summary>
