@@ -5,19 +5,25 @@ using DevExpress.XtraBars;
 namespace Gestor
 {
     /// <summary>
-    /// Acessos e itens do menu de uma janela (frmPesquisarMesasPedidos). Nada diz de onde vêm as permissões nem como os
-    /// itens se acham, e um acesso inventado liberaria o que o código negaria: lançam.
+    /// Acessos e itens do menu (barra de navegação) de uma janela de pesquisa (frmPesquisarMesasPedidos): os da
+    /// JanelaPesquisa, InicializarPesquisa e RetornarBotaoNavegador.
     /// </summary>
     public static partial class Program
     {
+        /// <summary>
+        /// Mostra os botões incluir/editar/excluir conforme as permissões do usuário e, se pedido, carrega os registros.
+        /// </summary>
         public static void DefinirAcessosMenu(Form janela, bool p1)
         {
-            throw new NotSupportedException("Program.DefinirAcessosMenu não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
+            ((Padrao.JanelaPesquisa)janela).InicializarPesquisa(p1);
         }
 
+        /// <summary>
+        /// O botão do navegador pelo índice (0 incluir, 1 editar, 2 excluir, 3 contador).
+        /// </summary>
         public static BarItem ObterItemMenu(Form janela, int indice)
         {
-            throw new NotSupportedException("Program.ObterItemMenu não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
+            return ((Padrao.JanelaPesquisa)janela).RetornarBotaoNavegador(indice);
         }
     }
 }
