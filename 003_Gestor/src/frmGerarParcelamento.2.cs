@@ -127,7 +127,7 @@ namespace Gestor
                         DialogResult.Yes)
                     {
                         Relatorio relatorio = Relatorio.BuscarPorNome("ListaVirgula");
-                        bool visualizar = relatorio.PermitirVisualizar;
+                        bool visualizar = AppInfo.Configuracao.VisualizarAntesImprimir;
 
                         string conteudo = "";
 

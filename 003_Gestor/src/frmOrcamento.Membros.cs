@@ -124,7 +124,7 @@ namespace Gestor
             }
         }
 
-        /// <summary>Relatórios pelo código interno (o recibo); a visualização é do motor de relatórios.</summary>
+        /// <summary>Relatórios pelo código interno (o recibo); a visualização é ImpressaoRelatorio.Imprimir.</summary>
         private static class Relatorios
         {
             public static Relatorio Selecionar(string codigo)
@@ -134,7 +134,7 @@ namespace Gestor
 
             public static void Visualizar(byte[] arquivo, string[] parametros, string p1, bool p2, string p3, bool p4, string nome, int copias, object p5)
             {
-                throw new NotSupportedException("frmOrcamento.Relatorios.Visualizar");
+                ImpressaoRelatorio.Imprimir(arquivo, parametros, p1, p2, p3, p4, nome, copias, p5);
             }
         }
     }

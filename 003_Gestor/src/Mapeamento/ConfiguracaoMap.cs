@@ -148,6 +148,7 @@ namespace Gestor.Mapeamento
             Map(x => x.FiltrarMesasAposEnter);
             Map(x => x.PermitirAlterarNcmProdutoNf);
             Map(x => x.VisualizarObservacoesClienteVenda);
+            Map(x => x.VisualizarAntesImprimir);
             Map(x => x.PrecificacaoManterPrecoVenda);
             Map(x => x.ConfirmarPrecoPromocionalVenda);
             Map(x => x.BloquearEdicaoDescricaoProdutoVenda);

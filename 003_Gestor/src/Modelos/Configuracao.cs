@@ -3497,6 +3497,8 @@ namespace Gestor.Modelos
 
 			}
 		}
+		public virtual bool VisualizarAntesImprimir { get; set; }
+
 		public virtual bool VisualizarObservacoesClienteVenda
 		{
 			get
