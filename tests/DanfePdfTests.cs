@@ -20,7 +20,7 @@ namespace Tests
                 cx.Open();
                 foreach (string sql in new[]
                 {
-                    "DROP DATABASE IF EXISTS u1_danfe", "CREATE DATABASE u1_danfe", "USE u1_danfe",
+                    "DROP DATABASE IF EXISTS danfe_pdf", "CREATE DATABASE danfe_pdf", "USE danfe_pdf",
                     "CREATE TABLE relatorio (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), grupo INT, subgrupo VARCHAR(20), conteudo_relatorio LONGBLOB, codigo VARCHAR(60))",
                 })
                     new MySqlCommand(sql, cx).ExecuteNonQuery();
@@ -28,13 +28,13 @@ namespace Tests
                 inserir.Parameters.AddWithValue("@c", Encoding.Unicode.GetBytes(modelo));
                 inserir.ExecuteNonQuery();
             }
-            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=u1_danfe"));
+            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=danfe_pdf"));
 
             var nota = new Gestor.Modelos.NotaFiscal
             {
                 XML = "<nfeProc versao=\"4.00\" xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe Id=\"NFe32240112345678000190550010000001231000001234\" versao=\"4.00\"><ide><nNF>123</nNF></ide></infNFe></NFe></nfeProc>"
             };
-            var arquivo = Path.Combine(Path.GetTempPath(), "u1_danfe.pdf");
+            var arquivo = Path.Combine(Path.GetTempPath(), "danfe_pdf.pdf");
             File.Delete(arquivo);
             nota.PegarDanfe(arquivo, true, "");
 
