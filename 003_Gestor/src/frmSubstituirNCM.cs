@@ -45,15 +45,14 @@ namespace Gestor
 
                 criteria.Add(disjunction);
 
-                disjunction.Add(Expression.Eq("this.Inativo", ncmParaPesquisar));
-                disjunction.Add(Expression.Like("this.Inativo", "0", MatchMode.Anywhere));
+                disjunction.Add(Expression.Eq("this.NCM", ncmParaPesquisar));
+                disjunction.Add(Expression.Like("this.NCM", ".", MatchMode.Anywhere));
 
                 listaProdutos = criteria.List<Produto>().ToList();
 
-                // Every "0" character is stripped from each loaded NCM before comparing, so
-                // "01020300" becomes "123". The new value is set on these same loaded products
-                // later.
-                listaProdutos.ForEach(produto => produto.NCM = produto.NCM.Replace("0", ""));
+                // The dots are stripped from each loaded NCM before comparing, so "0102.03.00"
+                // becomes "01020300". The new value is set on these same loaded products later.
+                listaProdutos.ForEach(produto => produto.NCM = produto.NCM.Replace(".", ""));
 
                 // Filtra a lista pelo ncm que o usuário quer pesquisar.
                 listaProdutos = listaProdutos.Where(

@@ -100,7 +100,7 @@ namespace Gestor.Views.Outros {
             // 
             // bsDados
             // 
-            this.bsDados.DataSource = typeof(Gestor.Modelos.TipoMovimentacao);
+            this.bsDados.DataSource = typeof(Gestor.Models.Outros.TipoMovimentacao);
             // 
             // btnIncluir
             // 
