@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Estoque menu items of frmPrincipal, each run through its main action over the shared test database.
+    // Stock menu items of frmPrincipal (Estoque, and Fiscal > Tipos de Movimentação), each run through its main action.
     public class EstoqueMenuTests
     {
         // Clicks the main menu item; while its modal screen is open the timer hands every open modal form to
@@ -46,7 +46,7 @@ namespace Tests
         }
 
         // Estoque > Compra/Ajuste de Estoque: the search (frmPesquisarCompraAjuste, record screen
-        // frmMovimentacaoEstoque) lists the stock movements.
+        // frmMovimentacaoEstoque) lists the stock movements when it opens (setting CarregarRegistrosPesquisa on).
         [Fact]
         public void Purchase_adjustment_search_lists_the_stock_movements()
         {
