@@ -437,6 +437,8 @@ namespace DevExpress.XtraEditors
         public bool HotTrackSelectMode { get; set; }
         public IStyleController StyleController { get; set; }
         public int ItemCount => Items.Count;
+        // Bound to a plain list (no change notice), the control reads it again when asked for a row it does not show yet.
+        public new int SelectedIndex { get { return base.SelectedIndex; } set { if (value >= Items.Count && DataSource != null) ((CurrencyManager)BindingContext[DataSource]).Refresh(); base.SelectedIndex = value; } }
         public new BorderStyles BorderStyle { get; set; }
         public object GetItem(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
         public object GetItemValue(int index) { var item = GetItem(index); return string.IsNullOrEmpty(ValueMember) || item == null ? item : FilterItemOnProperty(item, ValueMember); }

@@ -1,0 +1,112 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using Gestor;
+using Gestor.Modelos;
+using Xunit;
+
+namespace Tests
+{
+    // Cadastros/Sistema menus (people and system screens): each opens its screen as its frmPrincipal handler does and
+    // runs the screen's main action over rows of the test's own.
+    public class PessoasSistemaMenuTests : IDisposable
+    {
+        private readonly Correntista funcionario = AppInfo.Funcionario;
+        private readonly Configuracao configuracao = AppInfo.Configuracao;
+        public void Dispose() { AppInfo.Funcionario = funcionario; AppInfo.Configuracao = configuracao; }
+
+        // Clicks the main-menu item; a timer hands the modal screen of type T to the test once it is shown, then closes it.
+        private static void Clicar<T>(string item, Action<T> acao) where T : Form
+        {
+            AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
+            Exception erro = null;
+            bool feito = false;
+            using (var timer = new Timer { Interval = 100 })
+            using (var principal = new frmPrincipal())
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var tela = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (tela == null || feito) return;
+                    feito = true;
+                    timer.Stop();
+                    try { acao(tela); } catch (Exception ex) { erro = ex; }
+                    if (tela.DialogResult == DialogResult.None) tela.Close();
+                };
+                timer.Start();
+                principal.BarManager.Items.OfType<BarButtonItem>().Single(i => i.Caption == item).PerformClick();
+            }
+            Assert.True(feito, string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + f.Visible)));
+            if (erro != null) throw new Exception(erro.Message, erro);
+        }
+
+        // Cadastros > Correntistas - Pesquisa: the search (made as AbrirFormularioPesquisaModal makes it, with frmCorrentista
+        // as its record screen) lists the registered account holders when it opens. It is shown modeless: painting the
+        // grid stand-in's empty image cells throws under Mono, which ends a modal loop.
+        [Fact]
+        public void Account_holder_search_lists_the_account_holders()
+        {
+            var ids = PesquisasFinanceiroFiscalTests.Banco("j4_correntista", new[] { typeof(Correntista) },
+                new Correntista { Nome = "ANA", Uuid = "1" }, new Correntista { Nome = "BRUNO", Uuid = "2" });
+            AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
+            AppInfo.Configuracao = (Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Configuracao));
+            AppInfo.Configuracao.CarregarRegistrosPesquisa = true;
+            using (var tela = new Gestor.Pesquisas.frmPesquisarCorrentistas(typeof(frmCorrentista), Util.NomeModelo(typeof(frmCorrentista)), null, ""))
+            {
+                tela.Show();
+                var listados = ((IEnumerable)((GridControl)tela.Controls.Find("grdDados", true).Single()).DataSource).Cast<Correntista>().Select(c => c.Id);
+                Assert.Equal(ids.Cast<int>(), listados.OrderBy(i => i));
+            }
+        }
+
+        // Sistema > Conexões com o Banco de Dados: a connection added on the screen (Adicionar, clicked, its fields typed)
+        // is written to conexoes.ini by Salvar, which then asks whether to restart and closes with Yes.
+        [Fact]
+        public void Connection_manager_saves_the_added_connection()
+        {
+            string anterior = System.IO.File.Exists("conexoes.ini") ? System.IO.File.ReadAllText("conexoes.ini") : null;
+            System.IO.File.Delete("conexoes.ini");
+            DialogResult resultado = DialogResult.None;
+            try
+            {
+                Clicar<frmGerenciarConexaoDB>("Conexões com o Banco de Dados", tela =>
+                {
+                    ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnAdicionar", true).Single()).PerformClick();
+                    var lista = tela.Controls.Find("lcbUrl", true).Single();
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lista, new object[] { EventArgs.Empty });
+                    tela.Controls.Find("txtDescricao", true).Single().Text = "FILIAL";
+                    tela.Controls.Find("txtHost", true).Single().Text = "10.0.0.7";
+                    tela.Controls.Find("txtUsuario", true).Single().Text = "caixa";
+                    Fechar<Form>(f => f != tela);
+                    ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnSalvar", true).Single()).PerformClick();
+                    resultado = tela.DialogResult;
+                });
+                Assert.Equal(DialogResult.Yes, resultado);
+                var conexao = Gestor.Ferramentas.Utilitarios.CarregarConexoes().Single();
+                Assert.Equal(new[] { "FILIAL", "10.0.0.7", "caixa" }, new[] { conexao.Descricao, conexao.Servidor, conexao.Usuario });
+            }
+            finally
+            {
+                System.IO.File.Delete("conexoes.ini");
+                if (anterior != null) System.IO.File.WriteAllText("conexoes.ini", anterior);
+            }
+        }
+
+        // Closes, once shown, the modal dialog (message box) a screen's action opens.
+        private static void Fechar<T>(Func<T, bool> qual) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var caixa = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal && qual(f));
+                if (caixa == null) return;
+                timer.Dispose();
+                caixa.Close();
+            };
+            timer.Start();
+        }
+    }
+}
