@@ -95,8 +95,35 @@ namespace Tests
             }
         }
 
+        // Sistema > Relatórios: a report chosen in frmSelecionarRelatorio (Cadastrar) for the selected screen is saved as its
+        // JanelaRelatorio, which the screen lists when that screen is selected again.
+        [Fact]
+        public void Report_window_links_the_chosen_report_to_the_selected_screen()
+        {
+            PesquisasFinanceiroFiscalTests.Banco("j4_relatorio", new[] { typeof(Relatorio), typeof(JanelaRelatorio) },
+                new Relatorio { Descricao = "Ficha do cliente", CodigoInterno = "FICHA" });
+            string[] listados = null;
+            Clicar<frmJanelaRelatorio>("Relatórios", tela =>
+            {
+                var telas = (DevExpress.XtraEditors.ListBoxControl)tela.Controls.Find("listaformularios", true).Single();
+                int correntista = telas.Items.IndexOf(typeof(frmCorrentista).FullName);
+                telas.SelectedIndex = correntista;
+                Fechar<frmSelecionarRelatorio>(escolha =>
+                {
+                    escolha.cbxRelatorios.SelectedIndex = 0;
+                    return true;
+                }, escolha => escolha.AcceptButton.PerformClick());
+                ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("sbtCadastrarRelatorio", true).Single()).PerformClick();
+                telas.SelectedIndex = correntista - 1;
+                telas.SelectedIndex = correntista;
+                listados = ((DevExpress.XtraEditors.ListBoxControl)tela.Controls.Find("listaReltaodiponiveis", true).Single()).Items.Cast<JanelaRelatorio>()
+                    .Select(r => r.CodigoRelatorio + " " + r.DescricaoRelatorio).ToArray();
+            });
+            Assert.Equal(new[] { "FICHA Ficha do cliente" }, listados);
+        }
+
         // Closes, once shown, the modal dialog (message box) a screen's action opens.
-        private static void Fechar<T>(Func<T, bool> qual) where T : Form
+        private static void Fechar<T>(Func<T, bool> qual, Action<T> fechar = null) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -104,7 +131,7 @@ namespace Tests
                 var caixa = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal && qual(f));
                 if (caixa == null) return;
                 timer.Dispose();
-                caixa.Close();
+                if (fechar != null) fechar(caixa); else caixa.Close();
             };
             timer.Start();
         }
