@@ -122,6 +122,15 @@ namespace Tests
             Assert.Equal(new[] { "FICHA Ficha do cliente" }, listados);
         }
 
+        // Sistema > Assistente de Ajuda: the help window shows the help texts of the settings (AjudaConst).
+        [Fact]
+        public void Help_assistant_shows_the_settings_help_texts()
+        {
+            string texto = null;
+            Clicar<frmAssistentAjuda>("Assistente de Ajuda", tela => texto = tela.Controls.Find("memAjuda", true).Single().Text);
+            Assert.Contains(Gestor.Ferramentas.AjudaConst.CONFIG_BLOQUEAR_VENDA_PRODUTOS_SEM_ESTOQUE, texto);
+        }
+
         // Closes, once shown, the modal dialog (message box) a screen's action opens.
         private static void Fechar<T>(Func<T, bool> qual, Action<T> fechar = null) where T : Form
         {
