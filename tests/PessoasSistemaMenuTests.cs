@@ -39,7 +39,7 @@ namespace Tests
                 timer.Start();
                 principal.BarManager.Items.OfType<BarButtonItem>().Single(i => i.Caption == item).PerformClick();
             }
-            Assert.True(feito, string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + f.Visible)));
+            Assert.True(feito);
             if (erro != null) throw new Exception(erro.Message, erro);
         }
 
@@ -108,11 +108,11 @@ namespace Tests
                 var telas = (DevExpress.XtraEditors.ListBoxControl)tela.Controls.Find("listaformularios", true).Single();
                 int correntista = telas.Items.IndexOf(typeof(frmCorrentista).FullName);
                 telas.SelectedIndex = correntista;
-                Fechar<frmSelecionarRelatorio>(escolha =>
+                Fechar<frmSelecionarRelatorio>(escolha => true, escolha =>
                 {
                     escolha.cbxRelatorios.SelectedIndex = 0;
-                    return true;
-                }, escolha => escolha.AcceptButton.PerformClick());
+                    escolha.AcceptButton.PerformClick();
+                });
                 ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("sbtCadastrarRelatorio", true).Single()).PerformClick();
                 telas.SelectedIndex = correntista - 1;
                 telas.SelectedIndex = correntista;
@@ -131,7 +131,7 @@ namespace Tests
             Assert.Contains(Gestor.Ferramentas.AjudaConst.CONFIG_BLOQUEAR_VENDA_PRODUTOS_SEM_ESTOQUE, texto);
         }
 
-        // Closes, once shown, the modal dialog (message box) a screen's action opens.
+        // Closes (or answers through fechar), once shown, the modal dialog a screen's action opens.
         private static void Fechar<T>(Func<T, bool> qual, Action<T> fechar = null) where T : Form
         {
             var timer = new Timer { Interval = 100 };
