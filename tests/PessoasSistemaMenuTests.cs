@@ -43,9 +43,10 @@ namespace Tests
             if (erro != null) throw new Exception(erro.Message, erro);
         }
 
-        // Cadastros > Correntistas - Pesquisa: the search (made as AbrirFormularioPesquisaModal makes it, with frmCorrentista
-        // as its record screen) lists the registered account holders when it opens. It is shown modeless: painting the
-        // grid stand-in's empty image cells throws under Mono, which ends a modal loop.
+        // Cadastros > Correntistas - Pesquisa: the search (made as AbrirFormularioPesquisaModal makes it, frmCorrentista its
+        // record screen) lists the registered account holders when it opens. It is shown modeless: painting the grid reads
+        // Correntista's credit formulas (SQL Server's two-argument isnull over receber), which throw on MySQL and end a
+        // modal loop under Mono.
         [Fact]
         public void Account_holder_search_lists_the_account_holders()
         {

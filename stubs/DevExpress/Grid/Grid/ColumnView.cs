@@ -621,6 +621,8 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void OnCellFormatting(DataGridView g, DataGridViewCellFormattingEventArgs e)
         {
             var col = g.Columns[e.ColumnIndex].Tag as GridColumn;
+            // an empty picture draws nothing (Mono's image cell can't convert a null value and throws while painting)
+            if (g.Columns[e.ColumnIndex] is DataGridViewImageColumn && (e.Value == null || e.Value is DBNull)) { e.Value = null; e.FormattingApplied = true; return; }
             if (col == null || g.Rows[e.RowIndex].IsNewRow || g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn || g.Columns[e.ColumnIndex] is DataGridViewImageColumn) return;
             var value = string.IsNullOrEmpty(g.Columns[e.ColumnIndex].DataPropertyName) ? GetRowCellValue(e.RowIndex, col) : e.Value;
             if (value is byte[]) { e.Value = ""; e.FormattingApplied = true; return; }
