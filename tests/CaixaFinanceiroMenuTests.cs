@@ -37,7 +37,7 @@ namespace Tests
         [Fact]
         public void Transfer_search_lists_the_saved_transfers()
         {
-            var ids = PesquisasFinanceiroFiscalTests.Banco("j2_transferencia", new[] { typeof(TransferenciaConta) },
+            var ids = PesquisasFinanceiroFiscalTests.Banco("caixa_transferencia", new[] { typeof(TransferenciaConta) },
                 new TransferenciaConta { Valor = 150m, Tipo = TipoTransferenciaEnum.Normal, DataTransferencia = new DateTime(2026, 3, 10) },
                 new TransferenciaConta { Valor = 80m, Tipo = TipoTransferenciaEnum.Transferencia, DataTransferencia = new DateTime(2026, 3, 11) });
             Assert.Equal(ids.Cast<int>().OrderBy(i => i), Listar(typeof(Gestor.Pesquisas.frmPesquisarTransferenciaConta), typeof(frmTransferenciaConta)).Cast<TransferenciaConta>().Select(t => t.Id).OrderBy(i => i));
@@ -50,7 +50,7 @@ namespace Tests
             var boleto = new Boleto();
             boleto.NumeroDocumento = "10/1";
             boleto.ValorDocumento = 150m;
-            var ids = PesquisasFinanceiroFiscalTests.Banco("j2_boleto", new[] { typeof(Boleto) }, boleto);
+            var ids = PesquisasFinanceiroFiscalTests.Banco("caixa_boleto", new[] { typeof(Boleto) }, boleto);
             Assert.Equal(ids.Cast<int>(), Listar(typeof(Gestor.Pesquisas.frmPesquisarBoleto), typeof(frmBoleto)).Cast<Boleto>().Select(b => b.Id));
         }
 
@@ -62,16 +62,16 @@ namespace Tests
             BancoGestor.Criar();
             Conexao.SetConexao(new MySql.Data.MySqlClient.MySqlConnection(SessionFactory.MontarConnectionString(SessionFactory.Servidor, SessionFactory.BancoDados)));
             AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
-            var vendedor = new Correntista { Nome = "Vendedor j2", Usuario = "j2", Funcionario = true };
+            var vendedor = new Correntista { Nome = "Vendedor Caixa", Usuario = "caixa", Funcionario = true };
             vendedor.Salvar();
             AppInfo.Funcionario = vendedor;
             object ana, bruno, paga, antiga;
             using (var sessao = SessionFactory.OpenSession())
             {
-                ana = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.AguardandoPagamento, NomeCliente = "ANA J2", DataEmissao = DateTime.Now });
-                bruno = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.AguardandoPagamento, NomeCliente = "BRUNO J2", DataEmissao = DateTime.Now });
-                paga = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Final, NomeCliente = "CARLA J2", DataEmissao = DateTime.Now });
-                antiga = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.AguardandoPagamento, NomeCliente = "DORA J2", DataEmissao = DateTime.Today.AddDays(-3) });
+                ana = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.AguardandoPagamento, NomeCliente = "ANA CAIXA", DataEmissao = DateTime.Now });
+                bruno = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.AguardandoPagamento, NomeCliente = "BRUNO CAIXA", DataEmissao = DateTime.Now });
+                paga = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.Final, NomeCliente = "CARLA CAIXA", DataEmissao = DateTime.Now });
+                antiga = sessao.Save(new Orcamento { Status = StatusOrcamentoEnum.AguardandoPagamento, NomeCliente = "DORA CAIXA", DataEmissao = DateTime.Today.AddDays(-3) });
                 sessao.Flush();
             }
             int[] hoje = null, filtrados = null;
@@ -89,7 +89,7 @@ namespace Tests
                     if (tela == null) return;
                     timer.Stop();
                     hoje = linhas(tela);
-                    tela.Controls.Find("txtFiltro", true).Single().Text = "ana j2";
+                    tela.Controls.Find("txtFiltro", true).Single().Text = "ana caixa";
                     ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnPesquisar", true).Single()).PerformClick();
                     filtrados = linhas(tela);
                     tela.Close();

@@ -104,7 +104,7 @@ namespace Tests
         [Fact]
         public void Movement_type_screen_saves_a_new_type()
         {
-            SchemaModelosTests.Migrar("j1_tipomov");
+            SchemaModelosTests.Migrar("estoque_tipomov");
             var funcionario = AppInfo.Funcionario;
             AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
             Program.FormPrincipal = new frmPrincipal();
@@ -125,7 +125,7 @@ namespace Tests
             {
                 AppInfo.Funcionario = funcionario;
             }
-            using (var cx = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None;Database=j1_tipomov"))
+            using (var cx = new MySql.Data.MySqlClient.MySqlConnection("Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None;Database=estoque_tipomov"))
                 Assert.Equal("VENDAS", Dapper.SqlMapper.QuerySingle<string>(cx, "SELECT grupo FROM tipo_movimentacao WHERE gerar_financeiro = 1"));
         }
     }

@@ -50,7 +50,7 @@ namespace Tests
         [Fact]
         public void Account_holder_search_lists_the_account_holders()
         {
-            var ids = PesquisasFinanceiroFiscalTests.Banco("j4_correntista", new[] { typeof(Correntista) },
+            var ids = PesquisasFinanceiroFiscalTests.Banco("sistema_correntista", new[] { typeof(Correntista) },
                 new Correntista { Nome = "ANA", Uuid = "1" }, new Correntista { Nome = "BRUNO", Uuid = "2" });
             AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
             AppInfo.Configuracao = (Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Configuracao));
@@ -101,7 +101,7 @@ namespace Tests
         [Fact]
         public void Report_window_links_the_chosen_report_to_the_selected_screen()
         {
-            PesquisasFinanceiroFiscalTests.Banco("j4_relatorio", new[] { typeof(Relatorio), typeof(JanelaRelatorio) },
+            PesquisasFinanceiroFiscalTests.Banco("sistema_relatorio", new[] { typeof(Relatorio), typeof(JanelaRelatorio) },
                 new Relatorio { Descricao = "Ficha do cliente", CodigoInterno = "FICHA" });
             string[] listados = null;
             Clicar<frmJanelaRelatorio>("Relatórios", tela =>
