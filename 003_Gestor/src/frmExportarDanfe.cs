@@ -88,7 +88,7 @@ namespace Gestor
 
 			ICriteria pendentes = sessao.CreateCriteria<NotaFiscal>()
 				.Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Pendente))
-				.Add(Restrictions.Between("DataCadastro", dataInicial, dataFinal));
+				.Add(Restrictions.Between("CriadoEm", dataInicial, dataFinal));
 			// Pending invoices are only counted to warn the user; the queries below filter on
 			// Liberada or Transmitida, so these never reach the export.
 			int quantidadePendente = pendentes.SetProjection(Projections.ProjectionList().Add(Projections.Count("Id"))).FutureValue<int>().Value;
@@ -152,17 +152,17 @@ namespace Gestor
 				xNQC = 0;
 				xNQD = 0;
 				NHibernate.ICriteria danfe = NHibernateHelper.CarregarSession().CreateCriteria<NotaFiscal>();
-				danfe.Add(Restrictions.Between("DataCadastro", dataInicial, dataFinal));
+				danfe.Add(Restrictions.Between("CriadoEm", dataInicial, dataFinal));
 				danfe.Add(Restrictions.Or(Restrictions.Eq("Status", StatusNotaFiscalEnum.Liberada), Restrictions.Eq("Status", StatusNotaFiscalEnum.Transmitida)));
 				danfe.Add(Restrictions.Eq("Finalidade", "Contabil"));
 
 				danfe.SetProjection(Projections.ProjectionList()
 					  .Add(Projections.Id(), "Id")
 					  .Add(Projections.Property("Status"), "Status")
-					  .Add(Projections.Property("NumeroNotaFiscal"), "NumeroNotaFiscal")
+					  .Add(Projections.Property("Numero"), "Numero")
 					  .Add(Projections.Property("ChaveAcesso"), "ChaveAcesso")
-					  .Add(Projections.Property("TipoDocumento"), "TipoDocumento")
-					  .Add(Projections.Property("XmlNotaFiscal"), "XmlNotaFiscal")
+					  .Add(Projections.Property("Tipo"), "Tipo")
+					  .Add(Projections.Property("XML"), "XML")
 					  .Add(Projections.Property("DataEmissao"), "DataEmissao"));
 
 				// AliasToBean fills only the projected columns, so these objects are partial; each
@@ -224,17 +224,17 @@ namespace Gestor
 				xNQCC = 0;
 				xNQDC = 0;
 				NHibernate.ICriteria danfe = NHibernateHelper.CarregarSession().CreateCriteria<NotaFiscal>();
-				danfe.Add(Restrictions.Between("DataCadastro", dataInicial, dataFinal));
+				danfe.Add(Restrictions.Between("CriadoEm", dataInicial, dataFinal));
 				danfe.Add(Restrictions.Or(Restrictions.Eq("Status", StatusNotaFiscalEnum.Liberada), Restrictions.Eq("Status", StatusNotaFiscalEnum.Transmitida)));
 				danfe.Add(Restrictions.Eq("Finalidade", "Controle"));
 
 				danfe.SetProjection(Projections.ProjectionList()
 					  .Add(Projections.Id(), "Id")
 					  .Add(Projections.Property("Status"), "Status")
-					  .Add(Projections.Property("NumeroNotaFiscal"), "NumeroNotaFiscal")
+					  .Add(Projections.Property("Numero"), "Numero")
 					  .Add(Projections.Property("ChaveAcesso"), "ChaveAcesso")
-					  .Add(Projections.Property("TipoDocumento"), "TipoDocumento")
-					  .Add(Projections.Property("XmlNotaFiscal"), "XmlNotaFiscal")
+					  .Add(Projections.Property("Tipo"), "Tipo")
+					  .Add(Projections.Property("XML"), "XML")
 					  .Add(Projections.Property("DataEmissao"), "DataEmissao"));
 
 				IList<NotaFiscal> nSaidaControle = danfe.SetResultTransformer(Transformers.AliasToBean<NotaFiscal>()).List<NotaFiscal>();
@@ -288,7 +288,7 @@ namespace Gestor
 				xCTeA = 0;
 				xCTeC = 0;
 				NHibernate.ICriteria danfe = NHibernateHelper.CarregarSession().CreateCriteria<ConhecimentoTransporte>();
-				danfe.Add(Restrictions.Between("DataCadastro", dataInicial, dataFinal));
+				danfe.Add(Restrictions.Between("CriadoEm", dataInicial, dataFinal));
 				danfe.Add(Restrictions.Or(Restrictions.Eq("Status", StatusNotaFiscalEnum.Liberada), Restrictions.Eq("Status", StatusNotaFiscalEnum.Transmitida)));
 
 				nSaidaCTe = danfe.List<ConhecimentoTransporte>();
@@ -325,7 +325,7 @@ namespace Gestor
 				xMDFeC = 0;
 				xMDFeE = 0;
 				NHibernate.ICriteria danfe = NHibernateHelper.CarregarSession().CreateCriteria<ManifestoEletronico>();
-				danfe.Add(Restrictions.Between("DataCadastro", dataInicial, dataFinal));
+				danfe.Add(Restrictions.Between("CriadoEm", dataInicial, dataFinal));
 				// Unlike the invoice and CTe queries, manifests also include the Enviado status.
 				danfe.Add(Restrictions.In("Status", new object[] { StatusNotaFiscalEnum.Liberada, StatusNotaFiscalEnum.Transmitida, StatusNotaFiscalEnum.Enviado }));
 

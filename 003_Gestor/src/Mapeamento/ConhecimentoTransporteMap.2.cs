@@ -24,6 +24,7 @@ namespace Gestor.Mapeamento
             Map(x => x.Modal);
             Map(x => x.TipoServico);
             Map(x => x.Finalidade);
+            Map(x => x.CriadoEm);
             Map(x => x.FormaEmissao);
             Map(x => x.FormaPagamento);
             Map(x => x.FormaImpressao);

@@ -113,6 +113,7 @@ namespace Gestor.Mapeamento
             Map(x => x.DataEntSai);
             Map(x => x.HoraEntSai);
             Map(x => x.Finalidade);
+            Map(x => x.CriadoEm);
             Map(x => x.JustificativaCancelamento);
             Map(x => x.ProtocoloCancelamento);
             Map(x => x.cStatCancelamento);
