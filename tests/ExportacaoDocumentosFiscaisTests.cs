@@ -35,10 +35,10 @@ namespace Tests
         [Fact]
         public void Danfe_export_writes_the_period_released_notes_to_their_folders()
         {
-            PesquisasFinanceiroFiscalTests.Banco("j3_danfe", new[] { typeof(NotaFiscal), typeof(Contador) },
+            PesquisasFinanceiroFiscalTests.Banco("exportacao_danfe", new[] { typeof(NotaFiscal), typeof(Contador) },
                 Nota("111", StatusNotaFiscalEnum.Liberada, "Contabil"), Nota("222", StatusNotaFiscalEnum.Transmitida, "Controle"),
                 Nota("333", StatusNotaFiscalEnum.Autorizada, "Contabil"), Nota("444", StatusNotaFiscalEnum.Liberada, "Contabil", -400));
-            using (var cx = new MySqlConnection(Servidor + ";Database=j3_danfe"))
+            using (var cx = new MySqlConnection(Servidor + ";Database=exportacao_danfe"))
             {
                 cx.Open();
                 new MySqlCommand("CREATE TABLE relatorio (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), grupo INT, subgrupo VARCHAR(20), conteudo_relatorio LONGBLOB, codigo VARCHAR(60))", cx).ExecuteNonQuery();
@@ -46,7 +46,7 @@ namespace Tests
                 inserir.Parameters.AddWithValue("@c", Encoding.Unicode.GetBytes("<Report><ReportPage Name=\"Page1\"><DataBand Name=\"Data1\" DataSource=\"NFe\"><TextObject Name=\"Text1\" Text=\"DANFE [NFe.versao]\"/></DataBand></ReportPage></Report>"));
                 inserir.ExecuteNonQuery();
             }
-            var destino = Path.Combine(Path.GetTempPath(), "j3_exportacao");
+            var destino = Path.Combine(Path.GetTempPath(), "exportacao_danfe_destino");
             if (Directory.Exists(destino)) Directory.Delete(destino, true);
             // The closing message is modal: the timer closes it.
             using (var timer = new Timer { Interval = 200 })
@@ -104,7 +104,7 @@ namespace Tests
         [Fact]
         public void CTe_search_lists_the_transport_documents()
         {
-            var ids = PesquisasFinanceiroFiscalTests.Banco("j3_cte", new[] { typeof(ConhecimentoTransporte) },
+            var ids = PesquisasFinanceiroFiscalTests.Banco("exportacao_cte", new[] { typeof(ConhecimentoTransporte) },
                 new ConhecimentoTransporte { Numero = "5" }, new ConhecimentoTransporte { Numero = "6" });
             Assert.Equal(ids.Cast<int>(), Pesquisar("CT-e - Pesquisa"));
         }
@@ -115,7 +115,7 @@ namespace Tests
         public void MDFe_search_lists_the_manifests()
         {
             Conexao.SetConexao(new MySqlConnection(Servidor));
-            var ids = PesquisasFinanceiroFiscalTests.Banco("j3_mdfe", new[] { typeof(ManifestoEletronico) },
+            var ids = PesquisasFinanceiroFiscalTests.Banco("exportacao_mdfe", new[] { typeof(ManifestoEletronico) },
                 new ManifestoEletronico { Numero = "5" }, new ManifestoEletronico { Numero = "6" });
             Assert.Equal(ids.Cast<int>(), Pesquisar("MDF-e - Pesquisa"));
         }

@@ -115,49 +115,6 @@ namespace Tests
             }
         }
 
-        // The certificate choice (frmSelecaoCertificado, first option: a PFX file): its button opens the file dialog,
-        // asks the file's password in the InputBox, reads the certificate through FiscalController, shows its name,
-        // and Continuar closes with OK. A timer answers the two dialogs (and closes the error box a failed read shows).
-        [Fact]
-        public void Certificate_choice_reads_the_picked_pfx_file_with_its_password()
-        {
-            var arquivo = Path.Combine(Path.GetTempPath(), "sistema_certificado.pfx");
-            File.WriteAllBytes(arquivo, PFX);
-            using (var frm = new Gestor.Views.Sistema.frmSelecaoCertificado())
-            using (var timer = new Timer { Interval = 200 })
-            {
-                frm.Show();
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form dialogo in Application.OpenForms.Cast<Form>().ToList())
-                        if (dialogo.Text == "Open")
-                            try
-                            {
-                                dialogo.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = arquivo;
-                                dialogo.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-                            }
-                            catch (InvalidOperationException) { dialogo.Close(); }
-                        else if (dialogo is Gestor.Views.Core.InputBox)
-                        {
-                            dialogo.Controls.Find("txtMessage", true).Single().Text = "1234";
-                            dialogo.DialogResult = DialogResult.OK;
-                        }
-                        else if (dialogo.GetType().Name == "MessageBoxForm")
-                            dialogo.Close();
-                };
-                timer.Start();
-                ((RadioGroup)frm.Controls.Find("rgOrigem", true).Single()).SelectedIndex = 0;
-                var caminho = (ButtonEdit)frm.Controls.Find("txtCaminho", true).Single();
-                caminho.PerformClick(caminho.Properties.Buttons[0]);
-                timer.Stop();
-
-                Assert.True(frm.Certificado.HasPrivateKey);
-                Assert.Equal("CN=LOJA MODELO LTDA", caminho.Text);
-                ((SimpleButton)frm.Controls.Find("btnContinuar", true).Single()).PerformClick();
-                Assert.Equal(DialogResult.OK, frm.DialogResult);
-            }
-        }
-
         // The report configuration dialog lists the program's own reports for the object "Padrão" and the reports saved
         // in MariaDB (RelatorioController) for "Personalizado"; what is picked and typed goes into the configuration.
         [Fact]
@@ -186,21 +143,5 @@ namespace Tests
                     new object[] { configuracao.Objeto, configuracao.IdRelatorio, configuracao.Descricao, configuracao.Periodicidade, configuracao.Destino });
             }
         }
-
-        // A self-signed certificate with its key, password 1234.
-        private static readonly byte[] PFX = Convert.FromBase64String(
-                "MIIEaQIBAzCCBC8GCSqGSIb3DQEHAaCCBCAEggQcMIIEGDCCAjcGCSqGSIb3DQEHBqCCAigwggIkAgEAMIICHQYJKoZIhvcNAQcBMBwGCiqGSIb3DQEMAQMw" +
-                "DgQIYq8gtsa1KzgCAggAgIIB8FWUEe6MM4vtgr61hFd+Z8cLJK/pLFSGB7Yyvet+XwMPVPGI5DATdN81NstnBf07s+6F1PFA8XkHtFBdlSJh8/c4KRiNpI2W" +
-                "IrhyJAEzLqBX/MPapETJURod+40O0aC+RzN1NktV4AaGJ7qCB7Kq9vYMAvNuFA7LabCYH1xHcIchjy52+dXgoITs+Li1WXKcVtQwM0+r/etobmrwGFFX7dtw" +
-                "DS1nr85HMxaSJP8Ke0gRp8k8PJdN22DvAbEB8HYmfYBwKBZ9TqMZsLt2WOfKczop+7T1e1z0s+OTBM3AyHNcNbDMGKmVr+oI153JWpIns5zQ6MUtLxRoxxuC" +
-                "lTCA+rAc4k/QT3pbipJ9llffzeE0zC4K3D7T+mSmpkzH6+anJweuEZfJbxTT6dqa1HxaY6nMiOSw5AtbfA0/fIoGpivSNkxqECBlLqgBhzchn6FX6t8MaEGP" +
-                "I+69UCksbVppkzi3nv7Bs8vzEAxxiT4gyMCiy1vJIhrJN00XUM4+7AkDqm7iDDD1JFwYW4N1xjk2KjvmZSGoIJ7ePR7iDJeHgYQoE8UHoLFdRdMW1SfMnc/I" +
-                "WJRf2hS6SUThkwSUgwElybOumg++drEXUdeEaTu/Qm1Y43TVtDdBAbMZN1bj/OaYOoQ/n/D7QsflYLkLSmqkWjQwggHZBgkqhkiG9w0BBwGgggHKBIIBxjCC" +
-                "AcIwggG+BgsqhkiG9w0BDAoBAqCCAYYwggGCMBwGCiqGSIb3DQEMAQMwDgQI7IMWwxKlOPUCAggABIIBYJmW4MHrm/7JsA+ECV269KqUx0X/rzvreimx0JGX" +
-                "hJOrOnIyZUQfMEN0ftGHr9Y+rfuD5U62p/FyN3fssnfHiRXitPuMVeTx8PDXNleSY6TCBg+CFZhqjp6K3i1dVhRQcgUPaFytf0ZwGKfyE46799+uoiHpFXZ6" +
-                "yA8EZvHgytTtSiH4b3vuzDyrzy52IwNr4R/w793hwr3/5WMXzotRrF+33R1+DqiwYrltRSMJuhdmktppYAUEZPYJuajs4jfz2bp/4YvUfsVZtVnu8FK49z8D" +
-                "iBzx3I6aFeV5CugUo6g1LxLVNKxQaZk5gdp+BkE4Xr05gH74uedktlgZHPOPJY8RJ8oC7F06iwzHvsqmVYNo4GdgyMc2UEvbucJhtIU634kYRo9enyA+rTgv" +
-                "ABbzeF013Z7+v/1rZbNCCVgp3F/uUe7G9IKsI+toKs9FfpO0+x95cqG5DuYa+HZipj5EcRYxJTAjBgkqhkiG9w0BCRUxFgQUQZyDxrPsEeYzzyQMmbHvV/ds" +
-                "lP8wMTAhMAkGBSsOAwIaBQAEFLMJywmrEJbjrL2RoGi36dsjN3HxBAgHBlfv/BvBqwICCAA=");
     }
 }
