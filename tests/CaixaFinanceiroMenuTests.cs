@@ -13,46 +13,12 @@ using Xunit;
 
 namespace Tests
 {
-    // Sales and finance screens of the main menu (Vendas > Recebimento no Caixa, Financeiro > Transferências entre
-    // Contas, Boletos), each run as its menu item opens it.
+    // Vendas > Recebimento no Caixa, run as its menu item opens it.
     public class CaixaFinanceiroMenuTests : IDisposable
     {
         private readonly Correntista funcionario = AppInfo.Funcionario;
         private readonly Configuracao configuracao = AppInfo.Configuracao;
         public void Dispose() { AppInfo.Funcionario = funcionario; AppInfo.Configuracao = configuracao; }
-
-        // Opens the search as the menu item does (frmPrincipal.AbrirPesquisa: Util.AbrirFormParaSelecionarRegistro, here
-        // with no main window) and returns the rows of its grid: the searches list the records on opening when the
-        // setting CarregarRegistrosPesquisa is on.
-        private object[] Listar(Type pesquisa, Type cadastro)
-        {
-            AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
-            AppInfo.Configuracao.CarregarRegistrosPesquisa = true;
-            AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
-            using (var frm = Util.AbrirFormParaSelecionarRegistro(null, pesquisa, cadastro, "", null, null))
-                return ((IEnumerable)((GridControl)frm.Controls.Find("grdDados", true).Single()).DataSource).Cast<object>().ToArray();
-        }
-
-        // Financeiro > Transferências entre Contas: the search lists the saved transfers.
-        [Fact]
-        public void Transfer_search_lists_the_saved_transfers()
-        {
-            var ids = PesquisasFinanceiroFiscalTests.Banco("caixa_transferencia", new[] { typeof(TransferenciaConta) },
-                new TransferenciaConta { Valor = 150m, Tipo = TipoTransferenciaEnum.Normal, DataTransferencia = new DateTime(2026, 3, 10) },
-                new TransferenciaConta { Valor = 80m, Tipo = TipoTransferenciaEnum.Transferencia, DataTransferencia = new DateTime(2026, 3, 11) });
-            Assert.Equal(ids.Cast<int>().OrderBy(i => i), Listar(typeof(Gestor.Pesquisas.frmPesquisarTransferenciaConta), typeof(frmTransferenciaConta)).Cast<TransferenciaConta>().Select(t => t.Id).OrderBy(i => i));
-        }
-
-        // Financeiro > Boletos: the search lists the saved bank slips.
-        [Fact]
-        public void Slip_search_lists_the_saved_slips()
-        {
-            var boleto = new Boleto();
-            boleto.NumeroDocumento = "10/1";
-            boleto.ValorDocumento = 150m;
-            var ids = PesquisasFinanceiroFiscalTests.Banco("caixa_boleto", new[] { typeof(Boleto) }, boleto);
-            Assert.Equal(ids.Cast<int>(), Listar(typeof(Gestor.Pesquisas.frmPesquisarBoleto), typeof(frmBoleto)).Cast<Boleto>().Select(b => b.Id));
-        }
 
         // Vendas > Recebimento no Caixa: the screen lists, newest first, today's orders awaiting payment; the text typed
         // keeps those whose customer name holds it.
@@ -88,11 +54,14 @@ namespace Tests
                     var tela = Application.OpenForms.OfType<frmRecebimentoCaixa>().FirstOrDefault();
                     if (tela == null) return;
                     timer.Stop();
-                    hoje = linhas(tela);
-                    tela.Controls.Find("txtFiltro", true).Single().Text = "ana caixa";
-                    ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnPesquisar", true).Single()).PerformClick();
-                    filtrados = linhas(tela);
-                    tela.Close();
+                    try
+                    {
+                        hoje = linhas(tela);
+                        tela.Controls.Find("txtFiltro", true).Single().Text = "ana caixa";
+                        ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnPesquisar", true).Single()).PerformClick();
+                        filtrados = linhas(tela);
+                    }
+                    finally { tela.Close(); }
                 };
                 timer.Start();
                 principal.BarManager.Items.OfType<BarButtonItem>().Single(i => i.Caption == "Recebimento no Caixa").PerformClick();

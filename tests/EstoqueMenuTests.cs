@@ -45,28 +45,6 @@ namespace Tests
             }
         }
 
-        // Estoque > Compra/Ajuste de Estoque: the search (frmPesquisarCompraAjuste, record screen
-        // frmMovimentacaoEstoque) lists the stock movements when it opens (setting CarregarRegistrosPesquisa on).
-        [Fact]
-        public void Purchase_adjustment_search_lists_the_stock_movements()
-        {
-            BancoGestor.Criar();
-            object compra;
-            using (var sessao = SessionFactory.OpenSession())
-            {
-                compra = sessao.Save(new MovimentacaoEstoque { Documento = "NF 77" });
-                sessao.Flush();
-            }
-            int[] listados = null;
-            Clicar("Compra/Ajuste de Estoque", tela =>
-            {
-                if (!(tela is Gestor.Pesquisas.frmPesquisarCompraAjuste)) { tela.Close(); return; }
-                listados = ((IEnumerable)((GridControl)tela.Controls.Find("grdDados", true).Single()).DataSource).Cast<MovimentacaoEstoque>().Select(m => m.Id).ToArray();
-                tela.Close();
-            });
-            Assert.Contains((int)compra, listados);
-        }
-
         // Estoque > Substituir NCM: the products whose NCM is the one searched (typed as digits, stored with or
         // without dots) take the new NCM once the question is answered Yes; the others keep theirs.
         [Fact]

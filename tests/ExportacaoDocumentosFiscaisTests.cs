@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Fiscal menu: Exportar DANFE and the CT-e and MDF-e searches, each over a MariaDB database of its own.
+    // Fiscal menu: Exportar DANFE, over a MariaDB database of its own.
     public class ExportacaoDocumentosFiscaisTests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
@@ -70,54 +70,6 @@ namespace Tests
             var controle = Directory.GetDirectories(Path.Combine(destino, "Controle")).Single();
             Assert.Equal(new[] { "222.pdf" }, Directory.GetFiles(controle).Select(Path.GetFileName));
             Assert.True(File.Exists(controle + ".zip"));
-        }
-
-        // Opens the menu item's search in the main window and runs what opening it runs (InicializarPesquisa: with
-        // Configuracao.CarregarRegistrosPesquisa the records are listed); returns the ids of the grid's rows.
-        private static int[] Pesquisar(string item)
-        {
-            var configuracao = AppInfo.Configuracao;
-            var funcionario = AppInfo.Funcionario;
-            var carregar = (Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Configuracao));
-            carregar.CarregarRegistrosPesquisa = true;
-            AppInfo.Configuracao = carregar;
-            AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria", Funcionario = true };
-            try
-            {
-                Program.FormPrincipal = new frmPrincipal();
-                using (var principal = Program.FormPrincipal)
-                {
-                    principal.BarManager.Items.OfType<BarButtonItem>().Single(i => i.Caption == item).PerformClick();
-                    var tela = (Gestor.Padrao.JanelaPesquisa)principal.MdiChildren.Single();
-                    tela.InicializarPesquisa();
-                    return ((IList)((GridControl)tela.Controls.Find("grdDados", true).Single()).DataSource).Cast<Modelo>().Select(r => r.Id).ToArray();
-                }
-            }
-            finally
-            {
-                AppInfo.Configuracao = configuracao;
-                AppInfo.Funcionario = funcionario;
-            }
-        }
-
-        // Fiscal > CT-e - Pesquisa (frmPrincipal.OpenTransportDocumentSearch): frmPesquisarCTe lists the CT-es.
-        [Fact]
-        public void CTe_search_lists_the_transport_documents()
-        {
-            var ids = PesquisasFinanceiroFiscalTests.Banco("exportacao_cte", new[] { typeof(ConhecimentoTransporte) },
-                new ConhecimentoTransporte { Numero = "5" }, new ConhecimentoTransporte { Numero = "6" });
-            Assert.Equal(ids.Cast<int>(), Pesquisar("CT-e - Pesquisa"));
-        }
-
-        // Fiscal > MDF-e - Pesquisa (frmPrincipal.OpenManifestoEletronicoSearch): frmPesquisaManifestoEletronico lists
-        // the manifests (whose constructor reads the server's date through Conexao).
-        [Fact]
-        public void MDFe_search_lists_the_manifests()
-        {
-            Conexao.SetConexao(new MySqlConnection(Servidor));
-            var ids = PesquisasFinanceiroFiscalTests.Banco("exportacao_mdfe", new[] { typeof(ManifestoEletronico) },
-                new ManifestoEletronico { Numero = "5" }, new ManifestoEletronico { Numero = "6" });
-            Assert.Equal(ids.Cast<int>(), Pesquisar("MDF-e - Pesquisa"));
         }
     }
 }

@@ -38,9 +38,11 @@ namespace Tests
             {
                 timer.Tick += (s, e) =>
                 {
+                    // A message box the dialog shows (a refused value) is closed, so the test fails instead of waiting.
+                    foreach (var caixa in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is frmAuxiliarProdutoEtiqueta)).ToList()) caixa.Close();
                     var aux = Application.OpenForms.OfType<frmAuxiliarProdutoEtiqueta>().FirstOrDefault();
                     if (aux == null) return;
-                    timer.Stop();
+                    if (vistos.Count > 0) { aux.Close(); return; }
                     vistos.Add(aux.NomeProduto + " " + aux.Quantidade);
                     ((TextEdit)aux.Controls.Find("txtQuantidade", true).Single()).Text = "3";
                     ((TextEdit)aux.Controls.Find("txtNomeProduto", true).Single()).Text = "PARAFUSO M6";
@@ -73,8 +75,8 @@ namespace Tests
             object id;
             using (var sessao = SessionFactory.OpenSession())
             {
-                id = sessao.Save(new Correntista { RazaoSocial = "MARIA ETIQ", Uuid = "etiq-1" });
-                sessao.Save(new Correntista { RazaoSocial = "JOAO ETIQ", Uuid = "etiq-2" });
+                id = sessao.Save(new Correntista { RazaoSocial = "MARIA FILTRO", Uuid = "filtro-1" });
+                sessao.Save(new Correntista { RazaoSocial = "JOAO FILTRO", Uuid = "filtro-2" });
                 sessao.Flush();
             }
             // frmBaixaRetirar (a JanelaPadrao: its designer reads its icon through a hidden name) can't be made here: the
@@ -88,7 +90,7 @@ namespace Tests
                 filtro.SelecionarRegistro += (s, e, registro) => escolhido = registro;
                 form.Show();
                 caixa.Focus();
-                caixa.Text = "maria etiq";
+                caixa.Text = "maria filtro";
                 Assert.Single(((IEnumerable)filtro.Grid.DataSource).Cast<object>());
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filtro.Grid, new object[] { EventArgs.Empty });
                 Assert.Equal(id, (escolhido as Correntista)?.Id);
@@ -103,9 +105,9 @@ namespace Tests
             var nascimento = DateTime.Today.AddYears(-30);
             using (var sessao = SessionFactory.OpenSession())
             {
-                sessao.Save(new Correntista { RazaoSocial = "ANA ETIQ", DataNascimento = nascimento, Uuid = "etiq-3" });
-                sessao.Save(new Correntista { RazaoSocial = "BIA ETIQ", DataNascimento = nascimento, Inativo = true, Uuid = "etiq-4" });
-                sessao.Save(new Correntista { RazaoSocial = "CAIO ETIQ", DataNascimento = nascimento.AddMonths(3), Uuid = "etiq-5" });
+                sessao.Save(new Correntista { RazaoSocial = "ANA ANIV", DataNascimento = nascimento, Uuid = "aniv-3" });
+                sessao.Save(new Correntista { RazaoSocial = "BIA ANIV", DataNascimento = nascimento, Inativo = true, Uuid = "aniv-4" });
+                sessao.Save(new Correntista { RazaoSocial = "CAIO ANIV", DataNascimento = nascimento.AddMonths(3), Uuid = "aniv-5" });
                 sessao.Flush();
             }
             using (var form = new Form())
@@ -115,8 +117,8 @@ namespace Tests
                 form.Show();
                 widget.Atualizar();
                 var listados = ((IEnumerable<Gestor.Controles.AniversarianteInfo>)((GridControl)widget.Controls.Find("gridControl1", true).Single()).DataSource)
-                    .Where(a => a.Nome.EndsWith("ETIQ")).ToList();
-                Assert.Equal(new[] { "ANA ETIQ" }, listados.Select(a => a.Nome));
+                    .Where(a => a.Nome.EndsWith("ANIV")).ToList();
+                Assert.Equal(new[] { "ANA ANIV" }, listados.Select(a => a.Nome));
                 Assert.True(listados[0].AniversarioHoje);
             }
         }

@@ -23,7 +23,7 @@ namespace Tests
         {
             public override IList CarregarRegistros()
             {
-                return RegistrosPadrao<NotaFiscal>("where natureza_operacao = @natureza", new { natureza = "T1LIST" });
+                return RegistrosPadrao<NotaFiscal>("where natureza_operacao = @natureza", new { natureza = "VENDA LISTA" });
             }
         }
 
@@ -45,7 +45,7 @@ namespace Tests
             {
                 cx.Open();
                 new MySqlCommand("DROP DATABASE IF EXISTS listagens_notas; CREATE DATABASE listagens_notas; USE listagens_notas;" + tabela("nota_fiscal") + tabela("configuracao")
-                    + "INSERT INTO nota_fiscal (numero, natureza_operacao) VALUES ('101', 'T1LIST'), ('102', 'T1LIST'), ('103', 'OUTRA')", cx).ExecuteNonQuery();
+                    + "INSERT INTO nota_fiscal (numero, natureza_operacao) VALUES ('101', 'VENDA LISTA'), ('102', 'VENDA LISTA'), ('103', 'OUTRA')", cx).ExecuteNonQuery();
             }
             Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=listagens_notas"));
 

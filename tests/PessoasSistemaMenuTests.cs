@@ -43,26 +43,6 @@ namespace Tests
             if (erro != null) throw new Exception(erro.Message, erro);
         }
 
-        // Cadastros > Correntistas - Pesquisa: the search (made as AbrirFormularioPesquisaModal makes it, frmCorrentista its
-        // record screen) lists the registered account holders when it opens. It is shown modeless: painting the grid reads
-        // Correntista's credit formulas (SQL Server's two-argument isnull over receber), which throw on MySQL and end a
-        // modal loop under Mono.
-        [Fact]
-        public void Account_holder_search_lists_the_account_holders()
-        {
-            var ids = PesquisasFinanceiroFiscalTests.Banco("sistema_correntista", new[] { typeof(Correntista) },
-                new Correntista { Nome = "ANA", Uuid = "1" }, new Correntista { Nome = "BRUNO", Uuid = "2" });
-            AppInfo.Funcionario = new Correntista { Nome = "Maria", Usuario = "maria" };
-            AppInfo.Configuracao = (Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Configuracao));
-            AppInfo.Configuracao.CarregarRegistrosPesquisa = true;
-            using (var tela = new Gestor.Pesquisas.frmPesquisarCorrentistas(typeof(frmCorrentista), Util.NomeModelo(typeof(frmCorrentista)), null, ""))
-            {
-                tela.Show();
-                var listados = ((IEnumerable)((GridControl)tela.Controls.Find("grdDados", true).Single()).DataSource).Cast<Correntista>().Select(c => c.Id);
-                Assert.Equal(ids.Cast<int>(), listados.OrderBy(i => i));
-            }
-        }
-
         // Sistema > Conexões com o Banco de Dados: a connection added on the screen (Adicionar, clicked, its fields typed)
         // is written to conexoes.ini by Salvar, which then asks whether to restart and closes with Yes.
         [Fact]

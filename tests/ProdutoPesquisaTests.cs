@@ -23,7 +23,7 @@ namespace Tests
         public void Products_menu_opens_the_search_that_lists_active_products_and_F1_cycles_the_filter()
         {
             BancoGestor.Criar();
-            var marca = "T4P" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            var marca = "PROD" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             Func<string, bool, Produto> produto = (descricao, inativo) => new Produto { Descricao = descricao, CodigoBarra = marca + descricao.Length, Inativo = inativo };
             object parafuso, porca, arruela;
             using (var sessao = SessionFactory.OpenSession())

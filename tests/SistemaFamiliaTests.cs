@@ -120,7 +120,7 @@ namespace Tests
         [Fact]
         public void Report_configuration_dialog_lists_the_reports_of_the_chosen_object_and_edits_the_configuration()
         {
-            Banco("sistema_relatorio",
+            Banco("relatorio_configuracao",
                 "CREATE TABLE relatorio (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), grupo INT, subgrupo VARCHAR(20), conteudo_relatorio BLOB, codigo VARCHAR(20))",
                 "INSERT INTO relatorio (id, descricao, grupo) VALUES (7, 'Fechamento de caixa', 0)");
             // An existing configuration, its texts filled (Mono's binding, unlike .NET's, throws pushing an empty editor
