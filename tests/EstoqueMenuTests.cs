@@ -56,7 +56,7 @@ namespace Tests
             {
                 semPontos = sessao.Save(new Produto { Descricao = "A", NCM = "84713012" });
                 comPontos = sessao.Save(new Produto { Descricao = "B", NCM = "8471.30.12" });
-                outro = sessao.Save(new Produto { Descricao = "C", NCM = "84713019" });
+                outro = sessao.Save(new Produto { Descricao = "C", NCM = "8471.30.19" });
                 sessao.Flush();
             }
             Clicar("Substituir NCM", tela =>
@@ -74,7 +74,7 @@ namespace Tests
                 tela.BeginInvoke((Action)(() => { botao.PerformClick(); tela.Close(); }));
             });
             using (var sessao = SessionFactory.OpenSession())
-                Assert.Equal(new[] { "84713090", "84713090", "84713019" }, new[] { semPontos, comPontos, outro }.Select(id => sessao.Get<Produto>(id).NCM));
+                Assert.Equal(new[] { "84713090", "84713090", "8471.30.19" }, new[] { semPontos, comPontos, outro }.Select(id => sessao.Get<Produto>(id).NCM));
         }
 
         // Fiscal > Tipos de Movimentação: the screen (Views.Outros.frmTipoMovimentacao, opened inside the main window)

@@ -50,17 +50,14 @@ namespace Gestor
 
                 listaProdutos = criteria.List<Produto>().ToList();
 
-                // The dots are stripped from each loaded NCM before comparing, so "0102.03.00"
-                // becomes "01020300". The new value is set on these same loaded products later.
-                listaProdutos.ForEach(produto => produto.NCM = produto.NCM.Replace(".", ""));
 
                 // Filtra a lista pelo ncm que o usuário quer pesquisar.
                 listaProdutos = listaProdutos.Where(
                     produto =>
                     {
-                        // The comparison is an exact, case-sensitive string match against the
-                        // search field's text as typed.
-                        return produto.NCM == ncmParaPesquisar;
+                        // The stored NCM, without its dots, must equal the search field's text as
+                        // typed.
+                        return produto.NCM.Replace(".", "") == ncmParaPesquisar;
                     }
 
                 ).ToList();

@@ -70,7 +70,8 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Ajusta a fonte da grade (Utilitarios.AdaptarFonteGrid).
+        /// Ajusta a fonte da grade: Utilitarios.AdaptarFonteGrid, o método de grade do primeiro commit que nada chamava
+        /// (ligado pelo nome e pelo tipo; nada mais diz que formatação a grade recebe).
         /// </summary>
         public static void FormatarGrid(DevExpress.XtraGrid.Views.Grid.GridView grid)
         {

@@ -68,7 +68,8 @@ namespace Gestor
         /// RelatorioUtil.GerarRelatorio (Util/RelatorioUtil.cs, fora do build) sobre o relatório Stimulsoft: carrega o
         /// conteúdo, passa os parâmetros "nome=valor" às variáveis e imprime direto (na impressora indicada), grava o PDF
         /// no arquivo ou mostra a visualização. Os sub-relatórios de detalhamento, os agrupamentos e a impressão matricial
-        /// dos manifestos dependem de componentes do modelo, de listas e telas que não estão aqui.
+        /// dos manifestos dependem de componentes do modelo, de listas e telas que não estão aqui. O quarto argumento é o
+        /// "imprimir direto" de GerarRelatorio; frmGerarParcelamento passa nele Configuracao.VisualizarAntesImprimir.
         /// </summary>
         public static void Imprimir(byte[] conteudoRelatorio, string[] parametros, string nomeImpressora, bool imprimirDireto, string arquivo, bool abrirModal, string codigoRelatorio, int quantidadeCopias, object agrupamentos)
         {

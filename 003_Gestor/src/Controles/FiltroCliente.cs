@@ -50,7 +50,7 @@ namespace Gestor.Controles
         public bool PermitirExclusao { get; set; }
         public string Titulo { get; set; }
         public object RegistroSelecionado { get; private set; }
-        // Marcas com que frmVasilhame pede clientes e/ou fornecedores; a lista (Pessoa) não tem essa marca para filtrar.
+        // Marcas com que frmVasilhame pede clientes e/ou fornecedores (de valores ocultos); a lista não as aplica.
         public bool FiltrarClientes { get; set; }
         public bool FiltrarFornecedores { get; set; }
 
