@@ -10,6 +10,8 @@ python3 stubs/ConsultaServer/server.py & export CONSULTA_URL=http://127.0.0.1:18
 export LC_ALL=C.UTF-8
 export LD_LIBRARY_PATH="$PWD/stubs/native/build${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+# a connection file an earlier run left (the backup worker writes its default one) would start its timers in this run
+rm -f conexoes.ini tests/bin/Release/conexoes.ini
 mkdir -p TestResults
 xvfb-run -a mono "$runner" tests/bin/Release/Tests.dll -noshadow -parallel none -xml TestResults/results.xml || true
 python3 - <<'PY'
