@@ -227,6 +227,14 @@ namespace Gestor
             return conexao;
         }
 
+        /// <summary>
+        /// Cópia (fechada) da conexão do programa, para uma leitura feita enquanto outra ainda ocupa a compartilhada.
+        /// </summary>
+        public static IDbConnection GetCopiaConexao()
+        {
+            return (IDbConnection)((ICloneable)GetConexao()).Clone();
+        }
+
         #region Dbup
 
 

@@ -70,7 +70,7 @@ namespace Gestor
         public static DateTime ObterDataServidor()
         {
             // Numa conexão à parte: o construtor de Orcamento chama isto também enquanto o Dapper lê na conexão compartilhada (frmSelecaoVenda).
-            using (var conexao = (MySql.Data.MySqlClient.MySqlConnection)((MySql.Data.MySqlClient.MySqlConnection)Conexao.GetConexao()).Clone())
+            using (var conexao = Conexao.GetCopiaConexao())
                 return Dapper.SqlMapper.ExecuteScalar<DateTime>(conexao, "SELECT NOW()");
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using Dapper;
@@ -24,7 +23,7 @@ namespace Gestor.Controllers.Sistema
         public static Configuracao GetConfiguracao(int empresaId)
         {
             List<ConfigData> dados;
-            using (var conexao = (IDbConnection)((ICloneable)Conexao.GetConexao()).Clone())
+            using (var conexao = Conexao.GetCopiaConexao())
                 dados = conexao.Query<ConfigData>(
                     "SELECT empresa_id AS EmpresaId, chave AS Chave, valor AS Valor FROM configuracao WHERE empresa_id = @empresaId",
                     new { empresaId }).ToList();
