@@ -20,11 +20,7 @@ namespace Stimulsoft.Report
         public void RegData(string name, string alias, object data) { Dictionary.DataStore.Add(new StiData(name, data)); }
 
         /// <summary>This stand-in has no printer engine: printing does nothing.</summary>
-        public void Print() { }
-
-        public void Print(bool showPrintDialog) { }
-
-        public void Print(bool showPrintDialog, System.Drawing.Printing.PrinterSettings printerSettings) { }
+        public void Print(bool showPrintDialog = true, System.Drawing.Printing.PrinterSettings printerSettings = null) { }
 
         /// <summary>This stand-in neither compiles nor renders the template (it doesn't read it).</summary>
         public void Compile() { }
