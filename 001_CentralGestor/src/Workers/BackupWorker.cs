@@ -84,7 +84,8 @@ namespace CentralGestor.Workers
 
                 // Fires at once, then every 20 seconds; each tick decides per connection whether a
                 // backup is due.
-                timer = new Timer(EfetuarBackup, null, 0, 20000);
+                if (timer == null)
+                    timer = new Timer(EfetuarBackup, null, 0, 20000);
             }
         }
 
@@ -128,12 +129,21 @@ namespace CentralGestor.Workers
                         AddLog("BackupWorker: backup concluido");
                         AddLog("BackupWorker: iniciando upload do backup");
 
-                        Empresa emp = Util.GetEmpresa(strCon);
+                        // GetEmpresa throws when the company data can't be loaded; that is the case below.
+                        Empresa emp = null;
+                        try
+                        {
+                            emp = Util.GetEmpresa(strCon);
+                        }
+                        catch (Exception)
+                        {
+                        }
                         if (emp == null)
                         {
                             AddLog("BackupWorker: Erro ao carregar dados da empresa, não será possível efetuar upload do arquivo.");
-                            efetuandoBackup = false;
-                            return;
+                            b.DataUltimoBackup = DateTime.Today.ToShortDateString();
+                            Gestor.Ferramentas.Utilitarios.SalvarConexoes(bases);
+                            continue;
                         }
 
                         string erro = UploadBackup(localArq, emp.CNPJ_CPF);
@@ -153,6 +163,7 @@ namespace CentralGestor.Workers
                         efetuandoBackup = false;
                     }
                 }
+                efetuandoBackup = false;
             }
             catch (Exception ex)
             {
