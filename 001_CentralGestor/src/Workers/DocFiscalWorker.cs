@@ -84,7 +84,6 @@ namespace CentralGestor.Workers
                         // Returning inside try still runs finally, so the flag is cleared.
                         return;
                     }
-                    timer = null;
                 }
                 #endregion Exportar Arquivo XML
             }
@@ -240,7 +239,6 @@ namespace CentralGestor.Workers
             // The stored date is today rather than the exported month, so the comparison in
             // VerificarDocFiscal waits for the next month to begin.
             Util.SalvarParam("data_ultima_exportacao", DateTime.Today.ToShortDateString(), "exportacao_doc_fiscal");
-            timer = null;
         }
     }
 }
