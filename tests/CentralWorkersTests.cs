@@ -60,6 +60,8 @@ namespace Tests
                 {
                     servidor.Kill();
                     Environment.SetEnvironmentVariable("MOBILE_URL", null);
+                    // The worker records the last sequence it sent beside the program; the next run starts with none.
+                    File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "integracao_mobile.ini"));
                 }
             }
         }

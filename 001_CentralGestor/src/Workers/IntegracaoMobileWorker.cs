@@ -69,6 +69,7 @@ namespace CentralGestor.Workers
                 // A product without Unidade is sent with an empty sigla.
                 CentralGestor.IntegracaoMobile.Produto[] array = produtos.Select(p => new CentralGestor.IntegracaoMobile.Produto() { CodigoBarra = p.CodigoBarra, Descricao = p.Descricao, ValorVenda = p.ValorVenda, Estoque = p.Estoque, CodigoRetaguarda = p.CodigoRetaguarda, Unidade = p.Unidade != null ? p.Unidade.Sigla : "", Id = p.Id }).ToArray();
                 RetornoMobile retorno = client.CadastrarProdutos("", "01", array);
+                ini.Gravar("dados_envio", "produto", produtos.Max(p => p.SequenciaSincronizacao).ToString());
             }
         }
     }
