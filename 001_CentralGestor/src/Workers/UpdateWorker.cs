@@ -13,6 +13,7 @@ namespace CentralGestor.Workers
     {
         private const string URL_UPDATE = "http://localhost:3000/update";
         private string PATH_UPDATE = @"C:\Projetos\CSharp\Utilitarios\CentralGestor\CentralGestor\bin\Debug\Updates";
+        private readonly HashSet<string> atualizacoesRegistradas = new HashSet<string>();
 
         public UpdateWorker()
         {
@@ -90,7 +91,10 @@ namespace CentralGestor.Workers
                         return;
 
                     if (info.CompanyName.Trim() != "Cybevia Tecnologia")
-                        throw new Exception("Arquivo informado não é um update válido #1.");
+                    {
+                        AddLog("UpdateWorker: Arquivo informado não é um update válido #1.");
+                        return;
+                    }
 
                     string produto = info.ProductName.Trim();
                     int versao = info.ProductPrivatePart;
@@ -101,8 +105,16 @@ namespace CentralGestor.Workers
                     atualizacao.Versao = versao;
                     atualizacao.Produto = produto;
 
-                    SessionFactory.GetSession().Save(atualizacao);
-                    SessionFactory.GetSession().Flush();
+                    string chave = produto + "|" + versao + "|" + atualizacao.Arquivo;
+
+                    lock (atualizacoesRegistradas)
+                    {
+                        if (!atualizacoesRegistradas.Add(chave))
+                            return;
+
+                        SessionFactory.GetSession().Save(atualizacao);
+                        SessionFactory.GetSession().Flush();
+                    }
                      
                 }
             }
