@@ -99,9 +99,11 @@ namespace Gestor.Classes
                     this.Mensagem += string.Format("{0}{1}", Environment.NewLine, erro.Message);
                 }
 
-                // Image.FromFile keeps the file locked while the image lives, so a later save to
-                // the same name can fail.
-                this.Imagem = Image.FromFile("Screenshot.jpg");
+                // The loaded image is copied into memory so the file is not kept locked.
+                using (Image arquivo = Image.FromFile("Screenshot.jpg"))
+                {
+                    this.Imagem = new Bitmap(arquivo);
+                }
             }
             catch (Exception Err)
             {
