@@ -105,9 +105,9 @@ namespace Gestor.Classes
                                         dataModificacao += ";" + propertyName + "=" + Convert.ToDecimal(Convert.ToDecimal(previousValue).ToString("0.00")) + "ANTERIORATUAL" + Convert.ToDecimal(Convert.ToDecimal(currentValue).ToString("0.00"));                                           
                                     }                                        
                                 }
-                                else if (currentValue is string || currentValue is Enum)
+                                else if (currentValue is string || currentValue is Enum || previousValue is string || previousValue is Enum)
                                 {                                       
-                                    if (currentValue.ToString() != (previousValue != null ? previousValue.ToString() : null))
+                                    if ((currentValue != null ? currentValue.ToString() : null) != (previousValue != null ? previousValue.ToString() : null))
                                     {
                                         // Each change is appended as ";Name=oldANTERIORATUALnew",
                                         // e.g. ";Status=AbertoANTERIORATUALFechado".
