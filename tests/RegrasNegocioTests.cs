@@ -73,7 +73,7 @@ namespace Tests
 
             var proximo = RetornoFiltroPeriodo.GetDadosPeriodo(TipoPeriodoEnum.ProximoMes);
             Assert.Equal(new DateTime(hoje.Year, hoje.Month, 1).AddMonths(1), proximo.DataInicial);
-            Assert.Equal(proximo.DataInicial.AddMonths(1).AddDays(-1), proximo.DataFinal);
+            Assert.Equal(proximo.DataInicial.AddMonths(1).AddSeconds(-1), proximo.DataFinal);
 
             var semana = RetornoFiltroPeriodo.GetDadosPeriodo(TipoPeriodoEnum.EstaSemana);
             var seguinte = RetornoFiltroPeriodo.GetDadosPeriodo(TipoPeriodoEnum.ProximaSemana);

@@ -26,9 +26,8 @@ namespace Gestor.Classes
                 case Enums.TipoPeriodoEnum.Hoje:
                     // Today's label is the short date in the current culture, not a fixed word.
                     retornoFiltroPeriodo2.Texto = DateTime.Now.ToShortDateString();
-                    // Starts at the current time, not midnight, so earlier entries today fall
-                    // outside.
-                    retornoFiltroPeriodo2.DataInicial = DateTime.Now;
+                    // Starts at midnight, so earlier entries today are included.
+                    retornoFiltroPeriodo2.DataInicial = DateTime.Today;
                     retornoFiltroPeriodo2.DataFinal = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 23, 59, 59);
                     break;
                 case Enums.TipoPeriodoEnum.EstaSemana:
@@ -51,16 +50,16 @@ namespace Gestor.Classes
                 case Enums.TipoPeriodoEnum.EsteMes:
                     retornoFiltroPeriodo2.Texto = "Este mês";
                     retornoFiltroPeriodo2.DataInicial = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-                    // Unlike the week cases, the month end stays at midnight, so times after 00:00
-                    // on the last day are excluded.
-                    retornoFiltroPeriodo2.DataFinal = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month));
+                    // Like the week cases, the month end is pushed to 23:59:59, so times after 00:00
+                    // on the last day still match.
+                    retornoFiltroPeriodo2.DataFinal = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month), 23, 59, 59);
                     break;
                 case Enums.TipoPeriodoEnum.ProximoMes:
                     retornoFiltroPeriodo2.Texto = "Próximo mês";
                     // AddMonths on the 1st rolls the year over, so December gives January 1 of the
                     // next year.
                     retornoFiltroPeriodo2.DataInicial = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1);
-                    retornoFiltroPeriodo2.DataFinal = new DateTime(retornoFiltroPeriodo2.DataInicial.Year, retornoFiltroPeriodo2.DataInicial.Month, DateTime.DaysInMonth(retornoFiltroPeriodo2.DataInicial.Year, retornoFiltroPeriodo2.DataInicial.Month));
+                    retornoFiltroPeriodo2.DataFinal = new DateTime(retornoFiltroPeriodo2.DataInicial.Year, retornoFiltroPeriodo2.DataInicial.Month, DateTime.DaysInMonth(retornoFiltroPeriodo2.DataInicial.Year, retornoFiltroPeriodo2.DataInicial.Month), 23, 59, 59);
                     break;
                 case Enums.TipoPeriodoEnum.EsteAno:
                     retornoFiltroPeriodo2.Texto = "Este ano";
