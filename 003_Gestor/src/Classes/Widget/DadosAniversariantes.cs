@@ -17,9 +17,9 @@ namespace Gestor.Classes.Widget
         {
             get
             {
-                // This DateTime throws ArgumentOutOfRangeException for an invalid day or month,
-                // for example 29/2 in a non-leap year, even though the result is not returned.
-                var dataFormatadaComAnoAtual = new DateTime(DateTime.Now.Year, Mes, Dia).ToString("d", CultureInfo.CreateSpecificCulture("pt-BR"));
+                // This DateTime throws ArgumentOutOfRangeException for an invalid month; a day past the
+                // month's end (for example 29/2 in a non-leap year) is clamped, and the result is not returned.
+                var dataFormatadaComAnoAtual = new DateTime(DateTime.Now.Year, Mes, Math.Min(Dia, DateTime.DaysInMonth(DateTime.Now.Year, Mes))).ToString("d", CultureInfo.CreateSpecificCulture("pt-BR"));
                 // Not zero padded: day 5 month 3 gives "5/3".
                 return $"{Dia}/{Mes}";
             }
