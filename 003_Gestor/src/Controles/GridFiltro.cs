@@ -307,7 +307,7 @@ namespace Gestor.Controles
             {
                 p = c.Location;
                 //Descer até o pai preciso para pegar as posições corretas
-                while (c.Parent != null)
+                while (c.Parent != null && !(c.Parent is Form))
                 {
                     p.Offset(c.Parent.Location);
                     c = c.Parent;
@@ -346,10 +346,8 @@ namespace Gestor.Controles
                 }
                 else if (e.KeyCode == Keys.Down)
                 {
-                    // Down pressed while the grid has focus hides the result list and returns
-                    // focus to the box.
-                    this.Visible = false;
-                    _txtCaixaFiltro.Focus();
+                    // Down pressed while the grid has focus is left to the grid so it moves to
+                    // the next row.
                     return;
                 }
                 else if (e.KeyCode == Keys.F7)
