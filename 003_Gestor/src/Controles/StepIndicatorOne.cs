@@ -37,10 +37,9 @@ namespace Gestor.Controles
 
         public int StepCount
         {
-            // Setting this does not call Invalidate, so a change shows only after the next
-            // repaint.
+            // Setting this calls Invalidate, so a change shows on the next paint.
             get { return this._StepCount; }
-            set { this._StepCount = value; }
+            set { this._StepCount = value; this.Invalidate(); }
         }
 
         /// <summary>
@@ -50,7 +49,7 @@ namespace Gestor.Controles
         public int FinishedCount
         {
             get { return this._FinishedCount; }
-            set { this._FinishedCount = value; }
+            set { this._FinishedCount = value; this.Invalidate(); }
         }
 
         // UIUpdater -- Control's GUI Painter
