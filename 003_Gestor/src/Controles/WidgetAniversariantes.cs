@@ -83,7 +83,7 @@ namespace Gestor.Controles
         }
 
         /// <summary>
-        /// Retorna <c>true</c> se o aniversário, no ano de hoje, cai na semana corrente
+        /// Retorna <c>true</c> se o aniversário, no ano de início ou de fim da semana, cai na semana corrente
         /// (de domingo a sábado). A comparação desconsidera o ano de nascimento.
         /// </summary>
         private bool DentroJanelaNiver(DateTime dataNascimento, DateTime hoje)
@@ -97,12 +97,17 @@ namespace Gestor.Controles
                 diaSemana = (int)hoje.DayOfWeek;
                 inicio = hoje.AddDays(-diaSemana);
                 limite = inicio.AddDays(6);
-                // Clamps the birth day to the length of that month in the current year, so 29
+                // Clamps the birth day to the length of that month in the week's year, so 29
                 // February becomes 28 February in a non-leap year instead of throwing.
-                var dia = Math.Min(dataNascimento.Day, DateTime.DaysInMonth(hoje.Year, dataNascimento.Month));
-                // The birthday is placed only in the current year, and the birth year never takes
-                // part in the comparison.
-                candidato = new DateTime(hoje.Year, dataNascimento.Month, dia);
+                var dia = Math.Min(dataNascimento.Day, DateTime.DaysInMonth(inicio.Year, dataNascimento.Month));
+                // The birthday is placed in the year the week starts, or in the year it ends when
+                // the week spans the year boundary. The birth year never takes part in the comparison.
+                candidato = new DateTime(inicio.Year, dataNascimento.Month, dia);
+                if (candidato < inicio)
+                {
+                    dia = Math.Min(dataNascimento.Day, DateTime.DaysInMonth(limite.Year, dataNascimento.Month));
+                    candidato = new DateTime(limite.Year, dataNascimento.Month, dia);
+                }
                 // Both ends are inclusive, so Sunday and Saturday birthdays count.
                 if (candidato >= inicio)
                     return candidato <= limite;
