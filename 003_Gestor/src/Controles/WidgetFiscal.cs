@@ -69,7 +69,11 @@ namespace Gestor.Controles
 			// The query must return exactly one row whose first three columns are, in order, the
 			// consumer invoice count, the regular invoice count and the correction count; a null
 			// column or fewer columns throws here.
-			object[] array = InternalHolder010.OpenSession().CreateSQLQuery( text ).UniqueResult<object[]>();
+			object[] array;
+			using( ISession session = InternalHolder010.OpenSession() )
+			{
+				array = session.CreateSQLQuery( text ).UniqueResult<object[]>();
+			}
 			qtdNfce = Convert.ToInt32( array[ 0 ].ToString() );
 			qtdNfe = Convert.ToInt32( array[ 1 ].ToString() );
 			qtdCorrecao = Convert.ToInt32( array[ 2 ].ToString() );
