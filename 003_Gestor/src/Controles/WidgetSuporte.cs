@@ -266,7 +266,7 @@ namespace Gestor.Controles
 						Holder0446.Invoke();
 						int tentativas0 = tentativas;
 						tentativas = tentativas0 + IntConstants.GetIndex(318412);
-						ler_ate_finalizar(tentativas0);
+						ler_ate_finalizar(tentativas);
 					}
 				}
 				catch (Exception paAsException)
