@@ -96,7 +96,7 @@ namespace Gestor.Controles {
         }
 
         private void btnOk_Click(object sender, EventArgs e) {
-            if (lstRegistros.CheckedItems.Count > 0) {
+            if (DataSource != null) {
                 RegistrosSelecionados = lstRegistros.CheckedItems.OfType<object>().ToList<object>();
 
                 // CheckedItems holds only visible rows, so records ticked earlier but now hidden
