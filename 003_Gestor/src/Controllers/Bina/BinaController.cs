@@ -68,8 +68,8 @@ namespace Gestor.Controllers.Bina
         }
 
         /// <summary>
-        /// Runs on its own thread; any read or recording error ends the loop for good, and only
-        /// InicializarServico starts a new one.
+        /// Runs on its own thread; a recording error skips only that line, while a read error ends
+        /// the loop for good, and only InicializarServico starts a new one.
         /// </summary>
         internal void EscutarTelefone()
         {
@@ -80,8 +80,22 @@ namespace Gestor.Controllers.Bina
                 while (this.rodarTelefone)
                 {
                     // Each line of the feed is one event; ReadLine returns null when the stream
-                    // ends, and that null is still passed on.
-                    this.EfetuarGravacao(x.ReadLine());
+                    // ends, and that stops the loop.
+                    string linha = x.ReadLine();
+
+                    if (linha == null)
+                    {
+                        break;
+                    }
+
+                    try
+                    {
+                        this.EfetuarGravacao(linha);
+                    }
+                    catch (System.Exception erro)
+                    {
+                        Console.WriteLine(erro.Message);
+                    }
                 };
             }
             catch (System.Exception x)
@@ -107,9 +121,8 @@ namespace Gestor.Controllers.Bina
 
         private void FinalizarChamada(Gestor.Classes.EventoBina chamada)
         {
-            // Closes every row for this extension and number, so earlier calls between the same
-            // pair get their end time overwritten too.
-            string sql = "UPDATE identificacao_chamada SET dataFim = @dataFim, horaFim = @horaFim WHERE ramal = @ramal AND telefone = @telefone";
+            // Closes only the most recent row for this extension and number.
+            string sql = "UPDATE identificacao_chamada SET dataFim = @dataFim, horaFim = @horaFim WHERE ramal = @ramal AND telefone = @telefone ORDER BY data DESC, hora DESC LIMIT 1";
 
             this.conexao.Query<int>(sql, new { dataFim = DateTime.Today, horaFim = DateTime.Now.ToLongTimeString(), ramal = chamada.ramal, telefone = chamada.telefone });
         }
@@ -151,7 +164,12 @@ namespace Gestor.Controllers.Bina
         {
             // Customers are matched only by mobile number, exactly as the feed sends it, before
             // any formatting.
-            var pessoa = this.conexao.Get<Gestor.Models.Pessoas.Pessoa>(_select: "SELECT * FROM pessoas WHERE celular = @celular", param: new { celular = telefoneBusca });
+            Gestor.Models.Pessoas.Pessoa pessoa;
+
+            using (System.Data.IDbConnection conexaoBusca = new Gestor.Conexao().ObterConexao(Gestor.Enums.TipoConexao.MySql))
+            {
+                pessoa = conexaoBusca.Get<Gestor.Models.Pessoas.Pessoa>(_select: "SELECT * FROM pessoas WHERE celular = @celular", param: new { celular = telefoneBusca });
+            }
 
             string cliente = "Cliente não encontrado";
             string cidade = "";
