@@ -83,7 +83,7 @@ namespace Gestor.Controllers
             ide.cUF = Util.ConverterUF(AppInfo.Configuracao.UF);
             ide.cCT = codigoNumerico;
             ide.CFOP = cte.Cfop.Codigo.ToInt();
-            ide.natOp = cte.Cfop.Descricao.Substring(0, 60);
+            ide.natOp = cte.Cfop.Descricao.Length > 60 ? cte.Cfop.Descricao.Substring(0, 60) : cte.Cfop.Descricao;
             // Series model "67" selects the CT-e OS layout. Every other model selects a regular
             // CT-e. Later steps also branch on this choice: the service description and the road
             // modal container.
