@@ -123,9 +123,9 @@ namespace Gestor.Controllers
 
                 if( retornoEnviarCte != null  )
                 {
-                    // cStat 100 on the send response is the only path that reads the receipt
+                    // cStat 103 (batch received) on the send response is the only path that reads the receipt
                     // protocol; any other status rejects the record with the service's reason.
-                    if (retornoEnviarCte.RetEnviCte.cStat == 100)
+                    if (retornoEnviarCte.RetEnviCte.cStat == 103)
                     {
                         // Only the first protocol in the receipt is read; this assumes one CTe per
                         // send.
