@@ -17,6 +17,7 @@ namespace Gestor.Controllers.Core
     public static class RestController
     {
         private static RestClient restClient;
+        private static string restClientToken;
         /// <summary>
         /// Each call returns a new client with no default headers; Autenticar relies on this so the
         /// login request carries no bearer token.
@@ -24,15 +25,17 @@ namespace Gestor.Controllers.Core
         private static RestClient CreateRestClient() => new RestClient("https://api.example:4466/");
 
         /// <summary>
-        /// Builds the shared client once, on first use; the bearer token and timeout are read only
-        /// then, so a token obtained after the first call is never sent by this client.
+        /// Builds the shared client on first use and again whenever the bearer token changes; the
+        /// timeout is read each time the client is built.
         /// </summary>
         private static RestClient Client()
         {
-            if (restClient == null)
+            string token = AutenticarController.RecuperatToken();
+            if (restClient == null || restClientToken != token)
             {
                 restClient = CreateRestClient();
-                restClient.AddDefaultHeader("Authorization", $"Bearer {AutenticarController.RecuperatToken()}");
+                restClientToken = token;
+                restClient.AddDefaultHeader("Authorization", $"Bearer {token}");
                 // Timeout in milliseconds: 160000 (160 s) when the test environment flag is set,
                 // otherwise 450000 (7.5 min).
                 restClient.Timeout = Empresas.Default.usa_ambiente_testes ? 160000 : 450000;
