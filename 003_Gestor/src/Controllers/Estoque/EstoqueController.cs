@@ -26,7 +26,7 @@ namespace Gestor.Controllers.Estoque
                     prd_vMovEstoque = qtdMov,
                     prd_vProdutoId = produtoId
                 },
-            transacao);
+            transacao, commandType: CommandType.StoredProcedure);
         }
     }
 }
