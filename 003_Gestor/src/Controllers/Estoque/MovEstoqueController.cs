@@ -33,7 +33,7 @@ namespace Gestor.Controllers.Estoque
         public IEnumerable<MovEstoqueItem> ListaItens(int movEstoqueId)
         {
             string lCampos = Funcoes.CampoParaSelect(typeof(MovEstoqueItem));
-            string strSql = Funcoes.BindTable("SELECT {0} FROM mov_estoque_item AS mei", lCampos);
+            string strSql = Funcoes.BindTable("SELECT {0} FROM mov_estoque_item AS mei WHERE mei_vMovEstoqueId =@mei_vMovEstoqueId", lCampos);
             return CDbConnection.GetInstance().Query<MovEstoqueItem>(strSql,
                 new { mei_vMovEstoqueId = movEstoqueId }, buffered: false);            
         }
