@@ -64,7 +64,7 @@ namespace Gestor.Controllers.Financeiro
             string colunaIgnorar = TableAttribute.ObterColuna<MovimentoTitulo>(nameof(MovimentoTitulo.Movimento));
             string sql = "SELECT " + SqlBuilderExpression<MovimentoTitulo>.ObterCamposSelect() + " " +
                          SqlBuilderExpression<MovimentoTitulo>.SqlBase(colunaIgnorar) + " " +
-                         " WHERE " + colunaIgnorar + " = @Id";
+                         " WHERE " + colunaIgnorar + " = @Id)";
 
             // With no matching rows, Query returns an empty sequence, not null.
             return Conexao.Principal.Query<MovimentoTitulo>(sql, new { Id = movimentoId });
