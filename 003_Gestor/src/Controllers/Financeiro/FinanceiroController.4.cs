@@ -52,9 +52,9 @@ namespace Gestor.Controllers.Financeiro
                 contas_pagar.CaixaMovimento = (int)idMovimento;
                 contas_pagar.PlanoConta = pagamento.IdPlanoContas;
                 contas_pagar.Descricao = pagamento.Descricao;
-                // The entry date is taken from DataBaixa, while both settlement records below take
-                // their date from DataLancamento, so the two dates are read in opposite roles.
-                contas_pagar.DataLancamento = pagamento.DataBaixa;
+                // The entry date is taken from DataLancamento, while both settlement records below
+                // take their date from DataBaixa.
+                contas_pagar.DataLancamento = pagamento.DataLancamento;
                 contas_pagar.ValorTotal = pagamento.Valor;
                 contas_pagar.Cartorio = 0;
                 contas_pagar.ControleDespesa = 0;
@@ -73,7 +73,7 @@ namespace Gestor.Controllers.Financeiro
                 Cpb.ValorJuros = decimal.Zero;
                 Cpb.ValorMulta = decimal.Zero;
                 Cpb.ValorDesconto = decimal.Zero;
-                Cpb.DataBaixa = pagamento.DataLancamento;
+                Cpb.DataBaixa = pagamento.DataBaixa;
                 Cpb.Conta = pagamento.IdContaCorrente;
                 Cpb.Usuario = pagamento.IdUsuarioAutenticado;
                 Cpb.OrigemBaixa = OrigemBaixaEnum.CadastroPagar;
@@ -81,13 +81,13 @@ namespace Gestor.Controllers.Financeiro
                 Cpb.IdFormaPagamento = pagamento.IdFormaPagamento;
 
                 SolicitacaoBaixaGeral baixagPagar = new SolicitacaoBaixaGeral();
-                baixagPagar.IdLancamentoBaixa = pagamento.IdUsuarioAutenticado;
+                baixagPagar.IdLancamentoBaixa = idMovimento.Value;
                 baixagPagar.Multa = decimal.Zero;
                 baixagPagar.Juros = decimal.Zero;
                 baixagPagar.Desconto = decimal.Zero;
                 baixagPagar.Usuario = pagamento.IdUsuarioAutenticado;
                 baixagPagar.Conta = pagamento.IdContaCorrente;
-                baixagPagar.DataBaixa = pagamento.DataLancamento;
+                baixagPagar.DataBaixa = pagamento.DataBaixa;
                 baixagPagar.Origem = OrigemBaixaEnum.CadastroPagar;
                 baixagPagar.Obs = pagamento.Complemento;
                 baixagPagar.IdFormaPagamento = pagamento.IdFormaPagamento;
@@ -143,10 +143,12 @@ namespace Gestor.Controllers.Financeiro
                                 .FirstOrDefault();
 
                 // betSlip comes from FirstOrDefault, so a receivable whose slip has no matching
-                // caixa row makes this line throw a NullReferenceException, and the loop stops at
-                // the first such receivable.
-                receber.IdContaCorrente = betSlip.IdContaCorrente;
-                receber.Conta = betSlip.Conta;
+                // caixa row is skipped and keeps its own values.
+                if (betSlip == null)
+                    continue;
+
+                receber.IdContaCorrente = betSlip.IdContaCorrente ?? receber.IdContaCorrente;
+                receber.Conta = string.IsNullOrEmpty(betSlip.Conta) ? receber.Conta : betSlip.Conta;
 
                 // A receivable marked as having a slip but with no account number aborts the whole
                 // batch before any update runs.
@@ -157,9 +159,9 @@ namespace Gestor.Controllers.Financeiro
             var qtdReceberComBoleto = listaReceber.Count(x => x.IdContaCorrente.HasValue);
 
             // The user is asked to pick an account only when no account was passed in and more
-            // than one receivable already carries one; with exactly one, contaCorrente stays null
-            // and the check below returns false.
-            if (contaCorrente == null && qtdReceberComBoleto > 1)
+            // than one receivable already carries one or some receivable carries none; otherwise
+            // contaCorrente stays null and the check below returns false.
+            if (contaCorrente == null && (qtdReceberComBoleto > 1 || qtdReceberComBoleto < listaReceber.Count))
             {
                 using (frmSelecaoContaCorrente frmSelecaoContaCorrente = new frmSelecaoContaCorrente())
                 {
@@ -173,7 +175,7 @@ namespace Gestor.Controllers.Financeiro
             // With no account given or chosen, the method returns false before opening any
             // transaction, so nothing is written when at least one receivable needs an account; a
             // cancelled selection dialog ends up here.
-            if (contaCorrente == null && qtdReceberComBoleto > 0)
+            if (contaCorrente == null && listaReceber.Count > 0)
                 return false;
 
             IDbConnection connection = ConnectionFactory.GetConnection();
@@ -191,15 +193,16 @@ namespace Gestor.Controllers.Financeiro
             try
             {
                 string queryContaCorrente = @"SELECT 
-							cf_id Id, 
-							cf_dir FROM ContaCorrente 
+							cf_dir, 
+							cf_id Id FROM ContaCorrente 
 						WHERE 
 							cf_ativo = 1 
 							AND cf_id = @IdContaCorrente";
 
+                ContaCorrente contaCorrentePadrao = contaCorrente;
                 foreach (Receber receber in listaReceber)
                 {
-                    int idContaCorrente = receber.IdContaCorrente.HasValue ? receber.IdContaCorrente.Value : contaCorrente.Id;
+                    int idContaCorrente = receber.IdContaCorrente.HasValue ? receber.IdContaCorrente.Value : contaCorrentePadrao.Id;
                     contaCorrente = Get<ContaCorrente>(idContaCorrente);
 
                     List<string> listaIncorrecoesBoleto = new List<string>();
