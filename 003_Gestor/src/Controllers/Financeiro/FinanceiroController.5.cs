@@ -31,8 +31,9 @@ namespace Gestor.Controllers.Financeiro
     {
 
         /// <summary>
-        /// Builds one slip per receivable and groups them by bank. The company, account and payer
-        /// are each read once per id and reused for later receivables. Throws on the first
+        /// Builds one slip per receivable and groups them by bank. The company and the account are
+        /// read once per company and account, the payer once per id, and all are reused for later
+        /// receivables. Throws on the first
         /// receivable that lacks an account, a payer or a supported bank, or when the user declines
         /// an incomplete address; no list is returned then.
         /// </summary>
@@ -41,11 +42,12 @@ namespace Gestor.Controllers.Financeiro
             //primeiro preenche os dados do sacado, cedente, contaBancaria e titulo e em seguida cria o boleto
             var listaContasBancarias = new Dictionary<int, ContaBancaria>();
             var listaSacados = new Dictionary<int, Sacado>();
-            var listaCedentes = new Dictionary<int, Cedente>();
+            var listaCedentes = new Dictionary<Tuple<int, int>, Cedente>();
             var listaIdSacadoIdTitulo = new Dictionary<int, int>();
             //monta lista de boleto2net conforme titulos
             var boletos = new List<Boletos>();
             var numeroContaCorrente = "";
+            var listaNumerosContas = new Dictionary<int, string>();
             
             foreach (var receber in listaReceber)
             {
@@ -54,7 +56,9 @@ namespace Gestor.Controllers.Financeiro
                 if (!receber.IdPessoa.HasValue)
                     throw new Exception("Receber: " + receber.Id + " sem pessoa cadastrada.");
 
-                if (!listaCedentes.ContainsKey((int)receber.IdEmpresaFatura))
+                var chaveCedente = Tuple.Create((int)receber.IdEmpresaFatura, (int)receber.IdContaCorrente);
+                var cedenteNovo = !listaCedentes.ContainsKey(chaveCedente);
+                if (cedenteNovo)
                 {
                     var empresaCedente = this.Get<Empresa>((int)receber.IdEmpresaFatura);
                     var cedente = new Cedente
@@ -67,19 +71,20 @@ namespace Gestor.Controllers.Financeiro
                     cedente.Endereco.UF = empresaCedente.Uf;
                     cedente.Endereco.Cidade = empresaCedente.NomeCidade;
                     cedente.Endereco.Bairro = empresaCedente.Bairro;
-                    listaCedentes[(int)receber.IdEmpresaFatura] = cedente;
+                    listaCedentes[chaveCedente] = cedente;
                 }
-                if (!listaContasBancarias.ContainsKey((int)receber.IdContaCorrente))
+                // Also runs for an account already seen under another company, so each company
+                // entry gets its own account's code, transmission code and bank data.
+                if (cedenteNovo || !listaContasBancarias.ContainsKey((int)receber.IdContaCorrente))
                 {
                     //cria a conta bancaria
                     var contaCorrente = this.Get<ContaCorrente>((int)receber.IdContaCorrente);
-                    // Only set when an account is first seen, so a later receivable on an account
-                    // already seen keeps the number of the last new account read.
-                    numeroContaCorrente = contaCorrente.NumeroConta;
+                    // Kept per account, so each receivable later reads its own account number.
+                    listaNumerosContas[contaCorrente.Id] = contaCorrente.NumeroConta;
                     // The company entry was filled just above, so this lookup cannot miss. The
-                    // code and transmission code are written onto that shared company, so the last
-                    // account read for it wins.
-                    var cedente = listaCedentes[(int)receber.IdEmpresaFatura];
+                    // code and transmission code are written onto the company entry for this
+                    // account.
+                    var cedente = listaCedentes[chaveCedente];
                     cedente.Codigo = contaCorrente.CodigoCedente;
                     cedente.CodigoTransmissao = contaCorrente.CodigoTransmissao;
 
@@ -208,7 +213,7 @@ namespace Gestor.Controllers.Financeiro
                 // The shared bank object is re-pointed at this receivable's company before the
                 // slip is built. Slips are grouped per bank, so two companies on one bank share
                 // the same instance.
-                bancoBoleto.Cedente = listaCedentes[(int)receber.IdEmpresaFatura];
+                bancoBoleto.Cedente = listaCedentes[chaveCedente];
                 bancoBoleto.FormataCedente();
 
                 //cria titulo e  boleto
@@ -251,8 +256,8 @@ namespace Gestor.Controllers.Financeiro
                     }
                 }
 
-                // This is the most recently read account number, not necessarily the account of
-                // this receivable.
+                // This is the account number of this receivable's own account.
+                numeroContaCorrente = listaNumerosContas[(int)receber.IdContaCorrente];
                 if (!String.IsNullOrEmpty(numeroContaCorrente))
                 {
                     boleto.MensagemInstrucoesCaixa = string.Concat(boleto.MensagemInstrucoesCaixa, Environment.NewLine, numeroContaCorrente);
