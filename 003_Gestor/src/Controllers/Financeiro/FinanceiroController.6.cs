@@ -105,10 +105,11 @@ namespace Gestor.Controllers.Financeiro
 
             var boletosGerados = GerarBoletoBancario(list);
             var contaCorrente = Get<ContaCorrente>(remessa.ContaCorrenteId);
-            // CNAB400 stays the layout only if parsing fails, because TryParse sets the output to
-            // the enum default on failure.
+            // CNAB400 is the layout only if parsing fails; TryParse sets the output to the enum
+            // default on failure, so CNAB400 is assigned again in that case.
             var tipoArquivo = TipoArquivo.CNAB400;
-            Enum.TryParse<TipoArquivo>(contaCorrente.RemessaDocumento.ToString(), out tipoArquivo);
+            if (!Enum.TryParse<TipoArquivo>(contaCorrente.RemessaDocumento.ToString(), out tipoArquivo))
+                tipoArquivo = TipoArquivo.CNAB400;
             // Only the first generated group is written to the file, while the count and total
             // below cover every matched receivable.
             var b = boletosGerados.FirstOrDefault();

@@ -55,10 +55,12 @@ namespace Gestor.Controllers.Financeiro
                     // group.
                     var boletos = GerarBoletos(this, companyBankAccountGroup.ToList()).FirstOrDefault();
                     var tipoArquivoCobranca = TipoArquivo.CNAB240;
-                    // Falls back to CNAB240 when the bank name is not a TipoArquivo member,
-                    // because a failed TryParse sets the out value to default(TipoArquivo); the
-                    // result flag is not checked.
+                    // Falls back to CNAB240 when the bank name is not a TipoArquivo member; a
+                    // failed TryParse sets the out value to default(TipoArquivo), so CNAB240 is
+                    // assigned again in that case.
                     var converteuTipoArquivo = Enum.TryParse(contaCorrente.Banco.ToString(), out tipoArquivoCobranca);
+                    if (!converteuTipoArquivo)
+                        tipoArquivoCobranca = TipoArquivo.CNAB240;
 
                     // Sequential number per bank account, read inside the loop so each account
                     // gets its own sequence.
