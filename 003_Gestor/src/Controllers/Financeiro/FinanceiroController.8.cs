@@ -46,19 +46,18 @@ namespace Gestor.Controllers.Financeiro
 
                 foreach (RetornoResult baixa in baixas)
                 {
-                    // Every settlement line uses the title passed in as a parameter for the client
-                    // account and the receivable. Only the value, account id and deleted flag come
-                    // from each matched title in the return.
+                    // Every settlement line uses the matched title of its own return line for the
+                    // client account, the receivable, the account id and the deleted flag.
                     var receberBaixa = new ReceberBaixa
                     {
                         Id = 0,
-                        Conta = titulo.ContaCliente,
+                        Conta = baixa.Titulo.ContaCliente,
                         Usuario = UsuarioAtual.Get(),
                         DataCadastro = DateTime.Now,
                         Valor = baixa.ValorBaixa,
                         ContaCorrenteId = baixa.Titulo.ContaCorrenteId,
                         Excluido = baixa.Titulo.ExcluidoId,
-                        ContaReceber = titulo,
+                        ContaReceber = baixa.Titulo,
                         FatoGeradorId = empresaId,
                         FatoGeradorCodigo = "ID",
                     };
