@@ -100,9 +100,9 @@ namespace Gestor.Controllers.Financeiro
             {
                 var conciliacao = new ConciliacaoBanco();
                 conciliacao.Nome = Path.GetFileName(pathArquivo);
-                // The stream reads conciliacao.Conteudo, which is set nowhere before this point,
-                // so the OFX is parsed from whatever the new object holds by default rather than
-                // from the file at pathArquivo.
+                // The stream reads conciliacao.Conteudo, which holds the bytes of the file at
+                // pathArquivo, so the OFX is parsed from that file.
+                conciliacao.Conteudo = File.ReadAllBytes(pathArquivo);
                 using (var ms = new MemoryStream(conciliacao.Conteudo))
                 {
                     var ofxDocument = DAOFactory.GetConciliacaoBancoDAO()
