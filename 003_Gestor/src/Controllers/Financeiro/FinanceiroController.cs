@@ -54,7 +54,7 @@ namespace Gestor.Controllers.Financeiro
             // Only the highest settlement id in each settlement group is kept, so each group
             // returns a single row.
             qry += $"SELECT MAX({tabela}Id) FROM {tabela} WHERE {documento.CampoId} = @{documento.CampoId} ";
-            qry += $"GROUP BY d.BaixaGrupoId ";
+            qry += $"GROUP BY BaixaGrupoId ";
             qry += $") ";
 
 
@@ -270,7 +270,7 @@ namespace Gestor.Controllers.Financeiro
             /// Resumo movimentação no período
             resultado.SetMovimentacaoNoPeriodo(resumoDetalhe.Sum(p => Convert.ToDecimal(p.Total)));            
             resultado.SetSaldoFinal(resumoDetalhe.Sum(p => Convert.ToDecimal(p.Total)));
-            resultado.SetSaldoPeriodo(resultado.MovimentacaoNoPeriodo + resultado.SaldoFinal);
+            resultado.SetSaldoPeriodo(resultado.MovimentacaoNoPeriodo);
 
             resultado.ListaResumoDetalhe.AddRange(resumoDetalhe);
 
@@ -297,7 +297,7 @@ namespace Gestor.Controllers.Financeiro
                                 LEFT JOIN LancamentoPadraoTipoPlanoContas LPTP ON LPTP.LancamentoPadraoTipoCodigo = LPT.LancamentoPadraoTipoId AND LPTP.ClienteSistemaId = @ClienteSistemaId
                                 WHERE 
                                 ((@datainicial = cast('0001-01-01' as datetime)) OR (@dataInicial = date('0001-01-01') AND @datafinal = date('0001-01-01')) OR (M.Competencia BETWEEN @datainicial AND @datafinal ))
-                                AND M.ContaCorrenteId = @contacorrenteId";
+                                AND (@contacorrenteId IS NULL OR M.ContaCorrenteId = @contacorrenteId)";
 
             var resultado = this.Transacao.Connection.Query<SaldoCaixa>(qry, new { dataInicial = dataInicial, dataFinal = dataFinal, contaCorrenteId = contaCorrenteId }).FirstOrDefault();
             resultado.SetaSaldoFinal(resultado.SaldoFinal);
@@ -319,9 +319,9 @@ namespace Gestor.Controllers.Financeiro
                                 LEFT JOIN LancamentoPadraoTipoPlanoContas LPTP ON LPTP.LancamentoPadraoTipoCodigo = LPT.LancamentoPadraoTipoId  AND LPTP.ClienteSistemaId = @ClienteSistemaId
                                 WHERE 
                                 ((@datainicial = cast('0001-01-01' as datetime)) OR (@dataInicial = date('0001-01-01') AND @datafinal = date('0001-01-01')) OR (M.Competencia BETWEEN @datainicial AND @datafinal ))
-                                AND M.ContaCorrenteId = @contacorrenteId";
+                                AND (@contacorrenteId IS NULL OR M.ContaCorrenteId = @contacorrenteId)";
 
-            var resultado = this.Transacao.Connection.Query<SaldoCaixa>(qry, new { dataInicial = dataInicial, dataFinal = dataFinal }).SingleOrDefault();
+            var resultado = this.Transacao.Connection.Query<SaldoCaixa>(qry, new { dataInicial = dataInicial, dataFinal = dataFinal, contaCorrenteId = (int?)null }).SingleOrDefault();
             resultado.SetaSaldoFinal(resultado.SaldoFinal);
             return resultado;
         }
