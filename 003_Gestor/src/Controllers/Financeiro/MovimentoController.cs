@@ -191,6 +191,7 @@ namespace Gestor.Controllers.Financeiro
                                 result = IniciarMovimento(new AbrirMovimentoArgs
                                 {
                                     Pessoa = args.Pessoa,
+                                    PessoaId = args.PessoaId,
                                     ContaCorrenteId = args.ContaCorrenteId,
                                     Transacao = args.Transacao,
                                 });
