@@ -105,7 +105,7 @@ namespace Gestor.Controllers.Financeiro
                 //
                 //  Divide as parcelas por prazo
                 //
-                simulacaoPlanoPagamento.ValorParcela = Convert.ToDecimal((valorPrazo / Convert.ToDecimal(simulacaoPlanoPagamento.Descricao.QtdeParcelas)), 2, true);
+                simulacaoPlanoPagamento.ValorParcela = Convert.ToDecimal((valorPrazo / Convert.ToDecimal(simulacaoPlanoPagamento.QtdeParcelas)), 2, true);
                 //
                 //  Adiciona o parcelamen
                 //
@@ -144,7 +144,7 @@ namespace Gestor.Controllers.Financeiro
             //
             //  Cria as parcelas
             //
-            for (int i = 0; i <= qtdeParcelas; i++)
+            for (int i = 0; i < qtdeParcelas; i++)
             {
                 OrcamentoPagamento orcamentoPagamento = new OrcamentoPagamento
                 {
@@ -165,7 +165,7 @@ namespace Gestor.Controllers.Financeiro
             //
             if (planoPagamento.Tipo == TipoPlanoPagamento.Dias)
             {
-                for (int i = 0; i <= (qtdeParcelas - 2); i += 1)
+                for (int i = 0; i < qtdeParcelas; i += 1)
                 {
                     OrcamentoPagamento orcamentoPagamento = pedidoParcelamentos[i];
                     // Due dates count from the current clock, read again on each pass, not from
@@ -182,14 +182,14 @@ namespace Gestor.Controllers.Financeiro
                 //
                 // Percore as parcelas
                 //
-                for (int i = 0; i <= (qtdeParcelas - 3); i += 2)
+                for (int i = 0; i < qtdeParcelas; i += 1)
                 {
                     OrcamentoPagamento orcamentoPagamento = pedidoParcelamentos[i];
                     DateTime vencCalc = DateTime.Now;
                     //
                     //  Adiciona a data para um mês
                     //
-                    orcamentoPagamento.DataVencimento = vencCalc.AddMonths(i + 2);
+                    orcamentoPagamento.DataVencimento = vencCalc.AddMonths(i + 1);
                 }
             }
             else if (planoPagamento.Tipo == TipoPlanoPagamento.Personalizado)
