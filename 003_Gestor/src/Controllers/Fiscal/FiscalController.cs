@@ -80,10 +80,10 @@ namespace Gestor.Controllers.Fiscal
                 nfceDetVendaNormal = FastDanfeConfig.Default.NFCeDetalheVendaNormalDanfe150;
             }
             byte[] logomarca = empresa != null ? empresa.Logotipo : null;
-            // config is read here without a null check, so a company without configuration throws
-            // at this point.
-            return ConfiguracaoDanfeNfce.ObterConfiguracaoPadraoVendaNormal(nfceDetVendaNormal, nfceDetVendaContigencia, logomarca, config.ImprimirDanfeNFCe == 0
-                , FastDanfeConfig.Default.NFCeNomeFonte, FastDanfeConfig.Default.NFCeTamanhoFonte, NfceModoImpressao.Detalhado, config.ImprimirMensagemPromocional == 1
+            // Without a stored configuration the print flags fall back to the same result as a
+            // setting of 0.
+            return ConfiguracaoDanfeNfce.ObterConfiguracaoPadraoVendaNormal(nfceDetVendaNormal, nfceDetVendaContigencia, logomarca, (config == null || config.ImprimirDanfeNFCe == 0)
+                , FastDanfeConfig.Default.NFCeNomeFonte, FastDanfeConfig.Default.NFCeTamanhoFonte, NfceModoImpressao.Detalhado, (config != null && config.ImprimirMensagemPromocional == 1)
                 , FastDanfeConfig.Default.NFCeLayoutQrCode, FastDanfeConfig.Default.NFCeVersaoQrCode);
         }
 
@@ -705,7 +705,7 @@ namespace Gestor.Controllers.Fiscal
             }
 
 
-            var queryinutilizacao = $@"SELECT arquivo_xml AS XML
+            var queryinutilizacao = $@"SELECT Id, arquivo_xml AS ArquivoXML
 							            FROM fiscal_inutilizacao
 							            WHERE DataHoraProtocolo BETWEEN @dataInicial AND @dataFinal
                                         AND `status` = 102 AND deleted = 0";
@@ -765,6 +765,7 @@ namespace Gestor.Controllers.Fiscal
             var notas = AcessoDados.NewConnection().Query<ExportarNFSeItem>(query, new { dataInicial, dataFinal });
 
             var resultado = new ExportarDFeResult();
+            int sequencia = 0;
 
             foreach (var item in notas)
             {
@@ -780,9 +781,9 @@ namespace Gestor.Controllers.Fiscal
                             break;
                     }
 
-                    // The file name depends only on tipo, so each XML of the same type overwrites
-                    // the previous one and at most two files remain.
-                    StreamWriter writer = new StreamWriter(diretorioExportacao.CombinarPath($"{item.tipo}-NFe.xml"));
+                    // The file name combines tipo with a running sequence, so every XML keeps its
+                    // own file.
+                    StreamWriter writer = new StreamWriter(diretorioExportacao.CombinarPath($"{item.tipo}-{++sequencia}-NFe.xml"));
                     writer.Write(item.XML);
                     writer.Close();
                 }
@@ -843,11 +844,11 @@ namespace Gestor.Controllers.Fiscal
         public void ExportarXML(Empresa empresa, List<string> modelos, int mes, int ano, string diretorio, string email)
         {
             // The period covers the whole month, from the 1st to its last day, e.g. February 2024
-            // gives 1 to 29; dataFim is at midnight, so notes later on that last day fall outside
-            // BETWEEN.
+            // gives 1 to 29; dataFim is at 23:59:59, so notes issued during that last day fall
+            // inside BETWEEN.
             var dataInicio = new DateTime(ano, mes, 1);
 
-            var dataFim = new DateTime(ano, mes, DateTime.DaysInMonth(ano, mes));
+            var dataFim = new DateTime(ano, mes, DateTime.DaysInMonth(ano, mes), 23, 59, 59);
 
             if (modelos.Contains("NFSe"))
             {
