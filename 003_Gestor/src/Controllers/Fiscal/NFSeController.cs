@@ -556,9 +556,9 @@ namespace Gestor.Controllers.Fiscal
 
                     if (retornoConsultaSincrono.Sucesso)
                     {
-                        // The XML stored is the response to sending the batch, not the response to
-                        // the batch query. Imprimir later parses it as ConsultarLoteRpsResposta.
-                        GravarDadosNFSe(nfse, emissor.NotasFiscais.FirstOrDefault(), retornoWebservice.XmlRetorno);
+                        // The XML stored is the response to the batch query. Imprimir later parses
+                        // it as ConsultarLoteRpsResposta.
+                        GravarDadosNFSe(nfse, emissor.NotasFiscais.FirstOrDefault(), retornoConsultaSincrono.XmlRetorno);
                     }
                     else
                     {
