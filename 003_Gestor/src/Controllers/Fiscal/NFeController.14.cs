@@ -84,16 +84,16 @@ namespace Gestor.Controllers.Fiscal
                     notaFiscalGerada.SetSerieFiscalModelo(ModeloSerieFiscalEnum.NFe);
                 }
 
-                // The header is inserted first so its generated Id exists for the items' SetOrdem
-                // below.
+                // The header is inserted first so its generated Id exists for the items below.
                 Insert(notaFiscalGerada, trans, validaModelFiscal: false);
+                int ordem = 0;
                 foreach(OrcamentoDevolucaoItem itemDevolvido in itensDevolvidos)
                 {
                     OrcamentoItem orcamentoItem = Get<OrcamentoItem>(itemDevolvido.OrcamentoItem);
                     // Get is called with no null check, so a missing sale item or product fails
                     // here and rolls back the whole note.
                     NotaFiscalItem notaFiscalItem = new NotaFiscalItem(Get<Produto>(orcamentoItem.Produto));
-                    notaFiscalItem.SetOrdem(notaFiscalGerada.Id);
+                    notaFiscalItem.SetOrdem(++ordem);
                     notaFiscalItem.SetPrecoCusto(orcamentoItem.PrecoCusto);
                     notaFiscalItem.SetPrecoVenda(orcamentoItem.Preco);
                     notaFiscalItem.SetQuantidade(itemDevolvido.Quantidade);
