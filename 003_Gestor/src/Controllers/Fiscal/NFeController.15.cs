@@ -125,7 +125,7 @@ namespace Gestor.Controllers.Fiscal
                 // The IE indicator is used as given unless the person is marked a non-contributor.
                 // In that case it depends on whether an IE is filled in.
                 if (pessoa.TipoIE == TipoIEDestinatarioEnum.NaoContribuinte)
-                    nota.IndIEDest = (!string.IsNullOrWhiteSpace(pessoa.IE) ? TipoIEDestinatarioEnum.NaoContribuinte : TipoIEDestinatarioEnum.ContribuinteICMS);
+                    nota.IndIEDest = (!string.IsNullOrWhiteSpace(pessoa.IE) ? TipoIEDestinatarioEnum.ContribuinteICMS : TipoIEDestinatarioEnum.NaoContribuinte);
                 else
                     nota.IndIEDest = pessoa.TipoIE;
 
@@ -134,7 +134,7 @@ namespace Gestor.Controllers.Fiscal
                 foreach (OrcamentoItem item in orcamento.ListaItens)
                 {
                     // incrementar o número do item
-                    nItem += 10;
+                    nItem = nota.Itens.Count + 1;
 
                     Produto produto = Get<Produto>(item.ProdutoID);
                     // Service products get no line in the note, and NCM is required only for the
@@ -248,10 +248,10 @@ namespace Gestor.Controllers.Fiscal
                             ValorDesconto = decimal.Zero,
                             ValorUnitario = valorCredito,
                             Item = nota.Itens.Count + 1,
-                            DescricaoProduto = (produtoTroco.Descricao == null ? null : Texto.RemoverAcentos(produtoTroco.Descricao).ToUpper()),
-                            CEST = produtoTroco.Cest,
-                            UnidadeID = produtoTroco.UnidadeID,
-                            UnidadeMedida = unidade?.Sigla,
+                            DescricaoProduto = (produtoCredito.Descricao == null ? null : Texto.RemoverAcentos(produtoCredito.Descricao).ToUpper()),
+                            CEST = produtoCredito.Cest,
+                            UnidadeID = produtoCredito.UnidadeID,
+                            UnidadeMedida = Get<Unidade>(produtoCredito.UnidadeID)?.Sigla,
                             FatorConversao = decimal.One
                         };
                         // Taxes are worked out here only for the credit line. The change line is
