@@ -191,14 +191,14 @@ namespace Gestor.Controllers.Fiscal
 
                             if(dialogResult == DialogResult.Yes)
                             {
-                                // The retry passes sequence + 1 and attempt + 1, not zero, even
-                                // though the dialog text speaks of resetting to zero. Because the
+                                // The retry resets the sequence to zero, so it passes 1 as the next
+                                // sequence, and attempt + 1. Because the
                                 // sequence is nonzero, the recursive call skips the lookup of the
                                 // highest stored sequence. Every later file save gets attempt > 0
                                 // as its last argument. Each Yes answer adds one more level of
                                 // recursion, so the loop ends only when the user answers No or the
                                 // event is accepted.
-                                this.CartaCorrecao(notaFiscal, xJust, sequencia += 1, tentativa += 1);
+                                this.CartaCorrecao(notaFiscal, xJust, 1, tentativa += 1);
                                 return;
                             }
                             else
