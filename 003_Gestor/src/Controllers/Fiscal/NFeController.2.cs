@@ -68,6 +68,10 @@ namespace Gestor.Controllers.Fiscal
           importacaoXML = new Gestor.Models.Estoque.ImportacaoXML();
           importacaoXML.ArquivoConteudo = conteudoArquivo;
           importacaoXML.chave = text;
+          if (fornecedor == null)
+          {
+            throw new ArgumentException("Fornecedor não cadastrado" + Environment.NewLine + "Importação bloqueada");
+          }
           importacaoXML.PessoaId = fornecedor.Id;
           importacaoXML.NomeFornecedor = fornecedor.Nome;
           importacaoXML.FiscalOperacao = operacaoFiscal;
@@ -106,7 +110,7 @@ namespace Gestor.Controllers.Fiscal
             item.cEAN = produto.prod.cEAN;
             item.cEANTrib = produto.prod.cEANTrib;
             item.xProd = produto.prod.xProd;
-            item.uCom = produto.prod.uTrib;
+            item.uCom = produto.prod.uCom;
             item.vProd = produto.prod.vProd;
             item.TabelaPrecoId = importacaoXML.TabelaPreco;
             item.qCom = produto.prod.qCom;
