@@ -80,10 +80,10 @@ namespace Gestor.Controllers.Fiscal
             procEventoNFe procEventoCancelamento;
             if (retornoEvento != null && retornoEvento.Retorno != null)
             {
-                // cStat 135 here is the status of the batch as a whole; each event inside it
-                // carries its own cStat, checked below, so a batch-level 135 alone does not mean
+                // cStat 128 here is the status of the batch as a whole; each event inside it
+                // carries its own cStat, checked below, so a batch-level 128 alone does not mean
                 // the invoice was cancelled.
-                if (retornoEvento.Retorno.cStat == 135)
+                if (retornoEvento.Retorno.cStat == 128)
                 {
                     var retornoEventoCancelamento = retornoEvento.Retorno.retEvento.FirstOrDefault();
 
