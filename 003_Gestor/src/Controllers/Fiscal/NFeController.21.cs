@@ -85,7 +85,7 @@ namespace Gestor.Controllers.Fiscal
 
                 nfe.infNFeSupl.urlChave = nfe.infNFeSupl.ObterUrlConsulta(
                     nfe,
-                    NFe.Utils.VersaoQrCode.Versao200
+                    NFe.Utils.VersaoQrCode.Versao100
                 );
 
                 nfe.infNFeSupl.qrCode = nfe.infNFeSupl.ObterUrlQrCode(
@@ -186,6 +186,9 @@ namespace Gestor.Controllers.Fiscal
                         tentativas += 15;
 
                         // If the submission reply had no Retorno, infoRecibo is still null here.
+                        if (infoRecibo == null)
+                            throw new BusinessException(NFe.Classes.Servicos.Tipos.ServicoNFe.NFeAutorizacao, Mensagem.Validacoes.Fiscais.NFeImpossivelConsultarNFESefazAutorizadores.GetDescription());
+
                         var retornoRetAutorizacao = servicosNFe.NFeRetAutorizacao(infoRecibo.nRec);
 
                         if (retornoRetAutorizacao == null)
@@ -250,6 +253,9 @@ namespace Gestor.Controllers.Fiscal
                         // read below.
                         nfe.Assina(configuracaoServico, null);
 
+                        nfe.infNFeSupl.urlChave = nfe.infNFeSupl.ObterUrlConsulta(nfe, NFe.Utils.VersaoQrCode.Versao100);
+                        nfe.infNFeSupl.qrCode = nfe.infNFeSupl.ObterUrlQrCode(nfe, NFe.Utils.VersaoQrCode.Versao100, configuracao.CSC_ID, configuracao.CSC_Numero);
+
                         numeroNotaFiscal = nfe.infNFe.ide.nNF;
 
                         notaFiscal.Numero = numeroNotaFiscal.ToString().PadLeft(9, '0');
@@ -292,7 +298,7 @@ namespace Gestor.Controllers.Fiscal
 
             // A polling reply takes precedence over the synchronous submission reply. When only a
             // lot status exists, there is no key or protocol to record.
-            if (retornoRetornoEnvio != null)
+            if (retornoRetornoEnvio != null && retornoRetornoEnvio.Retorno != null && retornoRetornoEnvio.Retorno.protNFe != null && retornoRetornoEnvio.Retorno.protNFe.Any())
             {
                 cStat = retornoRetornoEnvio.Retorno.protNFe.FirstOrDefault().infProt.cStat;
                 xMotivo = retornoRetornoEnvio.Retorno.protNFe.FirstOrDefault().infProt.xMotivo;
