@@ -51,14 +51,17 @@ namespace Gestor.Controllers.Fiscal
             var possuiReducao = false;
             var possuiReducaoST = false;
 
-            // A rule without its own CST takes its flags from the first two characters of the
-            // item's CST. Otherwise the rule's flags and reduction percentages decide.
+            // A rule without its own CST takes its flags from the leading code of the item's CST
+            // (two characters, or three for Simples Nacional codes). Otherwise the rule's flags
+            // and reduction percentages decide.
             if (tributo.CST == null)
             {
                 if (!string.IsNullOrEmpty(item.CodigoCST))
                 {
                     // A CodigoCST shorter than two characters throws here.
                     String codigoTributo = item.CodigoCST.Substring(0, 2);
+                    if (item.CodigoCST.Length >= 3 && new[] { "101", "201", "202", "900" }.Contains(item.CodigoCST.Substring(0, 3)))
+                        codigoTributo = item.CodigoCST.Substring(0, 3);
 
                     switch (codigoTributo)
                     {
