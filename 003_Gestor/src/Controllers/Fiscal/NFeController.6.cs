@@ -210,6 +210,17 @@ namespace Gestor.Controllers.Fiscal
 
                             // Must follow the CST and rate assignments above, since it reads them.
                             RecalcularPISCOFINS(notaFiscal, item);
+
+                            // A per-unit amount in reais multiplies the quantity, not a percentage of the total.
+                            if(item.CST_PIS == "3" && tipoMovBase.Aliq_PIS_Reais > decimal.Zero)
+                            {
+                                item.VL_PIS = Utilitario.Arredondar(item.Quantidade * item.Aliq_PIS, 2, false);
+                            }
+
+                            if(item.CST_COFINS == "3" && tipoMovBase.Aliq_COFINS_Reais > decimal.Zero)
+                            {
+                                item.VL_COFINS = Utilitario.Arredondar(item.Quantidade * item.Aliq_COFINS, 2, false);
+                            }
                         }
 
                         if(recalcularIBPT)
