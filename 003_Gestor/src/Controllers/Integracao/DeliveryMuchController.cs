@@ -13,8 +13,8 @@ namespace Gestor.Controllers.Integracao
         private static string BaseUrl = "https://api.deliverymuch.com.br/api/";
 
         /// <summary>
-        /// Static, so one token is shared by every instance and reused until the process ends;
-        /// nothing here clears or renews it, so an expired token keeps being sent.
+        /// Static, so one token is shared by every instance; it is renewed by a new login once
+        /// the expiry in its JWT has passed.
         /// </summary>
         private static DMToken DadosToken { get; set; }
 
@@ -96,13 +96,21 @@ namespace Gestor.Controllers.Integracao
             throw new Exception("Erro ao caputar token");
         }
 
+        private static bool TokenExpirado()
+        {
+            var validade = new JwtSecurityTokenHandler().ReadJwtToken(DadosToken.access_token).ValidTo;
+            return validade != DateTime.MinValue && validade <= DateTime.UtcNow;
+        }
+
         internal IRestResponse<T_RES> ChamadaAPI<T_RES>(string baseUrl, Method method)
             where T_RES : new()
         {
             var client = new RestClient(baseUrl);
             var request = new RestRequest(method);
-            // DadosToken must already be set; this method never logs in by itself, unlike
+            // Logs in with the stored credentials when no valid token is held, like
             // DadosEmpresa and Online.
+            if (DadosToken == null || TokenExpirado())
+                DadosToken = Login("", "", "", "");
             request.AddHeader("Authorization", $"Bearer {DadosToken.access_token}");
 
             return client.Execute<T_RES>(request);
@@ -121,7 +129,7 @@ namespace Gestor.Controllers.Integracao
 
         public void DadosEmpresa()
         {
-            if (DadosToken == null)
+            if (DadosToken == null || TokenExpirado())
                 DadosToken = Login("", "", "", "");
 
             var retorno = ChamadaAPI<DMRequisicao>($"{BaseUrl}partners/{DadosToken.IdMarketplace}", Method.GET);
@@ -132,7 +140,7 @@ namespace Gestor.Controllers.Integracao
         /// </summary>
         public void Online()
         {
-            if (DadosToken == null)
+            if (DadosToken == null || TokenExpirado())
                 DadosToken = Login("", "", "", "");
 
             var url = $"{BaseUrl}partners/{DadosToken.IdMarketplace}/online";
