@@ -2,6 +2,7 @@ using Gestor.Modelos.Mercos;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -66,6 +67,8 @@ namespace Gestor.Controllers
             using (HttpResponseMessage resposta = await httpClient.GetAsync("/api/v1/produtos"))
             {
                 var resposta2 = await resposta.Content.ReadAsStringAsync();
+                if (!resposta.IsSuccessStatusCode)
+                    throw new Exception($"Status: {resposta.StatusCode}. Resposta: " + resposta2);
             }
         }
     }
@@ -95,7 +98,7 @@ namespace Gestor.Controllers
     if (ultimaAlteracao != null)
     {
         // With no date, the first request has no filter and starts from the oldest changes.
-        url_ult_alt =  $"{endpoint}?ultima_alteracao_min={ultimaAlteracao?.ToString()}";
+        url_ult_alt =  $"{endpoint}?ultima_alteracao_min={Uri.EscapeDataString(ultimaAlteracao?.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) ?? string.Empty)}";
     }
 
     do
@@ -145,7 +148,7 @@ namespace Gestor.Controllers
                                     // below with the model name.
                                     DateTime? ultimaAlteracao2 = x == default ? throw new Exception("Modelo não suportado") : x.UltimaAlteracao;
                                     continuar = numerodeitensInt > 0;
-                                    url_ult_alt = endpoint + $"?ultima_alteracao_min={ultimaAlteracao2?.ToString()}";
+                                    url_ult_alt = endpoint + $"?ultima_alteracao_min={Uri.EscapeDataString(ultimaAlteracao2?.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) ?? string.Empty)}";
                                 }
                                 else
                                 {
@@ -156,6 +159,10 @@ namespace Gestor.Controllers
                             {
                                 continuar = false;
                             }
+                        }
+                        else
+                        {
+                            continuar = false;
                         }
                     }
                     else
