@@ -131,8 +131,8 @@ namespace Gestor.Controllers.Pessoas
                         Numero = Parse.ParseCaractere(emit.enderEmit.nro),
                     }
                 },
-                Cliente = true,
-                Fornecedor = false,
+                Cliente = false,
+                Fornecedor = true,
                 Funcionario = false
             };
 
@@ -188,7 +188,7 @@ namespace Gestor.Controllers.Pessoas
 
             string sql = PessoaDaoSQL.AtualizarSenhaIdentificacaoVendedor;
 
-            int resultado = Database.Connection.Execute(sql, new { Senha = novaSenha.GerarHash(), Id = idPessoa });
+            int resultado = Database.Connection.Execute(sql, new { Senha = novaSenha.GerarHash(), Id = idPessoa }, transacao);
         }
 
 
