@@ -1,8 +1,9 @@
 // Stand-in for FastReport (report engine), the real one can't be had here: the global settings
 // (the designer's custom save hook).
 using System;
+using FastReport.Design;
 
-namespace FastReport.Utils
+namespace FastReport.Design
 {
     public class OpenSaveReportEventArgs : EventArgs
     {
@@ -11,7 +12,10 @@ namespace FastReport.Utils
     }
 
     public delegate void OpenSaveReportEventHandler(object sender, OpenSaveReportEventArgs e);
+}
 
+namespace FastReport.Utils
+{
     public class DesignerSettings
     {
         public event OpenSaveReportEventHandler CustomSaveReport;

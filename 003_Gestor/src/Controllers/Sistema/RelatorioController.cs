@@ -244,10 +244,10 @@ namespace Gestor.Controllers.Sistema
             {
                 report.RegisterData(empresaDataSet);
             }
-            // The handler is added to FastReport's global designer settings, so it applies to
-            // every designer window, not only this report; saving writes the designer content back
+            // The handler is added to FastReport's global designer settings while this designer is
+            // open and removed when it closes; saving writes the designer content back
             // into this relatorio and persists it.
-            FastReport.Utils.Config.DesignerSettings.CustomSaveReport += (sender, e) =>
+            FastReport.Design.OpenSaveReportEventHandler salvarHandler = (sender, e) =>
             {
                 // Templates are stored as UTF-16 bytes; GetReport and CarregarConteudoRelatorio
                 // decode with Encoding.Unicode, so the encoding must stay the same on both sides.
@@ -256,7 +256,15 @@ namespace Gestor.Controllers.Sistema
                 SalvarRelatorio(relatorio, null, permanecerArquivo: true);
             };
 
-            report.Design(true);
+            FastReport.Utils.Config.DesignerSettings.CustomSaveReport += salvarHandler;
+            try
+            {
+                report.Design(true);
+            }
+            finally
+            {
+                FastReport.Utils.Config.DesignerSettings.CustomSaveReport -= salvarHandler;
+            }
         }
 
         public string CarregarConteudoRelatorio(string codigoRelatorio, IDbConnection conexao = null)
@@ -269,8 +277,8 @@ namespace Gestor.Controllers.Sistema
             relatorio = conexao.Get<Relatorio>("codigo = @codigo", new { codigo = codigoRelatorio });
 
             // The database copy takes precedence; the .frx under Relatorios on disk is read only
-            // when no row has this code.
-            if (relatorio != null)
+            // when no row has this code or the row has no content.
+            if (relatorio != null && relatorio.ConteudoRelatorio != null)
                 return Encoding.Unicode.GetString(relatorio.ConteudoRelatorio);
             else
                 return LoadFile("Relatorios\\" + codigoRelatorio + ".frx");
