@@ -83,7 +83,7 @@ namespace Gestor.Controllers
             {
                 foreach (var registro in ParticipantRecords)
                 {
-                    linhasDocumentos += 3;
+                    linhasDocumentos += 1;
                     // This is a deferred query over BlockNRecords. Sum, Count and JoinRecords each
                     // re-run it, and the CodCta set below stays on the item objects themselves.
                     var itens = BlockNRecords.Where(o => o.Codigo == registro.Codigo);
