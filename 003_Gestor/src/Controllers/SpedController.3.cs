@@ -32,7 +32,7 @@ namespace Gestor.Controllers
             {
                 var arquivoSped = String.Empty;
 
-                regB001 = Sped.RegistroB001Gerar(FiscalBr.Common.IndMovimento.ComDados);
+                regB001 = Sped.RegistroB001Gerar(FiscalBr.Common.IndMovimento.SemDados);
                 arquivoSped += regB001.GetRegistro;
                 recordCounts.Add("B001", 1);
 

@@ -22,7 +22,7 @@ namespace Gestor.Controllers
             {
                 var conteudo = string.Empty;
                 blocoK = new RegistroK001 ();
-                blocoK.IndMov = IndMovimento.ComDados;
+                blocoK.IndMov = IndMovimento.SemDados;
                 var k001 = conteudo + blocoK;
                 recordCounts["K001"] = 1;
 
