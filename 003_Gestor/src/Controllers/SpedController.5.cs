@@ -70,12 +70,13 @@ namespace Gestor.Controllers
                 }
 
                 recordCounts.Set("BlocoD", lgDadosDoCTe.Count());
-                recordCounts.Set("D100", lgDocumentosAnterioresDoCTe.Count());
+                recordCounts.Set("D100", lgDadosDoCTe.Count());
+                recordCounts.Set("D190", lgDadosDoCTe.Sum(lgItemCTe => lgDocumentosAnterioresDoCTe.Count(lgDocumentosAnteriores => lgDocumentosAnteriores.GetChaveCtEAnterior() == lgItemCTe.GetChaveCte())));
                 // The closing count is taken from the text before the closing record is appended
                 // to it.
                 lgRegistroD990 = new FiscalBr.EFDFiscal.BlocoD.RegistroD990 { QtdLinD = CountFields(lgRegistroRetorno) };
                 lgRegistroRetorno += lgRegistroD990.ClassificacaoDocumentos().ToString();
-                recordCounts.Set("BlocoD", 0);
+                recordCounts.Set("BlocoD", lgDadosDoCTe.Count());
                 return lgRegistroRetorno;
             }
             catch (Exception lgErro)
