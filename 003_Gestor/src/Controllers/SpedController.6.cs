@@ -150,7 +150,7 @@ namespace Gestor.Controllers
             RegistroG001 regG = reg;
             retorno = StringUtilities.AdicionaLinha(retornoAlt, regG.GeraLinhaArquivo(true));
 
-            recordCounts.Add("G990", 1);
+            recordCounts.Add("G001", 1);
             RegistroG990 regG990 = new RegistroG990();
             // The count is fixed at 2 because this block only ever writes G001 and G990.
             regG990.QtdLinhasBloco = 2;
@@ -162,7 +162,7 @@ namespace Gestor.Controllers
             RegistroG990 regG2 = registroG990;
             retorno = StringUtilities.AdicionaLinha(retornoAlt2, regG2.GeraLinhaArquivo(true));
 
-            recordCounts.Add("H001", 1);
+            recordCounts.Add("G990", 1);
             return retorno;
         }
         private string BuildBlockH()
@@ -175,8 +175,8 @@ namespace Gestor.Controllers
 
             RegistroH001 regH001 = new RegistroH001();
 
-            // When there is a substitution, the block is flagged as having no data.
-            regH001.IndicadorMovimento = !IsSubstitution ? IndMovimento.ComDados : IndMovimento.SemDados;
+            // When there is a substitution, the block is flagged as having data.
+            regH001.IndicadorMovimento = (IsSubstitution && Substitution != null) ? IndMovimento.ComDados : IndMovimento.SemDados;
 
             RegistroH001 regH2 = regH001;
 
