@@ -96,7 +96,7 @@ namespace Gestor.Controllers
                 // regs.
                 recordCounts["1601"] = regs.Count ();
                 r1990 = new Registro1990 ();
-                r1990.QtdLinhasBloco = 2;
+                r1990.QtdLinhasBloco = 3 + regs.Count ();
                 conteudo += r1990;
                 recordCounts["1990"] = 1;
                 return conteudo;
@@ -137,9 +137,9 @@ namespace Gestor.Controllers
                 });
                 r9900 = new Registro9900 ();
                 r9900.RegBlocoE = "9900";
-                // This counts one 9900 line per nonzero entry plus one for this 9900 line itself.
-                // For example, 5 nonzero entries give 6.
-                r9900.QtdRegBlocoE = recordCounts.Count (r => r.Value != 0) + 1;
+                // This counts one 9900 line per nonzero entry plus this 9900 line itself and the
+                // two 9900 lines for 9990 and 9999. For example, 5 nonzero entries give 8.
+                r9900.QtdRegBlocoE = recordCounts.Count (r => r.Value != 0) + 3;
                 conteudo += r9900;
                 // The 9990 and 9999 lines are listed by hand because neither is in recordCounts
                 // when the loop runs. 9999 is never added to it.
@@ -161,7 +161,7 @@ namespace Gestor.Controllers
                 r9999 = new Registro9999 ();
                 // The total must be taken after 9990 is appended and before 9999, because both
                 // steps read the text built so far.
-                r9999.QtdTotLinha = linhasContabil + CountFields (conteudo) - 1; // 9999 não será contabilizado
+                r9999.QtdTotLinha = linhasContabil + CountFields (conteudo) + 1; // inclui o proprio registro 9999
                 conteudo += r9999;
                 return conteudo;
             }
