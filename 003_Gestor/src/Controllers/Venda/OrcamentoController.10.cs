@@ -27,7 +27,7 @@ namespace Gestor.Controllers.Venda
                 REC.DATAVENCIMENTO DATAVENCIMENTO
                 FROM RECEBER REC
                 INNER JOIN ORCAMENTOdevolucaofaturacontareceber FAT ON FAT.RECEBER = REC.CODIGO
-                WHERE FAT.DEVOLUCAO", devolucao).ToList();
+                WHERE FAT.DEVOLUCAO = @CODIGO", devolucao).ToList();
 
             var saldia = contasReceber.Sum(f => f.VALOR);
 
@@ -41,7 +41,7 @@ namespace Gestor.Controllers.Venda
             if (devolucao.VALORDINHEIRO != 0 && (int) devolucao.TIPORECEBIMENTO == 1)
             {
                 var pcc = Get<PessoaContaCorrente>(
-                    "SELECT * FROM PessoaContaCorrente WHERE CODIGO = @CODIGO",
+                    "SELECT * FROM PessoaContaCorrente WHERE CODIGO = @CONTACORRENTE",
                     User);
                 if (pcc == null)
                     throw new Exception($"A conta corrente ({User.CONTACORRENTE}) do usuario não foi localizada.");
@@ -115,10 +115,10 @@ namespace Gestor.Controllers.Venda
                         var vr = pagar;
                         Insert(vr, trans, false);
                         devolucao.CODPAGAR = vr.CODIGO;
-                        // Runs outside the transaction; if it returns null the whole return is
+                        // Runs inside the transaction; if it returns null the whole return is
                         // rolled back.
                         var codpagar = conn.QueryFirstOrDefault<int?>(
-                            "select max(CODIGOPESSOAPAGAR) from pagar where codigo=@codigo", vr);
+                            "select max(CODIGOPESSOAPAGAR) from pagar where codigo=@codigo", vr, trans);
                         if (codpagar == null)
                             throw new Exception("Não foi possivel localizar o titulo do acerto financeiro.");
 
@@ -168,7 +168,7 @@ namespace Gestor.Controllers.Venda
                     // Only written when that sum is nonzero.
                     conn.Execute(
                         "update OrcamentoDevolucao set valorfinanceiro = @valorfinanceiro where codigo=@codigo",
-                        devolucao, trans);
+                        new { valorfinanceiro = valorFin, codigo = devolucao.CODIGO }, trans);
                 }
 
                 // Second write of the header with the final flag, after the store credit or
