@@ -38,8 +38,7 @@ namespace Gestor.Controllers.Venda
                 throw new Exception("O orçamento deve estar no situação Pendente para gerar a impressão.");
             }
 
-            // At least one item must be selected. The loop below still walks every item in the
-            // list, selected or not.
+            // At least one item must be selected. The loop below walks only the selected items.
             if (listaItens.Count(x => x.Selecionado) == 0)
             {
                 throw new Exception("Nenhum item foi selecionado.");
@@ -52,7 +51,7 @@ namespace Gestor.Controllers.Venda
 
             
             List<ImpressaoItem> itens = new List<ImpressaoItem>();
-            foreach (OrcamentoItem item in listaItens)
+            foreach (OrcamentoItem item in listaItens.Where(x => x.Selecionado))
             {
                 // A product with several label profiles adds one entry per profile, so the same
                 // quote item can be printed under more than one profile.
@@ -218,12 +217,11 @@ namespace Gestor.Controllers.Venda
                     var cj = conexao.ConfiguraConexaoTransacao();
                     try
                     {
-                        // Every entry in itens is updated here, not just this group's, so the same
-                        // rows are rewritten again for each later profile group.
+                        // Only this group's entries are updated here, after its labels were printed.
                         var impressaoItensNaoImpressos = itens.Where(x => x.item.Quantidade >= x.ObterXString().SubstringSafe(1, 4).ToSafeInt32());
                         if((itens.Sum(x => x.TamanhoFacaCint)) >= impressaoItensNaoImpressos.Count())
                         {
-                            foreach (var impressaoItem in itens)
+                            foreach (var impressaoItem in agrupado)
                             {
                                 var itemOrcamento = impressaoItem.item;
 
