@@ -154,6 +154,8 @@ namespace Gestor.Controllers.Venda
                 this.Save(item, trans: false);
             }
 
+            orcamento.ValorServicos = itens.Sum(x => x.ValorServicos);
+
             this.Save(orcamento);
 
             this.Save(orcamento, trans: false);
