@@ -32,7 +32,7 @@ namespace Gestor.Controllers.Venda
             // already be valid SQL literals.
             var query = new[]
             {
-                "SELECT SUM(COALESCE((valor_unitario * quantidade),0))-sum(COALESCE(desconto,0)) as valor_total",
+                "SELECT SUM(COALESCE((valor_unitario * quantidade),0)) as valor_total",
                 ",SUM(COALESCE(desconto,0)) as desconto",
                 "from orcamento_itens WHERE id_orcamento=@Id_Orcamento AND deletado=0 AND  status in (",
                 status,
