@@ -290,12 +290,12 @@ namespace Gestor.Controllers.Venda
             SET OrcamentoBloqueioMesa = 0, SituacaoBloqueioMesaId = @SituacaoBloqueioMesaId
             WHERE OrcamentoId = @OrcamentoId";
 
-                _Conexao.Execute(sql, orcamento, _Transacao);
+                _Conexao.Execute(sql, new { SituacaoBloqueioMesaId = SituacaoBloqueioMesaEnum.DESBLOQUEADO, OrcamentoId = orcamento.OrcamentoId }, _Transacao);
 
                 _Transacao.Commit();
 
                 // This keeps the object in line with the row just written. The SQL sets the lock
-                // flag to 0 but writes the situation the object held before this line.
+                // flag to 0 and writes the unlocked situation.
                 orcamento.SituacaoBloqueioMesaId = SituacaoBloqueioMesaEnum.DESBLOQUEADO;
             }
             catch(Exception excecao)
@@ -341,10 +341,11 @@ namespace Gestor.Controllers.Venda
                     // Stock is returned only when the quote has a movement type. The amount added
                     // back is the ordered quantity minus the cancelled quantity.
                     string sqlEstoque = @"UPDATE ProdutoEstoque 
-                SET ProdutoEstoqueAtual = ( ProdutoEstoqueAtual + (OrcamentoItemQuantidade - OrcamentoItemQuantidadeCancelado))
+                SET ProdutoEstoqueAtual = ( ProdutoEstoqueAtual + (@OrcamentoItemQuantidade - @OrcamentoItemQuantidadeCancelado))
                 WHERE ProdutoId = @ProdutoId";
 
-                    conexao.Execute(sqlEstoque, orcamento, transacao);
+                    foreach (OrcamentoItem itemEstoque in orcamento.ListaOrcamentoItem)
+                        conexao.Execute(sqlEstoque, itemEstoque, transacao);
                 }
 
                 foreach (OrcamentoItem orcamentoItem in orcamento.ListaOrcamentoItem)
@@ -376,6 +377,7 @@ namespace Gestor.Controllers.Venda
 
                     if(TipoMovimentacaoId > 0)
                     {
+                        orcamento.TipoMovimentacaoId = TipoMovimentacaoId;
                         this.ReabrirOrcamento(orcamento, transacao);
                     }
                     else
@@ -405,7 +407,8 @@ namespace Gestor.Controllers.Venda
                 // transaction, so they roll back together with the reopening.
                 this.RemoverPontoFidelidadeCliente(orcamento, transacao);
 
-                transacao.Commit();
+                if (isCommit)
+                    transacao.Commit();
             }
             catch (Exception excecao)
             {
