@@ -32,16 +32,16 @@ namespace Gestor.Controllers.Venda {
                 }
             }
 
-            // Only an exact match with the total is refused; this runs even when authorization was
+            // A discount equal to or above the total is refused; this runs even when authorization was
             // granted above.
-            if (vendaDesconto == venda.TotalOrcado) {
+            if (vendaDesconto >= venda.TotalOrcado) {
                 throw new Exception("Não é possível aplicar desconto no total do orçamento.");
             }
 
             decimal valorMinimoVenda = ValorMinimoVenda(venda.Orcamentoid);
-            // The discount is compared directly with the minimum sale value, so authorization is
-            // asked when it exceeds that amount.
-            if (vendaDesconto > valorMinimoVenda) {
+            // The net total after the discount is compared with the minimum sale value, so authorization is
+            // asked when it falls below that amount.
+            if (venda.TotalOrcado - vendaDesconto < valorMinimoVenda) {
                 if (!AutorizarAcao(Padroes.PERMISSAO_VALOR_MINIMO_VENDA, null, Enums.TipoPermissaoEnum.VALOR_MINIMO_VENDA, string.Empty, Padroes.DESCRICAO_PARAMETRO_DESCONTO, venda.Orcamentoid, "", false)) {
                     throw new Exception($"Erro ao processar o orçamento. Por favor, forneça uma senha válida na qual tenha autorização de aplicar um desconto maior do que o permitido. Valor mínimo permitido para venda: {valorMinimoVenda.ToString("N2")}.");
                 }
