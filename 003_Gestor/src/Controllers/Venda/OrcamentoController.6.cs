@@ -62,12 +62,12 @@ namespace Gestor.Controllers.Venda
 
             if (transacao == null)
                 transacao = conn.BeginTransaction();
-            // This runs before the try block, so if it throws, the transaction just opened is
-            // neither rolled back nor committed.
-            InserirImpostosOrcamento(orcamento);
 
             try
             {
+                // This runs inside the try block, so if it throws, the transaction is rolled back.
+                InserirImpostosOrcamento(orcamento);
+
                 // A movement is opened only when the quote has none yet, and its id is stored on
                 // the quote so the Update below persists it.
                 if (!orcamento.MovimentoId.HasValue)
@@ -191,12 +191,11 @@ namespace Gestor.Controllers.Venda
 
                     Update(valeCredito, transacao);
 
-                    // The change voucher is the voucher balance minus the quote's total credit
-                    // used, not minus this payment's amount. With several vouchers, each one is
-                    // compared against the same total.
-                    if (valeCredito.Saldo > orcamento.ValorCreditoUtilizado)
+                    // The change voucher is the voucher balance minus this payment's amount.
+                    // With several vouchers, each one is compared against its own payment.
+                    if (valeCredito.Saldo > orcPagVale.Valor)
                     {
-                        var valor = valeCredito.Saldo - orcamento.ValorCreditoUtilizado;
+                        var valor = valeCredito.Saldo - orcPagVale.Valor;
 
                         var novoValeCredito = ValeCreditoHelper.GeraValeCredito(this, valor, pessoa.Id, orcamento.EmpresaId.Value, "Saldo excedente do crédito utilizado no pedido #", orcamento.Id);
 
@@ -225,14 +224,14 @@ namespace Gestor.Controllers.Venda
                 orcamento.DataGeracaoContaReceber = DateTime.Today.Date;
                 Update(orcamento, transacao);
 
-                // The commit comes before the FacturAndo call, so a failure there calls Rollback
-                // on a transaction that is already committed.
-                transacao.Commit();
-
+                // The commit comes after the FacturAndo call, so a failure there rolls back
+                // the invoicing.
                 if (EmpresaController.Instance.IntegradoComFacturAndo())
                 {
                     FacturAndoController.Instance.GerarFacturaAndoApartirDoOrcamento(orcamento, false);
                 }
+
+                transacao.Commit();
             }
             catch (Exception)
             {
