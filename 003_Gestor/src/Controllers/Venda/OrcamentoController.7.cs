@@ -128,7 +128,7 @@ namespace Gestor.Controllers.Venda
                         baixa.idReceber = rec.Id;
                         baixa.Historico = "Recebimento baixado pela venda";
                         baixa.idMovimento = idMovimento;
-                        baixa.idBaixaGeral = baixaGeral.Id;
+                        if (baixaGeral != null) baixa.idBaixaGeral = baixaGeral.Id;
 
                         this.Salvar(baixa, transacao, false);
                     }
@@ -194,7 +194,7 @@ namespace Gestor.Controllers.Venda
                 //I - Estornar cada pagamento da venda
                 foreach (var orcPag in listaPagamentos)
                 {
-                    conn.Execute("select idOrcPag, Recebido as Pago, idPessoa, idRecebimento, idTransacao, idTipoPagamento, idPlanoPagamentoRecorrencia, idBandeiraOperadora, Nome as NomeOperadora, NomePag as Pagamento, DataPagamento, ValorPagamento from vi_orcamentopagamento where idOrcPag = @idOrcPag", orcPag, transacao);
+                    conn.Execute("delete from OrcamentoPagamento where idOrcPag = @idOrcPag", orcPag, transacao);
 
                     // SingleOrDefault throws if two entries share the id. If none matches, Remove
                     // receives null and the list is unchanged.
