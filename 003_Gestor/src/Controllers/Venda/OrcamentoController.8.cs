@@ -52,8 +52,10 @@ namespace Gestor.Controllers.Venda
                 foreach (dynamic r in db.Query<dynamic>(Sql, new { OrcamentoId = orcamento.Id }, transaction))
                 {
                     // The grid columns come from LEFT JOINs, so an item without a fiscal grid
-                    // yields a null ModalidadeBCST, and Enum.Parse then throws, ending the loop
-                    // before Commit.
+                    // yields a null ModalidadeBCST; such an item has no ST mode to recalculate
+                    // and is left as it is.
+                    if (r.ModalidadeBCST == null)
+                        continue;
                     ModalidadeBCSTEnum ModalidadeBCST = (ModalidadeBCSTEnum)Enum.Parse(typeof(ModalidadeBCSTEnum), (string)r.ModalidadeBCST);
                     CalcularOrcamentoItemST(OrUsuario.Usuario, OrEmpresa.Empresa, orcamento, r, transaction, UtilsPessoa.PegarOrigemDestinoOperacao(orcamento.Pessoa), ModalidadeBCST);
                     db.Update((object)r, transaction);
