@@ -36,8 +36,7 @@ namespace Gestor.Controllers.Venda
             };
             
             // This reads the deferred total from the titles linked to the sale through
-            // VENDA_ORCAMENTO. SingleOrDefault gives 0 when nothing matches and throws when more
-            // than one row comes back.
+            // VENDA_ORCAMENTO. The rows are summed, giving 0 when nothing matches.
             var Sql = @"SELECT FINAN_TOTAL_RESGATAR
 			    FROM FINANCEIRO_TITULO
 			    WHERE
@@ -50,10 +49,10 @@ namespace Gestor.Controllers.Venda
 
             // Parameters are bound from the Orcamento properties, so ClienteId, Receber,
             // TipoTitulo, VendaId and SituacaoVenda must exist on it.
-            devolucao.ValorPrazo = Conexao.GetConnection().Query<decimal>(Sql, orcamento).SingleOrDefault();
+            devolucao.ValorPrazo = Conexao.GetConnection().Query<decimal>(Sql, orcamento).Sum();
             
             Sql = @"SELECT 
-                    SUM(FINAN_TITU_TOTAL_RESGATAR)
+                    COALESCE(SUM(FINAN_TITU_TOTAL_RESGATAR), 0)
                 FROM
                     FINANCEIRO_TITULO
                 WHERE
@@ -64,8 +63,8 @@ namespace Gestor.Controllers.Venda
                         AND FINAN_PARCELA_ID != 0
                         AND FINAN_TITU_ID = @VendaId;";
 
-            // Over no rows, SUM returns NULL, so a sale without open instalments leaves this step
-            // to how Dapper maps a NULL into decimal.
+            // Over no rows, SUM returns NULL, which COALESCE turns into 0 for a sale without open
+            // instalments.
             devolucao.ValorAPagar = Conexao.GetConnection().Query<decimal>(Sql, orcamento).SingleOrDefault();
 
             var sqlItens = @"SELECT * FROM VENDA_ORCAMENTO_ITENS WHERE VENDA_ID = @VendaId;";
@@ -192,9 +191,8 @@ namespace Gestor.Controllers.Venda
 
                 if (credito != null)
                 {
-                    // No parameters are passed, so the title lookup depends only on the SQL text
-                    // itself.
-                    var titulo = Get<Titulo>(Sql.BUSCA_TITULOID_PELO_CREDITOID, (object)null);
+                    // The title lookup is bound from the credit record's properties.
+                    var titulo = Get<Titulo>(Sql.BUSCA_TITULOID_PELO_CREDITOID, credito);
                     if (titulo == null)
                     {
                         throw new Exception(Sql.BUSCA_TITULO_ID);
