@@ -133,8 +133,8 @@ namespace Gestor.Daos.Pessoas
         /// <summary>
         /// One row per movement date and person, for every note status, limited to the date range
         /// and to the operations filled into {0}. The quantity columns are '1' or '0' text flags
-        /// rather than counts. When the note is not AGU, QuantidadeAguardando is '-' followed by
-        /// '1' or '0', so a zero-value outgoing transaction yields '-1'. Every money column is
+        /// rather than counts. When the note is not AGU, QuantidadeAguardando falls back to a plain
+        /// '1' or '0', so a zero-value outgoing transaction yields '1'. Every money column is
         /// negated when CanceladoEmAberto is not 0; for example, items summing 150.00 report
         /// -150.00. The two seller subqueries only return a value when the transaction's own person
         /// has an address flagged LimiteCreditoPDV = 1.
@@ -154,7 +154,7 @@ namespace Gestor.Daos.Pessoas
 	                                    IF(NotaFiscal.StatusNota = 'FIN' && Entrada = '1', '1', '0' ) as QuantidadeFinalizadas, 
 	                                    IF(NotaFiscal.StatusNota = 'FIN' && Entrada = '0', '1', '0' ) as QuantidadeOrcamento,
 	                                    IF(NotaFiscal.StatusNota = 'FAT' && Entrada = '1', '1', '0' ) as QuantidadeFaturadas,
-	                                    IF(NotaFiscal.StatusNota = 'AGU' && Entrada = '0', '1',CONCAT( '-', IF((Transacao.ValorTotal <= 0 AND CFOP.ENTRADA = 0), '1', '0'))) as QuantidadeAguardando,
+	                                    IF(NotaFiscal.StatusNota = 'AGU' && Entrada = '0', '1', IF((Transacao.ValorTotal <= 0 AND CFOP.ENTRADA = 0), '1', '0')) as QuantidadeAguardando,
 	                                    IF(NotaFiscal.StatusNota IN ('PED', 'PDA','PPD') && Entrada = '0', '1', '0' ) QuantidadePedido,                                     
 	                                    IF(CanceladoEmAberto = 0,SUM(Financeiro.ValorTotal), -SUM(Financeiro.ValorTotal)) as ValorLiquido,
 	                                    IF(CanceladoEmAberto = 0,SUM(Financeiro.Taxa), -SUM(Financeiro.Taxa)) as Taxa,
