@@ -120,7 +120,7 @@ namespace Gestor.Forms.Retirar
 
             // Statuses other than Aberta and Liberada leave the button and date controls as they
             // were.
-            if (_solicitacao.StatusBaixaRetirar == StatusBaixaRetirar.Aberta)
+            if (_solicitacao?.StatusBaixaRetirar == StatusBaixaRetirar.Aberta)
             {
                 btnAlterarStatus.Caption = "Confirmar Retirar";
                 btnAlterarStatus.Glyph = Properties.Resources.Confirmar;
@@ -128,7 +128,7 @@ namespace Gestor.Forms.Retirar
                 label6.Visible = false;
                 _dateDataCriacao.Enabled = false;
             }
-            else if (_solicitacao.StatusBaixaRetirar == StatusBaixaRetirar.Liberada)
+            else if (_solicitacao?.StatusBaixaRetirar == StatusBaixaRetirar.Liberada)
             {
                 btnAlterarStatus.Caption = "Cancelar Retirar";
                 btnAlterarStatus.Glyph = Properties.Resources.Cancelar;
@@ -146,7 +146,7 @@ namespace Gestor.Forms.Retirar
             _solicitacao = (bsDados.Current as BaixaRetirar);
 
             // The account can be changed only while the request is Aberta.
-            btnBuscarCorrentista.Enabled = (_solicitacao.StatusBaixaRetirar == StatusBaixaRetirar.Aberta);
+            btnBuscarCorrentista.Enabled = (_solicitacao?.StatusBaixaRetirar == StatusBaixaRetirar.Aberta);
             label6.Enabled = true;
         }
 
