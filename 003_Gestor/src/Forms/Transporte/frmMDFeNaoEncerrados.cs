@@ -71,10 +71,10 @@ namespace Gestor.Forms.Transporte
                 Singletons.Holder0446.c579af201a053d118931ef6c56b60d873();
                 if (mDFeRetConsMDFeNao != null)
                 {
-                    // Only a status of 107 is treated as success and binds the returned items; any
+                    // Only a status of 111 is treated as success and binds the returned items; any
                     // other status is turned into an exception carrying the text taken from the
                     // response, so the user sees it in the warning box.
-                    if (Singletons.Newel.c093289eb3e7cb49de9f810e3c8fb32ca(mDFeRetConsMDFeNao) == 107)
+                    if (Singletons.Newel.c093289eb3e7cb49de9f810e3c8fb32ca(mDFeRetConsMDFeNao) == 111)
                     {
                         grdMDFeNaoEncerrado.DataSource = Singletons.ServiceHolder096.c093289eb3e7cb49de9f810e3c8fb32ca(mDFeRetConsMDFeNao);
                     }
