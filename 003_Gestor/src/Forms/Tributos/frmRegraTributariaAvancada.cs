@@ -242,9 +242,9 @@ namespace Gestor.Forms.Tributos
                 this.txtIcmsNFe.Text = OpcoesInicial.CamposTributosNFe.Icms.Id.ToString();
                 this.txtIpiNFe.Text = OpcoesInicial.CamposTributosNFe.Ipi.Id.ToString();
                 this.txtPisNFe.Text = OpcoesInicial.CamposTributosNFe.PIS.Id.ToString();
-                this.txtIcms.Text = OpcoesInicial.CamposTributosNFe.Cofins.Id.ToString();
-                this.txtPis.Text = OpcoesInicial.CamposTributosNFe.ImpostoImportacao.Id.ToString();
-                this.txtCofins.Text = OpcoesInicial.CamposTributosNFe.DifalInter.Id.ToString();
+                this.textEdit1.Text = OpcoesInicial.CamposTributosNFe.Cofins.Id.ToString();
+                this.textEdit2.Text = OpcoesInicial.CamposTributosNFe.ImpostoImportacao.Id.ToString();
+                this.textEdit3.Text = OpcoesInicial.CamposTributosNFe.DifalInter.Id.ToString();
 
                 // Current is the first rule added to the binding source. The "as" cast gives null
                 // when the source is empty or holds another type, and Visualizar is then skipped.
