@@ -66,6 +66,12 @@ namespace Gestor.Infrastructure.Bootstrap
                 }
             }
 
+            if (dadosConexao == null)
+            {
+                AplicacaoHelper.Finalizar();
+                return;
+            }
+
             // These values must be set before ConfigurarPersistencia, because the session factory
             // is built from them.
             SessionFactory.Servidor = dadosConexao.Servidor;
