@@ -41,9 +41,9 @@ namespace Gestor.Infrastructure.Bootstrap
 
             if (PrecisaAdaptarSchema(AppInfo.VersaoDB, AppHelper.GetSistemaVersao(AppInfo.Configuracao)))
             {
-                if (Mensagem.PerguntarNf("Detectamos que é necessário adaptar as tabelas do banco de dados.\nEsse processo pode levar algum tempo.\nDeseja continuar?"))
+                if (!Mensagem.PerguntarNf("Detectamos que é necessário adaptar as tabelas do banco de dados.\nEsse processo pode levar algum tempo.\nDeseja continuar?"))
                 {
-                    // Choosing yes records the app version as the system version and clears the
+                    // Choosing no records the app version as the system version and clears the
                     // schema-update flag before returning.
                     ConfiguracaoHelper.SetSistemaVersao(AppInfo.Configuracao, AppInfo.VersaoDB);
                     ConfiguracaoHelper.SetAtualizarSchema(AppInfo.Configuracao, false);
