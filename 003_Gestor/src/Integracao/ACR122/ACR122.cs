@@ -207,7 +207,7 @@ namespace Gestor.Integracao.ACR122 {
                 throw new System.Exception("Erro ao ler cartão");
             }
             string retorno = string.Empty;
-            for (int index = 5; index <= RecvLen - 2; index += 1) {
+            for (int index = 0; index <= RecvLen - 3; index += 1) {
                 // Zero bytes are skipped, which drops the padding GravarDados leaves after short
                 // text.
                 if (RecvBuff[index] != 0) {
