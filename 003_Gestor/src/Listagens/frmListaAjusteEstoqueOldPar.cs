@@ -470,6 +470,7 @@ namespace Gestor.Listagens
             xtraTabControl1.SelectedTabPage = xtraTabPage1;
             xtraTabControl1.Size = new Size(300, 300);
             xtraTabControl1.TabIndex = 4;
+            xtraTabControl1.Visible = false;
             xtraTabControl1.TabPages.AddRange(new XtraTabPage[] {
                 xtraTabPage1,
                 xtraTabPage2});

@@ -21,8 +21,8 @@ namespace Gestor.Listagens
     {
         /// <summary>
         /// Designer layout: each control moved to child index 0 in turn leaves xtraTabControl1
-        /// frontmost over gridRegistros at the same spot; every BeginInit needs its matching
-        /// EndInit.
+        /// frontmost over gridRegistros at the same spot, so the empty tab control is hidden;
+        /// every BeginInit needs its matching EndInit.
         /// </summary>
         private void InitializeComponent() {
             this.gcPeriodo = new DevExpress.XtraEditors.GroupControl();
@@ -782,6 +782,7 @@ namespace Gestor.Listagens
             this.xtraTabControl1.SelectedTabPage = this.xtraTabPage1;
             this.xtraTabControl1.Size = new System.Drawing.Size(1023, 480);
             this.xtraTabControl1.TabIndex = 10;
+            this.xtraTabControl1.Visible = false;
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xtraTabPage1,
             this.xtraTabPage2});
