@@ -56,10 +56,9 @@ namespace Gestor.Listagens
         }
         private void CarregarTreeCentroCusto()
         {
-            // Only entries with no parent become roots; an entry whose parent is not in the loaded
-            // list (e.g. filtered out by the name search) appears in neither the roots nor any
-            // subtree.
-            var centros = ListarCentroCusto.Where(x => x.CentroCustoPaiId == null).ToList();
+            // Entries with no parent become roots; an entry whose parent is not in the loaded
+            // list (e.g. filtered out by the name search) is also shown as a root.
+            var centros = ListarCentroCusto.Where(x => x.CentroCustoPaiId == null || !ListarCentroCusto.Any(p => p.Id == x.CentroCustoPaiId)).ToList();
             treeCentroCusto.Nodes.Clear();
             foreach (var item in centros)
             {
