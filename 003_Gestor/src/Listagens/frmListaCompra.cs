@@ -82,6 +82,7 @@ namespace Gestor.Listagens {
             return Dapper.SqlMapper.Query<Compra>(Individuais.RalnoRia.getconexao(),
                     query,
                     new {
+                        param1 = "%" + this.txtCodigo.Text + "%",
                         Fornecedor = (this.cmbFornecedor.EditValue as Pessoa)?.Id,
                         Empresa = Convert.ToInt32(this.cmbEstabelecimento.EditValue),
                         Data1 = filtroPeriodo1.DataInicial,
