@@ -114,7 +114,7 @@ namespace Gestor.Listagens
 
             if (!String.IsNullOrEmpty(gleRegistrosPesquisa.Text))
             {
-                filtro.Add("s.nome");
+                filtro.Add("s.nome LIKE @campoPesquisa");
             }
 
             // Only the Periodo choice filters between @inicio and @final. Any other choice matches
@@ -148,7 +148,7 @@ namespace Gestor.Listagens
                     }
                 }
             }
-            if (ccbStatus.Properties.Items.Cast<CheckedListBoxItem>().Count(v => v.CheckState == CheckState.Checked) > 2)
+            if (ccbStatus.Properties.Items.Cast<CheckedListBoxItem>().Count(v => v.CheckState == CheckState.Checked) > 0)
             {
                 var filtro1 = new FiltroSQL();
                 // Item 0 stands for open contracts (finalizado = 0) and item 1 for finished ones.
@@ -184,7 +184,7 @@ namespace Gestor.Listagens
             var responsavel = gldResponsavel.EditValue as Pessoa;
             var parametros = new
                 {
-                    campoPesquisa = gleRegistrosPesquisa.Text,
+                    campoPesquisa = String.Concat("%", gleRegistrosPesquisa.Text, "%"),
                     campoPesquisa1 = txtControleSistema.Text,
                     campoPesquisa2 = String.Concat("%", txtControleSistema.Text, "%"),
                     inicio = filtroPeriodo.DataInicio,
