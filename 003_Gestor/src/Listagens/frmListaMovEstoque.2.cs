@@ -36,19 +36,24 @@ namespace Gestor.Listagens
             switch (filtroPeriodo1.TipoPeriodo)
             {
                 case 0:
-                    tipoVazio = "Sum(MOV.quantidade) = 0";
+                    tipoVazio = "MOV.quantidade = 0";
                     break;
 
                 case 1:
-                    tipoVazio = "Sum(MOV.quantidade) > 0";
+                    tipoVazio = "MOV.quantidade > 0";
                     break;
 
                 case 2:
-                    tipoVazio = "Sum(MOV.quantidade) < 0";
+                    tipoVazio = "MOV.quantidade < 0";
                     break;
             }
 
-            filtro.Add(tipoVazio + " between @dia_ini and @dia_fim");
+            if (!string.IsNullOrEmpty(tipoVazio))
+            {
+                filtro.Add(tipoVazio);
+            }
+
+            filtro.Add("MOV.data between @dia_ini and @dia_fim");
 
             // Validity filters apply only when a date option beyond the first is chosen and a
             // location code is typed; otherwise the lot's expiry date is ignored.
