@@ -53,9 +53,9 @@ namespace Gestor.Listagens
             var CamposSQL = "m.*, cc.nome AS conta, c.nome_fantasia AS cliente, f.nome_fantasia AS fornecedor";
             var sql = String.Format("SELECT {0} FROM {1} m {2}", CamposSQL, typeof(Movimento).Name, "");
 
-            sql += " LEFT JOIN contas_correntes cc ON cc.id = m.id_conta_corrente AND m.tipo = 'Depósito/Retirda'";
-            sql += " LEFT JOIN clientes c ON c.id = m.id_pessoa AND m.tipo = 'Recebimento'";
-            sql += " LEFT JOIN fornecedores f ON f.id = m.id_pessoa AND m.tipo = 'Contas a Pagar'";
+            sql += " LEFT JOIN contas_correntes cc ON cc.id = m.id_conta_corrente AND m.tipo = 'deposito_retirada'";
+            sql += " LEFT JOIN clientes c ON c.id = m.id_pessoa AND m.tipo = 'recebimento'";
+            sql += " LEFT JOIN fornecedores f ON f.id = m.id_pessoa AND m.tipo = 'contas_a_pagar'";
 
             var filtro = new Utilitarios.FiltroSQL();
 
@@ -99,7 +99,7 @@ namespace Gestor.Listagens
 
             return Dapper.SqlMapper.Query<Movimento>(this.DB.Connection, sql, new
             {
-                nome = this.txtDescricao.Text,
+                nome = "%" + this.txtDescricao.Text + "%",
                 data_ini = this.filtroPeriodo.dtPeriodo1.AsDate(),
                 data_ate = this.filtroPeriodo.dtPeriodo2.AsDate(),
                 funcionario = Convert.ToInt32(this.lkFuncionario.EditValue),
