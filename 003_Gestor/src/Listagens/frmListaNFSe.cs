@@ -147,6 +147,7 @@ namespace Gestor.Listagens
             // The lower bound uses only the date part of the period start, so invoices issued at
             // any time on the first day are included.
             cFiltro.Add(NFSe.Coluna.DtEmissao, Condicao.MaiorIgual, filtroPeriodo.DataInicial.Date);
+            cFiltro.Add(NFSe.Coluna.DtEmissao, Condicao.Menor, filtroPeriodo.DataFinalDate().Date.AddDays(1));
             // Id and number filters apply only when their box has text. The text is converted with
             // Int() before it is compared.
             if (!txtId.Text.Empty())
@@ -180,7 +181,7 @@ namespace Gestor.Listagens
             // stay in step with these checks.
             if (cboStatus.Properties.Items[0].CheckState == CheckState.Checked)
             {
-                cFiltroStatus.Add(NFSe.Coluna.Autorizada, Condicao.Diferente, 1, TipoValor.Inteiro);
+                cFiltroStatus.Add(NFSe.Coluna.Autorizada, Condicao.Igual, 1, TipoValor.Inteiro);
             }
             if (cboStatus.Properties.Items[1].CheckState == CheckState.Checked)
             {
@@ -188,11 +189,11 @@ namespace Gestor.Listagens
             }
             if (cboStatus.Properties.Items[2].CheckState == CheckState.Checked)
             {
-                cFiltroStatus.Add(NFSe.Coluna.Autorizada, Condicao.Diferente, 2, TipoValor.Inteiro);
+                cFiltroStatus.Add(NFSe.Coluna.Autorizada, Condicao.Igual, 2, TipoValor.Inteiro);
             }
             if (cboStatus.Properties.Items[3].CheckState == CheckState.Checked)
             {
-                cFiltroStatus.Add(NFSe.Coluna.Autorizada, Condicao.Diferente, 3, TipoValor.Inteiro);
+                cFiltroStatus.Add(NFSe.Coluna.Autorizada, Condicao.Igual, 3, TipoValor.Inteiro);
             }
             // The status conditions are grouped as one composite filter and joined with AND to the
             // rest. This happens only when at least one status is checked, so with nothing checked
