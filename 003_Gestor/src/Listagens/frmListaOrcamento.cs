@@ -47,7 +47,7 @@ namespace Gestor.Listagens
             {
                 filtroSQL.Add = "AND flg_mesa = 1";
                 if (!string.IsNullOrEmpty(numeroMesa))
-                    filtroSQL.Add = "AND num_mesa = '@numeroMesa'";
+                    filtroSQL.Add = "AND num_mesa = @numeroMesa";
 
             }
 
@@ -55,14 +55,14 @@ namespace Gestor.Listagens
             {
                 if (!string.IsNullOrEmpty(dtpDataInicial.Text))
                 {
-                    filtroSQL.Add = "and dat_cadastro BETWEEN '@dtInicial' AND '@dtFinal'";
+                    filtroSQL.Add = string.Format("and {0} BETWEEN @dtpDataInicial AND @dtpDataFinal", ucPeriodo.PorVencimento == false ? "dat_cadastro" : "dat_vencimento");
                 }
 
 
                 // The period control picks which date column the range applies to: the due date
                 // when filtering by due date, otherwise the creation date.
                 var opcao = ucPeriodo.PorVencimento == false ? "dat_cadastro" : "dat_vencimento";
-                filtroSQL.Add = string.Format("AND {0} BETWEEN '@dtpDataInicial' AND '@dtpDataFinal'", opcao);
+                filtroSQL.Add = string.Format("AND {0} BETWEEN @dtpDataInicial AND @dtpDataFinal", opcao);
 
                 if (cboTipoPesquisa.SelectedIndex > 0)
                 {
