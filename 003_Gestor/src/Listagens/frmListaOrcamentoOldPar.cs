@@ -262,9 +262,9 @@ namespace Gestor.Listagens
 			}
 			if (lkpPessoa.EditValue != null)
 			{
-				// The lookup is filled with Funcionario, but the id is matched against the client
+				// The lookup is filled with Funcionario, so the id is matched against the employee
 				// column.
-				filtroSql.Adicionar("cli.idPessoas =@Pessoas_idCliente");
+				filtroSql.Adicionar("func.idPessoas =@Pessoas_idCliente");
 			}
 			string sqlFiltro = filtroSql.ObterSql();
 			if (!string.IsNullOrEmpty(sqlFiltro))
