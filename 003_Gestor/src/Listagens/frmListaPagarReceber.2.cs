@@ -147,11 +147,11 @@ namespace Gestor.Listagens
         {
             try
             {
-                // Takes open receivables from the whole loaded list, not just the selected rows.
+                // Takes the ticked open receivables from the loaded list.
                 // OfType drops payable rows, and liquidated ones are skipped.
-                var contas = (gvRegistros.DataSource as System.Collections.IList).OfType<Receber>().Where(x => !x.Liquidado).ToList();
+                var contas = (gvRegistros.DataSource as System.Collections.IList).OfType<Receber>().Where(x => !x.Liquidado && x.Selecionado).ToList();
 
-                if (contas.Count() == 0 || gvRegistros.SelectedRowsCount == 0) throw new Exception("Selecione uma conta a receber.");
+                if (contas.Count() == 0 && gvRegistros.SelectedRowsCount == 0) throw new Exception("Selecione uma conta a receber.");
 
                 if (contas.Count() == 0)
                 {
