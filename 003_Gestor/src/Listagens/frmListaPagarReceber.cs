@@ -103,9 +103,11 @@ namespace Gestor.Listagens
             {
                 if (c78b44cff8341d91f3039b6746aeafc82 == typeof(Receber))
                 {
-                    // For Receber the text is converted with Convert.ToInt32, which throws on
-                    // non-numeric text; for other types it is escaped and appended as text.
-                    FiltroSQLComando.AddParametro(filtro, String.Format(FormularioPrincipal.GetTexto(502, 9), Convert.ToInt32(ceb064fc04dcfb497d321aa46e5f2c706.Text)));
+                    // For Receber the text is parsed as a whole number, and non-numeric text
+                    // gives 0; for other types it is escaped and appended as text.
+                    int documento = 0;
+                    int.TryParse(ceb064fc04dcfb497d321aa46e5f2c706.Text, out documento);
+                    FiltroSQLComando.AddParametro(filtro, String.Format(FormularioPrincipal.GetTexto(502, 9), documento));
                 }
                 else
                 {
