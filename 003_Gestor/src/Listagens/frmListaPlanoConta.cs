@@ -40,13 +40,12 @@ namespace Gestor.Listagens
 
             if (!txtDescricao.Text.IsEmpty())
             {
-                where = "(COD_PLANO_CONTA = 0 or " +
+                where = "(COD_PLANO_CONTA = 0 or DSC_PLANO_CONTA LIKE @DESCRICAO or " +
                         "FK_PLANO_CONTA IN (SELECT COD_PLANO_CONTA FROM PLANO_CONTA WHERE DSC_PLANO_CONTA LIKE @DESCRICAO))";
             }
 
-            // With a description, the query keeps account 0 plus only the direct children of
-            // accounts whose description matches; the matching accounts themselves are not
-            // returned unless they are 0 or a child of another match. The LIKE pattern wraps the
+            // With a description, the query keeps account 0, the accounts whose description
+            // matches, and the direct children of those accounts. The LIKE pattern wraps the
             // text in %, so "caixa" becomes "%caixa%".
             PlanoContas = PlanoContaController.GetAll<PlanoConta>(where, new { DESCRICAO = "%" + txtDescricao.Text + "%" });
 
@@ -55,9 +54,8 @@ namespace Gestor.Listagens
 
         private void ExemploRepositoryItemImageComboBox()
         {
-            // Only accounts with no parent become roots, so a loaded child whose parent was
-            // filtered out never appears in the tree.
-            var itens = PlanoContas.Where(x => x.FK_PLANO_CONTA == null).ToList();
+            // Accounts with no parent, or whose parent was filtered out, become roots.
+            var itens = PlanoContas.Where(x => x.FK_PLANO_CONTA == null || !PlanoContas.Any(p => p.COD_PLANO_CONTA == x.FK_PLANO_CONTA)).ToList();
 
             treeListGrupoPlanoConta.Nodes.Clear();
 
@@ -111,8 +109,8 @@ namespace Gestor.Listagens
 
         private void btnPesquisar_Click(object sender, EventArgs e)
         {
-            // Rebuilds the tree from the list already in memory; it does not query again with the
-            // current description.
+            // Queries again with the current description and rebuilds the tree.
+            CarregarRegistros();
             ExecutarAposCarregarRegistros();
             ExpandirArvore();
         }
