@@ -56,6 +56,8 @@ namespace Gestor
 
         public static async void LogSQL(string sql, [CallerMemberName] string origem = "")
         {
+            try
+            {
 			if(!Directory.Exists(pastaLog))
 				Directory.CreateDirectory(pastaLog);
 
@@ -63,6 +65,11 @@ namespace Gestor
 			sql = $"{origem};{sql}";
             sql = sql + Environment.NewLine;
             File.AppendAllText(logSQL, sql);
+            }
+            catch (IOException)
+            {
+                // The SQL trace is best effort: a busy or unreachable log file is skipped.
+            }
         }
 
         // Registro da exceção capturada, sob os nomes que os chamadores usam (repassa a
