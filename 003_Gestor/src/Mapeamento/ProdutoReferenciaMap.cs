@@ -8,9 +8,9 @@ namespace Gestor.Mapeamento
         {
             Id(x => x.Id);
             Map(x => x.CodigoBarra);
-            // Inativo is never written by updates, so deactivation through this mapping has no
+            // Inativo is written by updates, so deactivation through this mapping takes
             // effect once saved.
-            Map(x => x.Inativo).Not.Update();
+            Map(x => x.Inativo);
             References(x => x.Produto);
             // IncludeBase<Modelo>(); só existe no AutoPersistenceModel, e Modelo não tem mapa: nada a incluir.
         }
