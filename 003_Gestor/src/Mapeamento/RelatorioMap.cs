@@ -12,9 +12,9 @@ namespace Gestor.Mapeamento
             Map(x => x.Descricao).Column(nameof(Relatorio.Descricao));
             References(x => x.RelatorioPai).Column(nameof(Relatorio.RelatorioPai));
             Map(x => x.ConteudoRelatorio).Column(nameof(Relatorio.ConteudoRelatorio));
-            // Children are found by the "Relatorio" column, while the parent reference is stored
-            // in "RelatorioPai", so the two sides of this hierarchy use different columns.
-            HasMany(x => x.Subrelatorios).KeyColumn("Relatorio");
+            // Children are found by the "RelatorioPai" column, the same column that stores the
+            // parent reference, so both sides of this hierarchy use one column.
+            HasMany(x => x.Subrelatorios).KeyColumn("RelatorioPai");
             Map(x => x.CodigoInterno).Column(nameof(Relatorio.CodigoInterno));
             Map(x => x.Diretorio).Column(nameof(Relatorio.Diretorio));
             // Default "0" applies only to schema generated from this mapping.
