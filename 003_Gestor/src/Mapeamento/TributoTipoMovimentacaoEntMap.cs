@@ -23,7 +23,7 @@ namespace Gestor.Mapeamento
             base.Map((TributoTipoMovimentacaoEnt x) => x.ModeloDocumento).Nullable();
             base.Map((TributoTipoMovimentacaoEnt x) => x.Serie).Nullable().Default("''");
             base.Map((TributoTipoMovimentacaoEnt x) => x.IcmsOpDevPerc_Cst).Nullable();
-            base.References<TributoTipoMovimentacao>((TributoTipoMovimentacaoEnt x) => x.TributoTipoMov).Cascade.Delete();
+            base.References<TributoTipoMovimentacao>((TributoTipoMovimentacaoEnt x) => x.TributoTipoMov).Cascade.None();
             // Rows live in TributoTipoMovimentacaoItem rather than a table named after the class,
             // so queries and migrations must use this name.
             base.Table("TributoTipoMovimentacaoItem");
