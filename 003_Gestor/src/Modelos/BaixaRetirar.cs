@@ -299,10 +299,9 @@ namespace Gestor.Modelos
                             {
                                 decimal saldo = TrataDados.ParaDecimal(dr["Saldo"]);
                                 decimal quantidade = TrataDados.ParaDecimal(dr["Quantidade"]);
-                                // The amount free to pick up is the stored saldo minus the item's
-                                // quantidade. For example, saldo 10 and quantidade 4 give 6, so
-                                // asking for 7 throws and asking for 6 passes.
-                                decimal diferenca = (saldo - quantidade);
+                                // The amount free to pick up is the stored saldo. For example,
+                                // saldo 6 means asking for 7 throws and asking for 6 passes.
+                                decimal diferenca = saldo;
                                 if ((diferenca) < baixaRetirarItem.Quantidade)
                                 {
                                     throw new Exception(string.Format("Não é possível efetuar a baixa da quantidade {2} do produto {0}, pois o saldo do produto é de {1} ", baixaRetirarItem.ProdutoNome, diferenca, baixaRetirarItem.Quantidade));
