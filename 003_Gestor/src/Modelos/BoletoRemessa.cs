@@ -95,6 +95,7 @@ namespace Gestor.Modelos
                     // If there is no account, the column gets null; otherwise it gets the
                     // account's Id.
                     comando.Parameters.AddWithValue(@"@ContaCorrente", ContaCorrente == null ? null : (int?)ContaCorrente.Id);
+                    comando.Parameters.AddWithValue(@"@Usuario", Usuario);
 
                     // No affected rows is treated as a failure and raised. A successful insert
                     // copies LastInsertedId into Id, narrowed from long to int.
@@ -136,8 +137,8 @@ namespace Gestor.Modelos
                     var ContaCorrente = this.ContaCorrente;
 
                     comando.Parameters.AddWithValue(@"@ContaCorrente", ContaCorrente == null ? null : (int?)ContaCorrente.Id);
-                    // The @Usuario parameter is filled from Id.
-                    comando.Parameters.AddWithValue(@"@Usuario", Id);
+                    // The @Usuario parameter is filled from Usuario.
+                    comando.Parameters.AddWithValue(@"@Usuario", Usuario);
 
                     // A zero row count raises the same error as the other insert path.
                     if (comando.ExecuteNonQuery() == 0)
