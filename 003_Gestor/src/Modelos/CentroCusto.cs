@@ -102,6 +102,7 @@ namespace Gestor.Modelos
             {
                 contaPai = sessao.CreateCriteria<CentroCusto>()
                     .Add(Restrictions.IsNull("CentroCustoPai"))
+                    .AddOrder(Order.Desc(Projections.SqlFunction("length", NHibernateUtil.Int32, Projections.Property("Conta"))))
                     .AddOrder(Order.Desc("Conta")).AddOrder(Order.Desc("Id")).SetMaxResults(1).UniqueResult<CentroCusto>();
 
                 if (contaPai == null)
@@ -110,8 +111,8 @@ namespace Gestor.Modelos
                 }
                 else
                 {
-                    // Top-level codes also sort as text, so "9" ranks above "10" and the next
-                    // number would repeat "10".
+                    // Top-level codes sort by length first and then as text, so "10" ranks above
+                    // "9".
                     Int32.TryParse(contaPai.Conta, out pai);
                     pai = pai + 1;
                     this.Conta = pai.ToString();
