@@ -146,14 +146,16 @@ namespace Gestor.Modelos
                     nota.Motoristas.Add(clone);
                 }
 
-                // These copies are not added to nota.DocumentosAnteriores, so the new draft ends
-                // up with no previous documents.
+                // These copies are added to nota.DocumentosAnteriores, so the new draft keeps
+                // the previous documents.
                 foreach (ConhecimentoTransporteDocumentoAnterior documentoAnterior in this.DocumentosAnteriores)
                 {
                     ConhecimentoTransporteDocumentoAnterior clone = (ConhecimentoTransporteDocumentoAnterior)documentoAnterior.Clone();
 
                     clone.Id = 0;
                     clone.NotaFiscal = nota;
+
+                    nota.DocumentosAnteriores.Add(clone);
                 }
 
                 // Throws if this.NotaFiscal is null.
