@@ -233,6 +233,7 @@ namespace Gestor.Modelos
                     {
                         new BaseDAO().RollBack(trans);
                     }
+                throw;
             }
         }
 
