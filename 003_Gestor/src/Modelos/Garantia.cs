@@ -187,7 +187,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception exc1)
                 {
-                    if (!transaction.IsActive)
+                    if (transaction.IsActive)
                     {
                         transaction.Rollback();
                     }
@@ -201,6 +201,13 @@ namespace Gestor.Modelos
             {
                 ExceptionLogger.LogMethodError(exc2, this, session, transaction, timeout, tipoComando, retorno);
                 throw;
+            }
+            finally
+            {
+                if (session != null)
+                {
+                    session.Dispose();
+                }
             }
         }
 
