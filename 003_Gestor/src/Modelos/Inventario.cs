@@ -103,11 +103,14 @@ namespace Gestor.Modelos
 
         public static IEnumerable Listar(string filtro = "")
         {
-            var conn = NHibernateHelper.OpenSession().Connection;
+            using (var session = NHibernateHelper.OpenSession())
+            {
+                var conn = session.Connection;
 
-            string query = @"SELECT  inv.* FROM inventario as invfilhoinvfilho1 ";
+                string query = @"SELECT  inv.* FROM inventario as inv ";
 
-            return conn.Query<Inventario>(query);
+                return conn.Query<Inventario>(query);
+            }
         }
 
         public override string ToString()
