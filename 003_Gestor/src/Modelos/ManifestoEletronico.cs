@@ -245,6 +245,7 @@ namespace Gestor.Modelos
 							// code throws, so nothing is saved for it.
 							switch (codigoStatus)
 							{
+								case "100":
 								case "123456":
 									Status = StatusNotaFiscalEnum.Aprovado;
 									break;
