@@ -189,8 +189,11 @@ namespace Gestor.Modelos.Mercos
             // With no creator the seller lookup is skipped and vendedor keeps its empty string.
             if (criadorId.HasValue)
             {
-                var restricoes = NHibernateHelper.OpenSession().QueryOver<VendedorMercos>();
-                listaVendedores = restricoes.Where(v => v.IdMercos == CriadorId).List();
+                using (var sessao = NHibernateHelper.OpenSession())
+                {
+                    var restricoes = sessao.QueryOver<VendedorMercos>();
+                    listaVendedores = restricoes.Where(v => v.IdMercos == CriadorId).List();
+                }
             }
             if (listaVendedores != null)
                 vendedor = listaVendedores.FirstOrDefault()?.ToString();
