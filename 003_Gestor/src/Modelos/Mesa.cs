@@ -66,8 +66,7 @@ namespace Gestor.Modelos
         {
             return DAL.SessionManager.CurrentSession.CreateCriteria<Mesa>()
                 .Add(NHibernate.Criterion.Expression.Eq("Status", statusMesa))
-                .Add(NHibernate.Criterion.Expression.Eq("Numero", numeroMesa.ToString().PadLeft(3, '0')))
-                .Add(NHibernate.Criterion.Expression.Eq("Status", Gestor.Enums.StatusMesaEnum.Aberto)).UniqueResult<Mesa>();
+                .Add(NHibernate.Criterion.Expression.Eq("Numero", numeroMesa.ToString().PadLeft(3, '0'))).UniqueResult<Mesa>();
         }
 
         public static Mesa IniciarMesa(int numeroMesa)
