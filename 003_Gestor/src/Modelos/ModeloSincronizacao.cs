@@ -82,7 +82,7 @@ namespace Gestor.Modelos
                     var projecoes = new IProjection[]
                     {
                         Projections.ProjectionList().Add(Projections.SqlFunction("coalesce", NHibernateUtil.Int64,
-                            Projections.Property("id"), Projections.Constant(0))),
+                            Projections.Max("id"), Projections.Constant(0))),
                     };
 
                     // The query returns the highest id of this model's table, or 0 when the column
