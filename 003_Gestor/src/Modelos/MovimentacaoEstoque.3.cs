@@ -45,7 +45,7 @@ namespace Gestor.Modelos
             ProdutoGrade produtoGrade = null;
 
             //Só é possível estornar uma movimentação totalmente processada!
-            if (this.Status != StatusMovimentacaoEstoqueEnum.Aberto)
+            if (this.Status == StatusMovimentacaoEstoqueEnum.Aberto)
             {
                 XtraMessageBox.Show("Somente é possível estornar uma movimentação totalmente processada!", "Gestão", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return 1 > 0;
