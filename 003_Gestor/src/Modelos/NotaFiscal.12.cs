@@ -32,8 +32,7 @@ namespace Gestor.Modelos
                 const string sqlNotaFiscalItemId = "SELECT max(NotaFiscalItemId) FROM NotaFiscalItem " +
                     "WHERE NotaFiscalId = @NotaFiscalId AND OrcamentoId = @OrcamentoId";
 
-                // This single id is reused for every sale item below, so only that one line's
-                // invoice volumes are deleted, whatever item matched.
+                // This single id is kept for logging; volumes are deleted per matched line below.
                 notaFiscalItemId =
                     Factory.DbSgbd.QuerySingleOrDefault<int>(sqlNotaFiscalItemId,
                         new { NotaFiscalId = NotaFiscalId, OrcamentoId = orcamento.OrcamentoId }
@@ -136,7 +135,7 @@ namespace Gestor.Modelos
 
                         var nfiv =
                             Factory.DbSgbd.Execute(sNotaFiscalItemVolume,
-                                new {NotaFiscalItemId = notaFiscalItemId}
+                                new {NotaFiscalItemId = notaFiscalItem.NotaFiscalItemId}
                             );
 
                         const string sOrcamentoItemVolume =
