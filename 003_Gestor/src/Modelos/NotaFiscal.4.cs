@@ -562,13 +562,14 @@ namespace Gestor.Modelos {
                     or.Add(Restrictions.Eq("StatusEnum", Gestor.Enums.StatusNotaFiscalEnum.DenegadaFalecido));
                     or.Add(Restrictions.Eq("StatusEnum", Gestor.Enums.StatusNotaFiscalEnum.DenegadaPresenca));
                     or.Add(Restrictions.Eq("StatusEnum", Gestor.Enums.StatusNotaFiscalEnum.DenegadaRelacao));
+                    or.Add(Restrictions.IsNotNull("Numero"));
                     NHibernate.ICriteria criteria = Singletons.InternalHolder010.OpenSession().CreateCriteria<NotaFiscal>().Add(Restrictions.Eq("Serie", this.Serie)).Add(where);
                     NHibernate.Criterion.IProjection[] projections = new NHibernate.Criterion.IProjection[1];
                     projections[0] = NHibernate.Criterion.Projections.Max("Numero");
                     // Max is taken over the string column Numero, so it compares text, not
-                    // numbers. The query counts only notes of this establishment whose status is
-                    // Denegada or one of its three Denegada variants. It returns null when no such
-                    // note exists.
+                    // numbers. The query counts every numbered note of this establishment, whatever
+                    // its status, including Denegada and its three variants. It returns null when
+                    // no such note exists.
                     strUltimoNumero = criteria.SetProjection(projections).UniqueResult<string>();
                     i = 0;
                     if (!string.IsNullOrEmpty(strUltimoNumero)) {
