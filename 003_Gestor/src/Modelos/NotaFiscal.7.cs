@@ -337,7 +337,11 @@ namespace Gestor.Modelos
                         // identifier.
                         if (InstanceHolder0519.Invoke(this) != null)
                         {
-                            NHibernate.ISQLQuery query = Sentinel098.Invoke(InternalHolder010.OpenSession(), SingletonHolder03911.Execute(StringTable.GetString(592100), StaticHolder127.Invoke(this), (object)SharedHolder127.Invoke(InstanceHolder0519.Invoke(this))));
+                            using (var sessao = InternalHolder010.OpenSession())
+                            {
+                                NHibernate.ISQLQuery query = Sentinel098.Invoke(sessao, SingletonHolder03911.Execute(StringTable.GetString(592100), StaticHolder127.Invoke(this), (object)SharedHolder127.Invoke(InstanceHolder0519.Invoke(this))));
+                                query.ExecuteUpdate();
+                            }
                         }
                         NotaFiscalStateChecker.Invoke(this, IntConstants.GetIndex(281992) != 0, IntConstants.GetIndex(281996) != 0, IntConstants.GetIndex(282000) != 0);
                         resultado = IntConstants.GetIndex(282004) != 0;
@@ -399,14 +403,15 @@ namespace Gestor.Modelos
                         {
                             retornoEvento = null;
                             tentativas = IntConstants.GetIndex(282084);
-                            // The reply query is retried while no event has come back. Only a
-                            // thrown exception advances the counter. A call that returns null
-                            // without throwing leaves the counter unchanged and is tried again.
+                            // The reply query is retried while no event has come back. Both a
+                            // thrown exception and a call that returns null advance the counter.
                             while ((object)retornoEvento == null && tentativas <= IntConstants.GetIndex(282092))
                             {
                                 try
                                 {
                                     retornoEvento = SingletonHolder0820.Invoke(nfe, RetornoValueHolder.Invoke(IrisKeel.Invoke(nfe)));
+                                    if ((object)retornoEvento == null)
+                                        tentativas += IntConstants.GetIndex(282088);
                                 }
                                 catch (Exception)
                                 {
