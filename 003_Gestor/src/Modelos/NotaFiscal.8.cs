@@ -70,6 +70,8 @@ namespace Gestor.Modelos
         {
             int ItemCode;
             int inidice = retornoNFe.IndexOf(StringTable.GetString(593041));
+            if (inidice < 0)
+                return "";
             string strCritica = retornoNFe.Substring(inidice, retornoNFe.Length - inidice);
             string[] Critica = strCritica.Split(new char[] { (char)IntConstants.GetIndex(282340) });
 
