@@ -139,7 +139,7 @@ namespace Gestor.Modelos
                 foreach (Receber r in cd.List())
                 {
                     var ordem = session.CreateCriteria<OrcamentoPagamento>()
-                               .Add(Expression.Eq("Código", r))
+                               .Add(Expression.Eq("Receber", r))
                                .List<OrcamentoPagamento>();
 
                     foreach (var ordemCompra in ordem)
@@ -149,7 +149,7 @@ namespace Gestor.Modelos
                     }
 
                     var boletos = SessionManager.OpenSession().CreateCriteria<Boleto>()
-                             .Add(Expression.Eq("Código", r))
+                             .Add(Expression.Eq("Receber", r))
                              .List<Boleto>();
 
                     foreach (var boleto in boletos)
