@@ -153,8 +153,7 @@ namespace Gestor.Modelos
         }
 
         /// <summary>
-        /// Setting the status to Cancelado and saving it; any exception is swallowed, so a failed
-        /// save leaves the status changed in memory without telling the caller.
+        /// Setting the status to Cancelado and saving it; any exception is passed on to the caller.
         /// </summary>
         public virtual void Cancelar()
         {
@@ -169,6 +168,7 @@ namespace Gestor.Modelos
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
