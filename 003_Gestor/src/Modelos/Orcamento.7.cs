@@ -55,9 +55,10 @@ namespace Gestor.Modelos
                         itemRestante.ValorAcrescimo = Conversao.Arredondar(itemDevolucao.OrcamentoItem.ValorAcrescimo / itemDevolucao.OrcamentoItem.Quantidade * itemRestante.Quantidade, 2, true);
                         itemRestante.Subtotal = Conversao.Arredondar(itemRestante.ValorUnitario * itemRestante.Quantidade - itemRestante.ValorDesconto, 2, true);
                         itemRestante.Alterado = true;
-                        // The surcharge given to the new line is taken off the original line so
-                        // the total surcharge is not counted twice.
+                        // The surcharge and discount given to the new line are taken off the original
+                        // line so neither total is counted twice.
                         itemDevolucao.OrcamentoItem.ValorAcrescimo = Conversao.Arredondar(itemDevolucao.OrcamentoItem.ValorAcrescimo - itemRestante.ValorAcrescimo, 2, true);
+                        itemDevolucao.OrcamentoItem.ValorDesconto = Conversao.Arredondar(itemDevolucao.OrcamentoItem.ValorDesconto - itemRestante.ValorDesconto, 2, true);
                         object itemRestanteSalvo = session.Save(itemRestante);
                         OrcamentoItens.Add(itemRestante);
                     }
@@ -118,7 +119,7 @@ namespace Gestor.Modelos
                         Receber receberNovaPrevisao = CreateReceivable(valorTotalOrcamentoParcial, funcionarioDevolucao);
                     }
                 }
-                int notasEmitidasDevolucoes = session.CreateCriteria<NotaFiscal>().Add(Restrictions.Eq("Orcamento", this)).Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Emitida)).SetProjection(Projections.ProjectionList().Add(Projections.GroupProperty("Tipo"))).FutureValue<int>().Value;
+                int notasEmitidasDevolucoes = session.CreateCriteria<NotaFiscal>().Add(Restrictions.Eq("Orcamento", this)).Add(Restrictions.Eq("Status", StatusNotaFiscalEnum.Emitida)).SetProjection(Projections.RowCount()).FutureValue<int>().Value;
                 // The question is asked only when an issued invoice exists. The dialog waits on
                 // the user while the transaction stays open.
                 if (notasEmitidasDevolucoes > 0 && MessageBox.Show(Linguagem.Texto(551587), Linguagem.Texto(253703), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
