@@ -52,9 +52,9 @@ namespace Gestor.Modelos {
                 xReceber.Filial = this.Filial;
                 xReceber.Documento = this.Numero + '/' + xOrcamentoPagamento.QuantidadeParcelas;
 
-                SessionFactory.OpenSession( ).Save( xReceber );
+                xSession.Save( xReceber );
                 xOrcamentoPagamento.Receber = xReceber;
-                SessionFactory.OpenSession( ).Save( xOrcamentoPagamento );
+                xSession.Save( xOrcamentoPagamento );
 
                 this.StatusOrcamento = StatusOrcamentoEnum.Faturado;
 
