@@ -417,7 +417,10 @@ namespace Gestor.Modelos
 
                 //Caso seja um insert, é retornado o id do registro gerado para o Business Object
                 //Desse modo, o mesmo Business Object poderá ser salvo novamente e acarretar em um UPDATE ao invés de um INSERT
-                this.Id = (int)Command.LastInsertedId;
+                if (Convert.ToInt32(this.Id) == 0)
+                {
+                    this.Id = (int)Command.LastInsertedId;
+                }
             }
         }
 
