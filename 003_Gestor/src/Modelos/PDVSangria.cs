@@ -107,6 +107,10 @@ namespace Gestor.Modelos {
 
                 throw;
             }
+            finally {
+                transacao.Dispose();
+                sessao.Dispose();
+            }
         }
         #endregion
     }

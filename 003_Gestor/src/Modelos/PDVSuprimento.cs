@@ -83,6 +83,11 @@ namespace Gestor.Modelos
                 }
                 throw ex;
             }
+            finally
+            {
+                t.Dispose();
+                s.Dispose();
+            }
         }
     }
 }
