@@ -254,8 +254,8 @@ namespace Gestor.Modelos
             }
 
 
-            if (((mEstoqueItem.Quantidade * mEstoqueItem.ValorUnitario) + 0.009M) - 0.006M <= valorTotal &&
-                ((mEstoqueItem.Quantidade * mEstoqueItem.ValorUnitario) - 0.009M) + 0.006M >= valorTotal)
+            if (mEstoqueItem.Quantidade > 0 &&
+                mEstoqueItem.ValorUnitario == valorTotal)
             {
                 double calculo = ConverterUtil.ParaDouble(valorTotal) / ConverterUtil.ParaDouble(mEstoqueItem.Quantidade);
                 mEstoqueItem.ValorUnitario = calculo > (double)mEstoqueItem.Produto.ValorCusto ? ConverterUtil.ParaDecimal(calculo, 2) : ConverterUtil.ParaDecimal(calculo, 6);
