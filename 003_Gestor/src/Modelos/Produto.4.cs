@@ -124,9 +124,9 @@ namespace Gestor.Modelos
 			ISession session = Sessao.Obter();
 			if (AppInfo.Configuracao.HabilitarControlePromocao)
 			{
-				// Both ranges test DataFim against the same instant, so their conjunction only
-				// matches when DataFim equals DateTime.Now.
-				ICriterion periodoInicio = Restrictions.Between("DataFim", DateTime.MinValue, DateTime.Now);
+				// The promotion must have started (DataInicio up to now) and not yet ended
+				// (DataFim from now on).
+				ICriterion periodoInicio = Restrictions.Between("DataInicio", DateTime.MinValue, DateTime.Now);
 
 				ICriterion periodoFim = Restrictions.Between("DataFim", DateTime.Now, DateTime.MaxValue);
 
