@@ -77,10 +77,9 @@ namespace Gestor.Modelos {
             percentual = Produto.RecalcularCompoeValorTotalComposto(
                 produto.CompostoICMS, produto.CompostoICMSST, produto.CompostoPIS, produto.CompostoCOFINS, (produto.Componentes != null && produto.Componentes.Count > 0));
 
-            // Divides cost times margin by the tax total recomputed from the composite fields. A
-            // zero tax total throws DivideByZeroException. For example, cost 100, margin 30 and
-            // tax total 10 give 300, so the result is 400.
-            aux = Math.Round(((valorCustoCompra * margemLucro) / percentual), 2);
+            // Divides cost times margin by 100. For example, cost 100 and margin 30 give 30, so
+            // the result is 130.
+            aux = Math.Round(((valorCustoCompra * margemLucro) / 100), 2);
             return Math.Round((valorCustoCompra + aux), 2);
         }
 
@@ -98,9 +97,8 @@ namespace Gestor.Modelos {
             {
                 lucro = (valorCustoCompra - valorVenda);
                 // Negating cost minus sale gives sale minus cost. That profit is taken as a
-                // percentage of ValorCompra, not of the cost passed in, so a zero ValorCompra
-                // throws here. For example, cost 80, sale 100 and ValorCompra 50 give 40.
-                return Math.Round(((100 * Math.Round(((lucro * -1)), 2)) / produto.ValorCompra), 4);
+                // percentage of the cost passed in. For example, cost 80 and sale 100 give 25.
+                return Math.Round(((100 * Math.Round(((lucro * -1)), 2)) / valorCustoCompra), 4);
             }
             else
                 return 0;
@@ -152,7 +150,9 @@ namespace Gestor.Modelos {
             ICriterion criterionDiaSemana = Restrictions.InsensitiveLike("DiaSemana", diaSemana.ToString(), MatchMode.Anywhere);
 
             // Carregar a classe PromocaoItem e criar um Criteria para ela
-            promo = Singletons.InternalHolder010.OpenSession().CreateCriteria<PromocaoItem>()
+            using (var sessao = Singletons.InternalHolder010.OpenSession())
+            {
+            promo = sessao.CreateCriteria<PromocaoItem>()
                 .CreateAlias("Promocao", "Promocao")
                 .CreateAlias("Produtos", "Produtos")
                 .Add(Restrictions.Eq("Produtos.Id", this.Id))
@@ -166,6 +166,7 @@ namespace Gestor.Modelos {
             if (promo != null)
             {
                 return promo.RetornaPreco();
+            }
             }
             return 0;
         }
