@@ -342,9 +342,9 @@ namespace Gestor.Modelos
             GestorGetInstance.Id = Convert.ToInt32(dr["Id"]);
             GestorGetInstance.Descricao = Convert.ToString(dr["Descricao"]);
             GestorGetInstance.VencimentoInicial = Convert.ToDateTime(dr["VencimentoInicial"]);
-            GestorGetInstance.DataUltimoVencimento = new DateTime?(Convert.ToDateTime(dr["VencimentoUltimo"]));
+            GestorGetInstance.DataUltimoVencimento = dr["VencimentoUltimo"] == DBNull.Value ? (DateTime?)null : new DateTime?(Convert.ToDateTime(dr["VencimentoUltimo"]));
             GestorGetInstance.TipoBoleto = Convert.ToString(dr["TipoBoleto"]);
-            GestorGetInstance.UltimoRecebimento = new DateTime?(Convert.ToDateTime(dr["UltimoRecebimento"]));
+            GestorGetInstance.UltimoRecebimento = dr["UltimoRecebimento"] == DBNull.Value ? (DateTime?)null : new DateTime?(Convert.ToDateTime(dr["UltimoRecebimento"]));
             GestorGetInstance.ValorRecebido = Convert.ToDecimal(dr["ValorRecebido"]);
             GestorGetInstance.Valor = Convert.ToDecimal(dr["Valor"]);
             GestorGetInstance.Desconto = Convert.ToDecimal(dr["Desconto"]);
@@ -494,7 +494,7 @@ namespace Gestor.Modelos
                                     }
                                     else
                                     {
-                                        var vsRec = rec.Status = StatusReceberPagarEnum.Baixado;
+                                        var vsRec = rec.Status = StatusReceberPagarEnum.BaixadoParcialmente;
                                         vStatusReceberPagarEnum = vsRec;
 
                                     }
