@@ -584,6 +584,9 @@ namespace Gestor.Modelos {
                 }
                 throw err;                
             }
+            finally {
+                sessao.Dispose();
+            }
         }
 
         /// <summary>
