@@ -293,7 +293,8 @@ namespace Gestor.Modelos
                 {
                     throw new Exception(StringTable.GetString(519729));
                 }
-                ISession session = InternalHolder010.OpenSession();
+                using (ISession session = InternalHolder010.OpenSession())
+                {
                 ITransaction transaction = session.BeginTransaction();
                 try
                 {
@@ -342,6 +343,7 @@ namespace Gestor.Modelos
                     throw ex;
                 }
                 return true;
+                }
             }
             catch (Exception ex)
             {
