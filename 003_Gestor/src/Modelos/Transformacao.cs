@@ -653,8 +653,8 @@ where tbcompostosubproduto.idproduto = @idproduto";
         }
 
         /// <summary>
-        /// Origins are deleted before the destination row they point to. Either delete throws when
-        /// it affects no rows, so a destination with no origins cannot be removed this way.
+        /// Origins are deleted before the destination row they point to. A destination with no
+        /// origins is still removed; the destination delete throws when it affects no rows.
         /// </summary>
         public virtual void RemoverDestinoDAO(TransformacaoDestino destino)
         {
@@ -664,10 +664,7 @@ where tbcompostosubproduto.idproduto = @idproduto";
                 comando = DaoFactory.AbrirConexaoFB().CreateCommand();
                 comando.CommandText = "DELETE FROM TbTransformacoesOrigem WHERE IdTransformacaoDestino = @idtransformacaodestino";
                 comando.Parameters.AddWithValue("idtransformacaodestino", destino.Id);
-                if (comando.ExecuteNonQuery() == 0)
-                {
-                    throw new Exception("Não foi removido o destino da Transformacao!");
-                }
+                comando.ExecuteNonQuery();
             }
             catch (Exception erro)
             {
@@ -682,7 +679,7 @@ where tbcompostosubproduto.idproduto = @idproduto";
                 }
             }
 
-            // This runs only if the first delete affected at least one row. There is no
+            // This runs after the origin delete, even when it affected no rows. There is no
             // transaction here, so the origin rows stay deleted if this step fails.
             try
             {
