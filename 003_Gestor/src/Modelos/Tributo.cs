@@ -49,14 +49,15 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual bool ExcluirRegistro()
         {
-            // The projection sums the Id column of Produto rows, and FutureValue defers the query
+            // The projection counts the Produto rows linked to this tax, and FutureValue defers the query
             // until Value is first read.
             var xProdutos = Interop.Repositorio.Current.GetRepositorioAsync()
                 .CreateCriteria(typeof(Produto))
-                .SetProjection(Projections.Sum("Id"));
+                .Add(Restrictions.Eq("Tributo", this))
+                .SetProjection(Projections.RowCount());
             var produtos = xProdutos
                 .FutureValue<int>();
-            // Any positive sum stops the deletion with an exception, so a false return never
+            // Any positive count stops the deletion with an exception, so a false return never
             // happens.
             if (produtos.Value > 0)
             {
@@ -67,7 +68,8 @@ inconsistências no gestor! Exclusão não sincronizada!");
 
             var xNotaFiscalItens = Interop.Repositorio.Current.GetRepositorioAsync()
                 .CreateCriteria(typeof(NotaFiscalItem))
-                .SetProjection(Projections.Sum("Id"));
+                .Add(Restrictions.Eq("Tributo", this))
+                .SetProjection(Projections.RowCount());
             var notaFiscalItens = xNotaFiscalItens.FutureValue<int>();
 
             if (notaFiscalItens.Value > 0)
