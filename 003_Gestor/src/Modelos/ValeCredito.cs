@@ -19,7 +19,7 @@ namespace Gestor.Modelos
         {
             // Every new voucher starts with this default value; GerarValeCredito then overwrites
             // it with the given amount.
-            Valor = Operadores.Parse<decimal>("3175.00");
+            Valor = 0m;
         }
 
         public virtual string Numero { get; set; }
