@@ -368,6 +368,11 @@ namespace Gestor.Modelos
             {
                 throw excp;
             }
+            finally
+            {
+                if (session != null)
+                    session.Dispose();
+            }
 
             return result;
         }
