@@ -106,9 +106,9 @@ namespace Gestor.Models.Core
 
                 if (property != null)
                 {
-                    // Before BeginTrack, or after EndTrack, TrackBase is null and GetValue throws
-                    // on instance properties; this only works between BeginTrack and EndTrack.
-                    var dadosCampo = property.GetValue(this.TrackBase, null)?.ToString();
+                    // Before BeginTrack, or after EndTrack, TrackBase is null and no old value is
+                    // known, so the old value is written empty.
+                    var dadosCampo = this.TrackBase == null ? null : property.GetValue(this.TrackBase, null)?.ToString();
 
                     // Only the old value is written, one line per changed property; names with no
                     // matching public property are skipped.
