@@ -36,13 +36,22 @@ namespace Gestor.Models.Core
          * Problema, quando o objeto passado não é um ModeloBase, executa o método padrão
          */
         public override bool Equals(object obj) {
-            // Two models of any subclass with the same Id compare equal, so two unsaved records
-            // (both Id 0) are equal; GetHashCode is not overridden to match.
-            if (obj is ModeloBase)
+            // Two models of the same type with the same non-zero Id compare equal; unsaved records
+            // (Id 0) are equal only to themselves. GetHashCode is overridden to match.
+            if (obj is ModeloBase && obj.GetType() == GetType())
             {
+                if (Id == 0 || ((ModeloBase)obj).Id == 0)
+                {
+                    return ReferenceEquals(this, obj);
+                }
                 return ((ModeloBase)obj).Id == Id;
             }
             return base.Equals(obj);
+        }
+
+        public override int GetHashCode()
+        {
+            return Id;
         }
 
         /// <summary>
