@@ -362,6 +362,9 @@ namespace Gestor.Models.Financeiro
 						}
 					}
 				}
+				else {
+					return _JurosAtualizado;
+				}
 				return 0;
 			}
 			set {
@@ -377,6 +380,9 @@ namespace Gestor.Models.Financeiro
 					else {
 						return 0;
 					}
+				}
+				if (_MultaAtualizado >= 0) {
+					return _MultaAtualizado;
 				}
 				// Unlike DiasAtraso, this uses the last calculation date when one is set, and
 				// reads DataVencimento.Value, so that branch requires a due date.
@@ -399,12 +405,12 @@ namespace Gestor.Models.Financeiro
 			get {
 				// A settled entry is valued from what was actually settled plus settled interest
 				// and fine, minus settled discount and the ValorBaixosBaixa amount; open entries
-				// add both the locally computed and the stored-function amounts.
+				// add the locally computed interest and fine.
 				if ((SituacaoReceberPagarEnum)Situacao == SituacaoReceberPagarEnum.Baixado) {
 					return (ValorBaixado + JurosBaixa + MultaBaixa - ValorDescontoBaixa - ValorBaixosBaixa).ArredondarDecimais();
 				}
 				else {
-					return (ValorRestante + JurosAtualizado + MultaAtualizado + ValorJurosCorrigido + ValorMultaCalculado).ArredondarDecimais();
+					return (ValorRestante + JurosAtualizado + MultaAtualizado).ArredondarDecimais();
 				}
 			}
 		}
