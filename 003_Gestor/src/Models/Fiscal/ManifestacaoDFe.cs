@@ -211,8 +211,8 @@ namespace Gestor.Models.Fiscal
         }
 
         /// <summary>
-        /// Display text only, not mapped to a column. NaoRealizado and NaoManifestado show the same
-        /// text, so the screen cannot tell them apart. Any unlisted value gives an empty string.
+        /// Display text only, not mapped to a column. NaoRealizado and NaoManifestado show different
+        /// text, so the screen can tell them apart. Any unlisted value gives an empty string.
         /// </summary>
         public string SituacaoStr
         {
@@ -228,7 +228,7 @@ namespace Gestor.Models.Fiscal
                     case SituacaoManifestacaoEnum.NaoRealizado:
                         return "Manifestado não realizado";
                     case SituacaoManifestacaoEnum.NaoManifestado:
-                        return "Manifestado não realizado";
+                        return "Não manifestado";
                     default:
                         return "";
                 }
