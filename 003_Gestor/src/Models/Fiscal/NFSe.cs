@@ -599,9 +599,10 @@ namespace Gestor.Models.Fiscal
                 }
                 else
                 {
-                    // Clearing sets the text fields to empty strings rather than null, and only
-                    // the city id becomes null. TomadorClienteId is left as it was, so the next
-                    // read of Pessoa loads the person with that id again.
+                    // Clearing sets the text fields to empty strings rather than null, and the
+                    // city id and TomadorClienteId become null, so the next read of Pessoa
+                    // loads nothing.
+                    TomadorClienteId = null;
                     TomadorRazaoSocial = string.Empty;
                     TomadorCodigoPais = string.Empty;
                     TomadorCnpjCpf = string.Empty;
