@@ -991,27 +991,31 @@ namespace Gestor.Models.Fiscal
             retorno.CancelamentoDh = null;
             retorno.CancelamentoUsuarioId = null;
 
+            retorno.Itens = Itens.Select(i => (NotaFiscalItem)i.Clone()).ToList();
             retorno.Itens.ForEach(itm =>
             {
                 itm.Id = 0;
                 itm.NotaFiscalId = 0;
             });
+            retorno.Faturas = Faturas.Select(f => (NotaFiscalFatura)f.Clone()).ToList();
             retorno.Faturas.ForEach(fat =>
             {
                 fat.Id = 0;
                 fat.NotaFiscalId = 0;
             });
+            retorno.DocumentosReferenciados = DocumentosReferenciados.Select(d => (NotaFiscalDocRef)d.Clone()).ToList();
             retorno.DocumentosReferenciados.ForEach(doc =>
             {
                 doc.Id = 0;
                 doc.NotaFiscalId = 0;
             });
+            retorno.Reboques = Reboques.Select(r => (NotaFiscalReboque)r.Clone()).ToList();
             retorno.Reboques.ForEach(reb =>
             {
                 reb.Id = 0;
                 reb.NotaFiscalId = 0;
             });
-            retorno.Eventos.Clear();
+            retorno.Eventos = new List<NotaFiscalEvento>();
 
             return retorno;
         }
