@@ -50,7 +50,7 @@ namespace Gestor.Models.Sistema
         public DateTime DataHorario { get => dataHorario; set { dataHorario = value; this.Horario = value.ToLongTimeString(); } }
         public bool TodosDias
         {
-            get => DiaSemana?.Split(',').Length == 7 ? true : false;
+            get => DiaSemana?.Split(',').Length >= 7 ? true : false;
             set
             {
                 // Assigning false leaves DiaSemana as it was, so this setter only ever selects
