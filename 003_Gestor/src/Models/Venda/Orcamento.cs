@@ -779,10 +779,10 @@ namespace Gestor.Models.Venda
                     var dateTime = Convert.ToDateTime(DataEmissao.ToString("yyyy-MM-dd") + " " + HoraEmissao);
                     var now = DateTime.Now;
                     var timeSpan = now.Subtract(dateTime);
-                    // Whole hours are added as minutes only when more than one hour has passed.
-                    // Days in the span are not counted. For example, 2 h 5 min 9 s shows "125 min
-                    // 09 seg", while 1 h 5 min shows "5 min 09 seg".
-                    var num = timeSpan.Hours > 1 ? timeSpan.Hours * 60 : 0;
+                    // All whole hours in the span, days included, are added as minutes. For
+                    // example, 2 h 5 min 9 s shows "125 min 09 seg", and 1 h 5 min 9 s shows
+                    // "65 min 09 seg".
+                    var num = (int)timeSpan.TotalHours * 60;
                     // Seconds are padded with StrZero to width 2, using the space character as the
                     // argument.
                     var tempoComTollTip = timeSpan.Minutes + num + " min " + Tools.StrZero(timeSpan.Seconds.ToString(), 2, ' ') + " seg";
