@@ -373,10 +373,10 @@ namespace Gestor.Models.Venda
         // QtdePagar 4 give 100 * (4 / 8) = 50. This runs only once, at the moment of setting, so
         // ValorLiquido, Quantidade and QtdeTransferido must already hold their final values, and
         // later changes to them leave ValorPagar stale. When Quantidade equals QtdeTransferido,
-        // the decimal division throws DivideByZeroException, but only while the constant is
-        // non-zero. The constant is fetched through Program.Conexao on every set. When it is zero,
+        // nothing is left to share out and ValorPagar is set to 0.
+        // The constant is fetched through Program.Conexao on every set. When it is zero,
         // ValorPagar is forced to 0 and value is not used.
-        this.ValorPagar = (Decimal) Program.Conexao.BuscarConstante((Enum) Constantes.comercial_realiza_recebimentos) != 0M ? this.ValorLiquido * (value / (this.Quantidade - this.QtdeTransferido)) : 0M;
+        this.ValorPagar = (Decimal) Program.Conexao.BuscarConstante((Enum) Constantes.comercial_realiza_recebimentos) != 0M && this.Quantidade != this.QtdeTransferido ? this.ValorLiquido * (value / (this.Quantidade - this.QtdeTransferido)) : 0M;
       }
     }
 
