@@ -489,6 +489,7 @@ namespace Gestor.Padrao
                 if (!File.Exists(arquivo))
                 {
                     XtraMessageBox.Show(string.Concat("O layout padrão do grid \"", NomeLayout, "\" não foi encontrado."), "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 gridView.RestoreLayoutFromXml(arquivo);
                 // Marks the layout as changed so the default just applied is saved as the user's
@@ -600,7 +601,7 @@ namespace Gestor.Padrao
             // only the projected properties filled.
             if (_listaColunas.Length > 0)
             {
-                _listaColunas.Add(Projections.Id());
+                _listaColunas.Add(Projections.Id(), SessionFactory.GetFactory().GetClassMetadata(GetTypeModelo()).IdentifierPropertyName);
                 criteria.SetProjection(_listaColunas);
                 criteria.SetResultTransformer(Transformers.AliasToBean(GetTypeModelo()));
             }
