@@ -246,7 +246,7 @@ namespace Gestor.Pedido
             this.buttonEdit_6_0.Name = "buttonEdit_6_0";
             this.buttonEdit_6_0.Size = new System.Drawing.Size(105, 105);
             this.buttonEdit_6_0.TabIndex = 100202;
-            this.buttonEdit_6_0.Text = "Limpar";
+            this.buttonEdit_6_0.Text = "Confirmar";
             this.buttonEdit_6_0.Click += new System.EventHandler(this.onPressionarConfirmar);
             // 
             // buttonEdit_P
@@ -279,7 +279,7 @@ namespace Gestor.Pedido
             this.buttonEdit_B.Name = "buttonEdit_B";
             this.buttonEdit_B.Size = new System.Drawing.Size(105, 210);
             this.buttonEdit_B.TabIndex = 100206;
-            this.buttonEdit_B.Text = "Confirmar";
+            this.buttonEdit_B.Text = "Cancelar";
             this.buttonEdit_B.Click += new System.EventHandler(this.onPressionarCancelar);
             // 
             // buttonEdit_3
@@ -291,7 +291,7 @@ namespace Gestor.Pedido
             this.buttonEdit_3.Size = new System.Drawing.Size(105, 210);
             this.buttonEdit_3.TabIndex = 100206;
             this.buttonEdit_3.Tag = "3";
-            this.buttonEdit_3.Text = "Cancelar";
+            this.buttonEdit_3.Text = "3";
             this.buttonEdit_3.Click += new System.EventHandler(this.onPressionarNumero);
             // 
             // ctrlPainelTeclado
