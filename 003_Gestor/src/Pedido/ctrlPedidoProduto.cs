@@ -26,8 +26,8 @@ namespace Gestor.Pedido
         /// </summary>        
         public ctrlPedidoProduto(GrupoProduto grupoProduto)
         {
-            // Any exception from building the panel or loading the products is swallowed here, so
-            // the caller gets a control whose grid may be left empty or only partly initialised.
+            // Any exception from building the panel or loading the products is handled and then
+            // rethrown, so the caller learns that the control could not be initialised.
             try
             {
                 InitializeComponent();
@@ -38,8 +38,10 @@ namespace Gestor.Pedido
                     .List<Produto>();
                 grdProduto.DataSource = produtos;
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                tratadorExcecoes.tratarExcecao(exc, this);
+                throw;
             }
         }
 
