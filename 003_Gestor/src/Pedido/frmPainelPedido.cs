@@ -446,6 +446,7 @@ namespace Gestor.Pedido
         {
             MySqlTransaction trans = SuperDAO.GetConnection().BeginTransaction();
             Orcamento orcamento = null;
+            bool confirmado = false;
             try
             {
                 // This reuses the open order for the table if one exists, so a second confirmation
@@ -471,8 +472,9 @@ namespace Gestor.Pedido
 
                 // The commit comes before printing, so the order and its items stay saved even if
                 // FinalizarOrcamento throws later. That exception still reaches the catch below,
-                // which then calls Rollback on a transaction that has already been committed.
+                // which then skips the rollback and passes the exception on.
                 trans.Commit();
+                confirmado = true;
 
                 // Printing is done after the commit on purpose, so tickets only go out for an
                 // order that is already stored.
@@ -485,7 +487,10 @@ namespace Gestor.Pedido
             catch (Exception ex)
             {
 
-                trans.Rollback();
+                if (!confirmado)
+                {
+                    trans.Rollback();
+                }
                 // Using "throw ex" resets the stack trace to this line. The caller logs
                 // ex.ToString(), so the trace in the log starts here.
                 throw ex;
@@ -504,10 +509,13 @@ namespace Gestor.Pedido
             foreach (var grupo in agrupamento)
             {
                 // A group with no matching print profile yields a null name, and
-                // Dictionary.ContainsKey throws ArgumentNullException on a null key. So each
-                // product group needs an ImpressaoPerfil whose Nome matches it, or the whole
-                // ticket run stops here.
+                // Dictionary.ContainsKey throws ArgumentNullException on a null key. So a
+                // product group without an ImpressaoPerfil whose Nome matches it is skipped.
                 string nomeImpressora = NHibernateHelper.OpenSession().CreateCriteria<ImpressaoPerfil>().Add(Restrictions.Eq("Nome", grupo.Key)).SetMaxResults(1).UniqueResult<ImpressaoPerfil>()?.ToString();
+                if (nomeImpressora == null)
+                {
+                    continue;
+                }
 
                 List<IGrouping<GrupoProduto, OrcamentoItem>> valoresIndividuais = null;
                 if (dicionario.ContainsKey(nomeImpressora))
@@ -620,7 +628,8 @@ namespace Gestor.Pedido
 
         private void btnCancelar_Click(object sender, EventArgs e)
         {
-            btnMesa.Visible = false;
+            btnMesa.Visible = true;
+            pnlConteudo.Controls.OfType<ctrlConfirmarPedido>().ToList().ForEach(c => c.Dispose());
             AbrirSelecaoGrupo();
         }
     }
