@@ -202,8 +202,8 @@ namespace Gestor.Pesquisas.Auxiliar
 
         /// <summary>
         /// Runs the save checks in this order and stops at the first failure. Only when every check
-        /// passes is DialogResult set to Yes, which closes a modal dialog. A failure is only
-        /// logged, so the dialog stays open and the user sees no message.
+        /// passes is DialogResult set to Yes, which closes a modal dialog. A failure is logged
+        /// and shown to the user, and the dialog stays open.
         /// </summary>
         private void cbUnidade_SelectedValueChanged()
         {
@@ -243,8 +243,9 @@ namespace Gestor.Pesquisas.Auxiliar
             }
             catch (Exception ex)
             {
-                // The exception is swallowed and only its message is written to the log.
-                Log.Error("cbUnidade_SelectedValueChanged", ex.Message);
+                // The exception message is written to the log and shown to the user.
+                Log.Error("cbUnidade_SelectedValueChanged: {Mensagem}", ex.Message);
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -271,7 +272,7 @@ namespace Gestor.Pesquisas.Auxiliar
                 {
                     throw new Exception("Unidade-Sem-informação");
                 }
-                cbUnidade.EditValue = this._produto.Unidade;
+                cbUnidade.EditValue = unidadeProdutoId.Value;
 
 
                 // A Cfop of 0 makes the current movement type apply to the item again, and the
