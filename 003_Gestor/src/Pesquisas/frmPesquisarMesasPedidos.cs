@@ -213,7 +213,7 @@ namespace Gestor.Pesquisas
         /// <param name="pE"> Argumentos provenientes do evento que executou esse método </param>
         private void CloseOrders(object pSender, DevExpress.XtraBars.ItemClickEventArgs pE) {
             try {
-                var listaOrcamentosSelecionados = LoadOrders2();
+                var listaOrcamentosSelecionados = gridView.GetSelectedRows().Select(h => gridView.GetRow(h)).OfType<Orcamento>().ToList();
 
                 if (listaOrcamentosSelecionados == null)
                     return;
