@@ -18,6 +18,7 @@ namespace Gestor.Pesquisas
         #region Atributos
 
         private string[] camposIgnorar = { "cEstProporc" };
+        private ISession sessaoAtual = null;
 
         #endregion
         #region Construtores
@@ -113,7 +114,13 @@ namespace Gestor.Pesquisas
             Int32 numero = 0;
             try
             {
+                if (sessaoAtual != null)
+                {
+                    sessaoAtual.Dispose();
+                    sessaoAtual = null;
+                }
                 ISession session = NHibernateHelper.OpenSession();
+                sessaoAtual = session;
                 session.BeginTransaction();
                 ic = session.CreateCriteria<NotaFiscal>();
 
@@ -251,6 +258,11 @@ namespace Gestor.Pesquisas
                 if (disposing && (components != null))
                 {
                     components.Dispose();
+                }
+                if (disposing && (sessaoAtual != null))
+                {
+                    sessaoAtual.Dispose();
+                    sessaoAtual = null;
                 }
                 base.Dispose(disposing);
             }
