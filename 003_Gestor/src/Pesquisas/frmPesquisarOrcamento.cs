@@ -81,11 +81,11 @@ namespace Gestor.Pesquisas
 
             disjunction = Restrictions.Disjunction();
 
-            // The status filter is only added when more than four of the seven statuses are
-            // checked; with four or fewer checked, no status restriction is applied and every
+            // The status filter is only added when at least one of the seven statuses is
+            // checked; with none checked, no status restriction is applied and every
             // status is listed. Items are read by index 0 to 6, so the designer list order must
             // match the enum values tested below.
-            if (cbStatus.Properties.Items.GetCheckedValues().Count() > 4)
+            if (cbStatus.Properties.Items.GetCheckedValues().Count() > 0)
             {
                 jcStatus = Restrictions.Disjunction();
 
