@@ -42,6 +42,7 @@ namespace Gestor.Pesquisas
     private DevExpress.XtraGrid.Columns.GridColumn colFornecedor;
     private DevExpress.XtraGrid.Columns.GridColumn colProduto;
     private DevExpress.XtraGrid.Columns.GridColumn colMarca;
+    private ISession sessaoPesquisa;
 
     /// <summary>
     /// Builds the controls only, without Grid, the period reset or KeyPreview that the other
@@ -81,11 +82,14 @@ namespace Gestor.Pesquisas
     {
       ICriteria criteria = null;
       Disjunction disjunction = null;
+      ISession sessao = null;
       try
       {
-        // A new session is opened on each search and is not closed here; the returned list is
-        // bound to the grid, so lazy paths such as "Produto.Descricao" load through that session.
-        criteria = InternalHolder010.OpenSession().CreateCriteria<PedidoCompra>();
+        // A new session is opened on each search and kept until the next search or the form's
+        // dispose; the returned list is bound to the grid, so lazy paths such as
+        // "Produto.Descricao" load through that session.
+        sessao = InternalHolder010.OpenSession();
+        criteria = sessao.CreateCriteria<PedidoCompra>();
         // Empty search text skips every text filter, so the result is all orders in the date
         // range.
         if(!string.IsNullOrEmpty(txtPesquisa.Text))
@@ -121,13 +125,19 @@ namespace Gestor.Pesquisas
         // The date range applies in every case, with or without search text; Between includes both
         // ends, and DataFinal is the end of its day, so orders later on that last day are listed.
         criteria.Add(Restrictions.Between(typeof(PedidoCompra).GetProperty("DataPedido").Name.ToString(), (object)filtroPeriodo1.DataInicial, (object)filtroPeriodo1.DataFinal));
-        return criteria.List();
+        System.Collections.IList lista = criteria.List();
+        if(sessaoPesquisa != null)
+          sessaoPesquisa.Dispose();
+        sessaoPesquisa = sessao;
+        return lista;
       }
       catch(Exception ex)
       {
         // The criteria and disjunction are passed in whatever state they reached, either of which
         // may still be null if the failure came early; the exception is rethrown so the caller
         // still sees it.
+        if(sessao != null && sessao != sessaoPesquisa)
+          sessao.Dispose();
         ExceptionLogger.LogError(ex, this, criteria, disjunction);
         throw;
       }
@@ -191,6 +201,11 @@ namespace Gestor.Pesquisas
         if (disposing && (components != null))
         {
           components.Dispose();
+        }
+        if (disposing && sessaoPesquisa != null)
+        {
+          sessaoPesquisa.Dispose();
+          sessaoPesquisa = null;
         }
         // The base dispose runs even when components is null, so base resources are always
         // released.
