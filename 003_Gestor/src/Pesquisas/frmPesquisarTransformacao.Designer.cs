@@ -162,8 +162,7 @@ namespace Gestor.Pesquisas
             // 
             // chkStatus
             // 
-            this.chkStatus.EditValue = "Em espera,Em transformação,Transformada,Falhou na transformação,Aguardando aprovaçã" +
-    "o";
+            this.chkStatus.EditValue = "Em espera,Em transformação,Transformada";
             this.chkStatus.Location = new System.Drawing.Point(5, 40);
             this.chkStatus.Margin = new System.Windows.Forms.Padding(2);
             this.chkStatus.MenuManager = this.barManager1;
