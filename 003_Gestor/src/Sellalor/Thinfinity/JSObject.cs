@@ -57,6 +57,7 @@ namespace Sellalor.Thinfinity
             {
                 if (connectionPoint != null)
                 {
+                    connectionPoint.Unadvise(cookie);
                     connectionPoint = null;
                     cookie = IntConstants.GetIndex(1244);
                 }
