@@ -58,7 +58,7 @@ namespace Gestor.TelasRelatorios.Vendas
 
       // Each call passes the picker together with the column its selected ids are matched against
       // and a column fragment for that level.
-      DataSet_TotalProdutosVendidos.FiltroPesquisa(this, cbProdutos, "P.Id_Produto", "P.Nome_Produto  ASC, PF.Nome AS NomeFamilia, PSG.Nome AS PSG.Nome");
+      DataSet_TotalProdutosVendidos.FiltroPesquisa(this, cbProdutos, "P.Id_Produto", "P.Nome_Produto");
 
       DataSet_TotalProdutosVendidos.FiltroPesquisa(this, cbProdutoGrupo, "P.ProdutoGrupo_Id", "PG.Nome AS NomeProdutoGrupo");
 
@@ -284,7 +284,7 @@ namespace Gestor.TelasRelatorios.Vendas
       // 
       // cbOperacoesComerciais
       // 
-      this.cbOperacoesComerciais.Location = new System.Drawing.Point(6, 489);
+      this.cbOperacoesComerciais.Location = new System.Drawing.Point(6, 27);
       this.cbOperacoesComerciais.Name = "cbOperacoesComerciais";
       this.cbOperacoesComerciais.Size = new System.Drawing.Size(438, 20);
       this.cbOperacoesComerciais.TabIndex = 9;
