@@ -47,10 +47,10 @@ namespace Gestor.TelasRelatorios
                 // format inside quotes.
                 Parametros.Add("Data_Inicio = '" + (data = cFiltroPeriodo.DataInicio) + "'");
                 Parametros.Add("Data_Fim = '" + (data = cFiltroPeriodo.DataFim) + "'");
-                // EditValue is cast to Correntista; when it holds no Correntista, filial stays
+                // The selected row is read as Correntista; when no row is selected, filial stays
                 // null and no CorrentistaId parameter is added, so the report covers every account
                 // holder.
-                filial = customerLookUp.EditValue as Correntista;
+                filial = customerLookUp.GetSelectedDataRow() as Correntista;
                 if (filial != null)
                     Parametros.Add($"CorrentistaId = '{filial.Id}'");
 
