@@ -121,7 +121,7 @@ namespace Gestor.TelasRelatorios
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
                 this.customerLookUp.Properties.DataSource = this.customerSource;
                 this.customerLookUp.Properties.DisplayMember = "NomeFantasia";
-                this.customerLookUp.Properties.ValueMember = "NomeFantasia";
+                this.customerLookUp.Properties.ValueMember = "";
                 this.customerLookUp.Properties.View = this.resultGrid;
                 this.customerLookUp.Size = new System.Drawing.Size(286, 20);
                 this.customerLookUp.TabIndex = 1;
