@@ -109,7 +109,7 @@ namespace Gestor.TelasRelatorios
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.customerLookUp.Properties.DataSource = this.customerSource;
             this.customerLookUp.Properties.DisplayMember = "Nome";
-            this.customerLookUp.Properties.ValueMember = "CCID";
+            this.customerLookUp.Properties.ValueMember = "";
             this.customerLookUp.Properties.View = this.resultGrid;
             this.customerLookUp.Size = new System.Drawing.Size(335, 20);
             this.customerLookUp.TabIndex = 7;
