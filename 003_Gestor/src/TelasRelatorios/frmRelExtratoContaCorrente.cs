@@ -64,9 +64,9 @@ namespace Gestor.TelasRelatorios
                 List<string> periodoParametros = Parametros;
                 string str1 = "DataEmissao=";
                 translation = filtroPeriodo.DataFinal;
-                // The end date is passed with a strict "<", so emissions dated on DataFinal itself
-                // fall outside the filter.
-                date = "< " + translation.ToString("yyyy-MM-dd");
+                // The end date is passed with a strict "<" against the following day, so emissions
+                // dated on DataFinal itself fall inside the filter.
+                date = "< " + translation.Date.AddDays(1).ToString("yyyy-MM-dd");
                 periodoParametros.Add(str1 + date);
                 Parametros.Add("DataSaldoInicial=" + dataInicial.ToString("yyyy-MM-dd"));
                 base.GerarRelatorio();
