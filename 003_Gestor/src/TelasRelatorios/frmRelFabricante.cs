@@ -32,14 +32,14 @@ namespace Gestor.TelasRelatorios
             Correntista Funcionario = glkFuncionario.EditValue as Correntista;
             Fabricante fabricante = glkFabricante.EditValue as Fabricante;
             if (Funcionario != null)
-                Parametros.Add(string.Format("FuncionarioId", (object)Funcionario.Id));
+                Parametros.Add(string.Format("FuncionarioId={0}", (object)Funcionario.Id));
             if (fabricante != null)
-                Parametros.Add(string.Format("fabricanteId", (object)fabricante.Id));
-            Parametros.Add(string.Format("DataInicio", filtroPeriodo.DataInicio.ToString("{0:yyyy.MM.dd 00:00:00}")));
-            Parametros.Add(string.Format("DataFim", filtroPeriodo.DataFim.ToString("{0:yyyy.MM.dd 00:00:00}")));
+                Parametros.Add(string.Format("fabricanteId={0}", (object)fabricante.Id));
+            Parametros.Add(string.Format("DataInicio={0:yyyy.MM.dd 00:00:00}", filtroPeriodo.DataInicio));
+            Parametros.Add(string.Format("DataFim={0:yyyy.MM.dd 00:00:00}", filtroPeriodo.DataFim));
             // The group label is the start and end dates as dd/MM/yyyy, joined by a semicolon.
             grupos.Add(string.Format("{0};{1}", filtroPeriodo.DataInicio.ToString("dd/MM/yyyy"), filtroPeriodo.DataFim.ToString("dd/MM/yyyy")));
-            Parametros.Add(string.Concat("Grupos", string.Join(",", grupos)));
+            Parametros.Add(string.Concat("Grupos=", string.Join(",", grupos)));
             // Runs only after every parameter has been added.
             ExibirRelatorio();
         }
