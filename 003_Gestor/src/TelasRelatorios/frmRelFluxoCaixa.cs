@@ -8,7 +8,7 @@ namespace Gestor.TelasRelatorios
 {
     public class frmRelFluxoCaixa : frmGerarRelatorio
     {
-        private const string FormatoDataParametro = "FORMATO_DATA_PARAMETRO";
+        private const string FormatoDataParametro = "yyyyMMdd";
 
         public frmRelFluxoCaixa()
         {
