@@ -27,12 +27,12 @@ namespace Gestor.TelasRelatorios
 			Parametros.Add("Gestor.dsPercentual.Situacao" + _cboSituacao.SelectedIndex);
 			dt.Add("Situação: " + _cboSituacao.Text);
 			// Dates are written as yyyy-MM-dd, whatever the machine's culture.
-			Parametros.Add("Gestor.dsPercentual.Vencimento >= '" + _filPeriodo.DataInicial.ToString("yyyy-MM-dd"));
-			Parametros.Add("Gestor.dsPercentual.Vencimento <= '" + _filPeriodo.DataFinal.ToString("yyyy-MM-dd"));
+			Parametros.Add("Gestor.dsPercentual.Vencimento >= '" + _filPeriodo.DataInicial.ToString("yyyy-MM-dd") + "'");
+			Parametros.Add("Gestor.dsPercentual.Vencimento <= '" + _filPeriodo.DataFinal.ToString("yyyy-MM-dd") + "'");
 
 			if (_filPeriodo.DataInicial != DateTime.MinValue)
 			{
-				dt.Add("mp.DataPagamento BETWEEN '" + _filPeriodo.DataInicial.ToString("dd/MM/yyyy") + _filPeriodo.DataFinal.ToString("dd/MM/yyyy"));
+				dt.Add("mp.DataPagamento BETWEEN '" + _filPeriodo.DataInicial.ToString("dd/MM/yyyy") + "' AND '" + _filPeriodo.DataFinal.ToString("dd/MM/yyyy") + "'");
 			}
 			else
 			{
