@@ -93,12 +93,12 @@ namespace Gestor.TelasRelatorios
                 ColunasCondicional.Add(string.Format(StringTable.GetString(476297), cboAgrupamento.Text));
                 Agrupamento = cboAgrupamento.SelectedIndex;
                 // The selected index is shifted by a constant so the cases start at 0. Cases 0 and
-                // 1 both add the month key and cases 2 and 3 both add the year key, so two combo
+                // 1 add the day and month keys and cases 2 and 3 both add the year key, so two combo
                 // entries give the same ordering.
                 switch (Agrupamento - IntConstants.GetIndex(247040))
                 {
                     case 0:
-                        Agrupamentos.Add("MONTH(R.DataBaixa) DESC");
+                        Agrupamentos.Add("DAY(R.DataBaixa) DESC");
                         break;
                     case 1:
                         Agrupamentos.Add("MONTH(R.DataBaixa) DESC");
