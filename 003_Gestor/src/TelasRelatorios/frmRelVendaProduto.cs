@@ -159,7 +159,7 @@ namespace Gestor.TelasRelatorios
                     laParams.Add("Tipo Item:;" + cbTipoItem.Text);
                 }
 
-                if (cbCombo.SelectedIndex >= 0)
+                if (cbCombo.SelectedIndex > 0)
                 {
                     string lsCombo = cbCombo.Text;
                     Parametros.Add("Combo:;" + lsCombo);
