@@ -184,7 +184,7 @@ namespace Gestor.Ferramentas
                     RelatorioUtil.Gerar(relatorioTouch, arquivos, "", null);
                 }
                 else
-                    gateway.DesfazerTransacao();
+                    gateway?.DesfazerTransacao();
 
             }
             catch (Exception ex)
