@@ -77,5 +77,31 @@ namespace Tests
             }
             Directory.Delete(pasta, true);
         }
+
+        // An executable of another vendor dropped in the updates folder is not an update: the worker logs so and
+        // registers nothing, and the watcher's handler returns normally.
+        [Fact]
+        public void Update_worker_logs_and_skips_another_vendors_executable_dropped_in_its_folder()
+        {
+            BancoGestor.Criar();
+            string pasta = Path.Combine(Path.GetTempPath(), "q8_updates_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            var parametros = new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll" }, Path.Combine(pasta, "OutroPrograma.exe")) { GenerateExecutable = true };
+            var compilado = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(parametros,
+                "using System.Reflection; [assembly: AssemblyCompany(\"Outra Empresa\")] [assembly: AssemblyProduct(\"Outro\")] "
+                + "[assembly: AssemblyVersion(\"1.0.0.3\")] [assembly: AssemblyFileVersion(\"1.0.0.3\")] class Programa { static void Main() { } }");
+            Assert.False(compilado.Errors.HasErrors);
+
+            var worker = new UpdateWorker();
+            var log = new List<string>();
+            worker.OnLog += (sender, e, texto) => log.Add(texto);
+            var changed = typeof(UpdateWorker).GetMethod("Fsw_Changed", BindingFlags.Instance | BindingFlags.NonPublic);
+            changed.Invoke(worker, new object[] { null, new FileSystemEventArgs(WatcherChangeTypes.Changed, pasta, "OutroPrograma.exe") });
+
+            Assert.Contains("UpdateWorker: Arquivo informado não é um update válido #1.", log);
+            using (var sessao = SessionFactory.OpenSession())
+                Assert.Equal(0, sessao.QueryOver<Atualizacao>().Where(a => a.Arquivo == "OutroPrograma.exe").RowCount());
+            Directory.Delete(pasta, true);
+        }
     }
 }

@@ -145,6 +145,37 @@ namespace Tests
             }
         }
 
+        // A tick in which no connection is due (the backup was made today) leaves the worker free: once the
+        // connection is due again, the next tick makes its backup.
+        [Fact]
+        public void Backup_worker_makes_a_due_backup_after_a_tick_in_which_none_was_due()
+        {
+            string dados = Path.Combine(Path.GetTempPath(), "c4_backup_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dados);
+            Environment.SetEnvironmentVariable("S3_URL", "http://127.0.0.1:18194");
+            using (var servidor = BancoEServidor("18194", dados, "backup_automatico=true\ndiretorio_backup=" + dados + "\ndata_ultimo_backup=" + DateTime.Today.ToShortDateString() + "\n"))
+            {
+                try
+                {
+                    var worker = new BackupWorker();
+                    var log = new System.Collections.Generic.List<string>();
+                    worker.OnLog += (sender, e, texto) => log.Add(texto);
+                    worker.EfetuarBackup(null);
+                    Assert.Empty(log);
+
+                    File.WriteAllLines("conexoes.ini", File.ReadAllLines("conexoes.ini").Where(l => !l.StartsWith("data_ultimo_backup")));
+                    worker.EfetuarBackup(null);
+                    Assert.Contains("BackupWorker: backup enviado com sucesso", log);
+                }
+                finally
+                {
+                    servidor.Kill();
+                    Environment.SetEnvironmentVariable("S3_URL", null);
+                    File.Delete("conexoes.ini");
+                }
+            }
+        }
+
         // A till sale left open and unsynced is billed into the back office: the worker finds it and
         // FaturarVenda makes its invoiced quote and marks the sale synced. The quote reads the server's
         // date through Gestor's shared connection, which frmPrincipal.IniciarWorkers sets as here.
