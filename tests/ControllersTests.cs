@@ -88,5 +88,50 @@ namespace Tests
             Assert.Equal("Acao123456", "Ação 12.3/4-5\t6".LetrasNumeros());
             Assert.Equal("1234567800", "12.345.678/0001-95".NotNull(10, true));
         }
+
+        // Mercos (MercosController.GetAllProdutos): a page of products whose answer has no total-count header is the
+        // last one, read once; the last-change date goes into the query as yyyy-MM-dd HH:mm:ss whatever the culture.
+        [Fact]
+        public void Mercos_reads_a_page_without_total_count_once_with_the_date_in_the_service_format()
+        {
+            var livre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            livre.Start();
+            var porta = ((System.Net.IPEndPoint)livre.LocalEndpoint).Port;
+            livre.Stop();
+            var consultas = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            using (var servidor = new System.Net.HttpListener())
+            {
+                servidor.Prefixes.Add("http://127.0.0.1:" + porta + "/");
+                servidor.Start();
+                new Thread(() =>
+                {
+                    while (true)
+                    {
+                        System.Net.HttpListenerContext contexto;
+                        try { contexto = servidor.GetContext(); } catch { return; }
+                        consultas.Enqueue(Uri.UnescapeDataString(contexto.Request.Url.Query));
+                        var corpo = System.Text.Encoding.UTF8.GetBytes("[{\"id\":7}]");
+                        contexto.Response.ContentType = "application/json";
+                        contexto.Response.OutputStream.Write(corpo, 0, corpo.Length);
+                        contexto.Response.Close();
+                    }
+                }) { IsBackground = true }.Start();
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                try
+                {
+                    var controller = new Gestor.Controllers.MercosController { URL = "http://127.0.0.1:" + porta, CompanyToken = "empresa", ApplicationToken = "aplicacao" };
+                    var produtos = controller.GetAllProdutos(new DateTime(2024, 5, 6, 10, 20, 30));
+                    Assert.True(produtos.Wait(TimeSpan.FromSeconds(10)), "the same page is fetched again and again");
+                    Assert.Equal(7, Assert.Single(produtos.Result).IdMercos);
+                    Assert.Equal(new[] { "?ultima_alteracao_min=2024-05-06 10:20:30" }, consultas.ToArray());
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = cultura;
+                    servidor.Stop();
+                }
+            }
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Linq;
 using Gestor;
 using Gestor.Modelos;
 using Gestor.Modelos.Estoque;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests
@@ -42,6 +43,33 @@ namespace Tests
                 var gravado = sessao.Get<Inventario>(inventario.Id);
                 Assert.Equal(DateTime.Today, gravado.DataFinal);
                 Assert.Equal(inventario.Items.Count, gravado.QuantidadeItens);
+            }
+        }
+
+        // A stock movement (EstoqueController.MovimentarEstoque, as AjusteEstoqueController applies an adjustment)
+        // runs the database's stock procedure with the product and the signed quantity. The procedure lives in the
+        // product's database; here a stand-in of the same name and parameters adds the quantity to the stock.
+        [Fact]
+        public void Movimentar_estoque_executa_a_procedure_de_estoque_com_o_produto_e_a_quantidade()
+        {
+            const string servidor = "server=127.0.0.1;user id=root;password=010466;SslMode=none;";
+            using (var cx = new MySqlConnection(servidor))
+            {
+                cx.Open();
+                new MySqlCommand("DROP DATABASE IF EXISTS r27_movimentar_estoque; CREATE DATABASE r27_movimentar_estoque", cx).ExecuteNonQuery();
+                cx.ChangeDatabase("r27_movimentar_estoque");
+                new MySqlCommand("CREATE TABLE produto (id INT PRIMARY KEY, estoque DECIMAL(18,4)); INSERT INTO produto VALUES (1, 10), (2, 10)", cx).ExecuteNonQuery();
+                new MySqlCommand("CREATE PROCEDURE sp_movimentar_estoque(IN prd_vMovEstoque DECIMAL(18,4), IN prd_vProdutoId INT) "
+                    + "UPDATE produto SET estoque = estoque + prd_vMovEstoque WHERE id = prd_vProdutoId", cx).ExecuteNonQuery();
+            }
+            Gestor.Conexao.SetConexao(new MySqlConnection(servidor + "database=r27_movimentar_estoque"));
+
+            new Gestor.Controllers.Estoque.EstoqueController().MovimentarEstoque(1, -2.5m);
+
+            using (var cx = new MySqlConnection(servidor + "database=r27_movimentar_estoque"))
+            {
+                cx.Open();
+                Assert.Equal("7.5000 10.0000", new MySqlCommand("SELECT CAST(GROUP_CONCAT(estoque ORDER BY id SEPARATOR ' ') AS CHAR) FROM produto", cx).ExecuteScalar());
             }
         }
     }
