@@ -81,5 +81,35 @@ namespace Tests
                 Assert.Equal(entrada.Id, sessao.Get<PedidoCompra>(pedido.Id).MovimentacaoEstoque.Id);
             }
         }
+
+        // The stock entry of an order item of several units is valued per unit: the item's total over its quantity.
+        [Fact]
+        public void Purchase_order_stock_entry_takes_the_unit_value_of_an_item_of_several_units()
+        {
+            BancoGestor.Criar();
+            var pedido = new PedidoCompra();
+            var fornecedor = new Correntista { Nome = "Fornecedor", Fornecedor = true };
+            fornecedor.Salvar();
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                var produto = new Produto { Descricao = "Arruela" };
+                sessao.Save(produto);
+                pedido.Fornecedor = fornecedor;
+                var item = new PedidoCompraItem { PedidoCompra = pedido, Produto = produto, Quantidade = 4, ValorUnitario = 2.5m, ValorTotal = 10 };
+                pedido.Itens.Add(item);
+                sessao.Save(pedido);
+                sessao.Save(item);
+                sessao.Flush();
+            }
+
+            MovimentacaoEstoque entrada = null;
+            var gerar = new System.Threading.Thread(() => entrada = pedido.GerarCompra()) { IsBackground = true };
+            gerar.Start();
+            Assert.True(gerar.Join(30000), "GerarCompra stopped on a message");
+
+            Assert.NotNull(entrada);
+            using (var sessao = SessionFactory.OpenSession())
+                Assert.Equal(2.5m, Assert.Single(sessao.Get<MovimentacaoEstoque>(entrada.Id).Items).ValorUnitario);
+        }
     }
 }

@@ -30,5 +30,31 @@ namespace Tests
                 Assert.Equal("Ferragens", produto.Grupo.Descricao);
             }
         }
+
+        // A tax that no product or invoice item uses is deleted, whatever other products there are.
+        [Fact]
+        public void A_tax_no_product_uses_is_deleted_while_other_products_exist()
+        {
+            BancoGestor.Criar();
+            var tributo = new Tributo { Descricao = "ISENTO" };
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                sessao.Save(new Produto { Descricao = "Porca" });
+                sessao.Save(tributo);
+                sessao.Flush();
+            }
+            Gestor.SessionFactory.GetSession().Clear();
+
+            Assert.True(tributo.ExcluirRegistro());
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+                Assert.Null(sessao.Get<Tributo>(tributo.Id));
+        }
+
+        // A new store-credit voucher holds no credit until it is given its amount.
+        [Fact]
+        public void A_new_store_credit_voucher_holds_no_credit()
+        {
+            Assert.Equal(0m, new ValeCredito().Valor);
+        }
     }
 }
