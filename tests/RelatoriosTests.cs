@@ -85,5 +85,81 @@ namespace Tests
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
         }
+
+        // The manufacturer report filter sends the picked employee and manufacturer and the period to the report as
+        // "name=value" parameters, the dates in the filter's own "yyyy.MM.dd 00:00:00" shape.
+        [Fact]
+        public void Manufacturer_filter_sends_the_picked_employee_manufacturer_and_period()
+        {
+            BancoGestor.Criar();
+            var funcionario = new Correntista { Nome = "Funcionario Fabricante", Usuario = "fabricante", Funcionario = true };
+            funcionario.Salvar();
+            int fabricante;
+            using (var s = SessionFactory.OpenSession())
+            using (var t = s.BeginTransaction())
+            {
+                var novo = new Gestor.Modelos.Estoque.Fabricante { Descricao = "Fabricante do relatorio" };
+                s.Save(novo);
+                t.Commit();
+                fabricante = novo.Id;
+            }
+
+            using (var frm = new Gestor.TelasRelatorios.frmRelFabricante())
+            {
+                frm.Show();
+                var lkpFuncionario = (DevExpress.XtraEditors.SearchLookUpEdit)frm.Controls.Find("glkFuncionario", true).Single();
+                lkpFuncionario.ItemIndex = lkpFuncionario.Properties.GetRows().Cast<Correntista>().ToList().FindIndex(c => c.Id == funcionario.Id);
+                var lkpFabricante = (DevExpress.XtraEditors.SearchLookUpEdit)frm.Controls.Find("glkFabricante", true).Single();
+                lkpFabricante.ItemIndex = lkpFabricante.Properties.GetRows().Cast<Gestor.Modelos.Estoque.Fabricante>().ToList().FindIndex(f => f.Id == fabricante);
+                var periodo = (Gestor.Controles.FiltroPeriodo)frm.Controls.Find("filtroPeriodo", true).Single();
+                periodo.DataInicial = new System.DateTime(2024, 3, 1);
+                periodo.DataFinal = new System.DateTime(2024, 3, 31);
+                frm.GerarRelatorio();
+
+                Assert.Equal(new[] { "FuncionarioId=" + funcionario.Id, "fabricanteId=" + fabricante,
+                    string.Format("DataInicio={0:yyyy.MM.dd 00:00:00}", new System.DateTime(2024, 3, 1)),
+                    string.Format("DataFim={0:yyyy.MM.dd 00:00:00}", new System.DateTime(2024, 3, 31)) }, frm.Parametros.Take(4));
+            }
+        }
+
+        // The salesperson commission filter lists the active employees; the one picked in the lookup goes to the
+        // report as its salesperson parameter.
+        [Fact]
+        public void Salesperson_commission_filter_sends_the_picked_salesperson()
+        {
+            BancoGestor.Criar();
+            var vendedor = new Correntista { Nome = "Vendedor Comissao", NomeFantasia = "VENDEDOR COMISSAO", Usuario = "comissao", Funcionario = true };
+            vendedor.Salvar();
+
+            using (var frm = new Gestor.TelasRelatorios.frmRelComissaoVendedor())
+            {
+                frm.Show();
+                var lookup = (DevExpress.XtraEditors.SearchLookUpEdit)frm.Controls.Find("slkpVendedor", true).Single();
+                lookup.ItemIndex = lookup.Properties.GetRows().Cast<Correntista>().ToList().FindIndex(c => c.Id == vendedor.Id);
+                frm.GerarRelatorio();
+
+                Assert.Contains("@vendedor " + vendedor.Id, frm.Parametros);
+            }
+        }
+
+        // The receipt commission filter lists the active employees by id; the one picked in the lookup goes to the
+        // report as CorrentistaId.
+        [Fact]
+        public void Receipt_commission_filter_sends_the_picked_account_holder()
+        {
+            BancoGestor.Criar();
+            var funcionario = new Correntista { Nome = "Recebedor Comissao", Usuario = "recebedor", Funcionario = true };
+            funcionario.Salvar();
+
+            using (var frm = new Gestor.TelasRelatorios.frmRelComissaoRecebimento())
+            {
+                frm.Show();
+                var lookup = (DevExpress.XtraEditors.SearchLookUpEdit)frm.Controls.Find("correntista", true).Single();
+                lookup.ItemIndex = lookup.Properties.GetRows().Cast<Correntista>().ToList().FindIndex(c => c.Id == funcionario.Id);
+                frm.GerarRelatorio();
+
+                Assert.Contains("CorrentistaId = '" + funcionario.Id + "'", frm.Parametros);
+            }
+        }
     }
 }
