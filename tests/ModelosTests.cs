@@ -1,3 +1,4 @@
+using System.Linq;
 using Gestor.Modelos;
 using Gestor.Modelos.Estoque;
 using Xunit;
@@ -55,6 +56,36 @@ namespace Tests
         public void A_new_store_credit_voucher_holds_no_credit()
         {
             Assert.Equal(0m, new ValeCredito().Valor);
+        }
+
+        // Fiscal > Tributos, advanced rules: removing one entry rule of a movement type deletes that rule only; the
+        // movement type and its other rules stay.
+        [Fact]
+        public void Removing_an_entry_rule_keeps_the_movement_type_and_its_other_rules()
+        {
+            BancoGestor.Criar();
+
+            object id;
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                var tipo = new TributoTipoMovimentacao();
+                tipo.RegrasEntrada.Add(new TributoTipoMovimentacaoEnt { UF = "SP", TributoTipoMov = tipo });
+                tipo.RegrasEntrada.Add(new TributoTipoMovimentacaoEnt { UF = "RJ", TributoTipoMov = tipo });
+                id = sessao.Save(tipo);
+                sessao.Flush();
+            }
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                var tipo = sessao.Get<TributoTipoMovimentacao>(id);
+                tipo.RegrasEntrada.Remove(tipo.RegrasEntrada.Single(r => r.UF == "SP"));
+                sessao.Flush();
+            }
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                var tipo = sessao.Get<TributoTipoMovimentacao>(id);
+                Assert.NotNull(tipo);
+                Assert.Equal(new[] { "RJ" }, tipo.RegrasEntrada.Select(r => r.UF));
+            }
         }
     }
 }

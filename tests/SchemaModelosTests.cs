@@ -49,5 +49,51 @@ namespace Tests
                 Assert.Equal((int)Gestor.Enums.Situacao.SituacaoContratoEnum.Vigente, Dapper.SqlMapper.ExecuteScalar<int>(cx, "SELECT situacao FROM contrato"));
             }
         }
+
+        // Fiscal > Notas Fiscais, Clonar (and every edit of a note: BeginTrack keeps its snapshot through Clone): the copy is
+        // an unsent note with new items and no events, and the note it was copied from keeps its items' ids and its events.
+        [Fact]
+        public void Cloning_an_invoice_leaves_the_original_its_item_ids_and_events()
+        {
+            Migrar("s20schema_notaclone");
+            var configuracao = AppInfo.Configuracao;
+            var conexao = Conexao.ConexaoAtual;
+            // the company in use (the login's); the constructors of both go through hidden calls
+            AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
+            AppInfo.Configuracao.Empresa = (Gestor.Modelos.Empresa)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Empresa));
+            Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=s20schema_notaclone"));
+            try
+            {
+                var nota = new Gestor.Models.Fiscal.NotaFiscal { Id = 3 };
+                nota.Itens.Add(new Gestor.Models.Fiscal.NotaFiscalItem { Id = 5, NotaFiscalId = 3 });
+                nota.Eventos.Add(new Gestor.Models.Fiscal.NotaFiscalEvento { Id = 8 });
+
+                var copia = (Gestor.Models.Fiscal.NotaFiscal)nota.Clone();
+
+                Assert.Equal(5, nota.Itens.Single().Id);
+                Assert.Equal(3, nota.Itens.Single().NotaFiscalId);
+                Assert.Single(nota.Eventos);
+                Assert.Equal(0, copia.Itens.Single().Id);
+                Assert.Empty(copia.Eventos);
+            }
+            finally
+            {
+                AppInfo.Configuracao = configuracao;
+                Conexao.SetConexao((MySqlConnection)conexao);
+            }
+        }
+
+        // A grid of new lines (id 0, not saved yet): removing the second one removes that one, not the first.
+        [Fact]
+        public void Removing_a_new_line_removes_that_line_and_not_another_unsaved_one()
+        {
+            var primeira = new Gestor.Models.Fiscal.NotaFiscalItem { Descricao = "CAMISA" };
+            var segunda = new Gestor.Models.Fiscal.NotaFiscalItem { Descricao = "BORDADO" };
+            var linhas = new System.Windows.Forms.BindingSource { DataSource = new System.Collections.Generic.List<Gestor.Models.Fiscal.NotaFiscalItem> { primeira, segunda } };
+
+            linhas.Remove(segunda);
+
+            Assert.Same(primeira, linhas.Cast<Gestor.Models.Fiscal.NotaFiscalItem>().Single());
+        }
     }
 }
