@@ -97,6 +97,36 @@ namespace Tests
             }
         }
 
+        // On a form away from the screen's corner, the filter's list opens under its box (in the form's coordinates),
+        // and Down pressed in the list is left to the list's rows instead of closing it.
+        [Fact]
+        public void Customer_filter_list_opens_under_its_box_and_keeps_down_for_its_rows()
+        {
+            BancoGestor.Criar();
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                sessao.Save(new Correntista { RazaoSocial = "ANA LISTA", Uuid = "lista-1" });
+                sessao.Save(new Correntista { RazaoSocial = "ANA LISTA DOIS", Uuid = "lista-2" });
+                sessao.Flush();
+            }
+            using (var form = new Form { StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(300, 200) })
+            {
+                var painel = new Panel { Location = new System.Drawing.Point(20, 30), Size = new System.Drawing.Size(300, 100) };
+                var caixa = new TextEdit { Location = new System.Drawing.Point(10, 10) };
+                painel.Controls.Add(caixa);
+                form.Controls.Add(painel);
+                var filtro = new Gestor.Controles.FiltroCliente(form, caixa, Keys.F11);
+                Assert.Equal(new System.Drawing.Point(30, 40 + caixa.Height + 2), filtro.Location);
+
+                form.Show();
+                caixa.Focus();
+                caixa.Text = "ana lista";
+                Assert.True(filtro.Visible);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filtro.Grid, new object[] { new KeyEventArgs(Keys.Down) });
+                Assert.True(filtro.Visible);
+            }
+        }
+
         // WidgetAniversariantes lists the active people whose birthday falls in this week, marking today's.
         [Fact]
         public void Birthday_widget_lists_active_people_whose_birthday_falls_this_week()

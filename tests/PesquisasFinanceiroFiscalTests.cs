@@ -159,5 +159,39 @@ namespace Tests
 
             Assert.Equal(new[] { ids[0] }, Pesquisar(typeof(Gestor.Pesquisas.frmPesquisarPedidoCompra), typeof(frmPedidoCompra), "filtroPeriodo1", "btnPesquisar", "dgvPedidos").Cast<object>());
         }
+
+        // Searching again and again in the NF-e and purchase order searches leaves no database session open once the
+        // search closes: as many are left open after three searches as after none.
+        [Fact]
+        public void Repeated_searches_leave_no_session_open()
+        {
+            Banco("s7_sessoes", new[] { typeof(Gestor.Modelos.NotaFiscal), typeof(Gestor.Modelos.PedidoCompra) },
+                new Gestor.Modelos.NotaFiscal { Numero = "000000001", Status = Gestor.Enums.StatusNotaFiscalEnum.Autorizada, DataEmissao = new DateTime(2026, 3, 10) },
+                new Gestor.Modelos.PedidoCompra { DataPedido = new DateTime(2026, 3, 10) });
+            var estatisticas = SessionFactory.GetFactory().Statistics;
+            estatisticas.IsStatisticsEnabled = true;
+            Func<Type, Type, string, int, long> abertas = (pesquisa, cadastro, botao, vezes) =>
+            {
+                long antes = estatisticas.SessionOpenCount - estatisticas.SessionCloseCount;
+                var configuracao = AppInfo.Configuracao;
+                AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
+                AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "maria", Funcionario = true };
+                try
+                {
+                    using (var frm = Util.AbrirFormParaSelecionarRegistro(null, pesquisa, cadastro, "", null, null))
+                        for (int i = 0; i < vezes; i++)
+                            ((SimpleButton)frm.Controls.Find(botao, true).Single()).PerformClick();
+                }
+                finally
+                {
+                    AppInfo.Configuracao = configuracao;
+                }
+                return estatisticas.SessionOpenCount - estatisticas.SessionCloseCount - antes;
+            };
+            Assert.Equal(abertas(typeof(Gestor.Pesquisas.frmPesquisarNFe), typeof(frmNotaFiscal), "btnPesquisar", 0),
+                abertas(typeof(Gestor.Pesquisas.frmPesquisarNFe), typeof(frmNotaFiscal), "btnPesquisar", 3));
+            Assert.Equal(abertas(typeof(Gestor.Pesquisas.frmPesquisarPedidoCompra), typeof(frmPedidoCompra), "btnPesquisar", 0),
+                abertas(typeof(Gestor.Pesquisas.frmPesquisarPedidoCompra), typeof(frmPedidoCompra), "btnPesquisar", 3));
+        }
     }
 }

@@ -53,6 +53,26 @@ namespace Tests
             }
         }
 
+        // Each command key of the order keypad raises the event its caption names, and a key shows 3 for the digit 3.
+        [Fact]
+        public void Order_keypad_keys_raise_what_their_captions_say()
+        {
+            using (var form = new Form())
+            {
+                var teclado = new Gestor.Pedido.ctrlPainelTeclado();
+                form.Controls.Add(teclado);
+                form.Show();
+                var eventos = new List<string>();
+                teclado.OnPressionarNumero += (s, e, n) => eventos.Add(n.ToString());
+                teclado.OnPressionarConfirmar += (s, e) => eventos.Add("Confirmar");
+                teclado.OnPressionarCancelar += (s, e) => eventos.Add("Cancelar");
+                teclado.OnPressionarLimpar += (s, e) => eventos.Add("Limpar");
+                foreach (var legenda in new[] { "Confirmar", "Cancelar", "3" })
+                    teclado.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == legenda).PerformClick();
+                Assert.Equal(new[] { "Confirmar", "Cancelar", "3" }, eventos);
+            }
+        }
+
         static IEnumerable<Control> Todos(Control pai)
         {
             return pai.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos(c)));
