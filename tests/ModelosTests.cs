@@ -1,4 +1,7 @@
+using System;
 using System.Linq;
+using System.Runtime.Serialization;
+using Gestor;
 using Gestor.Modelos;
 using Gestor.Modelos.Estoque;
 using Xunit;
@@ -7,6 +10,31 @@ namespace Tests
 {
     public class ModelosTests
     {
+        // With the till sync on, each record saved takes the next sync sequence: one above the highest id stored.
+        [Fact]
+        public void A_promotion_saved_with_till_sync_on_takes_the_sequence_above_the_highest_id()
+        {
+            BancoGestor.Criar();
+            var configuracao = AppInfo.Configuracao;
+            AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
+            AppInfo.Configuracao.HabilitarSincronizacaoOfflinePDV = true;
+            try
+            {
+                var primeira = new Promocao { Descricao = "Verão", DataInicial = DateTime.Today, DataFinal = DateTime.Today };
+                primeira.Salvar();
+                var segunda = new Promocao { Descricao = "Inverno", DataInicial = DateTime.Today, DataFinal = DateTime.Today };
+                segunda.Salvar();
+                var terceira = new Promocao { Descricao = "Natal", DataInicial = DateTime.Today, DataFinal = DateTime.Today };
+                terceira.Salvar();
+
+                Assert.Equal(segunda.Id + 1, terceira.SequenciaSincronizacao);
+            }
+            finally
+            {
+                AppInfo.Configuracao = configuracao;
+            }
+        }
+
         [Fact]
         public void SessionFactory_creates_the_schema_from_the_maps_and_saves_and_reloads_a_Produto_with_its_Unidade_and_Grupo()
         {
