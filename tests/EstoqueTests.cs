@@ -56,17 +56,17 @@ namespace Tests
             using (var cx = new MySqlConnection(servidor))
             {
                 cx.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS r27_movimentar_estoque; CREATE DATABASE r27_movimentar_estoque", cx).ExecuteNonQuery();
-                cx.ChangeDatabase("r27_movimentar_estoque");
+                new MySqlCommand("DROP DATABASE IF EXISTS c7_movimentar_estoque; CREATE DATABASE c7_movimentar_estoque", cx).ExecuteNonQuery();
+                cx.ChangeDatabase("c7_movimentar_estoque");
                 new MySqlCommand("CREATE TABLE produto (id INT PRIMARY KEY, estoque DECIMAL(18,4)); INSERT INTO produto VALUES (1, 10), (2, 10)", cx).ExecuteNonQuery();
                 new MySqlCommand("CREATE PROCEDURE sp_movimentar_estoque(IN prd_vMovEstoque DECIMAL(18,4), IN prd_vProdutoId INT) "
                     + "UPDATE produto SET estoque = estoque + prd_vMovEstoque WHERE id = prd_vProdutoId", cx).ExecuteNonQuery();
             }
-            Gestor.Conexao.SetConexao(new MySqlConnection(servidor + "database=r27_movimentar_estoque"));
+            Gestor.Conexao.SetConexao(new MySqlConnection(servidor + "database=c7_movimentar_estoque"));
 
             new Gestor.Controllers.Estoque.EstoqueController().MovimentarEstoque(1, -2.5m);
 
-            using (var cx = new MySqlConnection(servidor + "database=r27_movimentar_estoque"))
+            using (var cx = new MySqlConnection(servidor + "database=c7_movimentar_estoque"))
             {
                 cx.Open();
                 Assert.Equal("7.5000 10.0000", new MySqlCommand("SELECT CAST(GROUP_CONCAT(estoque ORDER BY id SEPARATOR ' ') AS CHAR) FROM produto", cx).ExecuteScalar());
