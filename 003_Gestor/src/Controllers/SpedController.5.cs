@@ -76,7 +76,6 @@ namespace Gestor.Controllers
                 // to it.
                 lgRegistroD990 = new FiscalBr.EFDFiscal.BlocoD.RegistroD990 { QtdLinD = CountFields(lgRegistroRetorno) };
                 lgRegistroRetorno += lgRegistroD990.ClassificacaoDocumentos().ToString();
-                recordCounts.Set("BlocoD", lgDadosDoCTe.Count());
                 return lgRegistroRetorno;
             }
             catch (Exception lgErro)
