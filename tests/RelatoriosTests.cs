@@ -86,6 +86,13 @@ namespace Tests
             }
         }
 
+        // Picks, in the screen's lookup of that name, the row the predicate matches.
+        private static void Escolher<T>(Form tela, string nome, System.Predicate<T> linha)
+        {
+            var lookup = (DevExpress.XtraEditors.SearchLookUpEdit)tela.Controls.Find(nome, true).Single();
+            lookup.ItemIndex = lookup.Properties.GetRows().Cast<T>().ToList().FindIndex(linha);
+        }
+
         // The manufacturer report filter sends the picked employee and manufacturer and the period to the report as
         // "name=value" parameters, the dates in the filter's own "yyyy.MM.dd 00:00:00" shape.
         [Fact]
@@ -107,10 +114,8 @@ namespace Tests
             using (var frm = new Gestor.TelasRelatorios.frmRelFabricante())
             {
                 frm.Show();
-                var lkpFuncionario = (DevExpress.XtraEditors.SearchLookUpEdit)frm.Controls.Find("glkFuncionario", true).Single();
-                lkpFuncionario.ItemIndex = lkpFuncionario.Properties.GetRows().Cast<Correntista>().ToList().FindIndex(c => c.Id == funcionario.Id);
-                var lkpFabricante = (DevExpress.XtraEditors.SearchLookUpEdit)frm.Controls.Find("glkFabricante", true).Single();
-                lkpFabricante.ItemIndex = lkpFabricante.Properties.GetRows().Cast<Gestor.Modelos.Estoque.Fabricante>().ToList().FindIndex(f => f.Id == fabricante);
+                Escolher<Correntista>(frm, "glkFuncionario", c => c.Id == funcionario.Id);
+                Escolher<Gestor.Modelos.Estoque.Fabricante>(frm, "glkFabricante", f => f.Id == fabricante);
                 var periodo = (Gestor.Controles.FiltroPeriodo)frm.Controls.Find("filtroPeriodo", true).Single();
                 periodo.DataInicial = new System.DateTime(2024, 3, 1);
                 periodo.DataFinal = new System.DateTime(2024, 3, 31);
@@ -134,8 +139,7 @@ namespace Tests
             using (var frm = new Gestor.TelasRelatorios.frmRelComissaoVendedor())
             {
                 frm.Show();
-                var lookup = (DevExpress.XtraEditors.SearchLookUpEdit)frm.Controls.Find("slkpVendedor", true).Single();
-                lookup.ItemIndex = lookup.Properties.GetRows().Cast<Correntista>().ToList().FindIndex(c => c.Id == vendedor.Id);
+                Escolher<Correntista>(frm, "slkpVendedor", c => c.Id == vendedor.Id);
                 frm.GerarRelatorio();
 
                 Assert.Contains("@vendedor " + vendedor.Id, frm.Parametros);
@@ -154,8 +158,7 @@ namespace Tests
             using (var frm = new Gestor.TelasRelatorios.frmRelComissaoRecebimento())
             {
                 frm.Show();
-                var lookup = (DevExpress.XtraEditors.SearchLookUpEdit)frm.Controls.Find("correntista", true).Single();
-                lookup.ItemIndex = lookup.Properties.GetRows().Cast<Correntista>().ToList().FindIndex(c => c.Id == funcionario.Id);
+                Escolher<Correntista>(frm, "correntista", c => c.Id == funcionario.Id);
                 frm.GerarRelatorio();
 
                 Assert.Contains("CorrentistaId = '" + funcionario.Id + "'", frm.Parametros);
