@@ -97,6 +97,10 @@ namespace Gestor.Ferramentas
                                 frm.Dispose();
                         }
                     }
+                    else
+                    {
+                        ProcessingDialog.FecharProcessamento();
+                    }
 
                     // Reached when the file has no titles or the user cancels the form; both
                     // return false.
