@@ -30,7 +30,7 @@ namespace Gestor.Ferramentas
         public static int ExtrairFinalidade(string finalidade)
         {
             int finalidadeNumerica;
-            if (string.IsNullOrEmpty(finalidade))
+            if (string.IsNullOrWhiteSpace(finalidade))
             {
                 return 0;
             }
@@ -56,8 +56,8 @@ namespace Gestor.Ferramentas
                 return tipoNotaDebito != 0 && tipoNotaDebito != 2;
             }
 
-            // Every purpose other than 5 and 6 falls through here, and only 5 returns false.
-            return finalidade != FinalidadeNotaCredito;
+            // Every purpose other than 6 falls through here, and only 4 returns true.
+            return finalidade == FinalidadeDevolucao;
         }
 
         // Devolução e notas de crédito e débito (4, 5 e 6) aceitam chave de acesso e sequência por item.
