@@ -64,7 +64,7 @@ namespace Gestor.Ferramentas {
                     return produtosComMov;
                 } catch (Exception) {
                     transaction.Rollback();
-                    return 0;
+                    throw;
                 }
             } catch (Exception ex) {
                 Functions.ReportError(ex, listaProdutos, sessao, produtosComMov, transaction);
