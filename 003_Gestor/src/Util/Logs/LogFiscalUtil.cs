@@ -45,7 +45,7 @@ namespace Gestor.Ferramentas.Logs
 
                 var conteudo = getConteudoLogFiscal(nfe, titulo, mensagem, retorno);
 
-                var endereco = string.Format("LogEventoFiscal{0}{1}{0}", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+                var endereco = string.Format("LogEventoFiscal{0}{1:00}{2:00}", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
                 var fileLog = Path.Combine(_pathLogFiscal, endereco);
 
