@@ -113,10 +113,9 @@ namespace Gestor.Ferramentas
                 // export location is taken from the recipient's city.
                 if (notaFiscal.Cfop.Substring(2, 1) == "6" && notaFiscal.Destinatario.Cidade.CodigoSigla == "EX")
                 {
-                    // The first character and the three characters from index 2 are kept and "7"
-                    // is put between them, so the producer CFOP must have at least five characters
-                    // or Substring throws.
-                    cfopProdutor = cfopProdutor.Substring(0, 1) + "7" + cfopProdutor.Substring(2, 3);
+                    // The first character and the characters from index 2 onward are kept and "7"
+                    // is put between them.
+                    cfopProdutor = cfopProdutor.Substring(0, 1) + "7" + cfopProdutor.Substring(2);
                     nfe.Identificacao.NotaFiscalProdutorLocalExportacao.Estado = notaFiscal.Destinatario.Cidade.Estado.Sigla;
                     nfe.Identificacao.NotaFiscalProdutorLocalExportacao.Municipio = notaFiscal.Destinatario.Cidade.Nome;
                 }
@@ -208,7 +207,7 @@ namespace Gestor.Ferramentas
                         refProd.ChaveNFeCTeCupom = item.Chave;
                         refProd.TipoNotaFisacaProdutor = item.Modelo;
                         refProd.Estado = (EstadoEnum)item.Cidade.Estado.Id;
-                        refProd.Ano = item.Data.Month;
+                        refProd.Ano = item.Data.Year;
 
                         string cnpjCorrigido = item.Cnpj.OnlyNumbers();
 
@@ -338,10 +337,9 @@ namespace Gestor.Ferramentas
                     }
                 }
 
-                // This check looks at the stored note's payment list, not at the list built above.
-                // A "no payment" entry can therefore be appended even when payment entries were
-                // already added.
-                if (notaFiscal.DetalhamentoDaFormaDePagamento == null || notaFiscal.DetalhamentoDaFormaDePagamento.Count == 0)
+                // This check looks at the payment list built above, so a "no payment" entry is
+                // appended only when no payment entry was added.
+                if (nfe.DetalhamentoDaFormaDePagamento == null || nfe.DetalhamentoDaFormaDePagamento.Count == 0)
                 {
                     SuperNF.Classes.NFePag pag;
                     pag = new SuperNF.Classes.NFePag();
