@@ -144,9 +144,9 @@ namespace Gestor.Ferramentas
                                          + @"Arquivos\"
                                          + AppInfo.Configuracao.Chave + @"\Certificados";
 
-                    if (!Directory.Exists(Path.GetDirectoryName(DiretorioArquivos)))
+                    if (!Directory.Exists(DiretorioArquivos))
                     {
-                        var directoryInfo = new DirectoryInfo(Path.GetDirectoryName(DiretorioArquivos));
+                        var directoryInfo = Directory.CreateDirectory(DiretorioArquivos);
                     }
 
                     Utilitario.CopyFiles(DiretorioArquivos, AppInfo.Configuracao.DadosCertificado);
