@@ -3,6 +3,7 @@ using Gestor.Modelos;
 using NHibernate;
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 
@@ -63,7 +64,7 @@ namespace Gestor.Ferramentas
                         XmlNode infProt = protNFe.MontarNodo(Constantes.XML_NOTA_INFORMACAO_NOTAPROT_INFO);
                         if (infProt != null && infProt.MontarNodo(Constantes.XML_NOTA_INFORMACAO_NOTAPROT_STATUS).ConvertToString().NormalizarString().Equals("CANCELADO"))
                         {
-                            return CarregarXmlNotaFiscal(arquivoXML, carregarConteudo, formaCalculo);
+                            throw new Exception("Nota fiscal cancelada.");
                         }
                     }
                 }
@@ -91,7 +92,11 @@ namespace Gestor.Ferramentas
                 // SingleOrDefault gives null when none matches.
                 ISessionFactory nFactory = NHibernateHelper.Fabrica;
                 // Este Fornecedor pode ser destinatario (CFOP de entrada) ou emitente (CFOP de saida).
-                Correntista cStatus = nFactory.OpenSession().QueryOver<Correntista>().Where(x => (x.Fornecedor == true && x.CPF_CNPJ == (notaFiscal.Tipo == Constantes.ENTRADA ? notaFiscal.EmitCNPJ : notaFiscal.DestCNPJ).NormalizarString())).SingleOrDefault<Correntista>();
+                Correntista cStatus;
+                using (ISession sessao = nFactory.OpenSession())
+                {
+                    cStatus = sessao.QueryOver<Correntista>().Where(x => (x.Fornecedor == true && x.CPF_CNPJ == (notaFiscal.Tipo == Constantes.ENTRADA ? notaFiscal.EmitCNPJ : notaFiscal.DestCNPJ).NormalizarString())).SingleOrDefault<Correntista>();
+                }
 
                 // Line items are read only from this node. If it is missing, the invoice is
                 // rejected with the product exception instead of producing an invoice with no
@@ -126,15 +131,15 @@ namespace Gestor.Ferramentas
                         // TryParse leaves the value at 0 when the text is missing or not a number.
                         // The other-costs value also stays 0 when its node is absent.
                         decimal quantidade = 0, valorTotal = 0, valorTotal2 = 0, outrosCustos = 0;
-                        // TryParse uses the current culture, so the decimal separator in the XML
-                        // must match it.
-                        decimal.TryParse(forProd[Constantes.XML_NOTA_INFORMACOES_PRODUTO_QNTD].ConvertToString().NormalizarString(), out quantidade);
-                        decimal.TryParse(forProd[Constantes.XML_NOTA_INFORMACOES_PRODUTO_VALORTOTAL].ConvertToString().NormalizarString(), out valorTotal);
-                        decimal.TryParse(forProd[Constantes.XML_NOTA_INFORMACOES_PRODUTO_VALORTOTAL2].ConvertToString().NormalizarString(), out valorTotal2);
+                        // TryParse uses the invariant culture, so the XML values are read with a
+                        // dot as the decimal separator.
+                        decimal.TryParse(forProd[Constantes.XML_NOTA_INFORMACOES_PRODUTO_QNTD].ConvertToString().NormalizarString(), NumberStyles.Number, CultureInfo.InvariantCulture, out quantidade);
+                        decimal.TryParse(forProd[Constantes.XML_NOTA_INFORMACOES_PRODUTO_VALORTOTAL].ConvertToString().NormalizarString(), NumberStyles.Number, CultureInfo.InvariantCulture, out valorTotal);
+                        decimal.TryParse(forProd[Constantes.XML_NOTA_INFORMACOES_PRODUTO_VALORTOTAL2].ConvertToString().NormalizarString(), NumberStyles.Number, CultureInfo.InvariantCulture, out valorTotal2);
 
                         if (forProd[Constantes.XML_NOTA_INFORMACOES_PRODUTO_OUTROCUSTO] != null)
                         {
-                            decimal.TryParse(forProd[Constantes.XML_NOTA_INFORMACOES_PRODUTO_OUTROCUSTO].ConvertToString().NormalizarString(), out outrosCustos);
+                            decimal.TryParse(forProd[Constantes.XML_NOTA_INFORMACOES_PRODUTO_OUTROCUSTO].ConvertToString().NormalizarString(), NumberStyles.Number, CultureInfo.InvariantCulture, out outrosCustos);
                         }
 
                         item.Quantidade = quantidade;
@@ -163,13 +168,28 @@ namespace Gestor.Ferramentas
                         }
 
                         item.VAliqIPI = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI_PISSACC));
-                        item.VAliqIPI = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI_PISNT));
+                        if (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI_PISNT) != null)
+                        {
+                            item.VAliqIPI = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI_PISNT));
+                        }
                         item.VAliqPIS = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_PIS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI_PISSACC));
-                        item.VAliqPIS = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_PIS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI_PISNT));
-                        item.VAliqPIS = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_PIS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_PISOQ));
+                        if (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_PIS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI_PISNT) != null)
+                        {
+                            item.VAliqPIS = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_PIS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_IPI_PISNT));
+                        }
+                        if (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_PIS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_PISOQ) != null)
+                        {
+                            item.VAliqPIS = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_PIS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_PISOQ));
+                        }
                         item.VAliqCofins = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINS2));
-                        item.VAliqCofins = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINSNT));
-                        item.VAliqCofins = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINSOQ));
+                        if (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINSNT) != null)
+                        {
+                            item.VAliqCofins = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINSNT));
+                        }
+                        if (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINSOQ) != null)
+                        {
+                            item.VAliqCofins = (forProd.MontarNodo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINS).GetConteudo(Constantes.XML_NOTA_INFORMACOES_PRODUTO_COFINSOQ));
+                        }
 
                         item.ValorUnitario = (valorTotal);
                         item.ValorUnitarioAnterior = (valorTotal);
