@@ -78,7 +78,10 @@ namespace Gestor.Ferramentas
                 XmlNode infAdic = ((XmlElement)infNFe).GetElementsByTagName("infAdic")[0];
                 if (infAdic != null)
                 {
-                    xmlNota.InfoCompl = Utilitarios.TratarString(((XmlElement)infAdic).GetElementsByTagName("infCpl")[0].InnerText);
+                    if (((XmlElement)infAdic).GetElementsByTagName("infCpl").Count > 0)
+                    {
+                        xmlNota.InfoCompl = Utilitarios.TratarString(((XmlElement)infAdic).GetElementsByTagName("infCpl")[0].InnerText);
+                    }
                 }
                 Gestor.Modelos.Correntista fornecedor = CMaster.GetInstance().Session.QueryOver<Gestor.Modelos.Correntista>().Where((Gestor.Modelos.Correntista correntista) => correntista.Fornecedor && correntista.CPF_CNPJ == Utilitarios.NormalizarString(xmlNota.EmitCNPJ)).SingleOrDefault<Gestor.Modelos.Correntista>();
                 XmlNodeList xmlNodeList = xmlDocument.GetElementsByTagName("det");
@@ -153,10 +156,10 @@ namespace Gestor.Ferramentas
                                     ((XmlItemNotaFiscal)xmlItemNotaFiscal).Valor_IPI = Convert.ToDecimal(((XmlElement)ipiTrib).GetElementsByTagName("vIPI")[0].InnerText, CultureInfo.InvariantCulture);
                                 }
                             }
-                            ((XmlItemNotaFiscal)xmlItemNotaFiscal).Quantidade = baseCalculoPis;
-                            ((XmlItemNotaFiscal)xmlItemNotaFiscal).ValorUnitario = aliquotaPis;
-                            ((XmlItemNotaFiscal)xmlItemNotaFiscal).ValorTotal = valorPis;
-                            ((XmlItemNotaFiscal)xmlItemNotaFiscal).Quantidade_Xml = baseCalculoPis;
+                            ((XmlItemNotaFiscal)xmlItemNotaFiscal).Quantidade = Convert.ToDecimal(((XmlElement)prod).GetElementsByTagName("qCom")[0].InnerText, CultureInfo.InvariantCulture);
+                            ((XmlItemNotaFiscal)xmlItemNotaFiscal).ValorUnitario = Convert.ToDecimal(((XmlElement)prod).GetElementsByTagName("vUnCom")[0].InnerText, CultureInfo.InvariantCulture);
+                            ((XmlItemNotaFiscal)xmlItemNotaFiscal).ValorTotal = Convert.ToDecimal(((XmlElement)prod).GetElementsByTagName("vProd")[0].InnerText, CultureInfo.InvariantCulture);
+                            ((XmlItemNotaFiscal)xmlItemNotaFiscal).Quantidade_Xml = ((XmlItemNotaFiscal)xmlItemNotaFiscal).Quantidade;
                             ((XmlItemNotaFiscal)xmlItemNotaFiscal).Unidade_Xml = ((XmlElement)prod).GetElementsByTagName("uCom")[0].InnerText;
                             ((XmlItemNotaFiscal)xmlItemNotaFiscal).CFOP_Xml = new int?(((XmlItemNotaFiscal)xmlItemNotaFiscal).CFOP);
                             ((XmlItemNotaFiscal)xmlItemNotaFiscal).NCM = Utilitarios.TratarNumero(((XmlNode)((XmlElement)prod)["NCM"]).InnerText);
