@@ -18,34 +18,36 @@ namespace Gestor.Ferramentas
         /// <returns>O produto encontrado ou null se nenhum produto correspondente for localizado.</returns>
         public static Produto VincularProdutoComXml(Gestor.Classes.XmlItemNotaFiscal itemXML, Correntista fornecedor)
         {
-            // The session opened here is never closed or disposed in this method, and both lookups
+            // The session opened here is disposed when this method returns, and both lookups
             // share it.
-            var session = Singletons.InternalHolder010.OpenSession();
-            Produto produtoEncontrado = null;
-            if (!string.IsNullOrEmpty(itemXML.CodigoBarras))
+            using (var session = Singletons.InternalHolder010.OpenSession())
             {
-                var query = session.QueryOver<Produto>();
-                // SingleOrDefault throws if more than one product shares this barcode, so barcodes
-                // in the product register are expected to be unique.
-                produtoEncontrado = query.Where(item => item.CodigoBarra == itemXML.CodigoBarras).SingleOrDefault();
-                // A match in the global register wins; the supplier-specific link is consulted
-                // only when no product carries this barcode.
-                if (produtoEncontrado != null)
-                    return produtoEncontrado;
+                Produto produtoEncontrado = null;
+                if (!string.IsNullOrEmpty(itemXML.CodigoBarras))
+                {
+                    var query = session.QueryOver<Produto>();
+                    // SingleOrDefault throws if more than one product shares this barcode, so barcodes
+                    // in the product register are expected to be unique.
+                    produtoEncontrado = query.Where(item => item.CodigoBarra == itemXML.CodigoBarras).SingleOrDefault();
+                    // A match in the global register wins; the supplier-specific link is consulted
+                    // only when no product carries this barcode.
+                    if (produtoEncontrado != null)
+                        return produtoEncontrado;
+                }
+                // This step also runs when the item has no barcode, so the supplier lookup then
+                // compares CodigoBarrasFornecedor against that null or empty value.
+                if (fornecedor != null)
+                {
+                    // The alias on Produto joins the linked product so the projection below can return
+                    // the entity itself instead of the link row.
+                    var criteria = session.CreateCriteria<ProdutoFornecedor>().CreateAlias("Produto", "Produto").Add(NHibernate.Criterion.Restrictions.Eq("Fornecedor", fornecedor)).Add(NHibernate.Criterion.Restrictions.Eq("CodigoBarrasFornecedor", itemXML.CodigoBarras));
+                    criteria.SetProjection(NHibernate.Criterion.Projections.Property("Produto"));
+                    // FutureValue is resolved at once by reading Value, so the query runs here; the
+                    // result is null when the supplier has no link for this barcode.
+                    produtoEncontrado = criteria.FutureValue<Produto>().Value;
+                }
+                return produtoEncontrado;
             }
-            // This step also runs when the item has no barcode, so the supplier lookup then
-            // compares CodigoBarrasFornecedor against that null or empty value.
-            if (fornecedor != null)
-            {
-                // The alias on Produto joins the linked product so the projection below can return
-                // the entity itself instead of the link row.
-                var criteria = session.CreateCriteria<ProdutoFornecedor>().CreateAlias("Produto", "Produto").Add(NHibernate.Criterion.Restrictions.Eq("Fornecedor", fornecedor)).Add(NHibernate.Criterion.Restrictions.Eq("CodigoBarrasFornecedor", itemXML.CodigoBarras));
-                criteria.SetProjection(NHibernate.Criterion.Projections.Property("Produto"));
-                // FutureValue is resolved at once by reading Value, so the query runs here; the
-                // result is null when the supplier has no link for this barcode.
-                produtoEncontrado = criteria.FutureValue<Produto>().Value;
-            }
-            return produtoEncontrado;
         }
 
         /// <summary>
