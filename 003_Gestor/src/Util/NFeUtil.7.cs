@@ -44,7 +44,7 @@ namespace Gestor.Ferramentas
                 // The sequence, key and timestamp are copied from the stored event, so the letter
                 // repeats exactly what was saved for it.
                 cte.InformacoesCTe.SequenciaEvento = cceCTE.Sequencia;
-                cte.InformacoesCTe.CodigoUF = cceCTE.ConhecimentoTransporte.Empresa.CodigoIbgeEstado;
+                cte.InformacoesCTe.CodigoUF = cceCTE.ConhecimentoTransporte.Empresa != null ? cceCTE.ConhecimentoTransporte.Empresa.CodigoIbgeEstado : AppInfo.Configuracao.Empresa.CodigoIbgeEstado;
                 cte.InformacoesCTe.Chave = cceCTE.Chave;
                 cte.InformacoesCTe.DataHoraEvento = cceCTE.DataHoraEmissao;
                 cte.InformacoesEvento = new CTeCartaCorrecao();
