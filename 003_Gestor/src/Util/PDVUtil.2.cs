@@ -19,7 +19,8 @@ namespace Gestor.Ferramentas
         /// </summary>
         public static void ExportarTerminaisPDV(List<Gestor.Modelos.TerminalPDV> listaTerminais)
         {
-            IDbConnection conexao = InternalHolder010.OpenSession().Connection;
+            var sessao = InternalHolder010.OpenSession();
+            IDbConnection conexao = sessao.Connection;
             IDbTransaction transacao = conexao.BeginTransaction();
             try
             {
@@ -61,6 +62,11 @@ namespace Gestor.Ferramentas
                 transacao.Rollback();
                 throw ex;
             }
+            finally
+            {
+                transacao.Dispose();
+                sessao.Dispose();
+            }
         }
 
         /// <summary>
@@ -85,7 +91,8 @@ namespace Gestor.Ferramentas
         /// </summary>
         public static void ExportarTitulosPDV(List<Gestor.Modelos.Titulo> listaTitulos)
         {
-            IDbConnection conexao = InternalHolder010.OpenSession().Connection;
+            var sessao = InternalHolder010.OpenSession();
+            IDbConnection conexao = sessao.Connection;
             IDbTransaction transacao = conexao.BeginTransaction();
             try
             {
@@ -123,20 +130,28 @@ namespace Gestor.Ferramentas
                 transacao.Rollback();
                 throw ex;
             }
+            finally
+            {
+                transacao.Dispose();
+                sessao.Dispose();
+            }
         }
 
         public static void ExportarTitulosPDV()
         {
-            IDbConnection conexao = InternalHolder010.OpenSession().Connection;
-            // Passing an empty filter counts every row; the table is filled from
-            // insertTABELAScommandText only when it holds no Titulo at all, and that command runs
-            // outside any transaction.
-            if (DAO.DAOBase.Count("Titulo", "IdInterno", string.Empty) == 0)
+            using (var sessao = InternalHolder010.OpenSession())
             {
-                using (MySqlCommand comando = InternalHolder010.OpenSession().Connection.CreateCommand() as MySqlCommand)
+                IDbConnection conexao = sessao.Connection;
+                // Passing an empty filter counts every row; the table is filled from
+                // insertTABELAScommandText only when it holds no Titulo at all, and that command runs
+                // outside any transaction.
+                if (DAO.DAOBase.Count("Titulo", "IdInterno", string.Empty) == 0)
                 {
-                    comando.CommandText = DAO.TituloDAO.insertTABELAScommandText;
-                    comando.ExecuteNonQuery();
+                    using (MySqlCommand comando = conexao.CreateCommand() as MySqlCommand)
+                    {
+                        comando.CommandText = DAO.TituloDAO.insertTABELAScommandText;
+                        comando.ExecuteNonQuery();
+                    }
                 }
             }
         }
@@ -146,7 +161,8 @@ namespace Gestor.Ferramentas
         /// </summary>
         public static void ExportarPlanosPagPDV(List<Gestor.Modelos.PlanoPagamento> listaPlanoPag)
         {
-            IDbConnection conexao = InternalHolder010.OpenSession().Connection;
+            var sessao = InternalHolder010.OpenSession();
+            IDbConnection conexao = sessao.Connection;
             IDbTransaction transacao = conexao.BeginTransaction();
             try
             {
@@ -181,6 +197,11 @@ namespace Gestor.Ferramentas
             {
                 transacao.Rollback();
                 throw ex;
+            }
+            finally
+            {
+                transacao.Dispose();
+                sessao.Dispose();
             }
         }
 

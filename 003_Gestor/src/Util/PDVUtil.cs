@@ -134,23 +134,26 @@ namespace Gestor.Ferramentas
         public static void ExportarTerminaisPDV()
         {
             MySql.Data.MySqlClient.MySqlCommand cmd = null;
-            var conn = InternalHolder010.OpenSession().Connection;
-            
-            if (StaticHolder0503.CheckTableExists("configuracao_pdv_terminal", StringTable.GetString(229121), "") == 0)
+            using (var sessao = InternalHolder010.OpenSession())
             {
-                cmd = InternalHolder010.OpenSession().Connection.CreateCommand() as MySql.Data.MySqlClient.MySqlCommand;
-                try
+                var conn = sessao.Connection;
+
+                if (StaticHolder0503.CheckTableExists("configuracao_pdv_terminal", StringTable.GetString(229121), "") == 0)
                 {
-                    // As in the general settings, the current connection value is formatted into
-                    // the statement text.
-                    cmd.CommandText = SingletonHolder09215.Format(StringTable.GetString(384159), StaticHolder0472.Invoke(ConnectionHolder.Current));
-                    cmd.ExecuteNonQuery();
-                }
-                finally
-                {
-                    // Disposes the command whether or not the statement threw. The exception
-                    // itself still propagates.
-                    if (cmd != null) cmd.Dispose();
+                    cmd = conn.CreateCommand() as MySql.Data.MySqlClient.MySqlCommand;
+                    try
+                    {
+                        // As in the general settings, the current connection value is formatted into
+                        // the statement text.
+                        cmd.CommandText = SingletonHolder09215.Format(StringTable.GetString(384159), StaticHolder0472.Invoke(ConnectionHolder.Current));
+                        cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        // Disposes the command whether or not the statement threw. The exception
+                        // itself still propagates.
+                        if (cmd != null) cmd.Dispose();
+                    }
                 }
             }
         }
