@@ -68,7 +68,7 @@ namespace Gestor.Ferramentas
                 idRet = null;
                 int? timeout = idRet;
                 commandType = null;
-                int _query = conn.Execute(strCmd, parametros, null, timeout, commandType);
+                var _query = conn.Query(strCmd, parametros, null, true, timeout, commandType).ToList();
 
                 // The ON DUPLICATE KEY branch overwrites reference, unit and quantity only when
                 // the stored row is older than @DataUltimaConsulta, so newer PDV edits are kept.
@@ -77,18 +77,13 @@ namespace Gestor.Ferramentas
                     "VALUES(@ReferenciaID, @Referencia, @SiglaUnidade, @Quantidade, @ProdutoID) " +
                     "ON DUPLICATE KEY UPDATE Referencia = IF(DataModificacao < @DataUltimaConsulta, @Referencia, Referencia), " +
                     "UnidadeID = IF(DataModificacao < @DataUltimaConsulta, @SiglaUnidade, UnidadeID), Quantidade = IF(DataModificacao < @DataUltimaConsulta, @Quantidade, Quantidade), DataModificacao = NOW();", ConnectionHolder.Conexao.Database);
-                if (produtoID > 0)
-                {
-                    sqlr += " and p.ProdutoID = ?ProdutoID ";
-                }
 
                 IDbConnection connPDV = ConexaoUtil.RetornarConexao(ConfiguracaoApp.ConnectionStringPDV);
                 string strCmdr = sqlr;
-                var parametros1 = new { ProdutoID = produtoID };
                 idRet = null;
                 int? timeout1 = idRet;
                 commandType = null;
-                int _query2 = connPDV.Execute(strCmdr, parametros1, null, timeout1, commandType);
+                int _query2 = connPDV.Execute(strCmdr, _query, null, timeout1, commandType);
             }
             catch (Exception ex)
             {
@@ -198,10 +193,10 @@ namespace Gestor.Ferramentas
                             param.AddWithValue("@Estoque", p.Estoque);
                             param.AddWithValue("@NCM", p.NCM);
                             // A product's own barcode takes priority; the Tributo barcode is used
-                            // only when the product's barcode is null or empty. This branch reads
-                            // p.Tributo without a null check, unlike the CFOP, Origem and CST
+                            // only when the product's barcode is null or empty. With no Tributo
+                            // the value is null, as in the CFOP, Origem and CST
                             // lines.
-                            param.AddWithValue("@CodigoBarrasTributaria", string.IsNullOrEmpty(p.CodigoBarras) ? p.Tributo.CodigoBarras : p.CodigoBarras);
+                            param.AddWithValue("@CodigoBarrasTributaria", string.IsNullOrEmpty(p.CodigoBarras) ? (p.Tributo == null ? null : p.Tributo.CodigoBarras) : p.CodigoBarras);
                             param.AddWithValue("@Unidade", p.Unidade == null ? null : p.Unidade.Sigla);
                             param.AddWithValue("@CEST", p.CEST);
                             param.AddWithValue("@CFOP", p.Tributo == null ? null : (decimal?)p.Tributo.CFOP);
