@@ -294,7 +294,8 @@ namespace Gestor.Ferramentas
                             // 10 users times 13 permissions gives 130 count queries.
                             if (DBUtil.ContarRegistros(string.Format("Zentanex3Db", AplicacaoUtilView.DefinirIdLocalSistemaDB(ConnectionHolder.Banco)), "id", string.Format("usuario = {0} AND permissao = '{1}'", idUsuario, perss)) == 0)
                             {
-                                using (MySqlCommand comandoInsert = DBConexao.CriarConexao(AplicacaoUtilModel.Conexao).CreateCommand() as MySqlCommand)
+                                using (IDbConnection conexaoInsert = DBConexao.CriarConexao(AplicacaoUtilModel.Conexao))
+                                using (MySqlCommand comandoInsert = conexaoInsert.CreateCommand() as MySqlCommand)
                                 {
                                     // Both dates are set to CURDATE(), so the inserted rows carry
                                     // only the day and no time.
