@@ -87,7 +87,7 @@ namespace Gestor.Ferramentas
             {
                 using (MySqlCommand comando = conexao.CreateCommand() as MySqlCommand)
                 {
-                    comando.CommandText = string.Format("SELECT * FROM tributo", Convert.ToString(ConnectionHolder.Banco));
+                    comando.CommandText = string.Format("INSERT INTO tributo SELECT * FROM {0}.tributo", Convert.ToString(ConnectionHolder.Banco));
                     comando.ExecuteNonQuery();
                 }
             }
@@ -153,7 +153,7 @@ namespace Gestor.Ferramentas
             {
                 using (MySqlCommand comando = conexao.CreateCommand() as MySqlCommand)
                 {
-                    comando.CommandText = string.Format("SELECT IDTributo, IDTipoMovimentacao FROM tributo_tipo_movimentacao", Convert.ToString(ConnectionHolder.Banco));
+                    comando.CommandText = string.Format("INSERT INTO tributo_tipo_movimentacao (IDTributo, IDTipoMovimentacao) SELECT IDTributo, IDTipoMovimentacao FROM {0}.tributo_tipo_movimentacao", Convert.ToString(ConnectionHolder.Banco));
                     comando.ExecuteNonQuery();
                 }
             }
@@ -215,7 +215,7 @@ namespace Gestor.Ferramentas
             {
                 using (MySqlCommand comando = conexao.CreateCommand() as MySqlCommand)
                 {
-                    comando.CommandText = string.Format("SELECT IDTributo, IDTipoMovimentacao FROM tributo_tipo_movsai", Convert.ToString(ConnectionHolder.Banco));
+                    comando.CommandText = string.Format("INSERT INTO tributo_tipo_movsai (IDTributo, IDTipoMovimentacao) SELECT IDTributo, IDTipoMovimentacao FROM {0}.tributo_tipo_movsai", Convert.ToString(ConnectionHolder.Banco));
                     comando.ExecuteNonQuery();
                 }
             }
