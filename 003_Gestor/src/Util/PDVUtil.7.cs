@@ -41,11 +41,14 @@ namespace Gestor.Ferramentas
                     // previous item.
                     using (comando = conexao.CreateCommand() as MySql.Data.MySqlClient.MySqlCommand)
                     {
-                        // The existence check goes through Sistema.Execute rather than comando, so
-                        // it may not see rows written earlier in this open transaction.
-                        if (Sistema.Execute(
-                            "Select Count(*) From tributos_icms_pis_cofins Where Cst = @paramcst And Codigo_estadual = @paramestadual ",
-                            "@paramcst", StringTable.GetString(384771) + itemTributo.Id) == 0)
+                        // The existence check runs on comando, in this transaction, with both keys bound.
+                        comando.CommandText = "Select Count(*) From tributos_icms_pis_cofins Where Cst = @paramcst And Codigo_estadual = @paramestadual ";
+                        comando.Parameters.AddWithValue("@paramcst", StringTable.GetString(384771) + itemTributo.Id);
+                        comando.Parameters.AddWithValue("@paramestadual", itemTributo.Estado.Id);
+                        long existentes = Convert.ToInt64(comando.ExecuteScalar());
+                        comando.Parameters.Clear();
+                        comando.CommandText = string.Empty;
+                        if (existentes == 0)
                         {
                             // The insert appends with += while the update assigns with =. Both
                             // start from the fresh command's text.
@@ -82,6 +85,11 @@ namespace Gestor.Ferramentas
                 // throw ex resets the stack trace to this line.
                 throw ex;
             }
+            finally
+            {
+                transacao.Dispose();
+                conexao.Close();
+            }
         }
 
         /// <summary>
@@ -93,16 +101,23 @@ namespace Gestor.Ferramentas
             IDbConnection conexao = null;
             MySql.Data.MySqlClient.MySqlCommand comando = null;
             conexao = BaseBanco.OpenSession().Connection;
-            //Atualiza as regras
-            if (Sistema.Execute("Select Count(*) From sat_script_comando Where cmd_byte = ''", "@paramcst", "") == 0)
+            try
             {
-                // The script runs without a transaction, so statements that completed before a
-                // failure stay applied.
-                using (comando = conexao.CreateCommand() as MySql.Data.MySqlClient.MySqlCommand)
+                //Atualiza as regras
+                if (Sistema.Execute("Select Count(*) From sat_script_comando Where cmd_byte = ''", "@paramcst", "") == 0)
                 {
-                    comando.CommandText = Gestor.Properties.Resources.PRCHelper.SQL("GESTOR_EXPORTAR_REGRAFISCAL_001.sql", ConnectionHolder.Conexao.Database);
-                    comando.ExecuteNonQuery();
+                    // The script runs without a transaction, so statements that completed before a
+                    // failure stay applied.
+                    using (comando = conexao.CreateCommand() as MySql.Data.MySqlClient.MySqlCommand)
+                    {
+                        comando.CommandText = Gestor.Properties.Resources.PRCHelper.SQL("GESTOR_EXPORTAR_REGRAFISCAL_001.sql", ConnectionHolder.Conexao.Database);
+                        comando.ExecuteNonQuery();
+                    }
                 }
+            }
+            finally
+            {
+                conexao.Close();
             }
         }
         /// <summary>
@@ -161,6 +176,11 @@ namespace Gestor.Ferramentas
                 // Rollback undoes all fiscal rules written in this call.
                 transacao.Rollback();
                 throw ex;
+            }
+            finally
+            {
+                transacao.Dispose();
+                conexao.Close();
             }
         }
     }
