@@ -94,8 +94,8 @@ namespace Gestor.Ferramentas
                 decimal valorRestante = valorParcelas;
 
                 // The total is taken before the merge and before any discount is applied, so each
-                // proportional share rests on the balances as they were received.
-                decimal totalAtual = listaRecPag.Sum(x => x.ValorAtual);
+                // proportional share rests on the settlement amounts as they were received.
+                decimal totalAtual = listaRecPag.Sum(x => x is Receber ? (x as Receber).ValorBaixa : (x as Pagar).ValorBaixa);
                 foreach (ReceberPagar recPag in listaRecPag)
                 {
                     if (recPag is Receber)
@@ -161,6 +161,7 @@ namespace Gestor.Ferramentas
                         valorBaixa = ((Pagar)recPag).ValorBaixa;
 
                     decimal valorPagar = valorBaixa;
+                    decimal creditoRestante = (tipoRecPag == TipoReceberPagarEnum.Receber ? ((Receber)recPag).ValorCredito : 0);
                     // Spreads the title's ValorBaixa over the payment forms in list order,
                     // draining each installment before moving on. Installment values are consumed
                     // here, so the list cannot be reused after this call.
@@ -205,9 +206,10 @@ namespace Gestor.Ferramentas
                                     Receber receber = recPag as Receber;
                                     // Customer credit covers at most this record's amount, and the
                                     // customer's credit balance drops by the same value.
-                                    if(receber.ValorCredito > 0)
+                                    if(creditoRestante > 0)
                                     {
-                                        decimal valorParcela = (receber.ValorCredito > receberParcela.ValorBaixa ? receberParcela.ValorBaixa : receber.ValorCredito);
+                                        decimal valorParcela = (creditoRestante > receberParcela.ValorBaixa ? receberParcela.ValorBaixa : creditoRestante);
+                                        creditoRestante -= valorParcela;
                                         receber.Cliente.MovimentarCredito(valorParcela * -1);
                                         receberParcela.ValorCredito = valorParcela;
                                     }
@@ -240,9 +242,8 @@ namespace Gestor.Ferramentas
                         pagar.ValorPago = pagar.PagarParcela.Sum(x => x.ValorBaixa);
                         pagar.DataUltimaAlteracao = DateTime.Now;
                         pagar.ValorCorrigido = pagar.ValorTotal;
-                        // A payable's balance counts from ValorOriginal, while a receivable's
-                        // counts from ValorTotal; the two branches are not symmetric.
-                        pagar.ValorAtual = pagar.ValorOriginal-pagar.ValorPago;
+                        // A payable's balance counts from ValorTotal, as a receivable's does.
+                        pagar.ValorAtual = pagar.ValorTotal-pagar.ValorPago;
                         if (pagar.ValorAtual == 0)
                             pagar.Status = StatusReceberPagarEnum.Quitado;
                         else if (pagar.ValorAtual < pagar.ValorOriginal)
@@ -319,8 +320,8 @@ namespace Gestor.Ferramentas
 
                 foreach (Receber receber in listaReceber)
                 {
-                    // Every installment is applied in full to each title, capped at the title's
-                    // own remaining value, so installments are not drawn down across titles.
+                    // Each installment's remaining value is applied to the title, capped at the
+                    // title's own remaining value, and drawn down by what it covers.
                     decimal restante = receber.ValorOriginal;
                     decimal valorPago = 0;
                     foreach (ReceberParcela parcela in listaBaixa)
@@ -337,6 +338,7 @@ namespace Gestor.Ferramentas
                         
                         restante -= justificar.ValorBaixa;
                         valorPago += justificar.ValorBaixa;
+                        parcela.ValorBaixa -= justificar.ValorBaixa;
                         
                         // A record is saved for every installment even when the title is already
                         // covered, producing zero-value entries.
