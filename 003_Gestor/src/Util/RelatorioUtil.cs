@@ -153,7 +153,7 @@ namespace Gestor.Ferramentas
             settings.PrinterName = nomeImpressora;
 
             //Verifica se será comprimido
-            if (string.Equals(nomeImpressora.Substring(0, Gestor.Propriedades.RelatorioExtensaoComprimido.Length), Gestor.Propriedades.RelatorioExtensaoComprimido, StringComparison.OrdinalIgnoreCase))
+            if (nomeImpressora.StartsWith(Gestor.Propriedades.RelatorioExtensaoComprimido, StringComparison.OrdinalIgnoreCase))
             {
                 RawPrinterHelper.PrintFileRaw(nomeImpressora, arq, Gestor.Propriedades.RelatorioExtensaoTextoPlano + codigoRelatorio, subtrair);
                 return;
@@ -514,12 +514,20 @@ namespace Gestor.Ferramentas
             int i;
             bool existe = int.TryParse(caminho, out i);
             int relatorio = i + 1;
+            for (int j = 1; j <= i; j++)
+            {
+                if (relatoriosLocais.ReadString(string.Format(Propriedades.RelatoriosLocaisRelatorio, j), Propriedades.RelatoriosLocaisIdentificador) == modulo)
+                {
+                    relatorio = j;
+                    break;
+                }
+            }
             string relatorioSecao = string.Format(Propriedades.RelatoriosLocaisRelatorio, relatorio);
 
             relatoriosLocais.WriteString(relatorioSecao, Propriedades.RelatoriosLocaisIdentificador, modulo);
             relatoriosLocais.WriteString(relatorioSecao, Propriedades.RelatoriosLocaisCodigoRelatorio, codigoRelatorio);
             relatoriosLocais.WriteString(relatorioSecao, Propriedades.RelatoriosLocaisNomeRelatorio, nomeRelatorio);
-            relatoriosLocais.WriteString(Propriedades.RelatoriosLocaisSecao, Propriedades.RelatoriosLocaisTotal, relatorio.ToString());
+            relatoriosLocais.WriteString(Propriedades.RelatoriosLocaisSecao, Propriedades.RelatoriosLocaisTotal, Math.Max(i, relatorio).ToString());
         }
 
         /// <summary>
