@@ -89,7 +89,7 @@ namespace Gestor.Ferramentas
                     // This branch handles the month where adding to the month number would pass
                     // the year end, moving the due date into the next year.
                     if (periodoFinal.Month == IntConstants.GetIndex(236672))
-                        E116.Dt_Vcto = new DateTime(periodoFinal.Year + IntConstants.GetIndex(236676), periodoFinal.Month, IntConstants.GetIndex(236680));
+                        E116.Dt_Vcto = new DateTime(periodoFinal.Year + IntConstants.GetIndex(236676), 1, IntConstants.GetIndex(236680));
                     else
                         E116.Dt_Vcto = new DateTime(periodoFinal.Year, periodoFinal.Month + IntConstants.GetIndex(236684), IntConstants.GetIndex(236688));
 
@@ -189,10 +189,10 @@ namespace Gestor.Ferramentas
                         E200.RegistroE210.Vl_Ressarc_St += vlRessarcSt;
                         E200.RegistroE210.Vl_Out_Cred_St += vlOutCredSt;
 
-                        // A non-negative balance for this invoice resets the carried-forward
+                        // A positive balance for this invoice resets the carried-forward
                         // credit to zero, which also discards credit built up by earlier invoices
                         // of the same state.
-                        if (vlSldDevAntSt >= 0)
+                        if (vlSldDevAntSt > 0)
                         {
                             E200.RegistroE210.Vl_Sld_Cred_St_Transportar = 0;
                         }
