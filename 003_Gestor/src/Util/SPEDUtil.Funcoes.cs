@@ -70,9 +70,10 @@ namespace Gestor.Ferramentas
                 PreencherBlocoG();
                 PreencherBlocoH(inventario);
                 PreencherBlocoK(incluirNFSaida);
-                // When output is disabled, nothing is written and the collected validation
-                // messages are shown instead, so the method returns false.
-                if (GestorConfig.gerarSPED == true)
+                // When output is disabled or validation messages were collected, nothing is
+                // written and the collected validation messages are shown instead, so the method
+                // returns false.
+                if (GestorConfig.gerarSPED == true && registrosValidacao.Count == 0)
                 {
                     LogUtil.GerarLogTXT(Configurador.strPastaSPEDEFD);
 
