@@ -73,10 +73,11 @@ namespace Gestor.Ferramentas
 
                                     execscript.NomeArquivo = Path.GetFileName(item.FullName);
                                     execscript.DataHora = DateTime.Now;
-                                    // The new record is built but not saved on the session in this
-                                    // method, so whether the script is skipped on the next start
-                                    // depends on the file having been moved to Backup.
+                                    // The new record is saved on the session, so the script is
+                                    // skipped on the next start.
                                     execscript.ExecutarSempre = true;
+                                    Sessao.Save(execscript);
+                                    Sessao.Flush();
 
                                     // Move o arquivo do script executado para a pasta de backup.
                                     ApagaArquivoBackup(item);
