@@ -158,7 +158,7 @@ namespace Gestor.Ferramentas
 
         /// <summary>
         /// Ignores its form argument; it disposes the one shared panel. The wait cursor set in
-        /// ExibirPainel is not reset here.
+        /// ExibirPainel is reset on the remembered form.
         /// </summary>
         public static void FecharPainel(this Form form)
         {
@@ -170,6 +170,9 @@ namespace Gestor.Ferramentas
                 }
 
                 pnlSplash = null;
+
+                if (pai != null && !pai.IsDisposed)
+                    pai.Cursor = Cursors.Default;
             }
             catch (Exception)
             {
@@ -189,6 +192,9 @@ namespace Gestor.Ferramentas
                 }
 
                 pnlSplash = null;
+
+                if (pai != null && !pai.IsDisposed)
+                    pai.Cursor = Cursors.Default;
 
                 if (pai is frmSplash)
                      ((frmSplash)pai).Update();
