@@ -262,14 +262,14 @@ namespace Gestor.Ferramentas
                 var tipoRegra = regraSaida ? "Saida" : "Entrada";
                 // CreateAlias makes an inner join, so rules without a TipoOperacaoNfe are never
                 // returned. A rule with an empty UF matches every state. SetMaxResults(1)
-                // guarantees at most one row, but no ordering is applied, so when both a
-                // state-specific rule and a generic rule exist, the query does not fix which one
-                // is returned.
+                // guarantees at most one row, and ordering by UF descending returns the
+                // state-specific rule ahead of the generic rule when both exist.
                 TributoTipoMovimentacaoRegra regra = NHibernateHelper.CurrentSession.CreateCriteria(tipoRegra)
                    .CreateAlias("TipoOperacaoNfe", "TipoOperacaoNfe")
                    .Add(Restrictions.Eq("Tributo", tributo))
                    .Add(Restrictions.Eq("TipoMovimentacao", tipoMovimentacao))
                    .Add(Restrictions.Or(Restrictions.Eq("UF", UF), Restrictions.Eq("UF", "")))
+                   .AddOrder(Order.Desc("UF"))
                    .SetMaxResults(1)
                    .UniqueResult<TributoTipoMovimentacaoRegra>();
 
