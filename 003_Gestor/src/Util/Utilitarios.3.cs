@@ -24,7 +24,7 @@ namespace Gestor.Ferramentas
     {
         public static void GerarArquivosBalanca()
         {
-            ISession session;
+            ISession session = null;
             Balanca balanca;
             IList<Produto> produtoBalanca;
             Cybevia.CargaBalanca.Interop.CargaBalanca cargaBalanca;
@@ -121,6 +121,13 @@ namespace Gestor.Ferramentas
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, MensagemModels.mensagem5106, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            finally
+            {
+                if (session != null)
+                {
+                    session.Dispose();
+                }
             }
         }
 
