@@ -57,6 +57,8 @@ namespace Gestor
             if (converterSeparador)
             {
                 txt = txt.Replace(".", ",");
+                if (txt.Count(c => c == ',') == 2)
+                    txt = txt.Remove(txt.IndexOf(','), 1);
             }
 
             float x = 0;
@@ -76,6 +78,8 @@ namespace Gestor
             if (converterSeparador)
             {
                 txt = txt.Replace(".", ",");
+                if (txt.Count(c => c == ',') == 2)
+                    txt = txt.Remove(txt.IndexOf(','), 1);
             }
 
             decimal x = 0;

@@ -25,15 +25,15 @@ namespace Gestor.Ferramentas
 
                 obj = obj.ToString().Replace(",", ".");
 
-                // Exactly two dots after the comma swap turns every dot back into a comma before
-                // parsing. For example, "1,234.56" becomes "1.234.56", then "1,234,56". With one
-                // dot, or three or more, the dots are kept.
+                // Exactly two dots after the comma swap drop the first one, taken as a thousands
+                // separator, before parsing. For example, "1,234.56" becomes "1.234.56", then
+                // "1234.56". With one dot, or three or more, the dots are kept.
                 if (obj.ToString().Count(o => o == '.') > 1 && obj.ToString().Count(o => o == '.') < 3)
-                    obj = obj.ToString().Replace(".", ",");
+                    obj = obj.ToString().Remove(obj.ToString().IndexOf('.'), 1);
 
-                // Parsing uses the current culture. A failed parse is ignored, so the method
-                // returns 0 rather than throwing.
-                decimal.TryParse(obj.ToString(), out valor);
+                // Parsing takes the dot as the decimal mark whatever the current culture. A failed
+                // parse is ignored, so the method returns 0 rather than throwing.
+                decimal.TryParse(obj.ToString(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valor);
 
                 return valor;
             }
@@ -375,9 +375,9 @@ namespace Gestor.Ferramentas
             {
                 lkEdit.CustomDisplayText += delegate (object o, CustomDisplayTextEventArgs c)
                 {
-                    // The text comes from the sender's DisplayMember property, read through
-                    // reflection. A null value shows an empty field.
-                    c.DisplayText = (c.Value == null) ? "" : ((string)o.GetType().GetProperty("DisplayMember").GetValue(o, null));
+                    // A non-null value keeps the editor's own display text. A null value shows an
+                    // empty field.
+                    if (c.Value == null) c.DisplayText = "";
                 }; //Exibe valor amigável
             }
             catch (Exception erro)
@@ -395,7 +395,7 @@ namespace Gestor.Ferramentas
                 {
                     // This does the same as the LookUpEditBase version, at repository-item level,
                     // so grid columns that share the item get the same text.
-                    cp.DisplayText = (cp.Value == null) ? "" : ((string)o.GetType().GetProperty("DisplayMember").GetValue(o, null));
+                    if (cp.Value == null) cp.DisplayText = "";
                 };
             }
             catch (Exception erro)
