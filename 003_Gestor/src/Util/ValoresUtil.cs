@@ -20,10 +20,10 @@ namespace Gestor.Ferramentas
 
             decimal I25 = diasCorridos;
 
-            // This gives the number of whole months between the due and issue months. The days
-            // between the 25th of each month are divided by the issue month's length and rounded.
-            // For example, Jan 25 to Mar 25 is 59 days, 59/31 = 1.90, which rounds to 2.
-            var I26 = Convert.ToInt32((I24.Days / I25).Arredondar(0));
+            // This gives the number of whole months between the due and issue months. It is
+            // counted from the year and month numbers of each date.
+            // For example, Jan 25 to Mar 25 is 2.
+            var I26 = (dataVencimento.Year - dataEmissao.Year) * 12 + dataVencimento.Month - dataEmissao.Month;
 
             // For an issue date of Jan 10 and a due date of Mar 5: 22/31 + (2-1) + 4/31 ≈ 1.839
             // months.
