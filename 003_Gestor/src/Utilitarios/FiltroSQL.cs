@@ -115,10 +115,14 @@ namespace Gestor.Utilitarios
 
         public void Or(FiltroSQL filtro1, FiltroSQL filtro2)
         {
-            string isolarFiltro1 = filtro1.ToString(),
-                   isolarFiltro2 = filtro2.ToString();
+            string isolarFiltro1 = filtro1.ToString(true),
+                   isolarFiltro2 = filtro2.ToString(true);
 
-            this.AdiconarCondicao("(" + isolarFiltro1 + ") OR (" + isolarFiltro2 + ")", TipoCondicao.Or);
+            string newFiltro = string.Join(" OR ", new[] { isolarFiltro1, isolarFiltro2 }.Where(f => !string.IsNullOrEmpty(f)));
+            if (!string.IsNullOrEmpty(newFiltro))
+            {
+                this.AdiconarCondicao(newFiltro, TipoCondicao.Or);
+            }
         }
 
         public override string ToString()
