@@ -145,9 +145,9 @@ namespace Gestor.Utilitarios
         /// <param name="valor">Valor</param>
         public static string EscreverExtenso(decimal valor)
         {
-            // Zero and amounts above 999999999 return a fixed message instead of words, so callers
-            // must not assume the result is always a spelled amount.
-            if (valor == 0 || valor > 999999999)
+            // Zero, negative amounts and amounts above 999999999 return a fixed message instead of
+            // words, so callers must not assume the result is always a spelled amount.
+            if (valor <= 0 || valor > 999999999)
             {
                 return "Valor Zerado ou Fora do Intervalo!";
             }
