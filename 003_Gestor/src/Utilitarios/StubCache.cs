@@ -47,9 +47,9 @@ namespace Gestor.Utilitarios
             Size ImageSize = new Size(96, 32);
             // The skin is read once per new image.
             UserLookAndFeel palette = UserLookAndFeel.Default;
-            // The width is (96 + 128) / 2 plus (128 - imgLoc.X) / 10. With imgLoc.X of 0 that is
-            // 112 + 12 = 124 pixels. The height is (32 + 128) / 2 plus (128 - imgLoc.Y) / 8.
-            Bitmap bmp = new Bitmap((ImageSize.Width + options_bounds.Width) / 2 + (options_bounds.Width - imgLoc.X) / 10, (ImageSize.Height + options_bounds.Height) / 2 + (options_bounds.Height - imgLoc.Y) / 8, PixelFormat.Format32bppPArgb);
+            // The width is imgLoc.X + 128 and the height is imgLoc.Y + 128, so the whole glyph
+            // drawn at imgLoc fits in the bitmap.
+            Bitmap bmp = new Bitmap(imgLoc.X + options_bounds.Width, imgLoc.Y + options_bounds.Height, PixelFormat.Format32bppPArgb);
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 using (GraphicsCache cache = new GraphicsCache(g))
