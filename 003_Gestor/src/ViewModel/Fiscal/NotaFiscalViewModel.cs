@@ -103,10 +103,9 @@ namespace Gestor.ViewModel.Fiscal
             {
                 if (NotaFiscal != null && !string.IsNullOrEmpty(value))
                 {
-                    // Only the accented i is replaced and the comparison is case-sensitive, so
-                    // "Saída" and "Entrada" with capitals do not match either prefix and the value
-                    // is ignored.
-                    var tipoNfe = value.Replace('í', 'i');
+                    // The value is lowercased and the accented i is replaced, so "Saída" and
+                    // "Entrada" with capitals match their prefixes.
+                    var tipoNfe = value.ToLowerInvariant().Replace('í', 'i');
 
                     if (tipoNfe.StartsWith("entrada"))
                         NotaFiscal.TipoNFE = TipoNFeEnum.Entrada;
