@@ -57,6 +57,7 @@ namespace Gestor.Views.Core
             // pnlBotoes
             // 
             pnlBotoes.Controls.Add(cmdOkReferencia);
+            pnlBotoes.Visible = true;
             // 
             // imgTopo
             // 

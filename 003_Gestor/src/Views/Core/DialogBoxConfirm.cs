@@ -65,6 +65,7 @@ namespace Gestor.Views.Core
             base.SuspendLayout();
             this.pnlBotoes.Controls.Add(this.btnNao);
             this.pnlBotoes.Controls.Add(this.btnSim);
+            this.pnlBotoes.Visible = true;
             this.imgTopo.EditValue = resources.GetObject("imgTopo.ImageOptions.Image");
             this.imgTopo.Properties.SvgImageSize = new Size(0x80, 0x80);
             this.imgTopo.Size = new Size(100, 100);

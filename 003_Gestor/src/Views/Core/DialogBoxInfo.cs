@@ -28,6 +28,7 @@ namespace Gestor.Views.Core
             // pnlBotoes
             // 
             pnlBotoes.Controls.Add(cmdOk);
+            pnlBotoes.Visible = true;
             // 
             // cmdOk
             // 
