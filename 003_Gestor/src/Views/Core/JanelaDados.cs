@@ -268,11 +268,11 @@ namespace Gestor.Views.Core
         {
             this._situacaoNavegador = situacao;
 
-            // Only navegando locks the fields. The state incluindo leaves the lock as it was, and
-            // editando or nada unlock them.
+            // Only navegando locks the fields. The states incluindo, editando and nada unlock
+            // them.
             if (situacao == SituacaoNavegadorEnum.navegando)
                 TravarDestravarCampos(true);
-            else if (situacao == SituacaoNavegadorEnum.editando || situacao == SituacaoNavegadorEnum.nada)
+            else if (situacao == SituacaoNavegadorEnum.editando || situacao == SituacaoNavegadorEnum.incluindo || situacao == SituacaoNavegadorEnum.nada)
                 TravarDestravarCampos(false);
 
             AtualizarNavegador();
