@@ -42,7 +42,8 @@ namespace Gestor.Views.Core {
         private void BtnRemoveFormat_Click(object sender, EventArgs e) {
             var itemFormatRule = grdColunaCondition.SelectedItem as GridFormatRule;
             if (itemFormatRule != null) {
-                itemFormatRule.Name = txtValor.Text;
+                gridView1.FormatRules.Remove(itemFormatRule);
+                LoadCondicionaColuna();
             }
         }
 
