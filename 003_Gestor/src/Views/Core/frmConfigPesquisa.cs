@@ -128,6 +128,7 @@ namespace Gestor.Views.Core
                     {
                         SQLRelation = SQLRelation.Replace(Program.Usuario.Prefix, Program.Usuario.Prefix + Program.Usuario.Prefix);
                     }
+                    cmd.CommandText = SQLRelation;
                     // The command comes from Program.Banco, and this cast expects it to be a
                     // MySqlCommand.
                     var adap = new MySqlDataAdapter(cmd as MySqlCommand);
