@@ -95,10 +95,9 @@ namespace Gestor.Views.Estoque
         {
             try
             {
-                // Only index 4 passes this check, so the filter field below always resolves to
-                // ProdutoMarca; cases 0 to 3 of the switch are reached by no path through this
-                // method.
-                if (cboTipo.SelectedIndex < 4)
+                // Only a chosen type passes this check; the switch below maps indexes 0 to 4 to
+                // their filter field and rejects any other index.
+                if (cboTipo.SelectedIndex < 0)
                 {
                     throw new Exception("Só é possível inserir ajustes por fabricante, familia e gruop.");
                 }
@@ -142,6 +141,8 @@ namespace Gestor.Views.Estoque
                         if (ajuste != null)
                         {
                             IDbTransaction trans = Conexao.Instance.BeginTransaction();
+                            bool ajusteNovo = ajuste.Codigo == 0;
+                            var novosItens = new List<AjusteEstoqueItem>();
                             try
                             {
                                 // A new adjustment is saved first so that its Codigo is assigned
@@ -182,10 +183,11 @@ namespace Gestor.Views.Estoque
                                         ital.Unidade = unidade.Sigla;
 
                                         // Items are added to the in-memory list before their own
-                                        // save, so after a rollback the list can still hold rows
-                                        // the database no longer has; CarregarGrade only runs on
+                                        // save; after a rollback the rows added in this run are
+                                        // taken out of the list again; CarregarGrade only runs on
                                         // success.
                                         ajuste.AjusteEstoqueItem.Add(ital);
+                                        novosItens.Add(ital);
                                         _controller.Salvar(ital, trans);
                                         result += 1;
                                     }
@@ -212,6 +214,14 @@ namespace Gestor.Views.Estoque
                                 // Rolling back here and rethrowing sends the error to the outer
                                 // catch, which shows it to the user.
                                 trans.Rollback();
+                                foreach (var item in novosItens)
+                                {
+                                    ajuste.AjusteEstoqueItem.Remove(item);
+                                }
+                                if (ajusteNovo)
+                                {
+                                    ajuste.Codigo = 0;
+                                }
                                 throw ex;
                             }
                         }
