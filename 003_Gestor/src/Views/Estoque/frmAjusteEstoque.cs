@@ -225,7 +225,7 @@ namespace Gestor.Views.Estoque
 
             _ajusteEstoqueController.AcceptAllChanges(objeto as Models.Estoque.AjusteEstoque);
 
-            resetBindingSource();
+            resetBindingSourceItens();
         }
 
 
@@ -236,7 +236,7 @@ namespace Gestor.Views.Estoque
         public override void Cancelar()
         {
             base.Cancelar();
-            resetBindingSource();
+            resetBindingSourceItens();
 
         }
 
@@ -250,7 +250,7 @@ namespace Gestor.Views.Estoque
             slkUnidadeItem.Properties.DataSource = null;
             slkUnidadeItem.EditValue = null;
 
-            Produto produto = slkProduto.EditValue as Produto;
+            Produto produto = slkProduto.GetSelectedDataRow() as Produto;
 
             if (produto != null)
             {
@@ -311,7 +311,7 @@ namespace Gestor.Views.Estoque
                             };
 
                             _ajusteEstoqueController.SalvarItem(ajusteEstoqueItem);
-                            resetBindingSource();
+                            resetBindingSourceItens();
 
                             _ajusteEstoqueController.UnitOfWork.Commit();
 
@@ -378,7 +378,7 @@ namespace Gestor.Views.Estoque
 
         private void registroAtual_Changed(object sender, EventArgs e)
         {
-            resetBindingSource();
+            resetBindingSourceItens();
         }
 
         private void tedQuantidade_KeyDown(object sender, KeyEventArgs e)
