@@ -97,7 +97,7 @@ namespace Gestor.Views.Estoque
             // Quantidade 3 gives ValorTotal 37.50; with ValorDesconto 2.50, ValorLiquido is 35.00.
             itemCompra.ValorTotal = Convenience.RoundTo(itemCompra.CustoEntrada * itemCompra.Quantidade, 2, false);
             // This reads ValorDesconto as it stands when the method runs. DescontoServico is
-            // called only after this in the handler.
+            // called before this in the handler.
             itemCompra.ValorLiquido = Convenience.RoundTo(itemCompra.ValorTotal - itemCompra.ValorDesconto, 2, false);
         }
 
@@ -134,11 +134,11 @@ namespace Gestor.Views.Estoque
 
         private void CalcularPrecoVenda(Gestor.Models.Estoque.CompraItem itemCompra)
         {
-            // The sale price is derived from quantity and margin only, and only for a known
+            // The sale price is derived from entry cost and margin only, and only for a known
             // product.
             if (c901edb598a7993e9c3fb874bd75f813f.SingleOrDefault(x => x.Id == itemCompra.IdProduto) != null)
             {
-                itemCompra.PrecoVenda = Convenience.CalcularPreco(itemCompra.Quantidade, itemCompra.MargemLucro);
+                itemCompra.PrecoVenda = Convenience.CalcularPreco(itemCompra.CustoEntrada, itemCompra.MargemLucro);
             }
         }
 
@@ -148,18 +148,19 @@ namespace Gestor.Views.Estoque
             if (ItemCompra != null)
             {
                 ItemCompra.Subtotal = ItemCompra.CalcularSubTotal();
-                // Steps run in a fixed order: totals first, then discount, then sale price, so
+                // Steps run in a fixed order: discount first, then totals, then sale price, so
                 // each step reads values already updated for this edit. Subtotal above is
                 // recomputed for every column change, whichever column it was.
                 if (e.Column == cda75f606790296eab7211c9d6bcfa201 || e.Column == cb3f99caf298be0b323b61cc00e862a2f || e.Column == cdd08e89cf7b22d1c4f5256744360c074)
                 {
-                    TotalServicoVariavelCompra(ItemCompra);
                     DescontoServico(ItemCompra);
+                    TotalServicoVariavelCompra(ItemCompra);
                     CalcularPrecoVenda(ItemCompra);
                 }
                 else if (e.Column == c200e84a35cc094770e3d7e372741a47c)
                 {
                     DescontoServico(ItemCompra);
+                    TotalServicoVariavelCompra(ItemCompra);
                     CalcularPrecoVenda(ItemCompra);
                 }
                 else if (e.Column == c5d9cc3739346aefa518f24fcda09f778)
