@@ -96,6 +96,12 @@ namespace Gestor.Views.Estoque
 
             if (txtMargemLucro.Focused)
             {
+                ImportacaoXMLItem importacaoItem = get_importacaiXMLItem();
+                if (importacaoItem != null)
+                {
+                    importacaoItem.MargemLucro = Convert.ToDecimal(txtMargemLucro.EditValue);
+                }
+
                 recalcularPrecoVenda();
             }
         }
