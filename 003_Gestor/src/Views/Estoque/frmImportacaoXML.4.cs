@@ -108,9 +108,9 @@ namespace Gestor.Views.Estoque
         {
             try
             {
-                // Only an OK answer imports; any other button leaves the form open with nothing
+                // Only a Yes answer imports; any other button leaves the form open with nothing
                 // changed.
-                if (XtraMessageBox.Show("Deseja importar os itens da nota?", "Importação de XML") == DialogResult.OK)
+                if (XtraMessageBox.Show("Deseja importar os itens da nota?", "Importação de XML", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // The form is closed only after the import returns; an exception skips the
                     // notice and the close, so the user stays on the screen.
@@ -121,9 +121,9 @@ namespace Gestor.Views.Estoque
             }
             catch (Exception ex)
             {
-                // Only the message is logged, so the stack trace is lost and the user sees no
-                // error.
-                Log.Error("Erro ao importar o XML: {Mensagem}", ex.Message);
+                // The exception is logged with its stack trace and the user is shown the error.
+                Log.Error(ex, "Erro ao importar o XML: {Mensagem}", ex.Message);
+                XtraMessageBox.Show("Erro ao importar o XML: " + ex.Message, "Importação de XML", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
