@@ -20,10 +20,10 @@ namespace Gestor.Views.Estoque
         /// </summary>
         private void btnVincularPedido_Click()
         {
-            // Both flags are true whenever the editor holds any value, even false; only a null
-            // EditValue turns them off. The first flag is read from the first bar item link, so
+            // Each flag is true only when its editor holds true; false or null turns it off.
+            // The first flag is read from the first bar item link, so
             // reordering the toolbar changes which editor it reads.
-            NFEController.AbrirPedidoComprarPorXML(bsXML.Current as ImportacaoXML, bsXMLItems.DataSource as List<ImportacaoXMLItem>, (barManager1.ItemLinks[0].Item as BarEditItem).EditValue != null, chkAtualizaProdutos.EditValue != null);
+            NFEController.AbrirPedidoComprarPorXML(bsXML.Current as ImportacaoXML, bsXMLItems.DataSource as List<ImportacaoXMLItem>, Equals((barManager1.ItemLinks[0].Item as BarEditItem).EditValue, true), Equals(chkAtualizaProdutos.EditValue, true));
         }
 
         /// <summary>
