@@ -61,7 +61,7 @@ namespace Gestor.Views.Estoque
             else if (e.Button.Kind == ButtonPredefines.Redo)
             {
                 // This branch runs only when the grid has more than one row.
-                if (c00c2796c1d35b53c31f1fd2b2d6d60eb.RowCount > 1)
+                if (retorno != null && c00c2796c1d35b53c31f1fd2b2d6d60eb.RowCount > 1)
                 {
                     var newData = new
                     {
@@ -222,6 +222,7 @@ namespace Gestor.Views.Estoque
             catch (Exception ex)
             {
                 Log.Error("", ex.Message);
+                XtraMessageBox.Show(ex.Message);
             }
         }
         private void grdProdutosNFeDetalhesG_OnViewModeChanged(object sender, EventArgs e)
@@ -250,6 +251,7 @@ namespace Gestor.Views.Estoque
             catch (Exception ex)
             {
                 Log.Error("", ex.Message);
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
