@@ -236,7 +236,7 @@ namespace Gestor.Views.Estoque {
                             conta = prod.descricaoPlanoConta,
                             idConta = prod.idFinPlanoContaTipoDespesa,
                             idItem = item.id
-                        });
+                        }, trn);
                         trn.Commit();
 
                         // The in-memory item is updated only after the commit succeeds, so it
@@ -264,10 +264,11 @@ namespace Gestor.Views.Estoque {
                 // Convert.ToInt32 turns a null value into 0, which matches no product, so nothing
                 // is saved and item.idProduto is left unchanged.
                 CarregarContaContabilProduto(Convert.ToInt32(e.Value));
-                // Assumes item is not null and idProduto has a value. When
+                // Reloads only when idProduto has a value. When
                 // CarregarContaContabilProduto did not find the product, this still reloads by the
                 // previous idProduto.
-                item.produto = _NFeCtrl.Get<Gestor.Models.Estoque.Produto>((int)item.idProduto);
+                if (item?.idProduto != null)
+                    item.produto = _NFeCtrl.Get<Gestor.Models.Estoque.Produto>((int)item.idProduto);
                 LimparValores();
             }
         }
