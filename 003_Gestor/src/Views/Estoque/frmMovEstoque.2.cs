@@ -46,6 +46,7 @@ namespace Gestor.Views.Estoque
             decimal qTd;
             decimal novoTransferenciaValor = 0;
             decimal multi = 1;
+            var tipoCalcTotalVenda = TipoCalculoProdutoUnidadeEnum.Dividir;
             _ = txtValVenda.Text.ConvertTo(out valVenda);
             _ = txtQuantidade.Text.ConvertTo(out qTd);
 
@@ -59,15 +60,24 @@ namespace Gestor.Views.Estoque
                     var prodUnidade = _produtoController.ListaProdutoUnidade(produto.ProdProdutoId, iLupUnidMedida).SingleOrDefault();
 
                     if (prodUnidade != null)
+                    {
                         multi = prodUnidade.ProdUnidadeQuantEstoque;
+
+                        if (prodUnidade.ProdUnidadeTipoCalculoEnum == TipoCalculoProdutoUnidadeEnum.Multiplicar)
+                            tipoCalcTotalVenda = prodUnidade.ProdUnidadeTipoCalculoEnum;
+                    }
                 }
             }
 
             // multi stays 1 when no unit is chosen, the chosen unit is the product's own unit, or
             // no matching product-unit row exists, so the quantity passes through unchanged.
-            // Example: 12 entered with a unit whose stock quantity is 6 gives 2.0000. A stored
-            // stock quantity of zero would throw DivideByZeroException here.
-            decimal valTotal = (qTd / multi).Round(4, true);
+            // Example: 12 entered with a unit whose stock quantity is 6 gives 2.0000 when dividing.
+            // A stored stock quantity of zero gives a zero total when dividing.
+            decimal valTotal;
+            if (tipoCalcTotalVenda == TipoCalculoProdutoUnidadeEnum.Multiplicar)
+                valTotal = (qTd * multi).Round(4, true);
+            else
+                valTotal = multi != 0 ? (qTd / multi).Round(4, true) : 0;
 
             txtTotal.Text = valTotal.ToString(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalDigits.ToLongFormat());
 
