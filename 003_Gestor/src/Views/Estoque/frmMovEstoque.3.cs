@@ -19,14 +19,14 @@ namespace Gestor.Views.Estoque
         }
 
         /// <summary>
-        /// When the movement is posted ("S"), the lock request is inverted, so a posted record's
-        /// controls end up disabled exactly when others would be enabled.
+        /// When the movement is posted ("S"), its controls stay disabled whatever the lock request,
+        /// so a posted record cannot be edited.
         /// </summary>
         public override void TravarDestravarCampos(bool travar)
         {
             if (this.RegistroAtual<Models.Estoque.MovEstoque>().Efetivado == "S")
             {
-                this.desabilitarControles(this, travar == false);
+                this.desabilitarControles(this, true);
                 return;
             }
             this.desabilitarControles(this, travar);
