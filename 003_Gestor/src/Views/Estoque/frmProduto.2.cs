@@ -54,7 +54,7 @@ namespace Gestor.Views.Estoque
             grdEstoque.As();
 
             // Inicializa as máscaras
-            btnCodigoBarras.As(TipoMascaraEnum.Decimal, 2);
+            btnCodigoBarras.AsTextEdit();
             btnLinkFoto.As(TipoMascaraEnum.Decimal, 2);
             mstTributoAliquota.As(TipoMascaraEnum.Decimal, 2);
 
