@@ -29,7 +29,7 @@ namespace Gestor.Views.Estoque
             // not rewrite the image record.
             if (picImagemPrincipal.Image != null && picImagemPrincipal.IsModified)
             {
-                var imagens = controller.Get<Gestor.Models.Sistema.Imagens>(produto.Id);
+                var imagens = produto.ImagemId != null ? controller.Get<Gestor.Models.Sistema.Imagens>((int)produto.ImagemId) : null;
                 if (imagens == null)
                     imagens = new Imagens();
 
@@ -94,9 +94,11 @@ namespace Gestor.Views.Estoque
                         if (produto.Id != produtocheck.Id)
                         {
                             Log.Warning("Registro EAN já existe na base de dados para o produto {Produto}", "Código " + produtocheck.Codigo);
+                            XtraMessageBox.Show("Registro EAN já existe na base de dados para o produto Código " + produtocheck.Codigo + ". O produto não foi salvo.", "Validações",
+                                MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             // A duplicate found on another product puts the previous barcode back.
-                            // The method then returns without saving, and the clash is only
-                            // written to the log.
+                            // The method then returns without saving, after the clash is logged
+                            // and shown to the user.
                             produto.CodigoBarra = guidAntigoProdutoEAN;
                             return;
                         }
@@ -172,6 +174,8 @@ namespace Gestor.Views.Estoque
 		{
 			if (picImagemPrincipal.Enabled)
 			{
+				if (e.NewValue == null)
+					return;
 				try
 				{
 					var ms = new System.IO.MemoryStream();
