@@ -231,8 +231,13 @@ namespace Gestor.Views.Estoque
             if (lProduto != null)
             {
                 ProdutoPerfilImpressao lProdutoPerfilImpressao = e.Row as ProdutoPerfilImpressao;
-                // Unlike the other grids, the product is not saved here, so a profile added to an
-                // unsaved product takes IdProduto 0.
+                // As in the other grids, a product that has not been stored yet is saved first so
+                // the profile can point at a real key.
+                if (lProduto.IdProduto == 0)
+                {
+                    var lSession = UnitOfWorkFactory.Create();
+                    lSession.SaveOrUpdate(lProduto, false, null, false);
+                }
                 if (lProdutoPerfilImpressao.IdProdutoPerfilImpressao == 0)
                 {
                     lProdutoPerfilImpressao.IdProduto = lProduto.IdProduto;
