@@ -205,6 +205,7 @@ namespace Gestor.Views.Estoque
                 }
                 PromocaoItem entity = e.Row as PromocaoItem;
                 entity.CodProm = registroAtual.Codigo;
+                entity.Ativo = false;
                 this.controller.Save(entity, null, true);
             }
             catch (Exception exception)
