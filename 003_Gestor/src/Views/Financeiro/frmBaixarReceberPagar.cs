@@ -217,9 +217,9 @@ namespace Gestor.Views.Financeiro
 
             int? idTitulo = Servidor.Token.IdTitulo;
 
-            // The token's title is applied only when one is set. Otherwise the lookup keeps
-            // whatever value it has.
-            if (idTitulo.HasValue)
+            // The token's title is applied only when one is set and the lookup has no value.
+            // Otherwise the lookup keeps whatever value it has.
+            if (idTitulo.HasValue && cbTitulo.EditValue == null)
                 cbTitulo.EditValue = Servidor.Token.IdTitulo.Value;
 
             ContaCorrente ccorrente = _pessoaController.GetContaCorrente(Servidor.IdUsuario);
