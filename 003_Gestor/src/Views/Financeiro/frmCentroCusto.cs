@@ -44,8 +44,8 @@ namespace Gestor.Views.Financeiro
 
         private string GerarNovoCodigo()
         {
-            // No chosen root, or the ContasPagarReceber root: the code is the numeric maximum
-            // among that root's children.
+            // No chosen root, or the ContasPagarReceber root: the code is one past the numeric
+            // maximum among that root's children.
             if (_registroCopia == null || _registroCopia.Codigo == (int)CodigoRaizPorExcelencia.ContasPagarReceber)
             {
                 string sql = string.Format(@"Select MAX(CENTROCUSTO)
@@ -54,8 +54,9 @@ namespace Gestor.Views.Financeiro
                         where pai.centro_custo = '{0}';",
                         (int)CodigoRaizPorExcelencia.ContasPagarReceber);
 
-                // With no rows, FirstOrDefault yields 0, so the code becomes "0".
-                return ConexaoVelreNor.Query<int>(sql).FirstOrDefault().ToString();
+                // With no children, MAX yields null, so the code becomes "0".
+                int? maximo = ConexaoVelreNor.Query<int?>(sql).FirstOrDefault();
+                return (maximo.HasValue ? maximo.Value + 1 : 0).ToString();
             }
             else
             {
