@@ -127,7 +127,7 @@ namespace Gestor.Views.Financeiro
 
         private void grvDados_MouseUp(object sender, MouseEventArgs e)
         {
-            mnuDados.ShowPopup((sender as Control).PointToScreen(e.Location));
+            mnuDados.ShowPopup(grdDados.PointToScreen(e.Location));
         }
 
         private void frmConciliacaoBancoDados_Load(object sender, EventArgs e)
@@ -139,7 +139,7 @@ namespace Gestor.Views.Financeiro
 
         private void grvLancamento_MouseUp(object sender, MouseEventArgs e)
         {
-            mnuLancamento.ShowPopup((sender as Control).PointToScreen(e.Location));
+            mnuLancamento.ShowPopup(grdLancamento.PointToScreen(e.Location));
         }
 
         private void btnNovoCheque_Click(object sender, ItemClickEventArgs e)
@@ -208,14 +208,14 @@ namespace Gestor.Views.Financeiro
         {
             if (_Inclusao)
             {
-                // Only edits to the reconciliation date column are written straight to the
-                // database, using the row's line as the parameter object.
+                // Only edits to the reconciliation date column are saved straight away, without
+                // change tracking.
                 if (e.Column == grvcDataConciliacao)
                 {
                     var item = grvDados.GetRow(e.RowHandle) as ConciliacaoBancoItem;
                     if (item != null)
                     {
-                        AppDB.GetConexao().Execute("", item);
+                        _Controller.Salvar(item, informarChangeTracking: false);
                     }
                 }
             }
