@@ -49,9 +49,8 @@ namespace Gestor.Views.Financeiro
                 RepositoryItemGridLookUpEdit repositorio = this.cmbPessoa.Properties;
                 repositorio.DataSource = new Pessoa[] { Cc };
 
-                // EditValue receives the Pessoa object itself, not its id; PessoaId converts it
-                // back on read.
-                this.cmbPessoa.EditValue = Cc;
+                // EditValue receives the id, which PessoaId returns on read.
+                this.cmbPessoa.EditValue = value;
 
 
             }
