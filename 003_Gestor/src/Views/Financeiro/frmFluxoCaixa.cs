@@ -53,7 +53,7 @@ namespace Gestor.Views.Financeiro
 
 
             txtTotalReceber.Text = resumo.TotalReceber.ToMoney(true);
-            txtTotalReceberPendente.Text = resumo.TotalReceber.ToMoney(true);
+            txtTotalReceberPendente.Text = resumo.TotalReceberPendente.ToMoney(true);
             txtTotalPagar.Text = resumo.TotalPagar.ToMoney(true);
             txtTotalPagarPendente.Text = resumo.TotalPagarPendente.ToMoney(true);
 
