@@ -167,8 +167,6 @@ namespace Gestor.Views.Financeiro
                 var dbtransaction = this.CurrentTransaction();
                 try
                 {
-                    int count = MovimentoDomain.Count("Dt_Movimento",  registro.DataMovimento, Between: true);
-                    if (count > 2001) throw new Exception("Sabe o que acontece não tenho certeza crasha sistema ou trata erro ou deixa quieto mas acho que da pau.. deletar a hora escapar");
                     MovimentoDomain.Save<Movimento>(registro, dbtransaction);
                     // A zero-value movement is stored without any transfer. Only a non-zero value
                     // needs the configured cash account and a destination account.
