@@ -81,9 +81,10 @@ namespace Gestor.Views.Financeiro
                 }
                 catch (Exception ex)
                 {
-                    // The validation exceptions thrown above also end here, so they are only
-                    // logged and never shown to the user, and the grid is not refreshed.
-                    Serilog.Log.Information("Falha de comunicação:", ex.Message);
+                    // The validation exceptions thrown above also end here, so they are
+                    // logged and shown to the user, and the grid is not refreshed.
+                    Serilog.Log.Information("Falha de comunicação: {Mensagem}", ex.Message);
+                    MessageBox.Show(ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }
