@@ -167,13 +167,13 @@ namespace Gestor.Views.Financeiro
                 // tree for every other type, so a Pagar screen gets "DESPESAS".
                 var planoPai = _tipo == typeof(Receber) ? "RECEITAS" : "DESPESAS";
 
-                // When the picker returns false, the editor is re-enabled and emptied so the user
-                // can choose again; the previous value is read but not restored.
+                // When the picker returns false, the editor is re-enabled and keeps its previous
+                // value so the user can choose again.
                 if (!_controllerFin.PegarPlanoContaPeloNome(planoPai, "Selecionar Conta", null, TipoPermissaoEnum.Selecionar, "", "", null, ""))
                 {
                     HabilitarCampos(true, new Control[] { btePlanoConta });
                     var valorAnterior = btePlanoConta.EditValue;
-                    btePlanoConta.EditValue = null;
+                    btePlanoConta.EditValue = valorAnterior;
                 }
 
             }
