@@ -60,17 +60,19 @@ namespace Gestor.Views.Financeiro
             }
             else
             {
-                int indice = 1;
+                int indice = 0;
 
-                CentroCusto centroPai = Repositorio.Get<CentroCusto>("pkcentro_custo = @pkcentro_custo", new { pkcentro_custo = _registroCopia.Codigo });
-
-                if (centroPai != null)
-                    int.TryParse(centroPai.CodigoExibicao.Split('.').LastOrDefault(), out indice);
+                foreach (CentroCusto filho in Conexao.GetConexao().GetAll<CentroCusto>("pkparente = @pkparente", new { pkparente = _registroCopia.Codigo }))
+                {
+                    int valor;
+                    if (filho.CodigoExibicao != null && int.TryParse(filho.CodigoExibicao.Split('.').LastOrDefault(), out valor) && valor > indice)
+                        indice = valor;
+                }
                 indice++;
 
-                // Appends a two-digit segment to the chosen root's display code. Root "3.04" gives
-                // "3.04.05": its last segment 4 plus one. An unparsable segment gives 0, so ".01".
-                // A root not found in the repository keeps the start value 1, so ".02".
+                // Appends a two-digit segment to the chosen root's display code: one past the
+                // highest last segment among the root's children. Root "3.04" whose last child is
+                // "3.04.04" gives "3.04.05"; a root with no children gives "3.04.01".
                 return string.Format("{0}.{1:D2}", _registroCopia.CodigoExibicao, indice);
             }
         }

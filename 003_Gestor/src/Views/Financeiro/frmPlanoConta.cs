@@ -55,18 +55,18 @@ namespace Gestor.Views.Financeiro
             {
                 int codigo = 0;
 
-                // Re-reads the root from the database; if it is gone, codigo stays 0 and the
-                // suffix becomes 1.
-                PlanoConta plano = BDConexao.Connection.Get<PlanoConta>("SELECT * FROM plano_conta WHERE Id = @Id", new { Id = _raiz.Id });
-                if (plano != null)
+                // Reads the root's existing children from the database; if there are none, codigo
+                // stays 0 and the suffix becomes 1.
+                foreach (string codigoFilho in BDConexao.Connection.Query<string>("SELECT Codigo FROM plano_conta WHERE IdRaiz = @Id", new { Id = _raiz.Id }))
                 {
-                    string[] partes = plano.Codigo.Split('.');
-                    int.TryParse(partes.LastOrDefault(), out codigo);
+                    int valor;
+                    if (codigoFilho != null && int.TryParse(codigoFilho.Split('.').LastOrDefault(), out valor) && valor > codigo)
+                        codigo = valor;
                 }
                 codigo += 1;
 
-                // The new code is the root's own code plus a dot and the incremented last segment;
-                // e.g. root "1.02" whose stored code ends in "02" gives "1.02.03".
+                // The new code is the root's own code plus a dot and the highest child's last segment
+                // incremented; e.g. root "1.02" whose last child is "1.02.04" gives "1.02.05".
                 return string.Concat(_raiz.Codigo, ".", Functions.FormatarCodigo(codigo));
             }
         }
