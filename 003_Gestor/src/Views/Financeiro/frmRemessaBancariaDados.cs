@@ -85,7 +85,7 @@ namespace Gestor.Views.Financeiro
                 {
                     // The filter text is shown to the user; only the part after the last pipe,
                     // *.REM, restricts which files are listed.
-                    SaveFileDialog.Filter = "Arquivo REM (CNAB Bradesco) Itaú | (*.REM)|*.REM";
+                    SaveFileDialog.Filter = "Arquivo REM (CNAB Bradesco) Itaú (*.REM)|*.REM";
                     SaveFileDialog.FileName = response.NomeArquivo;
 
                     if (SaveFileDialog.ShowDialog() == DialogResult.OK)
