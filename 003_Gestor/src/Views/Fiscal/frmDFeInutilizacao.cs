@@ -111,6 +111,11 @@ namespace Gestor.Views.Fiscal
         {
             var registro = RegistroAtual<DFeInutilizacao>();
 
+            if (registro == null)
+            {
+                return;
+            }
+
             // The request is sent first and then queried, so the record reflects the authority's
             // answer before the export button is refreshed.
             fiscalController.EnviarPedido(registro);
