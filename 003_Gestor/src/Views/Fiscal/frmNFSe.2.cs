@@ -96,7 +96,7 @@ namespace Gestor.Views.Fiscal
 
             if (nfse.ReterImpostos)
             {
-                nfse.ValorFinal = nfse.ValorTotal - (nfse.USimples + nfse.UIcms + nfse.PCofins + nfse.PCsll + nfse.UIss + nfse.UIr);
+                nfse.ValorFinal = nfse.ValorTotal - (nfse.USimples + nfse.UIcms + nfse.UCofins + nfse.UCsll + nfse.UPis + nfse.UIss + nfse.UIr);
             }
         }
 
