@@ -164,7 +164,7 @@ namespace Gestor.Views.Fiscal
         private void comboTipoNota_EditValueChanged(object sender, EventArgs e)
         {
             var nota = RegistroAtual<NotaFiscal>();
-            nota.TipoNotaTexto = comboTipoNota.EditValue?.ToString();
+            if (nota != null) nota.TipoNotaTexto = comboTipoNota.EditValue?.ToString();
             // The same check appears in the other change handlers. It reacts only when the user is
             // editing this control, not when data binding sets the value on navigation.
             if (this.ObterControleAtivo() is ComboBoxEdit)
@@ -219,6 +219,7 @@ namespace Gestor.Views.Fiscal
                 if (nota.Id == 0)
                 {
                     _notaFiscalLogica.AjustarTotaisNota(nota);
+                    _baseCrud.Save(nota);
                 }
 
                 var reboque = e.Row as NotaFiscalReboque;
