@@ -77,9 +77,9 @@ namespace Gestor.Views.Fiscal
                 ativo.NotaFiscalItens.ForEach(x => { x.NotaFiscal = ativo.Key; Repositorio.Salvar(x, transacao, true); });
                 ativo.NotaFiscalFatura.ForEach(x => { x.NotaFiscal = ativo.Key; Repositorio.Salvar(x, transacao, true); });
                 ativo.NotaFiscalDocRef.ForEach(x => { x.NotaFiscal = ativo.Key; Repositorio.Salvar(x, transacao, true); });
-                // Unlike items, installments and referenced documents, trailer rows are saved
-                // without their NotaFiscal reference being set to the new key here.
-                ativo.NotaFiscalReboque.ForEach(x => Repositorio.Salvar(x, transacao, true));
+                // Like items, installments and referenced documents, trailer rows are saved with
+                // their NotaFiscal reference set to the new key here.
+                ativo.NotaFiscalReboque.ForEach(x => { x.NotaFiscal = ativo.Key; Repositorio.Salvar(x, transacao, true); });
 
                 transacao.Commit();
             }
