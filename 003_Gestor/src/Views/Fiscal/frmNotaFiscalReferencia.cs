@@ -58,22 +58,29 @@ namespace Gestor.Views.Fiscal
             InitializeComponent();
             if (docRef != null)
             {
-                // A null argument keeps the current reference, so the bound object is replaced
+                // A null argument starts a new reference, so the bound object is replaced
                 // only when one is given.
                 NotaFiscalDocRef = docRef;
+            }
+            else
+            {
+                NotaFiscalDocRef = new NotaFiscalDocRef();
             }
             // This must run after the assignment above so that the bindings point at the instance
             // the caller gets back.
             bindingSource.DataSource = NotaFiscalDocRef;
 
-            // Index 0 matches the radio group's default "NFe" item, so the form opens on the key
-            // page with the search button shown.
-            TipoNFEReferenciada(0);
+            // The page follows the bound type index, so the form opens on the page of the
+            // selected radio item.
+            TipoNFEReferenciada(rbgDocRefType.SelectedIndex);
             AplicarMascaraDocumento();
             ComboBoxHelper.CarregarUF(cbUF, true);
             // This defaults the state to the company's own UF and must run after CarregarUF has
             // filled the list.
-            cbUF.EditValue = SessoesSistema.Empresa.UF;
+            if (cbUF.EditValue == null || string.IsNullOrEmpty(cbUF.EditValue.ToString()))
+            {
+                cbUF.EditValue = SessoesSistema.Empresa.UF;
+            }
             // The key field accepts digits only, up to 44 characters, which matches the length
             // checked in RetornarChaveDigitada.
             MascaraHelper.AplicarMascara(txtChave, TipoMascaraEnum.Numerico, new decimal(44));
