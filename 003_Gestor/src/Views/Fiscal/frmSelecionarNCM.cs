@@ -48,7 +48,7 @@ namespace Gestor.Views.Fiscal
 
       if (!string.IsNullOrEmpty(txtPesquisa.Text))
       {
-        wFiltroSQL.AdicionarFiltro("ncm.nome");
+        wFiltroSQL.AdicionarFiltro("ncm.nome LIKE @nome");
       }
 
       if (((IEnumerable<CheckedListBoxItem>)cbNCM.Properties.Items).AsList().Count > 0)
@@ -78,7 +78,7 @@ namespace Gestor.Views.Fiscal
       }
 
       // The search text is sent wrapped in % for a partial match, so "café" becomes "%café%".
-      gcNCM.DataSource = _controller.GetAll<Models.Fiscal.NCM>(wFiltroSQL.ObterFiltro(), new KeyValuePair<string, string>(txtPesquisa.Text, "%" + txtPesquisa.Text + "%"));
+      gcNCM.DataSource = _controller.GetAll<Models.Fiscal.NCM>(wFiltroSQL.ObterFiltro(), new { nome = "%" + txtPesquisa.Text + "%" });
     }
 
     private void Com_KeyDown(object sender, KeyEventArgs e)
