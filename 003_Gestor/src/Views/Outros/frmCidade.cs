@@ -97,7 +97,7 @@ namespace Gestor.Views.Outros {
             this.grpCadastro.Location = new System.Drawing.Point(0, 0);
             this.grpCadastro.Name = "Cadastro";
             this.grpCadastro.Size = new System.Drawing.Size(601, 305);
-            this.txtDescricao.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsDados, "Id", true));
+            this.txtDescricao.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsDados, "Nome", true));
             this.txtDescricao.Location = new System.Drawing.Point(140, 35);
             this.txtDescricao.MenuManager = this.barra;
             this.txtDescricao.Name = "Gestor.Cod";
@@ -108,7 +108,7 @@ namespace Gestor.Views.Outros {
             this.itemDescricao.Location = new System.Drawing.Point(0, 24);
             this.itemDescricao.Name = "Descrição";
             this.itemDescricao.Size = new System.Drawing.Size(581, 24);
-            this.itemDescricao.Text = "Id";
+            this.itemDescricao.Text = "Descrição";
             this.itemDescricao.TextLocation = DevExpress.Utils.Locations.Left;
             this.itemDescricao.TextSize = new System.Drawing.Size(604, 24);
             this.txtUf.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsDados, "Uf.Nome", false));
