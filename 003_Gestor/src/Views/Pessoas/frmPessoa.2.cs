@@ -64,11 +64,10 @@ namespace Gestor.Views.Pessoas
             if (pessoa != null)
             {
                 Expressao<string, int> expressao = new Expressao<string, int>(pessoa.Apelido, pessoa.Id);
-                // A count above 1 is taken as a duplicate, so the current row appears to be
-                // counted along with any other row with the same nickname; a new row that matches
-                // exactly one existing row gives 1 and passes. Returns true when a duplicate was
-                // reported.
-                if (cn.Count<Pessoa>(COMANDO.COUNT_EXPRESSAO, expressao) > 1)
+                // A saved row is counted along with any other row with the same nickname, so a
+                // count above 1 is a duplicate; a new row is not stored yet, so any match is a
+                // duplicate. Returns true when a duplicate was reported.
+                if (cn.Count<Pessoa>(COMANDO.COUNT_EXPRESSAO, expressao) > (pessoa.Id == 0 ? 0 : 1))
                 {
                     XtraMessageBox.Show("Apelido repetido! Informe outro apelido com um nome unico", "Confira os dados", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return true;
@@ -113,9 +112,8 @@ namespace Gestor.Views.Pessoas
 
         private void imgFoto_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            // The check runs only when a photo is already shown, so the first image loaded into an
-            // empty editor is not size-checked here.
-            if(imgFoto.Image !=null)
+            // The check runs whenever a new image is given; clearing the photo is not checked.
+            if(e.NewValue is System.Drawing.Image)
             {
                 try
                 {
