@@ -135,15 +135,7 @@ namespace Gestor.Views.Estoque
             if (image != null)
 			{
 				var ms = new System.IO.MemoryStream(image);
-				try
-				{
-					picImagemPrincipal.Image = Image.FromStream(ms);
-				}
-				finally
-				{
-					if (ms != null)
-						ms.Dispose();
-				}
+				picImagemPrincipal.Image = Image.FromStream(ms);
 			}
             else
                 picImagemPrincipal.Image = Gestor.Properties.Resources.ImageProduto;

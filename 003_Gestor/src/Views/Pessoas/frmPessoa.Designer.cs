@@ -211,10 +211,8 @@ namespace Gestor.Views.Pessoas
 
             if (imagem != null)
             {
-                using (var stream = new MemoryStream(imagem))
-                {
-                    c9dcc4a70f912b9b55db8f3da9bae9fe6.Image = System.Drawing.Image.FromStream(stream);
-                }
+                var stream = new MemoryStream(imagem);
+                c9dcc4a70f912b9b55db8f3da9bae9fe6.Image = System.Drawing.Image.FromStream(stream);
             }
             else
                 c9dcc4a70f912b9b55db8f3da9bae9fe6.EditValue = Properties.Resources.SemFoto;
