@@ -281,9 +281,9 @@ namespace Gestor.Views.Pessoas
                 }
             }));
 
-            // txtValor takes a money mask and txtNumero a percent mask with two decimal places.
+            // txtValor takes a money mask and txtNumero is left as plain text for the house number.
             this.txtValor.MaskType(MaskElements.MoneyMask);
-            this.txtNumero.MaskType(MaskElements.PercentMask, 2);
+            this.txtNumero.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
 
             this.gridContas.SetGridControlOptions(_repositorio, null, null, null);
             this.gridViewContas.SetGridOptions();
