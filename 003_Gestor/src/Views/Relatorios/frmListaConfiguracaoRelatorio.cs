@@ -81,9 +81,9 @@ namespace Gestor.Views.Relatorios
 
         private void gridView1_KeyDown(object sender, KeyEventArgs e)
         {
-            // Enter, not Delete, is the key that starts removal here. The RowCount check keeps the
+            // Delete is the key that starts removal here. The RowCount check keeps the
             // confirmation prompt from appearing over an empty grid.
-            if ((e.KeyCode == Keys.Enter) && (gridView1.RowCount > 0))
+            if ((e.KeyCode == Keys.Delete) && (gridView1.RowCount > 0))
             {
                 if (MessageBox.Show("Deseja realmente remover o registro selecionado?", "A T E N Ç Ã O", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
