@@ -26,7 +26,7 @@ namespace Gestor.Views.Relatorios
     {
         RelatorioController _controller = new RelatorioController();
         /// <summary>
-        /// Set only by edits to the Permitir column and cleared only after a successful save. The
+        /// Set by edits to the Permitir column, including the mark-all switch, and cleared only after a successful save. The
         /// save prompt depends on it.
         /// </summary>
         private bool _checkTodosClicadoManualmente = false;
@@ -176,6 +176,12 @@ namespace Gestor.Views.Relatorios
             // pending edits would be saved to the wrong group or lost when the grid reloads.
             var resposta = PerguntaAlterarValores();
 
+            if (resposta == DialogResult.Cancel)
+            {
+                lBoxControlGruposUsuarios.SelectedIndex = _indexAnterior;
+                return;
+            }
+
             _indexAnterior = lBoxControlGruposUsuarios.SelectedIndex;
 
             Preencher();
@@ -242,6 +248,7 @@ namespace Gestor.Views.Relatorios
                 // state.
                 listaRelatorioPermissao.ForEach(x => x.Permitir = checkEdit1.Checked == true);
                 gridControl1.RefreshDataSource();
+                _checkTodosClicadoManualmente = true;
 
             }
         }
