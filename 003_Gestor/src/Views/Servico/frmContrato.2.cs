@@ -149,11 +149,13 @@ namespace Gestor.Views.Servico
                             }
                             transacao.Commit();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-                            // The exception is swallowed, and the rows are rebuilt whether or not
-                            // the commit happened.
+                            // A failure rolls back the transaction, is reported, and the rows are
+                            // not rebuilt.
                             transacao.Rollback();
+                            XtraMessageBox.Show(ex.Message, Global.CAP_INFO, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                         CriarLinhasTabela();
                     }
@@ -183,7 +185,7 @@ namespace Gestor.Views.Servico
             var tableTrackingItem = row.Tag as Gestor.Models.Servico.ContratoInfoAdicional;
             // Each cell edit is saved at once and outside any transaction, stored as the text form
             // of the value.
-            tableTrackingItem.ValorPadrao = row.Properties.Value.ToString();
+            tableTrackingItem.ValorPadrao = row.Properties.Value?.ToString();
             _contrato.QueryT(tableTrackingItem, null, true);
         }
 
