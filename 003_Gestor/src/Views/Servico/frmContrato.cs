@@ -244,7 +244,7 @@ namespace Gestor.Views.Servico {
             if (registroAtual != null) {
                 try {
                     // Nothing changes unless the user confirms with OK.
-                    if (XtraMessageBox.Show("Deseja gerar o contrato?", "Gerar contrato") == DialogResult.OK) {
+                    if (XtraMessageBox.Show("Deseja gerar o contrato?", "Gerar contrato", MessageBoxButtons.OKCancel) == DialogResult.OK) {
                         ExecutarComAguarde(() => {
                             registroAtual.Situacao = SituacaoContratoEnum.Ativo;
                             _contratoController.Save(registroAtual);
@@ -270,7 +270,7 @@ namespace Gestor.Views.Servico {
             Contrato registroAtual = RegistroAtual<Contrato>();
             if (registroAtual != null) {
                 try {
-                    if (XtraMessageBox.Show("Deseja cancelar o contrato?", "Cancelar contrato") == DialogResult.OK) {
+                    if (XtraMessageBox.Show("Deseja cancelar o contrato?", "Cancelar contrato", MessageBoxButtons.OKCancel) == DialogResult.OK) {
                         ExecutarComAguarde(() => {
                             _contratoController.ContratoSituacao(registroAtual);
                             AtualizarNavegador();
@@ -323,14 +323,14 @@ namespace Gestor.Views.Servico {
         #region gridViewFatura_DoubleClick
         /// <summary>
         /// Opens the focused invoice for editing and reloads the invoice grid if saved. The dialog
-        /// is opened only when InvokeRequired is true, a focused invoice and a current record
+        /// is opened only when InvokeRequired is false, a focused invoice and a current record
         /// exist, and the contract is Ativo.
         /// </summary>
         private void gridViewFatura_DoubleClick(Object sender, EventArgs e) {
             var contratoFatura = gridViewFatura.GetFocusedRow() as ContratoFatura;
             var registroAtual = RegistroAtual<Contrato>();
 
-            if (InvokeRequired) {
+            if (!InvokeRequired) {
                 if (contratoFatura != null && registroAtual != null) {
                     if (registroAtual.Situacao == SituacaoContratoEnum.Ativo) {
                         ExecutarComAguarde(() => {
