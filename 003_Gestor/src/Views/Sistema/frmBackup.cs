@@ -49,8 +49,8 @@ namespace Gestor.Views.Sistema
 
         /// <summary>
         /// Runs on the worker started by frmProgresso yet reads txtDestino.Text directly; progress
-        /// goes through the IProgress argument. Any exception is logged and the method returns
-        /// null, so the caller never sees a failure.
+        /// goes through the IProgress argument. Any exception is logged and shown to the user, and
+        /// the method returns null.
         /// </summary>
         private object GerarBackup(IProgress<int> progress, CancellationToken token)
         {
@@ -81,7 +81,7 @@ namespace Gestor.Views.Sistema
                         // Share of rows written so far across all tables, e.g. row 250 of 1000
                         // gives 25. The total comes from InformationSchema, which can be
                         // approximate, so the value can differ from the real progress.
-                        decimal per = Convert.ToDecimal(ee.CurrentRowIndexInAllTables) / Convert.ToDecimal(ee.TotalRowsInAllTables) * 100;
+                        decimal per = Convert.ToDecimal(ee.TotalRowsInAllTables) == 0 ? 0 : Convert.ToDecimal(ee.CurrentRowIndexInAllTables) / Convert.ToDecimal(ee.TotalRowsInAllTables) * 100;
                         progress.Report(per.ToInt());
                         // Cancellation is only checked when the exporter raises a progress event;
                         // StopAllProcess ends the export from inside that handler.
@@ -90,6 +90,11 @@ namespace Gestor.Views.Sistema
                     };
                     string pathArquivo = System.IO.Path.Combine(txtDestino.Text, nomeArquivo) + ".sql";
                     mb.ExportToFile(arquivoTemp);
+                    if (token.IsCancellationRequested)
+                    {
+                        System.IO.File.Delete(arquivoTemp);
+                        return null;
+                    }
                     FTP.Carregar(arquivoTemp, pathArquivo, "<USUARIO>", "<SENHA>");
                     // The temporary file is deleted only after the upload returns; if anything
                     // earlier throws, it stays in the temp folder.
@@ -114,6 +119,7 @@ namespace Gestor.Views.Sistema
             catch (Exception ex)
             {
                 SharpBal.Bal.LogError("Erro rodar backup Rocket!", ex.Message);
+                System.Windows.Forms.MessageBox.Show($"Erro ao gerar o backup: {ex.Message}", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
         }
