@@ -130,8 +130,11 @@ namespace Gestor.Views.Sistema
                                         .FirstOrDefault();
 
             // The target type comes from the property whose ConfiguracaoAttribute name matches
-            // configData.Nome, so the stored text is converted to that property's type before use.
-            var ValorPadrao = Convert.ChangeType(configData.Valor, PropriedadesConfig?.PropertyType);
+            // configData.Nome, so the stored text is converted to that property's type before use
+            // (enum values are kept as text and parsed below).
+            var ValorPadrao = PropriedadesConfig == null ? null
+                            : PropriedadesConfig.PropertyType.IsEnum ? (object)configData.Valor
+                            : Convert.ChangeType(configData.Valor, PropriedadesConfig.PropertyType);
             var atributo = PropriedadesConfig?.GetCustomAttributes(typeof(ConfiguracaoAttribute), false).FirstOrDefault() as ConfiguracaoAttribute;
             if (PropriedadesConfig != null)
             {
