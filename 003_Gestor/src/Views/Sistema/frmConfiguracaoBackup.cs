@@ -61,6 +61,7 @@ namespace Gestor.Views.Sistema
                 // back.
                 configuracaoBackupBindingSource.DataSource = selecionado;
                 cmbFrequencia.Enabled = true;
+                groupControl1.Enabled = true;
                 // The combo's SelectedIndexChanged may not fire when a rebind brings the same
                 // value, so the matching group is shown here as well.
                 AtualizarFrequencia();
