@@ -26,12 +26,13 @@ namespace Gestor.Views.Sistema
                 if(Mensagem.Exibir("InstalacaoDemo", "False") == DialogResult.Yes)
                 {
                     InstanciarNovaConexao("MySQLWorkbench", string.Empty, 3306);
-                    // After showing the connection error, execution continues into the database
-                    // checks below with the same connection.
+                    // After showing the connection error, the wizard returns to the MySQL page
+                    // without running the database checks below.
                     if(cc40180a279dc2278ca1097c1f8176de0 is null || cc40180a279dc2278ca1097c1f8176de0.State != ConnectionState.Open)
                     {
                         MessageBox.Show("ErroConexaoMySQL", "Atenção");
                         NavegarParaPagina(c5f369e0113ff62629af243039bf6dc9e);
+                        return;
                     }
 
                     string nomeBase = Sessao.Instancia.NomeBancoDados;
@@ -172,7 +173,7 @@ namespace Gestor.Views.Sistema
                                 // 20-char string, which the length check below relies on.
                                 // UtilidadesSessao.GetHexStringFromASCII turns it back into hex
                                 // for display.
-                                thumbPrint = Encoding.ASCII.GetString(bytes);
+                                thumbPrint = Encoding.GetEncoding("ISO-8859-1").GetString(bytes);
                                 break;
                             }
                         }
