@@ -112,7 +112,7 @@ namespace Gestor.Views.Venda
         /// <summary>
         /// Credit and instalment amounts are computed only for a return that is not yet linked to
         /// an order (CodigoOrcamento &lt;= 0). A linked return shows its stored values, and the
-        /// form is left editable.
+        /// form is locked.
         /// </summary>
         public frmDevolucao(OrcamentoDevolucao devolucao)
         {
@@ -131,10 +131,10 @@ namespace Gestor.Views.Venda
             new DropDownGridController().Configure(gridView1);
             SetarHabilitado();
 
-            // DefinirSomenteLeitura(false) enables editing. It does not lock the form.
+            // DefinirSomenteLeitura(true) locks the form against editing.
             if (_devolucao.CodigoOrcamento > 0)
             {
-                DefinirSomenteLeitura(false);
+                DefinirSomenteLeitura(true);
             }
             else
             {
@@ -194,11 +194,11 @@ namespace Gestor.Views.Venda
                 venda.dTr_totalDevolucaoTituloParcelas = totalParcela;
             }
 
-            // Once any amount goes to instalments, the instalment combo box is disabled. Nothing
-            // in this method enables it again.
+            // Once any amount goes to instalments, the instalment combo box is enabled. Nothing
+            // in this method disables it again.
             if (venda.dTr_totalDevolucaoTituloParcelas > 0)
             {
-                cbGerarTituloParcela.Enabled = false;
+                cbGerarTituloParcela.Enabled = true;
             }
         }
 
