@@ -188,8 +188,7 @@ namespace Gestor.Views.Venda
 				{
 					return;
 				}
-				decimal valor;
-				decimal.TryParse(cb7af9d1ed5d90762b9ae7dc76da744b5.Text, out valor);
+				decimal valor = DecimalHelper.GetValue(Convert.ToDecimal(cb7af9d1ed5d90762b9ae7dc76da744b5.EditValue.ToString().Substring(9, 10)), ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal());
 				ccfab7564dd1fbc40cb56efc3b5aabbbe.SetValorCarteira(valor);
 				ccfab7564dd1fbc40cb56efc3b5aabbbe.SetValorDesconto(DecimalHelper.GetValue(string.Format(Resource.GetMessage(54933), valor), ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal()));
 				cce0d8dd6264c2ce89f409b1a3c02d145.Modificar(ccfab7564dd1fbc40cb56efc3b5aabbbe);
