@@ -135,11 +135,10 @@ namespace Gestor.Views.Venda
         #region FINALIZAR
         private void ValidaTituloComOrcamentoChequeEspecial()
         {
-            // && binds tighter than ||, so this reads (special cheque active without an
-            // authorisation code) or no customer. A sale without a customer never gets past this
-            // check.
-            if (_orcamento.ChequeEspecialAtivo && string.IsNullOrEmpty(_orcamento.CodigoAutorizacao) ||
-                _orcamento._Cliente == null)
+            // With special cheque active, a missing authorisation code or a missing customer
+            // blocks the sale.
+            if (_orcamento.ChequeEspecialAtivo && (string.IsNullOrEmpty(_orcamento.CodigoAutorizacao) ||
+                _orcamento._Cliente == null))
                 throw new Exception("O título informado não é valido para a venda a crédito.");
 
             var titulo = cbTitulos.GetSelectedDataRow() as Titulo;
