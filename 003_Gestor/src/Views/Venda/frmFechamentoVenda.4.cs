@@ -146,9 +146,9 @@ namespace Gestor.Views.Venda
         {
             if (_podeSGerarFinanceiro)
             {
-                // The confirmation is asked only above one thousand payments. Fewer than that, or
-                // when no financial records are generated, IncluirPagamento is not called here and
-                // the dialog simply closes with OK.
+                // The confirmation is asked only above one thousand payments. Fewer than that, the
+                // payments are included without asking; when no financial records are generated,
+                // IncluirPagamento is not called here and the dialog simply closes with OK.
                 if (_listOrcamentoPagamento.Count > 1000)
                 {
                     DialogResult result = MessageBox.Show($"Esta venda possui quantidade de pagamentos acima de " +
@@ -160,6 +160,8 @@ namespace Gestor.Views.Venda
                     else if (result == DialogResult.No)
                         return;
                 }
+                else
+                    IncluirPagamento(_listOrcamentoPagamento);
             }
 
             // Reached after a Yes answer, and also when the confirmation was never needed; a No
