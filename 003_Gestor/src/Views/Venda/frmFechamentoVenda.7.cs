@@ -75,6 +75,17 @@ namespace Gestor.Views.Venda {
 					csd.Rollback();
 					throw exception;
 				}
+			} else {
+                var csd = ConnectionFactory.GetConnection().BeginTransaction();
+				try {
+					_pagamentoController.Update(orcamentoPagamento, csd, false);
+                    _pagamentoController.UpdateOrcamento(_orcamento, csd, null);
+					csd.Commit();
+                    RefreshPagamentos();
+				}catch (Exception exception) {
+					csd.Rollback();
+					throw exception;
+				}
 			}
         }
         #endregion
