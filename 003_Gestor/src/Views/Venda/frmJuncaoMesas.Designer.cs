@@ -121,6 +121,10 @@ namespace Gestor.Views.Venda
                         {
                             throw new Exception("Informar a mesa de destino");
                         }
+                        if (mesasMarcadas.Contains(mesaId))
+                        {
+                            throw new Exception("A mesa de destino não pode ser a mesma que a mesa de origem");
+                        }
                         orcamentoController.JuntarMesas(mesaId, mesasMarcadas);
                         cMensagem.Show("Juntado com sucesso.");
                         DialogResult = DialogResult.OK;
