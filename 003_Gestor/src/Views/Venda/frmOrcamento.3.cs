@@ -59,7 +59,9 @@ namespace Gestor.Views.Venda
         private void VerificarTotal() {
             // Wait blocks the UI thread until the total is shown, so callers see it updated when
             // this returns.
-            BuscarTotal().ContinueWith(new System.Action<Task<decimal>>(ExibirTotal)).Wait();
+            Task<decimal> tarefa = BuscarTotal();
+            Task.WaitAny(tarefa);
+            ExibirTotal(tarefa);
         }
         #endregion
         #region "Eventos"
