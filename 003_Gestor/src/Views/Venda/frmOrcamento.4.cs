@@ -185,7 +185,7 @@ namespace Gestor.Views.Venda
                     {
                         OrcamentoItem orcamentoItem = c00c2796c1d35b53c31f1fd2b2d6d60eb.GetFocusedRow() as OrcamentoItem;
 
-                        if (Question("Excluir item", $"Excluir o item {orcamentoItem.Produto}?") == DialogResult.Yes)
+                        if (orcamentoItem != null && Question("Excluir item", $"Excluir o item {orcamentoItem.Produto}?") == DialogResult.Yes)
                         {
                             if (c8136ed2ab978861ff502d6c5bcec81fe.HasPermission("PERMITIR_EXCLUIR_ITEM_ORCAMENTO", cf3c1d3355b766a4751a911748dc00e66, TipoPermissaoEnum.NAOSUPERVISOR, "", "", 0, "", true).Permitido)
                             {
