@@ -135,6 +135,9 @@ namespace Gestor.Views.Venda {
               Telaorcamdocfiscal.ShowDialog();
               notaFiscal = Telaorcamdocfiscal.DocFiscals;
             }
+            if (notaFiscal != null) {
+              AsyncController.WorkInBackground(this, () => EmitirNotaFiscal(orcamento, notaFiscal));
+            }
           } else {
             AsyncController.WorkInBackground(this, () => EmitirNotaFiscal(orcamento, notaFiscal));
           }
