@@ -162,10 +162,10 @@ namespace Gestor.Views.Venda {
         private void ckbForaEstado_CheckedChanged(object sender, EventArgs e) {
             AlternarGruposImpostos();
             var orcamento = RegistroAtual<Orcamento>();
-            // Out of state, the destination state becomes the default company's state. Unchecking
+            // In state, the destination state becomes the default company's state. Checking
             // it leaves the value as it is. The movement type is then applied again so it matches
             // the new tax groups.
-            if(cf8e45242e42e46677cf2cf802f02986d.Checked) {
+            if(!cf8e45242e42e46677cf2cf802f02986d.Checked) {
                 orcamento.EstadoDestino = Config.ObterEmpresaPadrao().Estado;
             }
             AplicarTipoMovimentacao();
