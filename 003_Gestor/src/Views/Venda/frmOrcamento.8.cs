@@ -125,12 +125,15 @@ namespace Gestor.Views.Venda
 				{
 					Gestor.Models.Estoque.Produto produto = c6db882f8ac0ae17ece51ba75a74e544d;
 
+					decimal quantidadeDigitada;
+					Decimal.TryParse(c1d03eec2c9a258c5512f6b70b667a5cd.Text, out quantidadeDigitada);
+
 					// Valida a informação da unidade 
 					if (produto.Fracionada)
 					{
 						OrcamentoItem.Fracionado = "S";
 					}
-					else if (OrcamentoItem.Quantidade != produto.Minimo && produto.Minimo > decimal.Zero)
+					else if (quantidadeDigitada != produto.Minimo && produto.Minimo > decimal.Zero)
 					{
 						OrcamentoItem.Fracionado = "P";
 					}
