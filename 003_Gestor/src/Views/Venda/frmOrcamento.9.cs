@@ -78,8 +78,8 @@ namespace Gestor.Views.Venda
                     throw new Exception("Quantidade consultada não pode ser " + tarefa.Result);
 
                 // The continuation may run off the UI thread, so the control is only touched
-                // through Invoke.
-                Invoke((MethodInvoker)delegate // runs on UI thread
+                // through BeginInvoke.
+                BeginInvoke((MethodInvoker)delegate // runs on UI thread
                 {
                     // Shows up to four decimals without trailing zeros, e.g. 2.50 becomes "2.5"
                     // and 3 becomes "3".
