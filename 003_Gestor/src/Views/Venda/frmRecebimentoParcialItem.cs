@@ -176,6 +176,7 @@ namespace Gestor.Views.Venda
             // button.
             if (e.KeyCode == Keys.Enter)
             {
+                gridView1.PostEditor();
                 Paginar();
             }
         }
