@@ -47,12 +47,17 @@ namespace Gestor.Widgets
         {
 
             var anotacao = data as AnotacaoDto;
+            var texto = data as string;
 
             if (anotacao != null)
             {
 
 
                 memAnotacao.Text = anotacao.Anotacao;
+            }
+            else if (texto != null)
+            {
+                memAnotacao.Text = texto;
             }
 
 
