@@ -170,8 +170,8 @@ namespace Gestor.Widgets
                 // not at compile time.
                 dynamic entradas = _cnn.Query<dynamic>(queryTotalEntradas, _retornoFiltroPeriodo).SingleOrDefault();
 
-                totalEntradaHoje = entradas.TotalHoje;
-                totalEntradaAnteriorPeriodo = entradas.TotalPeriodo;
+                totalEntradaHoje = entradas.TotalHoje ?? 0m;
+                totalEntradaAnteriorPeriodo = entradas.TotalPeriodo ?? 0m;
 
                 // Outflow follows the same split as inflow: paid today by payment date, and paid
                 // items due within the period. It counts only payment methods with baixacaixa = 1.
@@ -191,8 +191,8 @@ namespace Gestor.Widgets
 
                 dynamic saidas = _cnn.Query<dynamic>(queryTotalSaidas, _retornoFiltroPeriodo).SingleOrDefault();
 
-                totalSaidaHoje = saidas.TotalHoje;
-                totalSaidaPeriodo = saidas.TotalPeriodo;
+                totalSaidaHoje = saidas.TotalHoje ?? 0m;
+                totalSaidaPeriodo = saidas.TotalPeriodo ?? 0m;
             }
 
             // The active account list does not depend on the period, so it is reloaded on every
