@@ -31,9 +31,9 @@ namespace Gestor.Widgets {
         }
         
         public void Atualizar() {
-           // The query yields the highest ID_NF_RECEBIDA, or 0 on an empty table, so it always
-           // returns one row; the count shown is that ID, not a row count.
-           string query="SELECT IF(MAX(ID_NF_RECEBIDA) IS NOT NULL, MAX(ID_NF_RECEBIDA),0) FROM tb_nfe_recebida";
+           // The query yields the number of received notes, or 0 on an empty table, so it always
+           // returns one row; the count shown is that row count.
+           string query="SELECT COUNT(*) FROM tb_nfe_recebida";
            var quantidadeNotasManifestadas = Conexao.GetConexao().Query<int>(query).SingleOrDefault();
 
             // Zero means no received NFe, which selects the pending panel.
