@@ -40,13 +40,13 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Closes with OK just like the apply button but leaves the caption untouched, so callers
-        /// cannot tell the two buttons apart by the dialog result.
+        /// Applies the typed name and closes with OK just like the apply button.
         /// </summary>
         private void BtnConfirmar_Click(object sender, EventArgs e)
         {
             try
             {
+                coluna.Caption = txtTraducao.Text;
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
