@@ -23,8 +23,8 @@ namespace Gestor
         private void OnWizardPageChanged(object sender, EventArgs e)
         {
             // The outer block only logs and rethrows. Anything thrown inside the inner block is
-            // caught there and never reaches this handler, so only a failure in the inner catch
-            // itself is logged.
+            // caught and logged there and never reaches this handler, so only a failure in the
+            // inner catch itself is logged here.
             try
             {
                 // Step failures are absorbed here. If one step throws, none of the later steps
@@ -115,13 +115,14 @@ namespace Gestor
                     // Reverses the change made at line 33 on the success path.
                     Holder0735.Invoke(welcomePage, IntConstants.GetIndex(89608) != 0);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     // Same restoration as on success, so the form ends in the same state whether
-                    // or not a step failed. The exception itself is discarded here and is not
-                    // logged.
+                    // or not a step failed. The exception is then logged and shown to the user.
                     SingletonHolder08110.Execute(this);
                     Holder0735.Invoke(welcomePage, IntConstants.GetIndex(89612) != 0);
+                    ExceptionLogger.Log(ex, this, sender, e);
+                    XtraMessageBox.Show(this, ex.Message);
                 }
             }
             catch (Exception ex)
