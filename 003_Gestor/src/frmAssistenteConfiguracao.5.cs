@@ -30,10 +30,10 @@ namespace Gestor
                 // the form blocked.
                 this.BloquearControle();
 
-                // Cidade is the only table whose entry is enabled by matching an exact count
+                // Cidade is the only table whose entry is enabled by differing from an exact count
                 // (5570) rather than by being empty. Every later check treats a table with zero
                 // rows as still needing initial data.
-                checkedListBoxControlItens.Items[0].Enabled = QuantidadeDadosTabela<Cidade>() == 5570;
+                checkedListBoxControlItens.Items[0].Enabled = QuantidadeDadosTabela<Cidade>() != 5570;
                 checkedListBoxControlItens.Items[1].Enabled = QuantidadeDadosTabela<NaturezaOperacao>() == 0;
                 checkedListBoxControlItens.Items[2].Enabled = QuantidadeDadosTabela<Tributo>() == 0;
                 checkedListBoxControlItens.Items[3].Enabled = QuantidadeDadosTabela<TaxClassification>() == 0;
@@ -71,6 +71,7 @@ namespace Gestor
             catch (Exception ex)
             {
                 this.LiberarControle();
+                XtraMessageBox.Show(ex.Message, Configuracao.configTextos.MensagemInformacao, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
