@@ -196,6 +196,7 @@ namespace Gestor
                                     {
                                         TransactionRollbacker.RollbackTransaction(transacao);
                                     }
+                                    throw;
                                 }
                             }
                         }
