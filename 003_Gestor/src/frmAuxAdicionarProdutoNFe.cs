@@ -82,7 +82,7 @@ namespace Gestor
                         leDescAdicional.EditValue = lstDest.FirstOrDefault();
                 }
 
-                leDescAdicional.Properties.ReadOnly = ((ca_DescAdicional.DataSource as List<DescricaoAdicional>).Count > 1);
+                leDescAdicional.Properties.ReadOnly = ((ca_DescAdicional.DataSource as List<DescricaoAdicional>).Count == 0);
             }
             catch (Exception ex)
             {
@@ -213,6 +213,10 @@ namespace Gestor
 
                 ca_Tributo.DataSource = SessaoAtual.RepositorioGenerico().QueryOver<Tributo>().List<Tributo>();
                 CarregarDescricoesAdicionais(_produto);
+
+                // The caller's description takes precedence over the product's preselected one.
+                if (Params != null && Params.Count > 1 && Params[1] != null)
+                    leDescAdicional.EditValue = Params[1];
 
                 // The plus button on the description lookup opens its register form and reloads
                 // the list afterwards.
