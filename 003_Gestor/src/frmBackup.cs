@@ -502,7 +502,7 @@ namespace Gestor
             MySqlExportHelper.ExportToDatabase("", false, txtDiretorio.Text, true, "", "", 0,
                                                progresso => OnProgressChanged(progresso));
             // This line is reached only when the export returns normally; if it throws,
-            // liEmAndamento stays true and FormClosing keeps cancelling every close attempt.
+            // liEmAndamento is cleared by TerminarBackup instead.
             liEmAndamento = false;
             MessageBox.Show("O BACKUP foi finalizado com sucesso! ", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
             #endregion
@@ -535,8 +535,8 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Runs on the UI thread when the worker ends, whether it succeeded or failed; e.Error is
-        /// not examined here.
+        /// Runs on the UI thread when the worker ends, whether it succeeded or failed; a failure
+        /// is logged and reported to the user.
         /// </summary>
         private void TerminarBackup(object objEmissor, RunWorkerCompletedEventArgs e)
         {
@@ -544,6 +544,13 @@ namespace Gestor
             {
                 this.ControlBox = true;
                 cfBackup.Visible = false;
+                liEmAndamento = false;
+                if (e.Error != null)
+                {
+                    Sistema.Log.Global.GravarErro(e.Error, this, objEmissor, e);
+                    MessageBox.Show("Erro no processo de realizar o BACKUP do banco de dados da aplicação!" + Environment.NewLine +
+                                    Environment.NewLine + "Descrição tecnica do erro: " + e.Error.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             catch (Exception exc)
             {
@@ -607,6 +614,13 @@ namespace Gestor
             {
                 this.ControlBox = true;
                 cfRestore.Visible = false;
+                liEmAndamento = false;
+                if (e.Error != null)
+                {
+                    Sistema.Log.Global.GravarErro(e.Error, this, objEmissor, e);
+                    MessageBox.Show("Erro no processo de realizar a RESTAURAÇÃO do banco de dados da aplicação do arquivo selecionado!" + Environment.NewLine +
+                                    Environment.NewLine + "Descrição tecnica do erro: " + e.Error.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             catch (Exception exc)
             {
