@@ -38,6 +38,8 @@ namespace Gestor
 
         private DateTime dataBaixa;
 
+        private List<ValeCredito> listaValesTroco = new List<ValeCredito>();
+
         public frmBaixaPagarReceber(TipoReceberPagarEnum tipoDoc, decimal valorBruto, decimal totalMulta, decimal totalJuros)
         {
             this.InitializeComponent();
@@ -148,10 +150,11 @@ namespace Gestor
             {
                 // The voucher is remembered so that cancelling the dialog can reset its status.
                 this.listaVales.Add(valeCredito);
-                // A voucher worth more than the whole gross amount pays exactly the gross amount.
+                // A voucher worth more than the whole gross amount pays the gross amount, or the
+                // remaining balance when that is smaller.
                 if (valeCredito.ValorVale > this.ValorBruto)
                 {
-                    valorPagarLocal = this.ValorBruto;
+                    valorPagarLocal = Math.Min(this.ValorBruto, this.TotalDescontos);
                     valeCredito.StatusValeCredito = (StatusValeCreditoEnum)IntConstants.GetIndex(94864);
                 }
                 else if (valeCredito.ValorVale < valorPagarLocal)
@@ -175,6 +178,7 @@ namespace Gestor
                     UsuarioUtil.AtribuirVariavelBruna(Db.Session, AppInfo.Funcionario);
                     ValeCredito valeTroco = this.GerarValeCreditoTroco(decDiferenca, remetente, AppInfo.Funcionario, codigoTroco, idEmpresa);
                     Db.Session.Save(valeTroco);
+                    this.listaValesTroco.Add(valeTroco);
                 }
 
                 ReceberPagarParcela receberPagarParcela = new ReceberPagarParcela();
@@ -225,6 +229,12 @@ namespace Gestor
                 if (valorAVista == 0m)
                 {
                     valorAVista = TotalDescontos;
+                }
+                if (valorAVista <= 0m)
+                {
+                    MessageBox.Show(string.Format(StringTable.GetString(171810), (tipoDoc == default(TipoReceberPagarEnum)) ? StringTable.GetString(171892) : StringTable.GetString(171883)), StringTable.GetString(171753), (MessageBoxButtons)IntConstants.GetIndex(94900), (MessageBoxIcon)IntConstants.GetIndex(94904));
+                    txtValorPago.Focus();
+                    return;
                 }
                 using (frmDadosValeCredito selectvale = new frmDadosValeCredito())
                 {
@@ -338,6 +348,11 @@ namespace Gestor
                     Db.Session.SaveOrUpdate(vale);
                 }
                 listaVales.Clear();
+                foreach (ValeCredito valeTroco in listaValesTroco)
+                {
+                    Db.Session.Delete(valeTroco);
+                }
+                listaValesTroco.Clear();
                 this.DialogResult = (DialogResult)IntConstants.GetIndex(94952);
                 return;
             }
@@ -356,6 +371,11 @@ namespace Gestor
                 Db.Session.SaveOrUpdate(vale);
             }
             listaVales.Clear();
+            foreach (ValeCredito valeTroco in listaValesTroco)
+            {
+                Db.Session.Delete(valeTroco);
+            }
+            listaValesTroco.Clear();
             this.DialogResult = (DialogResult)IntConstants.GetIndex(94964);
         }
 
