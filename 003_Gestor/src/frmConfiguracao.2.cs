@@ -88,11 +88,17 @@ namespace Gestor
                     && !Auxiliar.StringEhVazio(AppInfo.Configuracao.EnderecoIntegracao))
                 {
                     Auxiliar.MostrarAguarde(this);
-                    Auxiliar.DefinirMensagemAguarde(StringTable.GetString(280268));
-                    SincronizarIntegracao();
-                    // If SincronizarIntegracao throws, this line is skipped and control goes to
-                    // the catch block.
-                    Auxiliar.FecharAguarde();
+                    try
+                    {
+                        Auxiliar.DefinirMensagemAguarde(StringTable.GetString(280268));
+                        SincronizarIntegracao();
+                    }
+                    finally
+                    {
+                        // If SincronizarIntegracao throws, this line still runs before control
+                        // goes to the catch block.
+                        Auxiliar.FecharAguarde();
+                    }
                 }
 
                 AtualizarDadosConfiguracao();
