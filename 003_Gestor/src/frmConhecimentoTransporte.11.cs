@@ -45,11 +45,10 @@ namespace Gestor
                         {
                             if (seguro != null)
                             {
-                                // Single throws when no entry or more than one has this Id, so the
-                                // comparison with null never decides anything; a missing entry
-                                // ends the handler with an exception.
+                                // The entry is removed from the collection only when one with
+                                // this Id is present; a missing entry leaves the collection as is.
                                 if (conhecimento.Seguros
-                                        .Single(c =>
+                                        .FirstOrDefault(c =>
                                             c.Id == seguro.Id) !=
                                     null)
                                 {
@@ -67,14 +66,9 @@ namespace Gestor
                         e.Handled = true;
                         bsDados.EndEdit();
                         Alterado = true;
-                        // The grid is refilled from a fresh session filtered by the current
-                        // record, so it shows the stored entries rather than the in-memory
-                        // collection edited above.
-                        SeguroBindingSource.DataSource = InternalHolder010.OpenSession()
-                            .CreateCriteria<ConhecimentoTransporteSeguro>()
-                            .Add(Restrictions.Eq("ConhecimentoTransporteId",
-                                bsDados.Current as ConhecimentoTransporte))
-                            .List<ConhecimentoTransporteSeguro>();
+                        // The grid is refilled from the in-memory collection of the current
+                        // record, so it shows the entries edited above.
+                        SeguroBindingSource.DataSource = conhecimento.Seguros;
                         MainGrid.RefreshDataSource();
                     }
                 }
