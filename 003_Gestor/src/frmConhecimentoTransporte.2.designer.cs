@@ -109,14 +109,14 @@ namespace Gestor
 			{
 				if (control is TextEdit)
 				{
-					(control as TextEdit).Properties.ReadOnly = habilitar;
+					(control as TextEdit).Properties.ReadOnly = !habilitar;
 					(control as TextEdit).Properties.Appearance.BackColor = Color.Empty;
 					(control as TextEdit).Properties.Appearance.ForeColor = Color.Empty;
 				}
 
 				if( control is MemoEdit )
 				{
-					(control as MemoEdit).Properties.ReadOnly = habilitar;
+					(control as MemoEdit).Properties.ReadOnly = !habilitar;
 					(control as MemoEdit).Properties.Appearance.BackColor = Color.Empty;
 					(control as MemoEdit).Properties.Appearance.ForeColor = Color.Empty;
 				}
@@ -131,7 +131,7 @@ namespace Gestor
 
 				if( control is CheckEdit )
 				{
-					(control as CheckEdit).Properties.ReadOnly = habilitar;
+					(control as CheckEdit).Properties.ReadOnly = !habilitar;
 				}
 			}
 		}
