@@ -212,9 +212,9 @@ namespace Gestor
             {
                 listaDocumentos = DAOFactory.GetNotaFiscalDAO().GetByStatusPedido(StatusNotaFiscalEnum.DocumentosIntercaladosEncontrados);
 
-                // This only runs when more than one note is found. A single matching note is
-                // neither attached nor shown, and the totals are not refreshed.
-                if (listaDocumentos != null && listaDocumentos.Count > 1)
+                // This runs when at least one note is found; otherwise nothing is attached or
+                // shown, and the totals are not refreshed.
+                if (listaDocumentos != null && listaDocumentos.Count > 0)
                 {
                     destinatario = this.bsDados.DataSource as ConhecimentoTransporte;
 
