@@ -51,7 +51,8 @@ namespace Gestor
                                         bool rem = objeto.ListaDocumentos.Remove(documento);
                                     }
                                 }
-                                documentoSelecionado.Alterado = true;
+                                if (documentoSelecionado != null)
+                                    documentoSelecionado.Alterado = true;
                                 objeto.Alterado = true;
                                 view.DeleteSelectedRows();
                                 // The key is marked as handled once the row is removed, so the
@@ -296,23 +297,21 @@ namespace Gestor
                                 .Add(Restrictions.Eq("TipoDocumento", CTeTipoDocumento.NFe))
                                 .Add(Restrictions.Eq("ConhecimentoTransporte", bsDados.Current as ConhecimentoTransporte))
                                 .Add(Restrictions.Eq("Protocolo", notaFiscal.Protocolo))
-                                .List<ConhecimentoTransporteDocumento>().Count() == 0)
+                                .List<ConhecimentoTransporteDocumento>().Count() == 0
+                                && !objeto.ListaDocumentos.Any(x => x.Protocolo == notaFiscal.Protocolo))
                             {
-                                // The note is added to the in-memory list, which the grid is not
-                                // bound to after this import.
+                                // The note is added to the in-memory list, which the grid shows
+                                // after this import.
                                 objeto.ListaDocumentos.Add(notaFiscal);
                                 this.ValidarDuplicidade = true;
                             }
 
                             bsDados.EndEdit();
-                            // The grid is rebound to the stored NFe documents of this transport
-                            // document, not to the in-memory list.
-                            bindingDocumentos.DataSource = NHibernateDAO
-                                .getSession()
-                                .CreateCriteria<ConhecimentoTransporteDocumento>()
-                                .Add(Restrictions.Eq("TipoDocumento", CTeTipoDocumento.NFe))
-                                .Add(Restrictions.Eq("ConhecimentoTransporte", bsDados.Current as ConhecimentoTransporte))
-                                .List<ConhecimentoTransporteDocumento>();
+                            // The grid is rebound to the NFe documents in the in-memory list of
+                            // this transport document.
+                            bindingDocumentos.DataSource = objeto.ListaDocumentos
+                                .Where(x => x.TipoDocumento == CTeTipoDocumento.NFe)
+                                .ToList();
 
                             gridDocumentos.RefreshDataSource();
                         }
