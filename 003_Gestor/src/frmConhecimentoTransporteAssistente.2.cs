@@ -141,11 +141,11 @@ namespace Gestor
                         }
                         catch (Exception)
                         {
-                            // An exception from the save is handled here and not rethrown, so the
-                            // outer catch and its logging run only for failures outside this
-                            // block, such as opening the session.
-                            if (!factoryTransaction.IsActive)
+                            // An exception from the save rolls back the active transaction and is
+                            // rethrown, so the outer catch logs it and passes it on.
+                            if (factoryTransaction.IsActive)
                                 factoryTransaction.Rollback();
+                            throw;
                         }
                     }
                 }
