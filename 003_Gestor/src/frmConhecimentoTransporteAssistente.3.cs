@@ -32,14 +32,15 @@ namespace Gestor
 						if (doc.TipoDocumento == CTeTipoDocumento.NFe)
 						{
 							// A fresh session is opened for each NFe entry. UniqueResult returns
-							// null when no invoice matches, and the null is still added to the
+							// null when no invoice matches, and such entries are left out of the
 							// list.
 							var nota = InternalHolder010.OpenSession().CreateCriteria<Modelos.NotaFiscal>()
 								.Add(Restrictions.Eq(StringTable.GetString(9836), doc.IdNfe))
 								.SetMaxResults(1)
 								.UniqueResult<Modelos.NotaFiscal>();
 
-							notas.Add(nota);
+							if (nota != null)
+								notas.Add(nota);
 						}
 					}
 
