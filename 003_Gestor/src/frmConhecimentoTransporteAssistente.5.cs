@@ -60,7 +60,7 @@ namespace Gestor
                         // Only one Declaracao may be attached per waybill: the new document is
                         // rejected when it is a Declaracao and one already exists. Other types may
                         // repeat freely.
-                        if (conhecimentoTransporte.ConhecimentoTransporteDocumento.Where(x => x.Tipo == TpDocumentoTransportado.Declaracao && frm.ConhecimentoTransporteDocumento.Tipo == TpDocumentoTransportado.Declaracao).Count() > 0)
+                        if (conhecimentoTransporte.ConhecimentoTransporteDocumento.Concat(listaDoc).Where(x => x.Tipo == TpDocumentoTransportado.Declaracao && frm.ConhecimentoTransporteDocumento.Tipo == TpDocumentoTransportado.Declaracao).Count() > 0)
                         {
                             // This exception is caught below and shown as a warning, so the
                             // document is not added and the list stays unchanged.
