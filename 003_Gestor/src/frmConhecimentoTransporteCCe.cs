@@ -129,6 +129,7 @@ namespace Gestor
                 if (!string.IsNullOrEmpty(strArquivoXML))
                 {
                     var Dialogo = new frmVisualizarEvento(strArquivoXML);
+                    Dialogo.ShowDialog();
                 }
             }
             catch (Exception)
