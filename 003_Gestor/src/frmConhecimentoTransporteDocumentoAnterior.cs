@@ -336,7 +336,7 @@ namespace Gestor
             // 
             // colCNPJEmitente
             // 
-            this.colCNPJEmitente.ColumnEdit = this.repositoryItemComboBox2;
+            this.colCNPJEmitente.ColumnEdit = null;
             this.colCNPJEmitente.FieldName = "CNPJEmitente";
             this.colCNPJEmitente.Name = "colCNPJEmitente";
             this.colCNPJEmitente.Visible = true;
