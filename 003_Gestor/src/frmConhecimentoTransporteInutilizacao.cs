@@ -133,7 +133,16 @@ namespace Gestor
                     // this date.
                     inutilizacao.DataInutilizacao = DateTime.Now;
 
-                    var retorno = InutilizarCTe(inutilizacao);
+                    CTeRetornoEvento retorno;
+                    try
+                    {
+                        retorno = InutilizarCTe(inutilizacao);
+                    }
+                    catch
+                    {
+                        Aguarde.Fechar(this);
+                        throw;
+                    }
 
                     // The reply fields are copied onto the record whatever the status, so a
                     // rejected request is still saved with its cStat and message.
@@ -145,7 +154,7 @@ namespace Gestor
                     inutilizacao.ChaveAcessoEvento = retorno.Id;
 
                     // Hidden before the result box so the loading indicator does not stay over the
-                    // reply; an exception from the call skips this line.
+                    // reply; an exception from the call hides it before the error is rethrown.
                     Aguarde.Fechar(this);
                     // Only cStat 102 marks the record as invalidated; any other code leaves the
                     // status unchanged.
