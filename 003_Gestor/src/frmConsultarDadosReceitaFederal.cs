@@ -434,6 +434,7 @@ namespace Gestor
             this.btnCancelar.Size = new System.Drawing.Size(100, 25);
             this.btnCancelar.TabIndex = 2;
             this.btnCancelar.Text = "";
+            this.btnCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // tpcDadosEmpresa
             // 
