@@ -115,7 +115,7 @@ namespace Gestor
     {
       try
       {
-        if (bsDados.Current != null)
+        if (bsDados.Current != null && (bsDados.Current as Correntista).Pais == null)
         {
           (bsDados.Current as Correntista).Pais = (Query.CreateCriteria<Pais>().Add(Restrictions.Eq("Nome", "BRASIL")).UniqueResult<Pais>());
         }
