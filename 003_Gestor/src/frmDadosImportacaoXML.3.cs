@@ -33,13 +33,13 @@ namespace Gestor
                         {
                             // With price-times-quantity, price 12.50 and quantity 4 give 50.00,
                             // and the method returns before the product's own calculation. That
-                            // calculation receives PrecoProduto, not the fallback table price.
+                            // calculation also receives the table price.
                             if (AppInfo.Configuracao.TipoCalculoTotal == TipoCalculoTotal.PrecoVezesQuantidade)
                             {
                                 firstTextEdit.EditValue = precoTabela * item.Quantidade;
                                 return;
                             }
-                            firstTextEdit.EditValue = item.Produto.CalcularValorTotal(item.PrecoProduto, item.Quantidade);
+                            firstTextEdit.EditValue = item.Produto.CalcularValorTotal(precoTabela, item.Quantidade);
                         }
                     }
                 }
@@ -58,11 +58,11 @@ namespace Gestor
                 precoTabela = item.PrecoProduto > decimal.Zero
                     ? item.PrecoProduto
                     : item.PrecoVendaAtual;
-                // Both values must be positive: a zero ValorTotal would make the division throw,
+                // Both values must be positive: a zero table price would make the division throw,
                 // and a non-positive price or total resets the quantity to zero.
                 if (item.ValorTotal > decimal.Zero && precoTabela > decimal.Zero)
                 {
-                    item.Quantidade = precoTabela / item.ValorTotal;
+                    item.Quantidade = item.ValorTotal / precoTabela;
                 }
                 else
                 {
@@ -88,7 +88,8 @@ namespace Gestor
             secondTextEdit.ResetText();
             textEditCofins.ResetText();
             firstTextEdit.ResetText();
-            textEditTaxBase.ResetText();
+            textEditInsurance.ResetText();
+            textEditOtherCharges.ResetText();
             textEditFreight.ResetText();
             textEditAddition.ResetText();
             textEditDiscount.ResetText();
