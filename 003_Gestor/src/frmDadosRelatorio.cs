@@ -18,6 +18,7 @@ namespace Gestor
 	public class frmDadosRelatorio : XtraForm
 	{
 		private readonly bool _inserirRelatorio;
+		private readonly Relatorio _relatorio;
 
 		private IContainer components = null;
 
@@ -33,13 +34,14 @@ namespace Gestor
 		private global::NHibernate.ISession _session = Conexao.GetSession();
 
 		/// <summary>
-		/// The relatorio argument is never read; only the flag changes, and it changes only the
-		/// caption.
+		/// In edit mode the relatorio argument fills the fields and is the row that Save updates;
+		/// the flag also sets the caption.
 		/// </summary>
 		public frmDadosRelatorio( bool inserirRelatorio, Relatorio relatorio=null )
 		{
 			InitializeComponent();
 			this._inserirRelatorio = inserirRelatorio;
+			this._relatorio = relatorio;
 
 			if ( inserirRelatorio )
 			{
@@ -58,6 +60,13 @@ namespace Gestor
 				// Fills the type lookup with every stored Relatorio, so it needs an open session
 				// before the form shows.
 				this.relatorioBindingSource.DataSource = this._session.QueryOver<Gestor.Modelos.Relatorio>().List<Relatorio>();
+
+				if( !this._inserirRelatorio && this._relatorio != null )
+				{
+					this.txtNomeRelatorio.Text = this._relatorio.NomeRelatorio;
+					this.txtCaminhoArquivoRelatorio.Text = this._relatorio.DescricaoRelatorio;
+					this.cmbTipoRelatorio.EditValue = this._relatorio.TipoRelatorio;
+				}
 			}
 			catch( Exception ex )
 			{
@@ -95,12 +104,12 @@ namespace Gestor
 					return;
 				}
 
-				relatorio = new Relatorio();
+				relatorio = ( this._inserirRelatorio || this._relatorio == null ) ? new Relatorio() : this._relatorio;
 				relatorio.NomeRelatorio = this.txtNomeRelatorio.Text;
 				relatorio.DescricaoRelatorio = this.txtCaminhoArquivoRelatorio.Text;
 
 				// The template path is fixed under the program folder; when the file is missing,
-				// BytesRelatorio stays unset and LoadStimuReport works from whatever the new
+				// BytesRelatorio stays as it is and LoadStimuReport works from whatever the
 				// Relatorio holds.
 				nomeArquivo = Path.Combine( Application.StartupPath, "Relatorios", "Relatorio.mrt" );
 
@@ -118,7 +127,13 @@ namespace Gestor
 				// a Relatorio; with nothing chosen the cast yields null.
 				relatorio.TipoRelatorio = (Relatorio)this.cmbTipoRelatorio.EditValue;
 
-				this._session.Save( relatorio );
+				if( relatorio == this._relatorio )
+				{
+					this._session.Merge( relatorio );
+					this._session.Flush();
+				}
+				else
+					this._session.Save( relatorio );
 
 				DialogResult dialog = MessageBox.Show("Parametros gravados com Sucesso.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
