@@ -49,18 +49,21 @@ namespace Gestor
 				}
 				else if (erro.Linha > 0)
 				{
-					object registro = global::Singletons.InternalHolder010.OpenSession()
+					using (var sessao = global::Singletons.InternalHolder010.OpenSession())
+					{
+					object registro = sessao
 						.CreateCriteria(erro.Origem)
 						.Add(global::NHibernate.Criterion.Restrictions.IdEq((object) erro.Linha))
 						.SetMaxResults(1)
 						.UniqueResult();
 					if (registro != null)
 					{
-						global::Gestor.Padrao.JanelaPadrao tela = BuscarTelaPeloMovimento(erro.Origem);
+						global::Gestor.Padrao.JanelaPadrao tela = BuscarTelaPeloMovimento(erro.Origem.Substring(erro.Origem.LastIndexOf('.') + 1, 1));
 						if (tela != null)
 						{
 							tela.Listar(registro, true);
 						}
+					}
 					}
 				}
 			}
