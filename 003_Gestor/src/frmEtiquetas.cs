@@ -230,7 +230,14 @@ namespace Gestor
         {
             if (e.KeyCode == Keys.F5)
             {
-                Imprimir();
+                try
+                {
+                    Imprimir();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
                 return;
             }
 
@@ -258,10 +265,12 @@ namespace Gestor
 
                     if (res == DialogResult.Yes)
                     {
-                        // BeginUpdate and EndUpdate make the grid redraw from the changed list.
+                        // RefreshDataSource makes the grid reload the changed list.
                         grdProdutos.BeginUpdate();
 
                         bool excluido = listaProdutos.Remove(produtoSelecionado);
+
+                        grdProdutos.RefreshDataSource();
 
                         grdProdutos.EndUpdate();
                     }
