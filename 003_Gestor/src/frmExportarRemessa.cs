@@ -114,7 +114,7 @@ namespace Gestor
                                 // same number is stored on the batch record. The file goes to disk
                                 // before anything is saved, so a rollback undoes the database
                                 // changes but leaves the written file in the folder.
-                                int numero = conta.ProximaRemessa;
+                                int numero = conta.ProximoNumeroRemessa();
                                 GeradorRemessa.Gerar(conta, boletos.ToList(), numero, txtArquivo.Text, null);
                                 BoletoRemessa remessa = new BoletoRemessa();
                                 remessa.Data = DateTime.Now;
