@@ -166,6 +166,7 @@ namespace Gestor
                 // number, so that text is rejected too.
                 if (string.IsNullOrEmpty(cboAno.Text) || obterAnoFiltro() < 1)
                 {
+                    Holder0446.Close();
                     XtraMessageBox.Show(StringTable.GetString(191205), StringTable.GetString(15335), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cboAno.Focus();
                     return;
@@ -315,6 +316,7 @@ namespace Gestor
             }
             else
             {
+                Holder0446.Close();
                 XtraMessageBox.Show(retorno.Mensagem, StringTable.GetString(15335), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
