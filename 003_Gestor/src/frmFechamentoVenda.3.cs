@@ -141,6 +141,7 @@ namespace Gestor
                     {
                         ts.Rollback();
                     }
+                    throw;
                 }
             }
             catch (Exception ex)
