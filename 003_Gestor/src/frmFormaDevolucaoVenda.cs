@@ -246,8 +246,8 @@ namespace Gestor
 				this.colV.VisibleIndex = 3;
 				this.colV.Width = 150;
 				this.colVencimento.Caption = "Vencimento";
-				this.colVencimento.DisplayFormat.FormatString = "c2";
-				this.colVencimento.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+				this.colVencimento.DisplayFormat.FormatString = "d";
+				this.colVencimento.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 				this.colVencimento.FieldName = "Vencimento";
 				this.colVencimento.Name = "colVencimento";
 				this.colVencimento.Visible = true;
