@@ -8,6 +8,8 @@ namespace Gestor
     {
         public Gestor.Modelos.Inventario Inventario;
 
+        private bool consigAtualizando;
+
         public frmGerarInventario()
         {
             InitializeComponent();
@@ -64,11 +66,14 @@ namespace Gestor
             // Checking this box clears the company-consignment box.
             if (this.ckConsigTerc.CheckState == System.Windows.Forms.CheckState.Checked)
             {
+                this.consigAtualizando = true;
                 this.ckConsigInv.CheckState = System.Windows.Forms.CheckState.Unchecked;
                 this.ckConsigInv.Checked = false;
+                this.consigAtualizando = false;
                 return;
             }
-            this.ckConsigInv.Checked = false;
+            if (!this.consigAtualizando)
+                this.ckConsigInv.Checked = false;
         }
 
         private void ckConsigInv_CheckedChanged(object sender, EventArgs e)
@@ -76,11 +81,14 @@ namespace Gestor
             // Checking this box clears the third-party-consignment box.
             if (this.ckConsigInv.CheckState == System.Windows.Forms.CheckState.Checked)
             {
+                this.consigAtualizando = true;
                 this.ckConsigTerc.CheckState = System.Windows.Forms.CheckState.Unchecked;
                 this.ckConsigTerc.Checked = false;
+                this.consigAtualizando = false;
                 return;
             }
-            this.ckConsigTerc.Checked = false;
+            if (!this.consigAtualizando)
+                this.ckConsigTerc.Checked = false;
         }
 
 
