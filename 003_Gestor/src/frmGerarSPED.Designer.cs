@@ -214,7 +214,7 @@ namespace Gestor
             // dtpFinal
             // 
             this.dtpFinal.EditValue = null;
-            this.dtpFinal.Location = new System.Drawing.Point(91, 56);
+            this.dtpFinal.Location = new System.Drawing.Point(286, 56);
             this.dtpFinal.Name = StringTable.GetString(199943);
             this.dtpFinal.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
                     new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -235,7 +235,7 @@ namespace Gestor
             // dtpInicial
             // 
             this.dtpInicial.EditValue = null;
-            this.dtpInicial.Location = new System.Drawing.Point(286, 56);
+            this.dtpInicial.Location = new System.Drawing.Point(91, 56);
             this.dtpInicial.Name = StringTable.GetString(199999);
             this.dtpInicial.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
                     new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
