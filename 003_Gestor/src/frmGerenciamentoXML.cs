@@ -51,8 +51,9 @@ namespace Gestor
 		/// </summary>
 		private int CountNotesForXmlSeries(IProjection projecao, Modelos.NotaFiscalSerie serie)
 		{
-			// A new session is opened on every call and is not closed here.
-			ISession session = SessionFactory.OpenSession();
+			// A new session is opened on every call and is disposed once the count is read.
+			using (ISession session = SessionFactory.OpenSession())
+			{
 			Disjunction disjunction = Restrictions.Disjunction();
 			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.WjuthqytYqqluwn));
 			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.RsrDzmEBkdoEluwn));
@@ -84,6 +85,7 @@ namespace Gestor
 			// is returned as 0.
 			int? total = criteria.FutureValue<int?>().Value;
 			return total.GetValueOrDefault();
+			}
 		}
 		/// <summary>
 		/// Same filter and projection as CountNotesForXmlSeries, but always queries the NotaFiscal
@@ -91,7 +93,8 @@ namespace Gestor
 		/// </summary>
 		private int CountPendingNotesForSeries(IProjection projecao, Modelos.NotaFiscalSerie serie)
 		{
-			ISession session = SessionFactory.OpenSession();
+			using (ISession session = SessionFactory.OpenSession())
+			{
 			Disjunction disjunction = Restrictions.Disjunction();
 			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.WjuthqytYqqluwn));
 			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.RsrDzmEBkdoEluwn));
@@ -105,6 +108,7 @@ namespace Gestor
 				});
 			int? total = criteria.FutureValue<int?>().Value;
 			return total.GetValueOrDefault();
+			}
 		}
 		private DateTime GetStartDate()
 		{
