@@ -26,12 +26,14 @@ namespace Gestor
                     // so the saved set always matches what the list shows.
                     Ferramentas.Utilitarios.SalvarConexoes(_lstConexoes);
 
-                    // The user's answer is stored here; the form itself closes the same way
-                    // whichever button is chosen.
+                    // The user's answer is stored here; the form closes only when Yes is chosen.
                     System.Windows.Forms.DialogResult _drResultado = Classes.Informacoes.Informar("Deseja fechar e reiniciar a aplicação para aplicar as mudanças?", "Conexões", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning);
                     // On a modal form, setting DialogResult closes it. The caller receives Yes
                     // only after a save that did not throw.
-                    DialogResult = System.Windows.Forms.DialogResult.Yes;
+                    if (_drResultado == System.Windows.Forms.DialogResult.Yes)
+                    {
+                        DialogResult = System.Windows.Forms.DialogResult.Yes;
+                    }
                 }
                 catch (System.Exception _exErro)
                 {
@@ -94,6 +96,11 @@ namespace Gestor
                 // Count - 1 is the index of the new entry; with three profiles after the add, this
                 // selects index 2.
                 lcbUrl.SelectedIndex = _lstConexoes.Count - 1;
+                _dcConexaoAtiva = _lstConexoes[_lstConexoes.Count - 1];
+                txtDescricao.Text = _dcConexaoAtiva.Descricao;
+                txtHost.Text = _dcConexaoAtiva.Servidor;
+                txtUsuario.Text = _dcConexaoAtiva.Usuario;
+                chcRelatoriosNovoFormato.Checked = _dcConexaoAtiva.RelatoriosFormatoNovo;
                 txtDescricao.Focus();
             }
             catch (System.Exception _exErro)
@@ -123,8 +130,8 @@ namespace Gestor
         {
             try
             {
-                // The active profile is set only on a click. Edits in the text boxes apply to
-                // whichever profile was clicked last, not to the one selected by code.
+                // The active profile is set on a click or when a profile is added. Edits in the
+                // text boxes apply to whichever profile was made active last.
                 _dcConexaoAtiva = lcbUrl.SelectedItem as Classes.DadosConexao;
 
                 if (_dcConexaoAtiva != null)
@@ -150,7 +157,7 @@ namespace Gestor
         {
             try
             {
-                // Stays null until the first click on the list; until then, typing changes only
+                // Stays null until a profile is clicked or added; until then, typing changes only
                 // the editor.
                 if (_dcConexaoAtiva != null)
                 {
@@ -239,7 +246,7 @@ namespace Gestor
             {
                 if (_dcConexaoAtiva != null)
                 {
-                    // Ignored while no profile has been clicked.
+                    // Ignored while no profile has been clicked or added.
                     _dcConexaoAtiva.RelatoriosFormatoNovo = chcRelatoriosNovoFormato.Checked;
                 }
             }
