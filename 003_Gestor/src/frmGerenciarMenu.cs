@@ -186,10 +186,11 @@ namespace Gestor
 
     private void cmdRedefinir_Click(object sender, EventArgs e)
     {
-      // The Yes/No answer is not read; the window closes with OK whichever button is pressed.
+      // The window closes with OK only when the user answers Yes.
       DialogResult resposta = Alerta.Informacao(AppMsg.MSG188, AppMsg.MSG178, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-      Alerta.OperacaoConcluidaComSucesso(this, DialogResult.OK);
+      if (resposta == DialogResult.Yes)
+        Alerta.OperacaoConcluidaComSucesso(this, DialogResult.OK);
     }
 
     private void frmGerenciarMenu_KeyDown(object sender, KeyEventArgs e)
