@@ -128,7 +128,7 @@ namespace Gestor
             // 
             // tbDescricao
             // 
-            this.tbDescricao.DataBindings.Add(new System.Windows.Forms.Binding("Text", bsDados, "Report", true));
+            this.tbDescricao.DataBindings.Add(new System.Windows.Forms.Binding("Text", bsDados, "Descricao", true));
             this.tbDescricao.Location = new System.Drawing.Point(107, 34);
             this.tbDescricao.Name = "tbDescricao";
             this.tbDescricao.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
