@@ -140,7 +140,7 @@ namespace Gestor
             // 
             // txtDescricao
             // 
-            this.txtDescricao.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsDados, "id", true));
+            this.txtDescricao.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsDados, "Descricao", true));
             this.txtDescricao.Location = new System.Drawing.Point(12, 84);
             this.txtDescricao.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.txtDescricao.Name = "txtDescricao";
