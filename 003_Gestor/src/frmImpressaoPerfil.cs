@@ -178,7 +178,6 @@ namespace Gestor {
             this.lblLayoutDanfeOp.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblLayoutDanfeOp.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.lblLayoutDanfeOp.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lblLayoutDanfeOp.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsDados, "LAYOUT_OP", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.lblLayoutDanfeOp.Location = new System.Drawing.Point(59, 31);
             this.lblLayoutDanfeOp.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.lblLayoutDanfeOp.Name = "lblLayoutDanfeOp";
