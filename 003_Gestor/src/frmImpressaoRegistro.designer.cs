@@ -146,6 +146,7 @@ namespace Gestor
             this.SimpleButton2.Size = new System.Drawing.Size(80, 30);
             this.SimpleButton2.TabIndex = 930;
             this.SimpleButton2.Text = "Fechar";
+            this.SimpleButton2.Click += new System.EventHandler((sender, e) => this.Close());
             // 
             // frmImpressaoRegistro
             // 
