@@ -344,6 +344,8 @@ namespace Gestor
         {
             frmManifestacaoDestinatarioEnviarEvento f = null;
 
+            if (gridViewCFe.GetSelectedRows().Length == 0) return;
+
             f = new frmManifestacaoDestinatarioEnviarEvento(gridViewCFe.GetRow(gridViewCFe.GetSelectedRows()[0]) as ManifestacaoDFe);
             try
             {
