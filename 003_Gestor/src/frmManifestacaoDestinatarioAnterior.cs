@@ -29,7 +29,7 @@ namespace Gestor
 
         /// <summary>
         /// After the user confirms, requests acknowledgement data for the company CNPJ and saves
-        /// each entry whose Status is not already stored.
+        /// each entry whose access key is not already stored.
         /// </summary>
         private void btnManifestar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -48,11 +48,20 @@ namespace Gestor
                 // starts. The progress text at line 64 is sent while it is closed.
                 ProgressoForm.AbrirFormComEspera(null, Gestor.codigo.mensagens._208575);
 
-                nota = new SuperNF.NFe();
-                nota.Certificado = X509Certificado.ObterX509Certificado(AppInfo.Configuracao.CertificadoDFe);
-                nota.Configuracao.Ambiente = 1;
+                try
+                {
+                    nota = new SuperNF.NFe();
+                    nota.Certificado = X509Certificado.ObterX509Certificado(AppInfo.Configuracao.CertificadoDFe);
+                    nota.Configuracao.Ambiente = 1;
 
-                retorno = nota.Manifestar(Gestor.codigo.mensagens._208666, Tools.ParseToLong(AppInfo.Configuracao.EmpresaCNPJ), "", "");
+                    retorno = nota.Manifestar(Gestor.codigo.mensagens._208666, Tools.ParseToLong(AppInfo.Configuracao.EmpresaCNPJ), "", "");
+                }
+                catch (Exception ex)
+                {
+                    ProgressoForm.FecharFormComEspera();
+                    XtraMessageBox.Show(ex.ToString(), Gestor.codigo.mensagens._206629, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 ProgressoForm.FecharFormComEspera();
 
@@ -66,10 +75,8 @@ namespace Gestor
 
                     try
                     {
-                        j = 1;
-                        // Reads positions 1 through Count - 1 of the response. Position 0 is never
-                        // read here, so a response with Count 1 saves nothing and only commits an
-                        // empty transaction.
+                        j = 0;
+                        // Reads positions 0 through Count - 1 of the response.
                         while (j <= (retorno.Count - 1))
                         {
                             ProgressoForm.AtualizarMensagem(string.Format("Processando Manifestando de {0} de {1}", i, retorno.Count));
@@ -77,11 +84,11 @@ namespace Gestor
                             nfeChave = nota.ObterDadosManifestacao(j);
 
                             ICriteria objeto = session.CreateCriteria<ManifestacaoDFe>()
-                                    .Add(Restrictions.Eq("Status", nfeChave.Status));
+                                    .Add(Restrictions.Eq("ChaveAcesso", nfeChave.chNFe));
 
                             // A record is inserted only when no stored ManifestacaoDFe has the
-                            // same Status. Rows matching an existing Status are skipped, and so
-                            // are later rows in this run that repeat a Status already saved,
+                            // same ChaveAcesso. Rows matching an existing key are skipped, and so
+                            // are later rows in this run that repeat a key already saved,
                             // because NHibernate auto-flush makes earlier Saves visible to this
                             // count.
                             if (objeto
@@ -220,9 +227,18 @@ namespace Gestor
 
             if (XtraMessageBox.Show(Gestor.codigo.mensagens._208799, Gestor.codigo.mensagens._207365, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
-                // Uses the first selected row only. With no row selected, indexing the empty array
-                // throws before the service is called.
-                nota = gwDados.GetRow(gwDados.GetSelectedRows()[0]) as ManifestacaoDFe;
+                // Uses the first selected row only. With no row selected, or a group row selected,
+                // nothing is done and the service is not called.
+                int[] linhasSelecionadas = gwDados.GetSelectedRows();
+                if (linhasSelecionadas.Length == 0)
+                {
+                    return;
+                }
+                nota = gwDados.GetRow(linhasSelecionadas[0]) as ManifestacaoDFe;
+                if (nota == null)
+                {
+                    return;
+                }
 
                 SuperNF.NFe nfe = new SuperNF.NFe();
                 nfe.Certificado = X509Certificado.ObterX509Certificado(AppInfo.Configuracao.CertificadoDFe);
@@ -243,19 +259,20 @@ namespace Gestor
 
                         // The cancellation response XML is processed into a stock movement and
                         // saved in its own transaction. If this throws, the transaction is rolled
-                        // back and no message is shown, even though the service has already
+                        // back and the error is shown, even though the service has already
                         // accepted the cancellation.
                         DialogResult questao = movimentacaoEstoque.Processar(retorno.XML, false, 0, false, false);
                         session.Save(movimentacaoEstoque);
 
                         transacao.Commit();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         if (!transacao.WasRolledBack)
                         {
                             transacao.Rollback();
                         }
+                        XtraMessageBox.Show(ex.ToString(), Gestor.codigo.mensagens._206629, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 else
@@ -418,7 +435,7 @@ namespace Gestor
             label4.Name = "label4";
             label4.Size = new Size(35, 13);
             label4.TabIndex = 27;
-            label4.Text = "Número";
+            label4.Text = "Status";
             // 
             // edtNumero
             // 
@@ -453,7 +470,7 @@ namespace Gestor
             label1.Name = "label1";
             label1.Size = new Size(36, 13);
             label1.TabIndex = 26;
-            label1.Text = "Status";
+            label1.Text = "Número";
             // 
             // edtStatus
             // 
