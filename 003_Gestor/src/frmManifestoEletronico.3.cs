@@ -62,7 +62,7 @@ namespace Gestor {
                 }
 
                 me.ChaveNFe = MesclarValor(manifestoEletronicoXml.ChaveNFe, me.ChaveNFe);
-                me.AjusteNotaEntrada = !string.IsNullOrEmpty(manifestoEletronicoXml.AjusteNotaEntrada) ? me.AjusteNotaEntrada : Convert.ToInt32(manifestoEletronicoXml.AjusteNotaEntrada);
+                me.AjusteNotaEntrada = string.IsNullOrEmpty(manifestoEletronicoXml.AjusteNotaEntrada) ? me.AjusteNotaEntrada : Convert.ToInt32(manifestoEletronicoXml.AjusteNotaEntrada);
                 me.CpfCnpjFornecedor = MesclarValor(manifestoEletronicoXml.CpfCnpjFornecedor, me.CpfCnpjFornecedor);
                 me.RazaoSocialFornecedor = MesclarValor(manifestoEletronicoXml.RazaoSocialFornecedor, me.RazaoSocialFornecedor);
                 var dataEmissao = manifestoEletronicoXml.DataEmissaoNFe;
@@ -115,6 +115,11 @@ namespace Gestor {
             transacao = SessionManager.GetSession(this).BeginTransaction();
 
             manifestoEletronico = bsDados.Current as Gestor.Modelos.ManifestoEletronico;
+
+            if (manifestoEletronico == null) {
+                transacao.Dispose();
+                return;
+            }
 
             // Attaches the current manifest to this form's session before the dialog edits its
             // children.
@@ -172,6 +177,7 @@ namespace Gestor {
                     }
                 }
             } finally {
+                transacao.Dispose();
                 if (frm != null) {
                     frm.Dispose();
                 }
@@ -219,7 +225,11 @@ namespace Gestor {
             Gestor.Modelos.ManifestoEletronicoInfoPagamento manifestoEletronicoInfo = null;
 
             // The first selected row is handed over so the dialog opens with its current values.
-            manifestoEletronicoInfo = paymentInfoGridView.GetRow(paymentInfoGridView.GetSelectedRows()[0]) as Gestor.Modelos.ManifestoEletronicoInfoPagamento;
+            var linhasSelecionadas = paymentInfoGridView.GetSelectedRows();
+            if (linhasSelecionadas == null || linhasSelecionadas.Length == 0) {
+                return;
+            }
+            manifestoEletronicoInfo = paymentInfoGridView.GetRow(linhasSelecionadas[0]) as Gestor.Modelos.ManifestoEletronicoInfoPagamento;
 
             SavePaymentInfo(manifestoEletronicoInfo);
         }
