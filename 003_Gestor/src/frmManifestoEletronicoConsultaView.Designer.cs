@@ -147,14 +147,14 @@ namespace Gestor
 
                 this.imgLogo.Size = new System.Drawing.Size(IntConstants.GetIndex(8244), IntConstants.GetIndex(8248));
 
-                this.btnOK.Location = new System.Drawing.Point(253, 368);
+                this.btnOK.Location = new System.Drawing.Point(253, 384);
                 this.btnOK.Name = "btnOK";
                 this.btnOK.Size = new System.Drawing.Size(160, 30);
                 this.btnOK.TabIndex = 9;
                 this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
                 this.btnOK.Text = StringTable.GetString(20605);
 
-                this.btnCancelar.Location = new System.Drawing.Point(700, 368);
+                this.btnCancelar.Location = new System.Drawing.Point(700, 384);
                 this.btnCancelar.Name = "btnCancelar";
                 this.btnCancelar.Size = new System.Drawing.Size(160, 30);
                 this.btnCancelar.TabIndex = 10;
@@ -216,7 +216,7 @@ namespace Gestor
                 this.txtChaveAcesso.TabIndex = 26;
 
                 this.txtStatus.EnterMoveNextControl = IntConstants.GetIndex(8492) != 0;
-                this.txtStatus.Location = new System.Drawing.Point(10, 336);
+                this.txtStatus.Location = new System.Drawing.Point(10, 160);
                 this.txtStatus.Name = "txtStatus";
                 this.txtStatus.Properties.Appearance.Font = new System.Drawing.Font(StringTable.GetString(3596), IntConstants.GetFloat(8504), (System.Drawing.FontStyle)IntConstants.GetIndex(8508), (System.Drawing.GraphicsUnit)IntConstants.GetIndex(8512), (byte)IntConstants.GetIndex(8516));
                 this.txtStatus.Properties.Appearance.Options.UseFont = IntConstants.GetIndex(8520) != 0;
@@ -247,7 +247,7 @@ namespace Gestor
 
                 this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
                 this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-                this.ClientSize = new System.Drawing.Size(872, 410);
+                this.ClientSize = new System.Drawing.Size(872, 426);
                 this.Controls.Add(this.label2);
                 this.Controls.Add(this.label3);
                 this.Controls.Add(this.label4);
