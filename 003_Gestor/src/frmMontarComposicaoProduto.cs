@@ -519,6 +519,7 @@ namespace Gestor
             this.btnCancelar.Size = new System.Drawing.Size(84, 22);
             this.btnCancelar.TabIndex = 9;
             this.btnCancelar.Text = "Cancelar";
+            this.btnCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // edtObservacoes
             // 
