@@ -19,7 +19,7 @@ namespace Gestor
                 current = this.bsDados.Current as Motorista;
                 if (current != null)
                 {
-                    correntista = FRepositorioBase<Correntista>.Repositorio.ObterPorCpf("");
+                    correntista = FRepositorioBase<Correntista>.Repositorio.ObterPorCpf(current.Cpf);
                     if (correntista != null)
                     {
                         // A legal entity (Fisica false) takes its trade name. An individual takes
