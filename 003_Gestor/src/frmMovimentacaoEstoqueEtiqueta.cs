@@ -149,6 +149,11 @@ namespace Gestor
                 Popup($"Por favor, selecione um tipo de etiqueta", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        private void btnCancelar_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void frmMovimentacaoEstoqueEtiqueta_Load(object sender, EventArgs e)
         {
             // Templates are loaded on Load rather than in the constructor, so the list is read
@@ -296,6 +301,7 @@ namespace Gestor
             btnCancelar.Size = new Size(75, 23);
             btnCancelar.TabIndex = 6;
             btnCancelar.Text = "Cancelar";
+            btnCancelar.Click += new EventHandler(btnCancelar_Click);
             // 
             // colQuantidade
             // 
