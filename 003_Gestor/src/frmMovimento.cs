@@ -154,6 +154,13 @@ namespace Gestor
                 Singletons.ExceptionLogger.LogEventException(ex, this, sender, e, sessao, parametro, enumerador);
                 throw;
             }
+            finally
+            {
+                if (sessao != null)
+                {
+                    sessao.Dispose();
+                }
+            }
         }
         /// <summary>
         /// Sets which buttons and editors are usable for the selected movement. With nothing
