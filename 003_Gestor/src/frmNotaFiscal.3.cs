@@ -79,7 +79,10 @@ namespace Gestor
                     {
                         NotaFiscal = bsDados.DataSource as Gestor.Modelos.NotaFiscal;
 
-                        Session.SessionFactory.OpenSession().Merge(NotaFiscal);
+                        using (var sessaoAuxiliar = Session.SessionFactory.OpenSession())
+                        {
+                            sessaoAuxiliar.Merge(NotaFiscal);
+                        }
 
                         AddItem(NotaFiscal, objeto);
 
