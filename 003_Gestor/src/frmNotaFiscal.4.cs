@@ -165,11 +165,11 @@ namespace Gestor
                         }
                         catch (Exception)
                         {
-                            // Any failure while copying, recalculating or saving is swallowed
-                            // after the rollback, so the grid refresh below still runs and the
-                            // outer log never sees it.
+                            // Any failure while copying, recalculating or saving is rethrown
+                            // after the rollback, so the outer handler logs it.
                             if (!transacao.WasCommitted)
                                 transacao.Rollback();
+                            throw;
                         }
                     }
 
