@@ -52,7 +52,7 @@ namespace Gestor
                     if (vRetornoEvento.cStat == 100)
                     {
                         pNotaFiscal.MensagemRetornoSefaz = vRetornoEvento.xMotivo;
-                        pNotaFiscal.StatusNotaFiscal = StatusNotaFiscalEnum.Autorizada;
+                        pNotaFiscal.StatusNotaFiscal = StatusNotaFiscalEnum.Cancelada;
                     }
 
                     // The invoice is saved whatever the returned code; ResetCurrentItem then
