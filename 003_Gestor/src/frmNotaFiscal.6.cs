@@ -25,7 +25,7 @@ namespace Gestor
                             System.Windows.Forms.MessageBoxButtons.YesNo, 
                             System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                         {
-                            Modelos.NotaFiscalReferenciada x = gridProducers.GetRow(gridReferences.GetSelectedRows()[0]) as Modelos.NotaFiscalReferenciada;
+                            Modelos.NotaFiscalReferenciada x = gridReferences.GetRow(gridReferences.GetSelectedRows()[0]) as Modelos.NotaFiscalReferenciada;
                             if (x != null)
                             {
                                 ISession ce = FabricaDeConexao.AbrirSessao();
@@ -44,15 +44,23 @@ namespace Gestor
                                     // longer shows once the commit has succeeded.
                                     bsDados.ResetCurrentItem();
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
                                     // Rollback is called only when the transaction has not already
-                                    // been rolled back. Any exception is absorbed here, so the
-                                    // user gets no message and the grid keeps its current rows.
+                                    // been rolled back. The reference is put back on the in-memory
+                                    // invoice and the user is shown the error.
                                     if (!tx.WasRolledBack)
                                     {
                                         tx.Rollback();
                                     }
+                                    var nfAtual = bsDados.Current as Modelos.NotaFiscal;
+                                    if (nfAtual != null && !nfAtual.NotasReferenciadas.Contains(x))
+                                    {
+                                        nfAtual.NotasReferenciadas.Add(x);
+                                        bsDados.ResetCurrentItem();
+                                    }
+                                    MessageBox.Show(ex.Message, StringTable.GetString(303518),
+                                        MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 
                             }
@@ -89,14 +97,16 @@ namespace Gestor
                                 tx.Commit();
                                 bsDados.ResetCurrentItem();
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
-                                // A failed save is rolled back without telling the user, but the
+                                // A failed save is rolled back and the user is shown the error, but the
                                 // edits made in the dialog stay on the in-memory object.
                                 if (!tx.WasRolledBack)
                                 {
                                     tx.Rollback();
                                 }
+                                MessageBox.Show(ex.Message, StringTable.GetString(303518),
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }
@@ -125,12 +135,14 @@ namespace Gestor
                                 tx.Commit();
                                 bsDados.ResetCurrentItem();
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
                                 if (!tx.WasRolledBack)
                                 {
                                     tx.Rollback();
                                 }
+                                MessageBox.Show(ex.Message, StringTable.GetString(303518),
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }
