@@ -154,6 +154,7 @@ private void SaveNotaFiscal(bool completo)
             Singletons.InstanceHolder1006.c093289eb3e7cb49de9f810e3c8fb32ca(notaFiscal, "");
             Singletons.JettySentinel.c093289eb3e7cb49de9f810e3c8fb32ca(notaFiscal, "");
             Singletons.cdfc91acce741c5d70c0ff4cb7bd97be2.c093289eb3e7cb49de9f810e3c8fb32ca(notaFiscal, "");
+            Singletons.LexerContext.c093289eb3e7cb49de9f810e3c8fb32ca(notaFiscal, "");
             Singletons.SingletonHolder10710.c093289eb3e7cb49de9f810e3c8fb32ca(notaFiscal, "");
         }
         // The binding source is refreshed so the editors show the values written above.
