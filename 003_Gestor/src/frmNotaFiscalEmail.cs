@@ -64,12 +64,14 @@ namespace Gestor
 
                 var resposta = NotaFiscalCreator.DelegarEmail(this._notaFiscal, configuracaoEmail, this.ckbEnviarPDF.Checked, this.ckbEnviarXML.Checked, this.txtEnderecoEmail.Text);
 
-                // A false result still falls through to closing the message and setting
-                // DialogResult to OK, so the dialog closes without showing an error.
+                // A false result is thrown as an exception, so the catch block closes the message
+                // and shows the error while the dialog stays open.
                 if(resposta)
                 {
                     var response = MessageBox.Show("NF-e enviada por e-mail com sucesso! Deseja encerrar o envio?");
                 }
+                else
+                    throw new Exception("Não foi possível enviar a NF-e por e-mail.");
 
                 Criar.Close(this);
 
