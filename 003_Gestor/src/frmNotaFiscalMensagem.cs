@@ -92,9 +92,9 @@ namespace Gestor
             // gridZFranquia
             // 
             this.gridZFranquia.Controls.Add(this.memoEstendida);
-            this.gridZFranquia.Location = new System.Drawing.Point(0, 0);
+            this.gridZFranquia.Location = new System.Drawing.Point(15, 99);
             this.gridZFranquia.Name = "gridZFranquia";
-            this.gridZFranquia.Size = new System.Drawing.Size(999, 28);
+            this.gridZFranquia.Size = new System.Drawing.Size(470, 120);
             this.gridZFranquia.TabIndex = 1;
             this.gridZFranquia.Text = "Franquia - SHOWROOM";
             // 
