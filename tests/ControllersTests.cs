@@ -32,6 +32,23 @@ namespace Tests
             }
         }
 
+        // A value typed with thousands and decimal marks reads whole, through either helper.
+        [Fact]
+        public void Decimal_text_with_thousands_and_decimal_marks_reads_whole_in_the_brazilian_culture()
+        {
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                Assert.Equal(1234.56m, ConvertExt.ToDecimal("1.234,56"));
+                Assert.Equal(1234.56m, Gestor.Ferramentas.Utilitarios.ToDecimal("1.234,56"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
         [Fact]
         public void Money_values_are_truncated_unless_rounding_is_asked()
         {

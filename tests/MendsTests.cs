@@ -24,5 +24,18 @@ namespace Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
         }
+
+        // The waiting overlay sets the wait cursor on its form; closing it gives the normal cursor back.
+        [Fact]
+        public void Closing_the_waiting_overlay_gives_the_form_its_normal_cursor_back()
+        {
+            using (var form = new Form())
+            {
+                form.Show();
+                Gestor.Ferramentas.Splash.ExibirPainel(form, "Aguarde");
+                Gestor.Ferramentas.Splash.FecharPainel(form);
+                Assert.Equal(Cursors.Default, form.Cursor);
+            }
+        }
     }
 }

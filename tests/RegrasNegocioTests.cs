@@ -61,6 +61,17 @@ namespace Tests
             });
         }
 
+        // From a due date in February the months late are counted by the calendar: Feb 1 to Sep 1 is seven.
+        [Fact]
+        public void Compound_interest_counts_calendar_months_from_a_february_due_date()
+        {
+            ComConfiguracao(0, TipoPrecoEnum.Composto, () =>
+            {
+                var receber = new Receber { ValorTotal = 1000m, PercentualJuros = 3m, DataVencimento = new DateTime(2026, 2, 1) };
+                Assert.Equal(229.87m, receber.PrevisaoJuros(new DateTime(2026, 9, 1)));
+            });
+        }
+
         // The period filter: a month runs from its first day to its last, a week ends at the end of its seventh day,
         // next week starts seven days after this week's first day, and a final date before the initial one is refused.
         [Fact]

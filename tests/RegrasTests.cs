@@ -24,5 +24,12 @@ namespace Tests
             Assert.Equal("um milhão de reais", FuncoesRel.EscreverExtenso(1000000m).Trim());
             Assert.Equal("Valor Zerado ou Fora do Intervalo!", FuncoesRel.EscreverExtenso(0));
         }
+
+        // A refund's negative amount gets the out-of-range message instead of failing the report.
+        [Fact]
+        public void Valor_por_extenso_de_valor_negativo_da_a_mensagem_de_fora_do_intervalo()
+        {
+            Assert.Equal("Valor Zerado ou Fora do Intervalo!", FuncoesRel.EscreverExtenso(-150.25m));
+        }
     }
 }
