@@ -46,6 +46,23 @@ namespace Tests
             }
         }
 
+        // frmGerarInventario's two consignment boxes exclude each other: with one checked, checking the other leaves
+        // only the other checked, either way round.
+        [Fact]
+        public void Inventario_consignment_boxes_switch_from_one_to_the_other()
+        {
+            using (var frm = new frmGerarInventario())
+            {
+                var empresa = (DevExpress.XtraEditors.CheckEdit)frm.Controls.Find("ckConsigInv", true).Single();
+                var terceiros = (DevExpress.XtraEditors.CheckEdit)frm.Controls.Find("ckConsigTerc", true).Single();
+                empresa.Checked = true;
+                terceiros.Checked = true;
+                Assert.Equal(new[] { false, true }, new[] { empresa.Checked, terceiros.Checked });
+                empresa.Checked = true;
+                Assert.Equal(new[] { true, false }, new[] { empresa.Checked, terceiros.Checked });
+            }
+        }
+
         // A stock movement (EstoqueController.MovimentarEstoque, as AjusteEstoqueController applies an adjustment)
         // runs the database's stock procedure with the product and the signed quantity. The procedure lives in the
         // product's database; here a stand-in of the same name and parameters adds the quantity to the stock.
