@@ -18,6 +18,13 @@ namespace Tests
         }
 
         [Fact]
+        public void Finalidade_em_branco_vale_zero_e_nota_normal_nao_emite_referencia_por_item()
+        {
+            Assert.Equal(0, DFeReferenciadoUtil.ExtrairFinalidade("   "));
+            Assert.False(DFeReferenciadoUtil.ItemEmiteReferenciaPorItem(1, 0, "35190112345678000195550010000001231000001234", 1));
+        }
+
+        [Fact]
         public void Valor_por_extenso_escreve_reais_e_centavos_e_recusa_zero()
         {
             Assert.Equal("um mil e duzentos e trinta e quatro reais e cinquenta centavos", FuncoesRel.EscreverExtenso(1234.5m).Trim());
