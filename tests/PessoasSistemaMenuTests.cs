@@ -147,6 +147,19 @@ namespace Tests
             Assert.Contains(Gestor.Ferramentas.AjudaConst.CONFIG_BLOQUEAR_VENDA_PRODUTOS_SEM_ESTOQUE, texto);
         }
 
+        // The national-registry look-up the company screen opens (frmConsultarDadosReceitaFederal): its cancel button closes
+        // it with Cancel, so the company keeps what was typed.
+        [Fact]
+        public void Registry_lookup_cancel_button_closes_it_with_cancel()
+        {
+            using (var tela = new frmConsultarDadosReceitaFederal(Gestor.Enums.TipoPessoaEnum.Juridica, "11222333000181", "RO"))
+            {
+                tela.Show();
+                ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnCancelar", true).Single()).PerformClick();
+                Assert.Equal(DialogResult.Cancel, tela.DialogResult);
+            }
+        }
+
         // Closes (or answers through fechar), once shown, the modal dialog a screen's action opens.
         private static void Fechar<T>(Func<T, bool> qual, Action<T> fechar = null) where T : Form
         {

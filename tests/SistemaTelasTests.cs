@@ -41,7 +41,8 @@ namespace Tests
         }
 
         // The set-up wizard (Program opens it on a base with no configuration): opening its "Dados iniciais" page counts
-        // each table over the wizard's session and checks (greys out) the tables that already hold rows.
+        // each table over the wizard's session and checks (greys out) the tables that already hold rows; the city table,
+        // short of its 5570 rows (here empty), stays offered for loading.
         [Fact]
         public void Setup_wizard_initial_data_page_checks_the_tables_that_already_hold_rows()
         {
@@ -57,9 +58,12 @@ namespace Tests
                 Campo(form, "session").SetValue(form, SessionFactory.OpenSession());
                 form.Show();
                 ((WizardControl)Campo(form, "wizard").GetValue(form)).SelectedPage = (BaseWizardPage)Campo(form, "welcomePage").GetValue(form);
-                var paises = ((CheckedListBoxControl)Campo(form, "checkedListBoxControlItens").GetValue(form)).Items[10];
+                var itens = ((CheckedListBoxControl)Campo(form, "checkedListBoxControlItens").GetValue(form)).Items;
+                var paises = itens[10];
                 Assert.False(paises.Enabled);
                 Assert.Equal(CheckState.Checked, paises.CheckState);
+                Assert.True(itens[0].Enabled);
+                Assert.Equal(CheckState.Unchecked, itens[0].CheckState);
                 Assert.True(form.Enabled);
             }
         }
