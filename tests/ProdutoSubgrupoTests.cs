@@ -48,5 +48,31 @@ namespace Tests
             using (var cx = new MySqlConnection(Servidor + ";Database=s5vest_subgrupo"))
                 Assert.Equal("Detergentes/2", cx.Query<string>("SELECT CONCAT(descricao, '/', grupo_id) FROM produto_subgrupo").Single());
         }
+
+        // Incluir after a save (the screen back to browsing, its fields locked) unlocks the fields for the next subgroup.
+        [Fact]
+        public void Subgroup_screen_unlocks_its_fields_for_a_new_subgroup_after_a_save()
+        {
+            using (var cx = new MySqlConnection(Servidor))
+                cx.Execute("DROP DATABASE IF EXISTS s29_subgrupo; CREATE DATABASE s29_subgrupo; USE s29_subgrupo; " +
+                    "CREATE TABLE produto_grupo (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), inativo TINYINT NOT NULL DEFAULT 0, exibir_komanda TINYINT NOT NULL DEFAULT 0); " +
+                    "CREATE TABLE produto_subgrupo (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), grupo_id INT, inativo TINYINT NOT NULL DEFAULT 0); " +
+                    "INSERT INTO produto_grupo (id, descricao) VALUES (1, 'Bebidas')");
+            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=s29_subgrupo"));
+
+            using (var frm = new Gestor.Views.Estoque.frmProdutoSubgrupo())
+            {
+                var descricao = (TextEdit)frm.Controls.Find("txtDescricao", true).Single();
+                frm.Show();
+                frm.Incluir();
+                Application.DoEvents();
+                ((SearchLookUpEdit)frm.Controls.Find("cboGrupo", true).Single()).EditValue = 1;
+                descricao.EditValue = "Sucos";
+                frm.ValidateChildren();
+                frm.Salvar(true);
+                frm.Incluir();
+                Assert.False(descricao.Properties.ReadOnly);
+            }
+        }
     }
 }

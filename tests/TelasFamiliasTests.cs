@@ -111,7 +111,7 @@ namespace Tests
         }
 
         // Widgets: the manifestation tile (Atualizar) shows the pending panel while no received NFe is
-        // stored, and the "found" panel with the highest received-NFe id once there are some.
+        // stored, and the "found" panel with the number of received NFe once there are some.
         [Fact]
         public void Manifestation_widget_loads_the_received_invoices()
         {
@@ -126,7 +126,7 @@ namespace Tests
                 Assert.False(widget.Controls.Find("Painelok", true).Single().Visible);
 
                 using (var cx = new MySqlConnection(Servidor + ";Database=s18_widget"))
-                    cx.Execute("INSERT INTO tb_nfe_recebida VALUES (1), (2), (3)");
+                    cx.Execute("INSERT INTO tb_nfe_recebida VALUES (1), (2), (7)");
                 widget.Atualizar();
                 Assert.True(widget.Controls.Find("Painelok", true).Single().Visible);
                 Assert.False(widget.Controls.Find("PainelPendente", true).Single().Visible);
@@ -225,6 +225,37 @@ namespace Tests
             {
                 var lookup = (DevExpress.XtraEditors.SearchLookUpEdit)Campo(frm, "cdeInfoAdicional");
                 Assert.Equal(new[] { "CLAUSULA SLA" }, ((System.Collections.IEnumerable)lookup.Properties.DataSource).Cast<Gestor.Models.Sistema.InfoAdicional>().Select(i => i.Descricao));
+            }
+        }
+
+        // Serviços: Contratos: double-clicking an invoice of an active contract opens it in frmGerarFatura.
+        [Fact]
+        public void Contract_screen_opens_the_double_clicked_invoice_of_an_active_contract()
+        {
+            CriarContratos();
+            using (var cx = new MySqlConnection(Servidor + ";Database=s18_contrato"))
+                cx.Execute("CREATE TABLE titulo (id INT PRIMARY KEY, descricao VARCHAR(40)); CREATE TABLE plano_conta (id INT PRIMARY KEY, identificacao VARCHAR(20), descricao VARCHAR(40)); CREATE TABLE CentroCusto (id INT PRIMARY KEY, identificacao VARCHAR(20), descricao VARCHAR(40))");
+            using (var frm = new Gestor.Views.Servico.frmContrato())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                frm.Show();
+                var contrato = new Gestor.Controllers.Core.CRUDController().Get<Gestor.Models.Servico.Contrato>(1);
+                contrato.Situacao = Gestor.Enums.Situacao.SituacaoContratoEnum.Ativo;
+                frm.SetObjeto(contrato);
+                var abas = (DevExpress.XtraLayout.TabbedControlGroup)Campo(frm, "NovoContrato");
+                abas.SelectedTabPage = (DevExpress.XtraLayout.LayoutControlGroup)Campo(frm, "layoutControlGroupFatura");
+                Application.DoEvents();
+
+                bool aberta = false;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var fatura in Application.OpenForms.OfType<Gestor.Views.Servico.frmGerarFatura>().Where(f => f.Modal).ToList()) { aberta = true; fatura.Close(); }
+                };
+                timer.Start();
+                var view = (GridView)Campo(frm, "gridViewFatura");
+                view.FocusedRowHandle = 0;
+                frm.GetType().GetMethod("gridViewFatura_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { view, System.EventArgs.Empty });
+                Assert.True(aberta);
             }
         }
     }
