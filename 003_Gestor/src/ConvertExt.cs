@@ -46,6 +46,15 @@ namespace Gestor
 
             return valor.ToTruncar(decimais, truncar);
         }
+        // The dot becomes the decimal comma; of two commas then, the first one is a thousands mark and goes:
+        // "1.234,56" gives "1234,56".
+        private static string SeparadorDecimalVirgula(string txt)
+        {
+            txt = txt.Replace(".", ",");
+            if (txt.Count(c => c == ',') == 2)
+                txt = txt.Remove(txt.IndexOf(','), 1);
+            return txt;
+        }
         public static float ToFloat(this object obj, bool converterSeparador = true)
         {
             if (obj == null || obj is DBNull)
@@ -55,11 +64,7 @@ namespace Gestor
 
             var txt = obj.ToString();
             if (converterSeparador)
-            {
-                txt = txt.Replace(".", ",");
-                if (txt.Count(c => c == ',') == 2)
-                    txt = txt.Remove(txt.IndexOf(','), 1);
-            }
+                txt = SeparadorDecimalVirgula(txt);
 
             float x = 0;
             float.TryParse(txt, out x);
@@ -76,11 +81,7 @@ namespace Gestor
             var txt = obj.ToString();
 
             if (converterSeparador)
-            {
-                txt = txt.Replace(".", ",");
-                if (txt.Count(c => c == ',') == 2)
-                    txt = txt.Remove(txt.IndexOf(','), 1);
-            }
+                txt = SeparadorDecimalVirgula(txt);
 
             decimal x = 0;
             bool success = decimal.TryParse(txt, out x);
