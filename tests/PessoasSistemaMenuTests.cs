@@ -43,31 +43,52 @@ namespace Tests
             if (erro != null) throw new Exception(erro.Message, erro);
         }
 
-        // Sistema > Conexões com o Banco de Dados: a connection added on the screen (Adicionar, clicked, its fields typed)
+        // Sistema > Conexões com o Banco de Dados: a connection added on the screen (Adicionar, its fields typed)
         // is written to conexoes.ini by Salvar, which then asks whether to restart and, answered Yes, closes with Yes.
         [Fact]
         public void Connection_manager_saves_the_added_connection()
         {
-            string anterior = System.IO.File.Exists("conexoes.ini") ? System.IO.File.ReadAllText("conexoes.ini") : null;
-            System.IO.File.Delete("conexoes.ini");
-            DialogResult resultado = DialogResult.None;
-            try
+            ComConexoesIni(() =>
             {
-                Clicar<frmGerenciarConexaoDB>("Conexões com o Banco de Dados", tela =>
-                {
-                    ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnAdicionar", true).Single()).PerformClick();
-                    var lista = tela.Controls.Find("lcbUrl", true).Single();
-                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lista, new object[] { EventArgs.Empty });
-                    tela.Controls.Find("txtDescricao", true).Single().Text = "FILIAL";
-                    tela.Controls.Find("txtHost", true).Single().Text = "10.0.0.7";
-                    tela.Controls.Find("txtUsuario", true).Single().Text = "caixa";
-                    Fechar<Form>(f => f != tela, caixa => caixa.DialogResult = DialogResult.Yes);
-                    ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnSalvar", true).Single()).PerformClick();
-                    resultado = tela.DialogResult;
-                });
+                System.IO.File.Delete("conexoes.ini");
+                DialogResult resultado = DialogResult.None;
+                Clicar<frmGerenciarConexaoDB>("Conexões com o Banco de Dados", tela => resultado = AdicionarESalvar(tela, DialogResult.Yes));
                 Assert.Equal(DialogResult.Yes, resultado);
                 var conexao = Gestor.Ferramentas.Utilitarios.CarregarConexoes().Single();
                 Assert.Equal(new[] { "FILIAL", "10.0.0.7", "caixa" }, new[] { conexao.Descricao, conexao.Servidor, conexao.Usuario });
+            });
+        }
+
+        // Adicionar after a saved connection was clicked: what is then typed goes to the new entry, not to the clicked
+        // one; answering No to the restart question leaves the screen open (the list is saved all the same).
+        [Fact]
+        public void Connection_manager_types_into_the_added_connection_and_stays_open_on_No()
+        {
+            ComConexoesIni(() =>
+            {
+                Gestor.Ferramentas.Utilitarios.SalvarConexoes(new System.Collections.Generic.List<Gestor.Classes.DadosConexao>
+                    { new Gestor.Classes.DadosConexao { Descricao = "MATRIZ", Servidor = "10.0.0.1", Usuario = "root" } });
+                DialogResult resultado = DialogResult.None;
+                Clicar<frmGerenciarConexaoDB>("Conexões com o Banco de Dados", tela =>
+                {
+                    var lista = (DevExpress.XtraEditors.ListBoxControl)tela.Controls.Find("lcbUrl", true).Single();
+                    lista.SelectedIndex = 0;
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lista, new object[] { EventArgs.Empty });
+                    resultado = AdicionarESalvar(tela, DialogResult.No);
+                });
+                Assert.Equal(DialogResult.None, resultado);
+                Assert.Equal(new[] { "MATRIZ 10.0.0.1 root", "FILIAL 10.0.0.7 caixa" },
+                    Gestor.Ferramentas.Utilitarios.CarregarConexoes().Select(c => c.Descricao + " " + c.Servidor + " " + c.Usuario));
+            });
+        }
+
+        // Runs a connection-manager test and puts back the conexoes.ini it found.
+        private static void ComConexoesIni(Action teste)
+        {
+            string anterior = System.IO.File.Exists("conexoes.ini") ? System.IO.File.ReadAllText("conexoes.ini") : null;
+            try
+            {
+                teste();
             }
             finally
             {
@@ -76,39 +97,17 @@ namespace Tests
             }
         }
 
-        // Adicionar after a saved connection was clicked: what is then typed goes to the new entry, not to the clicked
-        // one; answering No to the restart question leaves the screen open (the list is saved all the same).
-        [Fact]
-        public void Connection_manager_types_into_the_added_connection_and_stays_open_on_No()
+        // Adicionar, the new connection's fields typed (FILIAL, 10.0.0.7, caixa), Salvar with the restart question
+        // answered; gives the screen's result.
+        private static DialogResult AdicionarESalvar(frmGerenciarConexaoDB tela, DialogResult resposta)
         {
-            string anterior = System.IO.File.Exists("conexoes.ini") ? System.IO.File.ReadAllText("conexoes.ini") : null;
-            Gestor.Ferramentas.Utilitarios.SalvarConexoes(new System.Collections.Generic.List<Gestor.Classes.DadosConexao>
-                { new Gestor.Classes.DadosConexao { Descricao = "MATRIZ", Servidor = "10.0.0.1", Usuario = "root" } });
-            DialogResult resultado = DialogResult.None;
-            try
-            {
-                Clicar<frmGerenciarConexaoDB>("Conexões com o Banco de Dados", tela =>
-                {
-                    var lista = (DevExpress.XtraEditors.ListBoxControl)tela.Controls.Find("lcbUrl", true).Single();
-                    lista.SelectedIndex = 0;
-                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lista, new object[] { EventArgs.Empty });
-                    ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnAdicionar", true).Single()).PerformClick();
-                    tela.Controls.Find("txtDescricao", true).Single().Text = "FILIAL";
-                    tela.Controls.Find("txtHost", true).Single().Text = "10.0.0.7";
-                    tela.Controls.Find("txtUsuario", true).Single().Text = "caixa";
-                    Fechar<Form>(f => f != tela, caixa => caixa.DialogResult = DialogResult.No);
-                    ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnSalvar", true).Single()).PerformClick();
-                    resultado = tela.DialogResult;
-                });
-                Assert.Equal(DialogResult.None, resultado);
-                Assert.Equal(new[] { "MATRIZ 10.0.0.1 root", "FILIAL 10.0.0.7 caixa" },
-                    Gestor.Ferramentas.Utilitarios.CarregarConexoes().Select(c => c.Descricao + " " + c.Servidor + " " + c.Usuario));
-            }
-            finally
-            {
-                System.IO.File.Delete("conexoes.ini");
-                if (anterior != null) System.IO.File.WriteAllText("conexoes.ini", anterior);
-            }
+            ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnAdicionar", true).Single()).PerformClick();
+            tela.Controls.Find("txtDescricao", true).Single().Text = "FILIAL";
+            tela.Controls.Find("txtHost", true).Single().Text = "10.0.0.7";
+            tela.Controls.Find("txtUsuario", true).Single().Text = "caixa";
+            Fechar<Form>(f => f != tela, caixa => caixa.DialogResult = resposta);
+            ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnSalvar", true).Single()).PerformClick();
+            return tela.DialogResult;
         }
 
         // Sistema > Relatórios: a report chosen in frmSelecionarRelatorio (Cadastrar) for the selected screen is saved as its
