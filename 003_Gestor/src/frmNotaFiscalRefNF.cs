@@ -18,6 +18,7 @@ namespace Gestor
             cmbUFEmitente.Properties.Items.Clear();
             cmbUFEmitente.Properties.Items.AddRange( Modelos.Cidade.ListaUF );
 
+            bool novoRegistro = nfRef == null;
             if( nfRef == null )
             {
                 nfRef = new NotaFiscalReferenciada();
@@ -25,10 +26,15 @@ namespace Gestor
             }
             bsNotaFiscal.DataSource = nfRef;
 
-            // The radio index is set from an enum value cast to int, so it relies on that enum's
-            // numeric order matching the item order NFe, NF, NFCe, CTe; the caller's
-            // TipoDocumentoReferenciado is not used to pick the initial item.
-            rgTipoChave.SelectedIndex = ( int ) TipoDocumentoReferenciadoEnum.NotaFiscalEletronica;
+            // The radio items are NFe, NF, NFCe, CTe: the form starts on NF-e, and for an existing
+            // reference the reference's Tipo then picks the initial item.
+            rgTipoChave.SelectedIndex = 0;
+            if( !novoRegistro && nfRef.Tipo == TipoDocumentoReferenciadoEnum.NotaFiscalModelo1_1A )
+                rgTipoChave.SelectedIndex = 1;
+            else if( !novoRegistro && nfRef.Tipo == TipoDocumentoReferenciadoEnum.CupomFiscalModelo2D )
+                rgTipoChave.SelectedIndex = 2;
+            else if( !novoRegistro && nfRef.Tipo == TipoDocumentoReferenciadoEnum.OutrosDocumentosFiscais )
+                rgTipoChave.SelectedIndex = 3;
         }
 
         private void MudarCamposVisiveis()
