@@ -155,7 +155,7 @@ namespace Gestor
       // label3
       // 
       this.label3.AutoSize = true;
-      this.label3.Location = new System.Drawing.Point(29, 108);
+      this.label3.Location = new System.Drawing.Point(29, 9);
       this.label3.Name = "label3";
       this.label3.Size = new System.Drawing.Size(77, 13);
       this.label3.TabIndex = 44;
@@ -228,7 +228,7 @@ namespace Gestor
       // lblNomeEmitente
       // 
       this.lblNomeEmitente.AutoSize = true;
-      this.lblNomeEmitente.Location = new System.Drawing.Point(42, 9);
+      this.lblNomeEmitente.Location = new System.Drawing.Point(42, 108);
       this.lblNomeEmitente.Name = "lblNomeEmitente";
       this.lblNomeEmitente.Size = new System.Drawing.Size(64, 13);
       this.lblNomeEmitente.TabIndex = 5;
