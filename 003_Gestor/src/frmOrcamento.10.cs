@@ -136,7 +136,7 @@ namespace Gestor
                 {
                     codeEdit.Focus();
                     nKey = e.KeyCode;
-                    SendKeys.Send(nKey.ToString());
+                    SendKeys.Send(((char)nKey).ToString());
                 }
                 else if (e.KeyCode == Keys.End)
                 {
