@@ -124,7 +124,14 @@ namespace Gestor
                 decimal valorUnitario = selectedProduct.CalcularValorUnitario(utilizarValorPromocionalProduto, validouValorPromocional, orcamento != null ? orcamento.Cliente : null);
                 // For example, a typed 90 against a computed 100 gives -10, which asks for
                 // discount permission.
-                decimal diferenca = Convert.ToDecimal(amountEdit2.Text) - valorUnitario;
+                decimal valorDigitado;
+                if (!decimal.TryParse(amountEdit2.Text, out valorDigitado))
+                {
+                    amountEdit2.Text = valorUnitario.ToString(StringTable.GetString(7402));
+                    amountEdit2.Focus();
+                    return;
+                }
+                decimal diferenca = valorDigitado - valorUnitario;
                 bool autorizado = false;
                 if (diferenca < decimal.Zero)
                 {
