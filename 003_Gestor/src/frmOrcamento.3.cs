@@ -425,13 +425,13 @@ namespace Gestor
                     catch (Exception)
                     {
                         // On a failure the transaction is rolled back, but only when the activity
-                        // check allows it. The method then returns with no message and no screen
+                        // check allows it. The error is then passed on to be shown, with no screen
                         // refresh.
                         if (!Holder1083.IsTransactionActive(transaction))
                         {
                             TransactionRollbacker.RollbackTransaction(transaction);
                         }
-                        return;
+                        throw;
                     }
 
                     // The screen is refreshed and bound again, and focus goes back to the code
@@ -547,7 +547,7 @@ namespace Gestor
                         {
                             TransactionRollbacker.RollbackTransaction(newTransaction);
                         }
-                        return;
+                        throw;
                     }
 
                     isFilled = IntConstants.GetIndex(142524) != 0;
