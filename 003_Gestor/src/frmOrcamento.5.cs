@@ -108,6 +108,11 @@ namespace Gestor
 
                         _frmTransformacao = BuildTransformation(orcamento, _frmTransformacao);
 
+                        if (_frmTransformacao == null)
+                        {
+                            return;
+                        }
+
                         try
                         {
                             if (AppInfo.Configuracao.TransformacaoRapida)
@@ -165,6 +170,11 @@ namespace Gestor
                     frmTransformacao _frmTransformacao = null;
 
                     _frmTransformacao = BuildTransformation(orcamento, _frmTransformacao);
+
+                    if (_frmTransformacao == null)
+                    {
+                        return;
+                    }
 
                     try
                     {
@@ -232,8 +242,8 @@ namespace Gestor
         /// <summary>
         /// Builds the installment form from the quote's payment condition. When ParcelarTodosItens
         /// is set, every item is added; otherwise only items whose product controls stock are
-        /// added. Returns null when the user does not confirm, and callers go on to build
-        /// duplicates either way.
+        /// added. Returns null when the user does not confirm, and callers then stop the
+        /// conversion.
         /// </summary>
         private frmTransformacao BuildTransformation(Orcamento orcamento, frmTransformacao _frmTransformacao)
         {
