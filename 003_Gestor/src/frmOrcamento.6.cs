@@ -100,7 +100,7 @@ namespace Gestor
                         // amount still left.
                         itemsValue = ((IList<OrcamentoItem>)Holder0615.GetItems(budget))
                             .Where(context.IsSameProduct)
-                            .Sum(DelegateCache.ItemPriceSelector ?? (DelegateCache.ItemPriceSelector = DelegateCache.Instance.GetItemDiscount));
+                            .Sum(i => (decimal)SingletonHolder05716.GetValue(i));
 
                         if (IvoryCompass.IsGreater(amount, itemsValue))
                         {
@@ -319,6 +319,16 @@ namespace Gestor
                 }
                 catch (Exception error)
                 {
+                    if (transaction != null && transaction.IsActive)
+                    {
+                        transaction.Rollback();
+                    }
+                    transaction?.Dispose();
+                    if (transaction2 != null && transaction2.IsActive)
+                    {
+                        transaction2.Rollback();
+                    }
+                    transaction2?.Dispose();
                     SingletonHolder14520.Show(SingletonHolder12615.GetMessage(error), StringTable.GetString(231965), (MessageBoxButtons)IntConstants.GetIndex(143380), (MessageBoxIcon)IntConstants.GetIndex(143384));
                 }
             }
