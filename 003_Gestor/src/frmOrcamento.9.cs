@@ -41,8 +41,8 @@ namespace Gestor
                 //convert os texto para decimal
                 valor = UtilPadrao.ConverterParaDecimal(amountEdit.Text.Replace(AppInfo.SeparadorMonetario, AppParametrosInfo.SeparadorMonetario).Replace(AppInfo.SeparadorDecimal, AppParametrosInfo.SeparadorDecimal));
 
-                //retira os caracteres que nao são númericos
-                string temporario = UtilPadrao.RemoverCaracteresNaoNumericos(Convert.ToString(valor));
+                //converte o valor para texto mantendo o separador decimal
+                string temporario = Convert.ToString(valor);
 
                 // The text is split on the first character of the configured monetary separator.
                 string[] partes = temporario.Split(AppParametrosInfo.SeparadorMonetario.ToCharArray()[0]);
@@ -153,7 +153,7 @@ namespace Gestor
                             {
                                 // When the query returns no credits, no payment is created and the
                                 // item search is not rerun.
-                                vales = s.CreateCriteria<ValeCredito>().Add(Restrictions.Between("Codigo", 475, 475)).Add(Restrictions.Eq("Correntista", o.Cliente)).List<ValeCredito>();
+                                vales = s.CreateCriteria<ValeCredito>().Add(Restrictions.Eq("Correntista", o.Cliente)).List<ValeCredito>();
 
                                 foreach (ValeCredito v in vales)
                                 {
