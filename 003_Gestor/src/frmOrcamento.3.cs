@@ -113,7 +113,11 @@ namespace Gestor
                         // The ProdutoUnidade row is looked up in a fresh session and must be
                         // unique. When no row is found, the default factor and operation stay in
                         // effect.
-                        ProdutoUnidade productUnit = Holder0067.Invoke(SingletonHolder09525.Invoke(InternalHolder010.OpenSession().CreateCriteria<ProdutoUnidade>(), SelfHolder004.Invoke(StringTable.GetString(29988), selectedUnit)), IntConstants.GetIndex(142348)).UniqueResult<ProdutoUnidade>();
+                        ProdutoUnidade productUnit;
+                        using (ISession unitSession = InternalHolder010.OpenSession())
+                        {
+                            productUnit = Holder0067.Invoke(SingletonHolder09525.Invoke(unitSession.CreateCriteria<ProdutoUnidade>(), SelfHolder004.Invoke(StringTable.GetString(29988), selectedUnit)), IntConstants.GetIndex(142348)).UniqueResult<ProdutoUnidade>();
+                        }
                         if (productUnit != null)
                         {
                             conversionFactor = InstanceHolder02810.Invoke(productUnit);

@@ -38,7 +38,10 @@ namespace Gestor
 				unidade = lookUpUnit.EditValue as Modelos.Estoque.Unidade;
 				if (unidade != null && selectedProduct != null && selectedProduct.id_codigo_patrao != null && Equals(unidade.id, selectedProduct.id_codigo_patrao.id))
 				{
-					produtoUnidade = InternalHolder010.OpenSession().CreateCriteria<ProdutoUnidade>().Add(Restrictions.Eq(StringTable.GetString(29988), unidade)).SetMaxResults(IntConstants.GetIndex(143184)).UniqueResult<ProdutoUnidade>();
+					using (ISession sessao = InternalHolder010.OpenSession())
+					{
+						produtoUnidade = sessao.CreateCriteria<ProdutoUnidade>().Add(Restrictions.Eq(StringTable.GetString(29988), unidade)).SetMaxResults(IntConstants.GetIndex(143184)).UniqueResult<ProdutoUnidade>();
+					}
 					if (produtoUnidade != null)
 					{
 						quantidade = produtoUnidade.fator;
