@@ -63,6 +63,7 @@ namespace Gestor
 					   where w.Tipo == TipoRecebimento.Boleto
 					   select w).Count<OrcamentoPagamento>();
 			this.radioVenda.SetValor(impVenda);
+			this.radioDuplicatas.SetValor(impDup);
 			this.radioBoleto.SetValor(impBol);
 			this.relatorioVenda = codRelatorioVenda;
 			this.relatorioDuplicata = codRelatorioDuplicata;
