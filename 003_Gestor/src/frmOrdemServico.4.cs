@@ -114,9 +114,9 @@ namespace Gestor
                 return;
             }
 
-            // Letter keys have the same codes as the uppercase letters A to Z, so this cast
+            // Letter keys have the same codes as the uppercase letters A to Z, so this range
             // catches them. The key's name is resent to discountEdit, so typing carries on there.
-            if (char.IsLetter((char)e.KeyCode))
+            if (e.KeyCode >= Keys.A && e.KeyCode <= Keys.Z)
             {
                 discountEdit.Focus();
                 Keys key = e.KeyCode;
