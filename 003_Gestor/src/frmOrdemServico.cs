@@ -177,9 +177,11 @@ namespace Gestor
         void SaveEquipmentData()
         {
             // Both lookups are read once before the loop. If the binding source has no current
-            // order, item is null, and nothing here saves the order itself.
+            // order, no row is saved, and nothing here saves the order itself.
             var item = bsDados.Current as Gestor.Modelos.OrdemServico;
             var tipoEquipamento = equipmentTypeLookup.GetSelectedDataRow() as OrdemServicoTipoEquipamento;
+            if (item == null)
+                return;
 
             foreach (EditorRow registro in equipmentVGrid.Rows)
             {
