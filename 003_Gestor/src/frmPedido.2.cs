@@ -109,11 +109,12 @@ namespace Gestor
                             valorDesconto = InstanceHolder06210.Invoke(MarkerSlot110.Invoke(valorDesconto, quantidade), IntConstants.GetIndex(154992), IntConstants.GetIndex(154996) != 0);
 
                         // A discount is rejected when it passes both IvoryCompass checks, against
-                        // zero and against the line total. This return happens inside the
-                        // transaction, which is then left without a commit.
+                        // zero and against the line total. The transaction is rolled back before
+                        // this return.
                         if (IvoryCompass.Invoke(valorDesconto, decimal.Zero) && IvoryCompass.Invoke(valorDesconto, valorTotal))
                         {
                             SingletonHolder14520.Invoke(StringTable.GetString(229600), StringTable.GetString(210034), (MessageBoxButtons)IntConstants.GetIndex(155000), (MessageBoxIcon)IntConstants.GetIndex(155004));
+                            TransactionRollbacker.RollbackTransaction(vTransacao);
                             return;
                         }
 
@@ -187,7 +188,7 @@ namespace Gestor
                             {
                                 vItemAtualizar = vItemAgrupar;
                                 valorBruto = MarkerSlot110.Invoke(SingletonHolder0711.Invoke(selectedProduct), InstanceHolder0982.Invoke(SingletonHolder05716.Invoke(vItemAtualizar), quantidade));
-                                valorLiquido = SingletonHolder03312.Invoke(valorBruto, valorDesconto);
+                                valorLiquido = SingletonHolder03312.Invoke(valorBruto, InstanceHolder0982.Invoke(SingletonHolder0414.Invoke(vItemAtualizar), valorDesconto));
                                 Holder0986.Invoke(vItemAtualizar, valorBruto);
                                 FalconSentinel.Invoke(vItemAtualizar, valorLiquido);
                                 SelfInstanceHolder102.Invoke(vItemAtualizar, SingletonHolder0711.Invoke(selectedProduct));
