@@ -136,12 +136,22 @@ namespace Gestor
                 return;
             }
 
-            // The answer to this question is not read, so both choices lead to the same result:
-            // focus returns to the code field.
-            XtraMessageBox.Show(UtilizarResource.ProdutoNaoEncontradoDesejaConsultar,
+            // Answering Yes opens the product search; otherwise focus returns to the code field.
+            if (XtraMessageBox.Show(UtilizarResource.ProdutoNaoEncontradoDesejaConsultar,
                  UtilizarResource.ProdutoNaoCadastrado,
                  MessageBoxButtons.YesNo,
-                 MessageBoxIcon.Question);
+                 MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                frmSelecionarProduto frmPesquisa = new frmSelecionarProduto();
+
+                if (frmPesquisa.ShowDialog() == DialogResult.OK)
+                {
+                    selectedProduct = frmPesquisa.ProdutoSelecionado as Produto;
+
+                    LoadProductComposition();
+                    return;
+                }
+            }
 
             // Keeps Enter in the code field instead of moving on, so the user can type another
             // code and search again.
@@ -227,6 +237,9 @@ namespace Gestor
                         || orcamento.Status == StatusOrcamentoEnum.Pedido)
                 {
                     ConfirmBudgetStatus();
+
+                    if (!budgetConfirmed)
+                        return;
                 }
                 else
                 {
@@ -234,19 +247,24 @@ namespace Gestor
                         return;
 
                     CloseSale(false);
+
+                    if (!VendaFinalizada)
+                        return;
                 }
             }
 
-            // The form closes after confirming or closing the sale even if the user answered No or
-            // validation failed.
+            // The form closes only after the quote was confirmed or the sale was closed.
             this.Close();
         }
+
+        private bool budgetConfirmed;
 
         /// <summary>
         /// Confirma o orçamento e o grava como pedido
         /// </summary>
         private void ConfirmBudgetStatus()
         {
+            budgetConfirmed = false;
             Orcamento orcamento = bsDados.DataSource as Orcamento;
 
             if (orcamento != null)
@@ -270,6 +288,7 @@ namespace Gestor
 
                     AtualizarOrcamento();
                     ImprimirOrcamento();
+                    budgetConfirmed = true;
                 }
             }
         }
