@@ -156,12 +156,11 @@ namespace Gestor
                     item.Qtd = qtd;
                     item.Uni = uni;
                     item.Imposto = imposto;
-                    // UnitPrice and TotalItem come from the product's entry price, while VlrUnit
-                    // keeps the typed value; e.g. quantity 3 at entry price 10 gives TotalItem 30
-                    // whatever was typed.
-                    item.UnitPrice = pro.VlrEntrada;
+                    // UnitPrice, TotalItem and VlrUnit all come from the typed unit price; e.g.
+                    // quantity 3 at a typed price of 10 gives TotalItem 30.
+                    item.UnitPrice = valorUnitario;
                     item.Ipi = ipi;
-                    item.TotalItem = qtd * pro.VlrEntrada;
+                    item.TotalItem = qtd * valorUnitario;
                     item.VlrUnit = valorUnitario;
 
                     //adiciona na tabela
