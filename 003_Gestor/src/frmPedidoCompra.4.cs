@@ -154,13 +154,17 @@ namespace Gestor
                                         }
 
                                         // The commit and the confirmation message run only when
-                                        // the user answers Yes; answering No leaves the
-                                        // transaction open without commit or rollback.
+                                        // the user answers Yes; answering No rolls the
+                                        // transaction back.
                                         ContextoGestor.SaveOrUpdate(item);
 
                                         transaction.Commit();
 
                                         MessageBox.Show(novoTexto, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    }
+                                    else
+                                    {
+                                        transaction.Rollback();
                                     }
                                 }
                                 catch (Exception ex)
