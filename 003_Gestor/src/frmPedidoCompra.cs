@@ -201,9 +201,10 @@ namespace Gestor
             UpdateTotal(pedidoCompra);
 
             Util.ConfigurarSearchLookUp(cidadeLookUp, "Nome", "Id");
-            // The order date is preset to the current date and time on every load, after the order
-            // has been bound, so it replaces any date the binding placed in this editor.
-            dataPedidoDateEdit.EditValue = DateTime.Now;
+            // The order date is preset to the current date and time after the order has been bound,
+            // only when the binding left this editor empty, so a stored date is kept.
+            if (dataPedidoDateEdit.EditValue == null || dataPedidoDateEdit.EditValue == DBNull.Value)
+                dataPedidoDateEdit.EditValue = DateTime.Now;
 
             // The state list is appended on each load; it is not cleared first, so loading the
             // form again would add the states a second time.
