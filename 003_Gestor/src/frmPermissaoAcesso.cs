@@ -120,7 +120,7 @@ namespace Gestor
         {
             try
             {
-                if (e.KeyCode == Keys.Enter)
+                if (e.KeyCode == Keys.Enter && !txtUsuario.ContainsFocus)
                 {
                     ValidarPermissao();
                 }
