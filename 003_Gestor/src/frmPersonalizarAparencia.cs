@@ -240,6 +240,7 @@ namespace Gestor
                 this.bt_Cancelar.Size = new System.Drawing.Size(IntConstants.GetIndex(160344), IntConstants.GetIndex(160348));
                 this.bt_Cancelar.TabIndex = IntConstants.GetIndex(160352);
                 this.bt_Cancelar.Text = StringTable.GetString(246808);
+                this.bt_Cancelar.Click += (s, ev) => this.Close();
                 //
                 // label13
                 //
