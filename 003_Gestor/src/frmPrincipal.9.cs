@@ -61,9 +61,8 @@ namespace Gestor
         {
             try
             {
-                // Shown only with more than 8 MDI children: 9 open shows the picture, 8 or fewer
-                // hides it.
-                this.LogoPictureBox.Visible = this.MdiChildren.Count() > 8;
+                // Shown only with no MDI children open: any open child hides the picture.
+                this.LogoPictureBox.Visible = this.MdiChildren.Count() == 0;
             }
             catch (Exception ex)
             {
