@@ -185,7 +185,7 @@ namespace Gestor
             {
                 // Uses the first selected row; the prompt shows that row's state so the user can
                 // confirm which rate is removed.
-                ProdutoAliquotaFCP row = this.fcpGridView.GetRow(this.fcpGridView.GetSelectedRows()[0]) as ProdutoAliquotaFCP;
+                ProdutoAliquotaFCP row = this.fcpGridView.SelectedRowsCount > 0 ? this.fcpGridView.GetRow(this.fcpGridView.GetSelectedRows()[0]) as ProdutoAliquotaFCP : null;
                 if (row != null)
                 {
                     if (XtraMessageBox.Show("Deseja apagar o registro?" + row.UF, "Confirmação", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -225,8 +225,8 @@ namespace Gestor
                         {
                             e.Valid = false;
                             e.ErrorText = "Este estado já possui uma aliquota " + focusedRow.UF;
-                            // Returning inside the try leaves the transaction open without commit
-                            // or rollback.
+                            // The transaction is rolled back before returning inside the try.
+                            transaction.Rollback();
                             return;
                         }
                     }
