@@ -157,7 +157,7 @@ namespace Gestor
         {
             Promocao p = bsDados.Current as Promocao;
 
-            if (p == null)
+            if (p == null || novoItem.Produto == null)
                 return;
 
             // Only a zero price is filled in, so a price typed into the row survives when the
