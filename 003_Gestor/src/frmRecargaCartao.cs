@@ -181,6 +181,9 @@ namespace Gestor
                 orcamentoPagamento.ValorPago = valorPagamento;
 
                 this._orcamentoPagamentos.Add(orcamentoPagamento);
+                gridPagamentos.DataSource = this._orcamentoPagamentos;
+                gridPagamentos.RefreshDataSource();
+                AtualizarValores();
 
                 // Fields are cleared only after a successful add, so on error the operator's entry
                 // stays.
@@ -343,7 +346,7 @@ namespace Gestor
             // colValor
             // 
             this.colValor.Caption = "Valor";
-            this.colValor.FieldName = "Valor";
+            this.colValor.FieldName = "ValorPago";
             this.colValor.Visible = true;
             this.colValor.VisibleIndex = 1;
             this.colValor.Width = 130;
