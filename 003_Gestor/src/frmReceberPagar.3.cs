@@ -20,9 +20,9 @@ namespace Gestor
             Correntista correntista = e.NewValue as Correntista;
             if (correntista == null) return;
 
-            // When PodeAlterar returns true the change is cancelled and a warning is shown, so the
+            // When PodeAlterar returns false the change is cancelled and a warning is shown, so the
             // selection stays as it was.
-            if (Compart.PodeAlterar(correntista))
+            if (!Compart.PodeAlterar(correntista))
             {
                 e.Cancel = true;
                 MessageBox.Show(StringTable.GetString(261593), StringTable.GetString(261678), MessageBoxButtons.OK, MessageBoxIcon.Warning);
