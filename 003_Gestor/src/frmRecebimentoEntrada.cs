@@ -90,7 +90,7 @@ namespace Gestor
 
             Funcoes.RetDecimalSQL(txtDocumento.Text, out doc);
 
-            if (doc != 0)
+            if (doc != 0 && venda != null)
             {
                 if (doc <= venda.ValorTotal)
                 {
@@ -101,7 +101,7 @@ namespace Gestor
                 }
             }
 
-            // Reached when the typed amount is zero or above the total.
+            // Reached when there is no sale, or the typed amount is zero or above the total.
             txtDiferenca.Text = "R$ 0,00";
         }
     }
