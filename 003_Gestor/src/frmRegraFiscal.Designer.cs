@@ -232,7 +232,7 @@ namespace Gestor
             // chkUfDestino
             // 
             this.chkUfDestino.DataBindings.Add(new System.Windows.Forms.Binding(Singletons.StringTable.GetString(9992), this.bsDados, Singletons.StringTable.GetString(266243), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.chkUfDestino.Location = new System.Drawing.Point(112, 20);
+            this.chkUfDestino.Location = new System.Drawing.Point(199, 20);
             this.chkUfDestino.MenuManager = this.barra;
             this.chkUfDestino.Name = "chkUfDestino";
             this.chkUfDestino.Properties.Caption = "UF Destino";
