@@ -75,6 +75,8 @@ namespace Gestor
                                 .Add(Projections.Property("GrupoUsuario.Descricao"), "Descricao"))
                 .SetResultTransformer(Transformers.AliasToBean<GrupoUsuario>())
                 .UniqueResult<GrupoUsuario>();
+            if (grupoLogado != null)
+                Filtro = grupoLogado.Id.ToString();
             // Runs after InitializeComponent because it clears and refills treeView1, which must
             // already exist.
             criarArvore();
@@ -137,16 +139,16 @@ namespace Gestor
             // deeper levels.
             criteria.Add(Restrictions.IsNull("RelatorioPai"));
             // AliasToBean fills only the projected aliases (Id, Descricao, PermitirVisualizar);
-            // the Relatorios collection read below is whatever the Relatorio constructor leaves in
-            // it.
+            // the Relatorios collection is read below from the entity loaded through sessao.
             IList<Relatorio> list = criteria.SetResultTransformer(Transformers.AliasToBean(typeof(Relatorio))).List<Relatorio>();
             foreach (Relatorio relatorio in list.Where(r => r.PermitirVisualizar))
             {
                 TreeNode node1 = new TreeNode(relatorio.Descricao);
                 node1.Tag = relatorio;
                 node1.ImageIndex = 1;
-                if (relatorio.Relatorios.Count > 0)
-                    preencherArvore(node1, relatorio);
+                Relatorio completo = sessao.Get<Relatorio>(relatorio.Id);
+                if (completo.Relatorios.Count > 0)
+                    preencherArvore(node1, completo);
                 treeView1.Nodes.Add(node1);
             }
         }
