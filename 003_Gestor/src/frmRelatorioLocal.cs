@@ -73,13 +73,13 @@ namespace Gestor
                     if (MessageBox.Show("Deseja imprimir o relatório com o filtro selecionado?", "Gestor Comercial", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                     == DialogResult.Yes)
                     {
-                        // Enter runs every queued entry except the focused one, which is removed
-                        // from the list before the loop; each entry is run with its own stored
+                        // Enter runs only the focused entry, which is the only one added to the
+                        // list before the loop; each entry is run with its own stored
                         // Tipo as the output index.
-                        List<RelatorioLocal> lstRelatorios = gridControl.DataSource as List<RelatorioLocal>;
+                        List<RelatorioLocal> lstRelatorios = new List<RelatorioLocal>();
                         RelatorioLocal relatorioAtual = gridView.GetFocusedRow() as RelatorioLocal;
                         if (relatorioAtual != null)
-                            lstRelatorios.Remove(relatorioAtual);
+                            lstRelatorios.Add(relatorioAtual);
 
                         // The Relatorios folder under the startup path is created before any entry
                         // runs; CreateDirectory does nothing if it already exists.
@@ -88,8 +88,7 @@ namespace Gestor
                         {
                             Relatorios.Relatorio.SelecionarFormatacao(item.Tipo, item.Relatorio, item.Filtros);
                         }
-                        // Reloading from RelatorioLocal.Listar replaces the list edited above, so
-                        // the removal of the focused entry only affects this run.
+                        // Reloading from RelatorioLocal.Listar refreshes the grid after the run.
                         ListarRelatorios();
                     }
                 }
