@@ -172,10 +172,11 @@ namespace Gestor {
                             if (!transacao.WasCommitted)
                                 transacao.Rollback();
                             DialogResult msg = MessageBox.Show(exp.Message, "Atencao!");
+                            return;
                         }                  
-                        // The second transaction runs even if the delete above failed and was
-                        // rolled back. In that case the document is still taken out of the
-                        // in-memory list, and totals are recomputed without it.
+                        // The second transaction runs only after the delete above has committed.
+                        // The document is then taken out of the in-memory list, and totals are
+                        // recomputed without it.
                         transacao = Session.BeginTransaction();
                         try {
                             // Remove returns false when the document is not in the collection.
