@@ -138,6 +138,11 @@ namespace Gestor
                     Situacao = IntConstants.GetIndex(319428)
                 }).ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarGruposProduto(chaveAcesso, token, replicacaoGrupo);
+                if (!retorno.Sucesso)
+                {
+                    throw new Exception(retorno.Mensagem);
+                }
+                sincronizacao.UltimoValor = grupos.Max(grupo => grupo.Id);
                 // The sync record is saved and flushed after the service call, so the session
                 // writes it even when it was created new by ObterSincronizacao.
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
@@ -163,6 +168,10 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoProduto>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarProdutos(chaveAcesso, token, replicacaoProduto);
+                if (!retorno.Sucesso)
+                {
+                    throw new Exception(retorno.Mensagem);
+                }
                 // The position advances to the highest ID just sent. For example, if IDs 7, 9 and
                 // 12 are sent, the stored value becomes 12 and the next run starts above 12. This
                 // runs only after the service call returns without throwing, so a failed call
@@ -194,6 +203,10 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoUnidade>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarUnidades(chaveAcesso, token, replicacaoUnidade);
+                if (!retorno.Sucesso)
+                {
+                    throw new Exception(retorno.Mensagem);
+                }
                 sincronizacao.UltimoValor = unidades.Max(unidd => unidd.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
@@ -218,6 +231,10 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoTributo>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarTributos(chaveAcesso, token, replicacaoTributo);
+                if (!retorno.Sucesso)
+                {
+                    throw new Exception(retorno.Mensagem);
+                }
                 sincronizacao.UltimoValor = tributos.Max(trib => trib.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
@@ -241,7 +258,11 @@ namespace Gestor
                     .Select(fam => Converter(fam, new Gestor.ReplicacaoSvc.ReplicacaoFamilia()))
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoFamilia>()
                     .ToArray();
-                this.replicacaoClient.EnviarFamilias(chaveAcesso, token, replicacaoFamilia);
+                Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarFamilias(chaveAcesso, token, replicacaoFamilia);
+                if (!retorno.Sucesso)
+                {
+                    throw new Exception(retorno.Mensagem);
+                }
                 sincronizacao.UltimoValor = familias.Max(fam => fam.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
@@ -267,6 +288,10 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoFabricante>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarFabricantes(chaveAcesso, token, replicacaoFabricante);
+                if (!retorno.Sucesso)
+                {
+                    throw new Exception(retorno.Mensagem);
+                }
                 // Same rule as the other tables: the position becomes the highest manufacturer ID
                 // in this batch, and it is stored only after the call returns.
                 sincronizacao.UltimoValor = fabricantes.Max(fabr => fabr.Id);
@@ -296,6 +321,10 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoCorrentista>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarCorrentistas(chaveAcesso, token, replicacaoCorrentista);
+                if (!retorno.Sucesso)
+                {
+                    throw new Exception(retorno.Mensagem);
+                }
                 sincronizacao.UltimoValor = correntistas.Max(corr => corr.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
@@ -676,8 +705,8 @@ namespace Gestor
         /// <summary>
         /// Maps a service replication type to its local entity type and loads the first local row
         /// with that IDExterno. Only ReplicacaoGrupoProduto, ReplicacaoTributo and
-        /// ReplicacaoUnidade are mapped. Any other type, including the local entity types
-        /// themselves, returns null. A key with no matching row also yields null.
+        /// ReplicacaoUnidade are mapped. A local entity type is queried directly. Any other type
+        /// returns null. A key with no matching row also yields null.
         /// </summary>
         private object ObterPorIdExterno(Type tipo, string idExterno)
         {
@@ -693,6 +722,10 @@ namespace Gestor
             else if (tipo == typeof(Gestor.ReplicacaoSvc.ReplicacaoUnidade))
             {
                 tipoModelo = typeof(Unidade);
+            }
+            else if (typeof(Gestor.Modelos.Modelo).IsAssignableFrom(tipo) || typeof(Gestor.Modelos.ModeloSincronizacao).IsAssignableFrom(tipo))
+            {
+                tipoModelo = tipo;
             }
             if (tipoModelo != null)
             {
