@@ -65,9 +65,9 @@ namespace Gestor
                 if (MessageBox.Show(StringTable.GetString(39792), StringTable.GetString(39855), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // The spin editor sets no upper bound, so this check is the only limit: with 5
-                    // used, entering 6 throws and 5 is accepted. Nothing here rejects a negative
-                    // value.
-                    if (Convert.ToDecimal(txtNovaQtde.Value) > reservaItem.PcUtilizado)
+                    // used, entering 6 throws and 5 is accepted. A negative value is rejected the
+                    // same way.
+                    if (Convert.ToDecimal(txtNovaQtde.Value) > reservaItem.PcUtilizado || Convert.ToDecimal(txtNovaQtde.Value) < 0)
                     {
                         throw new Exception(StringTable.GetString(39910));
                     }
