@@ -296,7 +296,12 @@ namespace Gestor
                 }
                 else if (e.KeyValue == (char)Keys.Delete)
                 {
-                    AdicionarSelecionado();
+                    if (gvGrade.RowCount > 0)
+                    {
+                        registroSelecionado = gvGrade.GetRow(gvGrade.GetSelectedRows()[0]);
+                        ListaSelecao.Remove(registroSelecionado);
+                        gcSelecao.RefreshDataSource();
+                    }
                 }
             }
             catch (Exception ex)
