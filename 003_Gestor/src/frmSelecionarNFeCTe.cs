@@ -487,6 +487,7 @@ namespace Gestor
             this.Controls.Add(this.label1);
             this.Controls.Add(this.TextBoxBusca);
             this.Name = "frmSelecionarNFeCTe";
+            this.KeyPreview = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Selecionar Nota Fiscal Emitida";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSelecionarNFeCTe_FormClosing);
