@@ -92,10 +92,10 @@ namespace Gestor
             if (codigo > IntConstants.GetIndex(222044))
             {
                 // A numeric search matches the id exactly and the barcode or reference against the
-                // same digits as text, so a leading zero typed by the user is lost, e.g. "0123" is
-                // compared as "123".
+                // typed text as entered, so a leading zero typed by the user is kept.
+                string codigoTexto = searchTextBox.Text.Trim();
                 query = InternalHolder010.OpenSession().QueryOver(() => produtoAlias)
-                    .Where(x => (x.Id == codigo || x.CodigoBarra == codigo.ToString() || x.CodigoReferencia == codigo.ToString()) && !x.NaoVendavel);
+                    .Where(x => x.Id == codigo || x.CodigoBarra == codigoTexto || x.CodigoReferencia == codigoTexto);
             }
             else
             {
