@@ -240,6 +240,10 @@ namespace Gestor
 
                     foreach (Receber vg in ii)
                     {
+                        if (RegistrosSelecionados.Any(x => x.Id == vg.Id))
+                        {
+                            continue;
+                        }
                         AdicionarRegistro(vg, false);
                     }
                 }
