@@ -283,6 +283,7 @@ namespace Gestor
                                     pedido.Id = pedidoMercos.Id;
                                     foreach (var item in pedido.Itens)
                                     {
+                                        item.Pedido = pedido;
                                         session.Save(item);
                                     }
                                     session.SaveOrUpdate(pedido);
