@@ -19,6 +19,8 @@ namespace Gestor
         public void BuscarDadosPedidoMercos(IntegracaoPedidosMercos integracao)
         {
             ISession sessao = FabricaDeSessao.CriarSessao();
+            try
+            {
 
             var pedidoMercos = integracao.BuscarDadosCompletosPedidoMercos();
 
@@ -142,6 +144,11 @@ namespace Gestor
             // an order that failed.
             produtosBindingSource.DataSource = listaSalvar;
             gridViewProdutos.RefreshData();
+            }
+            finally
+            {
+                sessao.Dispose();
+            }
         }
     }
 }
