@@ -61,7 +61,7 @@ namespace Gestor
                 // execution goes straight to validation.
                 titulo = bsDados.Current as Titulo;
 
-                if (titulo != null)
+                if (titulo != null && !string.IsNullOrEmpty(Convert.ToString(titulo.RemovidoEm)))
                 {
                     var criterio = Repositorio.Session.CreateCriteria<Gestor.Modelos.Titulo>()
                                          .Add(Restrictions.Eq(Gestor.Modelos.Titulo.PROP_REMOVIDO_EM, titulo.RemovidoEm));
@@ -71,8 +71,8 @@ namespace Gestor
                     criterio.Add(Restrictions.Not(Restrictions.Eq(Gestor.Modelos.Titulo.PROP_OID, titulo.Oid)));
 
                     // Salvar is blocked when any other Titulo row already has the same RemovidoEm.
-                    // Null and empty are compared as ordinary values, so two entries that both
-                    // have the same empty RemovidoEm also count as a match.
+                    // The check is skipped when RemovidoEm is null or empty, so entries without a
+                    // removal value never count as a match.
                     if (criterio.SetProjection(Projections.Count(Gestor.Modelos.Titulo.PROP_OID)).FutureValue<int>().Value > 0)
                         throw new Exception("Lançamento Estornado Anteriormente!");
                 }
