@@ -103,9 +103,9 @@ namespace Gestor
                         NHibernate.ISession session = NHibernateDAO.GetSession();
                         string sqlDestino = "UPDATE PEDIDO_DETALHE SET NUMTRANSFORMACAO={0} WHERE NUMPEDIDO={1}";
                         decimal quantidade = transformacaoDestino.quantidade;
-                        session.CreateSQLQuery(string.Format(sqlDestino, ":quantidade", ":produto"))
-                            .SetParameter("quantidade", quantidade)
-                            .SetParameter("produto", transformacaoDestino.produto.id)
+                        session.CreateSQLQuery(string.Format(sqlDestino, ":numTransformacao", ":numPedido"))
+                            .SetParameter("numTransformacao", transformacaoAutomatica.id)
+                            .SetParameter("numPedido", numPedido.Number)
                             .ExecuteUpdate();
 
                         // Each component's stock reduction runs in its own transaction and commits
