@@ -37,57 +37,67 @@ namespace Gestor
                 {
                     if (transformacaoAutomatica != null)
                     {
-                        foreach (TransformacaoDestino n in transformacaoAutomatica.Destino)
+                        // All output and input stock updates of the reversal share one
+                        // transaction, committed only after every item succeeds.
+                        ITransaction transacao = ORM.Sessao.BeginTransaction();
+                        try
                         {
-                            ISession session = ORM.Sessao;
-                            // Reversal takes the produced quantity back out of the output
-                            // product's stock; a product code with no row updates nothing and
-                            // raises no error.
-                            String sql = @"UPDATE produto SET estoque = estoque - :quantidade WHERE codigo = :produtoId";
-                            var produtoId = n.ProdutoId;
-                            // This output update runs outside the transaction opened below, so it
-                            // stays applied even when a later origin update fails and is rolled
-                            // back.
-                            int resultado = session.CreateSQLQuery(sql)
-                                .SetParameter("produtoId", produtoId)
-                                .SetParameter("quantidade", n.Quantidade, NHibernateUtil.Decimal)
-                                .ExecuteUpdate();
-
-                            foreach (var o in n.Origem)
+                            foreach (TransformacaoDestino n in transformacaoAutomatica.Destino)
                             {
-                                ISession sessionOrigem = ORM.Sessao;
-                                // A new transaction is opened for each input item, so inputs
-                                // already committed stay committed if a later one fails.
-                                ITransaction transacao = sessionOrigem.BeginTransaction();
-                                try
-                                {
-                                    // Each consumed input quantity is added back to its product's
-                                    // stock, undoing the consumption.
-                                    String sqlOrigem = @"UPDATE produto SET estoque = estoque + :quantidade WHERE codigo = :produtoOrigemId";
-                                    var produtoOrigemId = o.ProdutoOrigemId;
+                                ISession session = ORM.Sessao;
+                                // Reversal takes the produced quantity back out of the output
+                                // product's stock; a product code with no row updates nothing and
+                                // raises no error.
+                                String sql = @"UPDATE produto SET estoque = estoque - :quantidade WHERE codigo = :produtoId";
+                                var produtoId = n.ProdutoId;
+                                // This output update runs inside the shared transaction, so it is
+                                // undone when a later update fails and is rolled back.
+                                int resultado = session.CreateSQLQuery(sql)
+                                    .SetParameter("produtoId", produtoId)
+                                    .SetParameter("quantidade", n.Quantidade, NHibernateUtil.Decimal)
+                                    .ExecuteUpdate();
 
-                                    int resultadoOrigem = sessionOrigem.CreateSQLQuery(sqlOrigem)
-                                        .SetParameter("produtoOrigemId", produtoOrigemId)
-                                        .SetParameter("quantidade", o.Quantidade, NHibernateUtil.Decimal)
-                                        .ExecuteUpdate();
-                                    transacao.Commit();
-                                }
-                                catch (Exception ex)
+                                foreach (var o in n.Origem)
                                 {
-                                    // The rollback is skipped when the transaction is already
-                                    // marked as rolled back.
-                                    if (!transacao.WasRolledBack)
+                                    ISession sessionOrigem = ORM.Sessao;
+                                    try
                                     {
-                                        transacao.Rollback();
+                                        // Each consumed input quantity is added back to its product's
+                                        // stock, undoing the consumption.
+                                        String sqlOrigem = @"UPDATE produto SET estoque = estoque + :quantidade WHERE codigo = :produtoOrigemId";
+                                        var produtoOrigemId = o.ProdutoOrigemId;
+
+                                        int resultadoOrigem = sessionOrigem.CreateSQLQuery(sqlOrigem)
+                                            .SetParameter("produtoOrigemId", produtoOrigemId)
+                                            .SetParameter("quantidade", o.Quantidade, NHibernateUtil.Decimal)
+                                            .ExecuteUpdate();
                                     }
-                                    // The ERRO status is set only on the object in memory; nothing
-                                    // here saves it.
-                                    transformacaoAutomatica.Status = StatusTransformacaoEnum.ERRO;
-                                    // Only the message is rethrown, so the original exception type
-                                    // and stack trace are lost to the caller.
-                                    throw new Exception(ex.Message);
+                                    catch (Exception ex)
+                                    {
+                                        // The rollback is skipped when the transaction is already
+                                        // marked as rolled back.
+                                        if (!transacao.WasRolledBack)
+                                        {
+                                            transacao.Rollback();
+                                        }
+                                        // The ERRO status is set only on the object in memory; nothing
+                                        // here saves it.
+                                        transformacaoAutomatica.Status = StatusTransformacaoEnum.ERRO;
+                                        // Only the message is rethrown, so the original exception type
+                                        // and stack trace are lost to the caller.
+                                        throw new Exception(ex.Message);
+                                    }
                                 }
                             }
+                            transacao.Commit();
+                        }
+                        catch
+                        {
+                            if (transacao.IsActive)
+                            {
+                                transacao.Rollback();
+                            }
+                            throw;
                         }
                     }
                 }
@@ -112,10 +122,10 @@ namespace Gestor
                     prod.Quantidade = novoValor;
                     prod.Custo = novoValor2;
 
-                    // The quantity text goes into the name column's editor and the cost text into
-                    // the quantity column's editor, as bound here.
-                    e.BindableControls[colDestinoNome].Text = textEditQuantidade.Text;
-                    e.BindableControls[colDestinoQuantidade].Text = textEditCusto.Text;
+                    // The quantity text goes into the quantity column's editor and the cost text into
+                    // the cost column's editor, as bound here.
+                    e.BindableControls[colDestinoQuantidade].Text = textEditQuantidade.Text;
+                    e.BindableControls[colDestinoValor].Text = textEditCusto.Text;
                     return;
                 }
                 // For an existing row, only cost is refreshed, and only when the transformation
@@ -123,7 +133,7 @@ namespace Gestor
                 if (linha.TransformacaoEnum == 0)
                 {
                     (destinationGridView.GetRow(e.RowHandle) as TransformacaoDestino).Custo = novoValor2;
-                    e.BindableControls[colDestinoQuantidade].Text = textEditCusto.Text;
+                    e.BindableControls[colDestinoValor].Text = textEditCusto.Text;
                 }
             }
         }
