@@ -294,9 +294,9 @@ namespace Gestor
         {
             try
             {
-                // Only the form's direct child controls are visited, so editors placed inside
-                // group or tab controls are not changed by this loop.
-                foreach (Control co in (this.Controls.Cast<Control>().ToList()))
+                // The form's child controls are visited at every depth, so editors placed inside
+                // group or tab controls are also changed by this loop.
+                foreach (Control co in GetControles(this.Controls))
                 {
                     // The flag means lock: true disables the editors, false enables them.
                     if (co is TextEdit || co is SearchLookUpEdit || co is LookUpEdit || co is CheckEdit || co is CheckedListBoxControl)
