@@ -119,7 +119,7 @@ namespace Gestor
 
                                             objMovimentacaoEstoqueItemGradeAux.MovimentacaoEstoqueItem = objMovimentacaoEstoqueItemAux;
                                             objMovimentacaoEstoqueItemGradeAux.ProdutoGrade = objProdutoGradeAuxVerificar.Grade;
-                                            objMovimentacaoEstoqueItemGradeAux.MovimentacaoEstoque = objProdutoGradeAuxVerificar.MovimentacaoEstoque;
+                                            objMovimentacaoEstoqueItemGradeAux.MovimentacaoEstoque = objMovimentacaoEstoqueAux;
                                             // Each variant item takes the variant's own negated
                                             // quantity, independent of the product-level item it
                                             // hangs from.
@@ -146,6 +146,10 @@ namespace Gestor
                             catch (Exception exGerarMovimentacao)
                             {
                                 throw exGerarMovimentacao;
+                            }
+                            finally
+                            {
+                                session.Dispose();
                             }
 
                         }
