@@ -93,12 +93,12 @@ namespace SuperNF.Classes
         public string Provedor { get; set; }
 
         /// <summary>
-        /// Reads the native library's last error message as a string, using the platform default
+        /// Reads the native library's last error message as a string, using the ANSI
         /// character set.
         /// </summary>
         public string GetUltimoErro()
         {
-            return Marshal.PtrToStringAuto(DLLGetUltimoErro());
+            return Marshal.PtrToStringAnsi(DLLGetUltimoErro());
         }
 
         /// <summary>
