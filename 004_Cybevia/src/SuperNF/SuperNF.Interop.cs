@@ -483,7 +483,7 @@ namespace SuperNF
 
         public bool Inicializar()
         {
-            bool retorno = DLLInicializar(Certificado, UFWebServices, "CHAVE_BIBLIOTECA_PLACEHOLDER", this.Ide.tpAmb, this.VersaoQrCode, this.CodigoToken, this.NumeroToken, this.Biblioteca.ToString(), CertificadoSenha);
+            bool retorno = DLLInicializar(Certificado, UFWebServices, "CHAVE_BIBLIOTECA_PLACEHOLDER", this.Ide.tpAmb, this.VersaoQrCode, this.NumeroToken, this.CodigoToken, this.Biblioteca.ToString(), CertificadoSenha);
             // The password is given to Inicializar and also set again as a separate parameter when
             // it is not empty.
             if (!string.IsNullOrEmpty(this.CertificadoSenha))
@@ -891,10 +891,10 @@ namespace SuperNF
 
         public bool ImprimirDANFE()
         {
-            // Builds the invoice first if it was not built yet. The build result is not checked
-            // before printing.
-            if (!gerouNFe)
-                MontarNFe();
+            // Builds the invoice first if it was not built yet. A failed build returns false
+            // without printing.
+            if (!gerouNFe && !MontarNFe())
+                return false;
             return DLLImprimirDANFE();
         }
 
