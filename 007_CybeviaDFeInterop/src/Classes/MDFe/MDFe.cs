@@ -227,17 +227,16 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
             var retorno = Marshal.PtrToStringAuto(ptrStr);
 
             var split = retorno.Split(new char[1] { '|' });
-            // The guard only requires two fields, but indexes 2 to 4 are read below. A reply with
-            // two to four fields throws IndexOutOfRangeException.
+            // The guard only requires two fields; indexes 2 to 4 are read only when present.
             if (split.Length > 1)
             {
                 var cStat = 0;
                 int.TryParse(split[0], out cStat);
                 Retorno.cStat = cStat;
                 Retorno.Mensagem = split[1];
-                Retorno.Recibo = split[2];
-                Retorno.ReciboDH = split[3];
-                Retorno.ChaveAcesso = split[4];
+                Retorno.Recibo = split.Length > 2 ? split[2] : string.Empty;
+                Retorno.ReciboDH = split.Length > 3 ? split[3] : string.Empty;
+                Retorno.ChaveAcesso = split.Length > 4 ? split[4] : string.Empty;
                 ParseXML();
                 Retorno.XML = XML;
             }
@@ -404,13 +403,13 @@ namespace Cybevia.DFe.Interop.Classes.MDFe
         }
 
         /// <summary>
-        /// The return value of MDFe_Gerar is not checked, so a failed generation still sets
-        /// gerouMDFe and passes on whatever XML is read.
+        /// The return value of MDFe_Gerar is checked, so a failed generation throws before
+        /// gerouMDFe is set or any XML is read.
         /// </summary>
         public void GerarMDFe()
         {
             MontarMDFe();
-            MDFe_Gerar();
+            Util.CheckRetorno(MDFe_Gerar());
             ParseXML();
             gerouMDFe = true;
         }
