@@ -69,9 +69,10 @@ namespace Stimulsoft.Report.Dictionary
                             {
                                 try
                                 {
-                                    // The procedure name comes from the data source Name, not from
-                                    // SqlCommand.
-                                    var command = new MySqlCommand(dataSource.Name, connect);
+                                    // The procedure name comes from SqlCommand: "call p(@a,@b)" gives p.
+                                    var procedimento = source.SqlCommand.Trim().Split('(')[0].Trim();
+                                    if (procedimento.StartsWith("call ", StringComparison.InvariantCultureIgnoreCase)) procedimento = procedimento.Substring(5).Trim();
+                                    var command = new MySqlCommand(procedimento, connect);
                                     command.CommandTimeout = source.CommandTimeout;
                                     command.CommandType = CommandType.StoredProcedure;
                                     MySqlCommandBuilder.DeriveParameters(command);
