@@ -48,7 +48,7 @@ namespace Tests
             report.Dictionary.Connect();
 
             var clientes = (StiMySqlSource)report.Dictionary.DataSources.Single(s => s.Name == "clientes");
-            Assert.Equal("select * from clientes", clientes.SqlCommand);
+            Assert.Equal("select * from `clientes`", clientes.SqlCommand);
             Assert.Equal(new[] { "id", "nome", "ativo" }, clientes.Columns.Select(c => c.Name));
             Assert.Equal(new object[] { "Ana", "Bruno", "Carla" }, clientes.DataTable.Rows.Cast<System.Data.DataRow>().Select(r => r["nome"]));
             var ativos = (StiMySqlSource)report.Dictionary.DataSources.Single(s => s.Name == "clientes_ativos");

@@ -57,9 +57,9 @@ namespace Stimulsoft.Report.Dictionary
                 var sqlSource = new StiMySqlSource(this.Name, StiNameCreation.CreateName(report, table.TableName, false, false, true));
                 //Set SQl expression for column
                 string name = table.TableName;
-                // Only names containing an inner space are wrapped in backticks, so "order items"
-                // gives "select * from `order items`". Other names are used bare.
-                if (name.Trim().Contains(" ")) name = string.Format("`{0}`", name);
+                // Every name is wrapped in backticks, so "order items" gives
+                // "select * from `order items`". Backticks inside the name are doubled.
+                name = string.Format("`{0}`", name.Replace("`", "``"));
                 sqlSource.SqlCommand = "select * from " + name;
 
                 //add columns
@@ -77,7 +77,7 @@ namespace Stimulsoft.Report.Dictionary
                 var sqlSource = new StiMySqlSource(this.Name, StiNameCreation.CreateName(report, table.TableName, false, false, true));
                 //Set SQl expression for column
                 string name = table.TableName;
-                if (name.Trim().Contains(" ")) name = string.Format("`{0}`", name);
+                name = string.Format("`{0}`", name.Replace("`", "``"));
                 sqlSource.SqlCommand = "select * from " + name;
 
                 //add columns
@@ -305,7 +305,8 @@ namespace Stimulsoft.Report.Dictionary
         }
         /// <summary>
         /// Maps a type name case-insensitively. Integer names give long, decimal and money names
-        /// give decimal, float and real give double, and date/time names give DateTime. Anything
+        /// give decimal, float, real and double give double, date and datetime names give DateTime,
+        /// and time gives TimeSpan. Anything
         /// else gives string, and a null name throws.
         /// </summary>
         protected Type ConvertDbTypeToTypeInternal(string dbType)
@@ -313,6 +314,8 @@ namespace Stimulsoft.Report.Dictionary
             switch (dbType.ToLowerInvariant())
             {
                 case "bigint":
+                case "mediumint":
+                case "bit":
                 case "int":
                 case "uniqueidentifier":
                 case "smallint":
@@ -326,9 +329,14 @@ namespace Stimulsoft.Report.Dictionary
 
                 case "float":
                 case "real":
+                case "double":
                     return typeof(double);
 
+                case "time":
+                    return typeof(TimeSpan);
+
                 case "datetime":
+                case "date":
                 case "smalldatetime":
                 case "timestamp":
                     return typeof(DateTime);
