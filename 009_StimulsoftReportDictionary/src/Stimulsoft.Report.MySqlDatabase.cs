@@ -134,9 +134,12 @@ namespace Stimulsoft.Report.Dictionary
 				{
 					return typeof(double);
 				}
-				// Only Date maps to DateTime. Every type not listed here, including other date and
-				// time types, falls through to string.
+				// Date, DateTime, Timestamp and Newdate map to DateTime. Every type not listed here,
+				// including other time types, falls through to string.
 				case MySql.Data.MySqlClient.MySqlDbType.Date:
+				case MySql.Data.MySqlClient.MySqlDbType.DateTime:
+				case MySql.Data.MySqlClient.MySqlDbType.Timestamp:
+				case MySql.Data.MySqlClient.MySqlDbType.Newdate:
 				{
 					return typeof(DateTime);
 				}
