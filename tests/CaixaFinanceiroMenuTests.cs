@@ -72,5 +72,45 @@ namespace Tests
             Assert.DoesNotContain((int)antiga, hoje);
             Assert.Equal(new[] { (int)ana }, filtrados);
         }
+
+        // Vendas > Recarga de Cartão: a payment added to a top-up shows in the payments grid, and the paid and
+        // remaining amounts follow it.
+        [Fact]
+        public void Card_top_up_lists_an_added_payment_and_updates_paid_and_remaining()
+        {
+            BancoGestor.Criar();
+            AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
+            int linhas = -1;
+            string pago = null, restante = null;
+            object valor = null;
+            using (var timer = new Timer { Interval = 50 })
+            using (var principal = new frmPrincipal())
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var tela = Application.OpenForms.OfType<frmRecargaCartao>().FirstOrDefault();
+                    if (tela == null) return;
+                    timer.Stop();
+                    try
+                    {
+                        tela.Controls.Find("txtValor", true).Single().Text = "50";
+                        tela.Controls.Find("txtValorPagamento", true).Single().Text = "30";
+                        ((DevExpress.XtraEditors.SimpleButton)tela.Controls.Find("btnAdicionar", true).Single()).PerformClick();
+                        var view = (GridView)((GridControl)tela.Controls.Find("gridPagamentos", true).Single()).MainView;
+                        linhas = view.RowCount;
+                        valor = view.GetRowCellValue(0, view.Columns.Single(c => c.Caption == "Valor"));
+                        pago = tela.Controls.Find("lblValorPago", true).Single().Text;
+                        restante = tela.Controls.Find("lblSaldo", true).Single().Text;
+                    }
+                    finally { tela.Close(); }
+                };
+                timer.Start();
+                principal.BarManager.Items.OfType<BarButtonItem>().Single(i => i.Caption == "Recarga de Cartão").PerformClick();
+            }
+            Assert.Equal(1, linhas);
+            Assert.Equal(30m, valor);
+            Assert.Equal(30m.ToString("N2"), pago);
+            Assert.Equal(20m.ToString("N2"), restante);
+        }
     }
 }
