@@ -62,6 +62,18 @@ namespace Tests
             Assert.Equal(107, nfe.StatusServico().cStat);
         }
 
+        // An invoice whose build fails on its issuer is not printed.
+        [Fact]
+        public void ImprimirDANFE_does_not_print_an_NFe_whose_build_fails()
+        {
+            var nfe = new SuperNF.NFe { Certificado = "cert.pfx", UFWebServices = "PB" };
+            nfe.Ide.cUF = 25; nfe.Ide.modelo = 65; nfe.Ide.serie = 1; nfe.Ide.nNF = 43; nfe.Ide.tpAmb = 2; nfe.Ide.natOp = "VENDA";
+            nfe.Emit.xNome = "EMPRESA TESTE";
+
+            Assert.False(nfe.ImprimirDANFE());
+            Assert.Equal(-1, nfe.Retorno.Status);
+        }
+
         [Fact]
         public void NFSe_is_sent_through_the_native_library()
         {

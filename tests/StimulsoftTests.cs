@@ -76,6 +76,30 @@ namespace Tests
             Assert.Equal("call todos_clientes()", todos.SqlCommand);
         }
 
+        // A table named with a reserved word loads, and its date and double columns keep their types.
+        [Fact]
+        public void Table_named_with_a_reserved_word_loads_with_date_and_double_columns_typed()
+        {
+            CriarBanco();
+            using (var cx = new MySqlConnection(Banco))
+            {
+                cx.Open();
+                new MySqlCommand("CREATE TABLE `order` (id INT, emissao DATE, peso DOUBLE)", cx).ExecuteNonQuery();
+                new MySqlCommand("INSERT INTO `order` VALUES (1, '2026-12-13', 2.5)", cx).ExecuteNonQuery();
+            }
+            var database = new StiMySqlDatabase("Gestor", Banco);
+            StiDatabaseInformation info = database.GetDatabaseInformation();
+            var report = new StiReport();
+            report.Dictionary.Databases.Add(database);
+            database.ApplyDatabaseInformation(new StiDatabaseInformation { Tables = { info.Tables.Single(t => t.TableName == "order") } }, report);
+
+            report.Dictionary.Connect();
+
+            var pedidos = (StiMySqlSource)report.Dictionary.DataSources.Single();
+            Assert.Equal(new[] { typeof(long), typeof(System.DateTime), typeof(double) }, pedidos.Columns.Select(c => c.Type));
+            Assert.Equal(2.5, pedidos.DataTable.Rows.Cast<System.Data.DataRow>().Single()["peso"]);
+        }
+
         [Fact]
         public void GetColumnsFromData_reads_the_columns_of_the_command_and_adds_the_parameters_of_a_procedure()
         {
@@ -91,6 +115,19 @@ namespace Tests
             StiDataParameter parametro = procedimento.Parameters.Single();
             Assert.EndsWith("pid", parametro.Name);
             Assert.Equal((int)MySqlDbType.Int32, parametro.Type);
+        }
+
+        // A procedure source named otherwise in the dictionary is described by the procedure its command calls.
+        [Fact]
+        public void GetColumnsFromData_describes_a_procedure_by_the_name_in_its_command()
+        {
+            CriarBanco();
+            var procedimento = new StiMySqlSource("Gestor", "cliente_por_id1") { SqlCommand = "call cliente_por_id(@pid)", Type = StiSqlSourceType.StoredProcedure };
+
+            var colunas = new StiMySqlAdapterService().GetColumnsFromData(new StiData("Gestor", new MySqlConnection(Banco)), procedimento);
+
+            Assert.Equal(new[] { "id", "nome" }, colunas.Select(c => c.Name));
+            Assert.EndsWith("pid", procedimento.Parameters.Single().Name);
         }
 
         [Fact]
