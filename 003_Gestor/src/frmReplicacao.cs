@@ -74,6 +74,18 @@ namespace Gestor
         }
 
         /// <summary>
+        /// An unsuccessful reply of a send throws the server's message, as Autenticar does, so the
+        /// sync position is not moved past records the server did not take.
+        /// </summary>
+        private static void VerificarRetorno(Gestor.ReplicacaoSvc.RetornoOperacao retorno)
+        {
+            if (!retorno.Sucesso)
+            {
+                throw new Exception(retorno.Mensagem);
+            }
+        }
+
+        /// <summary>
         /// Returns the stored sync position for a table key such as "produto". When no row exists,
         /// it returns a new unsaved record with UltimoValor 0, so the first run covers every record
         /// with ID greater than 0. The later SaveOrUpdate inserts that new record.
@@ -138,10 +150,7 @@ namespace Gestor
                     Situacao = IntConstants.GetIndex(319428)
                 }).ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarGruposProduto(chaveAcesso, token, replicacaoGrupo);
-                if (!retorno.Sucesso)
-                {
-                    throw new Exception(retorno.Mensagem);
-                }
+                VerificarRetorno(retorno);
                 sincronizacao.UltimoValor = grupos.Max(grupo => grupo.Id);
                 // The sync record is saved and flushed after the service call, so the session
                 // writes it even when it was created new by ObterSincronizacao.
@@ -168,10 +177,7 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoProduto>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarProdutos(chaveAcesso, token, replicacaoProduto);
-                if (!retorno.Sucesso)
-                {
-                    throw new Exception(retorno.Mensagem);
-                }
+                VerificarRetorno(retorno);
                 // The position advances to the highest ID just sent. For example, if IDs 7, 9 and
                 // 12 are sent, the stored value becomes 12 and the next run starts above 12. This
                 // runs only after the service call returns without throwing, so a failed call
@@ -203,10 +209,7 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoUnidade>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarUnidades(chaveAcesso, token, replicacaoUnidade);
-                if (!retorno.Sucesso)
-                {
-                    throw new Exception(retorno.Mensagem);
-                }
+                VerificarRetorno(retorno);
                 sincronizacao.UltimoValor = unidades.Max(unidd => unidd.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
@@ -231,10 +234,7 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoTributo>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarTributos(chaveAcesso, token, replicacaoTributo);
-                if (!retorno.Sucesso)
-                {
-                    throw new Exception(retorno.Mensagem);
-                }
+                VerificarRetorno(retorno);
                 sincronizacao.UltimoValor = tributos.Max(trib => trib.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
@@ -259,10 +259,7 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoFamilia>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarFamilias(chaveAcesso, token, replicacaoFamilia);
-                if (!retorno.Sucesso)
-                {
-                    throw new Exception(retorno.Mensagem);
-                }
+                VerificarRetorno(retorno);
                 sincronizacao.UltimoValor = familias.Max(fam => fam.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
@@ -288,10 +285,7 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoFabricante>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarFabricantes(chaveAcesso, token, replicacaoFabricante);
-                if (!retorno.Sucesso)
-                {
-                    throw new Exception(retorno.Mensagem);
-                }
+                VerificarRetorno(retorno);
                 // Same rule as the other tables: the position becomes the highest manufacturer ID
                 // in this batch, and it is stored only after the call returns.
                 sincronizacao.UltimoValor = fabricantes.Max(fabr => fabr.Id);
@@ -321,10 +315,7 @@ namespace Gestor
                     .OfType<Gestor.ReplicacaoSvc.ReplicacaoCorrentista>()
                     .ToArray();
                 Gestor.ReplicacaoSvc.RetornoOperacao retorno = this.replicacaoClient.EnviarCorrentistas(chaveAcesso, token, replicacaoCorrentista);
-                if (!retorno.Sucesso)
-                {
-                    throw new Exception(retorno.Mensagem);
-                }
+                VerificarRetorno(retorno);
                 sincronizacao.UltimoValor = correntistas.Max(corr => corr.Id);
                 InternalHolder010.OpenSession().SaveOrUpdate(sincronizacao);
                 InternalHolder010.OpenSession().Flush();
