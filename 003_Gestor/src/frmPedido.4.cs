@@ -236,9 +236,7 @@ namespace Gestor
                 if (orcamento.Status == StatusOrcamentoEnum.Aberto
                         || orcamento.Status == StatusOrcamentoEnum.Pedido)
                 {
-                    ConfirmBudgetStatus();
-
-                    if (!budgetConfirmed)
+                    if (!ConfirmBudgetStatus())
                         return;
                 }
                 else
@@ -257,14 +255,11 @@ namespace Gestor
             this.Close();
         }
 
-        private bool budgetConfirmed;
-
         /// <summary>
         /// Confirma o orçamento e o grava como pedido
         /// </summary>
-        private void ConfirmBudgetStatus()
+        private bool ConfirmBudgetStatus()
         {
-            budgetConfirmed = false;
             Orcamento orcamento = bsDados.DataSource as Orcamento;
 
             if (orcamento != null)
@@ -281,16 +276,17 @@ namespace Gestor
                     if (orcamento.Status == StatusOrcamentoEnum.Aberto)
                     {
                         if (!orcamento.ValidarItens(true))
-                            return;
+                            return false;
 
                         orcamento.Status = StatusOrcamentoEnum.Pedido;
                     }
 
                     AtualizarOrcamento();
                     ImprimirOrcamento();
-                    budgetConfirmed = true;
+                    return true;
                 }
             }
+            return false;
         }
 
         /// <summary>
