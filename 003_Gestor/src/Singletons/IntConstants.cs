@@ -1,8 +1,8 @@
 namespace Singletons
 {
     /// <summary>
-    /// Tabela de números ocultos: os valores que os índices representam estão ocultos e não fazem parte do
-    /// primeiro commit. Cada índice devolve o padrão do tipo (0).
+    /// Tabela de números ocultos: os valores que os índices representam estão ocultos.
+    /// Cada índice devolve o padrão do tipo (0).
     /// </summary>
     public static partial class IntConstants
     {

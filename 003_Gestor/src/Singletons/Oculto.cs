@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// As classes de Proxies/ representam chamadas cujos alvos estão ocultos e não fazem parte do primeiro commit.
+    /// As classes de Proxies/ representam chamadas cujos alvos estão ocultos.
     /// Onde nem o nome nem os chamadores dizem o que a chamada faz, ela lança a exceção feita aqui.
     /// </summary>
     internal static class Oculto

@@ -1,8 +1,8 @@
 namespace Singletons
 {
     /// <summary>
-    /// Tabela de textos ocultos: os valores que os números representam estão ocultos e não fazem parte do
-    /// primeiro commit. Cada número devolve o padrão do tipo (null).
+    /// Tabela de textos ocultos: os valores que os números representam estão ocultos.
+    /// Cada número devolve o padrão do tipo (null).
     /// </summary>
     public static partial class StringTable
     {

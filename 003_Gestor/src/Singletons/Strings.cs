@@ -1,5 +1,5 @@
-// Textos da janela de diagnóstico de erros (MainForm). Os valores estão ocultos e não fazem parte do primeiro
-// commit: cada um vale o padrão do tipo (null).
+// Textos da janela de diagnóstico de erros (MainForm). Os valores estão ocultos:
+// cada um vale o padrão do tipo (null).
 namespace Singletons
 {
     internal static class Strings

@@ -1,5 +1,5 @@
 // Métodos de DelegateCache, PredicateCache, Predicates e AmountCache sobre os modelos de Gestor.Modelos: os corpos
-// estão ocultos e não fazem parte do primeiro commit.
+// estão ocultos.
 using System;
 using DevExpress.XtraEditors.Controls;
 using Gestor.Modelos;

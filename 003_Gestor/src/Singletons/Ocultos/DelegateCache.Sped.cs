@@ -1,4 +1,4 @@
-// Métodos de DelegateCache sobre os registros do SPED: os corpos estão ocultos e não fazem parte do primeiro commit.
+// Métodos de DelegateCache sobre os registros do SPED: os corpos estão ocultos.
 using System;
 using FiscalBr.EFDContribuicoes.BlocoC;
 using FiscalBr.EFDFiscal.BlocoC;

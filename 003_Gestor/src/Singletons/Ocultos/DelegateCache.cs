@@ -1,5 +1,5 @@
 // Delegados guardados pelos chamadores (campos) e os métodos que eles apontam (Instance): os corpos desses
-// métodos estão ocultos e não fazem parte do primeiro commit, por isso cada um lança Oculto.Chamada.
+// métodos estão ocultos, por isso cada um lança Oculto.Chamada.
 namespace Singletons
 {
     internal static partial class DelegateCache

@@ -1,4 +1,4 @@
-// Objeto de parâmetros de uma consulta cujos nomes estão ocultos e não fazem parte do primeiro commit: o nome da
+// Objeto de parâmetros de uma consulta cujos nomes estão ocultos: o nome da
 // propriedade que levaria o valor está oculto, por isso a construção lança Oculto.Chamada.
 namespace Singletons
 {

@@ -1,4 +1,4 @@
-// Objeto de parâmetros (dois valores) de uma consulta cujos nomes estão ocultos e não fazem parte do primeiro commit:
+// Objeto de parâmetros (dois valores) de uma consulta cujos nomes estão ocultos:
 // os nomes das propriedades que levariam os valores estão ocultos, por isso a construção lança Oculto.Chamada.
 namespace Singletons
 {

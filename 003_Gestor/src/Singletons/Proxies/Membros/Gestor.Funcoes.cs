@@ -1,5 +1,5 @@
 // Chamadas ocultas que frmMovimento.2.cs faz sob nomes de Gestor (Funcoes.time, Traducao._): os alvos estão ocultos e
-// não fazem parte do primeiro commit; cada membro tem só a assinatura que o chamador pede e lança Oculto.Chamada.
+// por isso cada membro tem só a assinatura que o chamador pede e lança Oculto.Chamada.
 namespace Gestor
 {
     public static partial class Funcoes

@@ -1,4 +1,4 @@
-// Membros de frmMovEstoque cujos nomes e alvos estão ocultos e não fazem parte do primeiro commit: cada um tem só
+// Membros de frmMovEstoque cujos nomes e alvos estão ocultos: cada um tem só
 // a assinatura que os chamadores pedem e lança Oculto.Chamada.
 using System;
 using Singletons;

@@ -1,4 +1,4 @@
-// Tipo aninhado de frmMovimento que o primeiro commit não traz: guarda o movimento que a condição da consulta de
+// Tipo aninhado de frmMovimento: guarda o movimento que a condição da consulta de
 // SalvarMovimento lê pelo campo Movimento (GetField("Movimento")).
 namespace Gestor
 {

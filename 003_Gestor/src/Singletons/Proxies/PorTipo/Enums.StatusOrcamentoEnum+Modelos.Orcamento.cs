@@ -1,5 +1,5 @@
 // Proxies de chamadas ocultas cujas assinaturas nomeiam Enums.StatusOrcamentoEnum, Modelos.Orcamento.
-// Os alvos destas chamadas estão ocultos e não fazem parte do primeiro commit: cada membro tem só a assinatura
+// Os alvos destas chamadas estão ocultos: cada membro tem só a assinatura
 // que os chamadores pedem e, onde nem o nome nem os chamadores dizem o que faz, lança Oculto.Chamada.
 using System;
 using Singletons;
