@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace CentralGestor
 {
     /// <summary>
-    /// Janela principal da Central (Program a abre; não estava no primeiro commit): inicia o acesso remoto
+    /// Janela principal da Central (Program a abre): inicia o acesso remoto
     /// numa thread de fundo e os workers por IniciarWorker, cada um conferindo as próprias configurações
     /// (central_config.ini, lista de conexões do Gestor), e mostra as linhas de log que geram. Os workers
     /// (BackupWorker, DocFiscalWorker, SincronizacaoWorker, LiberacaoWorker, IntegracaoMobileWorker,

@@ -1,4 +1,4 @@
-// Written from its callers (frmMontarComposicaoProduto): the first commit names DaoProduto and holds no body for it.
+// Written from its callers (frmMontarComposicaoProduto).
 using Gestor.Modelos;
 using NHibernate.Criterion;
 

@@ -2,7 +2,7 @@ namespace Gestor
 {
     /// <summary>
     /// Textos da tela principal por grupo e item: os valores que os números representam estão
-    /// ocultos e não fazem parte do primeiro commit. Cada par devolve o padrão do tipo (null).
+    /// ocultos. Cada par devolve o padrão do tipo (null).
     /// </summary>
     public static class FormularioPrincipal
     {

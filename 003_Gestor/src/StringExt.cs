@@ -1,8 +1,8 @@
 namespace Gestor
 {
     /// <summary>
-    /// Textos ocultos de Util.cs: os valores que os números representam estão ocultos e não fazem parte do
-    /// primeiro commit. Cada número devolve o padrão do tipo (null).
+    /// Textos ocultos de Util.cs: os valores que os números representam estão ocultos.
+    /// Cada número devolve o padrão do tipo (null).
     /// </summary>
     internal static class StringExt
     {

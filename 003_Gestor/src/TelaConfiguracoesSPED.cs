@@ -1,7 +1,7 @@
 namespace Gestor
 {
 	/// <summary>
-	/// Tela que frmErrosSPED abre para os erros dos blocos 0, 1 e 9 do SPED. O primeiro commit não a traz e nada diz o
+	/// Tela que frmErrosSPED abre para os erros dos blocos 0, 1 e 9 do SPED. Nada diz o
 	/// que ela mostra ou grava.
 	/// </summary>
 	public class TelaConfiguracoesSPED : global::Gestor.Padrao.JanelaPadrao

@@ -96,8 +96,8 @@ namespace Gestor
 namespace Trad.ajustes
 {
     /// <summary>
-    /// Textos da janela frmGerenciamentoXML: a tabela de textos está oculta e não faz parte do primeiro
-    /// commit, então devolvem o padrão do tipo (null), como StringTable.
+    /// Textos da janela frmGerenciamentoXML: a tabela de textos está oculta,
+    /// então devolvem o padrão do tipo (null), como StringTable.
     /// </summary>
     public static class frmGerenciamentoXML
     {

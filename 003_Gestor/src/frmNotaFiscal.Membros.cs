@@ -6,7 +6,7 @@ using Gestor.Modelos;
 namespace Gestor
 {
     /// <summary>
-    /// Membros que as partes da tela da nota (frmNotaFiscal.2/.8) chamam e o primeiro commit não traz.
+    /// Membros que as partes da tela da nota (frmNotaFiscal.2/.8) chamam.
     /// </summary>
     public partial class frmNotaFiscal
     {

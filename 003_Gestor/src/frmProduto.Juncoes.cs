@@ -6,7 +6,7 @@ namespace Gestor
     using NHibernate.Criterion;
 
     /// <summary>
-    /// Membros que as partes de frmProduto chamam e que o primeiro commit não traz, escritos a partir
+    /// Membros que as partes de frmProduto chamam, escritos a partir
     /// de quem os chama, sobre o Produto do programa (src/Modelos, ProdutoMap).
     /// </summary>
     public partial class frmProduto : JanelaPadrao

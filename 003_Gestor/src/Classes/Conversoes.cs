@@ -19,7 +19,7 @@ namespace Gestor
         public static decimal Arredondar(decimal valor, int decimais, bool truncar) { return valor.ToTruncar(decimais, truncar); }
         public static string ObterCaminhoArquivoTemp() { return System.IO.Path.GetTempFileName(); }
         /// <summary>
-        /// Texto localizado (arquivo, número): a tabela de textos está oculta e não faz parte do primeiro commit,
+        /// Texto localizado (arquivo, número): a tabela de textos está oculta,
         /// então devolve o padrão do tipo (null), como StringTable.
         /// </summary>
         public static string Localizacao(string arquivo, int numero) { return null; }

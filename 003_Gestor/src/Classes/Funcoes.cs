@@ -70,7 +70,7 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Ajusta a fonte da grade: Utilitarios.AdaptarFonteGrid, o método de grade do primeiro commit que nada chamava
+        /// Ajusta a fonte da grade: Utilitarios.AdaptarFonteGrid
         /// (ligado pelo nome e pelo tipo; nada mais diz que formatação a grade recebe).
         /// </summary>
         public static void FormatarGrid(DevExpress.XtraGrid.Views.Grid.GridView grid)

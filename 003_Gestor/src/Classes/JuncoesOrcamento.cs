@@ -59,8 +59,8 @@ namespace Gestor.Modelos
     }
 
     /// <summary>
-    /// Textos SQL do item do orçamento pelo nome: ocultos como os de obterConsulta, não fazem parte
-    /// do primeiro commit; devolvem o padrão do tipo (null).
+    /// Textos SQL do item do orçamento pelo nome: ocultos como os de obterConsulta;
+    /// devolvem o padrão do tipo (null).
     /// </summary>
     public partial class SQLs
     {

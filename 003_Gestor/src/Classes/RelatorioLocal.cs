@@ -44,7 +44,7 @@ namespace Gestor.Classes
         public string Filtros { get; set; }
 
         /// <summary>
-        /// A fila de relatórios locais: nada no primeiro commit põe relatório nela nem diz onde ela fica guardada,
+        /// A fila de relatórios locais: nada no código põe relatório nela nem diz onde ela fica guardada,
         /// então ela vem vazia (a tela lista a fila e roda os relatórios escolhidos no campo de pesquisa).
         /// </summary>
         public static System.Collections.Generic.List<RelatorioLocal> Listar()

@@ -10,7 +10,7 @@ namespace Gestor
         {
             public static void SelecionarFormatacao(int saida, byte[] arquivo, string filtros)
             {
-                // O primeiro commit não diz como os filtros guardados chegam ao gerador de relatórios.
+                // Nada no código diz como os filtros guardados chegam ao gerador de relatórios.
                 throw new System.NotSupportedException("Relatorios.Relatorio.SelecionarFormatacao");
             }
         }

@@ -1,8 +1,8 @@
 namespace Gestor
 {
     /// <summary>
-    /// Textos SQL do contrato pelo nome (ContratoController): ocultos como os de SQLs, não fazem parte do
-    /// primeiro commit; devolvem o padrão do tipo (null).
+    /// Textos SQL do contrato pelo nome (ContratoController): ocultos como os de SQLs;
+    /// devolvem o padrão do tipo (null).
     /// </summary>
     public static class SQLQuery
     {

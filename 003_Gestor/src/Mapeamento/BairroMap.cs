@@ -4,7 +4,7 @@ using Gestor.Modelos;
 namespace Gestor.Mapeamento
 {
     /// <summary>
-    /// O bairro que o Correntista referencia (não há mapa no primeiro commit): os campos gravados da classe.
+    /// O bairro que o Correntista referencia: os campos gravados da classe.
     /// </summary>
     public class BairroMap : ClassMap<Bairro>
     {

@@ -3,7 +3,7 @@ using System;
 namespace Gestor.Negocio.Idioma
 {
     /// <summary>
-    /// Textos das mensagens que frmSelecionarCliente mostra; não estão no primeiro commit.
+    /// Textos das mensagens que frmSelecionarCliente mostra.
     /// </summary>
     public static class Mensagens
     {

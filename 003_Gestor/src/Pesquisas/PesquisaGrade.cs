@@ -7,7 +7,7 @@ namespace Gestor.Pesquisas
 {
     /// <summary>
     /// Pesquisa que só mostra a grade dos registros da tabela, que a janela de cadastro inclui e edita (padrão de
-    /// frmPesquisarNFe): base das pesquisas que a janela principal abre e o primeiro commit não traz.
+    /// frmPesquisarNFe): base das pesquisas que a janela principal abre.
     /// </summary>
     public class PesquisaGrade : JanelaPesquisa
     {

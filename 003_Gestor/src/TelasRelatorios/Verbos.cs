@@ -5,7 +5,7 @@ namespace Gestor.TelasRelatorios
     /// <summary>
     /// Ações que frmGerarRelatorio pede sob o nome Verbos. AbrirFormRelatorios abre "a tela de impressão de
     /// relatórios" (F1, btImprimirRelatorios); qual das telas de relatórios é (frmRelatorio, Views/Relatorios/frmRelatorio,
-    /// frmRelatorioLocal), o primeiro commit não diz.
+    /// frmRelatorioLocal), nada no código diz.
     /// </summary>
     internal static class Verbos
     {

@@ -1,4 +1,4 @@
-// Written from its one caller (frmGarantia.ImprimirRelatorio): the first commit names this report and holds no body for it.
+// Written from its one caller (frmGarantia.ImprimirRelatorio).
 namespace Gestor.Vendas.Contrato
 {
     public static class GarantiaItemReport
