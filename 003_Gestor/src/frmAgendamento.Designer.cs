@@ -23,7 +23,7 @@ namespace Gestor
             base.Dispose(disposing);
         }
 
-        // InitializeComponent wires these; the first commit holds no body for them.
+        // InitializeComponent wires these; nothing says what they do, so they are empty.
         private void frmAgendamento_Load(object sender, EventArgs e) { }
         private void txtBusca_Enter(object sender, EventArgs e) { }
         private void txtBusca_Leave(object sender, EventArgs e) { }

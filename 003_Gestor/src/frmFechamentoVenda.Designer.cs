@@ -1,4 +1,4 @@
-// Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
+// Designer part: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
     using System.Windows.Forms;
@@ -6,7 +6,7 @@ namespace Gestor
 
     partial class frmFechamentoVenda
     {
-        // Wired by the form's code; the first commit holds no body for it.
+        // Wired by the form's code; nothing says what it does, so it is empty.
         private void Formasdepagamentoid_CustomDisplayText(object sender, DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs e) { }
 
         private void InitializeComponents()

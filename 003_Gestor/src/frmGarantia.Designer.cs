@@ -1,4 +1,4 @@
-// Designer fields the first commit lacks: the controls InitializeComponent builds.
+// Designer fields: the controls InitializeComponent builds.
 namespace Gestor
 {
     partial class frmGarantia
@@ -43,7 +43,7 @@ namespace Gestor
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn12;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn13;
         private System.Windows.Forms.Label label5;
-        // Wired by InitializeComponent; the first commit holds no body for them.
+        // Wired by InitializeComponent; nothing says what they do, so they are empty.
         private void editControl1_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) { }
         private void gridControl1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) { }
         private void gridView1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e) { }

@@ -1,4 +1,4 @@
-// Designer fields the first commit lacks: the controls InitializeComponent builds.
+// Designer fields: the controls InitializeComponent builds.
 namespace Gestor
 {
     partial class frmGerarParcelamento

@@ -1,4 +1,4 @@
-// Designer part the first commit lacks: the controls the form's code uses, created, placed and wired.
+// Designer part: the controls the form's code uses, created, placed and wired.
 namespace Gestor
 {
     partial class frmManifestoEletronico

@@ -1,4 +1,4 @@
-// Designer part the first commit lacks: the container its Dispose releases.
+// Designer part: the container its Dispose releases.
 namespace Gestor
 {
     partial class frmMotorista

@@ -254,7 +254,7 @@ namespace Gestor
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        // Wired by InitializeComponent; the first commit holds no body for it.
+        // Wired by InitializeComponent; nothing says what it does, so it is empty.
         private void grvGrade_ValidateEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e) { }
 
         private void InitializeComponent()

@@ -8,7 +8,7 @@ namespace Gestor
         /// BeginInit/EndInit and SuspendLayout/ResumeLayout pairs must stay balanced around all
         /// property assignments.
         /// </summary>
-        // Wired above; the first commit holds no body for them.
+        // Wired above; nothing says what they do, so they are empty.
         private void OnEmptyItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { }
         private void ProcessarMovimento(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { }
         private void AtualizarRotuloSituacao(object sender, System.EventArgs e) { }

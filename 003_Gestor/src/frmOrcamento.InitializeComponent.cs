@@ -1,4 +1,4 @@
-// Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
+// Designer part: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
     using System.Windows.Forms;

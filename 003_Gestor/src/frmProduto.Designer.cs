@@ -1,4 +1,4 @@
-// Designer part the first commit lacks: the controls the form declares, created, placed and wired to its handlers.
+// Designer part: the controls the form declares, created, placed and wired to its handlers.
 namespace Gestor
 {
     using System.Windows.Forms;
@@ -13,9 +13,9 @@ namespace Gestor
     {
         private RepositoryItemSearchLookUpEdit repositoryItemSearchLookUpProduto;
 
-        // Wired by the form's code; the first commit holds no body for it.
+        // Wired by the form's code; nothing says what it does, so it is empty.
         private void editForm_Closed(object sender, FormClosedEventArgs e) { }
-        // Wired by the form's code; the first commit holds no body for it.
+        // Wired by the form's code; nothing says what it does, so it is empty.
         private void repositoryItemSearchLookUpProduto_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) { }
 
         private System.Windows.Forms.BindingSource aliquotaFcpBindingSource;

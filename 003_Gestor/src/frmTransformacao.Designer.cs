@@ -1,4 +1,4 @@
-// Designer part the first commit lacks: the controls frmTransformacao declares, created, placed, bound and wired
+// Designer part: the controls frmTransformacao declares, created, placed, bound and wired
 // to its handlers (BuildScreen is what the constructor calls).
 namespace Gestor
 {

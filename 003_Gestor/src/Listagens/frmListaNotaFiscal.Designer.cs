@@ -1,4 +1,4 @@
-// Designer part the first commit lacks: the document-type filter its handler reads, created, placed and wired.
+// Designer part: the document-type filter its handler reads, created, placed and wired.
 namespace Gestor.Listagens
 {
     partial class frmListaNotaFiscal

@@ -1,4 +1,4 @@
-// Designer que o primeiro commit não traz: os controles que frmContrato declara, criados, dispostos, ligados ao
+// Designer: os controles que frmContrato declara, criados, dispostos, ligados ao
 // registro (bsDados) e aos seus eventos, na forma mais simples.
 namespace Gestor.Views.Servico
 {
