@@ -29,7 +29,7 @@ namespace Tests
                 sessao.Flush();
             }
 
-            // The report files are not in the first commit: this one lists the bills of the filter's SQL.
+            // The report files are not in the repository: this one lists the bills of the filter's SQL.
             string pasta = Path.Combine(Path.GetTempPath(), "q7_relatorio_receber");
             Directory.CreateDirectory(Path.Combine(pasta, "Relatorios"));
             File.WriteAllText(Path.Combine(pasta, "Relatorios", "ReceberAnalitico.frx"),
