@@ -7,7 +7,7 @@ namespace Tests
     /// <summary>
     /// Diagnóstico de campos nulos (DiagnosticoNulos.Inspecionar) que o relatório de erros anexa.
     /// </summary>
-    public class Ctrl2Tests
+    public class DiagnosticoNulosTests
     {
         public class ClienteDiag { public string Email { get; set; } }
 

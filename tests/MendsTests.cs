@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class MendsTests
+    public class JustificativaSplashTests
     {
         // The NF-e cancellation/voiding justification window: it opens with the icon from its own
         // resources, and OK takes a justification of 15 or more characters, upper-cased.
