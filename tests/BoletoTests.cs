@@ -38,7 +38,7 @@ namespace Tests
             var boleto = receber.GerarBoletoBancario(conta);
             Assert.False(string.IsNullOrEmpty(boleto.LinhaDigitavel));
 
-            var dir = Path.Combine(Path.GetTempPath(), "c7_remessa");
+            var dir = Path.Combine(Path.GetTempPath(), "teste_remessa");
             Directory.CreateDirectory(dir);
             BoletoUtil.GerarRemessaBancaria(conta, new[] { boleto }.ToList(), 1, dir);
             var arquivo = Path.Combine(dir, "REM104000001.rem");

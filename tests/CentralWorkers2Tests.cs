@@ -57,7 +57,7 @@ namespace Tests
         public void Update_worker_registers_the_makers_update_file_dropped_in_its_folder()
         {
             BancoGestor.Criar();
-            string pasta = Path.Combine(Path.GetTempPath(), "q8_updates_" + Guid.NewGuid().ToString("N"));
+            string pasta = Path.Combine(Path.GetTempPath(), "teste_updates_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pasta);
             var parametros = new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll" }, Path.Combine(pasta, "GestorUpdate.exe")) { GenerateExecutable = true };
             var compilado = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(parametros,
@@ -84,7 +84,7 @@ namespace Tests
         public void Update_worker_logs_and_skips_another_vendors_executable_dropped_in_its_folder()
         {
             BancoGestor.Criar();
-            string pasta = Path.Combine(Path.GetTempPath(), "q8_updates_" + Guid.NewGuid().ToString("N"));
+            string pasta = Path.Combine(Path.GetTempPath(), "teste_updates_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pasta);
             var parametros = new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll" }, Path.Combine(pasta, "OutroPrograma.exe")) { GenerateExecutable = true };
             var compilado = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(parametros,

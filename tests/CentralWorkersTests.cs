@@ -31,7 +31,7 @@ namespace Tests
             // The worker reads through the program's shared session, which may still hold a product of that id an earlier test loaded.
             Gestor.SessionFactory.GetSession().Clear();
 
-            string dados = Path.Combine(Path.GetTempPath(), "c4_central_" + Guid.NewGuid().ToString("N"));
+            string dados = Path.Combine(Path.GetTempPath(), "teste_central_" + Guid.NewGuid().ToString("N"));
             var info = new ProcessStartInfo("python3", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/CentralServer/server.py"))) { UseShellExecute = false };
             info.EnvironmentVariables["CENTRAL_PORT"] = "18191";
             info.EnvironmentVariables["CENTRAL_DADOS"] = dados;
@@ -73,13 +73,13 @@ namespace Tests
             using (var cx = new MySqlConnection("server=127.0.0.1;user id=root;password=010466;SslMode=none;"))
             {
                 cx.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS c4_liberacao_test; CREATE DATABASE c4_liberacao_test; USE c4_liberacao_test; "
+                new MySqlCommand("DROP DATABASE IF EXISTS teste_liberacao; CREATE DATABASE teste_liberacao; USE teste_liberacao; "
                     + "CREATE TABLE configuracao (id INT, nome_fantasia TEXT, razao_social TEXT, cnpj_cpf TEXT, ie_rg TEXT, regime_tributario TEXT, logradouro TEXT, numero TEXT, bairro TEXT, uf TEXT, telefone TEXT, celular TEXT, cep TEXT); "
                     + "INSERT INTO configuracao (id, cnpj_cpf) VALUES (1, '11222333000181'); "
                     + "CREATE TABLE terminal (id INT, nome_computador TEXT, ip TEXT, codigo_terminal TEXT, ultimo_acesso DATETIME, data_validade DATETIME, bloqueado INT, serial TEXT, atualizar_licenca INT); "
                     + "INSERT INTO terminal VALUES (1, 'CAIXA01', '127.0.0.1', 'T1', NOW(), NOW(), 0, '', 0)", cx).ExecuteNonQuery();
             }
-            File.WriteAllText("conexoes.ini", "[conexao1]\ndescricao=TESTE\nservidor=127.0.0.1\nbanco_dados=c4_liberacao_test\npadrao=true\n" + conexao);
+            File.WriteAllText("conexoes.ini", "[conexao1]\ndescricao=TESTE\nservidor=127.0.0.1\nbanco_dados=teste_liberacao\npadrao=true\n" + conexao);
             var info = new ProcessStartInfo("python3", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/CentralServer/server.py"))) { UseShellExecute = false };
             info.EnvironmentVariables["CENTRAL_PORT"] = porta;
             info.EnvironmentVariables["CENTRAL_DADOS"] = dados;
@@ -99,7 +99,7 @@ namespace Tests
                 try
                 {
                     new LiberacaoWorker().VerificarLiberacao(null);
-                    using (var cx = new MySqlConnection("server=127.0.0.1;user id=root;password=010466;SslMode=none;database=c4_liberacao_test"))
+                    using (var cx = new MySqlConnection("server=127.0.0.1;user id=root;password=010466;SslMode=none;database=teste_liberacao"))
                     {
                         cx.Open();
                         Assert.Equal(1, Convert.ToInt32(new MySqlCommand("SELECT bloqueado FROM terminal WHERE id = 1", cx).ExecuteScalar()));
@@ -120,7 +120,7 @@ namespace Tests
         [Fact]
         public void Backup_worker_dumps_the_database_and_uploads_it_to_the_local_endpoint()
         {
-            string dados = Path.Combine(Path.GetTempPath(), "c4_backup_" + Guid.NewGuid().ToString("N"));
+            string dados = Path.Combine(Path.GetTempPath(), "teste_backup_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dados);
             Environment.SetEnvironmentVariable("S3_URL", "http://127.0.0.1:18193");
             using (var servidor = BancoEServidor("18193", dados, "backup_automatico=true\ndiretorio_backup=" + dados + "\n"))
@@ -150,7 +150,7 @@ namespace Tests
         [Fact]
         public void Backup_worker_makes_a_due_backup_after_a_tick_in_which_none_was_due()
         {
-            string dados = Path.Combine(Path.GetTempPath(), "c4_backup_" + Guid.NewGuid().ToString("N"));
+            string dados = Path.Combine(Path.GetTempPath(), "teste_backup_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dados);
             Environment.SetEnvironmentVariable("S3_URL", "http://127.0.0.1:18194");
             using (var servidor = BancoEServidor("18194", dados, "backup_automatico=true\ndiretorio_backup=" + dados + "\ndata_ultimo_backup=" + DateTime.Today.ToShortDateString() + "\n"))

@@ -20,13 +20,13 @@ namespace Tests
                 cx.Open();
                 foreach (string sql in new[]
                 {
-                    "DROP DATABASE IF EXISTS q12_contador", "CREATE DATABASE q12_contador", "USE q12_contador",
+                    "DROP DATABASE IF EXISTS teste_contador", "CREATE DATABASE teste_contador", "USE teste_contador",
                     "CREATE TABLE cidade (id INT AUTO_INCREMENT PRIMARY KEY, nome VARCHAR(40), codigo_ibge VARCHAR(10), uf CHAR(2))",
                     "INSERT INTO cidade (nome, codigo_ibge, uf) VALUES ('VITORIA', '3205309', 'ES'), ('SERRA', '3205002', 'ES'), ('NITEROI', '3303302', 'RJ')",
                 })
                     new MySqlCommand(sql, cx).ExecuteNonQuery();
             }
-            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=q12_contador"));
+            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=teste_contador"));
 
             using (var frm = new Gestor.Views.Outros.frmContador())
             {

@@ -20,7 +20,7 @@ namespace Tests
             using (var sessao = SessionFactory.OpenSession())
             {
                 var unidade = new Unidade { Sigla = "PC", Descricao = "Peça" };
-                var grupo = new GrupoProduto { Descricao = "Inventário q5" };
+                var grupo = new GrupoProduto { Descricao = "Inventário" };
                 sessao.Save(unidade);
                 sessao.Save(grupo);
                 comEstoque = new Produto { Descricao = "Porca", Unidade = unidade, Grupo = grupo, ValorVenda = 2.5m };
@@ -73,17 +73,17 @@ namespace Tests
             using (var cx = new MySqlConnection(servidor))
             {
                 cx.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS c7_movimentar_estoque; CREATE DATABASE c7_movimentar_estoque", cx).ExecuteNonQuery();
-                cx.ChangeDatabase("c7_movimentar_estoque");
+                new MySqlCommand("DROP DATABASE IF EXISTS teste_movimentar_estoque; CREATE DATABASE teste_movimentar_estoque", cx).ExecuteNonQuery();
+                cx.ChangeDatabase("teste_movimentar_estoque");
                 new MySqlCommand("CREATE TABLE produto (id INT PRIMARY KEY, estoque DECIMAL(18,4)); INSERT INTO produto VALUES (1, 10), (2, 10)", cx).ExecuteNonQuery();
                 new MySqlCommand("CREATE PROCEDURE sp_movimentar_estoque(IN prd_vMovEstoque DECIMAL(18,4), IN prd_vProdutoId INT) "
                     + "UPDATE produto SET estoque = estoque + prd_vMovEstoque WHERE id = prd_vProdutoId", cx).ExecuteNonQuery();
             }
-            Gestor.Conexao.SetConexao(new MySqlConnection(servidor + "database=c7_movimentar_estoque"));
+            Gestor.Conexao.SetConexao(new MySqlConnection(servidor + "database=teste_movimentar_estoque"));
 
             new Gestor.Controllers.Estoque.EstoqueController().MovimentarEstoque(1, -2.5m);
 
-            using (var cx = new MySqlConnection(servidor + "database=c7_movimentar_estoque"))
+            using (var cx = new MySqlConnection(servidor + "database=teste_movimentar_estoque"))
             {
                 cx.Open();
                 Assert.Equal("7.5000 10.0000", new MySqlCommand("SELECT CAST(GROUP_CONCAT(estoque ORDER BY id SEPARATOR ' ') AS CHAR) FROM produto", cx).ExecuteScalar());

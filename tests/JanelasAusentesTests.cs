@@ -18,11 +18,11 @@ namespace Tests
         {
             BancoGestor.Criar();
             AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
-            var funcionario = new Correntista { Nome = "Caixa q20", Usuario = "q20", Funcionario = true };
+            var funcionario = new Correntista { Nome = "Caixa manual", Usuario = "manual", Funcionario = true };
             funcionario.Salvar();
             AppInfo.Funcionario = funcionario;
-            var origem = new ContaCorrente { NomeConta = "Caixa q20", Saldo = 500m, Instrucao1 = "", Instrucao2 = "" };
-            var destino = new ContaCorrente { NomeConta = "Banco q20", Instrucao1 = "", Instrucao2 = "" };
+            var origem = new ContaCorrente { NomeConta = "Caixa manual", Saldo = 500m, Instrucao1 = "", Instrucao2 = "" };
+            var destino = new ContaCorrente { NomeConta = "Banco manual", Instrucao1 = "", Instrucao2 = "" };
             origem.Salvar();
             destino.Salvar();
             new Movimento(funcionario, 0, origem).Salvar();

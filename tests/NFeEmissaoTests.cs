@@ -23,7 +23,7 @@ namespace Tests
     public class NFeEmissaoTests
     {
         private const string Servidor = "Server=127.0.0.1;Port=3306;Uid=root;Pwd=010466;SslMode=None";
-        private const string Banco = "c5c_nfe_emissao";
+        private const string Banco = "teste_nfe_emissao";
 
         // Tabela de cada modelo a partir das suas colunas ([Table]/[Column]), como a gravação da nota as usa.
         private static string CriarTabela(Type tipo)

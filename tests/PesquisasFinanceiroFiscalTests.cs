@@ -87,8 +87,8 @@ namespace Tests
         [Fact]
         public void Titles_menu_offers_the_slip_accounts_and_saves_a_new_title()
         {
-            SchemaModelosTests.Migrar("s7_titulo");
-            using (var cx = new MySqlConnection(Servidor + ";Database=s7_titulo"))
+            SchemaModelosTests.Migrar("teste_titulo");
+            using (var cx = new MySqlConnection(Servidor + ";Database=teste_titulo"))
                 Dapper.SqlMapper.Execute(cx, "INSERT INTO conta_corrente (id, identificacao, numero_conta, quant_Boletos) VALUES (1, 'Caixa', '1', 0), (2, 'Banco', '2', 3)");
 
             AppInfo.Funcionario = new Gestor.Modelos.Correntista { Nome = "Maria", Usuario = "maria" };
@@ -104,7 +104,7 @@ namespace Tests
                 tela.RegistroAtual<Gestor.Models.Financeiro.Titulo>().Descricao = "BOLETO";
                 tela.Salvar(true);
             }
-            using (var cx = new MySqlConnection(Servidor + ";Database=s7_titulo"))
+            using (var cx = new MySqlConnection(Servidor + ";Database=teste_titulo"))
                 Assert.Equal(new[] { "BOLETO" }, Dapper.SqlMapper.Query<string>(cx, "SELECT descricao FROM titulo"));
         }
 
@@ -114,7 +114,7 @@ namespace Tests
         [Fact]
         public void Cheque_search_runs_through_its_default_state_filter()
         {
-            Banco("s7_cheque", new[] { typeof(Gestor.Modelos.Cheque) });
+            Banco("teste_cheque", new[] { typeof(Gestor.Modelos.Cheque) });
             Assert.Empty(Pesquisar(typeof(Gestor.Pesquisas.frmPesquisarCheque), typeof(frmCheque), null, "sbPesquisar", "grChequesPesquisar"));
         }
 
@@ -125,7 +125,7 @@ namespace Tests
         {
             Func<string, Gestor.Enums.StatusNotaFiscalEnum, int, Gestor.Modelos.NotaFiscal> nota = (numero, status, ano) =>
                 new Gestor.Modelos.NotaFiscal { Numero = numero, Status = status, DataEmissao = new DateTime(ano, 3, 10) };
-            var ids = Banco("s7_nfe", new[] { typeof(Gestor.Modelos.NotaFiscal) },
+            var ids = Banco("teste_nfe", new[] { typeof(Gestor.Modelos.NotaFiscal) },
                 nota("000000123", Gestor.Enums.StatusNotaFiscalEnum.Autorizada, 2026), nota("000000123", Gestor.Enums.StatusNotaFiscalEnum.Cancelada, 2026),
                 nota("000000123", Gestor.Enums.StatusNotaFiscalEnum.Autorizada, 2025), nota("000000124", Gestor.Enums.StatusNotaFiscalEnum.Autorizada, 2026));
 
@@ -141,7 +141,7 @@ namespace Tests
         [Fact]
         public void Withdrawal_search_lists_the_withdrawals_of_the_period()
         {
-            var ids = Banco("s7_retirar", new[] { typeof(Gestor.Modelos.BaixaRetirar) },
+            var ids = Banco("teste_retirar", new[] { typeof(Gestor.Modelos.BaixaRetirar) },
                 new Gestor.Modelos.BaixaRetirar { Status = Gestor.Enums.StatusRetirarEnum.Emitido, CriadoEm = new DateTime(2026, 3, 10) },
                 new Gestor.Modelos.BaixaRetirar { Status = Gestor.Enums.StatusRetirarEnum.Emitido, CriadoEm = new DateTime(2026, 4, 10) });
 
@@ -154,7 +154,7 @@ namespace Tests
         [Fact]
         public void Purchase_order_search_lists_the_orders_of_the_period()
         {
-            var ids = Banco("s7_compra", new[] { typeof(Gestor.Modelos.PedidoCompra) },
+            var ids = Banco("teste_compra", new[] { typeof(Gestor.Modelos.PedidoCompra) },
                 new Gestor.Modelos.PedidoCompra { DataPedido = new DateTime(2026, 3, 10) }, new Gestor.Modelos.PedidoCompra { DataPedido = new DateTime(2026, 4, 10) });
 
             Assert.Equal(new[] { ids[0] }, Pesquisar(typeof(Gestor.Pesquisas.frmPesquisarPedidoCompra), typeof(frmPedidoCompra), "filtroPeriodo1", "btnPesquisar", "dgvPedidos").Cast<object>());
@@ -165,7 +165,7 @@ namespace Tests
         [Fact]
         public void Repeated_searches_leave_no_session_open()
         {
-            Banco("s7_sessoes", new[] { typeof(Gestor.Modelos.NotaFiscal), typeof(Gestor.Modelos.PedidoCompra) },
+            Banco("teste_sessoes", new[] { typeof(Gestor.Modelos.NotaFiscal), typeof(Gestor.Modelos.PedidoCompra) },
                 new Gestor.Modelos.NotaFiscal { Numero = "000000001", Status = Gestor.Enums.StatusNotaFiscalEnum.Autorizada, DataEmissao = new DateTime(2026, 3, 10) },
                 new Gestor.Modelos.PedidoCompra { DataPedido = new DateTime(2026, 3, 10) });
             var estatisticas = SessionFactory.GetFactory().Statistics;

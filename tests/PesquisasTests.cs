@@ -21,7 +21,7 @@ namespace Tests
         [Fact]
         public void Withdrawal_search_finds_by_client_name_and_number()
         {
-            var ids = PesquisasFinanceiroFiscalTests.Banco("s16_retirar", new[] { typeof(Gestor.Modelos.BaixaRetirar), typeof(Gestor.Modelos.Correntista) },
+            var ids = PesquisasFinanceiroFiscalTests.Banco("teste_retirar_cliente", new[] { typeof(Gestor.Modelos.BaixaRetirar), typeof(Gestor.Modelos.Correntista) },
                 new Gestor.Modelos.Correntista { RazaoSocial = "MARIA SILVA", Uuid = "1" }, new Gestor.Modelos.Correntista { RazaoSocial = "JOAO SOUZA", Uuid = "2" });
             object[] retiradas;
             using (var sessao = SessionFactory.OpenSession())
@@ -44,7 +44,7 @@ namespace Tests
         {
             Func<Gestor.Enums.StatusTransformacaoEnum, int, Gestor.Modelos.Transformacao> transformacao = (status, mes) =>
                 new Gestor.Modelos.Transformacao { Status = status, Data = new DateTime(2026, mes, 10) };
-            var ids = PesquisasFinanceiroFiscalTests.Banco("s16_transformacao", new[] { typeof(Gestor.Modelos.Transformacao) },
+            var ids = PesquisasFinanceiroFiscalTests.Banco("teste_transformacao", new[] { typeof(Gestor.Modelos.Transformacao) },
                 transformacao(Gestor.Enums.StatusTransformacaoEnum.EmEspera, 3), transformacao(Gestor.Enums.StatusTransformacaoEnum.FalhouT, 3),
                 transformacao(Gestor.Enums.StatusTransformacaoEnum.EmEspera, 4));
 
@@ -63,11 +63,11 @@ namespace Tests
             using (var cx = new MySqlConnection(Servidor))
             {
                 cx.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS s16_pessoa; CREATE DATABASE s16_pessoa; USE s16_pessoa;" +
+                new MySqlCommand("DROP DATABASE IF EXISTS teste_pesquisa_pessoa; CREATE DATABASE teste_pesquisa_pessoa; USE teste_pesquisa_pessoa;" +
                     "CREATE TABLE pessoa (id INT PRIMARY KEY, razao_social VARCHAR(60), cnpj_cpf VARCHAR(20), cliente BIT, fornecedor BIT, funcionario BIT);" +
                     "INSERT INTO pessoa VALUES (1, 'CLIENTE', '1', 1, 0, 0), (2, 'FORNECEDOR', '2', 0, 1, 0)", cx).ExecuteNonQuery();
             }
-            Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=s16_pessoa"));
+            Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=teste_pesquisa_pessoa"));
             using (var lookup = new LookUpEdit())
             {
                 lookup.AsLookup<Gestor.Models.Pessoas.Pessoa>(Gestor.Controles.Lookup.Fornecedor);

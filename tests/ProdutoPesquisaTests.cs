@@ -34,7 +34,7 @@ namespace Tests
                 sessao.Flush();
             }
             // The full name (NOME_EXTRA) is read-only in the product's map: it is written here as another program would.
-            using (var cx = new MySqlConnection("server=127.0.0.1;user id=root;password=010466;SslMode=none;database=c7_gestor"))
+            using (var cx = new MySqlConnection("server=127.0.0.1;user id=root;password=010466;SslMode=none;database=teste_gestor"))
             {
                 cx.Open();
                 var sql = new MySqlCommand("UPDATE PRODUTOS SET NOME_EXTRA = @nome WHERE ID = @id", cx);

@@ -22,16 +22,16 @@ namespace Tests
                 cx.Open();
                 foreach (string sql in new[]
                 {
-                    "DROP DATABASE IF EXISTS s5vest_subgrupo",
-                    "CREATE DATABASE s5vest_subgrupo",
-                    "USE s5vest_subgrupo",
+                    "DROP DATABASE IF EXISTS teste_estoque_subgrupo",
+                    "CREATE DATABASE teste_estoque_subgrupo",
+                    "USE teste_estoque_subgrupo",
                     "CREATE TABLE produto_grupo (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), inativo TINYINT NOT NULL DEFAULT 0, exibir_komanda TINYINT NOT NULL DEFAULT 0)",
                     "CREATE TABLE produto_subgrupo (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), grupo_id INT, inativo TINYINT NOT NULL DEFAULT 0)",
                     "INSERT INTO produto_grupo (id, descricao) VALUES (1, 'Bebidas'), (2, 'Limpeza')",
                 })
                     new MySqlCommand(sql, cx).ExecuteNonQuery();
             }
-            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=s5vest_subgrupo"));
+            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=teste_estoque_subgrupo"));
 
             using (var frm = new Gestor.Views.Estoque.frmProdutoSubgrupo())
             {
@@ -45,7 +45,7 @@ namespace Tests
                 frm.Salvar(true);
             }
 
-            using (var cx = new MySqlConnection(Servidor + ";Database=s5vest_subgrupo"))
+            using (var cx = new MySqlConnection(Servidor + ";Database=teste_estoque_subgrupo"))
                 Assert.Equal("Detergentes/2", cx.Query<string>("SELECT CONCAT(descricao, '/', grupo_id) FROM produto_subgrupo").Single());
         }
 
@@ -54,11 +54,11 @@ namespace Tests
         public void Subgroup_screen_unlocks_its_fields_for_a_new_subgroup_after_a_save()
         {
             using (var cx = new MySqlConnection(Servidor))
-                cx.Execute("DROP DATABASE IF EXISTS s29_subgrupo; CREATE DATABASE s29_subgrupo; USE s29_subgrupo; " +
+                cx.Execute("DROP DATABASE IF EXISTS teste_produto_subgrupo; CREATE DATABASE teste_produto_subgrupo; USE teste_produto_subgrupo; " +
                     "CREATE TABLE produto_grupo (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), inativo TINYINT NOT NULL DEFAULT 0, exibir_komanda TINYINT NOT NULL DEFAULT 0); " +
                     "CREATE TABLE produto_subgrupo (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40), grupo_id INT, inativo TINYINT NOT NULL DEFAULT 0); " +
                     "INSERT INTO produto_grupo (id, descricao) VALUES (1, 'Bebidas')");
-            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=s29_subgrupo"));
+            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=teste_produto_subgrupo"));
 
             using (var frm = new Gestor.Views.Estoque.frmProdutoSubgrupo())
             {

@@ -108,16 +108,16 @@ namespace Tests
                 cx.Open();
                 foreach (string sql in new[]
                 {
-                    "DROP DATABASE IF EXISTS s15regras_fatura",
-                    "CREATE DATABASE s15regras_fatura",
-                    "USE s15regras_fatura",
+                    "DROP DATABASE IF EXISTS teste_regras_fatura",
+                    "CREATE DATABASE teste_regras_fatura",
+                    "USE teste_regras_fatura",
                     "CREATE TABLE titulo (id INT PRIMARY KEY, descricao VARCHAR(40))",
                     "CREATE TABLE plano_conta (id INT PRIMARY KEY, identificacao VARCHAR(20), descricao VARCHAR(40))",
                     "CREATE TABLE CentroCusto (id INT PRIMARY KEY, identificacao VARCHAR(20), descricao VARCHAR(40))",
                 })
                     new MySqlCommand(sql, cx).ExecuteNonQuery();
             }
-            Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=s15regras_fatura"));
+            Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=teste_regras_fatura"));
 
             System.Collections.Generic.List<Gestor.Models.Servico.ContratoFatura> Gerar(int frequencia, string dias)
             {

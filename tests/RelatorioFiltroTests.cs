@@ -30,7 +30,7 @@ namespace Tests
             }
 
             // The report files are not in the repository: this one lists the bills of the filter's SQL.
-            string pasta = Path.Combine(Path.GetTempPath(), "q7_relatorio_receber");
+            string pasta = Path.Combine(Path.GetTempPath(), "teste_relatorio_receber");
             Directory.CreateDirectory(Path.Combine(pasta, "Relatorios"));
             File.WriteAllText(Path.Combine(pasta, "Relatorios", "ReceberAnalitico.frx"),
                 "<Report><Dictionary><MySqlDataConnection Name=\"Conexao\" ConnectionString=\"Server=127.0.0.1;Uid=root;Pwd=010466;SslMode=None;Database=" + Gestor.SessionFactory.BancoDados + "\">" +

@@ -17,12 +17,12 @@ namespace Tests
             empresa.CNPJ_CPF = "12345678000199";
             AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
             AppInfo.Configuracao.Empresa = empresa;
-            var cliente = new Correntista { Nome = "Cliente q10", CPF_CNPJ = "12345678909" };
+            var cliente = new Correntista { Nome = "Cliente retorno", CPF_CNPJ = "12345678909" };
             cliente.Salvar();
-            new Receber { Cliente = cliente, Documento = "q10/1", ValorDocumento = 10m, ValorTotal = 10m, VencimentoInicial = DateTime.Today, NossoNumero = "q10777" }.Salvar();
+            new Receber { Cliente = cliente, Documento = "RET/1", ValorDocumento = 10m, ValorTotal = 10m, VencimentoInicial = DateTime.Today, NossoNumero = "RET777" }.Salvar();
 
-            Assert.Equal("Cliente q10", new Gestor.Classes.DadosRetorno { NossoNumero = "q10777" }.NomeCliente);
-            Assert.Null(new Gestor.Classes.DadosRetorno { NossoNumero = "q10000" }.NomeCliente);
+            Assert.Equal("Cliente retorno", new Gestor.Classes.DadosRetorno { NossoNumero = "RET777" }.NomeCliente);
+            Assert.Null(new Gestor.Classes.DadosRetorno { NossoNumero = "RET000" }.NomeCliente);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Tests
         [Fact]
         public void Confirming_a_contract_writes_its_installments_as_receivables()
         {
-            Migrar("s20schema_contrato");
+            Migrar("teste_schema_contrato");
             var controller = new Gestor.Controllers.Servico.ContratoController();
             var contrato = new Gestor.Models.Servico.Contrato { ClienteId = 7, VigenciaInicio = new DateTime(2026, 3, 1), VigenciaFim = new DateTime(2027, 2, 28) };
             controller.Save(contrato);
@@ -40,7 +40,7 @@ namespace Tests
 
             controller.ConfirmarContrato(contrato);
 
-            using (var cx = new MySqlConnection(Servidor + ";Database=s20schema_contrato"))
+            using (var cx = new MySqlConnection(Servidor + ";Database=teste_schema_contrato"))
             {
                 var receber = Dapper.SqlMapper.Query(cx, "SELECT id, pessoa_id, valor_documento FROM receber").Single();
                 Assert.Equal(7, (int)receber.pessoa_id);
@@ -55,13 +55,13 @@ namespace Tests
         [Fact]
         public void Cloning_an_invoice_leaves_the_original_its_item_ids_and_events()
         {
-            Migrar("s20schema_notaclone");
+            Migrar("teste_schema_notaclone");
             var configuracao = AppInfo.Configuracao;
             var conexao = Conexao.ConexaoAtual;
             // the company in use (the login's); the constructors of both go through hidden calls
             AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
             AppInfo.Configuracao.Empresa = (Gestor.Modelos.Empresa)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Empresa));
-            Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=s20schema_notaclone"));
+            Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=teste_schema_notaclone"));
             try
             {
                 var nota = new Gestor.Models.Fiscal.NotaFiscal { Id = 3 };

@@ -79,13 +79,13 @@ namespace Tests
                 cx.Open();
                 foreach (string sql in new[]
                 {
-                    "DROP DATABASE IF EXISTS s4sis_senha", "CREATE DATABASE s4sis_senha", "USE s4sis_senha",
+                    "DROP DATABASE IF EXISTS teste_sistema_senha", "CREATE DATABASE teste_sistema_senha", "USE teste_sistema_senha",
                     "CREATE TABLE Pessoa (Id INT PRIMARY KEY, Nome VARCHAR(40), Apelido VARCHAR(20), Administrador BIT, Ativo BIT, senha VARCHAR(32))",
                     "INSERT INTO Pessoa VALUES (1, 'Ana', 'ana', 0, 1, MD5('outra')), (2, 'Bruno', 'bruno', 1, 1, MD5('s3nh@'))",
                 })
                     new MySqlCommand(sql, cx).ExecuteNonQuery();
             }
-            Conexao.SetConexao(new MySqlConnection(servidor + ";Database=s4sis_senha"));
+            Conexao.SetConexao(new MySqlConnection(servidor + ";Database=teste_sistema_senha"));
 
             using (var form = new Gestor.Views.Permissao.frmAutenticacaoSenha())
             {

@@ -25,9 +25,9 @@ namespace Tests
                 cx.Open();
                 foreach (string sql in new[]
                 {
-                    "DROP DATABASE IF EXISTS q11_tributo",
-                    "CREATE DATABASE q11_tributo",
-                    "USE q11_tributo",
+                    "DROP DATABASE IF EXISTS teste_tributo",
+                    "CREATE DATABASE teste_tributo",
+                    "USE teste_tributo",
                     "CREATE TABLE tributo (id INT AUTO_INCREMENT PRIMARY KEY, descricao VARCHAR(40))",
                     "CREATE TABLE TipoMovimentacao (Id INT PRIMARY KEY, Descricao VARCHAR(40))",
                     "CREATE TABLE regra_fiscal (id INT PRIMARY KEY, descricao VARCHAR(40))",
@@ -40,7 +40,7 @@ namespace Tests
                 })
                     new MySqlCommand(sql, cx).ExecuteNonQuery();
             }
-            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=q11_tributo"));
+            Gestor.Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=teste_tributo"));
 
             using (var frm = new Gestor.Views.Fiscal.frmTributo())
             {
@@ -57,7 +57,7 @@ namespace Tests
                 view.UpdateCurrentRow();
             }
 
-            using (var cx = new MySqlConnection(Servidor + ";Database=q11_tributo"))
+            using (var cx = new MySqlConnection(Servidor + ";Database=teste_tributo"))
                 Assert.Equal(new[] { 3, 2, 1 }, cx.Query<int>("SELECT tipo_movimentacao_id FROM tributo_tipo_mov ORDER BY id"));
         }
 
@@ -80,7 +80,7 @@ namespace Tests
             Gestor.AppInfo.Configuracao = (Gestor.Modelos.Configuracao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.Modelos.Configuracao));
             Gestor.AppInfo.Configuracao.CarregarRegistrosPesquisa = true;
             // The search shows its buttons by the user's permissions; a user outside any group has them all (PermissaoUtil).
-            Gestor.AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "Q11", Funcionario = true };
+            Gestor.AppInfo.Funcionario = new Gestor.Modelos.Correntista { Usuario = "PESQUISA", Funcionario = true };
             try
             {
                 using (var frm = Gestor.Util.AbrirFormParaSelecionarRegistro(null, typeof(Gestor.Pesquisas.frmPesquisarOrdemServico), typeof(Gestor.frmOrdemServico), "", null, null))
@@ -115,7 +115,7 @@ namespace Tests
         [Fact]
         public void Manifestation_widget_loads_the_received_invoices()
         {
-            Criar("s18_widget", "CREATE TABLE tb_nfe_recebida (ID_NF_RECEBIDA INT PRIMARY KEY)");
+            Criar("teste_widget", "CREATE TABLE tb_nfe_recebida (ID_NF_RECEBIDA INT PRIMARY KEY)");
             using (var form = new Form())
             using (var widget = new Gestor.Widgets.WidgetManifestacao())
             {
@@ -125,7 +125,7 @@ namespace Tests
                 Assert.True(widget.Controls.Find("PainelPendente", true).Single().Visible);
                 Assert.False(widget.Controls.Find("Painelok", true).Single().Visible);
 
-                using (var cx = new MySqlConnection(Servidor + ";Database=s18_widget"))
+                using (var cx = new MySqlConnection(Servidor + ";Database=teste_widget"))
                     cx.Execute("INSERT INTO tb_nfe_recebida VALUES (1), (2), (7)");
                 widget.Atualizar();
                 Assert.True(widget.Controls.Find("Painelok", true).Single().Visible);
@@ -146,7 +146,7 @@ namespace Tests
         [Fact]
         public void Sale_picker_lists_the_matching_sales_and_hands_back_the_picked_one()
         {
-            Criar("s18_selvenda",
+            Criar("teste_selvenda",
                 "CREATE TABLE TBCliente (idCliente INT PRIMARY KEY, Nome VARCHAR(40))",
                 "CREATE TABLE TBVendas (IDVenda INT PRIMARY KEY, idCliente INT, Status INT, Entrega DATETIME, Data DATETIME, valorTotal DECIMAL(10,2), valorPago DECIMAL(10,2))",
                 "INSERT INTO TBCliente VALUES (1, 'PAULO SILVA'), (2, 'ANA')",
@@ -175,7 +175,7 @@ namespace Tests
         // (info_adicional; Lookup.InfoAdicionalContrato filters on a contrato flag), contracts, items, invoices.
         private static void CriarContratos()
         {
-            Criar("s18_contrato",
+            Criar("teste_contrato",
                 "CREATE TABLE pessoa (id INT PRIMARY KEY, nome VARCHAR(40), cliente BOOL, funcionario BOOL, fornecedor BOOL)",
                 "CREATE TABLE info_adicional (id INT PRIMARY KEY, descricao VARCHAR(40), modulo VARCHAR(20), contrato BOOL)",
                 "CREATE TABLE contrato (id INT PRIMARY KEY, cliente_id INT, vendedor_id INT, vigencia_inicio DATETIME, vigencia_fim DATETIME, situacao INT, valor_bruto DECIMAL(10,2), valor_desconto DECIMAL(10,2), valor_liquido DECIMAL(10,2), gerar_boleto BOOL, gerar_nfse_faturamento BOOL, observacao TEXT, info_adicional_id INT)",
@@ -233,7 +233,7 @@ namespace Tests
         public void Contract_screen_opens_the_double_clicked_invoice_of_an_active_contract()
         {
             CriarContratos();
-            using (var cx = new MySqlConnection(Servidor + ";Database=s18_contrato"))
+            using (var cx = new MySqlConnection(Servidor + ";Database=teste_contrato"))
                 cx.Execute("CREATE TABLE titulo (id INT PRIMARY KEY, descricao VARCHAR(40)); CREATE TABLE plano_conta (id INT PRIMARY KEY, identificacao VARCHAR(20), descricao VARCHAR(40)); CREATE TABLE CentroCusto (id INT PRIMARY KEY, identificacao VARCHAR(20), descricao VARCHAR(40))");
             using (var frm = new Gestor.Views.Servico.frmContrato())
             using (var timer = new Timer { Interval = 100 })

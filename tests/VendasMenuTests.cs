@@ -78,13 +78,13 @@ namespace Tests
                 cx.Open();
                 foreach (string sql in new[]
                 {
-                    "DROP DATABASE IF EXISTS s6vven_pessoa", "CREATE DATABASE s6vven_pessoa", "USE s6vven_pessoa",
+                    "DROP DATABASE IF EXISTS teste_vendas_pessoa", "CREATE DATABASE teste_vendas_pessoa", "USE teste_vendas_pessoa",
                     "CREATE TABLE pessoa (id INT PRIMARY KEY, nome VARCHAR(40), cliente BOOL, funcionario BOOL, fornecedor BOOL)",
                     "INSERT INTO pessoa VALUES (1, 'ANA', 1, 0, 0), (2, 'BRUNO', 0, 1, 0), (3, 'CARLA', 1, 1, 1)",
                 })
                     new MySqlCommand(sql, cx).ExecuteNonQuery();
             }
-            Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=s6vven_pessoa"));
+            Conexao.SetConexao(new MySqlConnection(Servidor + ";Database=teste_vendas_pessoa"));
             using (var lookup = new GridLookUpEdit())
             {
                 lookup.AsFiltroFuncionario();
