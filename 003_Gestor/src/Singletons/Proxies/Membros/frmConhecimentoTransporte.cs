@@ -10,7 +10,7 @@ namespace Gestor
     {
         internal object c66f712df67200fe41e231d304062017d => throw Oculto.Chamada("frmConhecimentoTransporte.c66f712df67200fe41e231d304062017d");
 
-        // Fechamento de OnAddDocumentClick (.9): a janela de outros documentos escolhida e a comparação oculta dos documentos já
+        // Fechamento de OnAddDocumentClick (.OutrosDocumentos): a janela de outros documentos escolhida e a comparação oculta dos documentos já
         // incluídos com o que ela traz.
         private sealed class DocumentSelection
         {
