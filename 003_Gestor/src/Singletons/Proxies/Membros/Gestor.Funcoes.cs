@@ -1,4 +1,4 @@
-// Chamadas ocultas que frmMovimento.2.cs faz sob nomes de Gestor (Funcoes.time, Traducao._): os alvos estão ocultos e
+// Chamadas ocultas que frmMovimento.Exclusao.cs faz sob nomes de Gestor (Funcoes.time, Traducao._): os alvos estão ocultos e
 // por isso cada membro tem só a assinatura que o chamador pede e lança Oculto.Chamada.
 namespace Gestor
 {
