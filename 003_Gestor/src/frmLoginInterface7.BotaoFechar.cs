@@ -38,7 +38,7 @@ namespace Gestor
                 }
                 // The cross colour is blended from white toward the shared colour by the same
                 // value.
-                Color crossColor = frmLoginInterface7.MisturarCores(Color.White, frmLoginInterface7.c508510619b647e53b447392210b5047c, this.c38d5361fcf669c5f0a5ab961ff5d3eff);
+                Color crossColor = frmLoginInterface7.MisturarCores(Color.White, frmLoginInterface7.PrimaryColor, this.c38d5361fcf669c5f0a5ab961ff5d3eff);
                 float crossSize = 4f * (1f + 0.1f * this.c38d5361fcf669c5f0a5ab961ff5d3eff);
                 Pen crossPen = new Pen(crossColor, 2f);
                 crossPen.StartCap = LineCap.Round;

@@ -16,7 +16,7 @@ namespace Gestor
                 // For layer 3, spread is 6: the shadow is shifted 1 pixel left and 7 pixels down
                 // (4 + 3), grows 6 pixels wider and taller, and has a corner radius of 11.
                 int spread = layer * 2;
-                Rectangle area = c70922419f64777952f9beb19d34d6877;
+                Rectangle area = cardBounds;
                 int left = area.Left - spread / 4;
                 int top = area.Top + 4 + spread / 2;
                 int width = area.Width + spread;
@@ -29,9 +29,9 @@ namespace Gestor
 
             // The card keeps radius 8, which matches the shadow only at spread 0, so the shadow
             // corners always look slightly softer than the card's.
-            using (GraphicsPath cardPath = CriarRetanguloArredondado(c70922419f64777952f9beb19d34d6877, 8))
+            using (GraphicsPath cardPath = CriarRetanguloArredondado(cardBounds, 8))
             {
-                using (SolidBrush cardBrush = new SolidBrush(cdf5a111a7ba6546ddf94622a09a01620))
+                using (SolidBrush cardBrush = new SolidBrush(cardBackColor))
                 {
                     graphics.FillPath(cardBrush, cardPath);
                 }
@@ -43,15 +43,15 @@ namespace Gestor
                 }
             }
 
-            int x = c70922419f64777952f9beb19d34d6877.Left + 26;
+            int x = cardBounds.Left + 26;
 
             using (Font titleFont = new Font("Microsoft Sans Serif", 28f))
             {
-                DesenharTextoEspacado(graphics, "Registro", titleFont, c508510619b647e53b447392210b5047c, x, 32f, 420f);
+                DesenharTextoEspacado(graphics, "Registro", titleFont, PrimaryColor, x, 32f, 420f);
             }
 
             using (Font versionFont = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular))
-            using (SolidBrush versionBrush = new SolidBrush(cda928470b526ca52b2df3c834bb91a10))
+            using (SolidBrush versionBrush = new SolidBrush(versionTextColor))
             {
                 // Drawn 2 pixels left of the other text, likely to line up visually with the
                 // larger title glyphs.
@@ -60,32 +60,32 @@ namespace Gestor
 
             using (Font textFont = new Font("Microsoft Sans Serif", 13f))
             {
-                DesenharTextoEspacado(graphics, "Versão Teste", textFont, cdd660be84a376b19437a1e2f0be4cb85, x, 105f, 420f);
-                DesenharTextoEspacado(graphics, "Registrado para", textFont, cdd660be84a376b19437a1e2f0be4cb85, x, 128f, 420f);
+                DesenharTextoEspacado(graphics, "Versão Teste", textFont, cardTextColor, x, 105f, 420f);
+                DesenharTextoEspacado(graphics, "Registrado para", textFont, cardTextColor, x, 128f, 420f);
             }
 
             // The holder's name is drawn only when it has visible characters; otherwise the space
             // between the labels and the separator stays blank.
-            if (!string.IsNullOrWhiteSpace(cf04718418bfa02e852888f7915afd0bb))
+            if (!string.IsNullOrWhiteSpace(mensagemLogin))
             {
                 using (Font nameFont = new Font("Microsoft Sans Serif", 18f, FontStyle.Bold))
                 using (SolidBrush nameBrush = new SolidBrush(Color.FromArgb(31, 55, 74)))
                 {
-                    graphics.DrawString(cf04718418bfa02e852888f7915afd0bb, nameFont, nameBrush, x, 150f);
+                    graphics.DrawString(mensagemLogin, nameFont, nameBrush, x, 150f);
                 }
             }
 
             using (Pen separatorPen = new Pen(Color.FromArgb(255, 208, 216, 221), 1f))
             {
                 // The separator keeps the same 26-pixel inset on both sides of the card.
-                graphics.DrawLine(separatorPen, x, 190, c70922419f64777952f9beb19d34d6877.Right - 26, 190);
+                graphics.DrawLine(separatorPen, x, 190, cardBounds.Right - 26, 190);
             }
 
             using (Font detailFont = new Font("Microsoft Sans Serif", 13f))
-            using (SolidBrush detailBrush = new SolidBrush(cdd660be84a376b19437a1e2f0be4cb85))
+            using (SolidBrush detailBrush = new SolidBrush(cardTextColor))
             {
-                graphics.DrawString(cb7c76a6002d3261a9cdf8d4f00b59006, detailFont, detailBrush, x, 205f);
-                graphics.DrawString(ca9db3ab201a2c65980b6b3d00fd6b162 + " - " + c12f6f15b8cbd30976de8ab7d2f57a46a, detailFont, detailBrush, x, 225f);
+                graphics.DrawString(razaoSocial, detailFont, detailBrush, x, 205f);
+                graphics.DrawString(cnpjCpf + " - " + nomeFantasia, detailFont, detailBrush, x, 225f);
             }
         }
 
@@ -103,12 +103,12 @@ namespace Gestor
 
             // The halo (88 px) is painted before the solid circle (68 px), leaving a 10-pixel
             // faint ring around it.
-            using (SolidBrush haloBrush = new SolidBrush(Color.FromArgb(60, c508510619b647e53b447392210b5047c)))
+            using (SolidBrush haloBrush = new SolidBrush(Color.FromArgb(60, PrimaryColor)))
             {
                 graphics.FillEllipse(haloBrush, centerX - 44, centerY - 44, 88, 88);
             }
 
-            using (SolidBrush circleBrush = new SolidBrush(c508510619b647e53b447392210b5047c))
+            using (SolidBrush circleBrush = new SolidBrush(PrimaryColor))
             {
                 graphics.FillEllipse(circleBrush, centerX - 34, centerY - 34, 68, 68);
             }
@@ -132,10 +132,10 @@ namespace Gestor
 
         private void SetCardsVisible(bool visible)
         {
-            cc294ced2ed020b38be07deb757db473c.Visible = visible;
-            cf59d196cfa8653da82377d268c68bfea.Visible = visible;
-            ce7b9c456586ffaeb07482fd818123590.Visible = visible;
-            cfe1ff5374cba5af970de7ba3ed0acf1d.Visible = visible;
+            txtUsuario.Visible = visible;
+            txtSenha.Visible = visible;
+            btnEntrar.Visible = visible;
+            btnFechar.Visible = visible;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Gestor
             Password
         }
 
-        private static readonly Color c508510619b647e53b447392210b5047c = Color.FromArgb(31, 55, 74);
+        private static readonly Color PrimaryColor = Color.FromArgb(31, 55, 74);
         private static readonly Color C_AZUL_CONFIRMAR_V7_0 = Color.FromArgb(0, 122, 204);
         private static readonly Color PanelBackColor = Color.White;
         private static readonly Color FieldBackColor = Color.FromArgb(240, 243, 245);
@@ -21,32 +21,32 @@ namespace Gestor
         private static readonly Color IconColor = Color.FromArgb(120, 134, 145);
         private const string FieldFontName = "Microsoft Sans Serif";
 
-        private readonly Color cdf5a111a7ba6546ddf94622a09a01620 = Color.White;
-        private readonly Color cda928470b526ca52b2df3c834bb91a10 = Color.FromArgb(120, 134, 145);
-        private readonly Color cdd660be84a376b19437a1e2f0be4cb85 = Color.FromArgb(80, 94, 105);
-        private readonly Color c15f204e29d5867170603f6fc29ee079c = Color.FromArgb(200, 240, 236, 255);
+        private readonly Color cardBackColor = Color.White;
+        private readonly Color versionTextColor = Color.FromArgb(120, 134, 145);
+        private readonly Color cardTextColor = Color.FromArgb(80, 94, 105);
+        private readonly Color captionColor = Color.FromArgb(200, 240, 236, 255);
 
         /// <summary>
         /// Área do cartão à direita do painel; o texto e os campos ficam dentro dela.
         /// </summary>
-        private readonly Rectangle c70922419f64777952f9beb19d34d6877 = new Rectangle(306, 16, 258, 416);
+        private readonly Rectangle cardBounds = new Rectangle(306, 16, 258, 416);
 
-        private ExternalFieldPanel cc294ced2ed020b38be07deb757db473c;
-        private ExternalFieldPanel cf59d196cfa8653da82377d268c68bfea;
-        private BotaoEntrarV7 ce7b9c456586ffaeb07482fd818123590;
-        private c056fb48e4c1dba862ac6d974cd40e558 cfe1ff5374cba5af970de7ba3ed0acf1d;
-        private Timer cb7142eafbdfe2986132f3f056d06951a;
+        private ExternalFieldPanel txtUsuario;
+        private ExternalFieldPanel txtSenha;
+        private BotaoEntrarV7 btnEntrar;
+        private c056fb48e4c1dba862ac6d974cd40e558 btnFechar;
+        private Timer timerLogin;
 
-        private bool cc4e8cc0cfe2b8aac7494d9ff1449de24;
-        private bool cfca2982f14681eea50c4532a7087b7c1;
-        private bool cb635988ee63fbc636f283f4df7f5ff43;
-        private Point c2ca527050d47682c1f963e7fc91a3d0d;
-        private string cf04718418bfa02e852888f7915afd0bb;
+        private bool aguardandoLogin;
+        private bool loginConcluido;
+        private bool arrastando;
+        private Point pontoArraste;
+        private string mensagemLogin;
 
-        private string ccb38478334a5996cc106d01bbdc53f9d;
-        private string cb7c76a6002d3261a9cdf8d4f00b59006;
-        private string ca9db3ab201a2c65980b6b3d00fd6b162;
-        private string c12f6f15b8cbd30976de8ab7d2f57a46a;
+        private string versao;
+        private string razaoSocial;
+        private string cnpjCpf;
+        private string nomeFantasia;
 
         /// <summary>
         /// O funcionário autenticado; null até o login ser concluído.
@@ -61,38 +61,38 @@ namespace Gestor
 
         private void InitializeComponent()
         {
-            this.cc294ced2ed020b38be07deb757db473c = new ExternalFieldPanel(PanelStyle.Username, false, 206);
-            this.cf59d196cfa8653da82377d268c68bfea = new ExternalFieldPanel(PanelStyle.Password, true, 206);
-            this.ce7b9c456586ffaeb07482fd818123590 = new BotaoEntrarV7();
-            this.cfe1ff5374cba5af970de7ba3ed0acf1d = new c056fb48e4c1dba862ac6d974cd40e558();
-            this.cb7142eafbdfe2986132f3f056d06951a = new Timer();
+            this.txtUsuario = new ExternalFieldPanel(PanelStyle.Username, false, 206);
+            this.txtSenha = new ExternalFieldPanel(PanelStyle.Password, true, 206);
+            this.btnEntrar = new BotaoEntrarV7();
+            this.btnFechar = new c056fb48e4c1dba862ac6d974cd40e558();
+            this.timerLogin = new Timer();
             this.SuspendLayout();
             // usuário
-            this.cc294ced2ed020b38be07deb757db473c.Location = new Point(332, 250);
-            this.cc294ced2ed020b38be07deb757db473c.Name = "txtUsuario";
-            this.cc294ced2ed020b38be07deb757db473c.Caixa.KeyDown += new KeyEventHandler(this.Caixa_KeyDown);
+            this.txtUsuario.Location = new Point(332, 250);
+            this.txtUsuario.Name = "txtUsuario";
+            this.txtUsuario.Caixa.KeyDown += new KeyEventHandler(this.Caixa_KeyDown);
             // senha
-            this.cf59d196cfa8653da82377d268c68bfea.Location = new Point(332, 304);
-            this.cf59d196cfa8653da82377d268c68bfea.Name = "txtSenha";
-            this.cf59d196cfa8653da82377d268c68bfea.Caixa.KeyDown += new KeyEventHandler(this.Caixa_KeyDown);
+            this.txtSenha.Location = new Point(332, 304);
+            this.txtSenha.Name = "txtSenha";
+            this.txtSenha.Caixa.KeyDown += new KeyEventHandler(this.Caixa_KeyDown);
             // entrar
-            this.ce7b9c456586ffaeb07482fd818123590.Location = new Point(332, 364);
-            this.ce7b9c456586ffaeb07482fd818123590.Name = "btnEntrar";
-            this.ce7b9c456586ffaeb07482fd818123590.Size = new Size(206, 44);
-            this.ce7b9c456586ffaeb07482fd818123590.Click += new EventHandler(this.FormLogin_Login);
+            this.btnEntrar.Location = new Point(332, 364);
+            this.btnEntrar.Name = "btnEntrar";
+            this.btnEntrar.Size = new Size(206, 44);
+            this.btnEntrar.Click += new EventHandler(this.FormLogin_Login);
             // fechar
-            this.cfe1ff5374cba5af970de7ba3ed0acf1d.Location = new Point(540, 22);
-            this.cfe1ff5374cba5af970de7ba3ed0acf1d.Name = "btnFechar";
-            this.cfe1ff5374cba5af970de7ba3ed0acf1d.Click += new EventHandler(this.FecharLogin);
+            this.btnFechar.Location = new Point(540, 22);
+            this.btnFechar.Name = "btnFechar";
+            this.btnFechar.Click += new EventHandler(this.FecharLogin);
             // timer do login
-            this.cb7142eafbdfe2986132f3f056d06951a.Tick += new EventHandler(this.TimerLogin_Tick);
+            this.timerLogin.Tick += new EventHandler(this.TimerLogin_Tick);
             // frmLoginInterface7
             this.BackColor = Color.FromArgb(240, 243, 245);
             this.ClientSize = new Size(580, 448);
-            this.Controls.Add(this.cc294ced2ed020b38be07deb757db473c);
-            this.Controls.Add(this.cf59d196cfa8653da82377d268c68bfea);
-            this.Controls.Add(this.ce7b9c456586ffaeb07482fd818123590);
-            this.Controls.Add(this.cfe1ff5374cba5af970de7ba3ed0acf1d);
+            this.Controls.Add(this.txtUsuario);
+            this.Controls.Add(this.txtSenha);
+            this.Controls.Add(this.btnEntrar);
+            this.Controls.Add(this.btnFechar);
             this.DoubleBuffered = true;
             this.FormBorderStyle = FormBorderStyle.None;
             this.KeyPreview = true;
@@ -132,7 +132,7 @@ namespace Gestor
 
         private string cc0db912b1eb8509dc061cb911dec03e3()
         {
-            return "Versão " + ccb38478334a5996cc106d01bbdc53f9d;
+            return "Versão " + versao;
         }
 
         /// <summary>
@@ -140,13 +140,13 @@ namespace Gestor
         /// </summary>
         private void ObterConfigLocalInicial()
         {
-            ccb38478334a5996cc106d01bbdc53f9d = AppInfo.VersaoApp;
+            versao = AppInfo.VersaoApp;
             var configuracao = AppInfo.Configuracao;
             if (configuracao != null)
             {
-                cb7c76a6002d3261a9cdf8d4f00b59006 = configuracao.RazaoSocial;
-                ca9db3ab201a2c65980b6b3d00fd6b162 = configuracao.CNPJ_CPF;
-                c12f6f15b8cbd30976de8ab7d2f57a46a = configuracao.NomeFantasia;
+                razaoSocial = configuracao.RazaoSocial;
+                cnpjCpf = configuracao.CNPJ_CPF;
+                nomeFantasia = configuracao.NomeFantasia;
             }
         }
 

@@ -15,15 +15,15 @@ namespace Gestor
             Rectangle titleBarRect = default(Rectangle);
             try
             {
-                titleBarRect = c70922419f64777952f9beb19d34d6877;
+                titleBarRect = cardBounds;
                 // A press inside this rectangle never starts a drag, so only presses elsewhere on
                 // the form move the window.
                 if (!titleBarRect.Contains(e.Location))
                 {
-                    cb635988ee63fbc636f283f4df7f5ff43 = true;
+                    arrastando = true;
                     // The grab point is kept in client coordinates so each move can keep it under
                     // the cursor.
-                    c2ca527050d47682c1f963e7fc91a3d0d = e.Location;
+                    pontoArraste = e.Location;
                 }
             }
             catch (Exception ex) { ErrorMessageHandler.RethrowMessageExtendedStack(ex, this, sender, e, titleBarRect); throw; }
@@ -34,16 +34,16 @@ namespace Gestor
             Point diff = default(Point);
             try
             {
-                if (cb635988ee63fbc636f283f4df7f5ff43)
+                if (arrastando)
                 {
                     diff = Location;
                     // New left edge = current left + cursor X - grab X; for example Location.X
                     // 300, cursor at 120, grabbed at 100 gives 320.
-                    var diffX = (diff.X + e.Location.X) - c2ca527050d47682c1f963e7fc91a3d0d.X;
+                    var diffX = (diff.X + e.Location.X) - pontoArraste.X;
                     diff = Location;
                     // Y follows the same rule as X, so the form moves by exactly the cursor's
                     // offset from the grab point.
-                    Location = new Point(diffX, (diff.Y + e.Location.Y) - c2ca527050d47682c1f963e7fc91a3d0d.Y);
+                    Location = new Point(diffX, (diff.Y + e.Location.Y) - pontoArraste.Y);
                 }
             }
             catch (Exception ex) { ErrorMessageHandler.RethrowMessageExtendedStack(ex, this, sender, e, diff); throw; }
@@ -55,7 +55,7 @@ namespace Gestor
             {
                 // Clearing the flag ends the drag; without it any later mouse move would keep
                 // moving the window.
-                cb635988ee63fbc636f283f4df7f5ff43 = false;
+                arrastando = false;
             }
             catch (Exception ex) { ErrorMessageHandler.CatchMessageExtendedStack(ex, this, sender, e); throw; }
         }
@@ -83,8 +83,8 @@ namespace Gestor
                     // at once.
                     if (Debugger.IsAttached)
                     {
-                        cc294ced2ed020b38be07deb757db473c.Caixa.Text = "<usuario>";
-                        cf59d196cfa8653da82377d268c68bfea.Caixa.Text = "<senha>";
+                        txtUsuario.Caixa.Text = "<usuario>";
+                        txtSenha.Caixa.Text = "<senha>";
                         ValidarLogin();
                     }
                 }

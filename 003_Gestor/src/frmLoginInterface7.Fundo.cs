@@ -13,7 +13,7 @@ namespace Gestor
         private void DrawBackground(Graphics g)
         {
             // ── Panel background ─────────────────────────────────
-            using (SolidBrush cardBodyBrush = new SolidBrush(c508510619b647e53b447392210b5047c))
+            using (SolidBrush cardBodyBrush = new SolidBrush(PrimaryColor))
                 g.FillRectangle(cardBodyBrush, 0, 0, 580 / 2, 448);
 
             // ── Faint grid ───────────────────────────────────────
@@ -98,12 +98,12 @@ namespace Gestor
                     290f, 240f, 0f);
 
             using (Font versaoLabel = new Font("Gilroy-Regular", 5.2f))
-                DesenharTextoEspacado(g, "Versão: " + ccb38478334a5996cc106d01bbdc53f9d, versaoLabel,
-                    c15f204e29d5867170603f6fc29ee079c, 290f, 400f, 0f);
+                DesenharTextoEspacado(g, "Versão: " + versao, versaoLabel,
+                    captionColor, 290f, 400f, 0f);
 
             using (Font labelBasic = new Font("Gilroy-Regular", 7f))
                 DesenharTextoEspacado(g, "Busca Grátis", labelBasic,
-                    c15f204e29d5867170603f6fc29ee079c, 290f, 420f, 0f);
+                    captionColor, 290f, 420f, 0f);
         }
     }
 }

@@ -20,27 +20,27 @@ namespace Gestor
         {
             // While the wait animation runs, further submissions are ignored until TimerLogin_Tick
             // clears this flag.
-            if (cc4e8cc0cfe2b8aac7494d9ff1449de24)
+            if (aguardandoLogin)
             {
                 return;
             }
 
             // Clear the previous message first so OnPaint stops drawing it if this attempt passes
             // validation.
-            cf04718418bfa02e852888f7915afd0bb = null;
+            mensagemLogin = null;
 
             // The user box is rejected when null or empty, the password box only when its length
             // is zero.
-            if (string.IsNullOrEmpty(cc294ced2ed020b38be07deb757db473c.Caixa.Text))
+            if (string.IsNullOrEmpty(txtUsuario.Caixa.Text))
             {
-                cf04718418bfa02e852888f7915afd0bb = "Por favor, digite seu usuário.";
+                mensagemLogin = "Por favor, digite seu usuário.";
 
                 // The message is painted in OnPaint, so Refresh forces a repaint to show it.
                 Refresh();
             }
-            else if (cf59d196cfa8653da82377d268c68bfea.Caixa.Text.Length == 0)
+            else if (txtSenha.Caixa.Text.Length == 0)
             {
-                cf04718418bfa02e852888f7915afd0bb = "Por favor, digite sua senha.";
+                mensagemLogin = "Por favor, digite sua senha.";
 
                 Refresh();
             }
@@ -50,13 +50,13 @@ namespace Gestor
             }
             else
             {
-                cc4e8cc0cfe2b8aac7494d9ff1449de24 = true;
+                aguardandoLogin = true;
 
-                ce7b9c456586ffaeb07482fd818123590.cf1b865d13a244c1b61c21b9f0eb0bcfa = true;
+                btnEntrar.cf1b865d13a244c1b61c21b9f0eb0bcfa = true;
 
-                cb7142eafbdfe2986132f3f056d06951a.Interval = 1000;
+                timerLogin.Interval = 1000;
 
-                cb7142eafbdfe2986132f3f056d06951a.Start();
+                timerLogin.Start();
             }
         }
 
@@ -66,12 +66,12 @@ namespace Gestor
 
             try
             {
-                var senha = Criptografia.Criptografar(cf59d196cfa8653da82377d268c68bfea.Caixa.Text);
+                var senha = Criptografia.Criptografar(txtSenha.Caixa.Text);
 
                 // The password is compared in encrypted form, so Criptografia.Criptografar must
                 // give the same output as the stored Senha values.
                 var query = NHibernateHelper.GetCurrentSession().QueryOver<Correntista>()
-                    .Where(a => a.Usuario == cc294ced2ed020b38be07deb757db473c.Caixa.Text && a.Senha == senha);
+                    .Where(a => a.Usuario == txtUsuario.Caixa.Text && a.Senha == senha);
 
                 // SingleOrDefault gives null on no match, and a second matching row raises an
                 // exception that the catch shows as a message.
@@ -79,7 +79,7 @@ namespace Gestor
 
                 if (correntista == null)
                 {
-                    cf04718418bfa02e852888f7915afd0bb = "Login ou senha inválidos, tente novamente.";
+                    mensagemLogin = "Login ou senha inválidos, tente novamente.";
 
                     Refresh();
 
@@ -92,7 +92,7 @@ namespace Gestor
             }
             catch (System.Exception ex)
             {
-                cf04718418bfa02e852888f7915afd0bb = "Ocorreu um erro: " + ex.Message;
+                mensagemLogin = "Ocorreu um erro: " + ex.Message;
 
                 Refresh();
             }
@@ -104,7 +104,7 @@ namespace Gestor
 
             contexto.cb62ecdabd13fa1187f1a82b227e8ca68 = this;
 
-            cfca2982f14681eea50c4532a7087b7c1 = true;
+            loginConcluido = true;
 
             c4c92a5101bb288d82806d2e0f65fb30a(true);
 
@@ -126,39 +126,39 @@ namespace Gestor
         void TimerLogin_Tick(object sender, EventArgs e)
         {
             // Stop first so a slow tick cannot fire again while the same branch runs.
-            cb7142eafbdfe2986132f3f056d06951a.Stop();
+            timerLogin.Stop();
 
             // The first tick ends the wait and, unless the password matches the check below,
             // switches to the success state; the next tick closes the form.
-            if (cc4e8cc0cfe2b8aac7494d9ff1449de24)
+            if (aguardandoLogin)
             {
-                cc4e8cc0cfe2b8aac7494d9ff1449de24 = false;
+                aguardandoLogin = false;
 
-                ce7b9c456586ffaeb07482fd818123590.cf1b865d13a244c1b61c21b9f0eb0bcfa = false;
+                btnEntrar.cf1b865d13a244c1b61c21b9f0eb0bcfa = false;
 
-                if (string.Equals(cf59d196cfa8653da82377d268c68bfea.Caixa.Text, "[texto indisponível]", StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(txtSenha.Caixa.Text, "[texto indisponível]", StringComparison.OrdinalIgnoreCase))
                 {
-                    cf04718418bfa02e852888f7915afd0bb = "[texto indisponível]";
+                    mensagemLogin = "[texto indisponível]";
 
                     Refresh();
 
                     return;
                 }
 
-                cfca2982f14681eea50c4532a7087b7c1 = true;
+                loginConcluido = true;
 
                 c4c92a5101bb288d82806d2e0f65fb30a(true);
 
                 Refresh();
 
-                cb7142eafbdfe2986132f3f056d06951a.Interval = 1000;
+                timerLogin.Interval = 1000;
 
-                cb7142eafbdfe2986132f3f056d06951a.Start();
+                timerLogin.Start();
 
                 return;
             }
 
-            if (cfca2982f14681eea50c4532a7087b7c1)
+            if (loginConcluido)
             {
                 Close();
             }
@@ -183,7 +183,7 @@ namespace Gestor
             DrawRegistrationCard(graphics);
 
             // The success drawing is painted only after login has concluded.
-            if (cfca2982f14681eea50c4532a7087b7c1)
+            if (loginConcluido)
             {
                 DrawSuccessOverlay(graphics);
             }
