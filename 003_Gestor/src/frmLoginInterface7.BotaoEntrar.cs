@@ -16,9 +16,9 @@ namespace Gestor
                 var topColor = C_AZUL_CONFIRMAR_V7_0;
                 // Pressed takes precedence over hover: pressed darkens the base color by 0.18,
                 // hover lightens it by 0.15.
-                if (c5a6f9f657aaa40f214649706e942fe3a)
+                if (pressionado)
                     topColor = System.Windows.Forms.ControlPaint.Dark(C_AZUL_CONFIRMAR_V7_0, 0.18f);
-                else if (cf4c7096a0ba6db73d64cd3c8c21c6b1e)
+                else if (hover)
                     topColor = System.Windows.Forms.ControlPaint.Light(C_AZUL_CONFIRMAR_V7_0, 0.15f);
 
                 // One pixel is subtracted from each dimension so the rounded outline stays inside
@@ -51,7 +51,7 @@ namespace Gestor
                     {
                         // The bright arc spans 90 degrees, starting at the current animation
                         // angle.
-                        graphics.DrawArc(glowPen, centerX - 10, centerY - 10, 20, 20, c60c5d3a7a57ef49bcbf2709012cdec9e, 90);
+                        graphics.DrawArc(glowPen, centerX - 10, centerY - 10, 20, 20, anguloAnimacao, 90);
                     }
 
                     // While busy, only the spinner is drawn; returning here skips the caption and
@@ -80,28 +80,28 @@ namespace Gestor
 
             private void BotaoMouseEnter(object sender, System.EventArgs e)
             {
-                cf4c7096a0ba6db73d64cd3c8c21c6b1e = true;
+                hover = true;
                 Invalidate();
             }
 
             private void BotaoMouseLeave(object sender, System.EventArgs e)
             {
-                cf4c7096a0ba6db73d64cd3c8c21c6b1e = false;
+                hover = false;
                 // The pressed state is cleared on leave too, so releasing the button outside it
                 // does not leave it drawn dark.
-                c5a6f9f657aaa40f214649706e942fe3a = false;
+                pressionado = false;
                 Invalidate();
             }
 
             private void BotaoMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
             {
-                c5a6f9f657aaa40f214649706e942fe3a = true;
+                pressionado = true;
                 Invalidate();
             }
 
             private void BotaoMouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
             {
-                c5a6f9f657aaa40f214649706e942fe3a = false;
+                pressionado = false;
                 Invalidate();
             }
 
@@ -109,7 +109,7 @@ namespace Gestor
             {
                 // The arc start angle advances 6 degrees per tick and wraps at 360, so it stays in
                 // 0..354; at 30 ms per tick, if that interval applies, a full turn takes 60 ticks.
-                c60c5d3a7a57ef49bcbf2709012cdec9e = (c60c5d3a7a57ef49bcbf2709012cdec9e + 6) % 360;
+                anguloAnimacao = (anguloAnimacao + 6) % 360;
                 Invalidate();
             }
         }

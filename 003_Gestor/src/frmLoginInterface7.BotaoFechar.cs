@@ -18,28 +18,28 @@ namespace Gestor
                 // The value runs from 0 to 1, so the radius grows from 10 to 11 pixels on hover.
                 // Alpha values below are scaled by the same value and stay within 0..255 only
                 // while it keeps that range.
-                float radius = 10f * (1f + 0.1f * this.c38d5361fcf669c5f0a5ab961ff5d3eff);
+                float radius = 10f * (1f + 0.1f * this.progresso);
                 // The glow ring is 3 pixels wider than the circle and is skipped entirely at rest.
-                if (this.c38d5361fcf669c5f0a5ab961ff5d3eff > 0f)
+                if (this.progresso > 0f)
                 {
-                    using (SolidBrush glowBrush = new SolidBrush(Color.FromArgb((int) (40f * this.c38d5361fcf669c5f0a5ab961ff5d3eff), 255, 255, 255)))
+                    using (SolidBrush glowBrush = new SolidBrush(Color.FromArgb((int) (40f * this.progresso), 255, 255, 255)))
                     {
                         graphics.FillEllipse(glowBrush, centerX - radius - 3f, centerY - radius - 3f, 2f * (radius + 3f), 2f * (radius + 3f));
                     }
                 }
-                using (SolidBrush backgroundBrush = new SolidBrush(Color.FromArgb((int) (20f + this.c38d5361fcf669c5f0a5ab961ff5d3eff * 40f), 255, 255, 255)))
+                using (SolidBrush backgroundBrush = new SolidBrush(Color.FromArgb((int) (20f + this.progresso * 40f), 255, 255, 255)))
                 {
                     graphics.FillEllipse(backgroundBrush, centerX - radius, centerY - radius, 2f * radius, 2f * radius);
                 }
                 // The outline alpha falls from 60 to 0 as the fill brightens from 20 to 60.
-                using (Pen borderPen = new Pen(Color.FromArgb((int) (60f * (1f - this.c38d5361fcf669c5f0a5ab961ff5d3eff)), 255, 255, 255), 1f))
+                using (Pen borderPen = new Pen(Color.FromArgb((int) (60f * (1f - this.progresso)), 255, 255, 255), 1f))
                 {
                     graphics.DrawEllipse(borderPen, centerX - radius, centerY - radius, 2f * radius, 2f * radius);
                 }
                 // The cross colour is blended from white toward the shared colour by the same
                 // value.
-                Color crossColor = frmLoginInterface7.MisturarCores(Color.White, frmLoginInterface7.PrimaryColor, this.c38d5361fcf669c5f0a5ab961ff5d3eff);
-                float crossSize = 4f * (1f + 0.1f * this.c38d5361fcf669c5f0a5ab961ff5d3eff);
+                Color crossColor = frmLoginInterface7.MisturarCores(Color.White, frmLoginInterface7.PrimaryColor, this.progresso);
+                float crossSize = 4f * (1f + 0.1f * this.progresso);
                 Pen crossPen = new Pen(crossColor, 2f);
                 crossPen.StartCap = LineCap.Round;
                 crossPen.EndCap = LineCap.Round;
@@ -54,37 +54,37 @@ namespace Gestor
             {
                 if (disposing)
                 {
-                    this.c114f724a8782f1eaa1e271fd20b4aea2.Dispose();
+                    this.timerAnimacao.Dispose();
                 }
                 base.Dispose(disposing);
             }
 
             private void cacfc19d0b0301912b20dd7f582f03b37(object sender, EventArgs e)
             {
-                this.cf4c7096a0ba6db73d64cd3c8c21c6b1e = true;
+                this.hover = true;
                 // The timer is restarted on both enter and leave, so a reversal mid-animation
                 // eases from the current value.
-                this.c114f724a8782f1eaa1e271fd20b4aea2.Start();
+                this.timerAnimacao.Start();
             }
 
             private void ce05c0b51eefb033872d7c96fc66ab19a(object sender, EventArgs e)
             {
-                this.cf4c7096a0ba6db73d64cd3c8c21c6b1e = false;
-                this.c114f724a8782f1eaa1e271fd20b4aea2.Start();
+                this.hover = false;
+                this.timerAnimacao.Start();
             }
 
             private void cffb8ca4c63ffda7c25a9d835ec2c577c(object sender, EventArgs e)
             {
-                float target = !this.cf4c7096a0ba6db73d64cd3c8c21c6b1e ? 0f : 1f;
+                float target = !this.hover ? 0f : 1f;
                 // Moves the value a fifth of the remaining distance each tick, so the change slows
                 // as it nears the target. From 0 toward 1 it goes 0.2, 0.36, 0.488, and so on.
-                this.c38d5361fcf669c5f0a5ab961ff5d3eff += (target - this.c38d5361fcf669c5f0a5ab961ff5d3eff) * 0.2f;
+                this.progresso += (target - this.progresso) * 0.2f;
                 // Easing alone never reaches the target exactly. Snapping once within 0.01 lets
                 // the timer stop, and leaves the value at exactly 0 or 1.
-                if (Math.Abs(target - this.c38d5361fcf669c5f0a5ab961ff5d3eff) < 0.01f)
+                if (Math.Abs(target - this.progresso) < 0.01f)
                 {
-                    this.c38d5361fcf669c5f0a5ab961ff5d3eff = target;
-                    this.c114f724a8782f1eaa1e271fd20b4aea2.Stop();
+                    this.progresso = target;
+                    this.timerAnimacao.Stop();
                 }
                 this.Invalidate();
             }

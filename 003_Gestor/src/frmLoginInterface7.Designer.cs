@@ -166,14 +166,14 @@ namespace Gestor
         /// </summary>
         private sealed class c335483b4d2e2ce9016957a8082b93813
         {
-            public frmLoginInterface7 cb62ecdabd13fa1187f1a82b227e8ca68;
-            public Timer cb0df9c606fa76a9138f0de5bbbc4cb48;
+            public frmLoginInterface7 Formulario;
+            public Timer TimerFechamento;
 
             public void c066688da6ad12ce6faac376845e441a6(object sender, EventArgs e)
             {
-                cb0df9c606fa76a9138f0de5bbbc4cb48.Stop();
-                cb0df9c606fa76a9138f0de5bbbc4cb48.Dispose();
-                cb62ecdabd13fa1187f1a82b227e8ca68.DialogResult = DialogResult.OK;
+                TimerFechamento.Stop();
+                TimerFechamento.Dispose();
+                Formulario.DialogResult = DialogResult.OK;
             }
         }
 
@@ -182,9 +182,9 @@ namespace Gestor
         /// </summary>
         internal sealed partial class c056fb48e4c1dba862ac6d974cd40e558
         {
-            private float c38d5361fcf669c5f0a5ab961ff5d3eff;
-            private bool cf4c7096a0ba6db73d64cd3c8c21c6b1e;
-            private readonly Timer c114f724a8782f1eaa1e271fd20b4aea2 = new Timer { Interval = 15 };
+            private float progresso;
+            private bool hover;
+            private readonly Timer timerAnimacao = new Timer { Interval = 15 };
 
             public c056fb48e4c1dba862ac6d974cd40e558()
             {
@@ -194,15 +194,15 @@ namespace Gestor
                 SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.SupportsTransparentBackColor, true);
                 MouseEnter += cacfc19d0b0301912b20dd7f582f03b37;
                 MouseLeave += ce05c0b51eefb033872d7c96fc66ab19a;
-                c114f724a8782f1eaa1e271fd20b4aea2.Tick += cffb8ca4c63ffda7c25a9d835ec2c577c;
+                timerAnimacao.Tick += cffb8ca4c63ffda7c25a9d835ec2c577c;
             }
         }
 
         internal sealed partial class BotaoEntrarV7
         {
-            private bool cf4c7096a0ba6db73d64cd3c8c21c6b1e;
-            private bool c5a6f9f657aaa40f214649706e942fe3a;
-            private int c60c5d3a7a57ef49bcbf2709012cdec9e;
+            private bool hover;
+            private bool pressionado;
+            private int anguloAnimacao;
             private bool ocupado;
             private readonly Timer timerAnimacao = new Timer { Interval = 30 };
 

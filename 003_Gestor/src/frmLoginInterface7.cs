@@ -102,7 +102,7 @@ namespace Gestor
         {
             var contexto = new c335483b4d2e2ce9016957a8082b93813();
 
-            contexto.cb62ecdabd13fa1187f1a82b227e8ca68 = this;
+            contexto.Formulario = this;
 
             loginConcluido = true;
 
@@ -116,11 +116,11 @@ namespace Gestor
 
             timer.Interval = 1000;
 
-            contexto.cb0df9c606fa76a9138f0de5bbbc4cb48 = timer;
+            contexto.TimerFechamento = timer;
 
-            contexto.cb0df9c606fa76a9138f0de5bbbc4cb48.Tick += new EventHandler(contexto.c066688da6ad12ce6faac376845e441a6);
+            contexto.TimerFechamento.Tick += new EventHandler(contexto.c066688da6ad12ce6faac376845e441a6);
 
-            contexto.cb0df9c606fa76a9138f0de5bbbc4cb48.Start();
+            contexto.TimerFechamento.Start();
         }
 
         void TimerLogin_Tick(object sender, EventArgs e)
