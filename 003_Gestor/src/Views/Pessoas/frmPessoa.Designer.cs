@@ -155,7 +155,7 @@ namespace Gestor.Views.Pessoas
             pessoa.Perfil = cf5a8d37f96f8b4d39369a78c4126dc49;
             AtualizarCampos();
 
-            this.FocarCampo(c3a512b841d7c9c0680c3d61be1a50c97);
+            this.FocarCampo(edtFantasia);
             CarregarImagem();
         }
 
@@ -169,7 +169,7 @@ namespace Gestor.Views.Pessoas
         {
             base.Editar();
             AtualizarRotulosDocumento();
-            this.FocarCampo(c3a512b841d7c9c0680c3d61be1a50c97);
+            this.FocarCampo(edtFantasia);
             ConfigurarEdicao();
         }
 

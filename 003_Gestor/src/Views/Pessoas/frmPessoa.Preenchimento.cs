@@ -15,18 +15,18 @@ namespace Gestor.Views.Pessoas
         /// </summary>
         private void PreencherDadosCNPJ(RetornoConsultaCNPJ retorno)
         {
-            this.c943ffa4b2dd495130703415ce4b57768.Text = retorno.Nome;
-            this.c3a512b841d7c9c0680c3d61be1a50c97.Text = retorno.Fantasia;
-            this.cb6328d3be82f14690ef22040ec03ebe0.Text = retorno.Logradouro;
-            this.cd3c8aa5a8c86ad496f1bb342b3e691a6.Text = retorno.Numero;
-            this.c4749089d9476f1cc4d857fc11561510a.Text = retorno.Bairro;
-            this.cb1eac079d2e4cb42dd30d41452857aad.Text = retorno.Uf;
-            this.c3e18a093af4933cce12c78f3cd98da00.Text = retorno.Cep;
+            this.edtNome.Text = retorno.Nome;
+            this.edtFantasia.Text = retorno.Fantasia;
+            this.edtLogradouro.Text = retorno.Logradouro;
+            this.edtNumero.Text = retorno.Numero;
+            this.edtBairro.Text = retorno.Bairro;
+            this.edtUF.Text = retorno.Uf;
+            this.edtCep.Text = retorno.Cep;
             // Without this check, a null Cidade would throw here. Skipping it leaves any
             // previously chosen city in the editor.
             if (retorno.Cidade != null)
             {
-                this.c430dcddfe130694c93869b1ecae32c22.EditValue = (object)retorno.Cidade.Id;
+                this.edtCidade.EditValue = (object)retorno.Cidade.Id;
             }
         }
         private void PreencherDadosCEP(RetornoConsultaCEP retorno)
@@ -35,27 +35,27 @@ namespace Gestor.Views.Pessoas
             // changes.
             if (this.RegistroAtual<Pessoa>() != null)
             {
-                this.cb6328d3be82f14690ef22040ec03ebe0.Text = retorno.Logradouro;
-                this.ce5038f0210fe224bde1e935b5b88ff0e.Text = retorno.Complemento;
-                this.c4749089d9476f1cc4d857fc11561510a.Text = retorno.Bairro;
-                this.cb1eac079d2e4cb42dd30d41452857aad.Text = retorno.Uf;
+                this.edtLogradouro.Text = retorno.Logradouro;
+                this.edtComplemento.Text = retorno.Complemento;
+                this.edtBairro.Text = retorno.Bairro;
+                this.edtUF.Text = retorno.Uf;
                 // Unlike the registry fill, the city is always assigned here.
-                this.c430dcddfe130694c93869b1ecae32c22.EditValue = (object)retorno.IdCidade;
+                this.edtCidade.EditValue = (object)retorno.IdCidade;
             }
         }
         private void CarregarContatos()
         {
             // The cast yields null if the controller is not a PessoaController, and the call then
             // throws.
-            this.cf265ccc4e461ac2f5146c434e9173742.DataSource = (this.Controller as PessoaController).ListarContatos(this.RegistroAtual<Pessoa>());
+            this.grdContatos.DataSource = (this.Controller as PessoaController).ListarContatos(this.RegistroAtual<Pessoa>());
         }
         private void CarregarEnderecos()
         {
-            this.c275574d8863a2972c6b9ad2827c65d6f.DataSource = (this.Controller as PessoaController).ListarEnderecos(this.RegistroAtual<Pessoa>());
+            this.grdEnderecos.DataSource = (this.Controller as PessoaController).ListarEnderecos(this.RegistroAtual<Pessoa>());
         }
         private void CarregarDocumentos()
         {
-            this.c540a129f520ba4e3ecb99f87fbcc74e4.DataSource = (this.Controller as PessoaController).ListarDocumentos(this.RegistroAtual<Pessoa>());
+            this.grdDocumentos.DataSource = (this.Controller as PessoaController).ListarDocumentos(this.RegistroAtual<Pessoa>());
         }
     }
 }
