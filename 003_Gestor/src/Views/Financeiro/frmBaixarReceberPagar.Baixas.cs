@@ -26,7 +26,7 @@ namespace Gestor.Views.Financeiro
         {
             try
             {
-                if (this.cc262c1fc2da6acbd0f584d72cea920c5.EditValue is null)
+                if (this.cmbFormaPagamento.EditValue is null)
                 {
                     throw new ArgumentException(Properties.Resources.AString116931);
                 }
@@ -38,7 +38,7 @@ namespace Gestor.Views.Financeiro
 
                 // The text is stripped of a resource string before parsing, so any formatting the
                 // field shows is removed before the amount is read.
-                var valorMovimentado = this.cc6c229af51054939a8e859b430e9c030.Text.Replace(Properties.Resources.AString12310, "").ToDecimal();
+                var valorMovimentado = this.txtValorMovimentado.Text.Replace(Properties.Resources.AString12310, "").ToDecimal();
 
                 if ((valorMovimentado) == 0)
                 {
@@ -72,15 +72,15 @@ namespace Gestor.Views.Financeiro
                     throw new ArgumentException(Properties.Resources.AString183434);
                 }
 
-                operacaoFinanceira.FormaPagamento = (FormaPagamento)this.cc262c1fc2da6acbd0f584d72cea920c5.EditValue;
-                operacaoFinanceira.DataBaixa = this.cb7a720cae3faea9d432db70676f22db4.DateTime;
+                operacaoFinanceira.FormaPagamento = (FormaPagamento)this.cmbFormaPagamento.EditValue;
+                operacaoFinanceira.DataBaixa = this.dtDataBaixa.DateTime;
                 operacaoFinanceira.DataLancamento = DateTime.Now.Date;
                 operacaoFinanceira.ValorOriginal = valorMovimentado;
                 operacaoFinanceira.ValorPago = valorPago;
-                operacaoFinanceira.DescricaoFormaPagamento = this.cc262c1fc2da6acbd0f584d72cea920c5.GetColumnValue(Properties.Resources.AString10534).ToString();
+                operacaoFinanceira.DescricaoFormaPagamento = this.cmbFormaPagamento.GetColumnValue(Properties.Resources.AString10534).ToString();
                 operacaoFinanceira.Usuario = UsuarioLogado.ObtenhaUsuarioLogado().Id;
                 this.Baixas.Add(operacaoFinanceira);
-                this.c5295580d642246c94b3a3ec485054f4b.RefreshDataSource();
+                this.gridBaixas.RefreshDataSource();
                 this.AtualizarValorABaixar();
                 this.LimparCampos();
                 // Once nothing is left, the settlements are completed right away without another
@@ -92,7 +92,7 @@ namespace Gestor.Views.Financeiro
                 }
                 else
                 {
-                    this.cc262c1fc2da6acbd0f584d72cea920c5.Select();
+                    this.cmbFormaPagamento.Select();
                 }
 
             }
@@ -109,9 +109,9 @@ namespace Gestor.Views.Financeiro
 
         private void LimparCampos()
         {
-            this.cc262c1fc2da6acbd0f584d72cea920c5.EditValue = null;
-            this.cc6c229af51054939a8e859b430e9c030.Text = Properties.Resources.AString54873;
-            this.cc262c1fc2da6acbd0f584d72cea920c5.Focus();
+            this.cmbFormaPagamento.EditValue = null;
+            this.txtValorMovimentado.Text = Properties.Resources.AString54873;
+            this.cmbFormaPagamento.Focus();
         }
 
         /// <summary>
@@ -120,10 +120,10 @@ namespace Gestor.Views.Financeiro
         /// </summary>
         private void ValidateChanges(object sender, EventArgs e)
         {
-            if ((this.cc6c229af51054939a8e859b430e9c030.Text.ToDecimal(2) == 0))
+            if ((this.txtValorMovimentado.Text.ToDecimal(2) == 0))
             {
                 var valorLancado = this.RetornarValorLancado();
-                this.cc6c229af51054939a8e859b430e9c030.Text = valorLancado.ToString(Properties.Resources.AString29717);
+                this.txtValorMovimentado.Text = valorLancado.ToString(Properties.Resources.AString29717);
             }
         }
 
@@ -131,9 +131,9 @@ namespace Gestor.Views.Financeiro
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (this.cc262c1fc2da6acbd0f584d72cea920c5.EditValue is not null)
+                if (this.cmbFormaPagamento.EditValue is not null)
                 {
-                    this.SelectNextControl(this.cc262c1fc2da6acbd0f584d72cea920c5, true, true, true, true);
+                    this.SelectNextControl(this.cmbFormaPagamento, true, true, true, true);
                 }
             }
         }
@@ -144,7 +144,7 @@ namespace Gestor.Views.Financeiro
             {
                 // Enter settles only when an amount is present. With a zero amount the key falls
                 // through and does nothing here.
-                if (this.cc6c229af51054939a8e859b430e9c030.Text.ToDecimal() != 0)
+                if (this.txtValorMovimentado.Text.ToDecimal() != 0)
                 {
                     this.BaixarValor();
                     return;
@@ -156,7 +156,7 @@ namespace Gestor.Views.Financeiro
                 // field is still zero, so a value the user already entered is kept.
                 if (this.cb87cb9c5be4c6ddd113efb2585ebf581.Text.ToDecimal() == 0)
                 {
-                    this.cb87cb9c5be4c6ddd113efb2585ebf581.Text = this.cc6c229af51054939a8e859b430e9c030.Text;
+                    this.cb87cb9c5be4c6ddd113efb2585ebf581.Text = this.txtValorMovimentado.Text;
                 }
                 this.cb87cb9c5be4c6ddd113efb2585ebf581.Focus();
             }
@@ -188,8 +188,8 @@ namespace Gestor.Views.Financeiro
         /// </summary>
         private void cmdConfirmar_Click(object sender, EventArgs e)
         {
-            var valorBaixado = this.cc6c229af51054939a8e859b430e9c030.Text.ToDecimal();
-            if (this.cc262c1fc2da6acbd0f584d72cea920c5.EditValue != null && valorBaixado > 0)
+            var valorBaixado = this.txtValorMovimentado.Text.ToDecimal();
+            if (this.cmbFormaPagamento.EditValue != null && valorBaixado > 0)
             {
                 this.BaixarValor();
                 return;
@@ -206,7 +206,7 @@ namespace Gestor.Views.Financeiro
         {
             this.AtualizarValorABaixar();
             var valorLancado = this.RetornarValorLancado();
-            this.cc6c229af51054939a8e859b430e9c030.Text = valorLancado.ToString(Properties.Resources.AString29717);
+            this.txtValorMovimentado.Text = valorLancado.ToString(Properties.Resources.AString29717);
         }
 
         private void gridView2_CellValueChanged(object sender, CellValueChangedEventArgs e)
@@ -231,7 +231,7 @@ namespace Gestor.Views.Financeiro
             {
                 this.AtualizarValorABaixar();
                 var valorLancado = this.RetornarValorLancado();
-                this.cc6c229af51054939a8e859b430e9c030.Text = valorLancado.ToString(Properties.Resources.AString29717);
+                this.txtValorMovimentado.Text = valorLancado.ToString(Properties.Resources.AString29717);
             }
         }
 
@@ -292,7 +292,7 @@ namespace Gestor.Views.Financeiro
                 this.SelectedItemsCount.ForEach(item => item.Selecionado = true);
             }
             AtualizarValorABaixar();
-            this.cdb8cd30b18cff8597a0f413dfa0a14f7.RefreshDataSource();
+            this.gridTitulos.RefreshDataSource();
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace Gestor.Views.Financeiro
                 this.SelectedItemsCount.ForEach(item => item.SelecionadoBaixado = true);
             }
             AtualizarValorABaixar();
-            this.cdb8cd30b18cff8597a0f413dfa0a14f7.RefreshDataSource();
+            this.gridTitulos.RefreshDataSource();
         }
 
         private void frmBaixarReceberPagar_InnerFormClosed(object sender, EventArgs e)

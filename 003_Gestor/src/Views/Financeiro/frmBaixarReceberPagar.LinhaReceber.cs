@@ -15,7 +15,7 @@ namespace Gestor.Views.Financeiro
             var rowReceber = c7d699f921ec3f9c260bb9188b1904caa.GetFocusedRow() as ReceberPagarBaixaBase;
             bool formalterando = ViewHelper.EstaAlterando(ViewHelper.ObterModo(this), rowReceber);
             AtualizarBotoes();
-            c5295580d642246c94b3a3ec485054f4b.RefreshDataSource();
+            gridBaixas.RefreshDataSource();
         }
     }
 }
