@@ -39,7 +39,7 @@ namespace Gestor.Views.Estoque
 				decimal baseST = Cast.ToDecimal(ccd7175d921164abde8904a6cfb6afa2c.EditValue, false);
 				decimal valorFatura = Cast.ToDecimal(cb949432be678a84609d1bacb4e50f2cb.EditValue, false);
 				decimal aliquotaComIpi = Cast.ToDecimal(c101ea3d5a3f1958af3eefe756ba89ac6.EditValue, false);
-				Produto produto = c6e99adf0033d2d45cca0b29201b2d4f1.EditValue as Produto;
+				Produto produto = lkpProduto.EditValue as Produto;
 				Unidade unidade = c7771e687bc4219252648207379d4b328.EditValue as Unidade;
 				if (produto == null)
 					throw new ExcecaoRestrito("Nenhum produto selecionado!");
@@ -122,12 +122,12 @@ namespace Gestor.Views.Estoque
 		/// </summary>
 		private void LimparFormularioBoleto()
 		{
-			Controles.SetValue((Control)c6e99adf0033d2d45cca0b29201b2d4f1, null);
+			Controles.SetValue((Control)lkpProduto, null);
 			Controles.SetValue((Control)c7771e687bc4219252648207379d4b328, null);
 			Controles.SetValue((Control)c443d3c141d0bf25685c9bcf2b5e6dae2, (object)decimal.Zero);
 			Controles.SetValue((Control)cb87cb9c5be4c6ddd113efb2585ebf581, (object)decimal.Zero);
 			Controles.SetValue((Control)c1d03eec2c9a258c5512f6b70b667a5cd, (object)decimal.Zero);
-			Controles.SetValue((Control)cd1c367d56b4bba315e6afece1f0e1b05, (object)decimal.Zero);
+			Controles.SetValue((Control)txtTotalItem, (object)decimal.Zero);
 			Controles.SetValue((Control)c5e3dcd3179722d0bead53086f6f21d90, (object)decimal.Zero);
 			Controles.SetValue((Control)ccd7175d921164abde8904a6cfb6afa2c, (object)decimal.Zero);
 			Controles.SetValue((Control)cb949432be678a84609d1bacb4e50f2cb, (object)decimal.Zero);
@@ -141,7 +141,7 @@ namespace Gestor.Views.Estoque
 		/// </summary>
 		private void CalcularCampoTotal()
 		{
-			if (c6e99adf0033d2d45cca0b29201b2d4f1.EditValue is Produto)
+			if (lkpProduto.EditValue is Produto)
 			{
 				decimal num1;
 				Cast.ToDecimal(ccd7175d921164abde8904a6cfb6afa2c.Text, out num1);
@@ -154,7 +154,7 @@ namespace Gestor.Views.Estoque
 
 		private void CalcularCampoFatura()
 		{
-			if (c6e99adf0033d2d45cca0b29201b2d4f1.EditValue is Produto)
+			if (lkpProduto.EditValue is Produto)
 			{
 				decimal num1;
 				Cast.ToDecimal(ccd7175d921164abde8904a6cfb6afa2c.Text, out num1);
@@ -168,7 +168,7 @@ namespace Gestor.Views.Estoque
 
 		private void CalcularCampoAliquota()
 		{
-			if (c6e99adf0033d2d45cca0b29201b2d4f1.EditValue is Produto)
+			if (lkpProduto.EditValue is Produto)
 			{
 				decimal num1;
 				Cast.ToDecimal(ccd7175d921164abde8904a6cfb6afa2c.Text, out num1);
@@ -180,7 +180,7 @@ namespace Gestor.Views.Estoque
 
 		private void CalcularCampoUnitario()
 		{
-			if (c6e99adf0033d2d45cca0b29201b2d4f1.EditValue is Produto)
+			if (lkpProduto.EditValue is Produto)
 			{
 				decimal num1;
 				Cast.ToDecimal(c443d3c141d0bf25685c9bcf2b5e6dae2.Text, out num1);
@@ -220,7 +220,7 @@ namespace Gestor.Views.Estoque
 			// Assumes the handler is attached only to a TextEdit; any other sender leaves txt
 			// null.
 			TextEdit txt = sender as TextEdit;
-			Produto produto = c6e99adf0033d2d45cca0b29201b2d4f1.EditValue as Produto;
+			Produto produto = lkpProduto.EditValue as Produto;
 			if (produto != null)
 			{
 				decimal num = Cast.ToDecimal(txt.EditValue, false);
@@ -242,7 +242,7 @@ namespace Gestor.Views.Estoque
 		private void TxPrecoCusto_EditValueChanged(object? sender, EventArgs e)
 		{
 			TextEdit txt = sender as TextEdit;
-			Produto produto = c6e99adf0033d2d45cca0b29201b2d4f1.EditValue as Produto;
+			Produto produto = lkpProduto.EditValue as Produto;
 			if (produto != null)
 			{
 				decimal num = Cast.ToDecimal(txt.EditValue, false);
@@ -266,7 +266,7 @@ namespace Gestor.Views.Estoque
 		private void TxPrecoAPrazo_EditValueChanged(object? sender, EventArgs e)
 		{
 			TextEdit txt = sender as TextEdit;
-			Produto produto = c6e99adf0033d2d45cca0b29201b2d4f1.EditValue as Produto;
+			Produto produto = lkpProduto.EditValue as Produto;
 			if (produto != null)
 			{
 				decimal num = Cast.ToDecimal(txt.EditValue, false);

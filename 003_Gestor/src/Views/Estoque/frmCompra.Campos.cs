@@ -89,7 +89,7 @@ namespace Gestor.Views.Estoque
                 TravarCampos(this, travar);
                 // The item total field stays read-only even after an unlock, because its value
                 // always comes from CalcularTotal.
-                cd1c367d56b4bba315e6afece1f0e1b05.Properties.ReadOnly = true;
+                txtTotalItem.Properties.ReadOnly = true;
             }
             else
             {
@@ -112,7 +112,7 @@ namespace Gestor.Views.Estoque
             HabilitarCampo(c101ea3d5a3f1958af3eefe756ba89ac6, enable);
             HabilitarCampo(c4d22033002c19a9d229ef89989f165ed, enable);
             // The total is read-only whether the item fields are being enabled or disabled.
-            cd1c367d56b4bba315e6afece1f0e1b05.Properties.ReadOnly = true;
+            txtTotalItem.Properties.ReadOnly = true;
             // This comes last so that the check box state can override the barcode fields that
             // were just enabled above.
             AtualizarCamposCodigoBarras();
@@ -127,7 +127,7 @@ namespace Gestor.Views.Estoque
             // tax value is taken off the total rather than added. Example: 3 × 1.333 = 3.999,
             // rounded to 4.00; with 0.50 in that field the total is 3.50.
             decimal total_item = Math.Round(Math.Round(valor * quantidade, 2) - icms, 2);
-            cd1c367d56b4bba315e6afece1f0e1b05.EditValue = total_item;
+            txtTotalItem.EditValue = total_item;
         }
 
         private void btnSoLerProduto_Click(object sender, EventArgs e)
@@ -136,7 +136,7 @@ namespace Gestor.Views.Estoque
             // leaves another product's suppliers on screen.
             c7771e687bc4219252648207379d4b328.Properties.DataSource = null;
             c7771e687bc4219252648207379d4b328.EditValue = null;
-            Produto objeto = c6e99adf0033d2d45cca0b29201b2d4f1.EditValue as Produto;
+            Produto objeto = lkpProduto.EditValue as Produto;
             if (objeto != null)
             {
                 HabilitarCamposProduto(true);
@@ -161,7 +161,7 @@ namespace Gestor.Views.Estoque
         {
             // The barcode fields can be enabled only while a Produto is selected, whatever the
             // check box says.
-            if (!(c6e99adf0033d2d45cca0b29201b2d4f1.EditValue is Produto))
+            if (!(lkpProduto.EditValue is Produto))
             {
                 enable = false;
             }

@@ -35,7 +35,7 @@ namespace Gestor.Views.Estoque
             TextEdit textEdit = (sender as TextEdit);
             // The colour rule matches the grid's: equal and lower values are marked, and higher or
             // no product resets to the window colour.
-            Gestor.Models.Estoque.Produto produto = c6e99adf0033d2d45cca0b29201b2d4f1.EditValue as Gestor.Models.Estoque.Produto;
+            Gestor.Models.Estoque.Produto produto = lkpProduto.EditValue as Gestor.Models.Estoque.Produto;
             if (produto != null)
             {
                 decimal valor = Convenience.ToDecimal(textEdit.EditValue, true);

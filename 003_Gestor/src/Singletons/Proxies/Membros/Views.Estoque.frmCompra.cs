@@ -19,7 +19,7 @@ namespace Gestor.Views.Estoque
         internal dynamic c4d22033002c19a9d229ef89989f165ed => throw Oculto.Chamada("frmCompra.c4d22033002c19a9d229ef89989f165ed");
         internal global::DevExpress.XtraGrid.Columns.GridColumn c5d9cc3739346aefa518f24fcda09f778 => throw Oculto.Chamada("frmCompra.c5d9cc3739346aefa518f24fcda09f778");
         internal dynamic c5e3dcd3179722d0bead53086f6f21d90 => throw Oculto.Chamada("frmCompra.c5e3dcd3179722d0bead53086f6f21d90");
-        internal dynamic c6e99adf0033d2d45cca0b29201b2d4f1 => throw Oculto.Chamada("frmCompra.c6e99adf0033d2d45cca0b29201b2d4f1");
+        internal dynamic lkpProduto => throw Oculto.Chamada("frmCompra.lkpProduto");
         internal dynamic c74a97559560d3d62633ed13fd4d77a8f => throw Oculto.Chamada("frmCompra.c74a97559560d3d62633ed13fd4d77a8f");
         internal dynamic c7771e687bc4219252648207379d4b328 => throw Oculto.Chamada("frmCompra.c7771e687bc4219252648207379d4b328");
         internal dynamic c8136ed2ab978861ff502d6c5bcec81fe => throw Oculto.Chamada("frmCompra.c8136ed2ab978861ff502d6c5bcec81fe");
@@ -32,7 +32,7 @@ namespace Gestor.Views.Estoque
         internal global::System.Drawing.Color cc6b5a2e722f70b41105741bcd5f90b5d => throw Oculto.Chamada("frmCompra.cc6b5a2e722f70b41105741bcd5f90b5d");
         internal dynamic ccd7175d921164abde8904a6cfb6afa2c => throw Oculto.Chamada("frmCompra.ccd7175d921164abde8904a6cfb6afa2c");
         internal global::System.Drawing.Color cce4d524fda8644ba137226fc82bab8bd => throw Oculto.Chamada("frmCompra.cce4d524fda8644ba137226fc82bab8bd");
-        internal dynamic cd1c367d56b4bba315e6afece1f0e1b05 => throw Oculto.Chamada("frmCompra.cd1c367d56b4bba315e6afece1f0e1b05");
+        internal dynamic txtTotalItem => throw Oculto.Chamada("frmCompra.txtTotalItem");
         internal void cd7ebef31580c6bc5b268985d9f9bf4b3() => throw Oculto.Chamada("frmCompra.cd7ebef31580c6bc5b268985d9f9bf4b3");
         internal global::DevExpress.XtraGrid.Columns.GridColumn cda75f606790296eab7211c9d6bcfa201 => throw Oculto.Chamada("frmCompra.cda75f606790296eab7211c9d6bcfa201");
         internal global::DevExpress.XtraGrid.Columns.GridColumn cdd08e89cf7b22d1c4f5256744360c074 => throw Oculto.Chamada("frmCompra.cdd08e89cf7b22d1c4f5256744360c074");
