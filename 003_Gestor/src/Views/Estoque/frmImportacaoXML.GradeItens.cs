@@ -129,21 +129,21 @@ namespace Gestor.Views.Estoque
 
         private void GridView1_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            var selected = c29705cba4b86e0fde61ea02df659a860.GetRow(e.RowHandle) as ImportacaoXMLItem;
-            if (e.Column == c78b66c03a2f067afc6dc05efff7cbde5)
+            var selected = gridViewItens.GetRow(e.RowHandle) as ImportacaoXMLItem;
+            if (e.Column == colQuantidade)
             {
                 // Validation runs on the new value before it is stored on the item, so the check
                 // sees the value as typed.
                 DefinirValidacao("Quantidade única para o produto!", Convert.ToInt32(e.Value), selected.Id);
                 selected.Quantidade = Convert.ToInt32(e.Value);
             }
-            else if (e.Column == c2063f2c9b149858132e77a089a1e4030)
+            else if (e.Column == colProduto)
             {
                 // Clearing the product cell gives a null value, which leaves the item's product
                 // and fiscal data unchanged.
                 if (e.Value != null)
                 {
-                    DefinirProduto(c6e99adf0033d2d45cca0b29201b2d4f1.GetRowByKeyValue(e.Value) as Produto);
+                    DefinirProduto(lkpProduto.GetRowByKeyValue(e.Value) as Produto);
                     // The product is reloaded by NFEIM_CODPROD rather than taken from the lookup
                     // row, so that key must already hold the new code when this runs.
                     selected.Produto = c8136ed2ab978861ff502d6c5bcec81fe.Get<Produto>(selected.NFEIM_CODPROD.Value);
@@ -157,7 +157,7 @@ namespace Gestor.Views.Estoque
         private void AtualizarDadosFiscaisItem()
         {
             var itemFocado = this.GetSelectedXMLItemCFOP();
-            var nfe = c6697fc4fa58f1ee263930c9df542ce11.Current as ImportacaoXML;
+            var nfe = bsXML.Current as ImportacaoXML;
             if (nfe == null || itemFocado == null || itemFocado.Produto == null) return;
             // The output CFOP comes from the product, and NFEIP_CODCFOP is then set from it, so
             // both always hold the same value.

@@ -67,7 +67,7 @@ namespace Gestor.Views.Estoque
             Models.Estoque.ImportacaoXMLItem itemSelecionado = GetItemSelecionadoGridView();
 
             // EndEdit runs before the item is changed, so a pending grid edit is committed first.
-            c6697fc4fa58f1ee263930c9df542ce11.EndEdit();
+            bsXML.EndEdit();
 
             if (itemSelecionado != null)
             {
@@ -90,7 +90,7 @@ namespace Gestor.Views.Estoque
                 // Throws ArgumentNullException, reported by the catch below, if the grid's
                 // DataSource is not a List<ImportacaoXMLItem>. Lines without cpCadastrado are
                 // unlinked to a registered product and block processing.
-                List<ImportacaoXMLItem> listaImportacaoXMLItemNaoAssociada = (cb0b8d904d9fb21a78e115cebe7c32195.DataSource as List<ImportacaoXMLItem>).Where(__importacaoXMLItem => __importacaoXMLItem.cpCadastrado == null).ToList();
+                List<ImportacaoXMLItem> listaImportacaoXMLItemNaoAssociada = (bsXMLItems.DataSource as List<ImportacaoXMLItem>).Where(__importacaoXMLItem => __importacaoXMLItem.cpCadastrado == null).ToList();
 
                 if (listaImportacaoXMLItemNaoAssociada.Count > 0)
                 {

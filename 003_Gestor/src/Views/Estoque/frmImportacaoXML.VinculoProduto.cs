@@ -11,13 +11,13 @@ namespace Gestor.Views.Estoque
 			// source must be a List of ImportacaoXMLItem.
 			System.Collections.Generic.IEnumerable<Gestor.Models.Estoque.ImportacaoXMLItem> enumerable = System.Linq.Enumerable.Where<Gestor.Models.Estoque.ImportacaoXMLItem>((System.Collections.Generic.IEnumerable<Gestor.Models.Estoque.ImportacaoXMLItem>)
             (
-                A.ce10314b6f9cdc82570c043880318e3d7.ce0ae5c9a00351aae7c9a377e236cd5d5(this.cb0b8d904d9fb21a78e115cebe7c32195) as System.Collections.Generic.List<Gestor.Models.Estoque.ImportacaoXMLItem>), 
+                A.ce10314b6f9cdc82570c043880318e3d7.ce0ae5c9a00351aae7c9a377e236cd5d5(this.bsXMLItems) as System.Collections.Generic.List<Gestor.Models.Estoque.ImportacaoXMLItem>), 
                 new System.Func<Gestor.Models.Estoque.ImportacaoXMLItem, bool>
                 (
                     state.c6aae31d4bcac46ffb1a53cd17496f71d
                 )
             );
-			Gestor.Models.Estoque.ImportacaoXML importacaoXML = A.c47ee98b8fe1133ffde86dbd719fbbc84.ce0ae5c9a00351aae7c9a377e236cd5d5(this.c6697fc4fa58f1ee263930c9df542ce11) as Gestor.Models.Estoque.ImportacaoXML;
+			Gestor.Models.Estoque.ImportacaoXML importacaoXML = A.c47ee98b8fe1133ffde86dbd719fbbc84.ce0ae5c9a00351aae7c9a377e236cd5d5(this.bsXML) as Gestor.Models.Estoque.ImportacaoXML;
 			// The filter is deferred, so Count here and ForEach below each re-run the predicate
 			// over the current item list. The database update and the in-memory propagation only
 			// happen when a product is present and the match count passes the threshold.

@@ -9,8 +9,8 @@ namespace Gestor.Views.Estoque
     {
         internal dynamic c101ea3d5a3f1958af3eefe756ba89ac6 => throw Oculto.Chamada("frmImportacaoXML.c101ea3d5a3f1958af3eefe756ba89ac6");
         internal dynamic c1ece0ec7c8dcd04dfd74bbf6b274971b => throw Oculto.Chamada("frmImportacaoXML.c1ece0ec7c8dcd04dfd74bbf6b274971b");
-        internal global::DevExpress.XtraGrid.Columns.GridColumn c2063f2c9b149858132e77a089a1e4030 => throw Oculto.Chamada("frmImportacaoXML.c2063f2c9b149858132e77a089a1e4030");
-        internal dynamic c29705cba4b86e0fde61ea02df659a860 => throw Oculto.Chamada("frmImportacaoXML.c29705cba4b86e0fde61ea02df659a860");
+        internal global::DevExpress.XtraGrid.Columns.GridColumn colProduto => throw Oculto.Chamada("frmImportacaoXML.colProduto");
+        internal dynamic gridViewItens => throw Oculto.Chamada("frmImportacaoXML.gridViewItens");
         internal dynamic c2d16bcb46b9e4f1721d926638fddf505 => throw Oculto.Chamada("frmImportacaoXML.c2d16bcb46b9e4f1721d926638fddf505");
         internal dynamic c30b3d64607f904d035af7f959971f5fd => throw Oculto.Chamada("frmImportacaoXML.c30b3d64607f904d035af7f959971f5fd");
         internal dynamic c443d3c141d0bf25685c9bcf2b5e6dae2 => throw Oculto.Chamada("frmImportacaoXML.c443d3c141d0bf25685c9bcf2b5e6dae2");
@@ -18,16 +18,16 @@ namespace Gestor.Views.Estoque
         internal dynamic c4717ba20afbceac848507911503aa2ee() => throw Oculto.Chamada("frmImportacaoXML.c4717ba20afbceac848507911503aa2ee");
         internal dynamic c5bc476466a17717b9628b377e34a9a9d => throw Oculto.Chamada("frmImportacaoXML.c5bc476466a17717b9628b377e34a9a9d");
         internal dynamic c5e3dcd3179722d0bead53086f6f21d90 => throw Oculto.Chamada("frmImportacaoXML.c5e3dcd3179722d0bead53086f6f21d90");
-        internal dynamic c6697fc4fa58f1ee263930c9df542ce11 => throw Oculto.Chamada("frmImportacaoXML.c6697fc4fa58f1ee263930c9df542ce11");
+        internal dynamic bsXML => throw Oculto.Chamada("frmImportacaoXML.bsXML");
         internal global::Gestor.Models.Estoque.Produto c680e21e53c1eb9c3c1466f6b9c85732c() => throw Oculto.Chamada("frmImportacaoXML.c680e21e53c1eb9c3c1466f6b9c85732c");
-        internal dynamic c6e99adf0033d2d45cca0b29201b2d4f1 => throw Oculto.Chamada("frmImportacaoXML.c6e99adf0033d2d45cca0b29201b2d4f1");
+        internal dynamic lkpProduto => throw Oculto.Chamada("frmImportacaoXML.lkpProduto");
         internal void c6f685b0a7a835b7fd50e099b158ab48c(object a0, object a1) => throw Oculto.Chamada("frmImportacaoXML.c6f685b0a7a835b7fd50e099b158ab48c");
-        internal global::DevExpress.XtraGrid.Columns.GridColumn c78b66c03a2f067afc6dc05efff7cbde5 => throw Oculto.Chamada("frmImportacaoXML.c78b66c03a2f067afc6dc05efff7cbde5");
+        internal global::DevExpress.XtraGrid.Columns.GridColumn colQuantidade => throw Oculto.Chamada("frmImportacaoXML.colQuantidade");
         internal dynamic c8136ed2ab978861ff502d6c5bcec81fe => throw Oculto.Chamada("frmImportacaoXML.c8136ed2ab978861ff502d6c5bcec81fe");
         internal dynamic c882587f8621cc1a2a27a540384355415 => throw Oculto.Chamada("frmImportacaoXML.c882587f8621cc1a2a27a540384355415");
         internal dynamic c976ba0b500b0dcf6675d5f0ed03300f9 => throw Oculto.Chamada("frmImportacaoXML.c976ba0b500b0dcf6675d5f0ed03300f9");
         internal dynamic cac898900f13959fe706f85e92f291bab => throw Oculto.Chamada("frmImportacaoXML.cac898900f13959fe706f85e92f291bab");
-        internal dynamic cb0b8d904d9fb21a78e115cebe7c32195 => throw Oculto.Chamada("frmImportacaoXML.cb0b8d904d9fb21a78e115cebe7c32195");
+        internal dynamic bsXMLItems => throw Oculto.Chamada("frmImportacaoXML.bsXMLItems");
         internal dynamic cb949432be678a84609d1bacb4e50f2cb => throw Oculto.Chamada("frmImportacaoXML.cb949432be678a84609d1bacb4e50f2cb");
         internal dynamic ccc6fb2c43164ba0b5ca23551bfd73e60 => throw Oculto.Chamada("frmImportacaoXML.ccc6fb2c43164ba0b5ca23551bfd73e60");
         internal dynamic ccd7175d921164abde8904a6cfb6afa2c => throw Oculto.Chamada("frmImportacaoXML.ccd7175d921164abde8904a6cfb6afa2c");
