@@ -5,8 +5,8 @@ namespace Gestor.Views.Estoque
 		private void LinkMatchingItems(Gestor.Models.Estoque.Produto produto, string code)
 		{
 			frmImportacaoXML.cea7c605564f7ff4d7e9a636411767c58 state = new frmImportacaoXML.cea7c605564f7ff4d7e9a636411767c58();
-			state.ce0cbdcd776f70f4f8e3ba6ec67e2476f = code;
-			state.ccba846a0cd6902911cae5ca88b1fac5c = produto;
+			state.code = code;
+			state.produto = produto;
 			// Where throws ArgumentNullException if the cast to List yields null, so the grid's
 			// source must be a List of ImportacaoXMLItem.
 			System.Collections.Generic.IEnumerable<Gestor.Models.Estoque.ImportacaoXMLItem> enumerable = System.Linq.Enumerable.Where<Gestor.Models.Estoque.ImportacaoXMLItem>((System.Collections.Generic.IEnumerable<Gestor.Models.Estoque.ImportacaoXMLItem>)
@@ -21,7 +21,7 @@ namespace Gestor.Views.Estoque
 			// The filter is deferred, so Count here and ForEach below each re-run the predicate
 			// over the current item list. The database update and the in-memory propagation only
 			// happen when a product is present and the match count passes the threshold.
-			if (state.ccba846a0cd6902911cae5ca88b1fac5c != null && A.c658037685e8eba10e4be2be2283fa104.ce5e070905c47fa6bdf996e5f0e67104d(132208) < System.Linq.Enumerable.Count<Gestor.Models.Estoque.ImportacaoXMLItem>(enumerable))
+			if (state.produto != null && A.c658037685e8eba10e4be2be2283fa104.ce5e070905c47fa6bdf996e5f0e67104d(132208) < System.Linq.Enumerable.Count<Gestor.Models.Estoque.ImportacaoXMLItem>(enumerable))
 			{
 				// This update runs on its own connection without a transaction. It is keyed by the
 				// product's values, the item code and the import's id, so it reaches matching
@@ -38,9 +38,9 @@ namespace Gestor.Views.Estoque
 					), 
 					new A.ce25372f0fcf5c9bfed59a6644476d968<int, int, string, string, int>
 					(
-						A.cdf8f941da8d11353338473cd7b6ee594.ce0ae5c9a00351aae7c9a377e236cd5d5(state.ccba846a0cd6902911cae5ca88b1fac5c), 
-						A.ca2a2f29dd2a39822579cb25c3e67c365.ce0ae5c9a00351aae7c9a377e236cd5d5(state.ccba846a0cd6902911cae5ca88b1fac5c), 
-						A.cf8d7c8ed90cbd79c37e829f896aa271a.ce0ae5c9a00351aae7c9a377e236cd5d5(state.ccba846a0cd6902911cae5ca88b1fac5c), state.ce0cbdcd776f70f4f8e3ba6ec67e2476f, A.cdf8f941da8d11353338473cd7b6ee594.ce0ae5c9a00351aae7c9a377e236cd5d5(importacaoXML)), null, default(System.Nullable<int>), 
+						A.cdf8f941da8d11353338473cd7b6ee594.ce0ae5c9a00351aae7c9a377e236cd5d5(state.produto), 
+						A.ca2a2f29dd2a39822579cb25c3e67c365.ce0ae5c9a00351aae7c9a377e236cd5d5(state.produto), 
+						A.cf8d7c8ed90cbd79c37e829f896aa271a.ce0ae5c9a00351aae7c9a377e236cd5d5(state.produto), state.code, A.cdf8f941da8d11353338473cd7b6ee594.ce0ae5c9a00351aae7c9a377e236cd5d5(importacaoXML)), null, default(System.Nullable<int>), 
 					default(System.Nullable<System.Data.CommandType>));
 				// The in-memory items are changed only after the database update returns. If the
 				// update throws, the grid keeps its previous links.
@@ -121,9 +121,9 @@ namespace Gestor.Views.Estoque
 		private void SaveItemField(string column, object value, int itemId)
 		{
 			frmImportacaoXML.c3273f2e16535dc5047edb5fba026a846 state = new frmImportacaoXML.c3273f2e16535dc5047edb5fba026a846();
-			state.c8942c3f7b7e2a5465317dc1d7efa08f9 = column;
-			state.cc58e66910d3db01743953a91a70795c2 = value;
-			state.c268339ed734fe46046405788cdd71723 = itemId;
+			state.column = column;
+			state.value = value;
+			state.itemId = itemId;
 			A.c5740bbaad253247b48acad2989260494.c349cdf3752408f7d0b0a8023ee3be764(this, new System.Action(state.c6dd0bbc09f96f0c45b5e1b04be9ce49c), "");
 		}
 
@@ -154,18 +154,18 @@ namespace Gestor.Views.Estoque
 		private void SaveItemFields(object sender, System.Collections.Generic.Dictionary<object, string> fields)
 		{
 			frmImportacaoXML.cca1cecb60e9529fe31eecd558c76d0ca state = new frmImportacaoXML.cca1cecb60e9529fe31eecd558c76d0ca();
-			state.c8f569169cf5e387c5e47a03f180b54db = this.c4717ba20afbceac848507911503aa2ee();
+			state.item = this.c4717ba20afbceac848507911503aa2ee();
 			// Nothing is saved unless the sender passes the editor check. This holds even when a
 			// different editor in the set was edited.
 			if (A.c3603d9f401c827c09c29fbc8c59127f3.ce0ae5c9a00351aae7c9a377e236cd5d5(sender as DevExpress.XtraEditors.TextEdit))
 			{
-				if (state.c8f569169cf5e387c5e47a03f180b54db != null)
+				if (state.item != null)
 				{
-					state.c59086d267e13c5972564858a01c97920 = A.c39b643839620294890a19284a21dffed.c349cdf3752408f7d0b0a8023ee3be764();
+					state.parameters = A.c39b643839620294890a19284a21dffed.c349cdf3752408f7d0b0a8023ee3be764();
 					// The command text is built from every column name in the set, including names
 					// that the loop below skips. Each name must therefore also be a parameter name
 					// the loop supplies.
-					state.c169c9531257611ef7404ee79b23229d7 = A.cd35f628596b3be4ff6192097d0e30b61.c349cdf3752408f7d0b0a8023ee3be764
+					state.sql = A.cd35f628596b3be4ff6192097d0e30b61.c349cdf3752408f7d0b0a8023ee3be764
 					(
 						A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(
 							12313), 
@@ -182,7 +182,7 @@ namespace Gestor.Views.Estoque
 							// Entries whose column name fails this check get no parameter.
 							if (!A.c6782e3d9cc977782e0c86a24a83ae87a.c349cdf3752408f7d0b0a8023ee3be764(value))
 							{
-								A.c0c0449d6e0342ae6a2c33d759521c8a9.ce0ae5c9a00351aae7c9a377e236cd5d5(state.c59086d267e13c5972564858a01c97920, value, A.c1c746e664070e4ae669eae7d109bd0f3.c349cdf3752408f7d0b0a8023ee3be764(A.c1e32a1c6ff9f18b96e1606cb7bfc9bab.ce0ae5c9a00351aae7c9a377e236cd5d5(textEdit), A.c658037685e8eba10e4be2be2283fa104.ce5e070905c47fa6bdf996e5f0e67104d(132212) != 0), default(System.Nullable<System.Data.DbType>), default(System.Nullable<System.Data.ParameterDirection>), default(System.Nullable<int>), default(System.Nullable<byte>), default(System.Nullable<byte>));
+								A.c0c0449d6e0342ae6a2c33d759521c8a9.ce0ae5c9a00351aae7c9a377e236cd5d5(state.parameters, value, A.c1c746e664070e4ae669eae7d109bd0f3.c349cdf3752408f7d0b0a8023ee3be764(A.c1e32a1c6ff9f18b96e1606cb7bfc9bab.ce0ae5c9a00351aae7c9a377e236cd5d5(textEdit), A.c658037685e8eba10e4be2be2283fa104.ce5e070905c47fa6bdf996e5f0e67104d(132212) != 0), default(System.Nullable<System.Data.DbType>), default(System.Nullable<System.Data.ParameterDirection>), default(System.Nullable<int>), default(System.Nullable<byte>), default(System.Nullable<byte>));
 							}
 						}
 					}

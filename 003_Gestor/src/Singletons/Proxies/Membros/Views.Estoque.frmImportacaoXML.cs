@@ -34,23 +34,23 @@ namespace Gestor.Views.Estoque
         internal dynamic cf78cf2530da1d17413a0ae97c475cb70 => throw Oculto.Chamada("frmImportacaoXML.cf78cf2530da1d17413a0ae97c475cb70");
         internal sealed class cea7c605564f7ff4d7e9a636411767c58
         {
-            public string ce0cbdcd776f70f4f8e3ba6ec67e2476f;
-            public global::Gestor.Models.Estoque.Produto ccba846a0cd6902911cae5ca88b1fac5c;
+            public string code;
+            public global::Gestor.Models.Estoque.Produto produto;
             internal bool c6aae31d4bcac46ffb1a53cd17496f71d(global::Gestor.Models.Estoque.ImportacaoXMLItem a0) => throw Oculto.Chamada("frmImportacaoXML.cea7c605564f7ff4d7e9a636411767c58.c6aae31d4bcac46ffb1a53cd17496f71d");
             internal void ce3eb8a41cf6967d41b573be07e45d61b(global::Gestor.Models.Estoque.ImportacaoXMLItem a0) => throw Oculto.Chamada("frmImportacaoXML.cea7c605564f7ff4d7e9a636411767c58.ce3eb8a41cf6967d41b573be07e45d61b");
         }
         internal sealed class c3273f2e16535dc5047edb5fba026a846
         {
-            public string c8942c3f7b7e2a5465317dc1d7efa08f9;
-            public object cc58e66910d3db01743953a91a70795c2;
-            public int c268339ed734fe46046405788cdd71723;
+            public string column;
+            public object value;
+            public int itemId;
             internal void c6dd0bbc09f96f0c45b5e1b04be9ce49c() => throw Oculto.Chamada("frmImportacaoXML.c3273f2e16535dc5047edb5fba026a846.c6dd0bbc09f96f0c45b5e1b04be9ce49c");
         }
         internal sealed class cca1cecb60e9529fe31eecd558c76d0ca
         {
-            public global::Gestor.Models.Estoque.ImportacaoXMLItem c8f569169cf5e387c5e47a03f180b54db;
-            public dynamic c59086d267e13c5972564858a01c97920;
-            public dynamic c169c9531257611ef7404ee79b23229d7;
+            public global::Gestor.Models.Estoque.ImportacaoXMLItem item;
+            public dynamic parameters;
+            public dynamic sql;
             internal void c5c5385760f57670c1e4e3474fc6903ce() => throw Oculto.Chamada("frmImportacaoXML.cca1cecb60e9529fe31eecd558c76d0ca.c5c5385760f57670c1e4e3474fc6903ce");
         }
         internal sealed class aj
