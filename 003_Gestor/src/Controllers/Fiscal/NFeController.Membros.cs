@@ -47,7 +47,7 @@ namespace Gestor.Controllers.Fiscal
     public partial class FiscalController
     {
         /// <summary>
-        /// Os totais da nota recalculados dos itens: a versão que os tem (NFeController.8.cs, fora do build)
+        /// Os totais da nota recalculados dos itens: a versão que os tem (NFeController.RecalculoValores.cs, fora do build)
         /// é de outro modelo da nota; aqui na base, para não repetir o membro dela.
         /// </summary>
         protected void RecalcularValoresNFe(NotaFiscal notaFiscal, IDbTransaction transacao = null)
