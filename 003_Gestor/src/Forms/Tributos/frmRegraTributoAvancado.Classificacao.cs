@@ -17,7 +17,7 @@ namespace Gestor.Forms.Tributos
             {
                 // The state list is appended, so loading the panel more than once would add the
                 // states again.
-                cc1026d28725609da9cc66cfc62afef3e.Properties.Items.AddRange(Cidade.ListaUF);
+                cbxUF.Properties.Items.AddRange(Cidade.ListaUF);
                 cad8cd4c1326bf2e1386219bcc7f8cd4b.Text = RegimeTributarioController.Recurso(326608);
                 c9133d362b585ed401ed1b6c387634716.Text = RegimeTributarioController.Recurso(326612);
                 cbe036b495f50edb8aef155c20763801d.Text = RegimeTributarioController.Recurso(326616);
@@ -34,9 +34,9 @@ namespace Gestor.Forms.Tributos
                 UtilitarioControle.FormatarDecimal(cddcd695e91c576ae4bcdfa93e7adfcf5);
                 UtilitarioControle.FormatarDecimal(c6dcbad49b99cccd8be30b315253c3208);
 
-                ca18a0ec90e672f55ddda4a2fd4998e0d.Text = RegimeTributarioController.Recurso(326632);
-                cd808ac7e045f4a1379a859708ba5f809.Text = RegimeTributarioController.Recurso(326636);
-                c8c407e02f29660d727809864f5ab3d14.Text = RegimeTributarioController.Recurso(326640);
+                txtIcmsST.Text = RegimeTributarioController.Recurso(326632);
+                txtPisCofinsST.Text = RegimeTributarioController.Recurso(326636);
+                txtIpiST.Text = RegimeTributarioController.Recurso(326640);
                 // These captions go to controls already captioned at the top of this method, and
                 // being assigned last they are the ones that stay visible.
                 cad8cd4c1326bf2e1386219bcc7f8cd4b.Text = RegimeTributarioController.Recurso(326644);
@@ -63,9 +63,9 @@ namespace Gestor.Forms.Tributos
             {
                 // The list is rebuilt from the typed text each time the popup opens, so it
                 // reflects the latest search text rather than a cached result.
-                collectionClassificacary = SearchLookUpEditClassificacao(c745d4b6247857b3f22bf2159f8a24e79.Text);
+                collectionClassificacary = SearchLookUpEditClassificacao(cbxClassificacao.Text);
 
-                caa551cd64efb33c267a0eca4fcce6eba.Properties.DataSource = collectionClassificacary;
+                lkpClassificacaoTributaria.Properties.DataSource = collectionClassificacary;
             }
             catch (Exception ex)
             {
@@ -120,9 +120,9 @@ namespace Gestor.Forms.Tributos
                 // These run on every change, even when no classification matched or the new value
                 // was empty, so the three fields reset to zero instead of keeping figures from an
                 // earlier choice.
-                this.ca18a0ec90e672f55ddda4a2fd4998e0d.EditValue = icmsST;
-                this.cd808ac7e045f4a1379a859708ba5f809.EditValue = pisecofinsST;
-                this.c8c407e02f29660d727809864f5ab3d14.EditValue = ipiST;
+                this.txtIcmsST.EditValue = icmsST;
+                this.txtPisCofinsST.EditValue = pisecofinsST;
+                this.txtIpiST.EditValue = ipiST;
             }
             catch (Exception ex)
             {
@@ -147,13 +147,13 @@ namespace Gestor.Forms.Tributos
 
                 collectionClassificacary = SearchLookUpEditClassificacao(strBuscarCST);
 
-                this.caa551cd64efb33c267a0eca4fcce6eba.Properties.DataSource = collectionClassificacary;
+                this.lkpClassificacaoTributaria.Properties.DataSource = collectionClassificacary;
 
                 // An empty or null search text also clears the current selection, so no stale
                 // classification stays picked after the text is erased.
                 if (string.IsNullOrEmpty(strBuscarCST))
                 {
-                    this.caa551cd64efb33c267a0eca4fcce6eba.EditValue = null;
+                    this.lkpClassificacaoTributaria.EditValue = null;
                 }
             }
             catch (Exception ex)
@@ -169,9 +169,9 @@ namespace Gestor.Forms.Tributos
             {
                 // The component is disposed only on an explicit dispose, never from the finalizer
                 // path, and base disposal always runs afterwards.
-                if (disposing && (this.cc4c2fdb99580494369b49e509a065f32 != null))
+                if (disposing && (this.components != null))
                 {
-                    this.cc4c2fdb99580494369b49e509a065f32.Dispose();
+                    this.components.Dispose();
                 }
 
                 base.Dispose(disposing);

@@ -12,19 +12,19 @@ namespace Gestor.Forms.Tributos
         internal dynamic c3742b1ecfc889db8f865b49544e62bed => throw Oculto.Chamada("frmRegraTributoAvancado.c3742b1ecfc889db8f865b49544e62bed");
         internal dynamic c522a3c23f0013e4d6fc3fdf3f6a0e9f2 => throw Oculto.Chamada("frmRegraTributoAvancado.c522a3c23f0013e4d6fc3fdf3f6a0e9f2");
         internal dynamic c6dcbad49b99cccd8be30b315253c3208 => throw Oculto.Chamada("frmRegraTributoAvancado.c6dcbad49b99cccd8be30b315253c3208");
-        internal dynamic c745d4b6247857b3f22bf2159f8a24e79 => throw Oculto.Chamada("frmRegraTributoAvancado.c745d4b6247857b3f22bf2159f8a24e79");
+        internal dynamic cbxClassificacao => throw Oculto.Chamada("frmRegraTributoAvancado.cbxClassificacao");
         internal dynamic c76fed8ff1cd5ed8676937627ced53be1 => throw Oculto.Chamada("frmRegraTributoAvancado.c76fed8ff1cd5ed8676937627ced53be1");
-        internal dynamic c8c407e02f29660d727809864f5ab3d14 => throw Oculto.Chamada("frmRegraTributoAvancado.c8c407e02f29660d727809864f5ab3d14");
+        internal dynamic txtIpiST => throw Oculto.Chamada("frmRegraTributoAvancado.txtIpiST");
         internal dynamic c9133d362b585ed401ed1b6c387634716 => throw Oculto.Chamada("frmRegraTributoAvancado.c9133d362b585ed401ed1b6c387634716");
-        internal dynamic ca18a0ec90e672f55ddda4a2fd4998e0d => throw Oculto.Chamada("frmRegraTributoAvancado.ca18a0ec90e672f55ddda4a2fd4998e0d");
-        internal dynamic caa551cd64efb33c267a0eca4fcce6eba => throw Oculto.Chamada("frmRegraTributoAvancado.caa551cd64efb33c267a0eca4fcce6eba");
+        internal dynamic txtIcmsST => throw Oculto.Chamada("frmRegraTributoAvancado.txtIcmsST");
+        internal dynamic lkpClassificacaoTributaria => throw Oculto.Chamada("frmRegraTributoAvancado.lkpClassificacaoTributaria");
         internal dynamic cad8cd4c1326bf2e1386219bcc7f8cd4b => throw Oculto.Chamada("frmRegraTributoAvancado.cad8cd4c1326bf2e1386219bcc7f8cd4b");
         internal dynamic cbe036b495f50edb8aef155c20763801d => throw Oculto.Chamada("frmRegraTributoAvancado.cbe036b495f50edb8aef155c20763801d");
-        internal dynamic cc1026d28725609da9cc66cfc62afef3e => throw Oculto.Chamada("frmRegraTributoAvancado.cc1026d28725609da9cc66cfc62afef3e");
+        internal dynamic cbxUF => throw Oculto.Chamada("frmRegraTributoAvancado.cbxUF");
         internal dynamic cc370e6e49b5fab26d34889cc097bcc8d => throw Oculto.Chamada("frmRegraTributoAvancado.cc370e6e49b5fab26d34889cc097bcc8d");
-        internal dynamic cc4c2fdb99580494369b49e509a065f32 => throw Oculto.Chamada("frmRegraTributoAvancado.cc4c2fdb99580494369b49e509a065f32");
+        internal dynamic components => throw Oculto.Chamada("frmRegraTributoAvancado.components");
         internal dynamic cd5fa9ad40858dc05863e852e6f1615e8 => throw Oculto.Chamada("frmRegraTributoAvancado.cd5fa9ad40858dc05863e852e6f1615e8");
-        internal dynamic cd808ac7e045f4a1379a859708ba5f809 => throw Oculto.Chamada("frmRegraTributoAvancado.cd808ac7e045f4a1379a859708ba5f809");
+        internal dynamic txtPisCofinsST => throw Oculto.Chamada("frmRegraTributoAvancado.txtPisCofinsST");
         internal dynamic cddcd695e91c576ae4bcdfa93e7adfcf5 => throw Oculto.Chamada("frmRegraTributoAvancado.cddcd695e91c576ae4bcdfa93e7adfcf5");
     }
 }
