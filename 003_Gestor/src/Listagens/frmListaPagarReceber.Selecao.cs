@@ -22,8 +22,8 @@ namespace Gestor.Listagens
         {
             var lstDataSource = ObterDataSourcePagarReceber();
 
-            this.c7c8ac69b8815887fdaa0c66f0913b860.Text = lstDataSource.Count.ToString();
-            this.c29a4b785d8455710b78519c8455b9682.Text = ObjectHelper.DecimalToStr(lstDataSource.Sum(p => p.ValorFinal));
+            this.lblQuantidadeRegistros.Text = lstDataSource.Count.ToString();
+            this.lblValorTotal.Text = ObjectHelper.DecimalToStr(lstDataSource.Sum(p => p.ValorFinal));
         }
 
         /// <summary>
@@ -162,8 +162,8 @@ namespace Gestor.Listagens
             if (disposing)
             {
                 // Guarded because this component may be null when Dispose runs.
-                if (c46daad05ad3ba9af8afd01f665d6baa0 != null)
-                    c46daad05ad3ba9af8afd01f665d6baa0.Dispose();
+                if (components != null)
+                    components.Dispose();
             }
             base.Dispose(disposing);
         }
