@@ -8,7 +8,7 @@ namespace Gestor.Listagens
             System.Drawing.Color colorAprovado = System.Drawing.Color.FromArgb(77, 105, 201);
             System.Drawing.Color colorRejeitado = System.Drawing.Color.FromArgb(162, 17, 84);
             DevExpress.XtraGrid.Views.Layout.LayoutView view = sender as DevExpress.XtraGrid.Views.Layout.LayoutView;
-            var situacao = view.GetRowCellDisplayText(e.RowHandle, this.c8ac453ae17fb126142985084ef30f616);
+            var situacao = view.GetRowCellDisplayText(e.RowHandle, this.colSituacao);
             if (situacao == ("Aprovado"))
             {
                 e.Appearance.BackColor = colorAprovado;
@@ -37,7 +37,7 @@ namespace Gestor.Listagens
 
         private void xtraTabControlCriarDocumento_SelectedPageChanged(object sender, System.EventArgs e)
         {
-            if (cb2c0d9cb62c5b6c772599814783684ec.IsSelected)
+            if (xtraTabPageCriarDocumento.IsSelected)
             {
                 PrepararCriacaoDocumento();
             }
@@ -53,9 +53,9 @@ namespace Gestor.Listagens
         {
             if (disposing)
             {
-                if (c46daad05ad3ba9af8afd01f665d6baa0 != null)
+                if (components != null)
                 {
-                    c46daad05ad3ba9af8afd01f665d6baa0.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);
