@@ -1,7 +1,7 @@
 using System.Drawing;
 namespace Singletons
 {
-    partial class MainForm2
+    partial class ErrorReportForm
     {
         /// <summary>
         /// Variável de designer necessária.
@@ -172,7 +172,7 @@ namespace Singletons
             this.lblStatus.TabIndex = IntConstants.GetIndex(1844);
             this.lblStatus.Text = StringTable.GetString(4643);
             // 
-            // MainForm2
+            // ErrorReportForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(IntConstants.GetSingle(1848), IntConstants.GetSingle(1852));
             this.AutoScaleMode = ((System.Windows.Forms.AutoScaleMode)(IntConstants.GetIndex(1856)));
@@ -193,8 +193,8 @@ namespace Singletons
             this.ShowIcon = IntConstants.GetIndex(1904) != 0;
             this.StartPosition = ((System.Windows.Forms.FormStartPosition)(IntConstants.GetIndex(1908)));
             this.Text = StringTable.GetString(4677);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm2_FormClosing);
-            this.Load += new System.EventHandler(this.MainForm2_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ErrorReportForm_FormClosing);
+            this.Load += new System.EventHandler(this.ErrorReportForm_Load);
             this.panelControl1.ResumeLayout(IntConstants.GetIndex(1912) != 0);
             this.panel1.ResumeLayout(IntConstants.GetIndex(1916) != 0);
             this.panelMensagens.ResumeLayout(IntConstants.GetIndex(1920) != 0);

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Singletons
 {
-    public sealed partial class MainForm2 : Form
+    public sealed partial class ErrorReportForm : Form
     {
         /// <summary>
         /// Worker that sends the report. It stays null until the first click, so both close paths
@@ -19,7 +19,7 @@ namespace Singletons
         CallbackHandler concluidoHandler;
         CallbackHandler atualizarStatusHandler;
 
-        public MainForm2()
+        public ErrorReportForm()
         {
             InitializeComponent();
         }
@@ -160,7 +160,7 @@ namespace Singletons
         }
         #endregion
 
-        private void MainForm2_Load(object sender, EventArgs e)
+        private void ErrorReportForm_Load(object sender, EventArgs e)
         {
             try
             {
@@ -174,7 +174,7 @@ namespace Singletons
             }
         }
 
-        private void MainForm2_FormClosing(object sender, FormClosingEventArgs e)
+        private void ErrorReportForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             ExceptionLogger.SendCompleted -= concluidoHandler;
             try
