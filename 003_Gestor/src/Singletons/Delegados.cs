@@ -2,7 +2,7 @@
 // é a dos métodos que eles recebem (OnReportCompleted, UpdateResult, NotificarConclusao, AtualizarStatus).
 namespace Singletons
 {
-    internal delegate void StatusCallback(object sender, ResultEventArgs2 e);
+    internal delegate void StatusCallback(object sender, ReportCompletedEventArgs e);
 
-    internal delegate void CallbackHandler(object sender, ResultEventArgs2 e);
+    internal delegate void CallbackHandler(object sender, ReportCompletedEventArgs e);
 }

@@ -39,7 +39,7 @@ namespace Singletons
             catch (Exception ex)
             {
                 // A failure to start the worker shows as a failed send, with the retry button.
-                NotificarConclusao(null, new ResultEventArgs2(IntConstants.GetIndex(1296) != 0, ex));
+                NotificarConclusao(null, new ReportCompletedEventArgs(IntConstants.GetIndex(1296) != 0, ex));
             }
         }
 
@@ -55,11 +55,11 @@ namespace Singletons
             }
             catch (Exception x)
             {
-                NotificarConclusao(null, new ResultEventArgs2(IntConstants.GetIndex(1300) != 0, x));
+                NotificarConclusao(null, new ReportCompletedEventArgs(IntConstants.GetIndex(1300) != 0, x));
             }
         }
 
-        private void NotificarConclusao(object sender, ResultEventArgs2 e)
+        private void NotificarConclusao(object sender, ReportCompletedEventArgs e)
         {
             try
             {
@@ -74,7 +74,7 @@ namespace Singletons
             }
         }
 
-        private void AtualizarStatus(object sender, ResultEventArgs2 e)
+        private void AtualizarStatus(object sender, ReportCompletedEventArgs e)
         {
             try
             {

@@ -61,7 +61,7 @@ namespace Singletons
                 // A failure while starting the send goes through the same path as a failed
                 // background send, so the status label shows the message and the button offers a
                 // retry.
-                OnReportCompleted(null, new ResultEventArgs2((0 != IntConstants.GetIndex(322232)), erro));
+                OnReportCompleted(null, new ReportCompletedEventArgs((0 != IntConstants.GetIndex(322232)), erro));
             }
         } // SendButton_Click
         //------------------------------------------------------------
@@ -79,11 +79,11 @@ namespace Singletons
                 // exception on a worker thread ends the process. A success is not reported here;
                 // it must come through the ExceptionLogger.ReportCompleted subscription made in
                 // InitializeForm.
-                OnReportCompleted(null, new ResultEventArgs2((0 != IntConstants.GetIndex(322236)), erro));
+                OnReportCompleted(null, new ReportCompletedEventArgs((0 != IntConstants.GetIndex(322236)), erro));
             }
         } // SendReport
         //------------------------------------------------------------
-        private void OnReportCompleted(object sender, ResultEventArgs2 e)
+        private void OnReportCompleted(object sender, ReportCompletedEventArgs e)
         {
             try
             {
@@ -99,7 +99,7 @@ namespace Singletons
             catch { }
         } // OnReportCompleted
         //------------------------------------------------------------
-        private void UpdateResult(object sender, ResultEventArgs2 e)
+        private void UpdateResult(object sender, ReportCompletedEventArgs e)
         {
             try
             {

@@ -7,7 +7,7 @@ using System;
         /// <summary>
         /// Reports the outcome of an operation: a success flag and, when relevant, the exception.
         /// </summary>
-        internal sealed class ResultEventArgs2 : EventArgs
+        internal sealed class ReportCompletedEventArgs : EventArgs
         {
             internal bool succeededFlag;
 
@@ -17,7 +17,7 @@ using System;
             /// The two values are independent and not cross-checked; the error may be null whether
             /// or not the flag is set.
             /// </summary>
-            public ResultEventArgs2(bool succeeded, Exception error)
+            public ReportCompletedEventArgs(bool succeeded, Exception error)
             {
                 succeededFlag = succeeded;
                 errorValue = error;
