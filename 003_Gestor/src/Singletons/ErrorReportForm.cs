@@ -29,7 +29,7 @@ namespace Singletons
             try
             {
                 btnIniciar.Visible = IntConstants.GetIndex(1292) != 0;
-                btnSair.Text = StringTable2.Text07;
+                btnSair.Text = ErrorReportStrings.Text07;
 
                 MostrarLoader();
 
@@ -80,15 +80,15 @@ namespace Singletons
             {
                 if (e.Succeeded)
                 {
-                    btnSair.Text = StringTable2.Text08;
-                    lblStatus.Text = StringTable2.Text11;
+                    btnSair.Text = ErrorReportStrings.Text08;
+                    lblStatus.Text = ErrorReportStrings.Text11;
                 }
                 else
                 {
                     // On failure the reason is shown and the start button comes back as a retry.
                     lblStatus.Text = e.Error.Message;
                     btnIniciar.Visible = IntConstants.GetIndex(1312) != 0;
-                    btnIniciar.Text = StringTable2.Text09;
+                    btnIniciar.Text = ErrorReportStrings.Text09;
                 }
             }
             catch
@@ -102,8 +102,8 @@ namespace Singletons
             {
                 // Sending is only possible when LogToFile is set.
                 btnIniciar.Enabled = options.LogToFile;
-                SubTitulo.Text = string.Format(StringTable2.Text01, ExceptionLogger.ApplicationName);
-                this.Text = string.Format(StringTable2.Text05, ExceptionLogger.ApplicationName);
+                SubTitulo.Text = string.Format(ErrorReportStrings.Text01, ExceptionLogger.ApplicationName);
+                this.Text = string.Format(ErrorReportStrings.Text05, ExceptionLogger.ApplicationName);
 
                 // This has its own try, so a TopMost failure does not skip creating and
                 // subscribing the handlers below.
@@ -136,7 +136,7 @@ namespace Singletons
                 panelMensagens.Dock = (DockStyle)IntConstants.GetIndex(1328);
 
                 lblTitulo.Text = options.Title;
-                label2.Text = string.Format(StringTable2.Text03, ExceptionLogger.CompanyName);
+                label2.Text = string.Format(ErrorReportStrings.Text03, ExceptionLogger.CompanyName);
             }
             catch
             {
@@ -152,7 +152,7 @@ namespace Singletons
                 panelLoader.Visible = IntConstants.GetIndex(1336) != 0;
                 panelLoader.Dock = (DockStyle)IntConstants.GetIndex(1340);
 
-                lblStatus.Text = StringTable2.Text10;
+                lblStatus.Text = ErrorReportStrings.Text10;
             }
             catch
             {

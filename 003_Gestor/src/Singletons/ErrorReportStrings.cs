@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 /// Each field is read from the shared string table once, when the class is first used, so later
 /// changes to that table are not seen here.
 /// </summary>
-internal sealed class StringTable2
+internal sealed class ErrorReportStrings
 {
 	internal static string Text01 = StringTable.GetString(4736);
 	internal static string Text02 = StringTable.GetString(5032);
