@@ -13,9 +13,9 @@ namespace Gestor
         /// <summary>
         /// Mostra os botões incluir/editar/excluir conforme as permissões do usuário e, se pedido, carrega os registros.
         /// </summary>
-        public static void DefinirAcessosMenu(Form janela, bool p1)
+        public static void DefinirAcessosMenu(Form janela, bool carregarRegistros)
         {
-            ((Padrao.JanelaPesquisa)janela).InicializarPesquisa(p1);
+            ((Padrao.JanelaPesquisa)janela).InicializarPesquisa(carregarRegistros);
         }
 
         /// <summary>
