@@ -132,9 +132,9 @@ namespace Gestor
                 return Gestor.Sessao.QueryOver<Relatorio>().Where(r => r.CodigoInterno == codigo).Take(1).SingleOrDefault();
             }
 
-            public static void Visualizar(byte[] arquivo, string[] parametros, string p1, bool p2, string p3, bool p4, string nome, int copias, object p5)
+            public static void Visualizar(byte[] arquivo, string[] parametros, string nomeImpressora, bool imprimirDireto, string arquivoPdf, bool abrirModal, string nome, int copias, object agrupamentos)
             {
-                ImpressaoRelatorio.Imprimir(arquivo, parametros, p1, p2, p3, p4, nome, copias, p5);
+                ImpressaoRelatorio.Imprimir(arquivo, parametros, nomeImpressora, imprimirDireto, arquivoPdf, abrirModal, nome, copias, agrupamentos);
             }
         }
     }
