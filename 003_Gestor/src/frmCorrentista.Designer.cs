@@ -150,20 +150,20 @@ namespace Gestor
         documentEdit.Enabled = false;
         rgEdit.Enabled = false;
         bsVendedores.DataSource = CarregarVendedores();
-        int a1 = a.Id;
+        int idAtual = a.Id;
         Correntista d = AppInfo.Configuracao.Correntista;
-        int? a2;
+        int? idConfigurado;
         if (d == null)
         {
           int? nullable1 = null;
-          a2 = nullable1;
+          idConfigurado = nullable1;
         }
         else
         {
-          a2 = d.Id;
+          idConfigurado = d.Id;
         }
-        int? c = a2;
-        if (a1 == c)
+        int? c = idConfigurado;
+        if (idAtual == c)
         {
           if (AppInfo.Configuracao == null)
           {
@@ -300,23 +300,23 @@ namespace Gestor
 
     private void OnGrupoItemChecked(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
     {
-      Correntista a1 = null;
+      Correntista correntista = null;
       try
       {
-        a1 = (Correntista)bsDados.Current;
-        if (a1 != null)
+        correntista = (Correntista)bsDados.Current;
+        if (correntista != null)
         {
           if (e.Index == 0)
           {
-            a1.Cliente = e.State == CheckState.Checked;
+            correntista.Cliente = e.State == CheckState.Checked;
           }
           else if (e.Index == 1)
           {
-            a1.Fornecedor = e.State == CheckState.Checked;
+            correntista.Fornecedor = e.State == CheckState.Checked;
           }
           else if (e.Index == 2)
           {
-            a1.Funcionario = e.State == CheckState.Checked;
+            correntista.Funcionario = e.State == CheckState.Checked;
           }
 
           ConfigureTab();
@@ -324,7 +324,7 @@ namespace Gestor
       }
       catch (Exception ex)
       {
-        ex.Log(this, sender, e, a1);
+        ex.Log(this, sender, e, correntista);
         throw;
       }
     }
