@@ -60,8 +60,8 @@ namespace Gestor.Views.Estoque
 
         public override void SetObjeto(object objeto)
         {
-            Promocao local1 = objeto as Promocao;
-            local1.PromocaoItens = this.controller.GetPromocaoItem(local1.Codigo).ToList();
+            Promocao promocao = objeto as Promocao;
+            promocao.PromocaoItens = this.controller.GetPromocaoItem(promocao.Codigo).ToList();
             base.SetObjeto(objeto);
         }
 
@@ -247,17 +247,17 @@ namespace Gestor.Views.Estoque
 
         private void teAvisos_Leave(object sender, EventArgs e)
         {
-            Promocao local1 = this.RegistroAtual<Promocao>();
+            Promocao promocao = this.RegistroAtual<Promocao>();
             if (this.teAvisos.IsModified)
             {
-                if (local1 != null && local1.PromocaoItens.Count > 0)
+                if (promocao != null && promocao.PromocaoItens.Count > 0)
                 {
                     if (MessageBox.Show("Tem certeza que deseja remover o valor dos avisos?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         decimal avisos = Convert.ToDecimal(this.teAvisos.EditValue);
-                        if (local1 != null)
+                        if (promocao != null)
                         {
-                            foreach (PromocaoItem current in local1.PromocaoItens)
+                            foreach (PromocaoItem current in promocao.PromocaoItens)
                             {
                                 if (avisos == decimal.Zero)
                                 {
