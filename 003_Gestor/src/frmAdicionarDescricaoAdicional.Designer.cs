@@ -43,7 +43,7 @@ public class frmAdicionarDescricaoAdicional : Form
 		}
 		catch (Exception ex)
 		{
-			ExceptionLogger.c9a52bbb88e6ad13f1a5532e8296cdccb(ex, this, sender, e);
+			ExceptionLogger.LogFormError(ex, this, sender, e);
 			throw;
 		}
 	}
@@ -77,7 +77,7 @@ public class frmAdicionarDescricaoAdicional : Form
 		}
 		catch (System.Exception ex3)
 		{
-			ExceptionLogger.c9a52bbb88e6ad13f1a5532e8296cdccb(ex3, this, descricaoAdicional, ex);
+			ExceptionLogger.LogFormError(ex3, this, descricaoAdicional, ex);
 			throw;
 		}
 	}
@@ -90,7 +90,7 @@ public class frmAdicionarDescricaoAdicional : Form
 		}
 		catch (Exception ex)
 		{
-			ExceptionLogger.c9a52bbb88e6ad13f1a5532e8296cdccb(ex, this, sender, e);
+			ExceptionLogger.LogFormError(ex, this, sender, e);
 			throw;
 		}
 	}
@@ -103,7 +103,7 @@ public class frmAdicionarDescricaoAdicional : Form
 		}
 		catch (Exception ex)
 		{
-			ExceptionLogger.c9a52bbb88e6ad13f1a5532e8296cdccb(ex, this, sender, e);
+			ExceptionLogger.LogFormError(ex, this, sender, e);
 			throw;
 		}
 	}

@@ -57,7 +57,7 @@ namespace Singletons
         public static void MensagemErro(Exception ex, params object[] dados) { Registrar("MensagemErro", ex, dados); }
         public static void SalvaLogErro(Exception ex, params object[] dados) { Registrar("SalvaLogErro", ex, dados); }
         public static void TratarErro(Exception ex, params object[] dados) { Registrar("TratarErro", ex, dados); }
-        public static void c9a52bbb88e6ad13f1a5532e8296cdccb(Exception ex, params object[] dados) { Registrar("c9a52bbb88e6ad13f1a5532e8296cdccb", ex, dados); }
+        public static void LogFormError(Exception ex, params object[] dados) { Registrar("LogFormError", ex, dados); }
 
         private static void Registrar(string origem, Exception ex, object[] dados)
         {
