@@ -135,7 +135,7 @@ namespace Gestor.Models.Estoque
                 // read the property back then see the new value, not the old one. The notification
                 // fires on every assignment, even when the value is unchanged.
                 _codigoBarra = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10410));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10410));
             }
         }
 
@@ -151,7 +151,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _descricao = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10534));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10534));
             }
         }
 
@@ -168,7 +168,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _estoque = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10715));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10715));
             }
         }
 
@@ -179,7 +179,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _estoqueMinimo = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235545));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235545));
             }
         }
 
@@ -190,7 +190,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _margemLucro = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217231));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217231));
             }
         }
 
@@ -201,7 +201,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _ncm = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(160091));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(160091));
             }
         }
 
@@ -212,7 +212,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cest = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240644));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240644));
             }
         }
 
@@ -228,7 +228,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorCompra = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(216841));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(216841));
             }
         }
 
@@ -239,7 +239,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualCusto = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235723));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235723));
             }
         }
 
@@ -250,7 +250,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorCusto = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217150));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217150));
             }
         }
 
@@ -265,7 +265,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorVenda = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(115839));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(115839));
             }
         }
 
@@ -276,7 +276,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _naoControlarEstoque = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235877));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235877));
             }
         }
 
@@ -291,7 +291,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _modalidadeBC = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(311994));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(311994));
             }
         }
 
@@ -302,7 +302,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _modalidadeBCST = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(312019));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(312019));
             }
         }
 
@@ -313,7 +313,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _origem = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(96290));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(96290));
             }
         }
 
@@ -324,7 +324,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cstPisEnt = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238713));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238713));
             }
         }
 
@@ -335,7 +335,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cstPisSai = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238767));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238767));
             }
         }
 
@@ -346,7 +346,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _aliqPisDif = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235008));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235008));
             }
         }
 
@@ -357,7 +357,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cstCofinsEnt = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240594));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240594));
             }
         }
 
@@ -368,7 +368,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cstCofinsSai = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240619));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240619));
             }
         }
 
@@ -379,7 +379,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _aliqCofinsDif = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(234981));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(234981));
             }
         }
 
@@ -390,7 +390,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _naoVendavel = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238821));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238821));
             }
         }
 
@@ -401,7 +401,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _comissaoAVista = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(314957));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(314957));
             }
         }
 
@@ -412,7 +412,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _comissaoAPrazo = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(314986));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(314986));
             }
         }
 
@@ -423,7 +423,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _balancaTeclado = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315015));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315015));
             }
         }
 
@@ -434,7 +434,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _balancaTecla = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238910));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238910));
             }
         }
 
@@ -445,7 +445,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _estoqueInicial = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315044));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315044));
             }
         }
 
@@ -456,7 +456,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _tipoMercadoria = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315073));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315073));
             }
         }
 
@@ -467,7 +467,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _tipoEstoque = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315102));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315102));
             }
         }
 
@@ -478,7 +478,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualMVA = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239653));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239653));
             }
         }
 
@@ -489,7 +489,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _pesoBruto = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(169813));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(169813));
             }
         }
 
@@ -500,7 +500,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _pesoLiquido = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(169867));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(169867));
             }
         }
 
@@ -511,7 +511,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _aliquotaInterna = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239723));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239723));
             }
         }
 
@@ -522,7 +522,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _balancaCapturaAutomatica = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239801));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239801));
             }
         }
 
@@ -533,7 +533,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _anpCodigo = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239966));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239966));
             }
         }
 
@@ -544,7 +544,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _anpDescricao = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240020));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240020));
             }
         }
 
@@ -559,7 +559,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _estoqueReservado = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240086));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240086));
             }
         }
 
@@ -570,7 +570,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _exigirSelecaoTecnico = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240168));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240168));
             }
         }
 
@@ -586,7 +586,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _unidadeId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(211632));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(211632));
             }
         }
 
@@ -601,7 +601,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _balancaId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240333));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240333));
             }
         }
 
@@ -612,7 +612,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _fornecedorId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217421));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217421));
             }
         }
 
@@ -623,7 +623,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _tributoId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240391));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240391));
             }
         }
 
@@ -634,7 +634,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _grupoId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240449));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240449));
             }
         }
 
@@ -645,7 +645,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _subgrupoId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240464));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240464));
             }
         }
 
@@ -656,7 +656,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _fabricanteId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240506));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240506));
             }
         }
 
@@ -667,7 +667,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _familiaId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240556));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240556));
             }
         }
 
@@ -678,7 +678,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _dataValidade = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235489));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235489));
             }
         }
 
@@ -689,7 +689,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _imagemId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(298866));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(298866));
             }
         }
 
@@ -700,7 +700,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _naoPermiteDesconto = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235029));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235029));
             }
         }
 
@@ -711,7 +711,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _descontoMaximo = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235169));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235169));
             }
         }
 
@@ -726,7 +726,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _atacadoQuantidade = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235134));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235134));
             }
         }
 
@@ -737,7 +737,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _atacadoValor = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235109));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235109));
             }
         }
 
@@ -748,7 +748,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _inativo = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(76681));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(76681));
             }
         }
 
@@ -759,7 +759,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _marcaId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240803));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240803));
             }
         }
 
@@ -770,7 +770,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _desabilitarTaxaServico = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240833));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240833));
             }
         }
 
@@ -784,7 +784,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorSeguro = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(168188));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(168188));
             }
         }
 
@@ -794,7 +794,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorFrete = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(168130));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(168130));
             }
         }
       
@@ -804,7 +804,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorIPI = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(230248));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(230248));
             }
         }
 
@@ -814,7 +814,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorICMSST = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167641));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167641));
             }
         }
 
@@ -824,7 +824,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorOutrasDespesas = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(230154));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(230154));
             }
         }
 
@@ -834,7 +834,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualImpostos = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315125));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315125));
             }
         }
 
@@ -844,7 +844,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualCustoOperacional = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315162));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315162));
             }
         }
 
@@ -854,7 +854,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualComissao = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315215));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315215));
             }
         }
 
@@ -864,7 +864,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualOutrasDespesasVenda = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315252));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315252));
             }
         }
 
@@ -874,7 +874,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualCustoVenda = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315311));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315311));
             }
         }
 
@@ -885,7 +885,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _perfilImpressaoId = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(233948));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(233948));
             }
         }
 
@@ -1041,7 +1041,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cfop = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167316));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167316));
             }
         }
 
@@ -1051,7 +1051,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cst = value;
-                c0b3bc4353a3396da369a948949892b98(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167281));
+                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167281));
             }
         }
 
