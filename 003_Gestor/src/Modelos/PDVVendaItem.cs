@@ -85,66 +85,66 @@ namespace Gestor.Modelos
         /// ExceptionLogger, then uses a bare throw. The bare throw keeps the original stack trace,
         /// so callers still see the exception after it has been logged.
         /// </summary>
-        public virtual Int32 Sequencia { get { try { return _Sequencia; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _Sequencia = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual String Descricao { get { try { return _Descricao; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _Descricao = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
+        public virtual Int32 Sequencia { get { try { return _Sequencia; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _Sequencia = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual String Descricao { get { try { return _Descricao; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _Descricao = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
         /// <summary>
         /// This is a reference back to the owning sale. The property accepts null and checks
         /// nothing, so code that walks from an item to its sale must handle an item that is not yet
         /// attached.
         /// </summary>
-        public virtual PDVVenda Venda { get { try { return _Venda; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _Venda = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
+        public virtual PDVVenda Venda { get { try { return _Venda; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _Venda = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
         /// <summary>
         /// Descricao is kept apart from Produto. The item therefore holds its own description text,
         /// and no setter copies one into the other.
         /// </summary>
-        public virtual Produto Produto { get { try { return _Produto; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _Produto = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
+        public virtual Produto Produto { get { try { return _Produto; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _Produto = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
         /// <summary>
         /// Quantidade is Decimal, so fractional quantities are accepted. No setter rejects zero or
         /// negative values.
         /// </summary>
-        public virtual Decimal Quantidade { get { try { return _Quantidade; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _Quantidade = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal ValorUnitario { get { try { return _ValorUnitario; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _ValorUnitario = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
+        public virtual Decimal Quantidade { get { try { return _Quantidade; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _Quantidade = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal ValorUnitario { get { try { return _ValorUnitario; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _ValorUnitario = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
 
         /// <summary>
         /// ValorTotal is stored, not computed. No setter recalculates it when Quantidade,
         /// ValorUnitario, discounts or surcharges change. Whoever changes those values must set
         /// this one too, or the persisted total will disagree with them.
         /// </summary>
-        public virtual Decimal ValorTotal { get { try { return _ValorTotal; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _ValorTotal = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal TotalTributos { get { try { return _TotalTributos; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _TotalTributos = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
+        public virtual Decimal ValorTotal { get { try { return _ValorTotal; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _ValorTotal = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal TotalTributos { get { try { return _TotalTributos; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _TotalTributos = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
         /// <summary>
         /// Cancelado is only a flag. Setting it clears no amounts and removes nothing from the
         /// sale, so totals and tax values of a cancelled item stay as they were.
         /// </summary>
-        public virtual Boolean Cancelado { get { try { return _Cancelado; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _Cancelado = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
+        public virtual Boolean Cancelado { get { try { return _Cancelado; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _Cancelado = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
         /// <summary>
         /// ValorDesconto and TotalDesconto, like ValorAcrescimo and TotalAcrescimo, are independent
         /// stored values. Setting one never updates the other, and no range or sign is enforced.
         /// </summary>
-        public virtual Decimal ValorDesconto { get { try { return _ValorDesconto; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _ValorDesconto = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal ValorAcrescimo { get { try { return _ValorAcrescimo; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _ValorAcrescimo = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
+        public virtual Decimal ValorDesconto { get { try { return _ValorDesconto; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _ValorDesconto = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal ValorAcrescimo { get { try { return _ValorAcrescimo; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _ValorAcrescimo = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
 
-        public virtual Decimal TotalDesconto { get { try { return _TotalDesconto; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _TotalDesconto = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal TotalAcrescimo { get { try { return _TotalAcrescimo; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _TotalAcrescimo = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
+        public virtual Decimal TotalDesconto { get { try { return _TotalDesconto; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _TotalDesconto = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal TotalAcrescimo { get { try { return _TotalAcrescimo; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _TotalAcrescimo = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
 
-        public virtual Decimal BaseICMS { get { try { return _BaseICMS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _BaseICMS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal BaseICMSST { get { try { return _BaseICMSST; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _BaseICMSST = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal ValorICMS { get { try { return _ValorICMS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _ValorICMS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal ValorICMSST { get { try { return _ValorICMSST; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _ValorICMSST = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal AliquotaICMS { get { try { return _AliquotaICMS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _AliquotaICMS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal BasePIS { get { try { return _BasePIS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _BasePIS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal ValorPIS { get { try { return _ValorPIS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _ValorPIS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal ValorPISST { get { try { return _ValorPISST; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _ValorPISST = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal AliquotaPIS { get { try { return _AliquotaPIS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _AliquotaPIS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal BaseCOFINS { get { try { return _BaseCOFINS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _BaseCOFINS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal ValorCOFINS { get { try { return _ValorCOFINS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _ValorCOFINS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal ValorCOFINSST { get { try { return _ValorCOFINSST; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _ValorCOFINSST = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual Decimal AliquotaCOFINS { get { try { return _AliquotaCOFINS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _AliquotaCOFINS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual String CST_IPI { get { try { return _CST_IPI; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _CST_IPI = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual String CST_PIS { get { try { return _CST_PIS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _CST_PIS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual String CST_COFINS { get { try { return _CST_COFINS; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _CST_COFINS = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual String CFOP { get { try { return _CFOP; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _CFOP = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
-        public virtual String CST_CSOSN { get { try { return _CST_CSOSN; } catch (Exception _e001) { ExceptionLogger.LogGetterError(_e001, this); throw; } } set { try { _CST_CSOSN = value; } catch (Exception _e001) { ExceptionLogger.LogSetterError(_e001, this, value); throw; } } }
+        public virtual Decimal BaseICMS { get { try { return _BaseICMS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _BaseICMS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal BaseICMSST { get { try { return _BaseICMSST; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _BaseICMSST = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal ValorICMS { get { try { return _ValorICMS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _ValorICMS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal ValorICMSST { get { try { return _ValorICMSST; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _ValorICMSST = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal AliquotaICMS { get { try { return _AliquotaICMS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _AliquotaICMS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal BasePIS { get { try { return _BasePIS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _BasePIS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal ValorPIS { get { try { return _ValorPIS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _ValorPIS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal ValorPISST { get { try { return _ValorPISST; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _ValorPISST = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal AliquotaPIS { get { try { return _AliquotaPIS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _AliquotaPIS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal BaseCOFINS { get { try { return _BaseCOFINS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _BaseCOFINS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal ValorCOFINS { get { try { return _ValorCOFINS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _ValorCOFINS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal ValorCOFINSST { get { try { return _ValorCOFINSST; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _ValorCOFINSST = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual Decimal AliquotaCOFINS { get { try { return _AliquotaCOFINS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _AliquotaCOFINS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual String CST_IPI { get { try { return _CST_IPI; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _CST_IPI = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual String CST_PIS { get { try { return _CST_PIS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _CST_PIS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual String CST_COFINS { get { try { return _CST_COFINS; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _CST_COFINS = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual String CFOP { get { try { return _CFOP; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _CFOP = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
+        public virtual String CST_CSOSN { get { try { return _CST_CSOSN; } catch (Exception ex) { ExceptionLogger.LogGetterError(ex, this); throw; } } set { try { _CST_CSOSN = value; } catch (Exception ex) { ExceptionLogger.LogSetterError(ex, this, value); throw; } } }
 
         #endregion Propriedades
     }
