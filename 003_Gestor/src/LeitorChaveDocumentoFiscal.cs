@@ -23,7 +23,7 @@ namespace Gestor
             if (inf == null || inf.GetAttribute("Id").Length != 47)
                 throw new Exception("Falha ao carregar a chave de acesso do XML.");
 
-            return new ManifestoEletronicoDocumento { ChaveAcesso = inf.GetAttribute("Id").Substring(3, 44) };
+            return new ManifestoEletronicoDocumento { ChaveAcesso = inf.GetAttribute("Id").Substring(3, Ferramentas.DFeReferenciadoUtil.TamanhoChaveAcesso) };
         }
     }
 }
