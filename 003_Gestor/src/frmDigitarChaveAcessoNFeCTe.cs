@@ -27,7 +27,7 @@ namespace Gestor
         private void btnOK_Click(object sender, EventArgs e)
         {
             string chave = txtChave.Text.SomenteNumeros();
-            if (chave.Length != 44)
+            if (chave.Length != Ferramentas.DFeReferenciadoUtil.TamanhoChaveAcesso)
             {
                 XtraMessageBox.Show("A chave de acesso deve ter 44 dígitos.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtChave.Focus();
