@@ -21,7 +21,7 @@ namespace Gestor.Modelos
             System.Object para_1;
 
             // A missing additional description, or one with Id 0, is rejected before any SQL runs.
-            if (DescricaoAdicional == null || (int)DescricaoAdicional.Id == 0) throw new Exception("Opp! Selecione a descriçao adicional.");
+            if (DescricaoAdicional == null || DescricaoAdicional.Id == 0) throw new Exception("Opp! Selecione a descriçao adicional.");
 
             // OrdemServico must be set, or building these parameters throws. The row's ID comes
             // from Id and is inserted as given.
