@@ -183,21 +183,21 @@ namespace Gestor.Modelos
                     boleto.Receber = this;
                     boleto.Instrucao1 = this.Instrucao1;
                     boleto.Instrucao2 = this.Instrucao2;
-                    int num3 = 0;
+                    int proximoNossoNumero = 0;
                     var s2 = s.CreateCriteria<Boleto>().Add(Restrictions.Eq("ContaCorrente", c));
                     var indexOf2 = s2.SetProjection(Projections.Max("NossoNumero")).FutureValue<string>().Value;
                     if (!string.IsNullOrEmpty(indexOf2))
                     {
-                        Modelo.NumeroInteiro(indexOf2, ref num3);
+                        Modelo.NumeroInteiro(indexOf2, ref proximoNossoNumero);
                     }
                     else if (!string.IsNullOrEmpty(c.UltimoNossoNumero))
                     {
-                        Modelo.NumeroInteiro(c.UltimoNossoNumero, ref num3);
+                        Modelo.NumeroInteiro(c.UltimoNossoNumero, ref proximoNossoNumero);
                     }
-                    num3 += 1;
+                    proximoNossoNumero += 1;
                     if (c.Banco != null)
                     {
-                        boleto.NumeroDocumento = num3.ToString().PadLeft(ObterTamanhoNossoNumero(c.Banco.CodigoBanco), '0');
+                        boleto.NumeroDocumento = proximoNossoNumero.ToString().PadLeft(ObterTamanhoNossoNumero(c.Banco.CodigoBanco), '0');
                     }
                     if (this.Cliente != null)
                     {
