@@ -160,15 +160,15 @@ namespace Stimulsoft.Report.Dictionary
                     {
                         DataTable tableListed = connection.GetSchema("Tables");
 
-                        foreach (DataRow fkrow in tableListed.Rows)
+                        foreach (DataRow row in tableListed.Rows)
                         {
                             // Objects in schema sys are skipped. Only BASE TABLE rows from the
                             // connection's current database are kept, and the DataTable built for
                             // any other row is dropped.
-                            if (fkrow["TABLE_SCHEMA"] != DBNull.Value && (string)fkrow["TABLE_SCHEMA"] == "sys") continue;
-                            var tableName = fkrow["TABLE_NAME"] as string;
+                            if (row["TABLE_SCHEMA"] != DBNull.Value && (string)row["TABLE_SCHEMA"] == "sys") continue;
+                            var tableName = row["TABLE_NAME"] as string;
                             DataTable table = new DataTable(tableName);
-                            if (fkrow["TABLE_TYPE"] != DBNull.Value && ((string)fkrow["TABLE_SCHEMA"] == connection.Database && (string)fkrow["TABLE_TYPE"] == "BASE TABLE"))
+                            if (row["TABLE_TYPE"] != DBNull.Value && ((string)row["TABLE_SCHEMA"] == connection.Database && (string)row["TABLE_TYPE"] == "BASE TABLE"))
                             {
                                 tablesHash[table.TableName] = table;
                                 info.Tables.Add(table);
@@ -183,13 +183,13 @@ namespace Stimulsoft.Report.Dictionary
                     try
                     {
                         DataTable tableListResult = connection.GetSchema("Views");
-                        foreach (DataRow fkrow in tableListResult.Rows)
+                        foreach (DataRow row in tableListResult.Rows)
                         {
                             // Only rows whose schema equals the current database are kept. A row
                             // with a null schema passes this test but fails the one below.
-                            if (fkrow["TABLE_SCHEMA"] != DBNull.Value && (string)fkrow["TABLE_SCHEMA"] != connection.Database) continue;
-                            DataTable table = new DataTable(fkrow["TABLE_NAME"] as string);
-                            if (fkrow["TABLE_SCHEMA"] != DBNull.Value && (string)fkrow["TABLE_SCHEMA"] == connection.Database)
+                            if (row["TABLE_SCHEMA"] != DBNull.Value && (string)row["TABLE_SCHEMA"] != connection.Database) continue;
+                            DataTable table = new DataTable(row["TABLE_NAME"] as string);
+                            if (row["TABLE_SCHEMA"] != DBNull.Value && (string)row["TABLE_SCHEMA"] == connection.Database)
                             {
                                 viewsHash[table.TableName] = table;
                                 info.Views.Add(table);
@@ -233,10 +233,10 @@ namespace Stimulsoft.Report.Dictionary
                     try
                     {
                         DataTable tableListResult = connection.GetSchema("Procedures");
-                        foreach (DataRow fkrow in tableListResult.Rows)
+                        foreach (DataRow row in tableListResult.Rows)
                         {
-                            if (fkrow["ROUTINE_SCHEMA"] != DBNull.Value && (string)fkrow["ROUTINE_SCHEMA"] == "sys") continue;
-                            string name = fkrow["ROUTINE_NAME"] as string;
+                            if (row["ROUTINE_SCHEMA"] != DBNull.Value && (string)row["ROUTINE_SCHEMA"] == "sys") continue;
+                            string name = row["ROUTINE_NAME"] as string;
                             // Routine names are cut at the first ';', so "p;1" becomes "p".
                             if (name.IndexOf(";", StringComparison.InvariantCulture) != -1)
                                 name = name.Substring(0, name.IndexOf(";", StringComparison.InvariantCulture));
