@@ -83,8 +83,8 @@ namespace Stimulsoft.Report.Dictionary
                 //add columns
                 foreach (DataColumn column in table.Columns)
                 {
-                    var MySqlColumn = new StiDataColumn(column.ColumnName, column.DataType);
-                    sqlSource.Columns.Add(MySqlColumn);
+                    var mySqlColumn = new StiDataColumn(column.ColumnName, column.DataType);
+                    sqlSource.Columns.Add(mySqlColumn);
                 }
 
                 report.Dictionary.DataSources.Add(sqlSource);
