@@ -66,9 +66,9 @@ namespace CentralGestor.Workers
             {
                 // An empty or unparsable date leaves MinValue, which makes the first backup due at
                 // once.
-                DateTime dataUltimoBcakup = DateTime.MinValue;
+                DateTime dataUltimoBackup = DateTime.MinValue;
                 if (!string.IsNullOrEmpty(b.DataUltimoBackup))
-                    DateTime.TryParse(b.DataUltimoBackup, out dataUltimoBcakup);
+                    DateTime.TryParse(b.DataUltimoBackup, out dataUltimoBackup);
 
                 if (string.IsNullOrEmpty(b.HorarioBackup))
                     b.HorarioBackup = "00:00";
@@ -78,7 +78,7 @@ namespace CentralGestor.Workers
 
                 // The next run is the day after the last backup, at the set hour. A last backup on
                 // day 10 with hour 02:30 gives day 11 at 02:30.
-                DateTime inicioBackup = dataUltimoBcakup.Date.AddDays(1).Add(horaBackup);
+                DateTime inicioBackup = dataUltimoBackup.Date.AddDays(1).Add(horaBackup);
                 string proximoBackup = inicioBackup <= DateTime.Today ? string.Format("HOJE - {0},", horaBackup.ToString()) : string.Format("{0} - {1}", DateTime.Today.AddDays(1).ToShortDateString(), horaBackup.ToString());
                 AddLog(string.Format("BackupWorker: Próximo backup para o banco de dados '{0}' agendado para: {1}", b.Descricao, inicioBackup));
 
@@ -114,10 +114,10 @@ namespace CentralGestor.Workers
                     if (string.IsNullOrEmpty(b.HorarioBackup))
                         b.HorarioBackup = "00:00";
                     TimeSpan horaBackup = TimeSpan.Parse(b.HorarioBackup);
-                    DateTime dataUltimoBcakup = DateTime.MinValue;
+                    DateTime dataUltimoBackup = DateTime.MinValue;
                     if (!string.IsNullOrEmpty(b.DataUltimoBackup))
-                        DateTime.TryParse(b.DataUltimoBackup, out dataUltimoBcakup);
-                    DateTime inicioBackup = dataUltimoBcakup.Date.AddDays(1).Add(horaBackup);
+                        DateTime.TryParse(b.DataUltimoBackup, out dataUltimoBackup);
+                    DateTime inicioBackup = dataUltimoBackup.Date.AddDays(1).Add(horaBackup);
 
                     // Compared with Now, so a backup runs only once the set hour has been reached
                     // on the due day.
