@@ -56,7 +56,7 @@ namespace CentralGestor
             try
             {
                 Worker worker = criar();
-                worker.OnLog += (sender, e, txtLog) => { lock (log) log.Add(txtLog); };
+                worker.OnLog += (sender, e, texto) => { lock (log) log.Add(texto); };
                 workers.Add(worker);
                 worker.IniciarWorker();
             }
