@@ -534,7 +534,7 @@ namespace BrilaDex.Modelos
 
         private int GerarReceber(Conexao conexao, VendaPag vendaPag, int orcamentoID, int clienteID, int movimentoID, int funcionarioID)
         {
-            int recumo = 0;
+            int idReceber = 0;
 
             // Valida o status do pagamento do título
             bool statusPago = vendaPag.DataVencimento <= DataFaturamento;
@@ -597,7 +597,7 @@ namespace BrilaDex.Modelos
                 {
                     throw new Exception("Erro ao gerar conta a receber: A consulta retornou um resultado não esperado.");
                 }
-                recumo = (int)myCommand.LastInsertedId;
+                idReceber = (int)myCommand.LastInsertedId;
             }
 
             // The settlement row is written only for titles already treated as paid. It links the
@@ -613,7 +613,7 @@ namespace BrilaDex.Modelos
                     myCommand.Parameters.AddWithValue("hora", DateTime.Now.ToShortTimeString());
                     myCommand.Parameters.AddWithValue("valor", vendaPag.ValorPago);
                     myCommand.Parameters.AddWithValue("valor_credito", 0);
-                    myCommand.Parameters.AddWithValue("receber_id", recumo);
+                    myCommand.Parameters.AddWithValue("receber_id", idReceber);
                     myCommand.Parameters.AddWithValue("titulo_id", vendaPag.TituloID);
                     myCommand.Parameters.AddWithValue("movimento_id", movimentoID);
                     myCommand.Parameters.AddWithValue("funcionario_id", funcionarioID);
@@ -624,7 +624,7 @@ namespace BrilaDex.Modelos
                     }
                 }
             }
-            return recumo;
+            return idReceber;
         }
 
         public bool Sincronizar(Conexao conexao)
