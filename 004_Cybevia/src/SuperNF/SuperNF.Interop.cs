@@ -585,7 +585,7 @@ namespace SuperNF
                 }
             }
 
-            var helpFlag = false;
+            var descricaoHomologacaoAplicada = false;
 
             foreach (NFeDet det in listaDet)
             {
@@ -599,11 +599,11 @@ namespace SuperNF
                 // In homologation (tpAmb 2) only the first non-cancelled item has its description
                 // replaced. The item object itself is changed, so the caller sees the new xProd
                 // afterwards.
-                if (helpFlag == false && this.Ide.tpAmb == 2)
+                if (descricaoHomologacaoAplicada == false && this.Ide.tpAmb == 2)
                 {
                     det.Prod.xProd = "NOTA FISCAL EMITIDA EM AMBIENTE DE HOMOLOGAÇÃO - SEM VALOR FISCAL";
 
-                    helpFlag = true;
+                    descricaoHomologacaoAplicada = true;
                 }
 
                 var produtoDet = det.Prod;
