@@ -1506,8 +1506,7 @@ namespace SuperNF
         private void ParseXML()
         {
             // Copies the XML currently held by the library into XmlNfe.
-            var auxPChar = DLLGetXML();
-            this.XmlNfe = Marshal.PtrToStringAuto(auxPChar);
+            this.XmlNfe = Marshal.PtrToStringAuto(DLLGetXML());
         }
 
         /// <summary>
