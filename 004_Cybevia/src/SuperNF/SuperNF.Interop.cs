@@ -1624,8 +1624,7 @@ namespace SuperNF
         public void AlterarDataHora(DateTime data, TimeSpan hora)
         {
             // dhEmi receives the combined date and time as text in the current culture's format.
-            var data_aux = data + hora;
-            this.Ide.dhEmi = data_aux.ToString();
+            this.Ide.dhEmi = (data + hora).ToString();
         }
 
         public DadosRetorno GetDadosRetorno()
