@@ -1685,15 +1685,15 @@ namespace SuperNF
             try
             {
                 Inicializar();
-                var RetunBib = Marshal.PtrToStringAuto(DLLDownloadXML(chaveAcesso, CNPJ)).Split('|');
-                if (RetunBib.Length == 0)
+                var bibRet = Marshal.PtrToStringAuto(DLLDownloadXML(chaveAcesso, CNPJ)).Split('|');
+                if (bibRet.Length == 0)
                     return null;
 
                 var Retorno = new NFeRetornoEvento();
                 Retorno.chNFe = chaveAcesso;
-                Retorno.cStat = int.Parse(RetunBib[0]);
-                Retorno.xMotivo = RetunBib[1];
-                Retorno.XML = RetunBib[2];
+                Retorno.cStat = int.Parse(bibRet[0]);
+                Retorno.xMotivo = bibRet[1];
+                Retorno.XML = bibRet[2];
 
                 if (!String.IsNullOrEmpty(Retorno.XML))
                 {
