@@ -1689,16 +1689,16 @@ namespace SuperNF
                 if (bibRet.Length == 0)
                     return null;
 
-                var Retorno = new NFeRetornoEvento();
-                Retorno.chNFe = chaveAcesso;
-                Retorno.cStat = int.Parse(bibRet[0]);
-                Retorno.xMotivo = bibRet[1];
-                Retorno.XML = bibRet[2];
+                var retorno = new NFeRetornoEvento();
+                retorno.chNFe = chaveAcesso;
+                retorno.cStat = int.Parse(bibRet[0]);
+                retorno.xMotivo = bibRet[1];
+                retorno.XML = bibRet[2];
 
-                if (!String.IsNullOrEmpty(Retorno.XML))
+                if (!String.IsNullOrEmpty(retorno.XML))
                 {
                     var xDoc = new XmlDocument();
-                    xDoc.LoadXml(Retorno.XML);
+                    xDoc.LoadXml(retorno.XML);
                     // The status and reason inside the downloaded XML replace those in the reply.
                     // With status 140 the XML becomes the inner content of procNFe. Any exception,
                     // including malformed XML, makes the method return null.
@@ -1708,23 +1708,23 @@ namespace SuperNF
                         var CStat = retDownload["cStat"];
                         if (CStat != null)
                         {
-                            Retorno.cStat = int.Parse(CStat.InnerText);
+                            retorno.cStat = int.Parse(CStat.InnerText);
                         }
 
                         var xMotivo = retDownload["xMotivo"];
                         if (xMotivo != null)
                         {
-                            Retorno.xMotivo = xMotivo.InnerText;
+                            retorno.xMotivo = xMotivo.InnerText;
                         }
 
-                        if (Retorno.cStat == 140)
+                        if (retorno.cStat == 140)
                         {
                             var xmlNFe = retDownload["procNFe"];
-                            Retorno.XML = xmlNFe.InnerXml;
+                            retorno.XML = xmlNFe.InnerXml;
                         }
                     }
                 }
-                return Retorno;
+                return retorno;
             }
             catch (Exception)
             {
