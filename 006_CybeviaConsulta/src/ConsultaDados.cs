@@ -71,8 +71,7 @@ namespace Cybevia.Consulta
             {
                 // GetTempFileName creates an empty file, which the native call is expected to
                 // overwrite with the image. The returned path is the caller's to delete.
-                string AArquivo = Path.GetTempFileName();
-                return GerarCaptchaCPF(AArquivo);
+                return GerarCaptchaCPF(Path.GetTempFileName());
             }
             catch(Exception e)
             {
@@ -102,8 +101,7 @@ namespace Cybevia.Consulta
         {
             try
             {
-                string AArquivo = Path.GetTempFileName();
-                return GerarCaptchaCNPJ(AArquivo);
+                return GerarCaptchaCNPJ(Path.GetTempFileName());
             }
             catch(Exception e)
             {
