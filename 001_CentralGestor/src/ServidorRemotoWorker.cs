@@ -32,8 +32,7 @@ namespace CentralGestor.Workers
         {
             memStream.Position = 0;
 
-            StreamReader sr = new StreamReader(memStream);
-            return sr.ReadToEnd();
+            return new StreamReader(memStream).ReadToEnd();
         }
 
         public void AguardarConexao()
