@@ -86,7 +86,7 @@ namespace Cybevia.Consulta
                     ConsultaSintegraRO c = new ConsultaSintegraRO();
                     c.CNPJ = this.CNPJ;
                     c.Consultar();
-                    DadosEmpresa = (Interfaces.IDadosEmpresa) c;
+                    DadosEmpresa = c;
                     break;
                 default:
                     throw new Exception("Consulta indisponível para a UF informada.");
