@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class CentralWorkers2Tests
+    public class DocFiscalUpdateWorkersTests
     {
         // A note left EmCancelamento is found by the worker's query, looked up by key (the native stand-in
         // finds it authorised) and cancelled; the next tick's query stores the update and finds nothing pending.
