@@ -5,7 +5,7 @@ namespace Cybevia.NFe.Interop.Classes.NFe
     public class NFeDetExport : INFeDetExport
     {
         public string nDraw { get; set; }
-        public INFeExportInt exportInd { get; set; }
+        public INFeExportInd exportInd { get; set; }
         /// <summary>
         /// Creating exportInd here means callers can set its fields without null checks.
         /// </summary>

@@ -5,7 +5,7 @@ namespace Cybevia.NFe.Interop.Classes.NFe
     /// <summary>
     /// Fields default to null strings and zero numbers when unset.
     /// </summary>
-    public class NFeExportInd : INFeExportInt
+    public class NFeExportInd : INFeExportInd
     {
         public string nRE { get; set; }
         public string chNFe { get; set; }

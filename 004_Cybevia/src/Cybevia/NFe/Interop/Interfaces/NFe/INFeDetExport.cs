@@ -13,6 +13,6 @@ namespace Cybevia.NFe.Interop.Interfaces.NFe
         /// <summary>
         /// Grupo de informações de exportação indireta
         /// </summary>
-        INFeExportInt exportInd { get; set; }
+        INFeExportInd exportInd { get; set; }
     }
 }

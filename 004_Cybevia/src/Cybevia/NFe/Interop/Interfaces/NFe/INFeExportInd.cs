@@ -1,6 +1,6 @@
 namespace Cybevia.NFe.Interop.Interfaces.NFe
 {
-    public interface INFeExportInt
+    public interface INFeExportInd
     {
         /// <summary>
         /// Export registration number.
