@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class JanelasAusentesTests
+    public class LancamentoManualTests
     {
         // Financeiro > Lançamento Manual: the value typed moves from the origin account to the destination one,
         // through the open cash movements of the logged employee, and the transfer is saved with its type.
