@@ -6,7 +6,7 @@ using Gestor.Modelos;
 namespace Gestor
 {
     /// <summary>
-    /// Membros que as partes da tela da nota (frmNotaFiscal.2/.8) chamam.
+    /// Membros que as partes da tela da nota (frmNotaFiscal.Inicializacao/.Vendas) chamam.
     /// </summary>
     public partial class frmNotaFiscal
     {
@@ -36,7 +36,7 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Valor do XML importado (frmNotaFiscal.9); sem valor no XML (zero) fica o que o registro já tem.
+        /// Valor do XML importado (frmNotaFiscal.ImportacaoXml); sem valor no XML (zero) fica o que o registro já tem.
         /// </summary>
         private static decimal ObterValor(decimal valorXml, decimal valorAtual)
         {
@@ -44,7 +44,7 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Texto do XML importado (frmNotaFiscal.9); ausente (null) fica o do registro, vazio passa vazio.
+        /// Texto do XML importado (frmNotaFiscal.ImportacaoXml); ausente (null) fica o do registro, vazio passa vazio.
         /// </summary>
         private static string ObterTexto(string textoXml, string textoAtual)
         {
@@ -52,7 +52,7 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Gravação e recálculo da nota que a outra versão da tela (frmNotaFiscal.8) chama.
+        /// Gravação e recálculo da nota que a outra versão da tela (frmNotaFiscal.Vendas) chama.
         /// </summary>
         private static class OperacaoNotaFiscal
         {
@@ -80,7 +80,7 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Venda ligada à nota e desligada dela (frmNotaFiscal.8). InserirVenda (NotaFiscal.13) numera e limita pelas
+        /// Venda ligada à nota e desligada dela (frmNotaFiscal.Vendas). InserirVenda (NotaFiscal.13) numera e limita pelas
         /// consultas ocultas 596059/596400, escolhe os itens por um filtro oculto (GetUsados) e acha a linha do mesmo
         /// produto e venda por nomes ocultos, com itens da nota que guardam a venda (o NotaFiscalItem daqui não a tem);
         /// as vendas chegam do frmSelecaoVenda (tabela TBVendas, só IDVenda). RemoverVenda (NotaFiscal.12) devolve
@@ -100,7 +100,7 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Leitura do XML escolhido (frmNotaFiscal.10): a que o código tem (NFeUtil.CarregarXmlNotaFiscal, NFeUtil.4.cs)
+        /// Leitura do XML escolhido (frmNotaFiscal.ReferenciaExportacao): a que o código tem (NFeUtil.CarregarXmlNotaFiscal, NFeUtil.4.cs)
         /// está fora do build, e as três opções não vêm no código.
         /// </summary>
         private sealed class NotaFiscalUtilidade
@@ -162,7 +162,7 @@ namespace Gestor
     public static partial class Funcoes
     {
         /// <summary>
-        /// Financeiro da nota a partir dos totais e parcelas importados (frmNotaFiscal.9): o que as três opções
+        /// Financeiro da nota a partir dos totais e parcelas importados (frmNotaFiscal.ImportacaoXml): o que as três opções
         /// fazem e o que gera não vem no código.
         /// </summary>
         public static bool CalcularFinanceiroNotaFiscal(NotaFiscal notaFiscal, bool opcao1, bool opcao2, bool opcao3)
@@ -172,7 +172,7 @@ namespace Gestor
     }
 
     /// <summary>
-    /// Configuração dos lookups da tela da nota (frmNotaFiscal.2): o que configuram não vem no código.
+    /// Configuração dos lookups da tela da nota (frmNotaFiscal.Inicializacao): o que configuram não vem no código.
     /// </summary>
     internal static class LookUpNotaFiscalExt
     {

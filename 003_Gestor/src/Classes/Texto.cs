@@ -8,7 +8,7 @@ namespace Gestor
         public static string get(int indice) { return null; }
 
         /// <summary>
-        /// Mensagens por nome (frmNotaFiscal.8): o texto não vem no código, fica oculto.
+        /// Mensagens por nome (frmNotaFiscal.Vendas): o texto não vem no código, fica oculto.
         /// </summary>
         public static class Messages
         {

@@ -2033,12 +2033,12 @@ namespace Gestor.Classes
 		#endregion
 
 		/// <summary>
-		/// Quantidade de produtos (itens) da nota, em texto, como a importação na tela da nota (frmNotaFiscal.9) a compara.
+		/// Quantidade de produtos (itens) da nota, em texto, como a importação na tela da nota (frmNotaFiscal.ImportacaoXml) a compara.
 		/// </summary>
 		public string QuantidadeProdutos => this.Items.Count.ToString();
 
 		/// <summary>
-		/// Campos que a importação na tela da nota (frmNotaFiscal.9) lê e a leitura do XML (NFeUtil) não preenche.
+		/// Campos que a importação na tela da nota (frmNotaFiscal.ImportacaoXml) lê e a leitura do XML (NFeUtil) não preenche.
 		/// </summary>
 		public string CnpjTransportador { get; set; }
 		public string PlacaVeiculo { get; set; }

@@ -3,7 +3,7 @@ namespace Gestor.Modelos
     public partial class NotaFiscal
     {
         /// <summary>
-        /// Validação da nota ainda não gravada antes de ligar uma referência (frmNotaFiscal.10): o que as três
+        /// Validação da nota ainda não gravada antes de ligar uma referência (frmNotaFiscal.ReferenciaExportacao): o que as três
         /// opções verificam não vem no código.
         /// </summary>
         public virtual void Validar(bool opcao1, bool opcao2, bool opcao3)
@@ -12,7 +12,7 @@ namespace Gestor.Modelos
         }
 
         /// <summary>
-        /// Campos que a importação do XML na tela (frmNotaFiscal.9) preenche e o mapa da nota não tem:
+        /// Campos que a importação do XML na tela (frmNotaFiscal.ImportacaoXml) preenche e o mapa da nota não tem:
         /// DataInclusao guarda a quantidade de produtos do XML importado.
         /// </summary>
         public virtual string DataInclusao { get; set; }

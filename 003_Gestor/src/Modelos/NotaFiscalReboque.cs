@@ -146,7 +146,7 @@ namespace Gestor.Modelos
         }
 
         /// <summary>
-        /// Renavam e rodado do veículo escolhido para o reboque na tela da nota (frmNotaFiscal.2); o mapa não tem as colunas.
+        /// Renavam e rodado do veículo escolhido para o reboque na tela da nota (frmNotaFiscal.Inicializacao); o mapa não tem as colunas.
         /// </summary>
         public virtual string RenavamVeiculo { get; set; }
 
