@@ -19,7 +19,7 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Cliente escolhido no filtro do código (F12) vai para a nota, como no orçamento (frmOrcamento.14).
+        /// Cliente escolhido no filtro do código (F12) vai para a nota, como no orçamento (frmOrcamento.GarantiaCliente).
         /// </summary>
         private void FiltroCliente_SelecionarRegistro(object sender, EventArgs e, object registro)
         {
