@@ -5,7 +5,7 @@ using NHibernate;
 namespace Gestor
 {
     /// <summary>
-    /// Os membros que frmPedidoCompra.cs/.4 chamam e que não estão em parte alguma: a sessão do banco
+    /// Os membros que frmPedidoCompra.cs/.Aprovacao chamam e que não estão em parte alguma: a sessão do banco
     /// (SessionFactory), a trava dos campos por situação do pedido e o relatório da janela (JanelaPadrao).
     /// </summary>
     public partial class frmPedidoCompra
