@@ -45,7 +45,7 @@ namespace Gestor
         private void CarregarIcmsRegras(Produto produto) { }
 
         /// <summary>
-        /// As regras de frmProduto.3 (fora: outra versão da gravação) que o Produto do programa tem
+        /// As regras de frmProduto.Gravacao (fora: outra versão da gravação) que o Produto do programa tem
         /// onde aplicar: unidade, nome e NCM de 2 ou 8 dígitos; a primeira que falha foca o campo e
         /// lança a mensagem.
         /// </summary>
