@@ -6,7 +6,7 @@ using NHibernate;
 namespace Gestor.Modelos
 {
     /// <summary>
-    /// A exclusão do conhecimento de transporte (IRegistroExclusao). É a de ConhecimentoTransporte.8.cs, que fica de
+    /// A exclusão do conhecimento de transporte (IRegistroExclusao). É a de ConhecimentoTransporte.ConsultaClone.cs, que fica de
     /// fora por ser outra versão da classe, no modelo desta: o status é Status e a sessão é a compartilhada, que
     /// continua aberta. Explícita, para não repetir o membro público daquele arquivo.
     /// </summary>
