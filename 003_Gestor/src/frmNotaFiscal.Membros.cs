@@ -80,10 +80,10 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Venda ligada à nota e desligada dela (frmNotaFiscal.Vendas). InserirVenda (NotaFiscal.13) numera e limita pelas
+        /// Venda ligada à nota e desligada dela (frmNotaFiscal.Vendas). InserirVenda (NotaFiscal.InsercaoVenda) numera e limita pelas
         /// consultas ocultas 596059/596400, escolhe os itens por um filtro oculto (GetUsados) e acha a linha do mesmo
         /// produto e venda por nomes ocultos, com itens da nota que guardam a venda (o NotaFiscalItem daqui não a tem);
-        /// as vendas chegam do frmSelecaoVenda (tabela TBVendas, só IDVenda). RemoverVenda (NotaFiscal.12) devolve
+        /// as vendas chegam do frmSelecaoVenda (tabela TBVendas, só IDVenda). RemoverVenda (NotaFiscal.RemocaoVenda) devolve
         /// quantidades de sinistro/devolução e apaga volumes que este modelo não tem.
         /// </summary>
         private static class Orcamento_NotaFiscal

@@ -559,7 +559,7 @@ namespace Gestor.Modelos
         public virtual string CFOPPadraoItens { get; set; }
 
         /// <summary>
-        /// RecalcularNota (NotaFiscal.5.cs) sobre os campos deste modelo: produtos e serviços, IPI, PIS, COFINS, frete,
+        /// RecalcularNota (NotaFiscal.Recalculo.cs) sobre os campos deste modelo: produtos e serviços, IPI, PIS, COFINS, frete,
         /// ICMS, ICMS ST, ICMS da UF de destino e desconto somados dos itens; a nota soma produtos, IPI, frete, seguro,
         /// ICMS ST, ICMS da UF de destino, ICMS e despesas, menos o desconto. Seguro e despesas ficam os da nota (os
         /// itens não os têm).

@@ -32,5 +32,5 @@ namespace Cybevia.Boleto.Interop.Enums
     }
 }
 
-// Namespace que o Gestor importa (NotaFiscal.13) sem usar os seus membros.
+// Namespace que o Gestor importa (NotaFiscal.InsercaoVenda) sem usar os seus membros.
 namespace Cybevia.Boleto.Interop.Enuns { internal static class Enuns { } }
