@@ -52,7 +52,7 @@ namespace Gestor
     }
 
     /// <summary>
-    /// A nota da venda é a de Orcamento.GerarNotaFiscal (GerarNFe de Orcamento.3.cs sobre este modelo).
+    /// A nota da venda é a de Orcamento.GerarNotaFiscal (GerarNFe de Orcamento.GeracaoNFe.cs sobre este modelo).
     /// </summary>
     public static class NotaFiscalGateway
     {

@@ -27,7 +27,7 @@ namespace Gestor.Modelos
         public virtual int CondicaoPagamento { get; set; }
 
         /// <summary>
-        /// GerarNFe (Orcamento.3.cs) sobre os campos deste modelo: a nota, não gravada, do cliente (que a preenche), da
+        /// GerarNFe (Orcamento.GeracaoNFe.cs) sobre os campos deste modelo: a nota, não gravada, do cliente (que a preenche), da
         /// transportadora e da série dados, com um item por item do orçamento (um produto sem NCM interrompe tudo) e
         /// os totais recalculados; a venda a prazo ganha uma fatura por pagamento, na parte que os itens faturam.
         /// </summary>
@@ -81,7 +81,7 @@ namespace Gestor.Modelos
         }
 
         /// <summary>
-        /// RecalcularOrcamento (Orcamento.5.cs) sobre os campos deste modelo: totais dos itens, desconto dos itens,
+        /// RecalcularOrcamento (Orcamento.Recalculo.cs) sobre os campos deste modelo: totais dos itens, desconto dos itens,
         /// total menos o desconto e mais o acréscimo e a entrega do orçamento, pago (pagamentos não excluídos) e restante.
         /// </summary>
         public virtual void Recalcular()
