@@ -8,7 +8,7 @@ namespace Gestor
 {
     /// <summary>
     /// Preços diferenciados por cliente: os CorrentistaPreco do cliente escolhido (produto e valor de venda), que
-    /// Produto.4 usa no lugar do valor de venda do produto quando a configuração PermitirPrecoDiferenciadoCliente está ligada.
+    /// Produto.Precificacao usa no lugar do valor de venda do produto quando a configuração PermitirPrecoDiferenciadoCliente está ligada.
     /// </summary>
     public class frmCorrentistaPrecoDiferenciado : Form
     {
