@@ -100,7 +100,7 @@ namespace Gestor
         }
 
         /// <summary>
-        /// Leitura do XML escolhido (frmNotaFiscal.ReferenciaExportacao): a que o código tem (NFeUtil.CarregarXmlNotaFiscal, NFeUtil.4.cs)
+        /// Leitura do XML escolhido (frmNotaFiscal.ReferenciaExportacao): a que o código tem (NFeUtil.CarregarXmlNotaFiscal, NFeUtil.XmlNotaFiscal.cs)
         /// está fora do build, e as três opções não vêm no código.
         /// </summary>
         private sealed class NotaFiscalUtilidade

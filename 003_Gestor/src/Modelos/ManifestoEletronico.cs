@@ -751,7 +751,7 @@ namespace Gestor.Modelos
 		}
 
 		/// <summary>
-		/// O MDF-e da biblioteca montado com os dados deste manifesto. NFeUtil.RetornarMDFe (NFeUtil.8.cs) faz essa
+		/// O MDF-e da biblioteca montado com os dados deste manifesto. NFeUtil.RetornarMDFe (NFeUtil.MDFe.cs) faz essa
 		/// montagem, mas para outra versão do modelo (InformacoesCarga, Condutores, Documentos... que este não tem).
 		/// </summary>
 		public virtual Cybevia.DFe.Interop.Classes.MDFe.MDFe GerarObjetoMDFe()
