@@ -65,7 +65,7 @@ namespace Gestor
             public static string Temporaria { get { return Path.GetTempPath(); } }
         }
 
-        public static string ModuloId { get { throw new NotSupportedException("AppInfo.ModuloId não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); } }
+        public static string ModuloId { get { throw new NotSupportedException("AppInfo.ModuloId não está oculto, mas nada no código diz o que faz."); } }
 
         /// <summary>
         /// A sessão compartilhada do banco (SessionFactory.GetSession).
@@ -96,6 +96,6 @@ namespace Gestor
                 && Ferramentas.PermissaoUtil.SolicitarLiberacao(rotina, funcionario, tipoPermissao).Liberado;
         }
 
-        public static string pastaResponse { get { throw new NotSupportedException("AppInfo.pastaResponse não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); } }
+        public static string pastaResponse { get { throw new NotSupportedException("AppInfo.pastaResponse não está oculto, mas nada no código diz o que faz."); } }
     }
 }

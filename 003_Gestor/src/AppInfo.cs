@@ -185,7 +185,7 @@ namespace Gestor
         /// </summary>
         public static void AtualizarPermissoes(bool recarregar)
         {
-            throw new NotSupportedException("AppInfo.AtualizarPermissoes não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
+            throw new NotSupportedException("AppInfo.AtualizarPermissoes não está oculto, mas nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
         }
 
         /// <summary>Nome do programa e caixa de mensagem com que frmOrcamento avisa o usuário.</summary>

@@ -11,7 +11,7 @@ namespace Gestor
     {
         public frmObterEmpresa()
         {
-            throw new NotSupportedException("A janela frmObterEmpresa não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
+            throw new NotSupportedException("A janela frmObterEmpresa não existe em parte alguma (não está oculta).");
         }
     }
 
@@ -19,7 +19,7 @@ namespace Gestor
     {
         public frmConhecimentoTransporteLacre()
         {
-            throw new NotSupportedException("A janela frmConhecimentoTransporteLacre não faz parte do primeiro commit (não está oculta: não existe em parte alguma); quem a abre não lhe passa nem lê nada.");
+            throw new NotSupportedException("A janela frmConhecimentoTransporteLacre não existe em parte alguma (não está oculta); quem a abre não lhe passa nem lê nada.");
         }
     }
 
@@ -27,7 +27,7 @@ namespace Gestor
     {
         public frmConhecimentoTransporteOutrosDocumentos()
         {
-            throw new NotSupportedException("A janela frmConhecimentoTransporteOutrosDocumentos não faz parte do primeiro commit (não está oculta: não existe em parte alguma); a tela do CT-e a cria, mostra e lê só por chamadas ocultas.");
+            throw new NotSupportedException("A janela frmConhecimentoTransporteOutrosDocumentos não existe em parte alguma (não está oculta); a tela do CT-e a cria, mostra e lê só por chamadas ocultas.");
         }
     }
 
@@ -40,7 +40,7 @@ namespace Gestor
 
         public Movimento BuscarViagemNaoEncerrada(ContaCorrente contaCorrente, Correntista correntista, DateTime dataEncerramento)
         {
-            throw new NotSupportedException("MovimentoDAO.BuscarViagemNaoEncerrada não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
+            throw new NotSupportedException("MovimentoDAO.BuscarViagemNaoEncerrada não existe em parte alguma (não está oculta).");
         }
     }
 
@@ -55,7 +55,7 @@ namespace Gestor
 
         private void EncerrarViagem(Movimento movimento, bool confirmar)
         {
-            throw new NotSupportedException("frmPrincipal.EncerrarViagem não faz parte do primeiro commit (não está oculta: não existe em parte alguma).");
+            throw new NotSupportedException("frmPrincipal.EncerrarViagem não existe em parte alguma (não está oculta).");
         }
     }
 }

@@ -253,7 +253,7 @@ namespace Gestor
     {
         public static void Descriptografar(this string nivel, ref int num)
         {
-            throw new NotSupportedException("Modulos.Descriptografar não faz parte do primeiro commit (não está oculto): decifra o nível dos módulos da licença, e fica recusado.");
+            throw new NotSupportedException("Modulos.Descriptografar não está oculto, mas decifra o nível dos módulos da licença, e fica recusado.");
         }
 
         public static byte[] FromHex(this string hex)

@@ -12,7 +12,7 @@ namespace Gestor
     {
         public frmCadastroClienteRapido()
         {
-            throw new NotSupportedException("frmCadastroClienteRapido não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("frmCadastroClienteRapido não está oculto, mas nada no código diz o que faz.");
         }
 
         public Correntista Cliente { get; set; }

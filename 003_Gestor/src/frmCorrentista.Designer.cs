@@ -371,7 +371,7 @@ namespace Gestor
     // Nada diz que permissões a tela carrega: recusa.
     private void LoadPermissions()
     {
-      throw new NotSupportedException("frmCorrentista.LoadPermissions não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
+      throw new NotSupportedException("frmCorrentista.LoadPermissions não está oculto, mas nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
     }
   }
 }

@@ -13,7 +13,7 @@ namespace Gestor
     {
         public frmEncomenda(List<Produto> produtos, Correntista cliente, Correntista funcionario)
         {
-            throw new NotSupportedException("frmEncomenda não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("frmEncomenda não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

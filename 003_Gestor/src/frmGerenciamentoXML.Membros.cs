@@ -16,7 +16,7 @@ namespace Gestor
 
         private bool MatchesAuthorization(RetornoEnvioNFePendente retorno)
         {
-            throw new NotSupportedException("frmGerenciamentoXML.MatchesAuthorization não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("frmGerenciamentoXML.MatchesAuthorization não está oculto, mas nada no código diz o que faz.");
         }
 
         private void SetWait(string mensagem)
@@ -43,7 +43,7 @@ namespace Gestor
             public NotaFiscal Invoice;
             public SuperNF.Classes.NFeRetornoEvento EventReturn;
 
-            internal void ApplyEventReturn(NHibernate.ISession sessao) { throw new NotSupportedException("frmGerenciamentoXML.EventReturnProcessor.ApplyEventReturn não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+            internal void ApplyEventReturn(NHibernate.ISession sessao) { throw new NotSupportedException("frmGerenciamentoXML.EventReturnProcessor.ApplyEventReturn não está oculto, mas nada no código diz o que faz."); }
         }
 
         private sealed class EventContext
@@ -60,20 +60,20 @@ namespace Gestor
             public NotaFiscal Invoice;
             public RetornoEnvioNFePendente PendingReturn;
 
-            internal void ApplyVoiding(NHibernate.ISession sessao) { throw new NotSupportedException("frmGerenciamentoXML.InvoiceVoidProcessor.ApplyVoiding não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+            internal void ApplyVoiding(NHibernate.ISession sessao) { throw new NotSupportedException("frmGerenciamentoXML.InvoiceVoidProcessor.ApplyVoiding não está oculto, mas nada no código diz o que faz."); }
         }
 
         private static class Servicos
         {
             internal static class Estoque
             {
-                internal static void estornarItem(NotaFiscalItem item) { throw new NotSupportedException("frmGerenciamentoXML.Servicos.Estoque.estornarItem não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+                internal static void estornarItem(NotaFiscalItem item) { throw new NotSupportedException("frmGerenciamentoXML.Servicos.Estoque.estornarItem não está oculto, mas nada no código diz o que faz."); }
             }
         }
 
         private static class Xml
         {
-            internal static SuperNF.Classes.NFeRetornoEvento ProcessarRetornoNFeEvento(string xml) { throw new NotSupportedException("frmGerenciamentoXML.Xml.ProcessarRetornoNFeEvento não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+            internal static SuperNF.Classes.NFeRetornoEvento ProcessarRetornoNFeEvento(string xml) { throw new NotSupportedException("frmGerenciamentoXML.Xml.ProcessarRetornoNFeEvento não está oculto, mas nada no código diz o que faz."); }
         }
 
         /// <summary>O valor do texto no tipo pedido; o padrão do tipo quando o texto não se converte.</summary>

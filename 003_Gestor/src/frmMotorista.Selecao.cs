@@ -12,12 +12,12 @@ namespace Gestor
 
         public frmMotorista(bool p1)
         {
-            throw new NotSupportedException("frmMotorista(bool) não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("frmMotorista(bool) não está oculto, mas nada no código diz o que faz.");
         }
 
         public dynamic entradaDados
         {
-            get { throw new NotSupportedException("frmMotorista.entradaDados não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+            get { throw new NotSupportedException("frmMotorista.entradaDados não está oculto, mas nada no código diz o que faz."); }
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Gestor
             }
         }
 
-        public DateTime DataPagamento { get { throw new NotSupportedException("frmRecebimentoEntrada.DataPagamento não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); } }
+        public DateTime DataPagamento { get { throw new NotSupportedException("frmRecebimentoEntrada.DataPagamento não está oculto, mas nada no código diz o que faz."); } }
 
         private void btnOk_Click(object sender, EventArgs e)
         {

@@ -70,7 +70,7 @@ namespace Gestor
             }
         }
         // Nada diz em que ordem as colunas ficam.
-        private void OrdenarColunas() { throw new NotSupportedException("frmSelecaoNFeNFCeCTe.OrdenarColunas não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        private void OrdenarColunas() { throw new NotSupportedException("frmSelecaoNFeNFCeCTe.OrdenarColunas não está oculto, mas nada no código diz o que faz."); }
         /// <summary>
         /// Not called from the constructor. Callers must call it after construction for the saved
         /// layout to apply. A missing file is skipped silently.

@@ -58,7 +58,7 @@ namespace Gestor
 
         private void transformarEmOrigem(Transformacao transformacao, TransformacaoDestino destino)
         {
-            throw new NotSupportedException("frmTransformacao.transformarEmOrigem não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("frmTransformacao.transformarEmOrigem não está oculto, mas nada no código diz o que faz.");
         }
 
         internal void AtualizarDados(object registro, bool recarregar, bool fechar)

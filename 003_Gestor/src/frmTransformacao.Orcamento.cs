@@ -12,12 +12,12 @@ namespace Gestor
     {
         public void AdicionarParcela(Produto produto, decimal quantidade)
         {
-            throw new NotSupportedException("frmTransformacao.AdicionarParcela não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("frmTransformacao.AdicionarParcela não está oculto, mas nada no código diz o que faz.");
         }
 
         public bool Confirmar()
         {
-            throw new NotSupportedException("frmTransformacao.Confirmar não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("frmTransformacao.Confirmar não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

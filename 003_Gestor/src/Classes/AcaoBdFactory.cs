@@ -26,12 +26,12 @@ namespace Gestor
 
         public void RecuperaCusto(Promocao promocao)
         {
-            throw new NotSupportedException("PromocaoDao.RecuperaCusto não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("PromocaoDao.RecuperaCusto não está oculto, mas nada no código diz o que faz.");
         }
 
         public void AplicaPromocaoProduto()
         {
-            throw new NotSupportedException("PromocaoDao.AplicaPromocaoProduto não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("PromocaoDao.AplicaPromocaoProduto não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

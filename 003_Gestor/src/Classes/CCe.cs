@@ -13,17 +13,17 @@ namespace Gestor.Classes
     {
         public static Cybevia.DFe.Interop.Classes.CTe.CTe LerEnvioCCeConhecimentoTransporte(ConhecimentoTransporteEvento evento)
         {
-            throw new NotSupportedException("CCe.LerEnvioCCeConhecimentoTransporte não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("CCe.LerEnvioCCeConhecimentoTransporte não está oculto, mas nada no código diz o que faz.");
         }
 
         public static IDFeRetornoCartaCorrecao ObterRetornoCCe(Cybevia.DFe.Interop.Classes.CTe.CTe cte)
         {
-            throw new NotSupportedException("CCe.ObterRetornoCCe não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("CCe.ObterRetornoCCe não está oculto, mas nada no código diz o que faz.");
         }
 
         public static string EscreverDataCCe(this string data)
         {
-            throw new NotSupportedException("CCe.EscreverDataCCe não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("CCe.EscreverDataCCe não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

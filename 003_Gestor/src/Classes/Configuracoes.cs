@@ -10,7 +10,7 @@ namespace Gestor
     {
         public Configuracoes(Form janela)
         {
-            throw new NotSupportedException("Configuracoes(Form) não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Configuracoes(Form) não está oculto, mas nada no código diz o que faz.");
         }
 
         /// <summary>

@@ -27,6 +27,6 @@ namespace Gestor.Classes
         public ISession ObterSessao() { return Session; }
 
         // O código não diz onde fica o contador de versão do XML de cada tabela.
-        public void ProximaVersaoXML(int tabela) { throw new NotSupportedException("ConhecimentoTransporteControleVersaoDAO.ProximaVersaoXML não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public void ProximaVersaoXML(int tabela) { throw new NotSupportedException("ConhecimentoTransporteControleVersaoDAO.ProximaVersaoXML não está oculto, mas nada no código diz o que faz."); }
     }
 }

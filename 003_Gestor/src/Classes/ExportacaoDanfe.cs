@@ -63,7 +63,7 @@ namespace Gestor.Classes
         public MdfeDacte(ManifestoEletronico manifesto) { this.manifesto = manifesto; }
 
         // A impressão do DAMDFE passa pela biblioteca do MDF-e, que não está aqui.
-        public void PegarDamdfe(string pasta, string chaveAcesso) { throw new NotSupportedException("MdfeDacte.PegarDamdfe não faz parte do primeiro commit: passa pela biblioteca do MDF-e, que não está aqui."); }
+        public void PegarDamdfe(string pasta, string chaveAcesso) { throw new NotSupportedException("MdfeDacte.PegarDamdfe passa pela biblioteca do MDF-e, que não está aqui."); }
     }
 }
 

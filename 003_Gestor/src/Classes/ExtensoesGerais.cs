@@ -130,7 +130,7 @@ namespace Gestor
         /// <summary>Valor de editor vazio: nulo, DBNull ou texto vazio.</summary>
         public static bool IsNullOrEmpty(this object valor) { return valor == null || valor is DBNull || string.IsNullOrEmpty(valor.ToString()); }
         /// <summary>Valor do texto de abertura de caixa (frmAberturaMovimento); nada diz o que o argumento muda.</summary>
-        public static decimal ToDblTry(this string texto, bool exibir) { throw new NotSupportedException("TextoExt.ToDblTry não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public static decimal ToDblTry(this string texto, bool exibir) { throw new NotSupportedException("TextoExt.ToDblTry não está oculto, mas nada no código diz o que faz."); }
         /// <summary>Parâmetro de relatório "nome=valor", como RelatorioUtil.GerarRelatorio o separa (frmRelFluxoCaixa).</summary>
         public static string ParametroSql(this string nome, object valor) { return nome + "=" + valor; }
     }

@@ -10,7 +10,7 @@ namespace Gestor
     {
         public static void TratarGridControlAntesSalvar<T>(List<T> registros)
         {
-            throw new NotSupportedException("HelperGestor.TratarGridControlAntesSalvar não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("HelperGestor.TratarGridControlAntesSalvar não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Gestor.Modelos
     /// </summary>
     public static class ItemSaida
     {
-        public static object BuscarPorDependencia(Orcamento orcamento) { throw new NotSupportedException("ItemSaida.BuscarPorDependencia não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public static object BuscarPorDependencia(Orcamento orcamento) { throw new NotSupportedException("ItemSaida.BuscarPorDependencia não está oculto, mas nada no código diz o que faz."); }
     }
 
     /// <summary>
@@ -94,7 +94,7 @@ namespace Gestor
         /// <summary>
         /// Nada no programa diz onde as constantes do sistema estão guardadas.
         /// </summary>
-        public decimal BuscarConstante(Enum constante) { throw new NotSupportedException("Conexao.BuscarConstante não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public decimal BuscarConstante(Enum constante) { throw new NotSupportedException("Conexao.BuscarConstante não está oculto, mas nada no código diz o que faz."); }
     }
 }
 

@@ -8,17 +8,17 @@ namespace Gestor
     public static class Permissao
     {
         /// <summary>Permissões da rotina aplicadas à janela; sem elas a janela não abre.</summary>
-        public static void AplicarPermissoes(Form janela, string rotina) { throw new NotSupportedException("Permissao.AplicarPermissoes não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso."); }
+        public static void AplicarPermissoes(Form janela, string rotina) { throw new NotSupportedException("Permissao.AplicarPermissoes não está oculto, mas nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso."); }
     }
 
     public static class Ajuda
     {
-        public static void DefinirTopico(Form janela, string topico) { throw new NotSupportedException("Ajuda.DefinirTopico não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public static void DefinirTopico(Form janela, string topico) { throw new NotSupportedException("Ajuda.DefinirTopico não está oculto, mas nada no código diz o que faz."); }
     }
 
     public static class BindingSourceHelper
     {
-        public static void AssumirMaster(BindingSource bindingSource) { throw new NotSupportedException("BindingSourceHelper.AssumirMaster não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public static void AssumirMaster(BindingSource bindingSource) { throw new NotSupportedException("BindingSourceHelper.AssumirMaster não está oculto, mas nada no código diz o que faz."); }
     }
 }
 
@@ -46,9 +46,9 @@ namespace Gestor
 
     public static class OrcamentoGateway
     {
-        public static void QuitarOrcamento(Modelos.Orcamento orcamento, bool gerarFinanceiro, bool usarTransacao, Modelos.Correntista vendedor, bool imprimir) { throw new NotSupportedException("OrcamentoGateway.QuitarOrcamento não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public static void QuitarOrcamento(Modelos.Orcamento orcamento, bool gerarFinanceiro, bool usarTransacao, Modelos.Correntista vendedor, bool imprimir) { throw new NotSupportedException("OrcamentoGateway.QuitarOrcamento não está oculto, mas nada no código diz o que faz."); }
 
-        public static void Estornar(Modelos.Orcamento orcamento, bool usarTransacao) { throw new NotSupportedException("OrcamentoGateway.Estornar não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public static void Estornar(Modelos.Orcamento orcamento, bool usarTransacao) { throw new NotSupportedException("OrcamentoGateway.Estornar não está oculto, mas nada no código diz o que faz."); }
     }
 
     /// <summary>

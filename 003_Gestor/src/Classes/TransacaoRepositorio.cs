@@ -12,7 +12,7 @@ namespace Gestor.Modelos
         /// </summary>
         public static void Recalcular(ContaCorrente caixa, DateTime data, int sequencia, int subSequencia, bool recalcularPosteriores)
         {
-            throw new NotSupportedException("TransacaoRepositorio.Recalcular não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("TransacaoRepositorio.Recalcular não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

@@ -16,15 +16,15 @@ namespace Gestor.Controllers
         /// Nada no código diz como estes blocos eram montados (0110 e 0140 já saem no bloco 0 de BuildSpedContribuicoes,
         /// o bloco C em BuildContributionFile; A e M não têm montador).
         /// </summary>
-        private string GetBloco0110() => throw new NotSupportedException("SpedContribuicoesController.GetBloco0110 não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+        private string GetBloco0110() => throw new NotSupportedException("SpedContribuicoesController.GetBloco0110 não está oculto, mas nada no código diz o que faz.");
 
-        private string GetBloco0140() => throw new NotSupportedException("SpedContribuicoesController.GetBloco0140 não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+        private string GetBloco0140() => throw new NotSupportedException("SpedContribuicoesController.GetBloco0140 não está oculto, mas nada no código diz o que faz.");
 
-        private string GetBlocoA001() => throw new NotSupportedException("SpedContribuicoesController.GetBlocoA001 não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+        private string GetBlocoA001() => throw new NotSupportedException("SpedContribuicoesController.GetBlocoA001 não está oculto, mas nada no código diz o que faz.");
 
-        private string GetBlocoC001() => throw new NotSupportedException("SpedContribuicoesController.GetBlocoC001 não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+        private string GetBlocoC001() => throw new NotSupportedException("SpedContribuicoesController.GetBlocoC001 não está oculto, mas nada no código diz o que faz.");
 
-        private string GetBlocoDetM001() => throw new NotSupportedException("SpedContribuicoesController.GetBlocoDetM001 não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+        private string GetBlocoDetM001() => throw new NotSupportedException("SpedContribuicoesController.GetBlocoDetM001 não está oculto, mas nada no código diz o que faz.");
 
         private sealed partial class CodeFilters
         {

@@ -248,7 +248,7 @@ namespace Gestor.Modelos
         // O DACTE em PDF é gerado pela biblioteca do CT-e, que não está aqui (frmExportarDanfe).
         public virtual void PegarDacte(bool pdf, string pasta)
         {
-            throw new NotSupportedException("ConhecimentoTransporte.PegarDacte não faz parte do primeiro commit: passa pela biblioteca do CT-e, que não está aqui.");
+            throw new NotSupportedException("ConhecimentoTransporte.PegarDacte passa pela biblioteca do CT-e, que não está aqui.");
         }
     }
 }

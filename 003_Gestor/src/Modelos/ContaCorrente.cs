@@ -419,6 +419,6 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual int TipoCliente { get { return Empresa != null && Empresa.CNPJ_CPF.SomenteNumeros().Length == 11 ? 0 : 1; } }
 
-        public virtual int ControleListaVirgula() { throw new NotSupportedException("ContaCorrente.ControleListaVirgula não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public virtual int ControleListaVirgula() { throw new NotSupportedException("ContaCorrente.ControleListaVirgula não está oculto, mas nada no código diz o que faz."); }
     }
 }

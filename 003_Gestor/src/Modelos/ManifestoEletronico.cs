@@ -756,7 +756,7 @@ namespace Gestor.Modelos
 		/// </summary>
 		public virtual Cybevia.DFe.Interop.Classes.MDFe.MDFe GerarObjetoMDFe()
 		{
-			throw new NotSupportedException("ManifestoEletronico.GerarObjetoMDFe não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+			throw new NotSupportedException("ManifestoEletronico.GerarObjetoMDFe não está oculto, mas nada no código diz o que faz.");
 		}
 	}
 }

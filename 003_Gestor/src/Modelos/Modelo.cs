@@ -132,7 +132,7 @@ namespace Gestor.Modelos
         /// </summary>
         public static void Delete(ISession sessao, object registro) { sessao.Delete(registro); }
 
-        public static void DeleteAll(ISession sessao) { throw new NotSupportedException("Modelo.DeleteAll não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public static void DeleteAll(ISession sessao) { throw new NotSupportedException("Modelo.DeleteAll não está oculto, mas nada no código diz o que faz."); }
 
         /// <summary>
         /// O número inteiro do texto em numero; texto que não é número deixa numero como está.

@@ -105,7 +105,7 @@ namespace Gestor.Modelos {
         /// data it copies.
         /// </summary>
         private NotaFiscal GerarDadosPadrao() {
-            throw new NotSupportedException("MovimentacaoEstoque.GerarDadosPadrao não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("MovimentacaoEstoque.GerarDadosPadrao não está oculto, mas nada no código diz o que faz.");
         }
 
         #region Campos gravados por PedidoCompra.GerarCompra

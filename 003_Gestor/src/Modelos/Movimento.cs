@@ -55,7 +55,7 @@ namespace Gestor.Modelos
 
         public virtual void GerarTituloContaBancaria(bool entrada, bool inTransaction)
         {
-            throw new NotSupportedException("Movimento.GerarTituloContaBancaria não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Movimento.GerarTituloContaBancaria não está oculto, mas nada no código diz o que faz.");
         }
 
         public virtual int Sequencia { get; set; }
@@ -66,7 +66,7 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual void EstornarMovimento(bool emTransacao, bool validarPermissao)
         {
-            throw new NotSupportedException("Movimento.EstornarMovimento não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Movimento.EstornarMovimento não está oculto, mas nada no código diz o que faz.");
         }
 
         /// <summary>

@@ -585,7 +585,7 @@ namespace Gestor.Modelos
             VisualizarPDF(arquivo, false, impressora);
         }
 
-        public virtual void VerificarSituacao(bool mostrarMensagem, bool consultarSefaz, bool atualizarXml) { throw new NotSupportedException("NotaFiscal.VerificarSituacao não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public virtual void VerificarSituacao(bool mostrarMensagem, bool consultarSefaz, bool atualizarXml) { throw new NotSupportedException("NotaFiscal.VerificarSituacao não está oculto, mas nada no código diz o que faz."); }
 
         // Data do envio que o frmGerenciamentoXML marca antes do cancelamento (não mapeada).
         public virtual DateTime DataEnvio { get; set; }

@@ -499,6 +499,6 @@ namespace Gestor.Modelos
 			}
 		}
 
-        public virtual void Validar(bool opcao) { throw new NotSupportedException("NotaFiscalInutilizacao.Validar não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public virtual void Validar(bool opcao) { throw new NotSupportedException("NotaFiscalInutilizacao.Validar não está oculto, mas nada no código diz o que faz."); }
 	}
 }

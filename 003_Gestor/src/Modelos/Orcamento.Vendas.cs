@@ -21,7 +21,7 @@ namespace Gestor.Modelos
         // Nada diz com que condição, parâmetros ou regras as duplicatas da venda se geram (GerarReceber é outra forma).
         public virtual bool UpdateDuplicatas(bool p1 = true, bool p2 = true, Correntista funcionario = null, bool p3 = true)
         {
-            throw new NotSupportedException("Orcamento.UpdateDuplicatas não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Orcamento.UpdateDuplicatas não está oculto, mas nada no código diz o que faz.");
         }
 
         public virtual int CondicaoPagamento { get; set; }
@@ -97,17 +97,17 @@ namespace Gestor.Modelos
         // Nada diz o que se apaga ou fecha, nem com que efeitos no estoque e no financeiro (frmPesquisarMesasPedidos).
         public virtual void ExcluirTodosOsItens()
         {
-            throw new NotSupportedException("Orcamento.ExcluirTodosOsItens não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Orcamento.ExcluirTodosOsItens não está oculto, mas nada no código diz o que faz.");
         }
 
         public virtual void Fechar(bool p1, bool p2, object p3, bool p4)
         {
-            throw new NotSupportedException("Orcamento.Fechar não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Orcamento.Fechar não está oculto, mas nada no código diz o que faz.");
         }
 
         public virtual void AtualizarPrecos(Orcamento orcamento)
         {
-            throw new NotSupportedException("Orcamento.AtualizarPrecos não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Orcamento.AtualizarPrecos não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

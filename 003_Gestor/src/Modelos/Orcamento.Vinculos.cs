@@ -8,7 +8,7 @@ namespace Gestor.Modelos
     /// </summary>
     public partial class Orcamento
     {
-        public virtual void Desvincular() { throw new NotSupportedException("Orcamento.Desvincular não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
-        public virtual bool DesvincularNota(bool usarTransacao) { throw new NotSupportedException("Orcamento.DesvincularNota não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public virtual void Desvincular() { throw new NotSupportedException("Orcamento.Desvincular não está oculto, mas nada no código diz o que faz."); }
+        public virtual bool DesvincularNota(bool usarTransacao) { throw new NotSupportedException("Orcamento.DesvincularNota não está oculto, mas nada no código diz o que faz."); }
     }
 }

@@ -262,7 +262,7 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual string ObterCSTCSOSN(bool entrada, string cfop)
         {
-            throw new NotSupportedException("Produto.ObterCSTCSOSN não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Produto.ObterCSTCSOSN não está oculto, mas nada no código diz o que faz.");
         }
         #endregion
 

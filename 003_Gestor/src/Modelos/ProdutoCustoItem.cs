@@ -11,7 +11,7 @@ namespace Gestor.Modelos
     {
         public static decimal CalcularCusto(Produto produto, Fabricante fabricante, ProdutoGrade grade, Unidade unidade, object orcamento, decimal limite, int inicio)
         {
-            throw new NotSupportedException("ProdutoCustoItem.CalcularCusto não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("ProdutoCustoItem.CalcularCusto não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

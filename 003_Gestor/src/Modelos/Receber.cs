@@ -650,7 +650,7 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual void PreencherCamposReceber()
         {
-            throw new NotSupportedException("Receber.PreencherCamposReceber não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Receber.PreencherCamposReceber não está oculto, mas nada no código diz o que faz.");
         }
     }
 

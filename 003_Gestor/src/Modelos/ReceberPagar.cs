@@ -647,11 +647,11 @@ namespace Gestor.Modelos {
             ValorMultaFinal = ValorMulta;
         }
 
-        public virtual string NomearParcela() { throw new NotSupportedException("ReceberPagar.NomearParcela não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public virtual string NomearParcela() { throw new NotSupportedException("ReceberPagar.NomearParcela não está oculto, mas nada no código diz o que faz."); }
 
-        public virtual void CalcularTotalParcela(string parcela) { throw new NotSupportedException("ReceberPagar.CalcularTotalParcela não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public virtual void CalcularTotalParcela(string parcela) { throw new NotSupportedException("ReceberPagar.CalcularTotalParcela não está oculto, mas nada no código diz o que faz."); }
 
-        public virtual string ToStringCodigoBarra() { throw new NotSupportedException("ReceberPagar.ToStringCodigoBarra não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public virtual string ToStringCodigoBarra() { throw new NotSupportedException("ReceberPagar.ToStringCodigoBarra não está oculto, mas nada no código diz o que faz."); }
     }
 
 

@@ -25,7 +25,7 @@ namespace Gestor.Modelos
         /// Trecho da descrição que marca a linha de transporte de terceiros (frmConhecimentoTransporte.RecalculateTaxes):
         /// nada no código diz qual é.
         /// </summary>
-        public static string TransporteTerceiro => throw new System.NotSupportedException("TaxClassification.TransporteTerceiro não faz parte do primeiro commit (não está oculto): nada no código diz qual é.");
+        public static string TransporteTerceiro => throw new System.NotSupportedException("TaxClassification.TransporteTerceiro não está oculto, mas nada no código diz qual é.");
     }
 
 }

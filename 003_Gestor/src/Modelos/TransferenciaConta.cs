@@ -42,7 +42,7 @@ namespace Gestor.Modelos
         /// </summary>
         public static TransferenciaConta NovaSangria(ContaCorrente contaOrigem, ContaCorrente contaDestino, string historico, TipoTransferenciaEnum tipoTransf, Movimento movimento, bool inTransaction, DateTime data, string hora, string codigoRetaguarda)
         {
-            throw new NotSupportedException("TransferenciaConta.NovaSangria não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("TransferenciaConta.NovaSangria não está oculto, mas nada no código diz o que faz.");
         }
 
         public virtual ContaCorrente ContaOrigem { get; set; }

@@ -288,7 +288,7 @@ namespace Gestor.Modelos
         public virtual decimal QtTransformada { get; set; }
         public virtual decimal QtTransfFinal { get; set; }
         public virtual decimal QtTotalTransformada { get { return QtTransformada + QtTransfFinal; } }
-        public virtual void AtualizarSaldo() { throw new NotSupportedException("TransformacaoOrigem.AtualizarSaldo não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public virtual void AtualizarSaldo() { throw new NotSupportedException("TransformacaoOrigem.AtualizarSaldo não está oculto, mas nada no código diz o que faz."); }
 
         /// <summary>
         /// A diferença entre a quantidade usada e a prevista vai para a sobra (usou mais) ou para a perda (usou

@@ -7,7 +7,7 @@ namespace Gestor.Negocio.Idioma
     /// </summary>
     public static class Mensagens
     {
-        public static string ClienteSincronizadoPergunta { get { throw new NotSupportedException("Mensagens.ClienteSincronizadoPergunta não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); } }
-        public static string ClienteSincronizadoTitulo { get { throw new NotSupportedException("Mensagens.ClienteSincronizadoTitulo não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); } }
+        public static string ClienteSincronizadoPergunta { get { throw new NotSupportedException("Mensagens.ClienteSincronizadoPergunta não está oculto, mas nada no código diz o que faz."); } }
+        public static string ClienteSincronizadoTitulo { get { throw new NotSupportedException("Mensagens.ClienteSincronizadoTitulo não está oculto, mas nada no código diz o que faz."); } }
     }
 }

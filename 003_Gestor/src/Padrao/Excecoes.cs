@@ -46,9 +46,9 @@ namespace Gestor.Padrao
     {
         internal static class Mensagens
         {
-            internal static string cTituloObrigatorio { get { throw new NotSupportedException("R.Mensagens.cTituloObrigatorio não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); } }
-            internal static string cCaminhoObrigatorio { get { throw new NotSupportedException("R.Mensagens.cCaminhoObrigatorio não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); } }
-            internal static string cValidarCampos { get { throw new NotSupportedException("R.Mensagens.cValidarCampos não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); } }
+            internal static string cTituloObrigatorio { get { throw new NotSupportedException("R.Mensagens.cTituloObrigatorio não está oculto, mas nada no código diz o que faz."); } }
+            internal static string cCaminhoObrigatorio { get { throw new NotSupportedException("R.Mensagens.cCaminhoObrigatorio não está oculto, mas nada no código diz o que faz."); } }
+            internal static string cValidarCampos { get { throw new NotSupportedException("R.Mensagens.cValidarCampos não está oculto, mas nada no código diz o que faz."); } }
         }
     }
 }

@@ -57,12 +57,12 @@ namespace Gestor.Pesquisas
 
         private void ConfigurarGridView(string nomeLayout)
         {
-            throw new NotSupportedException("frmPesquisarMesasPedidos.ConfigurarGridView não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("frmPesquisarMesasPedidos.ConfigurarGridView não está oculto, mas nada no código diz o que faz.");
         }
 
         private void InicializarColunas(Form janela)
         {
-            throw new NotSupportedException("frmPesquisarMesasPedidos.InicializarColunas não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("frmPesquisarMesasPedidos.InicializarColunas não está oculto, mas nada no código diz o que faz.");
         }
 
         private static class User
@@ -74,12 +74,12 @@ namespace Gestor.Pesquisas
 
             public static bool IsAdmin(Form janela)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.User.IsAdmin não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.User.IsAdmin não está oculto, mas nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
             }
 
             public static void Edit(Form janela, bool administrador, bool p1, bool p2, bool p3, bool p4)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.User.Edit não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.User.Edit não está oculto, mas nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
             }
         }
 
@@ -87,7 +87,7 @@ namespace Gestor.Pesquisas
         {
             public static string Interpretar(string p1, string p2)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.Interpretador.Interpretar não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.Interpretador.Interpretar não está oculto, mas nada no código diz o que faz.");
             }
         }
 
@@ -95,7 +95,7 @@ namespace Gestor.Pesquisas
         {
             public static void Save(string conteudo, ref bool p1)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.Files.Save não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.Files.Save não está oculto, mas nada no código diz o que faz.");
             }
         }
 
@@ -127,7 +127,7 @@ namespace Gestor.Pesquisas
         {
             public static void SetSession(ISession session)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.Config.SetSession não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.Config.SetSession não está oculto, mas nada no código diz o que faz.");
             }
         }
 
@@ -135,7 +135,7 @@ namespace Gestor.Pesquisas
         {
             public static void PreencherFormPedido(frmPedido pedido, Orcamento orcamento, bool p1)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.PedidoHelper.PreencherFormPedido não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.PedidoHelper.PreencherFormPedido não está oculto, mas nada no código diz o que faz.");
             }
 
             /// <summary>Abre o pedido da ficha/mesa digitada (frmPedido.AbrirInicializarFichaMesa).</summary>
@@ -151,7 +151,7 @@ namespace Gestor.Pesquisas
 
             public QueryOverProjectionBuilder<Orcamento> BuildProjection(QueryOverProjectionBuilder<Orcamento> projecao)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.ProjectionClosure.BuildProjection não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.ProjectionClosure.BuildProjection não está oculto, mas nada no código diz o que faz.");
             }
         }
 
@@ -161,7 +161,7 @@ namespace Gestor.Pesquisas
 
             public bool MatchesStatusC(Orcamento orcamento)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.OrcamentoFilters.MatchesStatusC não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.OrcamentoFilters.MatchesStatusC não está oculto, mas nada no código diz o que faz.");
             }
         }
 
@@ -169,7 +169,7 @@ namespace Gestor.Pesquisas
         {
             public static void ConfigurarPanelFiltroPrincipal(Form janela, bool p1)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.ExtensoesDevExpress.ConfigurarPanelFiltroPrincipal não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.ExtensoesDevExpress.ConfigurarPanelFiltroPrincipal não está oculto, mas nada no código diz o que faz.");
             }
         }
 
@@ -182,7 +182,7 @@ namespace Gestor.Pesquisas
 
             public static void ConfigurarColunaEnum<T>(GridView view)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.ExtensoesGridView.ConfigurarColunaEnum não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.ExtensoesGridView.ConfigurarColunaEnum não está oculto, mas nada no código diz o que faz.");
             }
         }
 
@@ -190,7 +190,7 @@ namespace Gestor.Pesquisas
         {
             public static void ConfigurarFiltroPeriodo<T>(FiltroPeriodo filtro, int p1)
             {
-                throw new NotSupportedException("frmPesquisarMesasPedidos.ExtensoesFiltroPeriodo.ConfigurarFiltroPeriodo não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+                throw new NotSupportedException("frmPesquisarMesasPedidos.ExtensoesFiltroPeriodo.ConfigurarFiltroPeriodo não está oculto, mas nada no código diz o que faz.");
             }
         }
     }

@@ -228,7 +228,7 @@ namespace Gestor.Pesquisas
         /// </summary>
         private void Agrupar()
         {
-            throw new NotSupportedException("frmPesquisarPagarReceber.Agrupar não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("frmPesquisarPagarReceber.Agrupar não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

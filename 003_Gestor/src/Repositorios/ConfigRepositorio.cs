@@ -12,7 +12,7 @@ namespace Gestor.Repositorios
     {
         public static bool Buscar(string conexao, TipoPermissaoEnum tipoPermissao, Correntista correntista, bool atualizarSessao, bool utilizarTransacao)
         {
-            throw new NotSupportedException("ConfigRepositorio.Buscar não faz parte do primeiro commit (não está oculto): nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
+            throw new NotSupportedException("ConfigRepositorio.Buscar não está oculto, mas nada diz de onde vêm as permissões, e uma resposta inventada liberaria ou negaria acesso.");
         }
     }
 }

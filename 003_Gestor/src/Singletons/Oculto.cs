@@ -10,7 +10,7 @@ namespace Singletons
     {
         public static NotSupportedException Chamada(string nome)
         {
-            return new NotSupportedException("A chamada " + nome + " está oculta e não faz parte do primeiro commit.");
+            return new NotSupportedException("A chamada " + nome + " está oculta.");
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Gestor.TelasRelatorios
     {
         public static void AbrirFormRelatorios(System.Windows.Forms.Form tela)
         {
-            throw new NotSupportedException("Verbos.AbrirFormRelatorios não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Verbos.AbrirFormRelatorios não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

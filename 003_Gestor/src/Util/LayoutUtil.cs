@@ -87,7 +87,7 @@ namespace Gestor.Ferramentas {
         /// Formato dos editores do formulário de edição da grade (frmTributo). Nada no código diz como se escolhe percentual ou moeda.
         /// </summary>
         public static void AplicarFormatoPercentOuMoeda(System.Windows.Forms.Control controle) {
-            throw new NotSupportedException("LayoutUtil.AplicarFormatoPercentOuMoeda não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("LayoutUtil.AplicarFormatoPercentOuMoeda não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

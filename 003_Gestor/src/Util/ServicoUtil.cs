@@ -116,7 +116,7 @@ namespace Gestor.Ferramentas
         /// </summary>
         private static bool ReiniciarServico()
         {
-            throw new NotSupportedException("ServicoUtil.ReiniciarServico não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("ServicoUtil.ReiniciarServico não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

@@ -19,12 +19,12 @@ namespace Gestor.Controllers.Sistema
 
         public static string UrlEmailEnvio()
         {
-            throw new NotSupportedException("PluginController.UrlEmailEnvio não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("PluginController.UrlEmailEnvio não está oculto, mas nada no código diz o que faz.");
         }
 
         public static void EnviarEmail(string emailSistema, DadosEnvioEmail dadosEmail)
         {
-            throw new NotSupportedException("PluginController.EnviarEmail não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("PluginController.EnviarEmail não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

@@ -11,22 +11,22 @@ namespace Gestor.Infrastructure.Bootstrap
     {
         public static void OnGetCustomValue(object sender, StiGetFormatedValueEventArgs e)
         {
-            throw new NotSupportedException("GeradorRelatorios.OnGetCustomValue não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("GeradorRelatorios.OnGetCustomValue não está oculto, mas nada no código diz o que faz.");
         }
 
         public static void OnGetFormatedValue(object sender, StiGetFormatedValueEventArgs e)
         {
-            throw new NotSupportedException("GeradorRelatorios.OnGetFormatedValue não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("GeradorRelatorios.OnGetFormatedValue não está oculto, mas nada no código diz o que faz.");
         }
 
         public static void OnGetFormatedDate(object sender, StiGetFormatedValueEventArgs e)
         {
-            throw new NotSupportedException("GeradorRelatorios.OnGetFormatedDate não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("GeradorRelatorios.OnGetFormatedDate não está oculto, mas nada no código diz o que faz.");
         }
 
         public static void OnGetFormatedDecimal(object sender, StiGetFormatedValueEventArgs e)
         {
-            throw new NotSupportedException("GeradorRelatorios.OnGetFormatedDecimal não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("GeradorRelatorios.OnGetFormatedDecimal não está oculto, mas nada no código diz o que faz.");
         }
     }
 }

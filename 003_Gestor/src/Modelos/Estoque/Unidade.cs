@@ -88,7 +88,7 @@ namespace Gestor.Modelos.Estoque
 		/// </summary>
 		public virtual decimal ConverterQuantidade(decimal quantidade)
 		{
-			throw new NotSupportedException("Unidade.ConverterQuantidade não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+			throw new NotSupportedException("Unidade.ConverterQuantidade não está oculto, mas nada no código diz o que faz.");
 		}
 
 		public static Unidade BuscarPorSigla(string sigla)

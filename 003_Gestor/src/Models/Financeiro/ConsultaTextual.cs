@@ -7,6 +7,6 @@ namespace Gestor.Models.Financeiro
     /// </summary>
     public static class ConsultaTextual
     {
-        public static string C_E_B => throw new NotSupportedException("ConsultaTextual.C_E_B não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+        public static string C_E_B => throw new NotSupportedException("ConsultaTextual.C_E_B não está oculto, mas nada no código diz o que faz.");
     }
 }

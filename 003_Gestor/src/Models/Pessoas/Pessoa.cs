@@ -357,10 +357,10 @@ namespace Gestor.Models.Pessoas
         #endregion
 
         // O código não diz de onde vem o texto do avatar nem as regras da IE, da IE de produtor rural e da SUFRAMA.
-        private string get_Image(string usuario) { throw new NotSupportedException("Pessoa.get_Image não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
-        private bool isValidContribuinteICMS_IE() { throw new NotSupportedException("Pessoa.isValidContribuinteICMS_IE não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
-        private bool isValidProdutorRural_IE() { throw new NotSupportedException("Pessoa.isValidProdutorRural_IE não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
-        private bool isValidSUFRAMA() { throw new NotSupportedException("Pessoa.isValidSUFRAMA não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        private string get_Image(string usuario) { throw new NotSupportedException("Pessoa.get_Image não está oculto, mas nada no código diz o que faz."); }
+        private bool isValidContribuinteICMS_IE() { throw new NotSupportedException("Pessoa.isValidContribuinteICMS_IE não está oculto, mas nada no código diz o que faz."); }
+        private bool isValidProdutorRural_IE() { throw new NotSupportedException("Pessoa.isValidProdutorRural_IE não está oculto, mas nada no código diz o que faz."); }
+        private bool isValidSUFRAMA() { throw new NotSupportedException("Pessoa.isValidSUFRAMA não está oculto, mas nada no código diz o que faz."); }
 
         /// <summary>
         /// Nome da pessoa, como as consultas o leem da coluna Nome (frmAutenticacaoSenha); não é gravado.
@@ -382,7 +382,7 @@ namespace Gestor.Models.Pessoas
         /// </summary>
         public void SelectEnderecos(string nome)
         {
-            throw new NotSupportedException("Pessoa.SelectEnderecos não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+            throw new NotSupportedException("Pessoa.SelectEnderecos não está oculto, mas nada no código diz o que faz.");
         }
 
         /// <summary>

@@ -915,6 +915,6 @@ namespace Gestor.Models.Venda
         /// <summary>
         /// Nada no programa diz o que recalcular nem quando o resultado é verdadeiro.
         /// </summary>
-        public bool Recalcular() { throw new NotSupportedException("Orcamento.Recalcular não faz parte do primeiro commit (não está oculto): nada no código diz o que faz."); }
+        public bool Recalcular() { throw new NotSupportedException("Orcamento.Recalcular não está oculto, mas nada no código diz o que faz."); }
     }
 }

@@ -417,8 +417,8 @@ namespace Gestor.Models.Venda
     /// <summary>
     /// Nada no programa diz onde ficam a marca de exclusão do item e a sua lista de produção.
     /// </summary>
-    public bool Excluido => throw new NotSupportedException("OrcamentoItem.Excluido não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+    public bool Excluido => throw new NotSupportedException("OrcamentoItem.Excluido não está oculto, mas nada no código diz o que faz.");
 
-    public List<object> ProducaoProduto => throw new NotSupportedException("OrcamentoItem.ProducaoProduto não faz parte do primeiro commit (não está oculto): nada no código diz o que faz.");
+    public List<object> ProducaoProduto => throw new NotSupportedException("OrcamentoItem.ProducaoProduto não está oculto, mas nada no código diz o que faz.");
   }
 }
