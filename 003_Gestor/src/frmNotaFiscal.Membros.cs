@@ -90,12 +90,12 @@ namespace Gestor
         {
             public static void DoIncluir(NotaFiscal nota, Orcamento orcamento)
             {
-                throw new NotSupportedException("frmNotaFiscal.Orcamento_NotaFiscal.DoIncluir: InserirVenda (NotaFiscal.13) depende de consultas e nomes ocultos e de itens da nota ligados à venda, que este modelo não tem.");
+                throw new NotSupportedException("frmNotaFiscal.Orcamento_NotaFiscal.DoIncluir: InserirVenda (NotaFiscal.InsercaoVenda) depende de consultas e nomes ocultos e de itens da nota ligados à venda, que este modelo não tem.");
             }
 
             public static void DoDeletar(NotaFiscal nota, Orcamento orcamento)
             {
-                throw new NotSupportedException("frmNotaFiscal.Orcamento_NotaFiscal.DoDeletar: RemoverVenda (NotaFiscal.12) é de outro modelo (quantidades de sinistro/devolução, volumes), sem par neste.");
+                throw new NotSupportedException("frmNotaFiscal.Orcamento_NotaFiscal.DoDeletar: RemoverVenda (NotaFiscal.RemocaoVenda) é de outro modelo (quantidades de sinistro/devolução, volumes), sem par neste.");
             }
         }
 
