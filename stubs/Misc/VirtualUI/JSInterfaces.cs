@@ -3,7 +3,7 @@
 // project's own files hold the rest of the bridge (IJSMethod, IJSProperty, JSObject ...).
 using System.Runtime.InteropServices;
 
-namespace Sellalor.Thinfinity
+namespace Cybele.Thinfinity
 {
     [ComVisible(true)]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

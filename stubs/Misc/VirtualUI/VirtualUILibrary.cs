@@ -3,7 +3,7 @@
 // the project's objects built on it run in their "not under VirtualUI" branch.
 using System;
 
-namespace Sellalor.Thinfinity
+namespace Cybele.Thinfinity
 {
     public class VirtualUILibrary
     {

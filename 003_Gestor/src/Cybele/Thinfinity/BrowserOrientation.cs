@@ -1,4 +1,4 @@
-namespace Sellalor.Thinfinity
+namespace Cybele.Thinfinity
 {
  /// <summary>
  /// Members have implicit values PORTRAIT = 0, LANDSCAPE = 1; reordering changes them.

@@ -1,6 +1,6 @@
 using System;
 
-namespace Sellalor.Thinfinity
+namespace Cybele.Thinfinity
 {
     /// <summary>
     /// Event data for a browser window resize; properties are settable, so handlers may see any

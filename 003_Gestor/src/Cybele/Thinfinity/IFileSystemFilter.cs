@@ -7,7 +7,7 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     using System.Runtime.InteropServices;
     
     [GuidAttribute("3FE99D2F-0CFC-43D1-B762-0C7C15EB872E")]

@@ -7,7 +7,7 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     public enum IJSDataType {
         JSDT_NULL = 0,
         JSDT_STRING = 1,

@@ -7,7 +7,7 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     using System.Runtime.InteropServices;
     
     [GuidAttribute("C45D6A8F-AD4A-47BB-AC3A-C125D6D5D27E")]

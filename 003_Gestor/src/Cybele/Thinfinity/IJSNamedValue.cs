@@ -7,12 +7,12 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     using System.Runtime.InteropServices;
     
     [GuidAttribute("E492419B-00AC-4A91-9AE9-9A82B07E89AE")]
     [InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IJSNamedValue : Sellalor.Thinfinity.IJSValue {
+    public interface IJSNamedValue : Cybele.Thinfinity.IJSValue {
         string Name {
             get;
             set;

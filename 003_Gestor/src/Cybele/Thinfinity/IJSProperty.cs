@@ -7,14 +7,14 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     using System.Runtime.InteropServices;
     
     [GuidAttribute("1F95C0E9-E7BF-48C9-AA35-88AD0149109B")]
     [InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IJSProperty : Sellalor.Thinfinity.IJSNamedValue {
-        IJSProperty OnGet(Sellalor.Thinfinity.IJSBinding Binding);
+    public interface IJSProperty : Cybele.Thinfinity.IJSNamedValue {
+        IJSProperty OnGet(Cybele.Thinfinity.IJSBinding Binding);
 
-        IJSProperty OnSet(Sellalor.Thinfinity.IJSBinding Binding);
+        IJSProperty OnSet(Cybele.Thinfinity.IJSBinding Binding);
     }
 }

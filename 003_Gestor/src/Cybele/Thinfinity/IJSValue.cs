@@ -7,13 +7,13 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     using System.Runtime.InteropServices;
     
     [GuidAttribute("6DE2E6A0-3C3A-47DC-9A93-928135EDAC90")]
     [InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface IJSValue {
-        Sellalor.Thinfinity.IJSDataType DataType {
+        Cybele.Thinfinity.IJSDataType DataType {
             get;
             set;
         }

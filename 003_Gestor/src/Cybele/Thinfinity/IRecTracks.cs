@@ -7,14 +7,14 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     using System.Runtime.InteropServices;
     
     [GuidAttribute("AB45B615-9309-471E-A455-3FE93F88E674")]
     [ComVisible(true)]
     [InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface IRecTracks {
-        Sellalor.Thinfinity.IRecTrack this[object Index] {
+        Cybele.Thinfinity.IRecTrack this[object Index] {
             get;
          }
         

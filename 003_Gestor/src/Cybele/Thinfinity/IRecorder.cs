@@ -7,7 +7,7 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     using System.Runtime.InteropServices;
     using System;
     
@@ -28,7 +28,7 @@ namespace Sellalor.Thinfinity {
             get;
         }
         
-        Sellalor.Thinfinity.RecorderState State {
+        Cybele.Thinfinity.RecorderState State {
             get;
         }
         
@@ -37,7 +37,7 @@ namespace Sellalor.Thinfinity {
             set;
         }
         
-        Sellalor.Thinfinity.IRecTracks Tracks {
+        Cybele.Thinfinity.IRecTracks Tracks {
             get;
         }
         

@@ -7,10 +7,10 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     using System;
     
-    public delegate void JSMethodCallback(Sellalor.Thinfinity.IJSObject Parent, Sellalor.Thinfinity.IJSMethod Method);
+    public delegate void JSMethodCallback(Cybele.Thinfinity.IJSObject Parent, Cybele.Thinfinity.IJSMethod Method);
     
-    public delegate void JSPropertySet(Sellalor.Thinfinity.IJSObject Parent, Sellalor.Thinfinity.IJSProperty Prop);
+    public delegate void JSPropertySet(Cybele.Thinfinity.IJSObject Parent, Cybele.Thinfinity.IJSProperty Prop);
 }

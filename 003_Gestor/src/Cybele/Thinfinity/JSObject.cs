@@ -2,9 +2,9 @@ using Singletons;
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
-using Sellalor.Thinfinity;
+using Cybele.Thinfinity;
 
-namespace Sellalor.Thinfinity
+namespace Cybele.Thinfinity
 {
     /// <summary>
     /// Wraps a native object that is created only when the check at construction succeeds.

@@ -7,7 +7,7 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     public enum MouseMoveGestureAction {
         MM_ACTION_MOVE = 0,
         MM_ACTION_WHEEL = 1,

@@ -7,7 +7,7 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     public enum MouseMoveGestureStyle {
         MM_STYLE_RELATIVE = 0,
         MM_STYLE_ABSOLUTE = 1,

@@ -7,7 +7,7 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-namespace Sellalor.Thinfinity {
+namespace Cybele.Thinfinity {
     public enum RecorderState {
         Inactive = 0,
         Recording = 1,

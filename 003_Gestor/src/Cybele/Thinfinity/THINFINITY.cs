@@ -1,7 +1,7 @@
 using System;
 using Singletons;
 
-namespace Sellalor.Thinfinity
+namespace Cybele.Thinfinity
 {
     /// <summary>
     /// Event arguments that are passed into the Listener on OnExecuteMethod(...)
@@ -168,7 +168,7 @@ namespace Sellalor.Thinfinity
 
 namespace Singletons
 {
-    using Sellalor.Thinfinity;
+    using Cybele.Thinfinity;
 
     /// <summary>
     /// Object Events
@@ -229,7 +229,7 @@ namespace Singletons
     };
 }
 
-namespace Sellalor.Thinfinity
+namespace Cybele.Thinfinity
 {
     /// <summary>
     /// JSBinding

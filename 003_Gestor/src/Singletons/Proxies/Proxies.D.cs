@@ -135,7 +135,7 @@ namespace Singletons
 
     internal static partial class DuskyBeacon2
     {
-        public static void Invoke(global::Sellalor.Thinfinity.IJSObject a0, string a1) => throw Oculto.Chamada("DuskyBeacon2.Invoke");
+        public static void Invoke(global::Cybele.Thinfinity.IJSObject a0, string a1) => throw Oculto.Chamada("DuskyBeacon2.Invoke");
     }
 
     internal static partial class DuskyLantern

@@ -50,7 +50,7 @@ namespace Singletons
 
     internal static partial class Holder0184
     {
-        public static void Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("Holder0184.Invoke");
+        public static void Invoke(global::Cybele.Thinfinity.IJSObject a0) => throw Oculto.Chamada("Holder0184.Invoke");
     }
 
     internal static partial class Holder0204

@@ -270,7 +270,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder04112
     {
-        public static string Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("InstanceHolder04112.Invoke");
+        public static string Invoke(global::Cybele.Thinfinity.IJSObject a0) => throw Oculto.Chamada("InstanceHolder04112.Invoke");
     }
 
     internal static partial class InstanceHolder0436

@@ -328,7 +328,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder1359
     {
-        public static void Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("InstanceHolder1359.Invoke");
+        public static void Invoke(global::Cybele.Thinfinity.IJSObject a0) => throw Oculto.Chamada("InstanceHolder1359.Invoke");
     }
 
     internal static partial class InstanceHolder136
@@ -360,7 +360,7 @@ namespace Singletons
 
     internal static partial class InstanceHolder1406
     {
-        public static int Invoke(object a0, ref global::Sellalor.Thinfinity.IJSObject a1) => throw Oculto.Chamada("InstanceHolder1406.Invoke");
+        public static int Invoke(object a0, ref global::Cybele.Thinfinity.IJSObject a1) => throw Oculto.Chamada("InstanceHolder1406.Invoke");
     }
 
     internal static partial class InstanceHolder1407

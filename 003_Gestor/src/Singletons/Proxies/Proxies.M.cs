@@ -180,7 +180,7 @@ namespace Singletons
 
     internal static partial class MethodCallbackInvoker
     {
-        public static void Invoke(object a0, global::Sellalor.Thinfinity.IJSObject a1, object a2) => throw Oculto.Chamada("MethodCallbackInvoker.Invoke");
+        public static void Invoke(object a0, global::Cybele.Thinfinity.IJSObject a1, object a2) => throw Oculto.Chamada("MethodCallbackInvoker.Invoke");
     }
 
     internal static partial class ModuleOpenerFive

@@ -58,7 +58,7 @@ namespace Singletons
 
     internal static partial class PropertyChangeObjectSetter
     {
-        public static void Invoke(object a0, global::Sellalor.Thinfinity.IJSObject a1) => throw Oculto.Chamada("PropertyChangeObjectSetter.Invoke");
+        public static void Invoke(object a0, global::Cybele.Thinfinity.IJSObject a1) => throw Oculto.Chamada("PropertyChangeObjectSetter.Invoke");
     }
 
     internal static partial class PropertyOptionsApplier

@@ -209,7 +209,7 @@ namespace Singletons
 
     internal static partial class SelfInstanceHolder094
     {
-        public static global::Sellalor.Thinfinity.IJSEvents Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SelfInstanceHolder094.Invoke");
+        public static global::Cybele.Thinfinity.IJSEvents Invoke(global::Cybele.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SelfInstanceHolder094.Invoke");
     }
 
     internal static partial class SelfInstanceHolder0952
@@ -437,7 +437,7 @@ namespace Singletons
 
     internal static partial class Sentinel096
     {
-        public static global::Sellalor.Thinfinity.IJSMethods Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("Sentinel096.Invoke");
+        public static global::Cybele.Thinfinity.IJSMethods Invoke(global::Cybele.Thinfinity.IJSObject a0) => throw Oculto.Chamada("Sentinel096.Invoke");
     }
 
     internal static partial class Sentinel0972

@@ -523,7 +523,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder03712
     {
-        public static void Invoke(object a0, global::Sellalor.Thinfinity.IJSObject a1) => throw Oculto.Chamada("SingletonHolder03712.Invoke");
+        public static void Invoke(object a0, global::Cybele.Thinfinity.IJSObject a1) => throw Oculto.Chamada("SingletonHolder03712.Invoke");
     }
 
     internal static partial class SingletonHolder03717
@@ -951,7 +951,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder0677
     {
-        public static global::Sellalor.Thinfinity.IJSProperties Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SingletonHolder0677.Invoke");
+        public static global::Cybele.Thinfinity.IJSProperties Invoke(global::Cybele.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SingletonHolder0677.Invoke");
     }
 
     internal static partial class SingletonHolder06815
@@ -981,7 +981,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder0702
     {
-        public static global::Sellalor.Thinfinity.IJSObjects Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SingletonHolder0702.Invoke");
+        public static global::Cybele.Thinfinity.IJSObjects Invoke(global::Cybele.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SingletonHolder0702.Invoke");
     }
 
     internal static partial class SingletonHolder0711

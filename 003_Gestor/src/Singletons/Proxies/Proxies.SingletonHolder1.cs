@@ -650,7 +650,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder13518
     {
-        public static int Invoke(global::Sellalor.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SingletonHolder13518.Invoke");
+        public static int Invoke(global::Cybele.Thinfinity.IJSObject a0) => throw Oculto.Chamada("SingletonHolder13518.Invoke");
     }
 
     internal static partial class SingletonHolder1355
@@ -808,7 +808,7 @@ namespace Singletons
 
     internal static partial class SingletonHolder1505
     {
-        public static void Invoke(object a0, global::Sellalor.Thinfinity.IJSObject a1, object a2) => throw Oculto.Chamada("SingletonHolder1505.Invoke");
+        public static void Invoke(object a0, global::Cybele.Thinfinity.IJSObject a1, object a2) => throw Oculto.Chamada("SingletonHolder1505.Invoke");
     }
 
     internal static partial class SingletonHolder163

@@ -35,7 +35,7 @@ namespace Singletons
 
     internal static partial class StaticHolder031
     {
-        public static void Invoke(global::Sellalor.Thinfinity.IJSObject a0, string a1, global::Sellalor.Thinfinity.IJSArguments a2) => throw Oculto.Chamada("StaticHolder031.Invoke");
+        public static void Invoke(global::Cybele.Thinfinity.IJSObject a0, string a1, global::Cybele.Thinfinity.IJSArguments a2) => throw Oculto.Chamada("StaticHolder031.Invoke");
     }
 
     internal static partial class StaticHolder0322

@@ -1,4 +1,4 @@
-// Proxies de chamadas ocultas cujas assinaturas nomeiam Sellalor.Thinfinity.JSPropertyChangeEventArgs.
+// Proxies de chamadas ocultas cujas assinaturas nomeiam Cybele.Thinfinity.JSPropertyChangeEventArgs.
 // Os alvos destas chamadas estão ocultos: cada membro tem só a assinatura
 // que os chamadores pedem e, onde nem o nome nem os chamadores dizem o que faz, lança Oculto.Chamada.
 using System;
@@ -8,6 +8,6 @@ namespace Singletons
 {
     internal static partial class SingletonHolder14010
     {
-        public static global::Sellalor.Thinfinity.JSPropertyChangeEventArgs Invoke() => throw Oculto.Chamada("SingletonHolder14010.Invoke");
+        public static global::Cybele.Thinfinity.JSPropertyChangeEventArgs Invoke() => throw Oculto.Chamada("SingletonHolder14010.Invoke");
     }
 }

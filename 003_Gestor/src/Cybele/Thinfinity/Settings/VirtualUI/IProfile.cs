@@ -1,4 +1,4 @@
-namespace Sellalor.Thinfinity.Settings.VirtualUI
+namespace Cybele.Thinfinity.Settings.VirtualUI
 {
     using System;
     using System.Windows.Forms;
