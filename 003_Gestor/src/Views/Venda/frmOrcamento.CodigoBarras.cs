@@ -23,7 +23,7 @@ namespace Gestor.Views.Venda
         {
 
             // Exact, case-sensitive match against the typed text.
-            return referencia.Referencia == c798da3c2a5f402f1d3bb7055152e1a12.Text;
+            return referencia.Referencia == txtPesquisaProduto.Text;
 
         }
 
@@ -39,17 +39,17 @@ namespace Gestor.Views.Venda
 
             LimparReferencias();
 
-            c6db882f8ac0ae17ece51ba75a74e544d = null;
+            produtoCarregado = null;
 
-            c00c2796c1d35b53c31f1fd2b2d6d60eb.RefreshData();
+            gridViewItens.RefreshData();
 
             completaGridProdutos();
 
             completaGridTodosProdutos();
 
-            c798da3c2a5f402f1d3bb7055152e1a12.Reset();
+            txtPesquisaProduto.Reset();
 
-            bool teste = c798da3c2a5f402f1d3bb7055152e1a12.Focus();
+            bool teste = txtPesquisaProduto.Focus();
 
 
         }

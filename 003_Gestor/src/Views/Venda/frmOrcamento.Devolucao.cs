@@ -156,7 +156,7 @@ namespace Gestor.Views.Venda
             {
                 if (Orcamento.Id > 0)
                 {
-                    c798da3c2a5f402f1d3bb7055152e1a12.SelectAll();
+                    txtPesquisaProduto.SelectAll();
                 }
             }
             Gestor.Models.Venda.Orcamento regAtual = this.RegistroAtual<Gestor.Models.Venda.Orcamento>();

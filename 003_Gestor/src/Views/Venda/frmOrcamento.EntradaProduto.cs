@@ -33,13 +33,13 @@ namespace Gestor.Views.Venda {
         private void OnPrecoProdutoLeave(object sender, EventArgs e) {
             // Runs only after a product has been chosen; with no product there is no price to
             // compare against.
-            if(c6db882f8ac0ae17ece51ba75a74e544d != null) {
+            if(produtoCarregado != null) {
                 if(cbc8affb51cfc33163ed174db8eb1b897) {
                     var orcamento = RegistroAtual<Orcamento>();
                     // Compares the typed price with the product's list price, so a higher price
                     // also needs permission. For example, typing 12,50 for a product priced 10,00
                     // gives a difference of 2,50 and asks for permission.
-                    decimal diferenca = NumeroUtil.RetornarDecimal(cc9ce1bfa367083e497a4d8ae2341e702.Text, true) - c6db882f8ac0ae17ece51ba75a74e544d.PrecoVenda;
+                    decimal diferenca = NumeroUtil.RetornarDecimal(txtPrecoProduto.Text, true) - produtoCarregado.PrecoVenda;
                     bool permitido;
                     if(diferenca < 0) {
                         permitido = c8136ed2ab978861ff502d6c5bcec81fe.SolicitarPermissao("Preço abaixo do valor de venda do produto", null, TipoPermissaoEnum.AlterarPreco, "", "", 0, "", false).Permitido;
@@ -52,8 +52,8 @@ namespace Gestor.Views.Venda {
                     // so the user cannot leave with the refused price.
                     if(!permitido) {
                         AsyncHelper.BoolQuestion("Permissão", "Alteração de preço não autorizada.");
-                        cc9ce1bfa367083e497a4d8ae2341e702.Text = c6db882f8ac0ae17ece51ba75a74e544d.PrecoVenda.ToString();
-                        cc9ce1bfa367083e497a4d8ae2341e702.Focus();
+                        txtPrecoProduto.Text = produtoCarregado.PrecoVenda.ToString();
+                        txtPrecoProduto.Focus();
                     }
                 }
             }
@@ -64,11 +64,11 @@ namespace Gestor.Views.Venda {
                 // Enter with an empty quantity, product field or price clears the product and
                 // sends focus back to the product search, so no half-filled item is kept.
                 // Otherwise Validate() fires the pending Leave checks.
-                if(cb87cb9c5be4c6ddd113efb2585ebf581.IsEmptyEdit() || (c1d03eec2c9a258c5512f6b70b667a5cd.IsEmptyEdit() || cc9ce1bfa367083e497a4d8ae2341e702.IsEmptyEdit())) {
-                    c6db882f8ac0ae17ece51ba75a74e544d = null;
+                if(cb87cb9c5be4c6ddd113efb2585ebf581.IsEmptyEdit() || (c1d03eec2c9a258c5512f6b70b667a5cd.IsEmptyEdit() || txtPrecoProduto.IsEmptyEdit())) {
+                    produtoCarregado = null;
                     LimparCamposProduto();
-                    c798da3c2a5f402f1d3bb7055152e1a12.Focus();
-                    c798da3c2a5f402f1d3bb7055152e1a12.SelectAll();
+                    txtPesquisaProduto.Focus();
+                    txtPesquisaProduto.SelectAll();
                     return;
                 }
                 Validate();
@@ -79,7 +79,7 @@ namespace Gestor.Views.Venda {
                 return;
             }
             if(e.KeyCode == Keys.F3) {
-                c8bbdec07fc22ef3a003f13d40ea2e454.SelectedTabPage = c75c8852a8c6a62f50f57350a27e3506d;
+                c8bbdec07fc22ef3a003f13d40ea2e454.SelectedTabPage = layTotais;
                 return;
             }
             if(e.KeyCode == Keys.F4) {
@@ -93,7 +93,7 @@ namespace Gestor.Views.Venda {
             // F7 and F8 are only checked in the else of this test. F6 with the PDF button hidden
             // therefore does nothing more.
             if(e.KeyCode == Keys.F6) {
-                if(ce26938be2c25dde9e1674588f87954dd.Visibility == BarItemVisibility.Always) {
+                if(btnGerarPdf.Visibility == BarItemVisibility.Always) {
                     GerarPdfOrcamento();
                     return;
                 }
@@ -105,7 +105,7 @@ namespace Gestor.Views.Venda {
                 // The F8 target depends on the out-of-state checkbox, because that checkbox
                 // switches which tax group is shown.
                 if(e.KeyCode == Keys.F8) {
-                    if(cf8e45242e42e46677cf2cf802f02986d.Checked) {
+                    if(ckbForaEstado.Checked) {
                         cbd85ba17384a90aa6d1e53e3f71331c0.Select();
                         return;
                     }
@@ -118,7 +118,7 @@ namespace Gestor.Views.Venda {
             try {
                 // The item total is quantity times price. Any parse or limit failure below is
                 // caught and shown as a warning rather than thrown to the form.
-                decimal total = NumeroUtil.Multiplicar(cb87cb9c5be4c6ddd113efb2585ebf581.Text, NumeroUtil.RetornarDecimal(cc9ce1bfa367083e497a4d8ae2341e702.Text, true));
+                decimal total = NumeroUtil.Multiplicar(cb87cb9c5be4c6ddd113efb2585ebf581.Text, NumeroUtil.RetornarDecimal(txtPrecoProduto.Text, true));
                 // Totals of 99999999 or more are rejected before any permission is asked.
                 if(total >= new decimal(99999999)) {
                     throw new Exception("Valor total do item inválido.");
@@ -129,23 +129,23 @@ namespace Gestor.Views.Venda {
                     // Each rule asks on its own, so one product can prompt the supervisor more
                     // than once. A quantity reset by an earlier refusal does not stop the later
                     // prompts.
-                    if(c6db882f8ac0ae17ece51ba75a74e544d.BloquearVendaSemEstoque) {
+                    if(produtoCarregado.BloquearVendaSemEstoque) {
                         if(!c8136ed2ab978861ff502d6c5bcec81fe.SolicitarPermissao("Venda de produto sem estoque", null, TipoPermissaoEnum.VenderSemEstoque, "", "", 0, "", false).Permitido) {
                             cb87cb9c5be4c6ddd113efb2585ebf581.EditValue = (object)decimal.Zero;
                             cb87cb9c5be4c6ddd113efb2585ebf581.Focus();
                         }
                     }
-                    if(c6db882f8ac0ae17ece51ba75a74e544d.ExigirAutorizacaoVenda) {
+                    if(produtoCarregado.ExigirAutorizacaoVenda) {
                         if(!c8136ed2ab978861ff502d6c5bcec81fe.SolicitarPermissao("Quantidade acima do limite do produto", null, TipoPermissaoEnum.QuantidadeAcimaLimite, "", "", 0, "", false).Permitido) {
                             cb87cb9c5be4c6ddd113efb2585ebf581.EditValue = (object)decimal.Zero;
                             cb87cb9c5be4c6ddd113efb2585ebf581.Focus();
                         }
                     }
-                    if(c6db882f8ac0ae17ece51ba75a74e544d.QuantidadeMaximaVenda > 0) {
+                    if(produtoCarregado.QuantidadeMaximaVenda > 0) {
                         // The limit is turned into a value (maximum quantity times price) so it
                         // can be compared with the total. For example, a maximum of 5 at a price
                         // of 10 gives a limit of 50, and 6 units (60) would ask for permission.
-                        decimal limite = NumeroUtil.Multiplicar(string.Format("{0}", (object)c6db882f8ac0ae17ece51ba75a74e544d.QuantidadeMaximaVenda), NumeroUtil.RetornarDecimal(cc9ce1bfa367083e497a4d8ae2341e702.Text, true));
+                        decimal limite = NumeroUtil.Multiplicar(string.Format("{0}", (object)produtoCarregado.QuantidadeMaximaVenda), NumeroUtil.RetornarDecimal(txtPrecoProduto.Text, true));
                         if(total > limite) {
                             if(!c8136ed2ab978861ff502d6c5bcec81fe.SolicitarPermissao("Quantidade acima do limite do produto", null, TipoPermissaoEnum.QuantidadeAcimaLimite, "", "", 0, "", false).Permitido) {
                                 cb87cb9c5be4c6ddd113efb2585ebf581.EditValue = (object)decimal.Zero;
@@ -165,7 +165,7 @@ namespace Gestor.Views.Venda {
             // In state, the destination state becomes the default company's state. Checking
             // it leaves the value as it is. The movement type is then applied again so it matches
             // the new tax groups.
-            if(!cf8e45242e42e46677cf2cf802f02986d.Checked) {
+            if(!ckbForaEstado.Checked) {
                 orcamento.EstadoDestino = Config.ObterEmpresaPadrao().Estado;
             }
             AplicarTipoMovimentacao();
@@ -174,7 +174,7 @@ namespace Gestor.Views.Venda {
         private void OnGridOrcamentosMouseUp(object sender, EventArgs e) {
             // Only rows that are fiscal documents open an invoice. An id with no matching invoice
             // does nothing.
-            if(cc94514e8005d2bdc6f61ca8fa330c062.GetFocusedRow() is OrcamentoDocFiscal orcamentoDoc) {
+            if(gridViewDocumentosFiscais.GetFocusedRow() is OrcamentoDocFiscal orcamentoDoc) {
                 var model = c8136ed2ab978861ff502d6c5bcec81fe.Get<NotaFiscal>(orcamentoDoc.IdNotaFiscal);
                 if(model != null) {
                     var frm = new frmNotaFiscal();
@@ -194,7 +194,7 @@ namespace Gestor.Views.Venda {
         }
 
         private void txtTipoMovimento_EditValueChanging(object sender, ChangingEventArgs e) {
-            if(c495334c6004f1f89feb4a7ce1b5202e5.IsEmptyEdit()) {
+            if(cbxTipoMovimentacao.IsEmptyEdit()) {
                 BeginSafeInvoke(() => {
                     var unidadeMedidaPadrao = Config.ObterConfigPadraoUnidadeMedidaProduto();
                     var tipoMov = c8136ed2ab978861ff502d6c5bcec81fe.BuscarTipoMovimentacao((e.NewValue as string));
@@ -204,7 +204,7 @@ namespace Gestor.Views.Venda {
 
         private void AplicarTipoMovimentacao() {
             // The movement type is applied only when the lookup holds a real TipoMovimentacao row.
-            if(c495334c6004f1f89feb4a7ce1b5202e5.GetSelectedDataRow() is TipoMovimentacao) {
+            if(cbxTipoMovimentacao.GetSelectedDataRow() is TipoMovimentacao) {
                 var orcamento = RegistroAtual<Orcamento>();
                 c8136ed2ab978861ff502d6c5bcec81fe.AtualizarTipoMovimentacao(orcamento);
             }
@@ -250,8 +250,8 @@ namespace Gestor.Views.Venda {
 
         private void OnFocarPesquisaProduto(object sender, EventArgs e) {
             // Focus goes back to the product search only while no product is selected.
-            if(c6db882f8ac0ae17ece51ba75a74e544d == null) {
-                c798da3c2a5f402f1d3bb7055152e1a12.Focus();
+            if(produtoCarregado == null) {
+                txtPesquisaProduto.Focus();
             }
         }
     }

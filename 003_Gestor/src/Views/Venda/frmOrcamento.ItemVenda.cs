@@ -35,11 +35,11 @@ namespace Gestor.Views.Venda
 			// ignored.
 			if (RegistroAtual<Gestor.Models.Venda.Orcamento>() != null)
 			{
-				c65907a835e4791290b94adc197f4f66e.Text = retorno.Logradouro;
-				c9eb95a3c6ca65fc40f1bfc4c45ac65fd.Text = retorno.Bairro;
-				c20dd7ce46f672ecd30c930381ac5524a.Text = retorno.CEP;
-				ce963f05ea12a7f36958cfeb7e9ed4eb5.Text = retorno.Complemento;
-				c0633e740583c73590960f3280a37e390.EditValue = retorno.Localidade;
+				txtLogradouro.Text = retorno.Logradouro;
+				txtBairro.Text = retorno.Bairro;
+				txtCepEndereco.Text = retorno.CEP;
+				txtComplemento.Text = retorno.Complemento;
+				txtLocalidade.EditValue = retorno.Localidade;
 			}
 		}
 
@@ -57,7 +57,7 @@ namespace Gestor.Views.Venda
 
 		bool referenciaIgualTexto(Gestor.Models.Estoque.ProdutoUnidadeReferencia referencia)
 		{
-			return referencia.Nome == c798da3c2a5f402f1d3bb7055152e1a12.Text;
+			return referencia.Nome == txtPesquisaProduto.Text;
 		}
 
 		/// <summary>
@@ -121,9 +121,9 @@ namespace Gestor.Views.Venda
 				}
 
 				// Realiza a adição do item
-				if (c6db882f8ac0ae17ece51ba75a74e544d != null)
+				if (produtoCarregado != null)
 				{
-					Gestor.Models.Estoque.Produto produto = c6db882f8ac0ae17ece51ba75a74e544d;
+					Gestor.Models.Estoque.Produto produto = produtoCarregado;
 
 					decimal quantidadeDigitada;
 					Decimal.TryParse(c1d03eec2c9a258c5512f6b70b667a5cd.Text, out quantidadeDigitada);
@@ -142,7 +142,7 @@ namespace Gestor.Views.Venda
 						OrcamentoItem.Fracionado = "N";
 					}
 
-					Gestor.Models.Outros.TipoMovimentacao tipoMovSave = c495334c6004f1f89feb4a7ce1b5202e5.EditValue as Gestor.Models.Outros.TipoMovimentacao;
+					Gestor.Models.Outros.TipoMovimentacao tipoMovSave = cbxTipoMovimentacao.EditValue as Gestor.Models.Outros.TipoMovimentacao;
 					if (tipoMovSave == null)
 					{
 						throw new Exception("Selecione o tipo de movimentação");
@@ -154,7 +154,7 @@ namespace Gestor.Views.Venda
 					decimal setFolgaValor = cdef495e99824fbdce9a107f0367363cf();
 
 					decimal valor = 0;
-					bool tmpValor = Decimal.TryParse(cc9ce1bfa367083e497a4d8ae2341e702.Text, out valor);
+					bool tmpValor = Decimal.TryParse(txtPrecoProduto.Text, out valor);
 
 					// The zero and negative checks use the slack helper's result, not the parsed
 					// quantity.
@@ -170,7 +170,7 @@ namespace Gestor.Views.Venda
 					}
 
 					Gestor.Models.Estoque.Unidade tipoMedida = c8136ed2ab978861ff502d6c5bcec81fe.GetAll<Gestor.Models.Estoque.Unidade>("WHERE(codigotipo = @tipo)", produto).FirstOrDefault();
-					Gestor.Models.Estoque.Unidade UnidadeSel = c7771e687bc4219252648207379d4b328.EditValue as Gestor.Models.Estoque.Unidade;
+					Gestor.Models.Estoque.Unidade UnidadeSel = lkpUnidadeVenda.EditValue as Gestor.Models.Estoque.Unidade;
 					decimal acrescQ = decimal.One;
 					Gestor.Enums.TipoCalculoProdutoUnidadeEnum tipoCalc = Gestor.Enums.TipoCalculoProdutoUnidadeEnum.Acrescimo;
 
@@ -218,7 +218,7 @@ namespace Gestor.Views.Venda
 						}
 					}
 
-					Gestor.Models.Outros.TipoMovimentacao tipoMovimentacao = c495334c6004f1f89feb4a7ce1b5202e5.EditValue as Gestor.Models.Outros.TipoMovimentacao;
+					Gestor.Models.Outros.TipoMovimentacao tipoMovimentacao = cbxTipoMovimentacao.EditValue as Gestor.Models.Outros.TipoMovimentacao;
 					if (tipoMovimentacao != null)
 					{
 						if (produto.GrupoTributacaoId.HasValue)
@@ -256,16 +256,16 @@ namespace Gestor.Views.Venda
 					OrcamentoItem.UsuarioId = SessaoAtual.Credencial.Codigo;
 					OrcamentoItem.UsuarioNome = SessaoAtual.Credencial.Nome;
 					OrcamentoItem.SKU = true;
-					OrcamentoItem.TipoMovimentacao = c91caf4135cda2070a6ee154cda28554c.Text;
+					OrcamentoItem.TipoMovimentacao = txtTipoMovimentacao.Text;
 
 					// Unidade diferente da padrão: registra a unidade e a quantidade digitada
-					if (c7771e687bc4219252648207379d4b328.EditValue != null)
+					if (lkpUnidadeVenda.EditValue != null)
 					{
 						// The typed unit and quantity are kept only when the shown unit text
 						// differs from the product's measure type.
-						if (!string.Equals(c7771e687bc4219252648207379d4b328.Text, Convert.ToString(tipoMedida)))
+						if (!string.Equals(lkpUnidadeVenda.Text, Convert.ToString(tipoMedida)))
 						{
-							OrcamentoItem.UnidadeVenda = Convert.ToString(c7771e687bc4219252648207379d4b328.EditValue);
+							OrcamentoItem.UnidadeVenda = Convert.ToString(lkpUnidadeVenda.EditValue);
 							// Convert.ToDecimal throws on text that the earlier TryParse accepted
 							// as failed, which ends in the catch.
 							OrcamentoItem.QuantidadeVenda = Convert.ToDecimal(c1d03eec2c9a258c5512f6b70b667a5cd.Text);

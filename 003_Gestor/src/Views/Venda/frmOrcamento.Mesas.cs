@@ -46,7 +46,7 @@ namespace Gestor.Views.Venda
                 {
                     using (frmFechamentoVenda fechamentoVenda = new frmFechamentoVenda(Orcamento, true, 0.00M))
                     {
-                        fechamentoVenda.TipoVenda = c495334c6004f1f89feb4a7ce1b5202e5.GetSelectedDataRow() as TipoMovimentacao;
+                        fechamentoVenda.TipoVenda = cbxTipoMovimentacao.GetSelectedDataRow() as TipoMovimentacao;
 
                         if (fechamentoVenda.ShowDialog() == DialogResult.OK)
                         {
@@ -95,11 +95,11 @@ namespace Gestor.Views.Venda
 
         private void cbxTipoMovimentacao_SelectedIndexChanged(Object sender, EventArgs e)
         {
-            TipoMovimentacao tipoMovimentacao = c495334c6004f1f89feb4a7ce1b5202e5.GetSelectedDataRow() as TipoMovimentacao;
+            TipoMovimentacao tipoMovimentacao = cbxTipoMovimentacao.GetSelectedDataRow() as TipoMovimentacao;
 
             // The extra layout item is shown only for movement types with IsVendaComRemessa; no
             // selection hides it.
-            c3da067975bcbad6711c6566f8427e7cc.Visibility = tipoMovimentacao != null && tipoMovimentacao.IsVendaComRemessa ? LayoutVisibility.Always : LayoutVisibility.Never;
+            lciVendaComRemessa.Visibility = tipoMovimentacao != null && tipoMovimentacao.IsVendaComRemessa ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace Gestor.Views.Venda
         {
             // Checks the table box text, not the numeroMesa argument, so a blank box does nothing
             // even when a number is passed in.
-            if (!Validation.IsNullOrWhiteSpace(ce196fb281fa101591c7295ba2d6ff063.Text))
+            if (!Validation.IsNullOrWhiteSpace(cbxNumeroMesa.Text))
             {
                 numeroMesa = numeroMesa.PadLeft(3, '0');
                 Orcamento Orcamento = c8136ed2ab978861ff502d6c5bcec81fe.Get<Orcamento>("NumeroMesa = @NumeroMesa", new { NumeroMesa = numeroMesa });
@@ -119,7 +119,7 @@ namespace Gestor.Views.Venda
                 {
                     // Marks the box unmodified so the Validated handler does not run this method
                     // again for the same entry.
-                    ce196fb281fa101591c7295ba2d6ff063.IsModified = false;
+                    cbxNumeroMesa.IsModified = false;
                     // With exibirConfirmacao false the table opens without asking.
                     if (!exibirConfirmacao || Question("Mesa", $"A mesa não está aberta. Deseja abrir a mesa {numeroMesa}?") == DialogResult.Yes)
                     {
@@ -128,18 +128,18 @@ namespace Gestor.Views.Venda
 
                         FillControls(this, Orcamento);
                         HabilitarNumeroMesa();
-                        c798da3c2a5f402f1d3bb7055152e1a12.Focus();
+                        txtPesquisaProduto.Focus();
                         return;
                     }
 
                     // A declined prompt clears the box and returns focus to it for another number.
-                    ce196fb281fa101591c7295ba2d6ff063.ResetText();
-                    ce196fb281fa101591c7295ba2d6ff063.Focus();
+                    cbxNumeroMesa.ResetText();
+                    cbxNumeroMesa.Focus();
                     return;
                 }
 
                 FillControls(this, Orcamento);
-                c798da3c2a5f402f1d3bb7055152e1a12.Focus();
+                txtPesquisaProduto.Focus();
             }
         }
 
@@ -147,9 +147,9 @@ namespace Gestor.Views.Venda
         {
             cb970be69cbd5ad986b95e84367a4997c.ClearErrors();
 
-            if (ce196fb281fa101591c7295ba2d6ff063.IsModified)
+            if (cbxNumeroMesa.IsModified)
             {
-                InicializarMesa(ce196fb281fa101591c7295ba2d6ff063.Text, true);
+                InicializarMesa(cbxNumeroMesa.Text, true);
             }
         }
 
@@ -161,7 +161,7 @@ namespace Gestor.Views.Venda
             {
                 // The table number can only be typed on a new, unsaved quote with no table yet;
                 // once set or saved the box is locked.
-                ce196fb281fa101591c7295ba2d6ff063.Enabled = Validation.IsNullOrWhiteSpace(Orcamento.NumeroMesa) && Orcamento.Id == 0;
+                cbxNumeroMesa.Enabled = Validation.IsNullOrWhiteSpace(Orcamento.NumeroMesa) && Orcamento.Id == 0;
             }
         }
 
@@ -169,7 +169,7 @@ namespace Gestor.Views.Venda
         {
             if (e.KeyCode == Keys.Enter)
             {
-                c798da3c2a5f402f1d3bb7055152e1a12.Focus();
+                txtPesquisaProduto.Focus();
             }
         }
 
@@ -183,7 +183,7 @@ namespace Gestor.Views.Venda
                 {
                     if (RegistroAtual<Orcamento>().IdStatusOrcamento == StatusOrcamentoEnum.Orcado)
                     {
-                        OrcamentoItem orcamentoItem = c00c2796c1d35b53c31f1fd2b2d6d60eb.GetFocusedRow() as OrcamentoItem;
+                        OrcamentoItem orcamentoItem = gridViewItens.GetFocusedRow() as OrcamentoItem;
 
                         if (orcamentoItem != null && Question("Excluir item", $"Excluir o item {orcamentoItem.Produto}?") == DialogResult.Yes)
                         {
@@ -209,10 +209,10 @@ namespace Gestor.Views.Venda
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (!Validation.IsNullOrWhiteSpace(c798da3c2a5f402f1d3bb7055152e1a12.Text))
+                if (!Validation.IsNullOrWhiteSpace(txtPesquisaProduto.Text))
                 {
                     // Enter adds an item only when the code and both other fields are filled in.
-                    if (!Validation.IsNullOrWhiteSpace(cc9ce1bfa367083e497a4d8ae2341e702.Text) && !Validation.IsNullOrWhiteSpace(c1d03eec2c9a258c5512f6b70b667a5cd.Text))
+                    if (!Validation.IsNullOrWhiteSpace(txtPrecoProduto.Text) && !Validation.IsNullOrWhiteSpace(c1d03eec2c9a258c5512f6b70b667a5cd.Text))
                     {
                         AdicionarItem();
                     }
@@ -231,33 +231,33 @@ namespace Gestor.Views.Venda
         {
             Orcamento Orcamento = RegistroAtual<Orcamento>();
 
-            if ((Object)e.Page == c75c8852a8c6a62f50f57350a27e3506d)
+            if ((Object)e.Page == layTotais)
             {
                 // A negative Desconto holds a percentage; it is shown as a positive number under
                 // the "(%)" label, so -10 is displayed as 10.
                 if (Orcamento.Desconto >= 0.00M)
                 {
-                    c7ab4a458db190fcba545d235bdd9dd5c.Text = "Desconto:";
-                    c36be1e266498c9d59eda62461accd74d.Text = Orcamento.Desconto.ToString("C2");
+                    lblDesconto.Text = "Desconto:";
+                    lblValorDesconto.Text = Orcamento.Desconto.ToString("C2");
                 }
                 else
                 {
-                    c7ab4a458db190fcba545d235bdd9dd5c.Text = "Desconto (%):";
-                    c36be1e266498c9d59eda62461accd74d.Text = (Orcamento.Desconto * -1.00M).ToString("C2");
+                    lblDesconto.Text = "Desconto (%):";
+                    lblValorDesconto.Text = (Orcamento.Desconto * -1.00M).ToString("C2");
                 }
 
                 // Totals are recalculated every time the summary tab opens, before being bound, so
                 // they are never shown stale.
                 c8136ed2ab978861ff502d6c5bcec81fe.CalcularTotais(Orcamento);
-                ce1aa3cbeeafd34ed354e3ab21f9e97f5.DataSource = Orcamento.Totais;
+                gridControlTotais.DataSource = Orcamento.Totais;
             }
-            else if ((Object)e.Page == cec902937ede436c6136782bc43b842fa)
+            else if ((Object)e.Page == layReferencias)
             {
-                cf562ae79a9924a68074f562b8a1554c2.DataSource = c8136ed2ab978861ff502d6c5bcec81fe.GetReferencias(Orcamento.Id);
+                gridControlReferencias.DataSource = c8136ed2ab978861ff502d6c5bcec81fe.GetReferencias(Orcamento.Id);
             }
-            else if ((Object)e.Page == c3a4df6448add4bf0539f07338ab786d8)
+            else if ((Object)e.Page == layPagamentos)
             {
-                c65615c0d29ffd9db7ad5210835a5b32f.DataSource = c8136ed2ab978861ff502d6c5bcec81fe.FiltrarPagamentos(Orcamento.Id, false);
+                gridControlPagamentos.DataSource = c8136ed2ab978861ff502d6c5bcec81fe.FiltrarPagamentos(Orcamento.Id, false);
             }
         }
 
@@ -269,11 +269,11 @@ namespace Gestor.Views.Venda
             // screen.
             if (Orcamento != null)
             {
-                c74a97559560d3d62633ed13fd4d77a8f.DataSource = Orcamento.OrcamentoItens;
+                gridControlItens.DataSource = Orcamento.OrcamentoItens;
                 return;
             }
 
-            c74a97559560d3d62633ed13fd4d77a8f.DataSource = null;
+            gridControlItens.DataSource = null;
         }
 
         private void btnAtualizar_Click(Object sender, EventArgs e)
