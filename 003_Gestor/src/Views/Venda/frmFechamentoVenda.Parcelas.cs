@@ -21,16 +21,16 @@ namespace Gestor.Views.Venda
 		{
 			try
 			{
-				Titulo titulo = cc262c1fc2da6acbd0f584d72cea920c5.EditValue as Titulo;
+				Titulo titulo = lkpTitulo.EditValue as Titulo;
 				if (titulo == null)
 				{
-					cc262c1fc2da6acbd0f584d72cea920c5.Focus();
+					lkpTitulo.Focus();
 					throw new Exception(Resource.GetMessage(54505));
 				}
-				PlanoPagamento planoPagamento = c9912c170566039c7d3a621308fc5333e.EditValue as PlanoPagamento;
+				PlanoPagamento planoPagamento = lkpPlanoPagamento.EditValue as PlanoPagamento;
 				if (planoPagamento == null)
 				{
-					c9912c170566039c7d3a621308fc5333e.Focus();
+					lkpPlanoPagamento.Focus();
 					throw new Exception(Resource.GetMessage(54570));
 				}
 				// Instalments shown from an earlier calculation are cleared before new ones are
@@ -43,19 +43,19 @@ namespace Gestor.Views.Venda
 				if (titulo.IsTipoCarteira)
 				{
 					// Text that does not parse leaves the amount at zero, which is rejected below.
-					decimal.TryParse(cc6c229af51054939a8e859b430e9c030.Text, out valorInformado);
+					decimal.TryParse(txtValorInformado.Text, out valorInformado);
 					if (valorInformado == 0m)
 					{
-						cc6c229af51054939a8e859b430e9c030.Focus();
+						txtValorInformado.Focus();
 						throw new Exception(Resource.GetMessage(54633));
 					}
 				}
 				else
 				{
-					valorPagar = ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal();
+					valorPagar = orcamentoAtual.FindTotal();
 					if (valorPagar == 0m)
 					{
-						cc6c229af51054939a8e859b430e9c030.Focus();
+						txtValorInformado.Focus();
 						throw new Exception(Resource.GetMessage(54706));
 					}
 				}
@@ -64,9 +64,9 @@ namespace Gestor.Views.Venda
 				// stores Total 50 and Pagar 42.
 				if (titulo.IsTipoCarteira)
 				{
-					if (valorInformado >= ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal())
+					if (valorInformado >= orcamentoAtual.FindTotal())
 					{
-						valorPagar = ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal();
+						valorPagar = orcamentoAtual.FindTotal();
 					}
 					else
 					{
@@ -75,18 +75,18 @@ namespace Gestor.Views.Venda
 					OrcamentoPagamento orcamentoPagamento = new OrcamentoPagamento();
 					orcamentoPagamento.Titulo = titulo.FindId();
 					orcamentoPagamento.Carteira = titulo.FindCarteira();
-					orcamentoPagamento.Orcamento = ccfab7564dd1fbc40cb56efc3b5aabbbe.FindId();
+					orcamentoPagamento.Orcamento = orcamentoAtual.FindId();
 					orcamentoPagamento.DataInicio = DateTime.Today;
 					orcamentoPagamento.Total = valorInformado;
 					orcamentoPagamento.Pagar = valorPagar;
 					orcamentoPagamento.IsCarteira = titulo.IsTipoCarteira;
 					orcamentoPagamento.Loja = LojaConfiguration.Loja.FindId();
-					cce0d8dd6264c2ce89f409b1a3c02d145.AdicionarParecelas(ccfab7564dd1fbc40cb56efc3b5aabbbe, orcamentoPagamento, null);
+					cce0d8dd6264c2ce89f409b1a3c02d145.AdicionarParecelas(orcamentoAtual, orcamentoPagamento, null);
 					c92f4ad43d28f4a91a3107024234215c7.Add(orcamentoPagamento);
 				}
 				else
 				{
-					IEnumerable<OrcamentoPagamento> parcelasCarteira = from p in ccfab7564dd1fbc40cb56efc3b5aabbbe.FindParcelas()
+					IEnumerable<OrcamentoPagamento> parcelasCarteira = from p in orcamentoAtual.FindParcelas()
 						where p.IsDataCarteira
 						select p;
 					int quantidadeParcelas = planoPagamento.FindQuantidadeParcelas();
@@ -105,21 +105,21 @@ namespace Gestor.Views.Venda
 					// The wallet-dated instalments' total is passed in so the split works on what
 					// remains after them.
 					decimal totalCarteira = parcelasCarteira.Sum((OrcamentoPagamento p) => p.CalcularTotalParcela());
-					IEnumerable<OrcamentoPagamento> orcamentoPagamentoParcelas = c481c2a42400c123fa9d62f4c2128cf0c.GetOrcamentoPagamentoParcelas(ccfab7564dd1fbc40cb56efc3b5aabbbe, titulo, planoPagamento, totalCarteira);
-					cce0d8dd6264c2ce89f409b1a3c02d145.AdicionarParecelas(ccfab7564dd1fbc40cb56efc3b5aabbbe, orcamentoPagamentoParcelas, null);
+					IEnumerable<OrcamentoPagamento> orcamentoPagamentoParcelas = c481c2a42400c123fa9d62f4c2128cf0c.GetOrcamentoPagamentoParcelas(orcamentoAtual, titulo, planoPagamento, totalCarteira);
+					cce0d8dd6264c2ce89f409b1a3c02d145.AdicionarParecelas(orcamentoAtual, orcamentoPagamentoParcelas, null);
 					c92f4ad43d28f4a91a3107024234215c7.AddRange(orcamentoPagamentoParcelas);
 				}
 				// The plan is written to the sale and saved only when it is unset or differs, so
 				// picking the same plan again causes no extra save.
-				int? idOperacao = ccfab7564dd1fbc40cb56efc3b5aabbbe.FindIdOperacao();
-				if (!idOperacao.HasValue || ccfab7564dd1fbc40cb56efc3b5aabbbe.FindIdOperacao().Value != planoPagamento.FindId())
+				int? idOperacao = orcamentoAtual.FindIdOperacao();
+				if (!idOperacao.HasValue || orcamentoAtual.FindIdOperacao().Value != planoPagamento.FindId())
 				{
-					ccfab7564dd1fbc40cb56efc3b5aabbbe.SetIdOperacao(planoPagamento.FindId());
-					cce0d8dd6264c2ce89f409b1a3c02d145.Salvar(ccfab7564dd1fbc40cb56efc3b5aabbbe);
+					orcamentoAtual.SetIdOperacao(planoPagamento.FindId());
+					cce0d8dd6264c2ce89f409b1a3c02d145.Salvar(orcamentoAtual);
 				}
 				// Only the amount actually applied is added, never the surplus of a cash-style
 				// payment.
-				c72b900fef5812746c36161560706bbf0 += valorPagar;
+				totalPago += valorPagar;
 				IEnumerable<int> tipos = c481c2a42400c123fa9d62f4c2128cf0c.GetAll<PlanoPagamentoTitulo>(planoPagamento).Select((PlanoPagamentoTitulo p) => p.Titulo);
 				IEnumerable<Titulo> titulos = c481c2a42400c123fa9d62f4c2128cf0c.GetAll<Titulo>("T.tipo IN (:Tipos)", new
 				{
@@ -127,10 +127,10 @@ namespace Gestor.Views.Venda
 				});
 				// The type is cleared and focused before the first type allowed by the plan is
 				// set, so the next payment starts from a valid type and an empty amount.
-				cc262c1fc2da6acbd0f584d72cea920c5.EditValue = null;
-				cc6c229af51054939a8e859b430e9c030.Text = "";
-				cc262c1fc2da6acbd0f584d72cea920c5.Focus();
-				cc262c1fc2da6acbd0f584d72cea920c5.EditValue = titulos.FirstOrDefault();
+				lkpTitulo.EditValue = null;
+				txtValorInformado.Text = "";
+				lkpTitulo.Focus();
+				lkpTitulo.EditValue = titulos.FirstOrDefault();
 				OnLoad();
 				CalcularTroco();
 			}
@@ -163,7 +163,7 @@ namespace Gestor.Views.Venda
 		{
 			// Characters 9 to 18 of the barcode are read as the amount; a shorter code throws and
 			// is reported by the caller.
-			decimal v_valor = DecimalHelper.GetValue(Convert.ToDecimal(v_codigoBarra.Substring(9, 10)), ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal());
+			decimal v_valor = DecimalHelper.GetValue(Convert.ToDecimal(v_codigoBarra.Substring(9, 10)), orcamentoAtual.FindTotal());
 			return ValidarCodigoDeBarra(v_valor);
 		}
 
@@ -178,26 +178,26 @@ namespace Gestor.Views.Venda
 		private void OnValidarCodigoBarras(object sender, EventArgs e)
 		{
 			// Runs only when the cashier changed the barcode field.
-			if (!cb7af9d1ed5d90762b9ae7dc76da744b5.IsModified)
+			if (!txtCodigoBarras.IsModified)
 			{
 				return;
 			}
 			try
 			{
-				if (!ValidarCodigoDeBarra(cb7af9d1ed5d90762b9ae7dc76da744b5.EditValue.ToString()))
+				if (!ValidarCodigoDeBarra(txtCodigoBarras.EditValue.ToString()))
 				{
 					return;
 				}
-				decimal valor = DecimalHelper.GetValue(Convert.ToDecimal(cb7af9d1ed5d90762b9ae7dc76da744b5.EditValue.ToString().Substring(9, 10)), ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal());
-				ccfab7564dd1fbc40cb56efc3b5aabbbe.SetValorCarteira(valor);
-				ccfab7564dd1fbc40cb56efc3b5aabbbe.SetValorDesconto(DecimalHelper.GetValue(string.Format(Resource.GetMessage(54933), valor), ccfab7564dd1fbc40cb56efc3b5aabbbe.FindTotal()));
-				cce0d8dd6264c2ce89f409b1a3c02d145.Modificar(ccfab7564dd1fbc40cb56efc3b5aabbbe);
+				decimal valor = DecimalHelper.GetValue(Convert.ToDecimal(txtCodigoBarras.EditValue.ToString().Substring(9, 10)), orcamentoAtual.FindTotal());
+				orcamentoAtual.SetValorCarteira(valor);
+				orcamentoAtual.SetValorDesconto(DecimalHelper.GetValue(string.Format(Resource.GetMessage(54933), valor), orcamentoAtual.FindTotal()));
+				cce0d8dd6264c2ce89f409b1a3c02d145.Modificar(orcamentoAtual);
 				OnLoad();
 			}
 			catch (Exception exception)
 			{
 				// The field is emptied on failure so the bad code is not applied again.
-				cb7af9d1ed5d90762b9ae7dc76da744b5.ResetText();
+				txtCodigoBarras.ResetText();
 				MessageBoxHelper.ShowMessage(Resource.GetMessage(54942), exception.Message);
 			}
 		}
@@ -214,7 +214,7 @@ namespace Gestor.Views.Venda
 		private void OnValueChagedPlanoPagamento(object sender, EventArgs e)
 		{
 			OnLoad();
-			c9912c170566039c7d3a621308fc5333e.Select();
+			lkpPlanoPagamento.Select();
 		}
 	}
 }
