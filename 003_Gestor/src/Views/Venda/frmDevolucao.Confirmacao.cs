@@ -25,7 +25,7 @@ namespace Gestor.Views.Venda
 
             // Deferred query, enumerated again by Count, both Sums and the grid binding. Items
             // with a quantity of zero or less are treated as not being returned.
-            var modelDetalhado = ccfd3d2d0ee92aee56b6c022bc895b086.OrcamentoDevolucaoItens.Where(x => x.Qtd > 0);
+            var modelDetalhado = devolucaoAtual.OrcamentoDevolucaoItens.Where(x => x.Qtd > 0);
             var numeroItens = modelDetalhado.Count();
                 
             // Thrown after controls were disabled, so the caller must handle re-enabling them.
@@ -39,17 +39,17 @@ namespace Gestor.Views.Venda
             var totalItens = modelDetalhado.Sum(x => x.Qtd);
             var subTotal = modelDetalhado.Sum(x => x.Total);
 
-            var mensagem = String.Format("Orçamento: {0}{1}", ccfd3d2d0ee92aee56b6c022bc895b086.Id, Environment.NewLine);
+            var mensagem = String.Format("Orçamento: {0}{1}", devolucaoAtual.Id, Environment.NewLine);
             mensagem = mensagem + String.Format("Deseja realmente confirmar a devolução de {0} itens?{1}", numeroItens, Environment.NewLine);
             mensagem = mensagem + String.Format("Quantidade de produtos devolvidos: {0}{1}", totalItens, Environment.NewLine);
             mensagem = mensagem + String.Format("Valor total: {0}{1}", subTotal, Environment.NewLine);
-            mensagem = mensagem + String.Format("Cliente: {0}{1}", ccfd3d2d0ee92aee56b6c022bc895b086.Cliente, Environment.NewLine);
-            mensagem = mensagem + String.Format("Motivo: {0}", ccfd3d2d0ee92aee56b6c022bc895b086.Motivo);
+            mensagem = mensagem + String.Format("Cliente: {0}{1}", devolucaoAtual.Cliente, Environment.NewLine);
+            mensagem = mensagem + String.Format("Motivo: {0}", devolucaoAtual.Motivo);
                             
             var res = Alerta.Confirmar("Tem certeza que deseja continuar com a devolução de itens?", mensagem);
             if (res == DialogResult.OK)
             {
-                var orcamentoOriginal = c8136ed2ab978861ff502d6c5bcec81fe.ObterOrcamento(ccfd3d2d0ee92aee56b6c022bc895b086);
+                var orcamentoOriginal = c8136ed2ab978861ff502d6c5bcec81fe.ObterOrcamento(devolucaoAtual);
                 
                 if (orcamentoOriginal != null)
                 {
@@ -77,7 +77,7 @@ namespace Gestor.Views.Venda
                 Notificacao.Notificar("A devolução do orçamento foi realizada.", null, null);
                 
                 // Rebinding re-evaluates the filter over the current items.
-                cc6240f5ffc52492cd5f44fe12819946a.DataSource = ccfd3d2d0ee92aee56b6c022bc895b086.OrcamentoDevolucaoItens.Where(x =>  x.Qtd > 0);
+                gridControlItensDevolucao.DataSource = devolucaoAtual.OrcamentoDevolucaoItens.Where(x =>  x.Qtd > 0);
                 return;
             }
 

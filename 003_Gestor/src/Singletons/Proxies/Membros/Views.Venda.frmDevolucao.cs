@@ -8,8 +8,8 @@ namespace Gestor.Views.Venda
     partial class frmDevolucao : global::Gestor.Views.Core.JanelaSemDados
     {
         internal dynamic c8136ed2ab978861ff502d6c5bcec81fe => throw Oculto.Chamada("frmDevolucao.c8136ed2ab978861ff502d6c5bcec81fe");
-        internal dynamic cc6240f5ffc52492cd5f44fe12819946a => throw Oculto.Chamada("frmDevolucao.cc6240f5ffc52492cd5f44fe12819946a");
-        internal dynamic ccfd3d2d0ee92aee56b6c022bc895b086 => throw Oculto.Chamada("frmDevolucao.ccfd3d2d0ee92aee56b6c022bc895b086");
+        internal dynamic gridControlItensDevolucao => throw Oculto.Chamada("frmDevolucao.gridControlItensDevolucao");
+        internal dynamic devolucaoAtual => throw Oculto.Chamada("frmDevolucao.devolucaoAtual");
         internal dynamic cd54331c6c8c1a02cdc4e49bad32e2186 => throw Oculto.Chamada("frmDevolucao.cd54331c6c8c1a02cdc4e49bad32e2186");
     }
 }
