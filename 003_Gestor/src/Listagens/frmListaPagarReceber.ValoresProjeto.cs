@@ -34,7 +34,7 @@ namespace Gestor.Listagens
         /// </summary>
         private void AplicarExibirValores(Gestor.Models.Financeiro.ReceberPagarBase reg)
         {
-            reg.CorParcela = ca3bb534d183cc603a4e65aa4552542a2.Checked;
+            reg.CorParcela = chkCorParcela.Checked;
         }
     }
 }

@@ -29,18 +29,18 @@ namespace Gestor.Listagens
             // period.
             if (c079267d32722a76087615eed4dbb1acf.EditValue is Pessoa && ca210c807e9e1dba9c4bde46ed465a8a4)
             {
-                c08b5f6be8a7047289a140bee2cafe268.SelecionarUltimoFiltroUtilizado(Modelo.Usuario.InformacaoUsuario(291));
+                filtroPeriodo.SelecionarUltimoFiltroUtilizado(Modelo.Usuario.InformacaoUsuario(291));
                 ca210c807e9e1dba9c4bde46ed465a8a4 = false;
             }
 
             // Montar filtro de busca
-            string campoData = Sistema.TextoMaiusculo(c78b44cff8341d91f3039b6746aeafc82, null, FormularioPrincipal.GetTexto(502, 5));
+            string campoData = Sistema.TextoMaiusculo(tipoEntidade, null, FormularioPrincipal.GetTexto(502, 5));
 
             // Campo de data do filtro - dinamico
             string campoDataTitulo = String.Empty;
             // The entity type picks the date column of the title, so Pagar and every other type
             // read different fields.
-            if (c78b44cff8341d91f3039b6746aeafc82 == typeof(Pagar))
+            if (tipoEntidade == typeof(Pagar))
             {
                 campoDataTitulo = FormularioPrincipal.GetTexto(502, 1);
             }
@@ -60,7 +60,7 @@ namespace Gestor.Listagens
 
             // Only Receber appends an extra line to the base query, placed before any WHERE is
             // added below.
-            if (c78b44cff8341d91f3039b6746aeafc82 == typeof(Receber))
+            if (tipoEntidade == typeof(Receber))
             {
                 query = String.Concat(query, Environment.NewLine, FormularioPrincipal.GetTexto(502, 7));
             }
@@ -70,7 +70,7 @@ namespace Gestor.Listagens
             // The checked options are joined with OR into one group, and that group is added as a
             // single condition, so it narrows the other filters instead of widening them. The
             // fixed indexes 0 to 2 require the list to have at least three items.
-            if (c8d86a780b8fd7a94755d3e01bc33f476 != null && cf71926778de1d0d4d1de2e43258f2c16.Properties.Items.Cast<CheckedListBoxItem>().Count(i => i.CheckState == CheckState.Checked) > 0)
+            if (cbTitulos != null && cf71926778de1d0d4d1de2e43258f2c16.Properties.Items.Cast<CheckedListBoxItem>().Count(i => i.CheckState == CheckState.Checked) > 0)
             {
                 FiltroSQL filtroEquip = new FiltroSQL();
 
@@ -90,45 +90,45 @@ namespace Gestor.Listagens
                 FiltroSQLComando.AddParametro(filtro, filtroEquip);
             }
 
-            if (!String.IsNullOrWhiteSpace(c03697fd4b52189cd410ac97f19c3f3a2.Text))
+            if (!String.IsNullOrWhiteSpace(txtNumero.Text))
             {
                 int numero = 0;
                 // If the text is not a whole number, TryParse leaves numero at 0 and the filter is
                 // built for number 0, so no exception is raised here.
-                int.TryParse(c03697fd4b52189cd410ac97f19c3f3a2.Text, out numero);
+                int.TryParse(txtNumero.Text, out numero);
                 FiltroSQLComando.AddParametro(filtro, String.Format(FormularioPrincipal.GetTexto(502, 8), numero));
             }
 
-            if (!String.IsNullOrWhiteSpace(ceb064fc04dcfb497d321aa46e5f2c706.Text))
+            if (!String.IsNullOrWhiteSpace(txtDocumento.Text))
             {
-                if (c78b44cff8341d91f3039b6746aeafc82 == typeof(Receber))
+                if (tipoEntidade == typeof(Receber))
                 {
                     // For Receber the text is parsed as a whole number, and non-numeric text
                     // gives 0; for other types it is escaped and appended as text.
                     int documento = 0;
-                    int.TryParse(ceb064fc04dcfb497d321aa46e5f2c706.Text, out documento);
+                    int.TryParse(txtDocumento.Text, out documento);
                     FiltroSQLComando.AddParametro(filtro, String.Format(FormularioPrincipal.GetTexto(502, 9), documento));
                 }
                 else
                 {
-                    FiltroSQLComando.AddParametro(filtro, String.Concat(FormularioPrincipal.GetTexto(502, 16), MySqlHelper.EscapeString(ceb064fc04dcfb497d321aa46e5f2c706.Text)));
+                    FiltroSQLComando.AddParametro(filtro, String.Concat(FormularioPrincipal.GetTexto(502, 16), MySqlHelper.EscapeString(txtDocumento.Text)));
                 }
             }
 
             #region INFO PERIODO
             // DATA
-            DateTime dtInicio = c08b5f6be8a7047289a140bee2cafe268.DataInicial;
+            DateTime dtInicio = filtroPeriodo.DataInicial;
             // Both dates use the same format string, so the start and end values match in the SQL
             // text.
             string formattedDI = dtInicio.ToString(FormularioPrincipal.GetTexto(526, 3));
 
-            DateTime dtFim = c08b5f6be8a7047289a140bee2cafe268.DataFinal;
+            DateTime dtFim = filtroPeriodo.DataFinal;
             string formattedDF = dtFim.ToString(FormularioPrincipal.GetTexto(526, 3));
             #endregion
 
             // The up-to-today period builds its condition from the title's date field, which is
             // used twice; the other periods use a prefix chosen by the period kind.
-            if (c08b5f6be8a7047289a140bee2cafe268.Selecionado == FiltroNFePeriodo.AteHoje)
+            if (filtroPeriodo.Selecionado == FiltroNFePeriodo.AteHoje)
             {
                 FiltroSQLComando.AddParametro(filtro, String.Concat(new string[]
                 {
@@ -147,7 +147,7 @@ namespace Gestor.Listagens
             {
                 // Period kind 0 selects one field prefix and every other kind selects the
                 // alternative.
-                string modificadorCampoData = c08b5f6be8a7047289a140bee2cafe268.Selecionado == 0 ? FormularioPrincipal.GetTexto(502, 13) : FormularioPrincipal.GetTexto(502, 14);
+                string modificadorCampoData = filtroPeriodo.Selecionado == 0 ? FormularioPrincipal.GetTexto(502, 13) : FormularioPrincipal.GetTexto(502, 14);
                 FiltroSQLComando.AddParametro(filtro, String.Concat(new string[]
                 {
                     modificadorCampoData,
@@ -159,7 +159,7 @@ namespace Gestor.Listagens
                 }));
             }
 
-            IEnumerable<Titulo> titulos = c8d86a780b8fd7a94755d3e01bc33f476.Properties.GetItems().Cast<CheckedListBoxItem>()
+            IEnumerable<Titulo> titulos = cbTitulos.Properties.GetItems().Cast<CheckedListBoxItem>()
                 .Where(i => i.CheckState == CheckState.Checked)
                 .Select(i => i.Value)
                 .OfType<Titulo>();
@@ -179,16 +179,16 @@ namespace Gestor.Listagens
             }
 
             // FILTRO DE PESSOA
-            Pessoa pessoa = cb1326d009029fd318c10d51ea90fd782.EditValue as Pessoa;
+            Pessoa pessoa = lkpPessoa.EditValue as Pessoa;
             if (pessoa != null)
             {
                 FiltroSQLComando.AddParametro(filtro, String.Format(FormularioPrincipal.GetTexto(526, 2), pessoa.Id));
             }
 
             // FILTRO STATUS
-            if (c29dde92eed8ee4dca952e6759dea3b19.Properties.Items.Cast<CheckedListBoxItem>().Count(i => i.CheckState == CheckState.Checked) == 1)
+            if (cbStatus.Properties.Items.Cast<CheckedListBoxItem>().Count(i => i.CheckState == CheckState.Checked) == 1)
             {
-                if (c29dde92eed8ee4dca952e6759dea3b19.Properties.Items[0].CheckState == CheckState.Checked)
+                if (cbStatus.Properties.Items[0].CheckState == CheckState.Checked)
                 {
                     FiltroSQLComando.AddParametro(filtro, FormularioPrincipal.GetTexto(526, 7));
                 }
@@ -214,7 +214,7 @@ namespace Gestor.Listagens
 
             // Rows are mapped to the entity type held in the field, and the results are buffered
             // and copied into a list before returning.
-            return FormularioPrincipalBanco.Conexao.Query(c78b44cff8341d91f3039b6746aeafc82, query, null, null, true, null, null).ToList();
+            return FormularioPrincipalBanco.Conexao.Query(tipoEntidade, query, null, null, true, null, null).ToList();
         }
     }
 }
