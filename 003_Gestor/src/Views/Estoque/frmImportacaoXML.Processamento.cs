@@ -22,28 +22,28 @@ namespace Gestor.Views.Estoque
         {
             // Every field is cleared first so that, with no selection or an unlinked product, no
             // values from the previous line stay on screen.
-            c1ece0ec7c8dcd04dfd74bbf6b274971b.ResetText();
-            cac898900f13959fe706f85e92f291bab.ResetText();
-            cf78cf2530da1d17413a0ae97c475cb70.ResetText();
-            c2d16bcb46b9e4f1721d926638fddf505.Text = "";
+            txtDescricaoProduto.ResetText();
+            txtCodigoProduto.ResetText();
+            txtUnidade.ResetText();
+            lblValorUnitario.Text = "";
             c443d3c141d0bf25685c9bcf2b5e6dae2.ResetText();
             c5e3dcd3179722d0bead53086f6f21d90.ResetText();
             ccd7175d921164abde8904a6cfb6afa2c.ResetText();
             c101ea3d5a3f1958af3eefe756ba89ac6.ResetText();
             cb949432be678a84609d1bacb4e50f2cb.ResetText();
-            c30b3d64607f904d035af7f959971f5fd.ResetText();
-            c882587f8621cc1a2a27a540384355415.EditValue = decimal.Zero;
-            c5bc476466a17717b9628b377e34a9a9d.EditValue = null;
-            c976ba0b500b0dcf6675d5f0ed03300f9.EditValue = decimal.Zero;
+            txtCodigoBarras.ResetText();
+            txtLucro.EditValue = decimal.Zero;
+            lkpProdutoCadastrado.EditValue = null;
+            txtReal.EditValue = decimal.Zero;
 
             Models.Estoque.ImportacaoXMLItem itemSelecionado = GetItemSelecionadoGridView();
 
             if (itemSelecionado != null)
             {
-                cac898900f13959fe706f85e92f291bab.Text = itemSelecionado.cProd;
-                c1ece0ec7c8dcd04dfd74bbf6b274971b.Text = itemSelecionado.xProd;
-                cf78cf2530da1d17413a0ae97c475cb70.Text = itemSelecionado.uCom;
-                c2d16bcb46b9e4f1721d926638fddf505.Text = itemSelecionado.vUnCom.ToString("");
+                txtCodigoProduto.Text = itemSelecionado.cProd;
+                txtDescricaoProduto.Text = itemSelecionado.xProd;
+                txtUnidade.Text = itemSelecionado.uCom;
+                lblValorUnitario.Text = itemSelecionado.vUnCom.ToString("");
                 // Quantity, totals, prices, barcode and product id are shown only for lines linked
                 // to a registered product; unlinked lines show just code, description, unit and
                 // unit price.
@@ -54,10 +54,10 @@ namespace Gestor.Views.Estoque
                     ccd7175d921164abde8904a6cfb6afa2c.EditValue = itemSelecionado.vProd;
                     cb949432be678a84609d1bacb4e50f2cb.EditValue = itemSelecionado.custo;
                     c101ea3d5a3f1958af3eefe756ba89ac6.EditValue = itemSelecionado.venda;
-                    c30b3d64607f904d035af7f959971f5fd.Text = itemSelecionado.cEAN;
-                    c882587f8621cc1a2a27a540384355415.EditValue = itemSelecionado.lucro;
-                    c5bc476466a17717b9628b377e34a9a9d.EditValue = itemSelecionado.cpCadastrado.id;
-                    c976ba0b500b0dcf6675d5f0ed03300f9.EditValue = itemSelecionado.real;
+                    txtCodigoBarras.Text = itemSelecionado.cEAN;
+                    txtLucro.EditValue = itemSelecionado.lucro;
+                    lkpProdutoCadastrado.EditValue = itemSelecionado.cpCadastrado.id;
+                    txtReal.EditValue = itemSelecionado.real;
                 }
             }
         }
@@ -73,7 +73,7 @@ namespace Gestor.Views.Estoque
             {
                 // The checkbox state is copied to the selected item only when a line is selected;
                 // otherwise the change is not stored on any item.
-                itemSelecionado.materia_prima = ccc6fb2c43164ba0b5ca23551bfd73e60.Checked;
+                itemSelecionado.materia_prima = checkEditMateriaPrima.Checked;
                 TratarImportacaoXMLItemLiErrorState("materia_prima", itemSelecionado.materia_prima, itemSelecionado.liErrorState);
             }
         }
@@ -130,9 +130,9 @@ namespace Gestor.Views.Estoque
             if (disposing)
             {
                 // The null check lets Dispose run even when this component was never created.
-                if (c46daad05ad3ba9af8afd01f665d6baa0 != null)
+                if (components != null)
                 {
-                    c46daad05ad3ba9af8afd01f665d6baa0.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -8,15 +8,15 @@ namespace Gestor.Views.Estoque
     partial class frmImportacaoXML : global::DevExpress.XtraEditors.XtraForm
     {
         internal dynamic c101ea3d5a3f1958af3eefe756ba89ac6 => throw Oculto.Chamada("frmImportacaoXML.c101ea3d5a3f1958af3eefe756ba89ac6");
-        internal dynamic c1ece0ec7c8dcd04dfd74bbf6b274971b => throw Oculto.Chamada("frmImportacaoXML.c1ece0ec7c8dcd04dfd74bbf6b274971b");
+        internal dynamic txtDescricaoProduto => throw Oculto.Chamada("frmImportacaoXML.txtDescricaoProduto");
         internal global::DevExpress.XtraGrid.Columns.GridColumn colProduto => throw Oculto.Chamada("frmImportacaoXML.colProduto");
         internal dynamic gridViewItens => throw Oculto.Chamada("frmImportacaoXML.gridViewItens");
-        internal dynamic c2d16bcb46b9e4f1721d926638fddf505 => throw Oculto.Chamada("frmImportacaoXML.c2d16bcb46b9e4f1721d926638fddf505");
-        internal dynamic c30b3d64607f904d035af7f959971f5fd => throw Oculto.Chamada("frmImportacaoXML.c30b3d64607f904d035af7f959971f5fd");
+        internal dynamic lblValorUnitario => throw Oculto.Chamada("frmImportacaoXML.lblValorUnitario");
+        internal dynamic txtCodigoBarras => throw Oculto.Chamada("frmImportacaoXML.txtCodigoBarras");
         internal dynamic c443d3c141d0bf25685c9bcf2b5e6dae2 => throw Oculto.Chamada("frmImportacaoXML.c443d3c141d0bf25685c9bcf2b5e6dae2");
-        internal dynamic c46daad05ad3ba9af8afd01f665d6baa0 => throw Oculto.Chamada("frmImportacaoXML.c46daad05ad3ba9af8afd01f665d6baa0");
+        internal dynamic components => throw Oculto.Chamada("frmImportacaoXML.components");
         internal dynamic c4717ba20afbceac848507911503aa2ee() => throw Oculto.Chamada("frmImportacaoXML.c4717ba20afbceac848507911503aa2ee");
-        internal dynamic c5bc476466a17717b9628b377e34a9a9d => throw Oculto.Chamada("frmImportacaoXML.c5bc476466a17717b9628b377e34a9a9d");
+        internal dynamic lkpProdutoCadastrado => throw Oculto.Chamada("frmImportacaoXML.lkpProdutoCadastrado");
         internal dynamic c5e3dcd3179722d0bead53086f6f21d90 => throw Oculto.Chamada("frmImportacaoXML.c5e3dcd3179722d0bead53086f6f21d90");
         internal dynamic bsXML => throw Oculto.Chamada("frmImportacaoXML.bsXML");
         internal global::Gestor.Models.Estoque.Produto c680e21e53c1eb9c3c1466f6b9c85732c() => throw Oculto.Chamada("frmImportacaoXML.c680e21e53c1eb9c3c1466f6b9c85732c");
@@ -24,14 +24,14 @@ namespace Gestor.Views.Estoque
         internal void c6f685b0a7a835b7fd50e099b158ab48c(object a0, object a1) => throw Oculto.Chamada("frmImportacaoXML.c6f685b0a7a835b7fd50e099b158ab48c");
         internal global::DevExpress.XtraGrid.Columns.GridColumn colQuantidade => throw Oculto.Chamada("frmImportacaoXML.colQuantidade");
         internal dynamic c8136ed2ab978861ff502d6c5bcec81fe => throw Oculto.Chamada("frmImportacaoXML.c8136ed2ab978861ff502d6c5bcec81fe");
-        internal dynamic c882587f8621cc1a2a27a540384355415 => throw Oculto.Chamada("frmImportacaoXML.c882587f8621cc1a2a27a540384355415");
-        internal dynamic c976ba0b500b0dcf6675d5f0ed03300f9 => throw Oculto.Chamada("frmImportacaoXML.c976ba0b500b0dcf6675d5f0ed03300f9");
-        internal dynamic cac898900f13959fe706f85e92f291bab => throw Oculto.Chamada("frmImportacaoXML.cac898900f13959fe706f85e92f291bab");
+        internal dynamic txtLucro => throw Oculto.Chamada("frmImportacaoXML.txtLucro");
+        internal dynamic txtReal => throw Oculto.Chamada("frmImportacaoXML.txtReal");
+        internal dynamic txtCodigoProduto => throw Oculto.Chamada("frmImportacaoXML.txtCodigoProduto");
         internal dynamic bsXMLItems => throw Oculto.Chamada("frmImportacaoXML.bsXMLItems");
         internal dynamic cb949432be678a84609d1bacb4e50f2cb => throw Oculto.Chamada("frmImportacaoXML.cb949432be678a84609d1bacb4e50f2cb");
-        internal dynamic ccc6fb2c43164ba0b5ca23551bfd73e60 => throw Oculto.Chamada("frmImportacaoXML.ccc6fb2c43164ba0b5ca23551bfd73e60");
+        internal dynamic checkEditMateriaPrima => throw Oculto.Chamada("frmImportacaoXML.checkEditMateriaPrima");
         internal dynamic ccd7175d921164abde8904a6cfb6afa2c => throw Oculto.Chamada("frmImportacaoXML.ccd7175d921164abde8904a6cfb6afa2c");
-        internal dynamic cf78cf2530da1d17413a0ae97c475cb70 => throw Oculto.Chamada("frmImportacaoXML.cf78cf2530da1d17413a0ae97c475cb70");
+        internal dynamic txtUnidade => throw Oculto.Chamada("frmImportacaoXML.txtUnidade");
         internal sealed class cea7c605564f7ff4d7e9a636411767c58
         {
             public string code;
