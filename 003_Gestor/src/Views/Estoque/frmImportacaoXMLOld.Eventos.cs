@@ -61,7 +61,7 @@ namespace Gestor.Views.Estoque
             else if (e.Button.Kind == ButtonPredefines.Redo)
             {
                 // This branch runs only when the grid has more than one row.
-                if (retorno != null && c00c2796c1d35b53c31f1fd2b2d6d60eb.RowCount > 1)
+                if (retorno != null && gridViewItens.RowCount > 1)
                 {
                     var newData = new
                     {
@@ -121,11 +121,11 @@ namespace Gestor.Views.Estoque
         {
             // Requiring both a modification and focus keeps programmatic value changes, such as
             // moving between rows, from being treated as user edits.
-            if (cc6dd740e0f038d56f96915f564e93df1.IsModified)
+            if (txtQuantidade.IsModified)
             {
-                if (cc6dd740e0f038d56f96915f564e93df1.ContainsFocus)
+                if (txtQuantidade.ContainsFocus)
                 {
-                    var dados = c00c2796c1d35b53c31f1fd2b2d6d60eb.GetFocusedRow() as ImportacaoXMLItem;
+                    var dados = gridViewItens.GetFocusedRow() as ImportacaoXMLItem;
 
                     if (dados != null)
                     {
@@ -133,7 +133,7 @@ namespace Gestor.Views.Estoque
                         novoCustoComercial = 0;
 
                         // If parsing fails, TryParse leaves the value at 0.
-                        decimal.TryParse(SF.ObterValorTextEdit(cc6dd740e0f038d56f96915f564e93df1), out novoCustoComercial);
+                        decimal.TryParse(SF.ObterValorTextEdit(txtQuantidade), out novoCustoComercial);
                         AplicarAlteracaoNoCustoProduto(dados);
                     }
                 }
@@ -147,18 +147,18 @@ namespace Gestor.Views.Estoque
         }
         private void txtCusto_TextChanged(object sender, EventArgs e)
         {
-            if (c6da5b6cee9dfe65b9fe8fff17434a80b.IsModified)
+            if (txtCusto.IsModified)
             {
-                if (c6da5b6cee9dfe65b9fe8fff17434a80b.ContainsFocus)
+                if (txtCusto.ContainsFocus)
                 {
-                    var dados = c00c2796c1d35b53c31f1fd2b2d6d60eb.GetFocusedRow() as ImportacaoXMLItem;
+                    var dados = gridViewItens.GetFocusedRow() as ImportacaoXMLItem;
 
                     if (dados != null)
                     {
                         decimal novoCusto;
                         novoCusto = 0;
 
-                        decimal.TryParse(SF.ObterValorTextEdit(c6da5b6cee9dfe65b9fe8fff17434a80b), out novoCusto);
+                        decimal.TryParse(SF.ObterValorTextEdit(txtCusto), out novoCusto);
                         AplicarAlteracaoNoCustoProduto(dados);
                     }
                 }
@@ -174,11 +174,11 @@ namespace Gestor.Views.Estoque
 
             // Empty text is ignored, so clearing the field records no change.
             if (dados != null)
-                if (!String.IsNullOrEmpty(SF.ObterValorTextEdit(cc6dd740e0f038d56f96915f564e93df1)))
+                if (!String.IsNullOrEmpty(SF.ObterValorTextEdit(txtQuantidade)))
                 {
-                    if (cc6dd740e0f038d56f96915f564e93df1.IsModified)
+                    if (txtQuantidade.IsModified)
                     {
-                        AlterarValor("", cc6dd740e0f038d56f96915f564e93df1.EditValue, dados.xProd);
+                        AlterarValor("", txtQuantidade.EditValue, dados.xProd);
                     }
                 }
         }
@@ -187,11 +187,11 @@ namespace Gestor.Views.Estoque
             var dados = ConsultarItemSelecionado();
 
             if (dados != null)
-                if (!String.IsNullOrEmpty(SF.ObterValorTextEdit(ccd7175d921164abde8904a6cfb6afa2c)))
+                if (!String.IsNullOrEmpty(SF.ObterValorTextEdit(txtValorUnitario)))
                 {
-                    if (ccd7175d921164abde8904a6cfb6afa2c.IsModified)
+                    if (txtValorUnitario.IsModified)
                     {
-                        AlterarValor("", ccd7175d921164abde8904a6cfb6afa2c.EditValue, dados.xProd);
+                        AlterarValor("", txtValorUnitario.EditValue, dados.xProd);
                     }
                 }
         }
@@ -200,9 +200,9 @@ namespace Gestor.Views.Estoque
             var dados = ConsultarItemSelecionado();
 
             if (dados != null)
-                if (!String.IsNullOrEmpty(SF.ObterValorTextEdit(c6da5b6cee9dfe65b9fe8fff17434a80b)) && c6da5b6cee9dfe65b9fe8fff17434a80b.IsModified)
+                if (!String.IsNullOrEmpty(SF.ObterValorTextEdit(txtCusto)) && txtCusto.IsModified)
                 {
-                    AlterarValor("", c6da5b6cee9dfe65b9fe8fff17434a80b.EditValue, dados.xProd);
+                    AlterarValor("", txtCusto.EditValue, dados.xProd);
                 }
         }
         private void btnFinalizar_Click(object sender, EventArgs e)
@@ -214,7 +214,7 @@ namespace Gestor.Views.Estoque
                 {
                     // The form closes only if the import returns without throwing. On an
                     // exception, the form stays open and the error is logged.
-                    c910fd569acf79995455e4a8b7c5ccdc7.ImportarNotaFiscal(c6697fc4fa58f1ee263930c9df542ce11.Current as ImportacaoXML, null, false, false);
+                    c910fd569acf79995455e4a8b7c5ccdc7.ImportarNotaFiscal(bsXML.Current as ImportacaoXML, null, false, false);
                     SF.ExibirMensagem("", null, null);
                     Close();
                 }
@@ -235,7 +235,7 @@ namespace Gestor.Views.Estoque
         {
             try
             {
-                var itens = cb0b8d904d9fb21a78e115cebe7c32195.DataSource as List<ImportacaoXMLItem>;
+                var itens = bsXMLItems.DataSource as List<ImportacaoXMLItem>;
                 // Items with PxExiste false are not linked to any registered product.
                 var itensSemProduto = itens.Where(x => !x.PxExiste).ToList();
 
@@ -261,8 +261,8 @@ namespace Gestor.Views.Estoque
             // finalization.
             if (disposing)
             {
-                if (c46daad05ad3ba9af8afd01f665d6baa0 != null)
-                    c46daad05ad3ba9af8afd01f665d6baa0.Dispose();
+                if (components != null)
+                    components.Dispose();
             }
             base.Dispose(disposing);
         }
