@@ -227,7 +227,7 @@ namespace Gestor.Views.Estoque
 				if (num > produto.PrecoMedio)
 					txt.ForeColor = cc6b5a2e722f70b41105741bcd5f90b5d;
 				else if (num < produto.PrecoMedio)
-					txt.ForeColor = cce4d524fda8644ba137226fc82bab8bd;
+					txt.ForeColor = corValorMenor;
 				else
 					txt.ForeColor = SystemColors.WindowText;
 			}
@@ -249,7 +249,7 @@ namespace Gestor.Views.Estoque
 				if (num > produto.ValorCusto)
 					txt.ForeColor = cc6b5a2e722f70b41105741bcd5f90b5d;
 				else if (num < produto.ValorCusto)
-					txt.ForeColor = cce4d524fda8644ba137226fc82bab8bd;
+					txt.ForeColor = corValorMenor;
 				else
 					txt.ForeColor = SystemColors.WindowText;
 			}
@@ -273,7 +273,7 @@ namespace Gestor.Views.Estoque
 				if (num > produto.PrecoAPrazo)
 					txt.ForeColor = cc6b5a2e722f70b41105741bcd5f90b5d;
 				else if (num < produto.PrecoAPrazo)
-					txt.ForeColor = cce4d524fda8644ba137226fc82bab8bd;
+					txt.ForeColor = corValorMenor;
 				else
 					txt.ForeColor = SystemColors.WindowText;
 			}

@@ -27,7 +27,7 @@ namespace Gestor.Views.Estoque
                 // The item is stored and the purchase total is updated in one call, and only then
                 // is the grid refreshed to show the new values.
                 CalculadoraDeValoresHelper.SalvarItemCompraEValorTotal(c8136ed2ab978861ff502d6c5bcec81fe, compra, compraItem);
-                c74a97559560d3d62633ed13fd4d77a8f.RefreshDataSource();
+                gridItens.RefreshDataSource();
             }
             // The total is recomputed even when the row is not a CompraItem.
             CalcularTotal();
@@ -36,8 +36,8 @@ namespace Gestor.Views.Estoque
         private void AtualizarVisibilidadePesquisa()
         {
             // The text search box is shown only when the text-search selection option is chosen.
-            cf51289d89070f36482d791b7d7e35c0a.Visibility = 
-                c11eaddd8b0b59b10ce9ed0ccecb72015.SelectedIndex == (int)Helper.Enums.ProdutoSelecao.PorTexto ?
+            layoutPesquisaTexto.Visibility = 
+                cbOpcoes.SelectedIndex == (int)Helper.Enums.ProdutoSelecao.PorTexto ?
                     DevExpress.XtraLayout.Utils.LayoutVisibility.Always:
                     DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
         }

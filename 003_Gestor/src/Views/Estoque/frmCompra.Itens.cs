@@ -46,7 +46,7 @@ namespace Gestor.Views.Estoque
                 }
                 else if (valor < produto.ValorVenda)
                 {
-                    textEdit.BackColor = cce4d524fda8644ba137226fc82bab8bd;
+                    textEdit.BackColor = corValorMenor;
                 }
                 else
                 {
@@ -73,15 +73,15 @@ namespace Gestor.Views.Estoque
             Gestor.Models.Estoque.Compra compra = RegistroAtual<Gestor.Models.Estoque.Compra>();
             if (compra != null)
             {
-                c74a97559560d3d62633ed13fd4d77a8f.DataSource = compra.Itens;
+                gridItens.DataSource = compra.Itens;
             }
             else
             {
-                c74a97559560d3d62633ed13fd4d77a8f.DataSource = null;
+                gridItens.DataSource = null;
             }
             // The grid is refreshed even when the same list instance is reassigned, so edits made
             // elsewhere show up.
-            c74a97559560d3d62633ed13fd4d77a8f.RefreshDataSource();
+            gridItens.RefreshDataSource();
         }
 
         private void Inclusao_FormClosed(object sender, EventArgs e)
@@ -106,7 +106,7 @@ namespace Gestor.Views.Estoque
             // The discount is filled in only when the item's product is in the product collection;
             // otherwise ValorDesconto keeps its old value. SingleOrDefault throws if two products
             // share the same Id.
-            if (c901edb598a7993e9c3fb874bd75f813f.SingleOrDefault(x => x.Id == itemCompra.IdProduto) != null)
+            if (listaProdutos.SingleOrDefault(x => x.Id == itemCompra.IdProduto) != null)
             {
                 itemCompra.ValorDesconto = Convenience.ValorPercentual(itemCompra.CustoEntrada, itemCompra.PercentualDescontoCompra);
             }
@@ -116,7 +116,7 @@ namespace Gestor.Views.Estoque
         {
             // Like the discount, this is only computed for a known product, so an unmatched item
             // keeps its previous ValorIcms.
-            if (c901edb598a7993e9c3fb874bd75f813f.SingleOrDefault(x => x.Id == itemCompra.IdProduto) != null)
+            if (listaProdutos.SingleOrDefault(x => x.Id == itemCompra.IdProduto) != null)
             {
                 itemCompra.ValorIcms = Convenience.CalcularImposto(itemCompra.CustoEntrada, itemCompra.Quantidade, new decimal(100));
             }
@@ -126,7 +126,7 @@ namespace Gestor.Views.Estoque
         {
             // CustoTotal combines entry cost, quantity and freight. It is recomputed only from
             // this method, which the grid calls for one column alone.
-            if (c901edb598a7993e9c3fb874bd75f813f.SingleOrDefault(x => x.Id == itemCompra.IdProduto) != null)
+            if (listaProdutos.SingleOrDefault(x => x.Id == itemCompra.IdProduto) != null)
             {
                 itemCompra.CustoTotal = Convenience.CalcularCusto(itemCompra.CustoEntrada, itemCompra.Quantidade, itemCompra.ValorFrete);
             }
@@ -136,7 +136,7 @@ namespace Gestor.Views.Estoque
         {
             // The sale price is derived from entry cost and margin only, and only for a known
             // product.
-            if (c901edb598a7993e9c3fb874bd75f813f.SingleOrDefault(x => x.Id == itemCompra.IdProduto) != null)
+            if (listaProdutos.SingleOrDefault(x => x.Id == itemCompra.IdProduto) != null)
             {
                 itemCompra.PrecoVenda = Convenience.CalcularPreco(itemCompra.CustoEntrada, itemCompra.MargemLucro);
             }
@@ -144,7 +144,7 @@ namespace Gestor.Views.Estoque
 
         private void GridView_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            Gestor.Models.Estoque.CompraItem ItemCompra = c00c2796c1d35b53c31f1fd2b2d6d60eb.GetRow(e.RowHandle) as Gestor.Models.Estoque.CompraItem;
+            Gestor.Models.Estoque.CompraItem ItemCompra = gridViewItens.GetRow(e.RowHandle) as Gestor.Models.Estoque.CompraItem;
             if (ItemCompra != null)
             {
                 ItemCompra.Subtotal = ItemCompra.CalcularSubTotal();
@@ -157,13 +157,13 @@ namespace Gestor.Views.Estoque
                     TotalServicoVariavelCompra(ItemCompra);
                     CalcularPrecoVenda(ItemCompra);
                 }
-                else if (e.Column == c200e84a35cc094770e3d7e372741a47c)
+                else if (e.Column == colDesconto)
                 {
                     DescontoServico(ItemCompra);
                     TotalServicoVariavelCompra(ItemCompra);
                     CalcularPrecoVenda(ItemCompra);
                 }
-                else if (e.Column == c5d9cc3739346aefa518f24fcda09f778)
+                else if (e.Column == colIcms)
                 {
                     CalcularIcms(ItemCompra);
                     CalcularPrecoVenda(ItemCompra);
@@ -188,24 +188,24 @@ namespace Gestor.Views.Estoque
         private void AjustarColunas(object sender, EventArgs e)
         {
             // Columns are resized to fit their current content.
-            c00c2796c1d35b53c31f1fd2b2d6d60eb.BestFitColumns();
+            gridViewItens.BestFitColumns();
         }
 
         private void GridView_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             // Only these four columns are coloured. Any other cell keeps the grid's default
             // appearance.
-            if (e.Column == c200e84a35cc094770e3d7e372741a47c || e.Column == c5d9cc3739346aefa518f24fcda09f778 || e.Column == c9e34bd7347dcaa048373ece7c923da20 || e.Column == ced97d8bc11b3499857b071a614f7f8b4)
+            if (e.Column == colDesconto || e.Column == colIcms || e.Column == c9e34bd7347dcaa048373ece7c923da20 || e.Column == ced97d8bc11b3499857b071a614f7f8b4)
             {
-                Gestor.Models.Estoque.CompraItem ItemCompra = c00c2796c1d35b53c31f1fd2b2d6d60eb.GetRow(e.RowHandle) as Gestor.Models.Estoque.CompraItem;
+                Gestor.Models.Estoque.CompraItem ItemCompra = gridViewItens.GetRow(e.RowHandle) as Gestor.Models.Estoque.CompraItem;
                 if (ItemCompra != null)
                 {
                     // The reference value for comparison comes from the registered product.
                     // Without a match, the cell is left unstyled.
-                    Gestor.Models.Estoque.Produto produto = c901edb598a7993e9c3fb874bd75f813f.SingleOrDefault(x => x.Id == ItemCompra.IdProduto);
+                    Gestor.Models.Estoque.Produto produto = listaProdutos.SingleOrDefault(x => x.Id == ItemCompra.IdProduto);
                     if (produto != null)
                     {
-                        if (e.Column == c200e84a35cc094770e3d7e372741a47c)
+                        if (e.Column == colDesconto)
                         {
                             decimal valor = Convenience.ToDecimal(e.CellValue, true);
                             // A value equal to the registered one gets one colour, a lower value
@@ -218,11 +218,11 @@ namespace Gestor.Views.Estoque
                             }
                             else if (valor < produto.DescontoPrecoCompra)
                             {
-                                e.Appearance.BackColor = cce4d524fda8644ba137226fc82bab8bd;
+                                e.Appearance.BackColor = corValorMenor;
                                 e.Appearance.ForeColor = Color.White;
                             }
                         }
-                        else if (e.Column == c5d9cc3739346aefa518f24fcda09f778)
+                        else if (e.Column == colIcms)
                         {
                             decimal valor = Convenience.ToDecimal(e.CellValue, true);
                             if (valor == produto.Icms)
@@ -232,7 +232,7 @@ namespace Gestor.Views.Estoque
                             }
                             else if (valor < produto.Icms)
                             {
-                                e.Appearance.BackColor = cce4d524fda8644ba137226fc82bab8bd;
+                                e.Appearance.BackColor = corValorMenor;
                                 e.Appearance.ForeColor = Color.White;
                             }
                         }
@@ -246,7 +246,7 @@ namespace Gestor.Views.Estoque
                             }
                             else if (valor < produto.ValorVenda)
                             {
-                                e.Appearance.BackColor = cce4d524fda8644ba137226fc82bab8bd;
+                                e.Appearance.BackColor = corValorMenor;
                                 e.Appearance.ForeColor = Color.White;
                             }
                         }
@@ -260,7 +260,7 @@ namespace Gestor.Views.Estoque
                             }
                             else if (valor < produto.CustoEntrada)
                             {
-                                e.Appearance.BackColor = cce4d524fda8644ba137226fc82bab8bd;
+                                e.Appearance.BackColor = corValorMenor;
                                 e.Appearance.ForeColor = Color.White;
                             }
                         }
