@@ -41,13 +41,13 @@ namespace Gestor.Views.Estoque
             { 
                 if(rgModel.Efetivado == "S")
                 {
-                    c430f51c411cd86811f42afe7cf1fc9a4.Caption = "Imprimir movimentação";
-                    c430f51c411cd86811f42afe7cf1fc9a4.LargeGlyph = Properties.Resources.Imprimir;
+                    btnImprimirMovimentacao.Caption = "Imprimir movimentação";
+                    btnImprimirMovimentacao.LargeGlyph = Properties.Resources.Imprimir;
                     return;
                 }
             }
-            c430f51c411cd86811f42afe7cf1fc9a4.Caption = "Movimentação não efetivada";
-            c430f51c411cd86811f42afe7cf1fc9a4.LargeGlyph = Properties.Resources.ImprimirDesabilitado;
+            btnImprimirMovimentacao.Caption = "Movimentação não efetivada";
+            btnImprimirMovimentacao.LargeGlyph = Properties.Resources.ImprimirDesabilitado;
         }
 
         private void VerificarTelaTransferencia()
@@ -63,7 +63,7 @@ namespace Gestor.Views.Estoque
             DevExpress.XtraLayout.Utils.LayoutVisibility VB = isTransferencia ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // The two sections are always opposite: exactly one of them is visible.
             DevExpress.XtraLayout.Utils.LayoutVisibility NOA = isTransferencia ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-            c67e6c54991947f03571dde13e91ec644.Visibility = VB;
+            layoutTransferencia.Visibility = VB;
             cfcf2f13b9e47f0abdfa47433339296b2.Visibility = NOA;
         }
 
@@ -94,9 +94,9 @@ namespace Gestor.Views.Estoque
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (c46daad05ad3ba9af8afd01f665d6baa0 != null))
+            if (disposing && (components != null))
             {
-                c46daad05ad3ba9af8afd01f665d6baa0.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
