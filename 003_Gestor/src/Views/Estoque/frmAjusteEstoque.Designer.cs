@@ -6,9 +6,9 @@ namespace Gestor.Views.Estoque {
         {
             if (disposing)
             {
-                if (c46daad05ad3ba9af8afd01f665d6baa0 != null)
+                if (components != null)
                 {
-                    c46daad05ad3ba9af8afd01f665d6baa0.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -7,6 +7,6 @@ namespace Gestor.Views.Estoque
 {
     partial class frmAjusteEstoque : global::Gestor.Views.Core.JanelaDados
     {
-        internal dynamic c46daad05ad3ba9af8afd01f665d6baa0 => throw Oculto.Chamada("frmAjusteEstoque.c46daad05ad3ba9af8afd01f665d6baa0");
+        internal dynamic components => throw Oculto.Chamada("frmAjusteEstoque.components");
     }
 }
