@@ -12,7 +12,7 @@ namespace Gestor.Views.Financeiro
         {
             // The focused row may be null, either because no row is focused or because it is not a
             // ReceberPagarBaixaBase; EstaAlterando then receives null.
-            var rowReceber = c7d699f921ec3f9c260bb9188b1904caa.GetFocusedRow() as ReceberPagarBaixaBase;
+            var rowReceber = gridViewBaixas.GetFocusedRow() as ReceberPagarBaixaBase;
             bool formalterando = ViewHelper.EstaAlterando(ViewHelper.ObterModo(this), rowReceber);
             AtualizarBotoes();
             gridBaixas.RefreshDataSource();

@@ -9,7 +9,7 @@ namespace Gestor.Views.Financeiro
     {
         internal dynamic gridBaixas => throw Oculto.Chamada("frmBaixarReceberPagar.gridBaixas");
         internal dynamic c7a8ce259a81f7b915f8b89e2d2961c35 => throw Oculto.Chamada("frmBaixarReceberPagar.c7a8ce259a81f7b915f8b89e2d2961c35");
-        internal dynamic c7d699f921ec3f9c260bb9188b1904caa => throw Oculto.Chamada("frmBaixarReceberPagar.c7d699f921ec3f9c260bb9188b1904caa");
+        internal dynamic gridViewBaixas => throw Oculto.Chamada("frmBaixarReceberPagar.gridViewBaixas");
         internal dynamic c90145a016efab468b36abf76301e801c => throw Oculto.Chamada("frmBaixarReceberPagar.c90145a016efab468b36abf76301e801c");
         internal global::DevExpress.XtraGrid.Columns.GridColumn cb03dd01d82e48582570c77d254c692ed => throw Oculto.Chamada("frmBaixarReceberPagar.cb03dd01d82e48582570c77d254c692ed");
         internal dynamic dtDataBaixa => throw Oculto.Chamada("frmBaixarReceberPagar.dtDataBaixa");
