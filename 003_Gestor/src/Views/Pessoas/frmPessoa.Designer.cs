@@ -66,11 +66,11 @@ namespace Gestor.Views.Pessoas
 
         private void frmPessoa_SelectedPageChanged(object sender, LayoutTabPageChangedEventArgs e)
         {
-            if (e.Page == c37910632ca3037e0dd98bcc4521b9a02)
+            if (e.Page == grupoEnderecos)
                 AtualizarEnderecos();
-            else if (e.Page == c0b11787798fdd30b7bb0dbb5ae955b36)
+            else if (e.Page == grupoFinanceiro)
                 AtualizarFinanceiro();
-            else if (e.Page == c965f09d5a00cd450508b41fe23e57cba)
+            else if (e.Page == grupoReferencias)
                 AtualizarReferencias();
         }
 
@@ -79,9 +79,9 @@ namespace Gestor.Views.Pessoas
             if (UsuarioPadrao)
                 return;
 
-            if (c9b7cb56642073fc0b9553e7a2ce37495.RowCount > 0)
+            if (gvEnderecos.RowCount > 0)
             {
-                var endereco = c9b7cb56642073fc0b9553e7a2ce37495.GetFocusedRow() as PessoaEndereco;
+                var endereco = gvEnderecos.GetFocusedRow() as PessoaEndereco;
 
                 using (var frm = new frmPessoaEndereco(endereco))
                 {
@@ -175,17 +175,17 @@ namespace Gestor.Views.Pessoas
 
         private void AtualizarRotulosDocumento()
         {
-            if (c06be8149b25aef35b6b359d632934598.SelectedIndex == 0)
+            if (cbTipoPessoa.SelectedIndex == 0)
             {
                 cd0b67f088afd13a32be1aafec728fa85.Text = "CPF";
-                c93f52d1680a5dcb754fffbfd5dd42782.Text = "RG/IE";
+                lblRgIe.Text = "RG/IE";
                 c459742174a94c5a33e6eaf146b7e3259.Text = "CPF :";
                 c10ff2b52feef1d2e43e884f827f8112b.Visibility = LayoutVisibility.Never;
             }
             else
             {
                 cd0b67f088afd13a32be1aafec728fa85.Text = "CNPJ / CPF";
-                c93f52d1680a5dcb754fffbfd5dd42782.Text = "IE / RG";
+                lblRgIe.Text = "IE / RG";
                 c459742174a94c5a33e6eaf146b7e3259.Text = "CNPJ :";
                 c10ff2b52feef1d2e43e884f827f8112b.Visibility = LayoutVisibility.Always;
             }
@@ -212,10 +212,10 @@ namespace Gestor.Views.Pessoas
             if (imagem != null)
             {
                 var stream = new MemoryStream(imagem);
-                c9dcc4a70f912b9b55db8f3da9bae9fe6.Image = System.Drawing.Image.FromStream(stream);
+                imgFoto.Image = System.Drawing.Image.FromStream(stream);
             }
             else
-                c9dcc4a70f912b9b55db8f3da9bae9fe6.EditValue = Properties.Resources.SemFoto;
+                imgFoto.EditValue = Properties.Resources.SemFoto;
         }
 
         private void cbTipoPessoa_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -257,9 +257,9 @@ namespace Gestor.Views.Pessoas
             if (UsuarioPadrao)
                 return;
 
-            if (ce04de2ee3dd8c8e06d8e10726a23a75f.RowCount > 0)
+            if (gvReferencias.RowCount > 0)
             {
-                var referencia = ce04de2ee3dd8c8e06d8e10726a23a75f.GetFocusedRow() as PessoaReferencia;
+                var referencia = gvReferencias.GetFocusedRow() as PessoaReferencia;
 
                 using (var frm = new frmPessoaReferencia(referencia))
                 {
@@ -305,7 +305,7 @@ namespace Gestor.Views.Pessoas
 
         private void AtualizarVisibilidadeFinanceiro()
         {
-            var grupo = c0b11787798fdd30b7bb0dbb5ae955b36;
+            var grupo = grupoFinanceiro;
             var item = c332b6331419fe3cf746bf85294375a09.Items[0];
 
             if (item.CheckState == CheckState.Checked && Controller.VerificarPermissao("Campo.Juridico.Financeiro", null, Gestor.Enums.TipoPermissaoEnum.Complementar, "", "", 0, "", true).Permitido)
