@@ -13,42 +13,42 @@ Gestor.Padrao.JanelaPadrao
 {
 void frmGarantia_Load(object sender, System.EventArgs e)
 {
-ccdb4d63af4c8746de12954c3dce3a260.DataSource = InternalHolder010.OpenSession()
+bsClientes.DataSource = InternalHolder010.OpenSession()
 .QueryOver<Gestor.Modelos.Correntista>()
 .Where(c => c.Cliente && !c.Inativo)
 .List();
-c29b4dc31a2cc357c02edf2e8bba5f3d5.DataSource = InternalHolder010.OpenSession()
+bsFuncionarios.DataSource = InternalHolder010.OpenSession()
 .QueryOver<Gestor.Modelos.Correntista>()
 .Where(c => c.Funcionario && !c.Inativo)
 .List();
-c3126035b170e4ecb6d5567fc5c2efcc0.Properties.DataSource = InternalHolder010.OpenSession()
+lkpTermoGarantia.Properties.DataSource = InternalHolder010.OpenSession()
 .QueryOver<Gestor.Modelos.TermoGarantia>()
 .List();
-c3126035b170e4ecb6d5567fc5c2efcc0.Properties.DisplayMember = StringTable.GetString(195231);
-c3126035b170e4ecb6d5567fc5c2efcc0.Properties.ValueMember = StringTable.GetString(94186);
+lkpTermoGarantia.Properties.DisplayMember = StringTable.GetString(195231);
+lkpTermoGarantia.Properties.ValueMember = StringTable.GetString(94186);
 
 // When a warranty is already current, its first item's text is shown before any new one is built.
 if (bsDados.Current != null)
 {
 if ((bsDados.Current as Gestor.Modelos.Garantia).ItemGarantia.Count > IntConstants.GetIndex(116872))
 {
-cc934e3bb4cde2d7801f1e47eef9d2107.EditValue = (bsDados.Current as Gestor.Modelos.Garantia).ItemGarantia[IntConstants.GetIndex(116876)].Termo;
+txtTermo.EditValue = (bsDados.Current as Gestor.Modelos.Garantia).ItemGarantia[IntConstants.GetIndex(116876)].Termo;
 }
 }
 
 // Only when the form was opened with sold products does it build a new warranty; that path returns
 // early and skips the focused-row text below.
-if (cf77b7224d7394df4341c3887684ec66b.ToList().Count > IntConstants.GetIndex(116880))
+if (produtos.ToList().Count > IntConstants.GetIndex(116880))
 {
 Incluir();
 // Incluir() makes a new warranty current in bsDados, so the cast here picks up that new record.
 Gestor.Modelos.Garantia x = bsDados.Current as Gestor.Modelos.Garantia;
 
-x.Cliente = c847c5c38803ca2badec5157e4d2a5125;
-x.Funcionario = c6183c587e19584e960a491c836bc2429;
+x.Cliente = cliente;
+x.Funcionario = funcionario;
 x.DataEmissao = DateTime.Now;
 
-foreach (Gestor.Modelos.Produto produto in cf77b7224d7394df4341c3887684ec66b)
+foreach (Gestor.Modelos.Produto produto in produtos)
 {
 Gestor.Modelos.GarantiaItem item = new Gestor.Modelos.GarantiaItem();
 
@@ -88,7 +88,7 @@ x.ItemGarantia.Add(item);
 // The current warranty and grid are refreshed so the newly added items appear.
 bsDados.ResetCurrentItem();
 c3244c84836ddab487dec8b324e65a218.RefreshDataSource();
-c3126035b170e4ecb6d5567fc5c2efcc0.EditValue = InternalHolder010.OpenSession()
+lkpTermoGarantia.EditValue = InternalHolder010.OpenSession()
 .CreateCriteria<Gestor.Modelos.TermoGarantia>()
 .Add(Restrictions.Eq(StringTable.GetString(195242), IntConstants.GetIndex(116916) != 0))
 .SetMaxResults(IntConstants.GetIndex(116920))
@@ -96,12 +96,12 @@ c3126035b170e4ecb6d5567fc5c2efcc0.EditValue = InternalHolder010.OpenSession()
 return;
 }
 
-Gestor.Modelos.GarantiaItem itemSelecionado = c19752f0b8219f66fa07834cc0cd6376d.GetFocusedRow()
+Gestor.Modelos.GarantiaItem itemSelecionado = gridViewItens.GetFocusedRow()
 as Gestor.Modelos.GarantiaItem;
 
 if (itemSelecionado != null)
 {
-cc934e3bb4cde2d7801f1e47eef9d2107.EditValue = itemSelecionado.Termo;
+txtTermo.EditValue = itemSelecionado.Termo;
 }
 }
 
