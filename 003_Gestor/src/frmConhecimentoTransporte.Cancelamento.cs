@@ -13,11 +13,11 @@ namespace Gestor
     {
         private void OnUfSelectionChanged(object sender, EventArgs args)
         {
-            if (!string.IsNullOrWhiteSpace(c66f712df67200fe41e231d304062017d.Text))
+            if (!string.IsNullOrWhiteSpace(cboUF.Text))
             {
                 // A new session is opened on each state change, and the city list is replaced only
                 // when a state is entered, so clearing the state keeps the previous cities.
-                CidadeBindingSource.DataSource = NHibernateHelper.OpenSession().QueryOver<Cidade>().Where(c => c.UF == c66f712df67200fe41e231d304062017d.Text).List<Cidade>();
+                CidadeBindingSource.DataSource = NHibernateHelper.OpenSession().QueryOver<Cidade>().Where(c => c.UF == cboUF.Text).List<Cidade>();
             }
         }
         public override void ImprimirRelatorio()

@@ -8,7 +8,7 @@ namespace Gestor
 {
     partial class frmConhecimentoTransporte : global::Gestor.Padrao.JanelaPadrao
     {
-        internal object c66f712df67200fe41e231d304062017d => throw Oculto.Chamada("frmConhecimentoTransporte.c66f712df67200fe41e231d304062017d");
+        internal object cboUF => throw Oculto.Chamada("frmConhecimentoTransporte.cboUF");
 
         // Fechamento de OnAddDocumentClick (.OutrosDocumentos): a janela de outros documentos escolhida e a comparação oculta dos documentos já
         // incluídos com o que ela traz.
