@@ -40,15 +40,15 @@ namespace Gestor.Views.Fiscal
         {
             // Only edits to this one column refresh the installment; other cell changes are
             // ignored here.
-            if (e.Column == c94648c8da3af16387b3ffdeebfce48d4)
+            if (e.Column == colTitulo)
             {
-                var fatura = c59383c42655ea5ae4b9ffd2ab174db57.GetRow(e.RowHandle) as NotaFiscalFatura;
+                var fatura = gridViewFatura.GetRow(e.RowHandle) as NotaFiscalFatura;
 
                 if (fatura != null)
                 {
                     // The installment's Titulo value is looked up as a key in the lookup editor's
                     // data; when nothing matches, the installment is left unchanged.
-                    var titulo = c0acb754bf458a12be9d04bb1063c46de.GetRowByKeyValue(fatura.Titulo) as Titulo;
+                    var titulo = lookupTitulo.GetRowByKeyValue(fatura.Titulo) as Titulo;
 
                     if (titulo != null)
                         fatura.UpdateFatura(titulo.Key);
@@ -145,11 +145,11 @@ namespace Gestor.Views.Fiscal
 
         private void Aba_Selecionada(object sender, LayoutTabPageChangedEventArgs e)
         {
-            if (e.Page == c92576fefde95182e2f887fab41687409)
+            if (e.Page == tabDocumentosReferenciados)
             {
                 AtualizarDocumentosReferenciados();
             }
-            else if (e.Page == c001caeb7d8722e1f9a0881f4cc143efd)
+            else if (e.Page == tabImpostos)
             {
                 AtualizarCamposValoresImpostos();
             }
@@ -172,9 +172,9 @@ namespace Gestor.Views.Fiscal
         private void EditarDocRef_Click(object sender, EventArgs e)
         {
             // An empty grid has no focused row to edit, so nothing happens.
-            if (c10ddf00412deb66e5a46b8a0682a5f04.RowCount > 0)
+            if (gridViewDocRef.RowCount > 0)
             {
-                var docRef = c10ddf00412deb66e5a46b8a0682a5f04.GetFocusedRow() as
+                var docRef = gridViewDocRef.GetFocusedRow() as
                         NotaFiscalDocRef;
 
                 var nota = RegistroAtual<NotaFiscal>();
@@ -300,11 +300,11 @@ namespace Gestor.Views.Fiscal
 
         private void EditarItem_Click(object sender, EventArgs e)
         {
-            if (c00c2796c1d35b53c31f1fd2b2d6d60eb.RowCount > 0)
+            if (gridViewItens.RowCount > 0)
             {
                 var nota = RegistroAtual<NotaFiscal>();
 
-                var item = c00c2796c1d35b53c31f1fd2b2d6d60eb.GetFocusedRow() as NotaFiscalItem;
+                var item = gridViewItens.GetFocusedRow() as NotaFiscalItem;
 
                 if (PermiteAlterarDadosNotaEntrada() && item != null)
                 {

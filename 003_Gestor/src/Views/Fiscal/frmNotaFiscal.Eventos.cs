@@ -60,8 +60,8 @@ namespace Gestor.Views.Fiscal {
                         // The instalment is added first and then the offset is run on the invoice.
                         // CompensarTitulo acts on the invoice after the instalment has been
                         // attached to it.
-                        c910fd569acf79995455e4a8b7c5ccdc7.AddCompensarTitulo(nf, notafatura, null);
-                        c910fd569acf79995455e4a8b7c5ccdc7.CompensarTitulo(nf);
+                        notaFiscalController.AddCompensarTitulo(nf, notafatura, null);
+                        notaFiscalController.CompensarTitulo(nf);
                     }
                 }
                 catch(Exception ex) {
@@ -90,7 +90,7 @@ namespace Gestor.Views.Fiscal {
                                 // The file is looked up only after the user confirms a path, so
                                 // cancelling the dialog does no database work. A missing record is
                                 // reported through the log and nothing is written.
-                                Models.Fiscal.NotaFiscalXML xml = c910fd569acf79995455e4a8b7c5ccdc7.Get<NotaFiscalXML>("NFe", nf);
+                                Models.Fiscal.NotaFiscalXML xml = notaFiscalController.Get<NotaFiscalXML>("NFe", nf);
 
                                 if(xml == null) {
                                     throw new Exception("Erro ao fazer download, o XML não foi encontrado.");
@@ -121,7 +121,7 @@ namespace Gestor.Views.Fiscal {
         /// its "evento_id" parameter.
         /// </summary>
         private void btnImprimirCCE_ItemClick(object sender, EventArgs e) {
-            Models.Fiscal.NotaFiscalEvento evento = ce89bd4e4a548e38b9cd85750e012af17.GetFocusedRow() as Models.Fiscal.NotaFiscalEvento;
+            Models.Fiscal.NotaFiscalEvento evento = gridViewEventos.GetFocusedRow() as Models.Fiscal.NotaFiscalEvento;
             if(evento != null) {
                 if(evento.StatusEventoNFe == StatusEventoNFeEnum.Aprovado) {
 
@@ -174,7 +174,7 @@ namespace Gestor.Views.Fiscal {
                     // well as user confirmation.
                     if((c3404d9391a5181d1c728fc58da87e6a4.EditValue != null || cca76f988014d2d01622060f678324279.EditValue != null)
                         && XtraMessageBox.Show(Mensagem.MsgSalvarRegistro, "Confirmar", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-                        c910fd569acf79995455e4a8b7c5ccdc7.AdicionarNotaFiscalPedido(notaFiscal, null);
+                        notaFiscalController.AdicionarNotaFiscalPedido(notaFiscal, null);
 
                         // This runs after the order items are added, because the operation type is
                         // read from the first item.
@@ -260,8 +260,8 @@ namespace Gestor.Views.Fiscal {
         /// Releases the component container when disposing, then defers to the base form.
         /// </summary>
         protected override void Dispose(bool disposing) {
-            if(disposing && (c46daad05ad3ba9af8afd01f665d6baa0 != null)) {
-                c46daad05ad3ba9af8afd01f665d6baa0.Dispose();
+            if(disposing && (components != null)) {
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -66,7 +66,7 @@ namespace Gestor.Views.Fiscal
                 }
 
 
-                c910fd569acf79995455e4a8b7c5ccdc7.Preenche(notaFiscal, null);
+                notaFiscalController.Preenche(notaFiscal, null);
 
 
                 Atualizar(SituacaoNavegadorEnum.Editando);
