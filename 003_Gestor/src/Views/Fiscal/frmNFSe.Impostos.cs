@@ -25,7 +25,7 @@ namespace Gestor.Views.Fiscal
             c6502d28ac66982cd449a06d7625bb9d4.Edit.ReadOnly = travar;
             // The simulate button is read-only when the form is locked or when simulation is
             // disabled in the configuration.
-            cc2327212ab97f20524a9bc6d7007cd53.Properties.ReadOnly = travar || !NFSeValidador.Configuracao.SimularHabilitado;
+            btnSimular.Properties.ReadOnly = travar || !NFSeValidador.Configuracao.SimularHabilitado;
             // Each action is shown only in its matching status. With no current record, all three
             // stay hidden.
             c76503db4da089cd42b308c2f8ae942e2.Visibility = nfse != null && nfse.Status == NFSeStatus.Autorizado ? BarItemVisibility.Always : BarItemVisibility.Never;
@@ -34,7 +34,7 @@ namespace Gestor.Views.Fiscal
             var simulacao = nfse != null && nfse.Simulacao;
             var controles = new Control[]
             {
-                ca0cb56337ff34ade6faf3a298f3879d4
+                txtValorTotal
             };
 
             // The total-value field's lock state follows the record's simulation flag. A null
@@ -68,7 +68,7 @@ namespace Gestor.Views.Fiscal
 
             var controles = new Control[]
             {
-                ca0cb56337ff34ade6faf3a298f3879d4
+                txtValorTotal
             };
 
             TravarDestravarControles(nfse.Simulacao, controles);
@@ -176,7 +176,7 @@ namespace Gestor.Views.Fiscal
         {
             // The Focused check limits recalculation to user typing. Values set while loading or
             // binding a record do not trigger it.
-            if (c0fae9d9b601e082d37f36d1d5a1dc97c.Focused)
+            if (txtDesconto.Focused)
             {
                 if (!RegistroAtual<NFSe>().Simulacao)
                 {
@@ -187,7 +187,7 @@ namespace Gestor.Views.Fiscal
 
         private void txtDeducoes_EditValueChanged(object sender, EventArgs e)
         {
-            if (ceb694736c08048f583ad68514d0e6b54.Focused)
+            if (txtDeducoes.Focused)
             {
                 if (!RegistroAtual<NFSe>().Simulacao)
                 {
@@ -198,7 +198,7 @@ namespace Gestor.Views.Fiscal
 
         private void txtPIss_EditValueChanged(object sender, EventArgs e)
         {
-            if (c354580563cbeda90091fd7a946df8cf8.Focused)
+            if (txtPIss.Focused)
             {
                 // A rate change recomputes only that tax against the current base. The base itself
                 // is not recalculated.
@@ -208,7 +208,7 @@ namespace Gestor.Views.Fiscal
 
         private void txtPIr_EditValueChanged(object sender, EventArgs e)
         {
-            if (c01e016d7ac82c9fe3fdd1d5d00f5b5e5.Focused)
+            if (txtPIr.Focused)
             {
                 AnalisarUltimoImposto(AnaliseUltimoImposto.Ir);
             }
@@ -216,7 +216,7 @@ namespace Gestor.Views.Fiscal
 
         private void txtPPis_EditValueChanged(object sender, EventArgs e)
         {
-            if (cdde716e8065efa3a2e1e75e800107e54.Focused)
+            if (txtPPis.Focused)
             {
                 AnalisarUltimoImposto(AnaliseUltimoImposto.Pis);
             }
@@ -224,7 +224,7 @@ namespace Gestor.Views.Fiscal
 
         private void txtPPCofins_EditValueChanged(object sender, EventArgs e)
         {
-            if (cc4884bb3e7175b337bb2a4f65104c373.Focused)
+            if (txtPPCofins.Focused)
             {
                 AnalisarUltimoImposto(AnaliseUltimoImposto.Cofins);
             }
@@ -232,7 +232,7 @@ namespace Gestor.Views.Fiscal
 
         private void txtPPCsll_EditValueChanged(object sender, EventArgs e)
         {
-            if (c503dda604381256c1e00581acc9d288a.Focused)
+            if (txtPPCsll.Focused)
             {
                 AnalisarUltimoImposto(AnaliseUltimoImposto.Csll);
             }
@@ -240,7 +240,7 @@ namespace Gestor.Views.Fiscal
 
         private void txtPPIcms_EditValueChanged(object sender, EventArgs e)
         {
-            if (caeaeca9a0c56f61d743e73a798903d05.Focused)
+            if (txtPPIcms.Focused)
             {
                 AnalisarUltimoImposto(AnaliseUltimoImposto.Icms);
             }
@@ -248,7 +248,7 @@ namespace Gestor.Views.Fiscal
 
         private void txtValorTotal_EditValueChanged(object sender, EventArgs e)
         {
-            if (ca0cb56337ff34ade6faf3a298f3879d4.Focused)
+            if (txtValorTotal.Focused)
             {
                 // Editing the total recomputes every tax from the existing base without rebuilding
                 // the base.
