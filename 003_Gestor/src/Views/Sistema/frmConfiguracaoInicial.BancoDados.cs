@@ -17,18 +17,18 @@ namespace Gestor.Views.Sistema
         private void ExibirPainelPorIndice(TabNavigationPage painel)
         {
             // Exibe o painel informado
-            cb9819ff333dc6ccd80346838ed8b3931.Pages.Where(p => !p.Equals(painel)).ToList().ForEach(x => x.PageVisible = false);
+            tabEtapas.Pages.Where(p => !p.Equals(painel)).ToList().ForEach(x => x.PageVisible = false);
             painel.PageVisible = true;
 
             // Seleciona a página
-            cb9819ff333dc6ccd80346838ed8b3931.SelectedPage = painel;
+            tabEtapas.SelectedPage = painel;
             cb32b2856475a78b8b4c2c64a57ad4a81();
         }
 
         private void AtualizaBotoes()
         {
-            c4d1c6ad9996617862d08c39ccb779d9c.Enabled = cb9819ff333dc6ccd80346838ed8b3931.SelectedPage == cb9819ff333dc6ccd80346838ed8b3931.Pages.First();
-            cea279e908ab58e6f3b728983a999be01.Enabled = cb9819ff333dc6ccd80346838ed8b3931.SelectedPage == cb9819ff333dc6ccd80346838ed8b3931.Pages.Last();
+            c4d1c6ad9996617862d08c39ccb779d9c.Enabled = tabEtapas.SelectedPage == tabEtapas.Pages.First();
+            cea279e908ab58e6f3b728983a999be01.Enabled = tabEtapas.SelectedPage == tabEtapas.Pages.Last();
         }
 
 
@@ -58,14 +58,14 @@ namespace Gestor.Views.Sistema
 
         private bool ExecutarProcesso(NavegacaoDirecaoEnum direcao)
         {
-            if (cb9819ff333dc6ccd80346838ed8b3931.SelectedPage == cd2a61aa6b3add4c89a3ea37a9f95c756 && direcao == NavegacaoDirecaoEnum.Avancar)
+            if (tabEtapas.SelectedPage == cd2a61aa6b3add4c89a3ea37a9f95c756 && direcao == NavegacaoDirecaoEnum.Avancar)
             {
                 Talk.AguardeOperacao();
                 Talk.Desenvolvimento("Migração");
                 return false;
             }
 
-            if (cb9819ff333dc6ccd80346838ed8b3931.SelectedPage == ca0e9b8cc21ea2ede5960ae9c15eeb8b6)
+            if (tabEtapas.SelectedPage == ca0e9b8cc21ea2ede5960ae9c15eeb8b6)
             {
                 if (direcao == NavegacaoDirecaoEnum.Avancar)
                 {
@@ -112,17 +112,17 @@ namespace Gestor.Views.Sistema
                         return true;
                     }
 
-                    ExibirPainelPorIndice(c5f369e0113ff62629af243039bf6dc9e);
+                    ExibirPainelPorIndice(pageServidor);
                     return false;
                 }
             }
 
-            if (cb9819ff333dc6ccd80346838ed8b3931.SelectedPage == c5f369e0113ff62629af243039bf6dc9e && direcao == NavegacaoDirecaoEnum.Avancar)
+            if (tabEtapas.SelectedPage == pageServidor && direcao == NavegacaoDirecaoEnum.Avancar)
             {
                 return ValidarConexaoServidor();
             }
 
-            if (cb9819ff333dc6ccd80346838ed8b3931.SelectedPage == ccaa0ccec04cc73a78c961d2b10d56894)
+            if (tabEtapas.SelectedPage == pageDadosEmpresa)
             {
                 if(direcao == NavegacaoDirecaoEnum.Avancar)
                 {
@@ -143,7 +143,7 @@ namespace Gestor.Views.Sistema
 
         private bool ExecutarRetorno(NavegacaoDirecaoEnum direcao)
         {
-            if (cb9819ff333dc6ccd80346838ed8b3931.SelectedPage == ca0e9b8cc21ea2ede5960ae9c15eeb8b6)
+            if (tabEtapas.SelectedPage == ca0e9b8cc21ea2ede5960ae9c15eeb8b6)
             {
                 cdb885987979a3d0e6b95193c0af8f430();
             }
@@ -167,68 +167,68 @@ namespace Gestor.Views.Sistema
 
         private void ConfigurationConnection(string servidor, string bancoDados, int porta = 3306)
         {
-            if (cc40180a279dc2278ca1097c1f8176de0 != null)
+            if (conexaoBanco != null)
             {
-                if (cc40180a279dc2278ca1097c1f8176de0.State == ConnectionState.Open)
-                    cc40180a279dc2278ca1097c1f8176de0.Close();
+                if (conexaoBanco.State == ConnectionState.Open)
+                    conexaoBanco.Close();
             }
 
-            c09d597300e504f49dcdaf7844b599fc8 = db.GetConnectionString(servidor, bancoDados, porta);
-            cc40180a279dc2278ca1097c1f8176de0 = db.GetConnection(c09d597300e504f49dcdaf7844b599fc8);
-            cc40180a279dc2278ca1097c1f8176de0.Open();
-            MySqlConnection.ClearPool(cc40180a279dc2278ca1097c1f8176de0);
+            stringConexao = db.GetConnectionString(servidor, bancoDados, porta);
+            conexaoBanco = db.GetConnection(stringConexao);
+            conexaoBanco.Open();
+            MySqlConnection.ClearPool(conexaoBanco);
         }
 
         private bool ExisteTabela(string tabela)
         {
             string sql = "";
-            return cc40180a279dc2278ca1097c1f8176de0.Query<int>(sql, new { banco = DadosConexao.Obter().BancoDados, tabela }).SingleOrDefault() > 0;
+            return conexaoBanco.Query<int>(sql, new { banco = DadosConexao.Obter().BancoDados, tabela }).SingleOrDefault() > 0;
         }
 
         private bool ExisteTabelas()
         {
             string sql = string.Concat("", DadosConexao.Obter().BancoDados, "");
-            return cc40180a279dc2278ca1097c1f8176de0.Query<int>(sql).SingleOrDefault() > 0;
+            return conexaoBanco.Query<int>(sql).SingleOrDefault() > 0;
         }
 
         private void CriarBancoDados(string bancoDados)
         {
-            cc40180a279dc2278ca1097c1f8176de0.Execute(string.Concat("", bancoDados));
+            conexaoBanco.Execute(string.Concat("", bancoDados));
         }
 
         private void ModificarCollationBancoDados(string bancoDados)
         {
-            cc40180a279dc2278ca1097c1f8176de0.Execute(string.Concat("", bancoDados, ""));
+            conexaoBanco.Execute(string.Concat("", bancoDados, ""));
         }
 
         private bool ValidarConexaoServidor(string servidor = "", string bancoDados = "", int porta = 0)
         {
             if (string.IsNullOrEmpty(servidor))
             {
-                if (string.IsNullOrEmpty(c75dc3d4e5a8115e2d03effef9c6e34be.Text))
+                if (string.IsNullOrEmpty(txtServidor.Text))
                     throw new Exception("");
             }
 
             if (porta == 0)
             {
-                bool isPorta = Validacoes.ValidarStringNumerica(cf53ccc3dd1b0e4436b395b07ab56a04f.Text, out porta);
+                bool isPorta = Validacoes.ValidarStringNumerica(txtPortaServidor.Text, out porta);
             }
 
             if (porta <= 0)
                 porta = 3306;
 
-            ConfigurationConnection(c75dc3d4e5a8115e2d03effef9c6e34be.Text, bancoDados, porta);
+            ConfigurationConnection(txtServidor.Text, bancoDados, porta);
 
-            if (cc40180a279dc2278ca1097c1f8176de0 != null && cc40180a279dc2278ca1097c1f8176de0.State == ConnectionState.Open)
+            if (conexaoBanco != null && conexaoBanco.State == ConnectionState.Open)
             {
-                if (!db.ExisteBancoDados(DadosConexao.Obter().BancoDados, cc40180a279dc2278ca1097c1f8176de0))
+                if (!db.ExisteBancoDados(DadosConexao.Obter().BancoDados, conexaoBanco))
                     CriarBancoDados(DadosConexao.Obter().BancoDados);
 
-                if (!db.ExisteBancoDados(string.Concat(DadosConexao.Obter().BancoDados, ""), cc40180a279dc2278ca1097c1f8176de0))
+                if (!db.ExisteBancoDados(string.Concat(DadosConexao.Obter().BancoDados, ""), conexaoBanco))
                     CriarBancoDados(string.Concat(DadosConexao.Obter().BancoDados, ""));
 
                 if (!ExisteTabela(""))
-                    db.CriarEstrutura(c75dc3d4e5a8115e2d03effef9c6e34be.Text, DadosConexao.Obter().BancoDados, porta);
+                    db.CriarEstrutura(txtServidor.Text, DadosConexao.Obter().BancoDados, porta);
 
                 ModificarCollationBancoDados(DadosConexao.Obter().BancoDados);
                 c9a356edbf2fee0f56cb8bdbf3bf8a756 = porta;
@@ -239,7 +239,7 @@ namespace Gestor.Views.Sistema
                     return true;
                 }
 
-                ExibirPainelPorIndice(ccaa0ccec04cc73a78c961d2b10d56894);
+                ExibirPainelPorIndice(pageDadosEmpresa);
                 return false;
             }
 

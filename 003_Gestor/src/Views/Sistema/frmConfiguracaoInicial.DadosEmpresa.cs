@@ -61,7 +61,7 @@ namespace Gestor.Views.Sistema
             IDbTransaction myTransacao = null;
             try
             {
-                if (c3a512b841d7c9c0680c3d61be1a50c97.Text.IsBlank())
+                if (txtNomeFantasia.Text.IsBlank())
                 {
                     throw new Exception("Preencha o CPF/CNPJ da empresa.");
                 };
@@ -72,38 +72,38 @@ namespace Gestor.Views.Sistema
 
                 // Opened only after both blank checks pass. A validation exception leaves
                 // myTransacao null.
-                myTransacao = cc40180a279dc2278ca1097c1f8176de0.BeginTransaction();
+                myTransacao = conexaoBanco.BeginTransaction();
 
                 SistemaController myController = new SistemaController();
 
                 // The combo's index is offset by one to match the enum. Index 0 becomes value 1
                 // and index 2 becomes value 3. With no selection, SelectedIndex is -1, which casts
                 // to 0.
-                RegimeTributarioEnum myRegime = (RegimeTributarioEnum)(ce181caf06c16d93e3cd629652feed7ba.SelectedIndex + 1);
+                RegimeTributarioEnum myRegime = (RegimeTributarioEnum)(cbxRegimeTributario.SelectedIndex + 1);
 
                 Empresa myEmpresa = new Empresa();
-                myEmpresa.Razao = c943ffa4b2dd495130703415ce4b57768.Text;
-                myEmpresa.Fantasia = c3a512b841d7c9c0680c3d61be1a50c97.Text;
+                myEmpresa.Razao = txtRazaoSocial.Text;
+                myEmpresa.Fantasia = txtNomeFantasia.Text;
                 // Index 0 means a legal entity. Any other index, including -1, means a natural
                 // person.
                 myEmpresa.Tipo = c06be8149b25aef35b6b359d632934598.SelectedIndex == 0 ? TipoPessoaEnum.Juridica : TipoPessoaEnum.Fisica;
                 myEmpresa.Cnpj_Cpf = ccfe226586f57f461f9ac3615ce3a8c64.Text;
-                myEmpresa.Ie = c22a29dcd17354fda6d08a4dd325f2f77.Text;
-                myEmpresa.Email = ce3e8eaa302aec50adcb56a4604e06785.Text;
+                myEmpresa.Ie = txtInscricaoEstadual.Text;
+                myEmpresa.Email = txtEmail.Text;
                 myEmpresa.RegimeTributario = myRegime;
-                myEmpresa.Cep = c3e18a093af4933cce12c78f3cd98da00.Text;
-                myEmpresa.Endereco = cb6328d3be82f14690ef22040ec03ebe0.Text;
-                myEmpresa.Numero = cd3c8aa5a8c86ad496f1bb342b3e691a6.Text;
-                myEmpresa.Bairro = c4749089d9476f1cc4d857fc11561510a.Text;
-                myEmpresa.Uf = cb1eac079d2e4cb42dd30d41452857aad.Text;
-                myEmpresa.Telefone = c8407de35232c132575c4d81c2b280dea.Text;
-                myEmpresa.CodigoRegiao = c1892ba3fdf53272a36767eef245448f9.Text;
+                myEmpresa.Cep = txtCep.Text;
+                myEmpresa.Endereco = txtEndereco.Text;
+                myEmpresa.Numero = txtNumero.Text;
+                myEmpresa.Bairro = txtBairro.Text;
+                myEmpresa.Uf = cbxUF.Text;
+                myEmpresa.Telefone = txtTelefone.Text;
+                myEmpresa.CodigoRegiao = txtCodigoRegiao.Text;
                 myEmpresa.TipoRegime = (RegimeTributarioEspecialEnum)1;
                 // The city is set only when an item is chosen. ToInt is never called on a null
                 // EditValue.
-                if (c430dcddfe130694c93869b1ecae32c22.EditValue != null)
+                if (lkpCidade.EditValue != null)
                 {
-                    myEmpresa.CidadeId = c430dcddfe130694c93869b1ecae32c22.EditValue.ToInt();
+                    myEmpresa.CidadeId = lkpCidade.EditValue.ToInt();
                 }
                
                 // The company is saved before the configuration because the configuration call
@@ -141,10 +141,10 @@ namespace Gestor.Views.Sistema
         private void CarregarDadosEmpresa(RetornoConsultaCEP bodyJson)
         {
 
-            cb6328d3be82f14690ef22040ec03ebe0.EditValue = bodyJson.Logradouro;
-            c4749089d9476f1cc4d857fc11561510a.EditValue = bodyJson.Bairro;
-            cb1eac079d2e4cb42dd30d41452857aad.EditValue = bodyJson.Uf;
-            c430dcddfe130694c93869b1ecae32c22.EditValue = bodyJson.CodigoIbge;
+            txtEndereco.EditValue = bodyJson.Logradouro;
+            txtBairro.EditValue = bodyJson.Bairro;
+            cbxUF.EditValue = bodyJson.Uf;
+            lkpCidade.EditValue = bodyJson.CodigoIbge;
         }
 
         private void NavegarAvancar()
@@ -152,10 +152,10 @@ namespace Gestor.Views.Sistema
             // The page changes only when this check returns true for the given direction.
             if (ProximaAnteriorEssencial(NavegacaoDirecaoEnum.Proximo))
             {
-                cb9819ff333dc6ccd80346838ed8b3931.SelectNextPage();
+                tabEtapas.SelectNextPage();
                 // Keeps the radio selection in step with the page just shown. It must run after
                 // SelectNextPage.
-                DefinirRadioAberta(cb9819ff333dc6ccd80346838ed8b3931.SelectedPage);
+                DefinirRadioAberta(tabEtapas.SelectedPage);
                 ControleAvancarRetroceder();
                 var confirmado = ProximaConfiguracaoEssencial(NavegacaoDirecaoEnum.Proximo);
 
@@ -166,8 +166,8 @@ namespace Gestor.Views.Sistema
         {
             if (ProximaAnteriorEssencial(NavegacaoDirecaoEnum.Anterior))
             {
-                cb9819ff333dc6ccd80346838ed8b3931.SelectPrevPage();
-                DefinirRadioAberta(cb9819ff333dc6ccd80346838ed8b3931.SelectedPage);
+                tabEtapas.SelectPrevPage();
+                DefinirRadioAberta(tabEtapas.SelectedPage);
                 ControleAvancarRetroceder();
                 var confirmado = ProximaConfiguracaoEssencial(NavegacaoDirecaoEnum.Anterior);
 
@@ -187,7 +187,7 @@ namespace Gestor.Views.Sistema
                 // Clears previous company data before the lookup, except for postal code, e-mail
                 // and phone, which are matched by control name. Renaming those controls would make
                 // them clear too.
-                foreach (var item in ccaa0ccec04cc73a78c961d2b10d56894.Controls)
+                foreach (var item in pageDadosEmpresa.Controls)
                 {
                     Control myControlTgp = (Control)item;
 
@@ -199,8 +199,8 @@ namespace Gestor.Views.Sistema
                         }
                     }
 
-                    cb1eac079d2e4cb42dd30d41452857aad.ResetText();
-                    c430dcddfe130694c93869b1ecae32c22.EditValue = null;
+                    cbxUF.ResetText();
+                    lkpCidade.EditValue = null;
 
                 }
 
@@ -244,16 +244,16 @@ namespace Gestor.Views.Sistema
 
             if (myJson != null)
             {
-                c943ffa4b2dd495130703415ce4b57768.EditValue = myJson.RazaoSocial;
-                c3a512b841d7c9c0680c3d61be1a50c97.EditValue = myJson.NomeFantasia;
-                c22a29dcd17354fda6d08a4dd325f2f77.EditValue = myJson.InscricaoEstadual;
-                cb6328d3be82f14690ef22040ec03ebe0.EditValue = myJson.Logradouro;
-                cd3c8aa5a8c86ad496f1bb342b3e691a6.EditValue = myJson.Numero;
-                c4749089d9476f1cc4d857fc11561510a.EditValue = myJson.Bairro;
-                cb1eac079d2e4cb42dd30d41452857aad.EditValue = myJson.Uf;
+                txtRazaoSocial.EditValue = myJson.RazaoSocial;
+                txtNomeFantasia.EditValue = myJson.NomeFantasia;
+                txtInscricaoEstadual.EditValue = myJson.InscricaoEstadual;
+                txtEndereco.EditValue = myJson.Logradouro;
+                txtNumero.EditValue = myJson.Numero;
+                txtBairro.EditValue = myJson.Bairro;
+                cbxUF.EditValue = myJson.Uf;
                 // A missing city sets the editor to null instead of throwing on .Id.
-                c430dcddfe130694c93869b1ecae32c22.EditValue = myJson.Cidade == null ? (int?)null : myJson.Cidade.Id;
-                c3e18a093af4933cce12c78f3cd98da00.EditValue = myJson.Cep;
+                lkpCidade.EditValue = myJson.Cidade == null ? (int?)null : myJson.Cidade.Id;
+                txtCep.EditValue = myJson.Cep;
             }
         }
     }

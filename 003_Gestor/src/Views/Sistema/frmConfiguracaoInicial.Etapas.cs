@@ -28,10 +28,10 @@ namespace Gestor.Views.Sistema
                     InstanciarNovaConexao("MySQLWorkbench", string.Empty, 3306);
                     // After showing the connection error, the wizard returns to the MySQL page
                     // without running the database checks below.
-                    if(cc40180a279dc2278ca1097c1f8176de0 is null || cc40180a279dc2278ca1097c1f8176de0.State != ConnectionState.Open)
+                    if(conexaoBanco is null || conexaoBanco.State != ConnectionState.Open)
                     {
                         MessageBox.Show("ErroConexaoMySQL", "Atenção");
-                        NavegarParaPagina(c5f369e0113ff62629af243039bf6dc9e);
+                        NavegarParaPagina(pageServidor);
                         return;
                     }
 
@@ -39,11 +39,11 @@ namespace Gestor.Views.Sistema
 
                     // The main base and its "PreConfigurada" copy are checked and seeded
                     // independently, so one can be created when only the other is missing.
-                    if(!UtilidadesSessao.VerificarSeExisteDiretorioUsuario(nomeBase, cc40180a279dc2278ca1097c1f8176de0))
+                    if(!UtilidadesSessao.VerificarSeExisteDiretorioUsuario(nomeBase, conexaoBanco))
                     {
                         InserirDadosBancoPreConfigurado(nomeBase);
                     }
-                    if(!UtilidadesSessao.VerificarSeExisteDiretorioUsuario(nomeBase + "PreConfigurada", cc40180a279dc2278ca1097c1f8176de0))
+                    if(!UtilidadesSessao.VerificarSeExisteDiretorioUsuario(nomeBase + "PreConfigurada", conexaoBanco))
                     {
                         InserirDadosBancoPreConfigurado(nomeBase + "PreConfigurada");
                     }
@@ -64,14 +64,14 @@ namespace Gestor.Views.Sistema
                         return;
                     }
 
-                    NavegarParaPagina(ccaa0ccec04cc73a78c961d2b10d56894);
+                    NavegarParaPagina(pageDadosEmpresa);
                     return;
                 }
 
                 // Sets SelectedPage before navigating so the navigation frame and
                 // SelectedPageChanged already show this page.
-                cb9819ff333dc6ccd80346838ed8b3931.SelectedPage = c5f369e0113ff62629af243039bf6dc9e;
-                NavegarParaPagina(c5f369e0113ff62629af243039bf6dc9e);
+                tabEtapas.SelectedPage = pageServidor;
+                NavegarParaPagina(pageServidor);
             }
         }
 
@@ -88,11 +88,11 @@ namespace Gestor.Views.Sistema
             {
                 totalBarItem = 1;
             }
-            else if(e.Page == ca0e9b8cc21ea2ede5960ae9c15eeb8b6 || e.Page == c5f369e0113ff62629af243039bf6dc9e)
+            else if(e.Page == ca0e9b8cc21ea2ede5960ae9c15eeb8b6 || e.Page == pageServidor)
             {
                 totalBarItem = 2;
             }
-            else if(e.Page == ccaa0ccec04cc73a78c961d2b10d56894)
+            else if(e.Page == pageDadosEmpresa)
             {
                 totalBarItem = 3;
             }
@@ -224,17 +224,17 @@ namespace Gestor.Views.Sistema
 
         private void DefinirFocoPaginaAtual()
         {
-            if (cb9819ff333dc6ccd80346838ed8b3931.SelectedPage == c5f369e0113ff62629af243039bf6dc9e)
+            if (tabEtapas.SelectedPage == pageServidor)
             {
-                c75dc3d4e5a8115e2d03effef9c6e34be.Select();
+                txtServidor.Select();
                 return;
             }
 
-            if (cb9819ff333dc6ccd80346838ed8b3931.SelectedPage == ccaa0ccec04cc73a78c961d2b10d56894)
+            if (tabEtapas.SelectedPage == pageDadosEmpresa)
             {
-                UtilidadesSessao.DefinirControleAtivo(this, c3a512b841d7c9c0680c3d61be1a50c97);
-                cb9819ff333dc6ccd80346838ed8b3931.Select();
-                c3a512b841d7c9c0680c3d61be1a50c97.Focus();
+                UtilidadesSessao.DefinirControleAtivo(this, txtNomeFantasia);
+                tabEtapas.Select();
+                txtNomeFantasia.Focus();
             }
         }
 
