@@ -32,7 +32,7 @@ namespace Gestor
                     }
                 }
 
-                if (cf1b865d13a244c1b61c21b9f0eb0bcfa)
+                if (Ocupado)
                 {
                     var centerX = Width / 2;
                     var centerY = Height / 2;

@@ -7,7 +7,7 @@ namespace Gestor
 
     public partial class frmLoginInterface7 : Form
     {
-        internal sealed partial class c056fb48e4c1dba862ac6d974cd40e558 : Panel
+        internal sealed partial class BotaoFecharV7 : Panel
         {
             protected override void OnPaint(PaintEventArgs e)
             {
@@ -59,7 +59,7 @@ namespace Gestor
                 base.Dispose(disposing);
             }
 
-            private void cacfc19d0b0301912b20dd7f582f03b37(object sender, EventArgs e)
+            private void BotaoMouseEnter(object sender, EventArgs e)
             {
                 this.hover = true;
                 // The timer is restarted on both enter and leave, so a reversal mid-animation
@@ -67,13 +67,13 @@ namespace Gestor
                 this.timerAnimacao.Start();
             }
 
-            private void ce05c0b51eefb033872d7c96fc66ab19a(object sender, EventArgs e)
+            private void BotaoMouseLeave(object sender, EventArgs e)
             {
                 this.hover = false;
                 this.timerAnimacao.Start();
             }
 
-            private void cffb8ca4c63ffda7c25a9d835ec2c577c(object sender, EventArgs e)
+            private void TimerAnimacaoTick(object sender, EventArgs e)
             {
                 float target = !this.hover ? 0f : 1f;
                 // Moves the value a fifth of the remaining distance each tick, so the change slows

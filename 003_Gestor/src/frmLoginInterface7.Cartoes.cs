@@ -55,7 +55,7 @@ namespace Gestor
             {
                 // Drawn 2 pixels left of the other text, likely to line up visually with the
                 // larger title glyphs.
-                graphics.DrawString(cc0db912b1eb8509dc061cb911dec03e3(), versionFont, versionBrush, x - 2, 80f);
+                graphics.DrawString(ObterTextoVersao(), versionFont, versionBrush, x - 2, 80f);
             }
 
             using (Font textFont = new Font("Microsoft Sans Serif", 13f))

@@ -34,7 +34,7 @@ namespace Gestor
         private ExternalFieldPanel txtUsuario;
         private ExternalFieldPanel txtSenha;
         private BotaoEntrarV7 btnEntrar;
-        private c056fb48e4c1dba862ac6d974cd40e558 btnFechar;
+        private BotaoFecharV7 btnFechar;
         private Timer timerLogin;
 
         private bool aguardandoLogin;
@@ -64,7 +64,7 @@ namespace Gestor
             this.txtUsuario = new ExternalFieldPanel(PanelStyle.Username, false, 206);
             this.txtSenha = new ExternalFieldPanel(PanelStyle.Password, true, 206);
             this.btnEntrar = new BotaoEntrarV7();
-            this.btnFechar = new c056fb48e4c1dba862ac6d974cd40e558();
+            this.btnFechar = new BotaoFecharV7();
             this.timerLogin = new Timer();
             this.SuspendLayout();
             // usuário
@@ -117,7 +117,7 @@ namespace Gestor
         /// <summary>
         /// Guarda o funcionário autenticado; quem abriu o login o publica em AppInfo.Funcionario.
         /// </summary>
-        private void cb8b6e40c9f8c79003fb640e8204e515e(Correntista correntista)
+        private void DefinirFuncionario(Correntista correntista)
         {
             Funcionario = correntista;
         }
@@ -125,12 +125,12 @@ namespace Gestor
         /// <summary>
         /// Com o login concluído os campos somem, e só o sinal de sucesso fica na tela.
         /// </summary>
-        private void c4c92a5101bb288d82806d2e0f65fb30a(bool concluido)
+        private void DefinirLoginConcluido(bool concluido)
         {
             SetCardsVisible(!concluido);
         }
 
-        private string cc0db912b1eb8509dc061cb911dec03e3()
+        private string ObterTextoVersao()
         {
             return "Versão " + versao;
         }
@@ -164,12 +164,12 @@ namespace Gestor
         /// <summary>
         /// Contexto do fechamento: o timer criado no login concluído fecha o formulário com OK.
         /// </summary>
-        private sealed class c335483b4d2e2ce9016957a8082b93813
+        private sealed class ContextoFechamento
         {
             public frmLoginInterface7 Formulario;
             public Timer TimerFechamento;
 
-            public void c066688da6ad12ce6faac376845e441a6(object sender, EventArgs e)
+            public void TimerFechamentoTick(object sender, EventArgs e)
             {
                 TimerFechamento.Stop();
                 TimerFechamento.Dispose();
@@ -180,21 +180,21 @@ namespace Gestor
         /// <summary>
         /// Botão de fechar: um círculo com um X que clareia ao passar o mouse.
         /// </summary>
-        internal sealed partial class c056fb48e4c1dba862ac6d974cd40e558
+        internal sealed partial class BotaoFecharV7
         {
             private float progresso;
             private bool hover;
             private readonly Timer timerAnimacao = new Timer { Interval = 15 };
 
-            public c056fb48e4c1dba862ac6d974cd40e558()
+            public BotaoFecharV7()
             {
                 Size = new Size(28, 28);
                 BackColor = Color.Transparent;
                 Cursor = Cursors.Hand;
                 SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.SupportsTransparentBackColor, true);
-                MouseEnter += cacfc19d0b0301912b20dd7f582f03b37;
-                MouseLeave += ce05c0b51eefb033872d7c96fc66ab19a;
-                timerAnimacao.Tick += cffb8ca4c63ffda7c25a9d835ec2c577c;
+                MouseEnter += BotaoMouseEnter;
+                MouseLeave += BotaoMouseLeave;
+                timerAnimacao.Tick += TimerAnimacaoTick;
             }
         }
 
@@ -220,7 +220,7 @@ namespace Gestor
             /// <summary>
             /// Ocupado: o botão mostra o círculo girando no lugar do texto.
             /// </summary>
-            public bool cf1b865d13a244c1b61c21b9f0eb0bcfa
+            public bool Ocupado
             {
                 get { return ocupado; }
                 set

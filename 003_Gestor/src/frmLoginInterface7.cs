@@ -52,7 +52,7 @@ namespace Gestor
             {
                 aguardandoLogin = true;
 
-                btnEntrar.cf1b865d13a244c1b61c21b9f0eb0bcfa = true;
+                btnEntrar.Ocupado = true;
 
                 timerLogin.Interval = 1000;
 
@@ -86,7 +86,7 @@ namespace Gestor
                     return;
                 }
 
-                cb8b6e40c9f8c79003fb640e8204e515e(correntista);
+                DefinirFuncionario(correntista);
 
                 ConcluirLogin();
             }
@@ -100,13 +100,13 @@ namespace Gestor
 
         void ConcluirLogin()
         {
-            var contexto = new c335483b4d2e2ce9016957a8082b93813();
+            var contexto = new ContextoFechamento();
 
             contexto.Formulario = this;
 
             loginConcluido = true;
 
-            c4c92a5101bb288d82806d2e0f65fb30a(true);
+            DefinirLoginConcluido(true);
 
             Refresh();
 
@@ -118,7 +118,7 @@ namespace Gestor
 
             contexto.TimerFechamento = timer;
 
-            contexto.TimerFechamento.Tick += new EventHandler(contexto.c066688da6ad12ce6faac376845e441a6);
+            contexto.TimerFechamento.Tick += new EventHandler(contexto.TimerFechamentoTick);
 
             contexto.TimerFechamento.Start();
         }
@@ -134,7 +134,7 @@ namespace Gestor
             {
                 aguardandoLogin = false;
 
-                btnEntrar.cf1b865d13a244c1b61c21b9f0eb0bcfa = false;
+                btnEntrar.Ocupado = false;
 
                 if (string.Equals(txtSenha.Caixa.Text, "[texto indisponível]", StringComparison.OrdinalIgnoreCase))
                 {
@@ -147,7 +147,7 @@ namespace Gestor
 
                 loginConcluido = true;
 
-                c4c92a5101bb288d82806d2e0f65fb30a(true);
+                DefinirLoginConcluido(true);
 
                 Refresh();
 
