@@ -35,8 +35,7 @@ namespace Gestor.Infrastructure.Persistence
                     // Session.Connection (NH 5+) devolve a ADO.NET conexao em uso,
                     // tipada como IDbConnection. Evita acoplar a NHibernate.Engine.
                     var session = Configuracao.GetSession();
-                    var connection = session.Connection;
-                    return connection;
+                    return session.Connection;
                 }
                 catch (Exception ex)
                 {

@@ -313,8 +313,7 @@ namespace Gestor.Models.Financeiro
 				var val = DataVencimento;
 				// The cast to int truncates toward zero, so 1.9 days late counts as 1 and any time
 				// before the due date gives 0 or a negative value; no due date gives 0.
-				int _dias = val.HasValue ? (int)(hoje - val.Value).TotalDays : 0;
-				return _dias;
+				return val.HasValue ? (int)(hoje - val.Value).TotalDays : 0;
 			}
 		}
 

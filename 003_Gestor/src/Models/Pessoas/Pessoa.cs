@@ -275,8 +275,7 @@ namespace Gestor.Models.Pessoas
         /// </summary>
         public override string ToString()
         {
-            string log = string.Format("O registro id: '{0}' pelo usuário '{1}'", Id, Usuario);
-            return log;
+            return string.Format("O registro id: '{0}' pelo usuário '{1}'", Id, Usuario);
         }
 
         /// <summary>
