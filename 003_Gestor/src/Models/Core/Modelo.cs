@@ -89,8 +89,6 @@ namespace Gestor.Models.Core
         internal void AddCampoAlterado([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
         internal void AlterarRegistro([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
         internal void DoPropertyChanged([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
-        // Nome com que Models/Estoque/Produto.Tabela.cs avisa a alteração (chamado nos setters, como os de cima).
-        internal void NotificarAlteracao([CallerMemberName] String propertyName = "") => OnPropertyChanged(propertyName);
 
         public virtual Object Clone()
         {

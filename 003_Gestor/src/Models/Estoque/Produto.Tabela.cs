@@ -135,7 +135,7 @@ namespace Gestor.Models.Estoque
                 // read the property back then see the new value, not the old one. The notification
                 // fires on every assignment, even when the value is unchanged.
                 _codigoBarra = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10410));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10410));
             }
         }
 
@@ -151,7 +151,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _descricao = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10534));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10534));
             }
         }
 
@@ -168,7 +168,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _estoque = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10715));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(10715));
             }
         }
 
@@ -179,7 +179,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _estoqueMinimo = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235545));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235545));
             }
         }
 
@@ -190,7 +190,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _margemLucro = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217231));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217231));
             }
         }
 
@@ -201,7 +201,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _ncm = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(160091));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(160091));
             }
         }
 
@@ -212,7 +212,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cest = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240644));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240644));
             }
         }
 
@@ -228,7 +228,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorCompra = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(216841));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(216841));
             }
         }
 
@@ -239,7 +239,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualCusto = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235723));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235723));
             }
         }
 
@@ -250,7 +250,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorCusto = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217150));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217150));
             }
         }
 
@@ -265,7 +265,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorVenda = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(115839));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(115839));
             }
         }
 
@@ -276,7 +276,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _naoControlarEstoque = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235877));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235877));
             }
         }
 
@@ -291,7 +291,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _modalidadeBC = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(311994));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(311994));
             }
         }
 
@@ -302,7 +302,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _modalidadeBCST = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(312019));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(312019));
             }
         }
 
@@ -313,7 +313,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _origem = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(96290));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(96290));
             }
         }
 
@@ -324,7 +324,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cstPisEnt = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238713));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238713));
             }
         }
 
@@ -335,7 +335,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cstPisSai = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238767));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238767));
             }
         }
 
@@ -346,7 +346,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _aliqPisDif = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235008));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235008));
             }
         }
 
@@ -357,7 +357,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cstCofinsEnt = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240594));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240594));
             }
         }
 
@@ -368,7 +368,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cstCofinsSai = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240619));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240619));
             }
         }
 
@@ -379,7 +379,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _aliqCofinsDif = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(234981));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(234981));
             }
         }
 
@@ -390,7 +390,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _naoVendavel = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238821));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238821));
             }
         }
 
@@ -401,7 +401,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _comissaoAVista = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(314957));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(314957));
             }
         }
 
@@ -412,7 +412,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _comissaoAPrazo = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(314986));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(314986));
             }
         }
 
@@ -423,7 +423,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _balancaTeclado = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315015));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315015));
             }
         }
 
@@ -434,7 +434,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _balancaTecla = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238910));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(238910));
             }
         }
 
@@ -445,7 +445,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _estoqueInicial = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315044));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315044));
             }
         }
 
@@ -456,7 +456,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _tipoMercadoria = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315073));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315073));
             }
         }
 
@@ -467,7 +467,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _tipoEstoque = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315102));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315102));
             }
         }
 
@@ -478,7 +478,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualMVA = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239653));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239653));
             }
         }
 
@@ -489,7 +489,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _pesoBruto = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(169813));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(169813));
             }
         }
 
@@ -500,7 +500,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _pesoLiquido = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(169867));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(169867));
             }
         }
 
@@ -511,7 +511,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _aliquotaInterna = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239723));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239723));
             }
         }
 
@@ -522,7 +522,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _balancaCapturaAutomatica = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239801));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239801));
             }
         }
 
@@ -533,7 +533,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _anpCodigo = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239966));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(239966));
             }
         }
 
@@ -544,7 +544,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _anpDescricao = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240020));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240020));
             }
         }
 
@@ -559,7 +559,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _estoqueReservado = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240086));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240086));
             }
         }
 
@@ -570,7 +570,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _exigirSelecaoTecnico = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240168));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240168));
             }
         }
 
@@ -586,7 +586,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _unidadeId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(211632));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(211632));
             }
         }
 
@@ -601,7 +601,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _balancaId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240333));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240333));
             }
         }
 
@@ -612,7 +612,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _fornecedorId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217421));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(217421));
             }
         }
 
@@ -623,7 +623,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _tributoId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240391));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240391));
             }
         }
 
@@ -634,7 +634,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _grupoId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240449));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240449));
             }
         }
 
@@ -645,7 +645,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _subgrupoId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240464));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240464));
             }
         }
 
@@ -656,7 +656,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _fabricanteId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240506));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240506));
             }
         }
 
@@ -667,7 +667,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _familiaId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240556));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240556));
             }
         }
 
@@ -678,7 +678,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _dataValidade = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235489));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235489));
             }
         }
 
@@ -689,7 +689,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _imagemId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(298866));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(298866));
             }
         }
 
@@ -700,7 +700,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _naoPermiteDesconto = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235029));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235029));
             }
         }
 
@@ -711,7 +711,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _descontoMaximo = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235169));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235169));
             }
         }
 
@@ -726,7 +726,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _atacadoQuantidade = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235134));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235134));
             }
         }
 
@@ -737,7 +737,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _atacadoValor = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235109));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(235109));
             }
         }
 
@@ -748,7 +748,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _inativo = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(76681));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(76681));
             }
         }
 
@@ -759,7 +759,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _marcaId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240803));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240803));
             }
         }
 
@@ -770,7 +770,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _desabilitarTaxaServico = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240833));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(240833));
             }
         }
 
@@ -784,7 +784,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorSeguro = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(168188));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(168188));
             }
         }
 
@@ -794,7 +794,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorFrete = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(168130));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(168130));
             }
         }
       
@@ -804,7 +804,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorIPI = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(230248));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(230248));
             }
         }
 
@@ -814,7 +814,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorICMSST = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167641));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167641));
             }
         }
 
@@ -824,7 +824,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _valorOutrasDespesas = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(230154));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(230154));
             }
         }
 
@@ -834,7 +834,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualImpostos = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315125));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315125));
             }
         }
 
@@ -844,7 +844,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualCustoOperacional = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315162));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315162));
             }
         }
 
@@ -854,7 +854,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualComissao = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315215));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315215));
             }
         }
 
@@ -864,7 +864,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualOutrasDespesasVenda = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315252));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315252));
             }
         }
 
@@ -874,7 +874,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _percentualCustoVenda = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315311));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(315311));
             }
         }
 
@@ -885,7 +885,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _perfilImpressaoId = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(233948));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(233948));
             }
         }
 
@@ -1041,7 +1041,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cfop = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167316));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167316));
             }
         }
 
@@ -1051,7 +1051,7 @@ namespace Gestor.Models.Estoque
             set
             {
                 _cst = value;
-                NotificarAlteracao(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167281));
+                OnPropertyChanged(A.cd6d21fcd4794b5fbd1b323c1cf14ff2f.c1d0d7703bec83a1e54304bdb9b8966a5(167281));
             }
         }
 
