@@ -91,7 +91,7 @@ namespace Gestor
 			// lblAtualizando
 			// 
 			this.lblAtualizando.AutoSize = true;
-			this.lblAtualizando.Font = new System.Drawing.Font(StringTable.GetString(117501), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblAtualizando.Font = new System.Drawing.Font(StringTable.GetString(117501), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblAtualizando.ForeColor = System.Drawing.Color.DimGray;
 			this.lblAtualizando.Location = new System.Drawing.Point(4, 18);
 			this.lblAtualizando.Name = StringTable.GetString(155525);
@@ -131,7 +131,7 @@ namespace Gestor
 			// 
 			// lblMensage
 			// 
-			this.lblMensage.Font = new System.Drawing.Font(StringTable.GetString(117501), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblMensage.Font = new System.Drawing.Font(StringTable.GetString(117501), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblMensage.Location = new System.Drawing.Point(3, 9);
 			this.lblMensage.Name = StringTable.GetString(155606);
 			this.lblMensage.Size = new System.Drawing.Size(292, 140);

@@ -112,7 +112,7 @@ namespace Gestor
                                             // The progress text shows the running count against
                                             // the total number of rows, which is updated once per
                                             // row.
-                                            InstanceHolder00610.Invoke(SingletonHolder03911.Invoke(StringTable.GetString(168061), (object)contador, (object)linhas.Length));
+                                            InstanceHolder00610.Invoke(SingletonHolder03911.Invoke(StringTable.GetString(168061), contador, linhas.Length));
                                             codigo = Sentinel048.Call(colunas[IntConstants.GetIndex(92732)]);
                                             excecao = Sentinel048.Call(colunas[IntConstants.GetIndex(92736)]);
                                             texto1 = InstanceHolder11712.Invoke(Sentinel048.Call(colunas[IntConstants.GetIndex(92740)]));
@@ -184,7 +184,7 @@ namespace Gestor
                                         // This runs only after a successful commit, so it never
                                         // sees data from a rolled-back import.
                                         Holder0446.Invoke();
-                                        SingletonHolder14520.Invoke(SingletonHolder09215.Invoke(StringTable.GetString(168474), (object)versaoArquivo), StringTable.GetString(168579), (MessageBoxButtons)IntConstants.GetIndex(92784), (MessageBoxIcon)IntConstants.GetIndex(92788));
+                                        SingletonHolder14520.Invoke(SingletonHolder09215.Invoke(StringTable.GetString(168474), versaoArquivo), StringTable.GetString(168579), (MessageBoxButtons)IntConstants.GetIndex(92784), (MessageBoxIcon)IntConstants.GetIndex(92788));
                                     }
                                 }
                                 catch (Exception)
@@ -278,7 +278,7 @@ namespace Gestor
             }
             catch (Exception erro)
             {
-                ExceptionLogger.LogExecuteException(erro, this, sender, e, (object)data);
+                ExceptionLogger.LogExecuteException(erro, this, sender, e, data);
                 throw;
             }
         }
@@ -302,7 +302,7 @@ namespace Gestor
             }
             catch (Exception erro)
             {
-                ExceptionLogger.LogSetterError(erro, this, (object)disposing);
+                ExceptionLogger.LogSetterError(erro, this, disposing);
                 throw;
             }
         }

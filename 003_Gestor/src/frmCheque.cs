@@ -241,7 +241,7 @@ namespace Gestor
                     }
 
                     // A value of zero counts as empty, so a cheque of value 0 cannot be saved.
-                    if (Comum.VerificaSeNuloOuVazio(Objeto.Valor, (decimal)0))
+                    if (Comum.VerificaSeNuloOuVazio(Objeto.Valor, 0))
                     {
                         bool bValidaFoco = ValidaFoco(txtValor);
 

@@ -323,10 +323,10 @@ namespace Gestor
                 {
                     // Only a record whose status value is 0 can change its document, note, date or
                     // correction lines. Any other status locks these four controls.
-                    cboCTe.Enabled = (int)Dados.Status == 0;
-                    txtObservacao.Enabled = (int)Dados.Status == 0;
-                    dtpDataEvento.Enabled = (int)Dados.Status == 0;
-                    grdItensView.OptionsBehavior.Editable = (int)Dados.Status == 0;
+                    cboCTe.Enabled = Dados.Status == 0;
+                    txtObservacao.Enabled = Dados.Status == 0;
+                    dtpDataEvento.Enabled = Dados.Status == 0;
+                    grdItensView.OptionsBehavior.Editable = Dados.Status == 0;
                 }
 
                 // The lock state is applied again on every change of the current record, including
@@ -414,7 +414,7 @@ namespace Gestor
                     return;
                 }
 
-                Status = (Gestor.Enums.StatusNotaFiscalEnum)Dados.Status;
+                Status = Dados.Status;
                 switch (Status)
                 {
                     // Aguardando unlocks the direct child controls of the form and enables
@@ -500,7 +500,7 @@ namespace Gestor
                     // Status value 0 shows blue and allows sending. Confirmada shows green and
                     // blocks a second send. Erro shows red and allows a new attempt. Any other
                     // status keeps the colour and button state it already had.
-                    if ((int)evento.Status == 0)
+                    if (evento.Status == 0)
                     {
                         btnNFeEnviar.Enabled = true;
                         lblStatus.ForeColor = Color.Blue;
@@ -602,7 +602,7 @@ namespace Gestor
                     {
                         // Lines can be deleted only while the event's status value is 0. On any
                         // other status the Delete key is left for the grid to handle.
-                        if ((int)evento.Status == 0)
+                        if (evento.Status == 0)
                         {
                             // Pending edits are committed before the focused row is read, so the
                             // row that is removed is the one the user sees.
@@ -721,7 +721,7 @@ namespace Gestor
             // 
             // lblTitulo
             // 
-            this.lblTitulo.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitulo.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblTitulo.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblTitulo.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.lblTitulo.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
@@ -736,7 +736,7 @@ namespace Gestor
             // 
             // lblCTe
             // 
-            this.lblCTe.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCTe.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCTe.Location = new System.Drawing.Point(12, 100);
             this.lblCTe.Name = "lblCTe";
             this.lblCTe.Size = new System.Drawing.Size(163, 13);

@@ -240,7 +240,7 @@ namespace Gestor
             bsDados.DataSource = typeof(Gestor.Modelos.ConhecimentoTransporteInutilizacao);
             bsDados.DataSourceChanged += new System.EventHandler(bsDados_DataSourceChanged);
             bsNotaFiscalSerie.DataSource = typeof(Gestor.Modelos.NotaFiscalSerie);
-            label1.Appearance.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
+            label1.Appearance.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             label1.Appearance.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             label1.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             label1.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
@@ -251,7 +251,7 @@ namespace Gestor
             label1.Size = new System.Drawing.Size(179, 21);
             label1.TabIndex = 33;
             label1.Text = "Inutilizar";
-            label2.Appearance.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
+            label2.Appearance.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             label2.Location = new System.Drawing.Point(9, 12);
             label2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             label2.Name = "label2";

@@ -370,7 +370,7 @@ namespace Gestor
             this.txtConsultaCNPJCPF.EnterMoveNextControl = true;
             this.txtConsultaCNPJCPF.Location = new System.Drawing.Point(15, 38);
             this.txtConsultaCNPJCPF.Name = "txtConsultaCNPJCPF";
-            this.txtConsultaCNPJCPF.Properties.Appearance.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtConsultaCNPJCPF.Properties.Appearance.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtConsultaCNPJCPF.Properties.Appearance.Options.UseFont = true;
             this.txtConsultaCNPJCPF.Size = new System.Drawing.Size(200, 22);
             this.txtConsultaCNPJCPF.TabIndex = 0;
@@ -406,7 +406,7 @@ namespace Gestor
             // lblAtualizarLogo
             // 
             this.lblAtualizarLogo.AutoSize = true;
-            this.lblAtualizarLogo.Font = new System.Drawing.Font("", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAtualizarLogo.Font = new System.Drawing.Font("", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblAtualizarLogo.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblAtualizarLogo.Location = new System.Drawing.Point(200, 116);
             this.lblAtualizarLogo.Name = "lblAtualizarLogo";
@@ -777,7 +777,7 @@ namespace Gestor
             this.txtCodigo.EnterMoveNextControl = true;
             this.txtCodigo.Location = new System.Drawing.Point(15, 88);
             this.txtCodigo.Name = "txtCodigo";
-            this.txtCodigo.Properties.Appearance.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCodigo.Properties.Appearance.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtCodigo.Properties.Appearance.Options.UseFont = true;
             this.txtCodigo.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCodigo.Size = new System.Drawing.Size(200, 22);
@@ -801,7 +801,7 @@ namespace Gestor
             this.txtUF.EnterMoveNextControl = true;
             this.txtUF.Location = new System.Drawing.Point(15, 38);
             this.txtUF.Name = "txtUF";
-            this.txtUF.Properties.Appearance.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtUF.Properties.Appearance.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtUF.Properties.Appearance.Options.UseFont = true;
             this.txtUF.Size = new System.Drawing.Size(50, 22);
             this.txtUF.TabIndex = 0;
@@ -830,7 +830,7 @@ namespace Gestor
             this.txtCNPJCPF.EnterMoveNextControl = true;
             this.txtCNPJCPF.Location = new System.Drawing.Point(75, 38);
             this.txtCNPJCPF.Name = "txtCNPJCPF";
-            this.txtCNPJCPF.Properties.Appearance.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCNPJCPF.Properties.Appearance.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtCNPJCPF.Properties.Appearance.Options.UseFont = true;
             this.txtCNPJCPF.Size = new System.Drawing.Size(200, 22);
             this.txtCNPJCPF.TabIndex = 2;

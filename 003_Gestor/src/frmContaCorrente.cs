@@ -94,7 +94,7 @@ namespace Gestor {
             tabPageHistory.PageVisible = tabPageDetails.PageVisible;
 
             // Notes tab is narrower than Details: only type 0 shows it.
-            tabPageNotes.PageVisible = (conta == null ? 0 : (int)conta.TipoContaCorrente == 0 ? 1 : 0) != 0;
+            tabPageNotes.PageVisible = (conta == null ? 0 : conta.TipoContaCorrente == 0 ? 1 : 0) != 0;
 
             // Unlike the tab lines, this dereferences the current record without a null check.
             // Types 2 and 4 get the short 495-pixel height; every other type gets 665. Width stays
@@ -116,7 +116,7 @@ namespace Gestor {
 
             // Browsing does nothing when the form state is 0; any other state opens the picker.
             // Cancelling the dialog leaves the current path unchanged.
-            if ((int)SituacaoAtual != 0) {
+            if (SituacaoAtual != 0) {
                 dialog = new FolderBrowserDialog();
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     buttonPath.Text = dialog.SelectedPath;

@@ -82,7 +82,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogHandlerException(ex, this, orcamento, (object)valor);
+                ExceptionLogger.LogHandlerException(ex, this, orcamento, valor);
                 throw;
             }
         }
@@ -129,7 +129,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogExecuteException(ex, this, sender, e, (object)troco);
+                ExceptionLogger.LogExecuteException(ex, this, sender, e, troco);
                 throw;
             }
         }
@@ -210,7 +210,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogMethodException(ex, this, (object)resetarBinding, session, transaction, enumerator, pagamento);
+                ExceptionLogger.LogMethodException(ex, this, resetarBinding, session, transaction, enumerator, pagamento);
                 throw;
             }
         }
@@ -322,7 +322,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogHandlerException(ex, this, (object)encontrado, enumerator);
+                ExceptionLogger.LogHandlerException(ex, this, encontrado, enumerator);
                 throw;
             }
         }

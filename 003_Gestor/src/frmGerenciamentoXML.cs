@@ -55,11 +55,11 @@ namespace Gestor
 			using (ISession session = SessionFactory.OpenSession())
 			{
 			Disjunction disjunction = Restrictions.Disjunction();
-			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.WjuthqytYqqluwn));
-			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.RsrDzmEBkdoEluwn));
-			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.YxejTxsqFMuwn));
-			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.BcYristG2hW1NsuK));
-			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.GbIfxyyjjrIl3uK));
+			disjunction.Add(Restrictions.Eq("whewicntykzy", Gestor.Enums.StatusNotaFiscalEnum.WjuthqytYqqluwn));
+			disjunction.Add(Restrictions.Eq("whewicntykzy", Gestor.Enums.StatusNotaFiscalEnum.RsrDzmEBkdoEluwn));
+			disjunction.Add(Restrictions.Eq("whewicntykzy", Gestor.Enums.StatusNotaFiscalEnum.YxejTxsqFMuwn));
+			disjunction.Add(Restrictions.Eq("whewicntykzy", Gestor.Enums.StatusNotaFiscalEnum.BcYristG2hW1NsuK));
+			disjunction.Add(Restrictions.Eq("whewicntykzy", Gestor.Enums.StatusNotaFiscalEnum.GbIfxyyjjrIl3uK));
 			String text = "";
 			String propriedade = serie.ToString();
 			if (propriedade.Equals("UdhMfwtnHqNknL") || propriedade.Equals("SkvHwqspLwkqMuwnSRnrsk"))
@@ -76,7 +76,7 @@ namespace Gestor
 			}
 			// The entity name comes from the series' name: two series share one entity, and an
 			// unmatched series leaves the name empty, so the criteria gets no entity.
-			ICriteria criteria = session.CreateCriteria(text).Add(Restrictions.Between("dtofdAIuIYwK", GetStartDate(), GetEndDate())).Add(disjunction).Add(Restrictions.Eq("my2Zdf6YgYU", (object)serie))
+			ICriteria criteria = session.CreateCriteria(text).Add(Restrictions.Between("dtofdAIuIYwK", GetStartDate(), GetEndDate())).Add(disjunction).Add(Restrictions.Eq("my2Zdf6YgYU", serie))
 				.SetProjection(new IProjection[]
 				{
 					Projections.SqlFunction(Singletons.StringTable.GetString(112098), NHibernateUtil.Int32, projecao)
@@ -96,12 +96,12 @@ namespace Gestor
 			using (ISession session = SessionFactory.OpenSession())
 			{
 			Disjunction disjunction = Restrictions.Disjunction();
-			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.WjuthqytYqqluwn));
-			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.RsrDzmEBkdoEluwn));
-			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.YxejTxsqFMuwn));
-			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.BcYristG2hW1NsuK));
-			disjunction.Add(Restrictions.Eq("whewicntykzy", (object)Gestor.Enums.StatusNotaFiscalEnum.GbIfxyyjjrIl3uK));
-			ICriteria criteria = session.CreateCriteria<Modelos.NotaFiscal>().Add(Restrictions.Between("dtofdAIuIYwK", GetStartDate(), GetEndDate())).Add(disjunction).Add(Restrictions.Eq("my2Zdf6YgYU", (object)serie))
+			disjunction.Add(Restrictions.Eq("whewicntykzy", Gestor.Enums.StatusNotaFiscalEnum.WjuthqytYqqluwn));
+			disjunction.Add(Restrictions.Eq("whewicntykzy", Gestor.Enums.StatusNotaFiscalEnum.RsrDzmEBkdoEluwn));
+			disjunction.Add(Restrictions.Eq("whewicntykzy", Gestor.Enums.StatusNotaFiscalEnum.YxejTxsqFMuwn));
+			disjunction.Add(Restrictions.Eq("whewicntykzy", Gestor.Enums.StatusNotaFiscalEnum.BcYristG2hW1NsuK));
+			disjunction.Add(Restrictions.Eq("whewicntykzy", Gestor.Enums.StatusNotaFiscalEnum.GbIfxyyjjrIl3uK));
+			ICriteria criteria = session.CreateCriteria<Modelos.NotaFiscal>().Add(Restrictions.Between("dtofdAIuIYwK", GetStartDate(), GetEndDate())).Add(disjunction).Add(Restrictions.Eq("my2Zdf6YgYU", serie))
 				.SetProjection(new IProjection[]
 				{
 					Projections.SqlFunction(Singletons.StringTable.GetString(112098), NHibernateUtil.Int32, projecao)

@@ -290,7 +290,7 @@ namespace Gestor
       cmdRemover.Text = "Remover";
       cmdRemover.Click += cmdRemover_Click;
       label1.AutoSize = true;
-      label1.Font = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+      label1.Font = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
       label1.Location = new Point(12, 70);
       label1.Name = "label1";
       label1.Size = new Size(75, 13);

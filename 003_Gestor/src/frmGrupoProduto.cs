@@ -137,7 +137,7 @@ namespace Gestor
             // 
             // lblEditor2
             // 
-            this.lblEditor2.Appearance.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEditor2.Appearance.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEditor2.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblEditor2.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.lblEditor2.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
@@ -150,7 +150,7 @@ namespace Gestor
             // 
             // lblEditor4
             // 
-            this.lblEditor4.Appearance.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEditor4.Appearance.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEditor4.Location = new System.Drawing.Point(107, 85);
             this.lblEditor4.Name = "lblEditor4";
             this.lblEditor4.Size = new System.Drawing.Size(11, 13);

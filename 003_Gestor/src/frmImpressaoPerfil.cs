@@ -174,7 +174,7 @@ namespace Gestor {
             // 
             // lblLayoutDanfeOp
             // 
-            this.lblLayoutDanfeOp.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLayoutDanfeOp.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLayoutDanfeOp.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblLayoutDanfeOp.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.lblLayoutDanfeOp.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
@@ -187,7 +187,7 @@ namespace Gestor {
             // 
             // lblTituloEmpresa
             // 
-            this.lblTituloEmpresa.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTituloEmpresa.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblTituloEmpresa.Location = new System.Drawing.Point(113, 59);
             this.lblTituloEmpresa.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.lblTituloEmpresa.Name = "lblTituloEmpresa";

@@ -147,7 +147,7 @@ namespace Gestor
             okFormButton = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)txtEdit.Properties).BeginInit();
             SuspendLayout();
-            lblInformacao.Appearance.Font = new System.Drawing.Font(StringTable.GetString(117501), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            lblInformacao.Appearance.Font = new System.Drawing.Font(StringTable.GetString(117501), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblInformacao.Location = new System.Drawing.Point(12, 12);
             lblInformacao.Name = "lblInformacao";
             lblInformacao.Size = new System.Drawing.Size(360, 16);

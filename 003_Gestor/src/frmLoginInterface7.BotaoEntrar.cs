@@ -66,8 +66,8 @@ namespace Gestor
                     // Total width is text width plus a 12 px gap plus the 80 px icon, so text and
                     // icon are centered together as one block.
                     var totalWidth = measured.Width + 12 + 80;
-                    var left = ((float)Width - totalWidth) / 2;
-                    var top = ((float)Height - measured.Height) / 2;
+                    var left = (Width - totalWidth) / 2;
+                    var top = (Height - measured.Height) / 2;
                     using (var brush = new System.Drawing.SolidBrush(System.Drawing.Color.White))
                     {
                         graphics.DrawString(text, font, brush, left, top);

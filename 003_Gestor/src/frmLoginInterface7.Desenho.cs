@@ -230,7 +230,7 @@ namespace Gestor
         /// </summary>
         private static GraphicsPath CriarRetanguloArredondado( Rectangle rect, int arredondamento )
         {
-            return CriarRetanguloArredondado( new RectangleF( rect.X, rect.Y, rect.Width, rect.Height ), ( float )arredondamento );
+            return CriarRetanguloArredondado( new RectangleF( rect.X, rect.Y, rect.Width, rect.Height ), arredondamento );
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace Gestor
             peso = Math.Min( 1f, Math.Max( 0f, peso ) );
             // Fractions are truncated toward zero, and the three-argument FromArgb returns an
             // opaque colour, so the alpha of both inputs is discarded.
-            return Color.FromArgb( ( int )( ( int )colorOrigem.R + ( ( int )colorDestino.R - ( int )colorOrigem.R ) * peso ), ( int )( ( int )colorOrigem.G + ( ( int )colorDestino.G - ( int )colorOrigem.G ) * peso ), ( int )( ( int )colorOrigem.B + ( ( int )colorDestino.B - ( int )colorOrigem.B ) * peso ) );
+            return Color.FromArgb( ( int )( colorOrigem.R + ( colorDestino.R - colorOrigem.R ) * peso ), ( int )( colorOrigem.G + ( colorDestino.G - colorOrigem.G ) * peso ), ( int )( colorOrigem.B + ( colorDestino.B - colorOrigem.B ) * peso ) );
         }
     }
 }

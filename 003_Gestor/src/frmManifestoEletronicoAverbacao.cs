@@ -131,7 +131,7 @@ namespace Gestor
             this.cboSeguradora.EditValue = "Porto";
             this.cboSeguradora.Location = new System.Drawing.Point(99, 83);
             this.cboSeguradora.Name = "cboSeguradora";
-            this.cboSeguradora.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboSeguradora.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.cboSeguradora.Properties.Appearance.Options.UseFont = true;
             this.cboSeguradora.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});

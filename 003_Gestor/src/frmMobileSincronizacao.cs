@@ -109,7 +109,7 @@ namespace Gestor
                             (Produto entidade) =>
                             new MobileProduto()
                                 {
-                                    CodigoInterno = (int)entidade.Codigo,
+                                    CodigoInterno = entidade.Codigo,
                                     Descricao = entidade.Descricao,
                                     CodigoBarras = entidade.CodigoBarra,
                                     Ncm = entidade.NCM,

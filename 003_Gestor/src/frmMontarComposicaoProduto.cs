@@ -477,7 +477,7 @@ namespace Gestor
             this.edtComposicaoCodigo.EnterMoveNextControl = true;
             this.edtComposicaoCodigo.Location = new System.Drawing.Point(8, 275);
             this.edtComposicaoCodigo.Name = "txtComposicaoCodigo";
-            this.edtComposicaoCodigo.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.edtComposicaoCodigo.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.edtComposicaoCodigo.Properties.Appearance.Options.UseFont = true;
             this.edtComposicaoCodigo.Size = new System.Drawing.Size(100, 20);
             this.edtComposicaoCodigo.TabIndex = 4;
@@ -488,7 +488,7 @@ namespace Gestor
             // 
             this.edtComposicaoDescricao.Location = new System.Drawing.Point(114, 275);
             this.edtComposicaoDescricao.Name = "txtComposicaoDescricao";
-            this.edtComposicaoDescricao.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.edtComposicaoDescricao.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.edtComposicaoDescricao.Properties.Appearance.Options.UseFont = true;
             this.edtComposicaoDescricao.Size = new System.Drawing.Size(300, 20);
             this.edtComposicaoDescricao.TabIndex = 5;
@@ -541,7 +541,7 @@ namespace Gestor
             // 
             this.edtQuantidadeComposta.Location = new System.Drawing.Point(320, 11);
             this.edtQuantidadeComposta.Name = "edtQuantidadeComposta";
-            this.edtQuantidadeComposta.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.edtQuantidadeComposta.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.edtQuantidadeComposta.Properties.Appearance.Options.UseFont = true;
             this.edtQuantidadeComposta.Size = new System.Drawing.Size(80, 20);
             this.edtQuantidadeComposta.TabIndex = 33;
@@ -551,7 +551,7 @@ namespace Gestor
             // 
             this.edtProdutoPrincipal.Location = new System.Drawing.Point(218, 11);
             this.edtProdutoPrincipal.Name = "edtProdutoPrincipal";
-            this.edtProdutoPrincipal.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.edtProdutoPrincipal.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.edtProdutoPrincipal.Properties.Appearance.Options.UseFont = true;
             this.edtProdutoPrincipal.Size = new System.Drawing.Size(100, 20);
             this.edtProdutoPrincipal.TabIndex = 38;

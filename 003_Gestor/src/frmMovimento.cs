@@ -209,7 +209,7 @@ namespace Gestor
             }
             catch (Exception e)
             {
-                Singletons.ExceptionLogger.LogStateException(e, this, movimento, (object)flag2);
+                Singletons.ExceptionLogger.LogStateException(e, this, movimento, flag2);
                 throw;
             }
         }
@@ -284,7 +284,7 @@ namespace Gestor
                                 Singletons.SingletonHolder09622.Call(this).CreateCriteria<Gestor.Modelos.Movimento>(),
                                 Singletons.SelfHolder004.Call(Singletons.StringTable.GetString(139913), Singletons.Sentinel0072.Invoke(movimento))),
                             Singletons.SelfHolder004.Call(Singletons.StringTable.GetString(27069), Singletons.SingletonHolder11810.Invoke(movimento))),
-                        Singletons.SelfHolder004.Call(Singletons.StringTable.GetString(13878), (object)(Gestor.Enums.StatusMovimentoEnum)Singletons.IntConstants.GetIndex(137060))),
+                        Singletons.SelfHolder004.Call(Singletons.StringTable.GetString(13878), (Gestor.Enums.StatusMovimentoEnum)Singletons.IntConstants.GetIndex(137060))),
                     Singletons.Holder1252.Call(Singletons.SelfHolder004.Call(Singletons.StringTable.GetString(11224), (object)Singletons.SharedHolder127.Invoke(movimento))));
                 NHibernate.Criterion.IProjection[] projecoes = new NHibernate.Criterion.IProjection[Singletons.IntConstants.GetIndex(137064)];
                 projecoes[Singletons.IntConstants.GetIndex(137068)] = Singletons.SingletonHolder1504.Call(Singletons.StringTable.GetString(11224));
@@ -298,7 +298,7 @@ namespace Gestor
                 {
                     // The message text is formatted with the count. For example, a count of 2
                     // shows 2 in the warning.
-                    Singletons.SingletonHolder14520.Call(Singletons.SingletonHolder09215.Call(Singletons.StringTable.GetString(223486), (object)result), Singletons.StringTable.GetString(223656), (MessageBoxButtons)Singletons.IntConstants.GetIndex(137076), (MessageBoxIcon)Singletons.IntConstants.GetIndex(137080));
+                    Singletons.SingletonHolder14520.Call(Singletons.SingletonHolder09215.Call(Singletons.StringTable.GetString(223486), result), Singletons.StringTable.GetString(223656), (MessageBoxButtons)Singletons.IntConstants.GetIndex(137076), (MessageBoxIcon)Singletons.IntConstants.GetIndex(137080));
                     return Singletons.IntConstants.GetIndex(137084) != 0;
                 }
                 return Singletons.IntConstants.GetIndex(137088) != 0;
@@ -307,7 +307,7 @@ namespace Gestor
             {
                 // The flag, the movement and the count so far are logged with the exception, which
                 // is then rethrown.
-                Singletons.ExceptionLogger.LogExecuteException(e, this, (object)mostrarMensagem, movimento, (object)result);
+                Singletons.ExceptionLogger.LogExecuteException(e, this, mostrarMensagem, movimento, result);
                 throw;
             }
         }

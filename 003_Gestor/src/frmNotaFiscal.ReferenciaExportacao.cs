@@ -352,7 +352,7 @@ namespace Gestor
                     // at run time, not at compile time.
                     var param = Expression.Parameter(typeof(Cidade), "x");
                     var property = Expression.Property(param, "UF");
-                    var constant = Expression.Constant((comboBoxEdit11 as ComboBoxEdit).Text);
+                    var constant = Expression.Constant(comboBoxEdit11.Text);
                     var equal = Expression.Equal(property, constant);
                     var lambdaExpression = Expression.Lambda<Func<Cidade, bool>>(equal, param);
 

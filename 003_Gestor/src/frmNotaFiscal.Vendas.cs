@@ -22,7 +22,7 @@ namespace Gestor
             foreach (Orcamento orcamento in lstOrcamento)
             {
                 NotaFiscal nf = OperacaoNotaFiscal.IncluirNota(
-                    orcamento: (int?)orcamento.Id,
+                    orcamento: orcamento.Id,
                     de: true,
                     idNotaFiscal: null
                 );

@@ -521,7 +521,7 @@ namespace Gestor
             // 
             // lblId
             // 
-            this.lblId.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblId.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblId.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblId.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.lblId.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
@@ -534,7 +534,7 @@ namespace Gestor
             // 
             // lblCodigo
             // 
-            this.lblCodigo.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCodigo.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCodigo.Location = new System.Drawing.Point(12, 50);
             this.lblCodigo.Name = "lblCodigo";
             this.lblCodigo.Size = new System.Drawing.Size(45, 13);
@@ -560,7 +560,7 @@ namespace Gestor
             // 
             // lblQtdCaractereCorrecao
             // 
-            this.lblQtdCaractereCorrecao.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblQtdCaractereCorrecao.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblQtdCaractereCorrecao.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblQtdCaractereCorrecao.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.lblQtdCaractereCorrecao.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;

@@ -19,7 +19,7 @@ namespace Gestor {
             try {
                 // The edit value is read as text and converted to decimal before comparing, so the
                 // zero test works on the parsed number rather than on the raw editor value.
-                if (SingletonHolder0179.AreEqual(SingletonHolder11626.ConvertToDecimal((object)KelpKeel.GetText(InstanceHolder148.GetEditValue(amountEdit)), IntConstants.GetIndex(142292), IntConstants.GetIndex(142296) != 0), decimal.Zero)) {
+                if (SingletonHolder0179.AreEqual(SingletonHolder11626.ConvertToDecimal(KelpKeel.GetText(InstanceHolder148.GetEditValue(amountEdit)), IntConstants.GetIndex(142292), IntConstants.GetIndex(142296) != 0), decimal.Zero)) {
                     // The return keeps a zero amount from also reaching SaveBudget below.
                     SaveBudgetItems();
                     return;

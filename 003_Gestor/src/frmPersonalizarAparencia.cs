@@ -71,7 +71,7 @@ namespace Gestor
             {
                 // Logs the partial state of every local before rethrowing, so a failure shows
                 // which step was reached.
-                ExceptionLogger.LogErrorWithState(ex, this, sender, e, skins, skin, valorFontMultiLinha, valorFontEndereco, converter, (object)i);
+                ExceptionLogger.LogErrorWithState(ex, this, sender, e, skins, skin, valorFontMultiLinha, valorFontEndereco, converter, i);
                 throw;
             }
         }
@@ -188,7 +188,7 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogSetterError(ex, this, (object)disposing);
+                ExceptionLogger.LogSetterError(ex, this, disposing);
                 throw;
             }
         }

@@ -48,7 +48,7 @@ Singletons.SingletonHolder632.BaseDispose(this, disposing);
 }
 catch (System.Exception e)
 {
-Singletons.ExceptionLogger.LogSetterError(e, this, (object)disposing);
+Singletons.ExceptionLogger.LogSetterError(e, this, disposing);
 // Rethrown after logging so the caller still sees the disposal failure.
 throw;
 }

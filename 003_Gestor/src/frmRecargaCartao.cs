@@ -254,7 +254,7 @@ namespace Gestor
             // 
             // lblCabecalho
             // 
-            this.lblCabecalho.Font = new Font("Segoe UI", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblCabecalho.Font = new Font("Segoe UI", 14.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblCabecalho.Location = new Point(66, 12);
             this.lblCabecalho.Name = "lblCabecalho";
             this.lblCabecalho.Size = new Size(430, 25);
@@ -266,7 +266,7 @@ namespace Gestor
             // 
             this.txtCartao.Location = new Point(66, 44);
             this.txtCartao.Name = "txtCartao";
-            this.txtCartao.Properties.Appearance.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.txtCartao.Properties.Appearance.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtCartao.Properties.Appearance.Options.UseFont = true;
             this.txtCartao.Properties.Appearance.Options.UseTextOptions = true;
             this.txtCartao.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
@@ -278,7 +278,7 @@ namespace Gestor
             // 
             this.txtValor.Location = new Point(356, 44);
             this.txtValor.Name = "txtValor";
-            this.txtValor.Properties.Appearance.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.txtValor.Properties.Appearance.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtValor.Properties.Appearance.Options.UseFont = true;
             this.txtValor.Properties.Appearance.Options.UseTextOptions = true;
             this.txtValor.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
@@ -289,7 +289,7 @@ namespace Gestor
             // 
             // lblValor
             // 
-            this.lblValor.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblValor.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblValor.Location = new Point(290, 46);
             this.lblValor.Name = "lblValor";
             this.lblValor.Size = new Size(60, 17);
@@ -355,7 +355,7 @@ namespace Gestor
             // 
             this.lupTitulo.Location = new Point(60, 30);
             this.lupTitulo.Name = "lupTitulo";
-            this.lupTitulo.Properties.Appearance.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lupTitulo.Properties.Appearance.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lupTitulo.Properties.Appearance.Options.UseFont = true;
             this.lupTitulo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -399,7 +399,7 @@ namespace Gestor
             // 
             this.txtValorPagamento.Location = new Point(340, 30);
             this.txtValorPagamento.Name = "txtValorPagamento";
-            this.txtValorPagamento.Properties.Appearance.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.txtValorPagamento.Properties.Appearance.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtValorPagamento.Properties.Appearance.Options.UseFont = true;
             this.txtValorPagamento.Size = new Size(98, 24);
             this.txtValorPagamento.TabIndex = 3;

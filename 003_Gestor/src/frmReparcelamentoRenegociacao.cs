@@ -598,7 +598,7 @@ namespace Gestor {
             // 
             // lblCodigo
             // 
-            this.lblCodigo.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCodigo.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCodigo.Appearance.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblCodigo.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.lblCodigo.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
@@ -611,7 +611,7 @@ namespace Gestor {
             // 
             // lblTituloCodigo
             // 
-            this.lblTituloCodigo.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTituloCodigo.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblTituloCodigo.Location = new System.Drawing.Point(12, 35);
             this.lblTituloCodigo.Name = "lblTituloCodigo";
             this.lblTituloCodigo.Size = new System.Drawing.Size(60, 19);

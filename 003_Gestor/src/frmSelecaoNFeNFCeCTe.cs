@@ -356,7 +356,7 @@ namespace Gestor
                 // 
                 // txbPesquisar
                 // 
-                this.txbPesquisar.Font = new System.Drawing.Font(StringTable.GetString(3596), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.txbPesquisar.Font = new System.Drawing.Font(StringTable.GetString(3596), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 this.txbPesquisar.Location = new System.Drawing.Point(10, 29);
                 this.txbPesquisar.Name = "txbPesquisar";
                 this.txbPesquisar.Size = new System.Drawing.Size(764, 23);

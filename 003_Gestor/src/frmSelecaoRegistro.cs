@@ -572,7 +572,7 @@ namespace Gestor
                 // txtPesquisa
                 // 
                 this.txtPesquisa.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-                this.txtPesquisa.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.txtPesquisa.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 this.txtPesquisa.Location = new System.Drawing.Point(67, 5);
                 this.txtPesquisa.Name = "txtPesquisa";
                 this.txtPesquisa.Size = new System.Drawing.Size(300, 23);

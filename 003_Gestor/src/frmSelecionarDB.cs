@@ -240,7 +240,7 @@ namespace Gestor
                 // lbConexao
                 // 
                 this.lbConexao.AutoSize = true;
-                this.lbConexao.Font = new System.Drawing.Font(StringTable.GetString(3596), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.lbConexao.Font = new System.Drawing.Font(StringTable.GetString(3596), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 this.lbConexao.Location = new System.Drawing.Point(72, 14);
                 this.lbConexao.Name = StringTable.GetString(4643);
                 this.lbConexao.Size = new System.Drawing.Size(150, 16);
@@ -251,9 +251,9 @@ namespace Gestor
                 // 
                 this.cbConexoes.Location = new System.Drawing.Point(72, 36);
                 this.cbConexoes.Name = StringTable.GetString(141684);
-                this.cbConexoes.Properties.Appearance.Font = new System.Drawing.Font(StringTable.GetString(3596), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.cbConexoes.Properties.Appearance.Font = new System.Drawing.Font(StringTable.GetString(3596), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 this.cbConexoes.Properties.Appearance.Options.UseFont = true;
-                this.cbConexoes.Properties.AppearanceDropDown.Font = new System.Drawing.Font(StringTable.GetString(3596), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.cbConexoes.Properties.AppearanceDropDown.Font = new System.Drawing.Font(StringTable.GetString(3596), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 this.cbConexoes.Properties.AppearanceDropDown.Options.UseFont = true;
                 this.cbConexoes.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
                     new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});

@@ -419,7 +419,7 @@ namespace Gestor
             // TextBoxBusca
             // 
             this.TextBoxBusca.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextBoxBusca.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TextBoxBusca.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.TextBoxBusca.Location = new System.Drawing.Point(76, 32);
             this.TextBoxBusca.Name = "txtPesquisa";
             this.TextBoxBusca.Size = new System.Drawing.Size(265, 21);

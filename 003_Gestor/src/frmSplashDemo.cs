@@ -83,7 +83,7 @@ namespace Gestor
                                 sf.LineAlignment = StringAlignment.Center;
                                 // The text rectangle is shifted up 2 px so the bold glyph looks
                                 // vertically centred in the tile.
-                                g.DrawString("G", logoFont, Brushes.White, new RectangleF(rect.X, rect.Y - 2, rect.Width, (float)rect.Height), sf);
+                                g.DrawString("G", logoFont, Brushes.White, new RectangleF(rect.X, rect.Y - 2, rect.Width, rect.Height), sf);
                             }
                         }
 
@@ -252,7 +252,7 @@ namespace Gestor
                                 {
                                     sf.Alignment = StringAlignment.Center;
                                     sf.LineAlignment = StringAlignment.Center;
-                                    g.DrawString("›", arrowFont, arrowBrush, new RectangleF(card.Width - 40, 0F, 28F, (float)card.Height), sf);
+                                    g.DrawString("›", arrowFont, arrowBrush, new RectangleF(card.Width - 40, 0F, 28F, card.Height), sf);
                                 }
                             }
                         }

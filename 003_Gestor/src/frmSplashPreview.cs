@@ -299,7 +299,7 @@ namespace Gestor
             using (StringFormat v_Formato = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
             {
                 // The letter is nudged up by 2 px to centre it visually inside the box.
-                v_Graphics.DrawString(v_Letra, v_Fonte, v_TextoBrush, new RectangleF(v_Rectangle.X, v_Rectangle.Y - 2, v_Rectangle.Width, (float)v_Rectangle.Height), v_Formato);
+                v_Graphics.DrawString(v_Letra, v_Fonte, v_TextoBrush, new RectangleF(v_Rectangle.X, v_Rectangle.Y - 2, v_Rectangle.Width, v_Rectangle.Height), v_Formato);
             }
         }
 

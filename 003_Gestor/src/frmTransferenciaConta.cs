@@ -381,7 +381,7 @@ namespace Gestor
 			label6.Size = new Size(29, 13);
 			label6.TabIndex = 10;
 			label6.Text = "Hora";
-			bStatusDireito.Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			bStatusDireito.Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			bStatusDireito.Appearance.ImageAlign = ContentAlignment.MiddleCenter;
 			bStatusDireito.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
 			bStatusDireito.AutoSizeMode = LabelAutoSizeMode.None;
@@ -391,7 +391,7 @@ namespace Gestor
 			bStatusDireito.Size = new Size(10, 84);
 			bStatusDireito.TabIndex = 13;
 			bStatusDireito.Text = "Status";
-			bStatusEsquerdo.Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			bStatusEsquerdo.Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			bStatusEsquerdo.Location = new Point(0, 230);
 			bStatusEsquerdo.Name = "bStatusEsquerdo";
 			bStatusEsquerdo.Size = new Size(10, 84);

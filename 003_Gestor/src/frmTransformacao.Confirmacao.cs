@@ -33,7 +33,7 @@ namespace Gestor {
 				transformacao = this.bsDados.Current as Transformacao;
 
 				if (e.KeyValue == ((int)Keys.F2)) {
-					if ((int)transformacao.TipoEntidade != 0)
+					if (transformacao.TipoEntidade != 0)
 						return;
 
 					if (destinationGridView.RowCount > 0) {
@@ -67,7 +67,7 @@ namespace Gestor {
 
 				transformacao = this.bsDados.Current as Transformacao;
 				if (e.KeyValue == ((int)Keys.F2)) {
-					if ((int)transformacao.TipoEntidade != 0)
+					if (transformacao.TipoEntidade != 0)
 						return;
 
 					if (gridViewDetalhes.RowCount > 0) {

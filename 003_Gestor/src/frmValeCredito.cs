@@ -361,7 +361,7 @@ namespace Gestor
                 // 
                 this.label8.AutoSize = true;
                 this.label8.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsDados, "SaldoInicial", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-                this.label8.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.label8.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
                 this.label8.ForeColor = System.Drawing.Color.Red;
                 this.label8.Location = new System.Drawing.Point(98, 131);
                 this.label8.Name = "label8";
