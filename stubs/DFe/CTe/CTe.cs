@@ -167,7 +167,7 @@ namespace CTe.Classes.Informacoes.Identificacao
         public long cMun { get; set; }
         public string xMun { get; set; }
         [XmlIgnore] public long? CEP { get; set; }
-        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
@@ -211,7 +211,7 @@ namespace CTe.Classes.Informacoes.Emitente
         public long cMun { get; set; }
         public string xMun { get; set; }
         [XmlIgnore] public long? CEP { get; set; }
-        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public string fone { get; set; }
@@ -239,7 +239,7 @@ namespace CTe.Classes.Informacoes.Remetente
         public long cMun { get; set; }
         public string xMun { get; set; }
         [XmlIgnore] public long? CEP { get; set; }
-        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
@@ -268,7 +268,7 @@ namespace CTe.Classes.Informacoes.Expedidor
         public long cMun { get; set; }
         public string xMun { get; set; }
         [XmlIgnore] public long? CEP { get; set; }
-        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
@@ -297,7 +297,7 @@ namespace CTe.Classes.Informacoes.Recebedor
         public long cMun { get; set; }
         public string xMun { get; set; }
         [XmlIgnore] public long? CEP { get; set; }
-        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
@@ -326,7 +326,7 @@ namespace CTe.Classes.Informacoes.Destinatario
         public long cMun { get; set; }
         public string xMun { get; set; }
         [XmlIgnore] public long? CEP { get; set; }
-        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? (long?)null : long.Parse(value); }
+        [XmlElement("CEP")] public string ProxyCEP { get => CEP?.ToString("00000000"); set => CEP = string.IsNullOrEmpty(value) ? null : long.Parse(value); }
         [XmlIgnore] public Estado UF { get; set; }
         [XmlElement("UF")] public string ProxyUF { get => UF.ToString(); set => UF = (Estado)Enum.Parse(typeof(Estado), value); }
         public int? cPais { get; set; }
@@ -502,7 +502,7 @@ namespace CTe.Classes.Informacoes.infCTeNormal.infDocumentos
         public string descOutros { get; set; }
         public string nDoc { get; set; }
         [XmlIgnore] public DateTime? dEmi { get; set; }
-        [XmlElement("dEmi")] public string ProxyDEmi { get => dEmi?.ToString("yyyy-MM-dd"); set => dEmi = string.IsNullOrEmpty(value) ? (DateTime?)null : DateTime.Parse(value, System.Globalization.CultureInfo.InvariantCulture); }
+        [XmlElement("dEmi")] public string ProxyDEmi { get => dEmi?.ToString("yyyy-MM-dd"); set => dEmi = string.IsNullOrEmpty(value) ? null : DateTime.Parse(value, System.Globalization.CultureInfo.InvariantCulture); }
         public decimal? vDocFisc { get; set; }
     }
 }

@@ -75,7 +75,7 @@ namespace NFe.Classes.Informacoes.Cobranca
     {
         public string nDup { get; set; }
         [XmlIgnore] public DateTime? dVenc { get; set; }
-        [XmlElement("dVenc")] public string ProxyDVenc { get => dVenc?.ToString("yyyy-MM-dd"); set => dVenc = string.IsNullOrEmpty(value) ? (DateTime?)null : DateTime.Parse(value, System.Globalization.CultureInfo.InvariantCulture); }
+        [XmlElement("dVenc")] public string ProxyDVenc { get => dVenc?.ToString("yyyy-MM-dd"); set => dVenc = string.IsNullOrEmpty(value) ? null : DateTime.Parse(value, System.Globalization.CultureInfo.InvariantCulture); }
         public decimal vDup { get; set; }
     }
 }

@@ -150,7 +150,7 @@ namespace NFe.Classes.Servicos.Evento
         public string xMotivo { get; set; }
         public string chNFe { get; set; }
         [XmlIgnore] public NFeTipoEvento? tpEvento { get; set; }
-        [XmlElement("tpEvento")] public string ProxyTpEvento { get => tpEvento.HasValue ? ((int)tpEvento.Value).ToString() : null; set => tpEvento = string.IsNullOrEmpty(value) ? (NFeTipoEvento?)null : (NFeTipoEvento)int.Parse(value); }
+        [XmlElement("tpEvento")] public string ProxyTpEvento { get => tpEvento.HasValue ? ((int)tpEvento.Value).ToString() : null; set => tpEvento = string.IsNullOrEmpty(value) ? null : (NFeTipoEvento)int.Parse(value); }
         public string xEvento { get; set; }
         public int? nSeqEvento { get; set; }
         [XmlIgnore] public DateTime dhRegEvento { get; set; }

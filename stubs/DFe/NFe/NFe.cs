@@ -45,7 +45,7 @@ namespace NFe.Classes
         public static string Texto(DateTimeOffset d) => d.ToString("yyyy-MM-ddTHH:mm:sszzz", CultureInfo.InvariantCulture);
         public static string Texto(DateTimeOffset? d) => d.HasValue ? Texto(d.Value) : null;
         public static DateTimeOffset Ler(string s) => DateTimeOffset.Parse(s, CultureInfo.InvariantCulture);
-        public static DateTimeOffset? LerOpcional(string s) => string.IsNullOrEmpty(s) ? (DateTimeOffset?)null : Ler(s);
+        public static DateTimeOffset? LerOpcional(string s) => string.IsNullOrEmpty(s) ? null : Ler(s);
     }
 
     [XmlRoot("nfeProc", Namespace = Ns.NFe)]
