@@ -704,7 +704,7 @@ namespace DevExpress.XtraEditors
             else if (string.Equals(raw, "true", StringComparison.OrdinalIgnoreCase)) right = true;
             else if (string.Equals(raw, "false", StringComparison.OrdinalIgnoreCase)) right = false;
             else if (string.Equals(raw, "null", StringComparison.OrdinalIgnoreCase) || raw == "?") right = null;
-            else { decimal d; right = decimal.TryParse(raw, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out d) ? (object)d : raw; }
+            else { decimal d; right = decimal.TryParse(raw, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out d) ? d : raw; }
             if (left is bool lb || right is bool)
             {
                 bool eq = Equals(Convert.ToString(left), Convert.ToString(right)) || (left is bool l2 && right is bool r2 && l2 == r2);

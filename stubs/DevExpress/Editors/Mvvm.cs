@@ -115,7 +115,7 @@ namespace DevExpress.Mvvm
     {
         readonly Action<object> execute; readonly Func<object, bool> canExecute;
         public DelegateCommand(Action execute) : this(execute, null) { }
-        public DelegateCommand(Action execute, Func<bool> canExecute) { this.execute = o => execute(); this.canExecute = canExecute == null ? (Func<object, bool>)null : o => canExecute(); }
+        public DelegateCommand(Action execute, Func<bool> canExecute) { this.execute = o => execute(); this.canExecute = canExecute == null ? null : o => canExecute(); }
         public event EventHandler CanExecuteChanged;
         public bool CanExecute(object parameter) { return canExecute == null || canExecute(parameter); }
         public void Execute(object parameter) { if (CanExecute(parameter)) execute(parameter); }
