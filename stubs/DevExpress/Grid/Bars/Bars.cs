@@ -137,7 +137,7 @@ namespace DevExpress.XtraBars
 
         protected virtual ToolStripItem CreateStripItemCore(BarItemLink link, bool inMenu)
         {
-            ToolStripItem t = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+            ToolStripItem t = inMenu ? new ToolStripMenuItem() : new ToolStripButton();
             t.Click += (s, e) => OnClick(link);
             return t;
         }
@@ -215,7 +215,7 @@ namespace DevExpress.XtraBars
 
         protected override ToolStripItem CreateStripItemCore(BarItemLink link, bool inMenu)
         {
-            ToolStripDropDownItem t = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            ToolStripDropDownItem t = inMenu ? new ToolStripMenuItem() : new ToolStripDropDownButton();
             t.DropDownOpening += (s, e) =>
             {
                 BarManager.Forget(t.DropDownItems);
