@@ -105,7 +105,7 @@ namespace FastReport
                 else if (nome != null && el.Name.LocalName.EndsWith("Object"))
                 {
                     Base obj = el.Name.LocalName == "PictureObject" ? new PictureObject()
-                        : el.Name.LocalName == "TextObject" ? (Base)new TextObject { Text = (string)el.Attribute("Text") ?? "" }
+                        : el.Name.LocalName == "TextObject" ? new TextObject { Text = (string)el.Attribute("Text") ?? "" }
                         : new Base();
                     obj.Name = nome;
                     obj.Elemento = el;
