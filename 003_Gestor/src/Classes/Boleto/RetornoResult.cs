@@ -79,7 +79,7 @@ namespace Gestor.Classes.Boleto
                 // The cast does nothing, since TipoOcorrencia already has this type.
                 // DiversasOcorrencias, which the bank mappers return for unknown codes, has no
                 // case here, so it shows as "Desconhecida".
-                switch ((TipoOcorrenciaEnum)TipoOcorrencia)
+                switch (TipoOcorrencia)
                 {
                     case TipoOcorrenciaEnum.ConfirmacaoEntrada:
                         return "Entrada Confirmada";
