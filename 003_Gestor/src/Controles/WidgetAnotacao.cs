@@ -127,7 +127,7 @@ namespace Gestor.Controles
                 this.mmAnotacao.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.mmAnotacao.Location = new System.Drawing.Point(0, 0);
                 this.mmAnotacao.Name = "mmAnotacao";
-                this.mmAnotacao.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+                this.mmAnotacao.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 this.mmAnotacao.Properties.Appearance.Options.UseFont = true;
                 this.mmAnotacao.Size = new System.Drawing.Size(116, 189);
                 this.mmAnotacao.TabIndex = 0;
