@@ -377,7 +377,7 @@ namespace Gestor.Controllers
                     {
                         // Only a row with Cfop 5102 and Serie 2 takes its figure from the sales
                         // movements. Every other row takes it from the purchase-side block.
-                        if ((int)linha.Cfop == 5102 && (int)linha.Serie == 2)
+                        if (linha.Cfop == 5102 && (int)linha.Serie == 2)
                         {
                             totalVendas += (from c in BlockNRecords
                                             where c.CFOP == 6102 && c.Serie == 2

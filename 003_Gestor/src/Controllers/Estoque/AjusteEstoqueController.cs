@@ -41,7 +41,7 @@ namespace Gestor.Controllers.Estoque
 
             try
             {
-                if ((SituacaoAjusteEstoqueEnum)ajuste.Situacao != SituacaoAjusteEstoqueEnum.Confirmado)
+                if (ajuste.Situacao != SituacaoAjusteEstoqueEnum.Confirmado)
                     throw new Exception("Ajuste não possui situação \"Confirmado\". Não é possível estornar. ");
 
                 foreach (var item in ListaItens(ajuste.Id))

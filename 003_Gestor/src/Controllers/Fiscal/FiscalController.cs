@@ -230,7 +230,7 @@ namespace Gestor.Controllers.Fiscal
             manifestacao = this.ConsultarStatusNFe(empresaId, chaveAcesso);
             if (manifestacao != null)
             {
-                if ((ManifestoSituacaoDFeEnum)manifestacao.SituacaoDFe == ManifestoSituacaoDFeEnum.Autorizada)
+                if (manifestacao.SituacaoDFe == ManifestoSituacaoDFeEnum.Autorizada)
                 {
                     infEventoRet infEventoRetStatus = this.EnviarManifestacaoDFe(manifestacao, NFeTipoEvento.evCienciaOperacao, string.Empty);
                     if (null != infEventoRetStatus)
