@@ -72,7 +72,7 @@ namespace Cybele.Thinfinity
             {
                 // The error is logged and then rethrown, so callers of Dispose still see the
                 // failure.
-                ExceptionLogger.LogGetterError(ex, (object)this);
+                ExceptionLogger.LogGetterError(ex, this);
                 throw;
             }
         }
@@ -89,7 +89,7 @@ namespace Cybele.Thinfinity
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogMethodError(ex, (object)this, Name, (object)Arguments);
+                ExceptionLogger.LogMethodError(ex, this, Name, Arguments);
                 throw;
             }
         }
@@ -105,7 +105,7 @@ namespace Cybele.Thinfinity
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogGetterError(ex, (object)this);
+                ExceptionLogger.LogGetterError(ex, this);
                 throw;
             }
         }
@@ -121,7 +121,7 @@ namespace Cybele.Thinfinity
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogGetterError(ex, (object)this);
+                ExceptionLogger.LogGetterError(ex, this);
                 throw;
             }
         }
@@ -137,7 +137,7 @@ namespace Cybele.Thinfinity
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogGetterError(ex, (object)this);
+                    ExceptionLogger.LogGetterError(ex, this);
                     throw;
                 }
             }
@@ -150,7 +150,7 @@ namespace Cybele.Thinfinity
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError(ex, (object)this, value);
+                    ExceptionLogger.LogSetterError(ex, this, value);
                     throw;
                 }
             }
@@ -164,11 +164,11 @@ namespace Cybele.Thinfinity
                 {
                     return innerObject != null
                         ? SingletonHolder0677.Invoke(innerObject)
-                        : (IJSProperties)null;
+                        : null;
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogGetterError(ex, (object)this);
+                    ExceptionLogger.LogGetterError(ex, this);
                     throw;
                 }
             }
@@ -180,11 +180,11 @@ namespace Cybele.Thinfinity
             {
                 try
                 {
-                    return innerObject != null ? Sentinel096.Invoke(innerObject) : (IJSMethods)null;
+                    return innerObject != null ? Sentinel096.Invoke(innerObject) : null;
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogGetterError(ex, (object)this);
+                    ExceptionLogger.LogGetterError(ex, this);
                     throw;
                 }
             }
@@ -196,11 +196,11 @@ namespace Cybele.Thinfinity
             {
                 try
                 {
-                    return innerObject != null ? SelfInstanceHolder094.Invoke(innerObject) : (IJSEvents)null;
+                    return innerObject != null ? SelfInstanceHolder094.Invoke(innerObject) : null;
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogGetterError(ex, (object)this);
+                    ExceptionLogger.LogGetterError(ex, this);
                     throw;
                 }
             }
@@ -212,11 +212,11 @@ namespace Cybele.Thinfinity
             {
                 try
                 {
-                    return innerObject != null ? SingletonHolder0702.Invoke(innerObject) : (IJSObjects)null;
+                    return innerObject != null ? SingletonHolder0702.Invoke(innerObject) : null;
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogGetterError(ex, (object)this);
+                    ExceptionLogger.LogGetterError(ex, this);
                     throw;
                 }
             }
@@ -232,7 +232,7 @@ namespace Cybele.Thinfinity
         /// </summary>
         internal void RaiseExecuteMethod(IJSObject sender, IJSMethod method)
         {
-            JSExecuteMethodEventArgs methodEventArgs = (JSExecuteMethodEventArgs)null;
+            JSExecuteMethodEventArgs methodEventArgs = null;
             try
             {
                 if (this.OnExecuteMethod == null)
@@ -242,11 +242,11 @@ namespace Cybele.Thinfinity
                 ExecuteArgsMethodSetter.Invoke(methodEventArgs, method);
                 // Exceptions thrown by subscribers are logged here together with sender and
                 // method, then rethrown to whoever raised the event.
-                InstanceHolder0963.Invoke(this.OnExecuteMethod, (object)this, methodEventArgs);
+                InstanceHolder0963.Invoke(this.OnExecuteMethod, this, methodEventArgs);
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogExecuteException(ex, (object)this, (object)sender, (object)method, (object)methodEventArgs);
+                ExceptionLogger.LogExecuteException(ex, this, sender, method, methodEventArgs);
                 throw;
             }
         }
@@ -255,7 +255,7 @@ namespace Cybele.Thinfinity
           IJSObject sender,
           IJSProperty property)
         {
-            JSPropertyChangeEventArgs propertyChangeEventArgs = (JSPropertyChangeEventArgs)null;
+            JSPropertyChangeEventArgs propertyChangeEventArgs = null;
             try
             {
                 // Same early exit as RaiseExecuteMethod. No args are allocated without
@@ -265,11 +265,11 @@ namespace Cybele.Thinfinity
                 propertyChangeEventArgs = SingletonHolder14010.Invoke();
                 PropertyChangeObjectSetter.Invoke(propertyChangeEventArgs, sender);
                 Holder63.Invoke(propertyChangeEventArgs, property);
-                SingletonHolder10814.Invoke(this.OnPropertyChange, (object)this, propertyChangeEventArgs);
+                SingletonHolder10814.Invoke(this.OnPropertyChange, this, propertyChangeEventArgs);
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogExecuteException(ex, (object)this, (object)sender, (object)property, (object)propertyChangeEventArgs);
+                ExceptionLogger.LogExecuteException(ex, this, sender, property, propertyChangeEventArgs);
                 throw;
             }
         }
