@@ -78,7 +78,7 @@ namespace Gestor.Forms.Retirar
                 // without editing withdraws everything left.
                 A::SentinelHolder67.Apply(campoRetirar, A::StaticHolder1304.Invoke(ref valor, A::StringTable.GetString(7402)));
             }
-            catch (System.Exception ex) { A::ExceptionLogger.LogMethodError(ex, this, sender, e, (object)valor, (object)codigo); throw; }
+            catch (System.Exception ex) { A::ExceptionLogger.LogMethodError(ex, this, sender, e, valor, codigo); throw; }
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace Gestor.Forms.Retirar
                 }
                 catch (System.Exception erro) { A::SingletonHolder14520.Invoke(A::SingletonHolder12615.Apply(erro), A::StringTable.GetString(657173), (System.Windows.Forms.MessageBoxButtons)A::IntConstants.GetIndex(308220), (System.Windows.Forms.MessageBoxIcon)A::IntConstants.GetIndex(308224)); }
             }
-            catch (System.Exception ex) { A::ExceptionLogger.LogSetterError(ex, this, (object)valor); throw; }
+            catch (System.Exception ex) { A::ExceptionLogger.LogSetterError(ex, this, valor); throw; }
         }
 
         private void btnConfirmar_Click(object sender, System.EventArgs e)
@@ -147,7 +147,7 @@ namespace Gestor.Forms.Retirar
                 if (disposing) { if (components != null) { A::InstanceHolder08610.Apply(components); } }
                 A::InstanceHolder09710.Invoke(this, disposing);
             }
-            catch (System.Exception ex) { A::ExceptionLogger.LogSetterError(ex, this, (object)disposing); throw; }
+            catch (System.Exception ex) { A::ExceptionLogger.LogSetterError(ex, this, disposing); throw; }
         }
 
         private void InitializeComponent()
