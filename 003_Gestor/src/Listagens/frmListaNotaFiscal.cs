@@ -13,7 +13,7 @@ namespace Gestor.Listagens
         private void cbTipoDocumento_Closed(object sender, EventArgs e)
         {
             // ToList fixes the matching set before any item's check state is changed.
-            foreach (var c in cbTipoDocumento.Properties.Items.Where(item => (int)item.CheckState == (int)1844).ToList())
+            foreach (var c in cbTipoDocumento.Properties.Items.Where(item => (int)item.CheckState == 1844).ToList())
             {
                 c.CheckState = System.Windows.Forms.CheckState.Unchecked;
             }
