@@ -36,7 +36,7 @@ namespace Gestor.Mapeamento
 
         public void NullSafeSet(DbCommand cmd, object value, int index, ISessionImplementor session)
         {
-            NHibernateUtil.Decimal.NullSafeSet(cmd, value == null ? null : (object)Math.Round((decimal)value, casas), index, session);
+            NHibernateUtil.Decimal.NullSafeSet(cmd, value == null ? null : Math.Round((decimal)value, casas), index, session);
         }
 
         public object DeepCopy(object value) => value;
