@@ -1080,8 +1080,8 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual string Identificador { get { return NumeroDocumento; } }
         public virtual decimal Valor { get { return ValorDocumento; } }
-        public virtual decimal? ValorDesconto { get { return Receber == null ? (decimal?)null : Receber.ValorDesconto; } }
-        public virtual decimal? ValorJuros { get { return Receber == null ? (decimal?)null : Receber.ValorJuros; } }
-        public virtual decimal? ValorMulta { get { return Receber == null ? (decimal?)null : Receber.ValorMulta; } }
+        public virtual decimal? ValorDesconto { get { return Receber == null ? null : Receber.ValorDesconto; } }
+        public virtual decimal? ValorJuros { get { return Receber == null ? null : Receber.ValorJuros; } }
+        public virtual decimal? ValorMulta { get { return Receber == null ? null : Receber.ValorMulta; } }
     }
 }

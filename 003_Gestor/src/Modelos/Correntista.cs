@@ -2173,7 +2173,7 @@ namespace Gestor.Modelos
                 usuarioPadrao.Usuario = "root";
                 usuarioPadrao.Senha = "root";
                 usuarioPadrao.Cliente = false;
-                usuarioPadrao.TipoPessoa = (TipoPessoaEnum)TipoPessoaEnum.Fisica;
+                usuarioPadrao.TipoPessoa = TipoPessoaEnum.Fisica;
                 usuarioPadrao.Cidade = NHibernateDAO.GetSession().QueryOver<Cidade>().Where(r => r.Nome == "VILA VELHA").SingleOrDefault();
                 Int32 id = (Int32)NHibernateDAO.GetSession().Save(usuarioPadrao);
 

@@ -157,7 +157,7 @@ namespace Gestor.Modelos
                     // First guard: any ManifestoEletronicoMotorista row pointing at this driver
                     // blocks deletion. The message mentions a Nota Fiscal, but the query counts
                     // manifest links.
-                    ICriteria cri = bancoDados.CreateCriteria<ManifestoEletronicoMotorista>().Add(Restrictions.Eq("Motorista", this as Motorista));
+                    ICriteria cri = bancoDados.CreateCriteria<ManifestoEletronicoMotorista>().Add(Restrictions.Eq("Motorista", this));
                     cri.SetProjection(Projections.CountDistinct("ID"));
                     // FutureValue is read at once, so each check runs on its own, in order, and
                     // the first count above zero stops the method before later queries run.
@@ -168,7 +168,7 @@ namespace Gestor.Modelos
                         throw new Exception("Este movimento é referente a uma Nota Fiscal! Não pode ser excluído!" + nfatual);
 
                     //Verifica se há CTE a movintação
-                    ICriteria cricte = bancoDados.CreateCriteria<ConhecimentoTransporteMotorista>().Add(Restrictions.Eq("Motorista", this as Motorista));
+                    ICriteria cricte = bancoDados.CreateCriteria<ConhecimentoTransporteMotorista>().Add(Restrictions.Eq("Motorista", this));
                     cricte.SetProjection(Projections.CountDistinct("ID"));
                     // Second guard: conhecimento de transporte rows that reference this driver.
                     ctactual = cricte.FutureValue<int>().Value;
@@ -177,7 +177,7 @@ namespace Gestor.Modelos
 
                     // Third guard: vehicle links. The message names MDF-e, but the query counts
                     // VeiculoMotorista rows.
-                    ICriteria crimdfe = bancoDados.CreateCriteria<VeiculoMotorista>().Add(Restrictions.Eq("Motorista", this as Motorista));
+                    ICriteria crimdfe = bancoDados.CreateCriteria<VeiculoMotorista>().Add(Restrictions.Eq("Motorista", this));
                     crimdfe.SetProjection(Projections.CountDistinct("ID"));
                     mdfeatual = crimdfe.FutureValue<int>().Value;
                     if (mdfeatual > 0)

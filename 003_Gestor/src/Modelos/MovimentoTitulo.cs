@@ -38,7 +38,7 @@ namespace Gestor.Modelos
                 {
                     // The failure is logged with the owning entity before it is rethrown. The
                     // plain throw keeps the original stack trace.
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -52,7 +52,7 @@ namespace Gestor.Modelos
                 {
                     // The rejected value is logged inside an object array, which the logger
                     // receives as the argument list.
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -77,7 +77,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -89,7 +89,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -114,7 +114,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -128,7 +128,7 @@ namespace Gestor.Modelos
                 {
                     // Value-type properties pass the boxed value directly rather than wrapping it
                     // in an array. Both forms reach the same logger.
-                    ExceptionLogger.LogSetterError((Exception)ex, this, (object)value);
+                    ExceptionLogger.LogSetterError(ex, this, value);
                     throw;
                 }
             }
@@ -156,7 +156,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -170,7 +170,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, (object)value);
+                    ExceptionLogger.LogSetterError(ex, this, value);
                     throw;
                 }
             }

@@ -218,7 +218,7 @@ namespace Gestor.Modelos
 					{
 						// Items and installments that have no owner are linked to this invoice
 						// before they are saved, so new lines keep their parent.
-						if ((object)item.NotaFiscal == null)
+						if (item.NotaFiscal == null)
 							item.NotaFiscal = this;
 
 						sessao.SaveOrUpdate(item);
@@ -226,7 +226,7 @@ namespace Gestor.Modelos
 
 					foreach (NotaFiscalFatura item in Faturas)
 					{
-						if ((object)item.NotaFiscal == null)
+						if (item.NotaFiscal == null)
 							item.NotaFiscal = this;
 
 						sessao.SaveOrUpdate(item);
@@ -249,7 +249,7 @@ namespace Gestor.Modelos
 				}
 				catch (Exception x)
 				{
-					if ((object)transacao != null)
+					if (transacao != null)
 					{
 						if (!transacao.WasCommitted)
 							transacao.Rollback();
@@ -269,7 +269,7 @@ namespace Gestor.Modelos
 			try
 			{
 				// With no fiscal code, the existing complementary note is left unchanged.
-				if((object)MensagemFiscal != null)
+				if(MensagemFiscal != null)
 				{
 					InformacoesComplementares = MensagemFiscal.Mensagem;
 				}

@@ -405,12 +405,12 @@ namespace Gestor.Modelos
                             tentativas = IntConstants.GetIndex(282084);
                             // The reply query is retried while no event has come back. Both a
                             // thrown exception and a call that returns null advance the counter.
-                            while ((object)retornoEvento == null && tentativas <= IntConstants.GetIndex(282092))
+                            while (retornoEvento == null && tentativas <= IntConstants.GetIndex(282092))
                             {
                                 try
                                 {
                                     retornoEvento = SingletonHolder0820.Invoke(nfe, RetornoValueHolder.Invoke(IrisKeel.Invoke(nfe)));
-                                    if ((object)retornoEvento == null)
+                                    if (retornoEvento == null)
                                         tentativas += IntConstants.GetIndex(282088);
                                 }
                                 catch (Exception)
@@ -419,7 +419,7 @@ namespace Gestor.Modelos
                                 }
                             }
 
-                            if ((object)retornoEvento != null)
+                            if (retornoEvento != null)
                             {
                                 // A matching status from the consultation means the authority
                                 // already holds this invoice. The note takes the protocol, date
@@ -549,25 +549,25 @@ namespace Gestor.Modelos
                 // added or removed.
                 object[] contextArgs = new object[IntConstants.GetIndex(282208)];
                 contextArgs[IntConstants.GetIndex(282212)] = this;
-                contextArgs[IntConstants.GetIndex(282216)] = (object)cNF;
+                contextArgs[IntConstants.GetIndex(282216)] = cNF;
                 contextArgs[IntConstants.GetIndex(282220)] = outrosErrosItens;
                 contextArgs[IntConstants.GetIndex(282224)] = erroItens;
                 contextArgs[IntConstants.GetIndex(282228)] = nfe;
-                contextArgs[IntConstants.GetIndex(282232)] = (object)retorno;
+                contextArgs[IntConstants.GetIndex(282232)] = retorno;
                 contextArgs[IntConstants.GetIndex(282236)] = eItens;
                 contextArgs[IntConstants.GetIndex(282240)] = item;
                 contextArgs[IntConstants.GetIndex(282244)] = eContadores;
                 contextArgs[IntConstants.GetIndex(282248)] = contador;
                 contextArgs[IntConstants.GetIndex(282252)] = notaContador;
                 contextArgs[IntConstants.GetIndex(282256)] = eMotoristas;
-                contextArgs[IntConstants.GetIndex(282260)] = (object)dataEmissao;
-                contextArgs[IntConstants.GetIndex(282264)] = (object)resultado;
-                contextArgs[IntConstants.GetIndex(282268)] = (object)gerarNovaNota;
-                contextArgs[IntConstants.GetIndex(282272)] = (object)consultarRetorno;
-                contextArgs[IntConstants.GetIndex(282276)] = (object)posicao;
+                contextArgs[IntConstants.GetIndex(282260)] = dataEmissao;
+                contextArgs[IntConstants.GetIndex(282264)] = resultado;
+                contextArgs[IntConstants.GetIndex(282268)] = gerarNovaNota;
+                contextArgs[IntConstants.GetIndex(282272)] = consultarRetorno;
+                contextArgs[IntConstants.GetIndex(282276)] = posicao;
                 contextArgs[IntConstants.GetIndex(282280)] = retornoEvento;
-                contextArgs[IntConstants.GetIndex(282284)] = (object)tentativas;
-                contextArgs[IntConstants.GetIndex(282288)] = (object)numero;
+                contextArgs[IntConstants.GetIndex(282284)] = tentativas;
+                contextArgs[IntConstants.GetIndex(282288)] = numero;
                 contextArgs[IntConstants.GetIndex(282292)] = erroConsulta;
                 contextArgs[IntConstants.GetIndex(282296)] = mensagemErro;
                 ExceptionLogger.Log(ex, contextArgs);

@@ -33,7 +33,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -45,7 +45,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -70,7 +70,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -82,7 +82,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -105,7 +105,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -117,7 +117,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, (object)value);
+                    ExceptionLogger.LogSetterError(ex, this, value);
                     throw;
                 }
             }
@@ -142,7 +142,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -154,7 +154,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, (object)value);
+                    ExceptionLogger.LogSetterError(ex, this, value);
                     throw;
                 }
             }
@@ -177,7 +177,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -189,7 +189,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -214,7 +214,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -226,7 +226,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -249,7 +249,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -261,7 +261,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -284,7 +284,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -296,7 +296,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, (object)value);
+                    ExceptionLogger.LogSetterError(ex, this, value);
                     throw;
                 }
             }
@@ -321,7 +321,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -333,7 +333,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, (object)value);
+                    ExceptionLogger.LogSetterError(ex, this, value);
                     throw;
                 }
             }
@@ -356,7 +356,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -368,7 +368,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -393,7 +393,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -405,7 +405,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -468,7 +468,7 @@ namespace Gestor.Modelos
 			{
 				// The failure is logged together with the entity and the current boRetorno, which
 				// is always false at this point, before it is rethrown to the caller.
-				ExceptionLogger.LogSetterError(ex, this, new object[1] { (object)boRetorno });
+				ExceptionLogger.LogSetterError(ex, this, new object[1] { boRetorno });
 				throw;
 			}
 		}

@@ -40,7 +40,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -52,7 +52,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -77,7 +77,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -89,7 +89,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -114,7 +114,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -126,7 +126,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -151,7 +151,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -163,7 +163,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, (object)value);
+                    ExceptionLogger.LogSetterError(ex, this, value);
                     throw;
                 }
             }
@@ -186,7 +186,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -198,7 +198,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -222,7 +222,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -234,7 +234,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, (object)value);
+                    ExceptionLogger.LogSetterError(ex, this, value);
                     throw;
                 }
             }
@@ -258,7 +258,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -270,7 +270,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -290,7 +290,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -302,7 +302,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -321,7 +321,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -333,7 +333,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -357,7 +357,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -369,7 +369,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, (object)value);
+                    ExceptionLogger.LogSetterError(ex, this, value);
                     throw;
                 }
             }
@@ -393,7 +393,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -405,7 +405,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -429,7 +429,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception id)
                 {
-                    ExceptionLogger.LogGetterError((Exception)id, this);
+                    ExceptionLogger.LogGetterError(id, this);
                     throw;
                 }
             }
@@ -441,7 +441,7 @@ namespace Gestor.Modelos
                 }
                 catch (Exception ex)
                 {
-                    ExceptionLogger.LogSetterError((Exception)ex, this, new object[1] { (object)value });
+                    ExceptionLogger.LogSetterError(ex, this, new object[1] { value });
                     throw;
                 }
             }
@@ -494,7 +494,7 @@ namespace Gestor.Modelos
 			{
 				// The failure is logged with the entity and with boRetorno, which is still false
 				// here, and then rethrown to the caller.
-				ExceptionLogger.LogSetterError(ex, this, new object[1] { (object)boRetorno });
+				ExceptionLogger.LogSetterError(ex, this, new object[1] { boRetorno });
 				throw;
 			}
 		}

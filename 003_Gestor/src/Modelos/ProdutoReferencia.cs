@@ -66,7 +66,7 @@ namespace Gestor.Modelos {
 				} catch (Exception __ex) {
 					// The bool is boxed to object explicitly to match the logger's value
 					// parameter.
-					Singletons.ExceptionLogger.LogSetterError(__ex, this, (object)value);
+					Singletons.ExceptionLogger.LogSetterError(__ex, this, value);
 					throw;
 				}
 			}

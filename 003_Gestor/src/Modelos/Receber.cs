@@ -298,7 +298,7 @@ namespace Gestor.Modelos
             {
                 this.NossoNumero = PadroesNossoNumero(c);
                 this.ContaBoleto = c;
-                MySqlCommand comando = conn.CreateCommand() as MySqlCommand;
+                MySqlCommand comando = conn.CreateCommand();
                 try
                 {
                     comando.CommandText = @"
@@ -342,9 +342,9 @@ namespace Gestor.Modelos
             GestorGetInstance.Id = Convert.ToInt32(dr["Id"]);
             GestorGetInstance.Descricao = Convert.ToString(dr["Descricao"]);
             GestorGetInstance.VencimentoInicial = Convert.ToDateTime(dr["VencimentoInicial"]);
-            GestorGetInstance.DataUltimoVencimento = dr["VencimentoUltimo"] == DBNull.Value ? (DateTime?)null : new DateTime?(Convert.ToDateTime(dr["VencimentoUltimo"]));
+            GestorGetInstance.DataUltimoVencimento = dr["VencimentoUltimo"] == DBNull.Value ? null : new DateTime?(Convert.ToDateTime(dr["VencimentoUltimo"]));
             GestorGetInstance.TipoBoleto = Convert.ToString(dr["TipoBoleto"]);
-            GestorGetInstance.UltimoRecebimento = dr["UltimoRecebimento"] == DBNull.Value ? (DateTime?)null : new DateTime?(Convert.ToDateTime(dr["UltimoRecebimento"]));
+            GestorGetInstance.UltimoRecebimento = dr["UltimoRecebimento"] == DBNull.Value ? null : new DateTime?(Convert.ToDateTime(dr["UltimoRecebimento"]));
             GestorGetInstance.ValorRecebido = Convert.ToDecimal(dr["ValorRecebido"]);
             GestorGetInstance.Valor = Convert.ToDecimal(dr["Valor"]);
             GestorGetInstance.Desconto = Convert.ToDecimal(dr["Desconto"]);
@@ -424,12 +424,12 @@ namespace Gestor.Modelos
             {
                 if (drList != null)
                 {
-                    ((IDisposable)drList).Dispose();
+                    drList.Dispose();
                 }
 
                 if (commandList != null)
                 {
-                    ((IDisposable)commandList).Dispose();
+                    commandList.Dispose();
                 }
             }
             return returnList;

@@ -328,7 +328,7 @@ namespace Gestor.Modelos {
                     // Worked example: with a grace of 3, a record 3 days late gets no interest and
                     // one 4 days late does.
                     if (DiasAtraso - AppInfo.Configuracao.CarenciaMultaJuros > 0) {
-                        if (PercentualJuros > (decimal)0) {
+                        if (PercentualJuros > 0) {
                             if (AppInfo.Configuracao.TipoJurosReceberPagar == 0) {
                                 return Math.Round(ModeloUtils.PercentualSobreValorAcumulativoHoje(ValorRestanteCorrigido, PercentualJuros, DateTime.Now, DataVencimento.GetValueOrDefault()), 2);
                             }
@@ -360,7 +360,7 @@ namespace Gestor.Modelos {
                 }
                 if (Status != StatusReceberPagarEnum.Pago) {
                     if (Status != StatusReceberPagarEnum.Recebido && DiasAtraso - AppInfo.Configuracao.CarenciaMultaJuros > 0) {
-                        if (PercentualMulta > (decimal)0) {
+                        if (PercentualMulta > 0) {
                             return Math.Round(ModeloUtils.PercentualSobreValor(ValorRestanteCorrigido, PercentualMulta), 2);
                         }
                     }
@@ -604,7 +604,7 @@ namespace Gestor.Modelos {
             if (Status == StatusReceberPagarEnum.Pago || Status == StatusReceberPagarEnum.Recebido) {
                 return decimal.Zero;
             }
-            if (CalcularDiferenciaDias(dataPagamento) - AppInfo.Configuracao.CarenciaMultaJuros > 0 && PercentualMulta > (decimal)0) {
+            if (CalcularDiferenciaDias(dataPagamento) - AppInfo.Configuracao.CarenciaMultaJuros > 0 && PercentualMulta > 0) {
                 return Math.Round(ModeloUtils.PercentualSobreValor(ValorRestanteCorrigido, PercentualMulta), 2);
             }
             return decimal.Zero;
@@ -615,7 +615,7 @@ namespace Gestor.Modelos {
         /// and ignores ZerarJuros.
         /// </summary>
         public virtual Decimal PrevisaoJuros(DateTime dataPagamento) {
-            if (Status != StatusReceberPagarEnum.Pago && Status != StatusReceberPagarEnum.Recebido && CalcularDiferenciaDias(dataPagamento) - AppInfo.Configuracao.CarenciaMultaJuros > 0 && PercentualJuros > (decimal)0) {
+            if (Status != StatusReceberPagarEnum.Pago && Status != StatusReceberPagarEnum.Recebido && CalcularDiferenciaDias(dataPagamento) - AppInfo.Configuracao.CarenciaMultaJuros > 0 && PercentualJuros > 0) {
                 return Math.Round(ModeloUtils.PercentualSobreValorAcumulativo(ValorRestanteCorrigido, PercentualJuros, dataPagamento, DataVencimento.GetValueOrDefault()), 2);
             }
             return decimal.Zero;

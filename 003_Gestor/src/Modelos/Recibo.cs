@@ -42,7 +42,7 @@ namespace Gestor.Modelos {
 					dataEmissao = value;
 				} catch (Exception __ex) {
 					// Boxed explicitly, as the logger takes the value as object.
-					Singletons.ExceptionLogger.LogSetterError(__ex, this, (object)value);
+					Singletons.ExceptionLogger.LogSetterError(__ex, this, value);
 					throw;
 				}
 			}

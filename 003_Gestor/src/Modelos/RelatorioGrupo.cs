@@ -63,7 +63,7 @@ namespace Gestor.Modelos {
 				try {
 					permitirVisualizar = value;
 				} catch (Exception __ex) {
-					Singletons.ExceptionLogger.LogSetterError(__ex, this, (object)value);
+					Singletons.ExceptionLogger.LogSetterError(__ex, this, value);
 					throw;
 				}
 			}

@@ -82,7 +82,7 @@ namespace Gestor.Modelos {
                 catch (System.Exception e) {
                     // The bool is boxed to object for the logger; the logged value is the one that
                     // was being assigned, not the field's current value.
-                    Singletons.ExceptionLogger.LogSetterError(e, this, ((object)(value)));
+                    Singletons.ExceptionLogger.LogSetterError(e, this, value);
                     throw;
                 }
             }
@@ -103,7 +103,7 @@ namespace Gestor.Modelos {
                     this.utilizarNaCompra = value;
                 }
                 catch (System.Exception e) {
-                    Singletons.ExceptionLogger.LogSetterError(e, this, ((object)(value)));
+                    Singletons.ExceptionLogger.LogSetterError(e, this, value);
                     throw;
                 }
             }
@@ -124,7 +124,7 @@ namespace Gestor.Modelos {
                     this.utilizarNFe = value;
                 }
                 catch (System.Exception e) {
-                    Singletons.ExceptionLogger.LogSetterError(e, this, ((object)(value)));
+                    Singletons.ExceptionLogger.LogSetterError(e, this, value);
                     throw;
                 }
             }

@@ -414,7 +414,7 @@ where tbcompostosubproduto.idproduto = @idproduto";
         /// </summary>
         public virtual IList<TransformacaoDestino> ListaTransfDestino()
         {
-            IList<TransformacaoDestino> lista = (IList<TransformacaoDestino>)new List<TransformacaoDestino>();
+            IList<TransformacaoDestino> lista = new List<TransformacaoDestino>();
 
             MySqlCommand comando = null;
             MySqlDataReader resultado = null;
@@ -504,7 +504,7 @@ where tbcompostosubproduto.idproduto = @idproduto";
         /// </summary>
         public virtual IList<TransformacaoOrigem> ListaTransfOrigem()
         {
-            IList<TransformacaoOrigem> lista = (IList<TransformacaoOrigem>)new List<TransformacaoOrigem>();
+            IList<TransformacaoOrigem> lista = new List<TransformacaoOrigem>();
 
             MySqlCommand comando = null;
             MySqlDataReader resultado = null;
