@@ -405,7 +405,7 @@ namespace Gestor.Models.Financeiro
 				// A settled entry is valued from what was actually settled plus settled interest
 				// and fine, minus settled discount and the ValorBaixosBaixa amount; open entries
 				// add the locally computed interest and fine.
-				if ((SituacaoReceberPagarEnum)Situacao == SituacaoReceberPagarEnum.Baixado) {
+				if (Situacao == SituacaoReceberPagarEnum.Baixado) {
 					return (ValorBaixado + JurosBaixa + MultaBaixa - ValorDescontoBaixa - ValorBaixosBaixa).ArredondarDecimais();
 				}
 				else {

@@ -376,7 +376,7 @@ namespace Gestor.Models.Venda
         // nothing is left to share out and ValorPagar is set to 0.
         // The constant is fetched through Program.Conexao on every set. When it is zero,
         // ValorPagar is forced to 0 and value is not used.
-        this.ValorPagar = (Decimal) Program.Conexao.BuscarConstante((Enum) Constantes.comercial_realiza_recebimentos) != 0M && this.Quantidade != this.QtdeTransferido ? this.ValorLiquido * (value / (this.Quantidade - this.QtdeTransferido)) : 0M;
+        this.ValorPagar = Program.Conexao.BuscarConstante(Constantes.comercial_realiza_recebimentos) != 0M && this.Quantidade != this.QtdeTransferido ? this.ValorLiquido * (value / (this.Quantidade - this.QtdeTransferido)) : 0M;
       }
     }
 
