@@ -131,7 +131,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_9
             // 
-            this.buttonEdit_9.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_9.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_9.Appearance.Options.UseFont = true;
             this.buttonEdit_9.Location = new System.Drawing.Point(125, 15);
             this.buttonEdit_9.Name = "buttonEdit_9";
@@ -143,7 +143,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_4
             // 
-            this.buttonEdit_4.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_4.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_4.Appearance.Options.UseFont = true;
             this.buttonEdit_4.Location = new System.Drawing.Point(15, 125);
             this.buttonEdit_4.Name = "buttonEdit_4";
@@ -155,7 +155,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_6
             // 
-            this.buttonEdit_6.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_6.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_6.Appearance.Options.UseFont = true;
             this.buttonEdit_6.Location = new System.Drawing.Point(125, 125);
             this.buttonEdit_6.Name = "buttonEdit_6";
@@ -167,7 +167,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_2
             // 
-            this.buttonEdit_2.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_2.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_2.Appearance.Options.UseFont = true;
             this.buttonEdit_2.Location = new System.Drawing.Point(235, 235);
             this.buttonEdit_2.Name = "buttonEdit_2";
@@ -179,7 +179,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_8
             // 
-            this.buttonEdit_8.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_8.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_8.Appearance.Options.UseFont = true;
             this.buttonEdit_8.Location = new System.Drawing.Point(235, 15);
             this.buttonEdit_8.Name = "buttonEdit_8";
@@ -191,7 +191,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_1
             // 
-            this.buttonEdit_1.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_1.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_1.Appearance.Options.UseFont = true;
             this.buttonEdit_1.Location = new System.Drawing.Point(15, 235);
             this.buttonEdit_1.Name = "buttonEdit_1";
@@ -203,7 +203,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_5
             // 
-            this.buttonEdit_5.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_5.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_5.Appearance.Options.UseFont = true;
             this.buttonEdit_5.Location = new System.Drawing.Point(235, 125);
             this.buttonEdit_5.Name = "buttonEdit_5";
@@ -215,7 +215,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_7
             // 
-            this.buttonEdit_7.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_7.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_7.Appearance.Options.UseFont = true;
             this.buttonEdit_7.Location = new System.Drawing.Point(15, 15);
             this.buttonEdit_7.Name = "buttonEdit_7";
@@ -227,7 +227,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_0
             // 
-            this.buttonEdit_0.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_0.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_0.Appearance.Options.UseFont = true;
             this.buttonEdit_0.Location = new System.Drawing.Point(125, 345);
             this.buttonEdit_0.Name = "buttonEdit_0";
@@ -239,7 +239,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_6_0
             // 
-            this.buttonEdit_6_0.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_6_0.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_6_0.Appearance.Options.UseFont = true;
             this.buttonEdit_6_0.Image = global::Gestor.Properties.Resources.Confirmar;
             this.buttonEdit_6_0.Location = new System.Drawing.Point(345, 15);
@@ -251,7 +251,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_P
             // 
-            this.buttonEdit_P.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_P.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_P.Appearance.Options.UseFont = true;
             this.buttonEdit_P.Image = global::Gestor.Properties.Resources.Limpar;
             this.buttonEdit_P.Location = new System.Drawing.Point(235, 345);
@@ -272,7 +272,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_B
             // 
-            this.buttonEdit_B.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_B.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_B.Appearance.Options.UseFont = true;
             this.buttonEdit_B.Image = global::Gestor.Properties.Resources.Cancelar;
             this.buttonEdit_B.Location = new System.Drawing.Point(345, 345);
@@ -284,7 +284,7 @@ namespace Gestor.Pedido
             // 
             // buttonEdit_3
             // 
-            this.buttonEdit_3.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonEdit_3.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.buttonEdit_3.Appearance.Options.UseFont = true;
             this.buttonEdit_3.Location = new System.Drawing.Point(345, 125);
             this.buttonEdit_3.Name = "buttonEdit_3";
