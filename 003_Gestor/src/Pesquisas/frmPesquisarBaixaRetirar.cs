@@ -337,7 +337,7 @@ namespace Gestor.Pesquisas
                 this.txtPesquisar.Dock = System.Windows.Forms.DockStyle.Top;
                 this.txtPesquisar.Location = new System.Drawing.Point(5, 24);
                 this.txtPesquisar.Name = "txtPesquisar";
-                this.txtPesquisar.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                this.txtPesquisar.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 this.txtPesquisar.Properties.Appearance.Options.UseFont = true;
                 this.txtPesquisar.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
                 this.txtPesquisar.Size = new System.Drawing.Size(275, 22);

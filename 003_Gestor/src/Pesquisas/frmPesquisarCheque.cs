@@ -38,7 +38,7 @@ namespace Gestor.Pesquisas
         /// The registration parameters and layout name are accepted but not passed to the base.
         /// </summary>
         public frmPesquisarCheque(Type tpJanela, string nomeTabela, object[] parametrosCadastro = null, string nomeLayout = "")
-          : base(tpJanela, nomeTabela, (object[])null)
+          : base(tpJanela, nomeTabela, null)
         {
             this.InitializeComponent();
             // Only this constructor binds the grid to the base search window.
@@ -77,10 +77,10 @@ namespace Gestor.Pesquisas
                 // Items are read by position, so index 0..3 must stay in the Depositado, Pendente,
                 // Compensado, Repassado order set in InitializeComponent; reordering or inserting
                 // an item silently maps a tick to the wrong state.
-                if (this.cbSituacoes.Properties.Items[0].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", (object)SituacaoChequeEnum.Depositado));
-                if (this.cbSituacoes.Properties.Items[1].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", (object)SituacaoChequeEnum.Pendente));
-                if (this.cbSituacoes.Properties.Items[2].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", (object)SituacaoChequeEnum.Compensado));
-                if (this.cbSituacoes.Properties.Items[3].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", (object)SituacaoChequeEnum.Repassado));
+                if (this.cbSituacoes.Properties.Items[0].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", SituacaoChequeEnum.Depositado));
+                if (this.cbSituacoes.Properties.Items[1].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", SituacaoChequeEnum.Pendente));
+                if (this.cbSituacoes.Properties.Items[2].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", SituacaoChequeEnum.Compensado));
+                if (this.cbSituacoes.Properties.Items[3].CheckState == CheckState.Checked) critSituacao.Add(Restrictions.Eq("Situacao", SituacaoChequeEnum.Repassado));
 
                 listaLojas.Add(critSituacao);
             }
@@ -198,7 +198,7 @@ namespace Gestor.Pesquisas
             this.txtPesquisar.Location = new Point(8, 27);
             this.txtPesquisar.MenuManager = this.barManager1;
             this.txtPesquisar.Name = "txtPesquisar";
-            this.txtPesquisar.Properties.Appearance.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.txtPesquisar.Properties.Appearance.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtPesquisar.Properties.Appearance.Options.UseFont = true;
             this.txtPesquisar.Properties.CharacterCasing = CharacterCasing.Upper;
             this.txtPesquisar.Size = new Size(176, 26);

@@ -35,7 +35,7 @@ namespace Gestor.Pesquisas {
                     // for code 0 instead of raising an error.
                     int.TryParse(searchTextEdit.Text, out busca);
                     if (comboStatus.Text == "CODIGO") {
-                        criteria.Add(Restrictions.Eq("Id", (object)busca));
+                        criteria.Add(Restrictions.Eq("Id", busca));
                     } else if (comboStatus.Text == "CodigoBarras") {
                         // Barcode is compared as the raw text, not the parsed number, so leading
                         // zeros are kept.
@@ -66,12 +66,12 @@ namespace Gestor.Pesquisas {
                 }
                 // Between includes both ends of the period; an order stamped exactly at DataFinal
                 // is still listed.
-                criteria.Add(Restrictions.Between("DataEmissao", (object)filterPeriod.DataInicial, (object)filterPeriod.DataFinal));
+                criteria.Add(Restrictions.Between("DataEmissao", filterPeriod.DataInicial, filterPeriod.DataFinal));
                 return criteria.List();
             } catch (Exception ex) {
                 // criteria, busca and statusFiltro are logged as they stood when the failure
                 // happened, and may still hold their defaults.
-                ExceptionLogger.LogExecuteException(ex, this, criteria, (object)busca, statusFiltro);
+                ExceptionLogger.LogExecuteException(ex, this, criteria, busca, statusFiltro);
                 throw;
             }
         }
@@ -124,7 +124,7 @@ namespace Gestor.Pesquisas {
                     bool focado = Grid.Focus();
                 }
             } catch (Exception ex) {
-                ExceptionLogger.LogExecuteException(ex, this, sender, e, (object)indice);
+                ExceptionLogger.LogExecuteException(ex, this, sender, e, indice);
                 throw;
             }
         }
@@ -294,7 +294,7 @@ namespace Gestor.Pesquisas {
                     }
                 }
             } catch (Exception ex) {
-                ExceptionLogger.LogExecuteException(ex, this, sender, e, (object)orcamento, pedido, novoPedido);
+                ExceptionLogger.LogExecuteException(ex, this, sender, e, orcamento, pedido, novoPedido);
                 throw;
             }
         }

@@ -194,7 +194,7 @@ namespace Gestor.Pesquisas
             {
                 // The partial criteria and parsed number are logged for diagnosis before the
                 // exception is rethrown.
-                ExceptionLogger.LogQueryError(ex, this, ic, djTiposStatus, djPesquisa, (object)numero);
+                ExceptionLogger.LogQueryError(ex, this, ic, djTiposStatus, djPesquisa, numero);
                 throw;
             }
         }
@@ -268,7 +268,7 @@ namespace Gestor.Pesquisas
             }
             catch (Exception ex)
             {
-                ExceptionLogger.LogSetterError(ex, this, (object)disposing);
+                ExceptionLogger.LogSetterError(ex, this, disposing);
                 throw;
             }
         }
@@ -433,7 +433,7 @@ namespace Gestor.Pesquisas
             this.txtPesquisar.Location = new System.Drawing.Point(5, 25);
             this.txtPesquisar.MenuManager = this.barManager1;
             this.txtPesquisar.Name = "txtPesquisar";
-            this.txtPesquisar.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtPesquisar.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtPesquisar.Properties.Appearance.Options.UseFont = true;
             this.txtPesquisar.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPesquisar.Size = new System.Drawing.Size(264, 22);

@@ -91,37 +91,37 @@ namespace Gestor.Pesquisas
 
                 if (cbStatus.Properties.Items[0].CheckState == CheckState.Checked)
                 {
-                    ((Disjunction)jcStatus).Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Aberto));
+                    jcStatus.Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Aberto));
                 }
 
                 if (cbStatus.Properties.Items[1].CheckState == CheckState.Checked)
                 {
-                    ((Disjunction)jcStatus).Add(Restrictions.Eq("Status", StatusOrcamentoEnum.PorPagamento));
+                    jcStatus.Add(Restrictions.Eq("Status", StatusOrcamentoEnum.PorPagamento));
                 }
 
                 if (cbStatus.Properties.Items[2].CheckState == CheckState.Checked)
                 {
-                    ((Disjunction)jcStatus).Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Faturado));
+                    jcStatus.Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Faturado));
                 }
 
                 if (cbStatus.Properties.Items[3].CheckState == CheckState.Checked)
                 {
-                    ((Disjunction)jcStatus).Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Cancelado));
+                    jcStatus.Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Cancelado));
                 }
 
                 if (cbStatus.Properties.Items[4].CheckState == CheckState.Checked)
                 {
-                    ((Disjunction)jcStatus).Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Devolvido));
+                    jcStatus.Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Devolvido));
                 }
 
                 if (cbStatus.Properties.Items[5].CheckState == CheckState.Checked)
                 {
-                    ((Disjunction)jcStatus).Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Aprovado));
+                    jcStatus.Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Aprovado));
                 }
 
                 if (cbStatus.Properties.Items[6].CheckState == CheckState.Checked)
                 {
-                    ((Disjunction)jcStatus).Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Reprovado));
+                    jcStatus.Add(Restrictions.Eq("Status", StatusOrcamentoEnum.Reprovado));
                 }
                 criteria.Add(jcStatus);
             }
@@ -368,7 +368,7 @@ namespace Gestor.Pesquisas
             this.txtPesquisar.Location = new Point(5, 24);
             this.txtPesquisar.MenuManager = this.barManager1;
             this.txtPesquisar.Name = StringTable.GetString(207638);
-            this.txtPesquisar.Properties.Appearance.Font = new Font(StringTable.GetString(3596), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.txtPesquisar.Properties.Appearance.Font = new Font(StringTable.GetString(3596), 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.txtPesquisar.Properties.Appearance.Options.UseFont = true;
             this.txtPesquisar.Properties.CharacterCasing = CharacterCasing.Upper;
             this.txtPesquisar.Size = new Size(261, 22);

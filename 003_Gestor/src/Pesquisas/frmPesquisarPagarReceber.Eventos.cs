@@ -227,7 +227,7 @@ namespace Gestor.Pesquisas
             {
                 if (frmParcelamento != null)
                 {
-                    System.IDisposable d = (System.IDisposable)frmParcelamento;
+                    System.IDisposable d = frmParcelamento;
                     d.Dispose();
                 }
             }

@@ -124,7 +124,7 @@ namespace Gestor.Pesquisas
 
         // The date range applies in every case, with or without search text; Between includes both
         // ends, and DataFinal is the end of its day, so orders later on that last day are listed.
-        criteria.Add(Restrictions.Between(typeof(PedidoCompra).GetProperty("DataPedido").Name.ToString(), (object)filtroPeriodo1.DataInicial, (object)filtroPeriodo1.DataFinal));
+        criteria.Add(Restrictions.Between(typeof(PedidoCompra).GetProperty("DataPedido").Name.ToString(), filtroPeriodo1.DataInicial, filtroPeriodo1.DataFinal));
         System.Collections.IList lista = criteria.List();
         if(sessaoPesquisa != null)
           sessaoPesquisa.Dispose();
@@ -303,7 +303,7 @@ namespace Gestor.Pesquisas
         this.txtPesquisa.Location = new System.Drawing.Point(0, 0);
         this.txtPesquisa.MenuManager = barManager1;
         this.txtPesquisa.Name = "txtPesquisa";
-        this.txtPesquisa.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.txtPesquisa.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.txtPesquisa.Properties.Appearance.Options.UseFont = true;
         // Typed text is forced to upper case before it reaches the Like filters, so matching
         // relies on the database comparison ignoring case or on stored names being in upper case.
@@ -347,7 +347,7 @@ namespace Gestor.Pesquisas
         this.cmbDadosPesquisa.Location = new System.Drawing.Point(12, 24);
         this.cmbDadosPesquisa.MenuManager = barManager1;
         this.cmbDadosPesquisa.Name = "cmbDadosPesquisa";
-        this.cmbDadosPesquisa.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.cmbDadosPesquisa.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.cmbDadosPesquisa.Properties.Appearance.Options.UseFont = true;
         this.cmbDadosPesquisa.Properties.Appearance.Options.UseTextOptions = true;
         this.cmbDadosPesquisa.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;

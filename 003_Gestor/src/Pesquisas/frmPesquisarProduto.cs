@@ -267,7 +267,7 @@ namespace Gestor.Pesquisas
             txtFiltro.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             txtFiltro.MenuManager = barManager1;
             txtFiltro.Name = "txtFiltro";
-            txtFiltro.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtFiltro.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             txtFiltro.Properties.Appearance.Options.UseFont = true;
             txtFiltro.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             txtFiltro.Size = new System.Drawing.Size(151, 20);

@@ -65,7 +65,7 @@ namespace Gestor.Pesquisas
             // Descending by Data puts the newest records first.
             criteria.AddOrder(new NHibernate.Criterion.Order("Data", false));
 
-            return (IList)criteria.List();
+            return criteria.List();
 
             #endregion
         }
