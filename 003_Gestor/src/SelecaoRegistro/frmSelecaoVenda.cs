@@ -280,7 +280,7 @@ namespace Gestor.SelecaoRegistro
             // txtPesq
             // 
             this.txtPesq.CharacterCasing = CharacterCasing.Upper;
-            this.txtPesq.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.txtPesq.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtPesq.Location = new Point(80, 9);
             this.txtPesq.Margin = new Padding(3, 3, 3, 3);
             this.txtPesq.Name = "txtPesq";
