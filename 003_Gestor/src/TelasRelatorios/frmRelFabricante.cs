@@ -32,9 +32,9 @@ namespace Gestor.TelasRelatorios
             Correntista Funcionario = glkFuncionario.EditValue as Correntista;
             Fabricante fabricante = glkFabricante.EditValue as Fabricante;
             if (Funcionario != null)
-                Parametros.Add(string.Format("FuncionarioId={0}", (object)Funcionario.Id));
+                Parametros.Add(string.Format("FuncionarioId={0}", Funcionario.Id));
             if (fabricante != null)
-                Parametros.Add(string.Format("fabricanteId={0}", (object)fabricante.Id));
+                Parametros.Add(string.Format("fabricanteId={0}", fabricante.Id));
             Parametros.Add(string.Format("DataInicio={0:yyyy.MM.dd 00:00:00}", filtroPeriodo.DataInicio));
             Parametros.Add(string.Format("DataFim={0:yyyy.MM.dd 00:00:00}", filtroPeriodo.DataFim));
             // The group label is the start and end dates as dd/MM/yyyy, joined by a semicolon.

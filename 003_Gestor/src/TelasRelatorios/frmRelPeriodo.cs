@@ -52,7 +52,7 @@ namespace Gestor.TelasRelatorios
             #region catch
                 // d holds whichever date was being formatted when the failure happened, so the log
                 // records that value.
-                ExceptionLogger.LogSetterError(e, this, (object)d);
+                ExceptionLogger.LogSetterError(e, this, d);
                 throw;
             }
             #endregion
@@ -76,7 +76,7 @@ namespace Gestor.TelasRelatorios
             }
             catch (Exception e)
             {
-                ExceptionLogger.LogSetterError(e, this, (object)disposing);
+                ExceptionLogger.LogSetterError(e, this, disposing);
                 throw;
             }
         }
