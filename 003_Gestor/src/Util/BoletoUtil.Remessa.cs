@@ -79,7 +79,7 @@ namespace Gestor.Ferramentas
                     tituloBoleto.ValorJuroMora = boleto.ValorJuros == null ? "" : FormatUtil.FormatarDecimal(boleto.ValorJuros);
                     tituloBoleto.ValorTitulo(boleto.Valor);
                     // A TipoCliente of 0 maps to an individual, any other value to a company.
-                    tituloBoleto.Pessoacedente((Cybevia.Boleto.Interop.Enums.PessoaCedente)(contaCorrente.TipoCliente == 0 ? PessoaCedente.Fisica : PessoaCedente.Juridica));
+                    tituloBoleto.Pessoacedente(contaCorrente.TipoCliente == 0 ? PessoaCedente.Fisica : PessoaCedente.Juridica);
                     if (boleto.ValorJuros != null && boleto.ValorJuros > 0)
                     {
                         // Bank code 1 gets an empty mora code; every other bank gets "2".

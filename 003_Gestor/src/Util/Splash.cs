@@ -39,7 +39,7 @@ namespace Gestor.Ferramentas
                 lblMsg = new LabelControl();
                 lblMsg.Appearance.BackColor = Color.Transparent;
                 lblMsg.Appearance.BackColor2 = Color.Transparent;
-                lblMsg.Appearance.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                lblMsg.Appearance.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
                 lblMsg.Appearance.ForeColor = Color.Gray;
                 lblMsg.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
                 lblMsg.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;

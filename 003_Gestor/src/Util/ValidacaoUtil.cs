@@ -25,7 +25,7 @@ namespace Gestor.Ferramentas
         public static void AplicarMascaraControle(TextEdit controle, TipoMascaraEnum tipoMascara)
         {
             // This cast requires the editor's Properties to be a RepositoryItemTextEdit.
-            AplicarMascaraControle((RepositoryItemTextEdit)controle.Properties, tipoMascara);
+            AplicarMascaraControle(controle.Properties, tipoMascara);
         }
 
         public static void AplicarMascaraControle(RepositoryItemTextEdit controle, TipoMascaraEnum tipoMascara)
