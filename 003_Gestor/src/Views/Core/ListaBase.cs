@@ -280,8 +280,8 @@ namespace Gestor.Views.Core
 
         public virtual void Editar()
         {
-            var model = (this as ListaBase).GetRegistroSelecionado();
-            (this as ListaBase).AbrirFormularioModelo(model);
+            var model = this.GetRegistroSelecionado();
+            this.AbrirFormularioModelo(model);
         }
 
         public virtual void ExcluirRegistros(List<ModeloBase> registros)
@@ -312,7 +312,7 @@ namespace Gestor.Views.Core
         {
             try
             {
-                ModeloBase model = (this as ListaBase).GetRegistroSelecionado();
+                ModeloBase model = this.GetRegistroSelecionado();
                 if (this.TipoViewInclusao is object)
                 {
                     if (model is object)
@@ -377,17 +377,17 @@ namespace Gestor.Views.Core
 
         private void OnClickIncluir(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            (this as ListaBase).Incluir();
+            this.Incluir();
         }
 
         private void OnClickEditar(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            (this as ListaBase).Editar();
+            this.Editar();
         }
 
         private void OnClickExcluir(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            (this as ListaBase).Excluir();
+            this.Excluir();
         }
 
         private void OnFormClosed(object sender, FormClosedEventArgs e)

@@ -121,7 +121,7 @@ namespace Gestor.Views.Core
 			// lblTitle
 			// 
 			lblTitle.AutoSize = true;
-			lblTitle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			lblTitle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			lblTitle.Location = new Point(66, 12);
 			lblTitle.Name = "lblTitle";
 			lblTitle.Size = new Size(240, 13);
@@ -150,7 +150,7 @@ namespace Gestor.Views.Core
 			// lblTargetSite
 			// 
 			lblTargetSite.AutoSize = true;
-			lblTargetSite.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			lblTargetSite.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			lblTargetSite.Location = new Point(12, 72);
 			lblTargetSite.Name = "lblTargetSite";
 			lblTargetSite.Size = new Size(50, 13);
@@ -160,7 +160,7 @@ namespace Gestor.Views.Core
 			// lblMessage
 			// 
 			lblMessage.AutoSize = true;
-			lblMessage.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			lblMessage.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			lblMessage.Location = new Point(12, 116);
 			lblMessage.Name = "lblMessage";
 			lblMessage.Size = new Size(65, 13);
@@ -256,7 +256,7 @@ namespace Gestor.Views.Core
 			// lblDateTime
 			// 
 			lblDateTime.AutoSize = true;
-			lblDateTime.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			lblDateTime.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			lblDateTime.Location = new Point(66, 36);
 			lblDateTime.Name = "lblDateTime";
 			lblDateTime.Size = new Size(66, 13);

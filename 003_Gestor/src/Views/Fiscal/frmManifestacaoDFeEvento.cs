@@ -232,7 +232,7 @@ namespace Gestor.Views.Fiscal {
             // lblJustificativa
             // 
             lblJustificativa.AutoSize = true;
-            lblJustificativa.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblJustificativa.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             lblJustificativa.Location = new System.Drawing.Point(10, 113);
             lblJustificativa.Name = "lblJustificativa";
             lblJustificativa.Size = new System.Drawing.Size(85, 13);
@@ -253,7 +253,7 @@ namespace Gestor.Views.Fiscal {
             // lblInfo
             // 
             lblInfo.AllowHtmlString = true;
-            lblInfo.Appearance.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblInfo.Appearance.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblInfo.Appearance.Options.UseFont = true;
             lblInfo.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
             lblInfo.Location = new System.Drawing.Point(44, 8);
@@ -275,7 +275,7 @@ namespace Gestor.Views.Fiscal {
             // lblOpcao
             // 
             lblOpcao.AutoSize = true;
-            lblOpcao.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblOpcao.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             lblOpcao.Location = new System.Drawing.Point(10, 31);
             lblOpcao.Name = "lblOpcao";
             lblOpcao.Size = new System.Drawing.Size(46, 13);
@@ -318,7 +318,7 @@ namespace Gestor.Views.Fiscal {
             // lblDhManif
             // 
             lblDhManif.AutoSize = true;
-            lblDhManif.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblDhManif.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblDhManif.Location = new System.Drawing.Point(80, 100);
             lblDhManif.Name = "lblDhManif";
             lblDhManif.Size = new System.Drawing.Size(11, 13);
@@ -328,7 +328,7 @@ namespace Gestor.Views.Fiscal {
             // lblEmitente
             // 
             lblEmitente.AutoSize = true;
-            lblEmitente.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblEmitente.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblEmitente.Location = new System.Drawing.Point(80, 70);
             lblEmitente.Name = "lblEmitente";
             lblEmitente.Size = new System.Drawing.Size(11, 13);
@@ -338,7 +338,7 @@ namespace Gestor.Views.Fiscal {
             // lblChave
             // 
             lblChave.AutoSize = true;
-            lblChave.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblChave.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             lblChave.Location = new System.Drawing.Point(80, 40);
             lblChave.Name = "lblChave";
             lblChave.Size = new System.Drawing.Size(11, 13);
@@ -348,7 +348,7 @@ namespace Gestor.Views.Fiscal {
             // lblTituloChave
             // 
             lblTituloChave.AutoSize = true;
-            lblTituloChave.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblTituloChave.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             lblTituloChave.Location = new System.Drawing.Point(10, 40);
             lblTituloChave.Name = "lblTituloChave";
             lblTituloChave.Size = new System.Drawing.Size(45, 13);
@@ -358,7 +358,7 @@ namespace Gestor.Views.Fiscal {
             // lblTituloEmitente
             // 
             lblTituloEmitente.AutoSize = true;
-            lblTituloEmitente.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblTituloEmitente.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             lblTituloEmitente.Location = new System.Drawing.Point(10, 70);
             lblTituloEmitente.Name = "lblTituloEmitente";
             lblTituloEmitente.Size = new System.Drawing.Size(62, 13);
@@ -368,7 +368,7 @@ namespace Gestor.Views.Fiscal {
             // lblTituloData
             // 
             lblTituloData.AutoSize = true;
-            lblTituloData.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblTituloData.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             lblTituloData.Location = new System.Drawing.Point(10, 100);
             lblTituloData.Name = "lblTituloData";
             lblTituloData.Size = new System.Drawing.Size(37, 13);

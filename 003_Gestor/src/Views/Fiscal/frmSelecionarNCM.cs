@@ -183,7 +183,7 @@ namespace Gestor.Views.Fiscal
       // lblNiveis
       // 
       this.lblNiveis.AutoSize = true;
-      this.lblNiveis.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.lblNiveis.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
       this.lblNiveis.Location = new System.Drawing.Point(560, 36);
       this.lblNiveis.Name = "lblNiveis";
       this.lblNiveis.Size = new System.Drawing.Size(40, 14);
@@ -195,7 +195,7 @@ namespace Gestor.Views.Fiscal
       this.cbNCM.EditValue = "";
       this.cbNCM.Location = new System.Drawing.Point(606, 33);
       this.cbNCM.Name = "cbNCM";
-      this.cbNCM.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.cbNCM.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
       this.cbNCM.Properties.Appearance.Options.UseFont = true;
       this.cbNCM.Properties.Buttons.AddRange(new EditorButton[] {
         new EditorButton(ButtonPredefines.Combo)});
@@ -210,7 +210,7 @@ namespace Gestor.Views.Fiscal
       // 
       this.txtPesquisa.Location = new System.Drawing.Point(76, 33);
       this.txtPesquisa.Name = "txtPesquisa";
-      this.txtPesquisa.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.txtPesquisa.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
       this.txtPesquisa.Properties.Appearance.Options.UseFont = true;
       this.txtPesquisa.Size = new System.Drawing.Size(470, 20);
       this.txtPesquisa.TabIndex = 1;
@@ -219,7 +219,7 @@ namespace Gestor.Views.Fiscal
       // lblPesquisa
       // 
       this.lblPesquisa.AutoSize = true;
-      this.lblPesquisa.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.lblPesquisa.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
       this.lblPesquisa.Location = new System.Drawing.Point(10, 36);
       this.lblPesquisa.Name = "lblPesquisa";
       this.lblPesquisa.Size = new System.Drawing.Size(60, 14);
