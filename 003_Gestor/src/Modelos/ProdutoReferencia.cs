@@ -64,8 +64,6 @@ namespace Gestor.Modelos {
 				try {
 					inativo = value;
 				} catch (Exception __ex) {
-					// The bool is boxed to object explicitly to match the logger's value
-					// parameter.
 					Singletons.ExceptionLogger.LogSetterError(__ex, this, value);
 					throw;
 				}

@@ -41,7 +41,6 @@ namespace Gestor.Modelos {
 				try {
 					dataEmissao = value;
 				} catch (Exception __ex) {
-					// Boxed explicitly, as the logger takes the value as object.
 					Singletons.ExceptionLogger.LogSetterError(__ex, this, value);
 					throw;
 				}

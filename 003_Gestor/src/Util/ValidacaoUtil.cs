@@ -24,7 +24,6 @@ namespace Gestor.Ferramentas
 
         public static void AplicarMascaraControle(TextEdit controle, TipoMascaraEnum tipoMascara)
         {
-            // This cast requires the editor's Properties to be a RepositoryItemTextEdit.
             AplicarMascaraControle(controle.Properties, tipoMascara);
         }
 

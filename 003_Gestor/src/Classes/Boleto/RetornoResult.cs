@@ -76,7 +76,6 @@ namespace Gestor.Classes.Boleto
         {
             get
             {
-                // The cast does nothing, since TipoOcorrencia already has this type.
                 // DiversasOcorrencias, which the bank mappers return for unknown codes, has no
                 // case here, so it shows as "Desconhecida".
                 switch (TipoOcorrencia)
