@@ -144,7 +144,7 @@ namespace Gestor.Classes
                     cpf = "";
                     // A TipoPessoa of zero is stored as a CPF, and any other value as a CNPJ, both
                     // read from the Cnpj field.
-                    if (cliente.TipoPessoa == 0)
+                    if (cliente.TipoPessoa == Gestor.Enums.TipoPessoaEnum.Fisica)
                     {
                         cpf = cliente.CPF_CNPJ;
                     }
