@@ -917,7 +917,7 @@ namespace Gestor.Modelos
                     // carries. It is shown as "Pendente de geração" and not as the enum name,
                     // because zero may have no named member and ToString would then return just
                     // "0".
-                    if (this.Status == 0)
+                    if (this.Status == StatusBoletoEnum.EmAberto)
                     {
                         return "Pendente de geração";
                     }

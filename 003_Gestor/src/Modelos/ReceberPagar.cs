@@ -329,7 +329,7 @@ namespace Gestor.Modelos {
                     // one 4 days late does.
                     if (DiasAtraso - AppInfo.Configuracao.CarenciaMultaJuros > 0) {
                         if (PercentualJuros > 0) {
-                            if (AppInfo.Configuracao.TipoJurosReceberPagar == 0) {
+                            if (AppInfo.Configuracao.TipoJurosReceberPagar == TipoPrecoEnum.Simples) {
                                 return Math.Round(ModeloUtils.PercentualSobreValorAcumulativoHoje(ValorRestanteCorrigido, PercentualJuros, DateTime.Now, DataVencimento.GetValueOrDefault()), 2);
                             }
                             else {

@@ -111,7 +111,7 @@ namespace Gestor.Modelos
                 receberParcela.Data = DateTime.Now;
                 receberParcela.Baixa = programacaoParcela;
                 // SingleOrDefault gives null when no title has TipoTitulo 1.
-                receberParcela.Titulo = sessao.QueryOver<Titulo>().Where(titulo => titulo.TipoTitulo == (TipoTituloEnum)1).SingleOrDefault();
+                receberParcela.Titulo = sessao.QueryOver<Titulo>().Where(titulo => titulo.TipoTitulo == TipoTituloEnum.Dinheiro).SingleOrDefault();
                 receberParcela.Funcionario = AppInfo.Funcionario;
                 receberParcela.Lancto = DateTime.Now;
                 receberParcela.DevolverCredito = true;
