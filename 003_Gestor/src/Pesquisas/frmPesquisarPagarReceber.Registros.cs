@@ -137,7 +137,7 @@ namespace Gestor.Pesquisas
                 // This period option filters with a raw SQL fragment. The bounds are formatted
                 // into it as text, and the column depends on whether the window handles
                 // receivables or payables.
-                Campo = this.tipoReceberPagar == 0 ? StringTable.GetString(497664) : StringTable.GetString(497653);
+                Campo = this.tipoReceberPagar == TipoReceberPagarEnum.Receber ? StringTable.GetString(497664) : StringTable.GetString(497653);
                 Consulta.Add(Expression.Sql(string.Format(StringTable.GetString(497679), Campo, Inicio.ToString(StringTable.GetString(192334)), Fim.ToString(StringTable.GetString(192334)))));
             }
             else if (this.cmbPeriodo.SelectedIndex == IntConstants.GetIndex(261800))
