@@ -96,11 +96,11 @@ namespace Gestor.Views.Core
 
                 // Destino 0 and 1 map to the same checklist positions; every other value maps to
                 // the last option.
-                if ((int)item.DestinoImpressao == 0)
+                if (item.DestinoImpressao == DestinoImpressaoEnum.ImpressoraPadraoWindows)
                 {
                     ckeAparcerNaLista.SetItemChecked(0, true);
                 }
-                else if ((int)item.DestinoImpressao == 1)
+                else if (item.DestinoImpressao == DestinoImpressaoEnum.VisualizarEmTela)
                 {
                     ckeAparcerNaLista.SetItemChecked(1, true);
                 }
