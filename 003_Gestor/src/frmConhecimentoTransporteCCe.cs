@@ -323,10 +323,10 @@ namespace Gestor
                 {
                     // Only a record whose status value is 0 can change its document, note, date or
                     // correction lines. Any other status locks these four controls.
-                    cboCTe.Enabled = Dados.Status == 0;
-                    txtObservacao.Enabled = Dados.Status == 0;
-                    dtpDataEvento.Enabled = Dados.Status == 0;
-                    grdItensView.OptionsBehavior.Editable = Dados.Status == 0;
+                    cboCTe.Enabled = Dados.Status == StatusNotaFiscalEnum.Aguardando;
+                    txtObservacao.Enabled = Dados.Status == StatusNotaFiscalEnum.Aguardando;
+                    dtpDataEvento.Enabled = Dados.Status == StatusNotaFiscalEnum.Aguardando;
+                    grdItensView.OptionsBehavior.Editable = Dados.Status == StatusNotaFiscalEnum.Aguardando;
                 }
 
                 // The lock state is applied again on every change of the current record, including
@@ -500,7 +500,7 @@ namespace Gestor
                     // Status value 0 shows blue and allows sending. Confirmada shows green and
                     // blocks a second send. Erro shows red and allows a new attempt. Any other
                     // status keeps the colour and button state it already had.
-                    if (evento.Status == 0)
+                    if (evento.Status == StatusNotaFiscalEnum.Aguardando)
                     {
                         btnNFeEnviar.Enabled = true;
                         lblStatus.ForeColor = Color.Blue;
@@ -602,7 +602,7 @@ namespace Gestor
                     {
                         // Lines can be deleted only while the event's status value is 0. On any
                         // other status the Delete key is left for the grid to handle.
-                        if (evento.Status == 0)
+                        if (evento.Status == StatusNotaFiscalEnum.Aguardando)
                         {
                             // Pending edits are committed before the focused row is read, so the
                             // row that is removed is the one the user sees.

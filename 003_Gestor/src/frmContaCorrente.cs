@@ -86,7 +86,7 @@ namespace Gestor {
 
             // Details tab shows only for account types 0 and 1; with no current record it is
             // hidden. The ternary yields an int that is then compared to zero.
-            tabPageDetails.PageVisible = (conta == null ? 0 : (int)conta.TipoContaCorrente == 0 ? 1 : (int)conta.TipoContaCorrente == 1 ? 1 : 0) != 0;
+            tabPageDetails.PageVisible = (conta == null ? 0 : conta.TipoContaCorrente == Gestor.Enums.TipoContaCorrenteEnum.ContaCaixa ? 1 : conta.TipoContaCorrente == Gestor.Enums.TipoContaCorrenteEnum.ContaBancaria ? 1 : 0) != 0;
 
             // Summary and History always follow the Details tab's visibility, so this must run
             // after the Details line.
@@ -94,12 +94,12 @@ namespace Gestor {
             tabPageHistory.PageVisible = tabPageDetails.PageVisible;
 
             // Notes tab is narrower than Details: only type 0 shows it.
-            tabPageNotes.PageVisible = (conta == null ? 0 : conta.TipoContaCorrente == 0 ? 1 : 0) != 0;
+            tabPageNotes.PageVisible = (conta == null ? 0 : conta.TipoContaCorrente == Gestor.Enums.TipoContaCorrenteEnum.ContaCaixa ? 1 : 0) != 0;
 
             // Unlike the tab lines, this dereferences the current record without a null check.
             // Types 2 and 4 get the short 495-pixel height; every other type gets 665. Width stays
             // 479 either way.
-            if ((int)conta.TipoContaCorrente != 2 && (int)conta.TipoContaCorrente != 4) {
+            if (conta.TipoContaCorrente != Gestor.Enums.TipoContaCorrenteEnum.GatewayPagamento && conta.TipoContaCorrente != Gestor.Enums.TipoContaCorrenteEnum.BANCO) {
                 Size = new System.Drawing.Size(479, 665);
             }
             else {
@@ -116,7 +116,7 @@ namespace Gestor {
 
             // Browsing does nothing when the form state is 0; any other state opens the picker.
             // Cancelling the dialog leaves the current path unchanged.
-            if (SituacaoAtual != 0) {
+            if (SituacaoAtual != Gestor.Enums.SituacaoNavegadorEnum.Inclusao) {
                 dialog = new FolderBrowserDialog();
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     buttonPath.Text = dialog.SelectedPath;

@@ -56,7 +56,7 @@ namespace Gestor
                 }
                 // Only status 0 is accepted; any other value is reported with its number and the
                 // dialog stays open.
-                if (vale.Status != 0)
+                if (vale.Status != Gestor.Enums.StatusValeCreditoEnum.Disponivel)
                 {
                     throw new Exception("Status do vale: " + vale.Status);
                 }

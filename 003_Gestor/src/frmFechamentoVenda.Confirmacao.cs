@@ -43,7 +43,7 @@ namespace Gestor
 
                 planoPagamento = null;
 
-                if ((int)tipoTitulo.TipoTitulo == 3)
+                if (tipoTitulo.TipoTitulo == Gestor.Enums.TipoTituloEnum.Cartao)
                 {
                     // The total is the sum of the payments already recorded on the quote, before
                     // this one is added.

@@ -169,7 +169,7 @@ namespace Gestor
                         throw new BusinessException($"Vale [{voucherCode}] não foi localizado!");
                     }
                     // A voucher is accepted only when its status is zero.
-                    if (voucher.ValeCreditoSituacao != 0)
+                    if (voucher.ValeCreditoSituacao != Gestor.Enums.StatusValeCreditoEnum.Disponivel)
                     {
                         throw new BusinessException(string.Format("Vale {0} com saldo de {1}!", voucherCode, voucher.ValeCreditoSituacao));
                     }

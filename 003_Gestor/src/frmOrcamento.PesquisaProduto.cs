@@ -111,7 +111,7 @@ namespace Gestor
         #region Evento
         private void HandleKeyDown(object sender, KeyEventArgs e)
         {
-            Keys nKey = 0;
+            Keys nKey = Keys.None;
             try
             {
                 if (e.KeyCode == Keys.Escape)

@@ -208,7 +208,7 @@ namespace Gestor
         private void HandleKeyDown(object sender, KeyEventArgs e)
         {
             var receberPagarAtual = bsDados.DataSource as ReceberPagar;
-            if (e.KeyCode == Keys.Insert && receberPagarAtual != null && receberPagarAtual.Status == 0 && SituacaoAtual == 0)
+            if (e.KeyCode == Keys.Insert && receberPagarAtual != null && receberPagarAtual.Status == StatusReceberPagarEnum.EmAberto && SituacaoAtual == Gestor.Enums.SituacaoNavegadorEnum.Inclusao)
             {
                 var correntistaView = new frmSelecionarCliente();
                 correntistaView.Text = StringTable.GetString(261564);

@@ -31,7 +31,7 @@ namespace Gestor
 		{
 			// Only command value zero is handled; any other command is silently ignored, and the
 			// argument is converted with Convert.ToString.
-			if ((ComandoSplashEnum)cmd == 0)
+			if ((ComandoSplashEnum)cmd == ComandoSplashEnum.AlterarDescricao)
 			{
 				WaitPanel.Description = Convert.ToString(arg);
 			}

@@ -25,7 +25,7 @@ namespace Gestor
             transformacaoAutomatica = ORM.Sessao
                 .QueryOver<Transformacao>()
                 .Where(t => t.NumeroDocumentoOrigem == numeroDocOrigem
-                            && ((int)t.Status == 0 || (int)t.Status == 2))
+                            && (t.Status == StatusTransformacaoEnum.Pendente || t.Status == StatusTransformacaoEnum.Programado))
                 .List().FirstOrDefault();
 
             if (transformacaoAutomatica != null)
@@ -130,7 +130,7 @@ namespace Gestor
                 }
                 // For an existing row, only cost is refreshed, and only when the transformation
                 // kind has value 0.
-                if (linha.TransformacaoEnum == 0)
+                if (linha.TransformacaoEnum == TransformacaoEnum.FABRICAR)
                 {
                     (destinationGridView.GetRow(e.RowHandle) as TransformacaoDestino).Custo = novoValor2;
                     e.BindableControls[colDestinoValor].Text = textEditCusto.Text;

@@ -48,7 +48,7 @@ namespace Gestor {
                 // Any other order already on this table with status 4 makes it occupied; Take(1)
                 // keeps the check to at most one row.
                 if (Sessao.QueryOver<Orcamento>()
-                        .Where(o => o.Mesa == mesa && (int)o.Status == 4)
+                        .Where(o => o.Mesa == mesa && o.Status == Gestor.Enums.StatusOrcamentoEnum.Faturado)
                         .Take(1)
                         .SingleOrDefault() != null) {
                     throw new Exception(string.Format("Mesa {0} já está ocupada!", mesa));

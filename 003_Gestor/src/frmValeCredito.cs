@@ -66,7 +66,7 @@ namespace Gestor
                 // Current throws here.
                 var m = bsDados.Current as ValeCredito;
                 // Any Situacao other than 0 makes the voucher read-only in this window.
-                if (m.Status != 0)
+                if (m.Status != Gestor.Enums.StatusValeCreditoEnum.Disponivel)
                 {
                     HabilitarCampos(false);
                 }
@@ -150,8 +150,8 @@ namespace Gestor
                 registro = bsDados.Current as ValeCredito;
                 // Both extra actions show only when a record is current and its Situacao is 0. The
                 // next line states the same rule in negated form, so change both together.
-                btnConfirmarPagamentoFunrural.Visibility = registro != null && registro.Status == 0 ? BarItemVisibility.Always : BarItemVisibility.Never;
-                btnCancelarEntrega.Visibility =  registro == null || registro.Status != 0 ? BarItemVisibility.Never : BarItemVisibility.Always;
+                btnConfirmarPagamentoFunrural.Visibility = registro != null && registro.Status == Gestor.Enums.StatusValeCreditoEnum.Disponivel ? BarItemVisibility.Always : BarItemVisibility.Never;
+                btnCancelarEntrega.Visibility =  registro == null || registro.Status != Gestor.Enums.StatusValeCreditoEnum.Disponivel ? BarItemVisibility.Never : BarItemVisibility.Always;
                 base.AtualizarNavegador();
             }
             catch (Exception ex)
