@@ -1,4 +1,4 @@
-// Delegados das janelas de diagnóstico de erros (MainForm, MainForm2): a assinatura
+// Delegados das janelas de diagnóstico de erros (MainForm, ErrorReportForm): a assinatura
 // é a dos métodos que eles recebem (OnReportCompleted, UpdateResult, NotificarConclusao, AtualizarStatus).
 namespace Singletons
 {
