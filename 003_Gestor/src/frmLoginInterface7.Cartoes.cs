@@ -64,7 +64,7 @@ namespace Gestor
                 DesenharTextoEspacado(graphics, "Registrado para", textFont, cardTextColor, x, 128f, 420f);
             }
 
-            // The holder's name is drawn only when it has visible characters; otherwise the space
+            // The login message is drawn only when it has visible characters; otherwise the space
             // between the labels and the separator stays blank.
             if (!string.IsNullOrWhiteSpace(mensagemLogin))
             {
