@@ -79,6 +79,25 @@ namespace Tests
                 Assert.Null(sessao.Get<Tributo>(tributo.Id));
         }
 
+        // Cadastro > Correntista, vehicle descriptions: a description saved with its vehicle set is among that vehicle's
+        // descriptions when the vehicle is read again.
+        [Fact]
+        public void A_vehicle_description_saved_with_its_vehicle_is_read_back_among_the_vehicle_descriptions()
+        {
+            BancoGestor.Criar();
+
+            object id;
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                var veiculo = new CorrentistaVeiculo { NomeVeiculo = "Caminhão" };
+                id = sessao.Save(veiculo);
+                sessao.Save(new CorrentistaVeiculoDescricao { Descricao = "Baú", Veiculo = veiculo });
+                sessao.Flush();
+            }
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+                Assert.Equal(new[] { "Baú" }, sessao.Get<CorrentistaVeiculo>(id).DescricoesVeiculos.Select(d => d.Descricao));
+        }
+
         // A new store-credit voucher holds no credit until it is given its amount.
         [Fact]
         public void A_new_store_credit_voucher_holds_no_credit()

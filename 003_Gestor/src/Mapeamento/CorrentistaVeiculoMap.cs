@@ -14,9 +14,9 @@ namespace Gestor.Mapeamento
             this.Map(m => m.NomeVeiculo);
             this.References<Gestor.Modelos.OrdemServicoTipoEquipamento>(m => m.TipoEquipamento);
             this.References<Gestor.Modelos.Correntista>(m => m.Correntista);
-            // The descriptions are found through column FK_NIVEL_CORRENTISTA_401, not the column
-            // the Veiculo reference on the description side maps.
-            this.HasMany<Gestor.Modelos.CorrentistaVeiculoDescricao>(m => m.DescricoesVeiculos).KeyColumn("FK_NIVEL_CORRENTISTA_401");
+            // The descriptions are found through column Veiculo_id, the column the Veiculo reference
+            // on the description side maps.
+            this.HasMany<Gestor.Modelos.CorrentistaVeiculoDescricao>(m => m.DescricoesVeiculos).KeyColumn("Veiculo_id");
             this.Table("COR_CORRENTISTA_VEICULO");
         }
 	}
