@@ -17,7 +17,7 @@ namespace Tests
                 RazaoSocial = "Transportes Silva", NomeFantasia = "Silva", NomeBairro = "Centro", Cidade = cidade, Telefone = "1133334444" };
 
             Assert.Equal("11222333000181", cte.RemetenteCNPJCPF);
-            Assert.Equal(TipoDocumentoEnum.CPF, cte.RemetenteTipoDoc);
+            Assert.Equal(TipoDocumentoEnum.CNPJ, cte.RemetenteTipoDoc);
             Assert.Equal("110042490114", cte.RemetenteIE);
             Assert.Equal("Digitada", cte.RemetenteRazaoSocial);
             Assert.Equal("Silva", cte.RemetenteNomeFantasia);

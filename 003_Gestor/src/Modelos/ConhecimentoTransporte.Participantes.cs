@@ -142,7 +142,7 @@ namespace Gestor.Modelos
                     }
                     else
                     {
-                        this.RemetenteTipoDoc = TipoDocumentoEnum.CPF;
+                        this.RemetenteTipoDoc = value.TipoPessoa == TipoPessoaEnum.Juridica ? TipoDocumentoEnum.CNPJ : TipoDocumentoEnum.CPF;
                         // Unlike the fields below, the document is always overwritten. When the
                         // party has no CNPJ, a string table entry is used in its place.
                         this.RemetenteCNPJCPF = (!string.IsNullOrEmpty(value.CPF_CNPJ) ? value.CPF_CNPJ : Singletons.StringTable.GetString(94352));
