@@ -47,8 +47,8 @@ namespace Gestor.Modelos
             }
         }
 
-        private Gestor.Enums.CTeTipoUnidadeTransporteEnum tpUnidadeCarga;
-        public virtual Gestor.Enums.CTeTipoUnidadeTransporteEnum TpUnidadeCarga
+        private Gestor.Enums.CTeTipoUnidadeCargaEnum tpUnidadeCarga;
+        public virtual Gestor.Enums.CTeTipoUnidadeCargaEnum TpUnidadeCarga
         {
             get
             {
