@@ -132,7 +132,7 @@ namespace Gestor.Controllers.Estoque
                     if (movEstoque.Indice == "S" && movEstoque.FornecedorId.HasValue)
                     {
                         lDbCon.Execute("UPDATE fornecedor_conta SET fc_dDataUltConf =NOW(), fc_vLogricId =@vFeId WHERE Id =@logrId",
-                            new { vFeId = movEstoque.FornecedorId.Value }, lTransacao);
+                            new { vFeId = movEstoque.FornecedorId.Value, logrId = movEstoque.FornecedorId.Value }, lTransacao);
                     }
                     // The flag is set and saved inside the transaction, so a rollback leaves the
                     // movement unconfirmed in the database.
