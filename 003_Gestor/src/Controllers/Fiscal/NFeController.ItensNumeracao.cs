@@ -16,8 +16,6 @@ namespace Gestor.Controllers.Fiscal
             var ibdTransaction = Conexao.ObterConexao().BeginTransaction();
             try
             {
-                // The sequence number is set before the insert so it is saved with the row.
-                item.Sequencia = notaFiscal.ProximoNumeroItem();
                 var camposBanco = string.Empty;
 
                 // ItemID is left out of the column list because the database generates it.
@@ -27,6 +25,9 @@ namespace Gestor.Controllers.Fiscal
 
                 if (item.Id == 0)
                 {
+                    // Only a new item takes the next sequence number, set before the insert so it
+                    // is saved with the row; an edited item keeps its own.
+                    item.Sequencia = notaFiscal.ProximoNumeroItem();
                     // The table name depends on TipoNotaFiscal. Parameters are bound by name from
                     // the item's properties, so each listed column needs a matching property on
                     // the item, including NotaFiscalID.
