@@ -168,7 +168,7 @@ namespace Gestor.Controllers.Fiscal
 
                         // A line takes messages tied to its product plus generic messages (no
                         // product) whose CST matches the product.
-                        GetAll<ProdutoMsgFiscal>("ProdutoID = @prodID OR (ProdutoID IS NULL AND CST = @cst)", produto).ToList().ForEach(msgFiscal => notaItem.MensagensFiscais.Add(new NotaFiscalItemMsgFiscal(msgFiscal)));
+                        GetAll<ProdutoMsgFiscal>("ProdutoID = @prodID OR (ProdutoID IS NULL AND CST = @cst)", new { prodID = produto.Id, cst = produto.CST }).ToList().ForEach(msgFiscal => notaItem.MensagensFiscais.Add(new NotaFiscalItemMsgFiscal(msgFiscal)));
                         nota.Itens.Add(notaItem);
                     }
                 }
