@@ -67,13 +67,13 @@ namespace Gestor.Controllers
             // range. It stays empty even if the other queries returned rows.
             registroC001.IndMov = ParticipantRecords.Count() > 0 ? IndMovimento.BlocoComDados : IndMovimento.BlocoSemDados;
             conteudo += registroC001.EscreverCamposSped(null, false).ToString();
-            LineCounts.Adicionar("N001", 1);
+            LineCounts.Adicionar("C001", 1);
 
             var registroC010 = new RegistroC010();
             registroC010.Cnpj = Convert.ToString(AppInfo.Configuracao.Cnpj);
             registroC010.IndEscri = 2;
             conteudo += registroC010.EscreverCamposSped(null, false).ToString();
-            LineCounts.Adicionar("N010", 1);
+            LineCounts.Adicionar("C010", 1);
 
             var linhasDocumentos = 0;
             var linhasItens = 0;
@@ -147,9 +147,9 @@ namespace Gestor.Controllers
                 }
             }
 
-            LineCounts.Adicionar("N990 ", linhasDocumentos);
-            LineCounts.Adicionar("N100", linhasItens);
-            LineCounts.Adicionar("N500", linhasConsolidados);
+            LineCounts.Adicionar("C100", linhasDocumentos);
+            LineCounts.Adicionar("C170", linhasItens);
+            LineCounts.Adicionar("C175", linhasConsolidados);
 
             var registroC990 = new RegistroC990();
             // This counts the block content written so far, before the C990 line itself is
@@ -157,7 +157,7 @@ namespace Gestor.Controllers
             registroC990.QtdLinC = CountFields(conteudo);
             conteudo += registroC990.EscreverCamposSped(null, false).ToString();
 
-            LineCounts.Adicionar("N990", 1);
+            LineCounts.Adicionar("C990", 1);
 
             return conteudo;
         }
