@@ -183,11 +183,10 @@ namespace Gestor.Controllers.Venda
             Salvar(orcamento, transacao);
 
             //Cria o pagamento com o credito gerado pela devolucao
-            if (devolucao.ValorCreditoCliente != null)
+            if (devolucao.ValeCreditoId != null)
             {
-                // ValorCreditoCliente is used as the credit record's key, and any fractional part
-                // is dropped by the cast.
-                var credito = Get<ValeCredito>((int)devolucao.ValorCreditoCliente);
+                // The voucher linked to the return is loaded by its own key, ValeCreditoId.
+                var credito = Get<ValeCredito>(devolucao.ValeCreditoId.Value);
 
                 if (credito != null)
                 {
