@@ -115,6 +115,17 @@ namespace Tests
             }
         }
 
+        // CRUDController.Sum over a filter no row matches gives 0 (the database's SUM gives NULL there).
+        [Fact]
+        public void Sum_of_a_filter_that_matches_no_row_is_zero()
+        {
+            Banco("sistema_log_soma", "CREATE TABLE log (id INT AUTO_INCREMENT PRIMARY KEY, tabela VARCHAR(40), operacao VARCHAR(20), codigo_registro INT, usuario VARCHAR(20), data_hora DATETIME, historico TEXT)",
+                "INSERT INTO log (tabela, codigo_registro) VALUES ('produto', 42)");
+            var controller = new Gestor.Controllers.Core.CRUDController();
+            Assert.Equal(42m, controller.Sum<Gestor.Models.Sistema.RegistroLog>("WHERE tabela = @tabela", new { tabela = "produto" }, "codigo_registro"));
+            Assert.Equal(0m, controller.Sum<Gestor.Models.Sistema.RegistroLog>("WHERE tabela = @tabela", new { tabela = "cliente" }, "codigo_registro"));
+        }
+
         // The report configuration dialog lists the program's own reports for the object "Padrão" and the reports saved
         // in MariaDB (RelatorioController) for "Personalizado"; what is picked and typed goes into the configuration.
         [Fact]

@@ -101,8 +101,8 @@ namespace Gestor.Controllers.Core
             {
                 sql += string.Concat(" ", filtro);
             }
-            // SUM over no rows returns NULL.
-            return Conexao.GetConexao().Query<decimal>(sql, param, transacao).FirstOrDefault();
+            // SUM over no rows returns NULL, read as 0.
+            return Conexao.GetConexao().Query<decimal?>(sql, param, transacao).FirstOrDefault() ?? 0;
         }
 
 
