@@ -67,8 +67,9 @@ namespace Gestor
                 // A non-empty "Adicionais" entry in Config.txt replaces "pooling=false" entirely.
                 // A command timeout of 0 means no limit, and the connection timeout is 10 seconds.
                 // With an empty entry, the string ends "...;pooling=false;database=bradavik;".
-                connectionStringFinal = string.Format(@"server={0};user id=root;password=010466;persistsecurityinfo=True;allowuservariables=True;SslMode=none;default command timeout=0;connection timeout=10;{1};",
-                    Servidor, !System.String.IsNullOrEmpty(adicionais) ? adicionais : "pooling=false");
+                // The login is the one App.config's "usuario" and "senha" settings give, as in DadosConexao.
+                connectionStringFinal = string.Format(@"server={0};user id={2};password={3};persistsecurityinfo=True;allowuservariables=True;SslMode=Preferred;default command timeout=0;connection timeout=10;{1};",
+                    Servidor, !System.String.IsNullOrEmpty(adicionais) ? adicionais : "pooling=false", System.Configuration.ConfigurationManager.AppSettings["usuario"], System.Configuration.ConfigurationManager.AppSettings["senha"]);
 
                 if (incluirBanco)
                 {
@@ -91,8 +92,8 @@ namespace Gestor
             adicionais = "";
             adicionais = new ArquivoINI(Globals.CombinePath(AppInfo.AppPath, "Config.txt")).Ler("DB", "Adicionais");
 
-            connectionStringFinal = string.Format(@"server={0};user id=root;password=010466;persistsecurityinfo=True;allowuservariables=True;SslMode=none;default command timeout=0;connection timeout=10;{1};",
-                servidor, !System.String.IsNullOrEmpty(adicionais) ? adicionais : "pooling=false");
+            connectionStringFinal = string.Format(@"server={0};user id={2};password={3};persistsecurityinfo=True;allowuservariables=True;SslMode=Preferred;default command timeout=0;connection timeout=10;{1};",
+                servidor, !System.String.IsNullOrEmpty(adicionais) ? adicionais : "pooling=false", System.Configuration.ConfigurationManager.AppSettings["usuario"], System.Configuration.ConfigurationManager.AppSettings["senha"]);
 
             if (incluirNomeDB)
             {
@@ -186,7 +187,7 @@ namespace Gestor
                 if (string.IsNullOrEmpty(AppInfo.Configuracao.CaminhoRelatorios))
                 {
 
-                    AppInfo.Configuracao.CaminhoRelatorios = @"Server=localhost;Database=gestor;User ID=root;Password=010466;pooling=false";
+                    AppInfo.Configuracao.CaminhoRelatorios = string.Format(@"Server=localhost;Database=gestor;User ID={0};Password={1};pooling=false", System.Configuration.ConfigurationManager.AppSettings["usuario"], System.Configuration.ConfigurationManager.AppSettings["senha"]);
                 }
                 // The reports database is a file named "Relatorios" inside the configured folder.
                 string schemaNome = Globals.CombinePath(AppInfo.Configuracao.CaminhoRelatorios, "Relatorios");
