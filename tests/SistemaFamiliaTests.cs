@@ -90,6 +90,17 @@ namespace Tests
             }
         }
 
+        // The lists that read on a connection of their own (Db.NewConnection, e.g. FiscalController's events of a DF-e
+        // manifestation) open it from the program's connection as the start-up sets it, with the same login.
+        [Fact]
+        public void A_new_connection_from_the_program_connection_reads_its_database()
+        {
+            Banco("sistema_nova_conexao", "CREATE TABLE manifestacao_dfe_evento (id INT PRIMARY KEY, manifestacao_dfe_id INT, retorno VARCHAR(40))",
+                "INSERT INTO manifestacao_dfe_evento VALUES (1, 9, 'Evento registrado')");
+            Gestor.Conexao.SetConexao(new MySqlConnection(Gestor.SessionFactory.MontarConnectionString("127.0.0.1", "sistema_nova_conexao")));
+            Assert.Equal(new[] { "Evento registrado" }, new Gestor.Controllers.Fiscal.FiscalController().ListarManifestacaoDFeEvento(9).Select(e => e.Retorno));
+        }
+
         private class Contexto : Gestor.Abstractions.IBootstrapContext
         {
             public System.Collections.Generic.IReadOnlyList<string> Args => new string[0];

@@ -47,7 +47,7 @@ namespace Gestor
             var csb = new MySqlConnectionStringBuilder(_conn?.ConnectionString);
 
             // Rebuilding through GetConnectionString discards any other settings of the source
-            // string and forces Uid=root and SslMode=Preferred again.
+            // string and forces the configured login and SslMode=Preferred again.
             return GetConnectionString(csb.Server, csb.Database, (int)csb.Port);
         }
 
@@ -57,7 +57,8 @@ namespace Gestor
             // GetConnectionString("srv", "db", 0) yields "Server=srv; Port=3306;...".
             if (porta == 0) porta = 3306;
 
-            string connStr = "Server={0}; Port={1};Uid=root; SslMode=Preferred".Fi(servidor, porta);
+            // The login is the one App.config's "usuario" and "senha" settings give, as in DadosConexao.
+            string connStr = "Server={0}; Port={1};Uid={2}; Pwd={3}; SslMode=Preferred".Fi(servidor, porta, System.Configuration.ConfigurationManager.AppSettings["usuario"], System.Configuration.ConfigurationManager.AppSettings["senha"]);
             // With an empty database name no database is selected, which lets CriarBancoDados
             // connect before the schema exists.
             if (!string.IsNullOrEmpty(nomeDB))
