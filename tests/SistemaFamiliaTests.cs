@@ -101,6 +101,24 @@ namespace Tests
             Assert.Equal(new[] { "Evento registrado" }, new Gestor.Controllers.Fiscal.FiscalController().ListarManifestacaoDFeEvento(9).Select(e => e.Retorno));
         }
 
+        // Conexao.GetNovaConexao opens on the server of the connection data it is given, not on the one the program held.
+        [Fact]
+        public void A_new_connection_opens_on_the_server_it_is_given()
+        {
+            Banco("sistema_conexao_dada");
+            var atual = Gestor.Conexao.DadosConexao;
+            Gestor.Conexao.DadosConexao = new Gestor.DadosConexao { Servidor = "10.0.0.2", BancoDados = "sistema_matriz" };
+            try
+            {
+                using (var cx = Gestor.Conexao.GetNovaConexao(new Gestor.DadosConexao { Servidor = "127.0.0.1", BancoDados = "sistema_conexao_dada" }))
+                    Assert.Equal("sistema_conexao_dada", cx.Database);
+            }
+            finally
+            {
+                Gestor.Conexao.DadosConexao = atual;
+            }
+        }
+
         private class Contexto : Gestor.Abstractions.IBootstrapContext
         {
             public System.Collections.Generic.IReadOnlyList<string> Args => new string[0];

@@ -136,7 +136,7 @@ namespace Gestor
         /// </summary>
         public static IDbConnection GetNovaConexao(DadosConexao dadosConexao)
         {
-            var conexao = new MySqlConnection(GetConnectionString(DadosConexao.Servidor, dadosConexao.BancoDados, dadosConexao.Porta));
+            var conexao = new MySqlConnection(GetConnectionString(dadosConexao.Servidor, dadosConexao.BancoDados, dadosConexao.Porta));
             conexao.Open();
 
             return conexao;
