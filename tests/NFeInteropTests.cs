@@ -86,6 +86,17 @@ namespace Tests
             Assert.True(nfse.Enviar(), nfse.Retorno.Mensagem);
         }
 
+        // The customer's phone in an NFS-e reply keeps its own form when it is not 10 plain digits.
+        [Fact]
+        public void NFSe_reply_phone_with_a_dash_is_read_as_it_came()
+        {
+            var resposta = DFe.Utils.FuncoesXml.XmlStringParaClasse<Gestor.Classes.NFSe.WS.ConsultarLoteRpsResposta>(
+                "<ConsultarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse\"><ListaNfse><CompNfse><Nfse><InfNfse><TomadorServico>" +
+                "<Contato><Telefone>98888-7777</Telefone></Contato></TomadorServico></InfNfse></Nfse></CompNfse></ListaNfse></ConsultarLoteRpsResposta>");
+
+            Assert.Equal("98888-7777", resposta.ListaNfse.CompNfse.Nfse.InfNfse.TomadorServico.Contato.Telefone);
+        }
+
         [Fact]
         public void MDFe_built_with_the_interop_classes_is_sent_and_the_reply_parsed()
         {

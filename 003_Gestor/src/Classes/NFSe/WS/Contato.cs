@@ -10,15 +10,12 @@ namespace Gestor.Classes.NFSe.WS
             get
             {
                 // Only a 10-digit value is masked; e.g. 1133334444 gives (11) 3333-4444. Other
-                // lengths come back unchanged.
+                // values, such as 10 characters with a dash or parenthesis, come back unchanged.
                 if (!string.IsNullOrWhiteSpace(telefone))
                 {
-                    if (telefone.Length == 10)
+                    // Parsing drops any leading zero, which the 00 mask then restores.
+                    if (telefone.Length == 10 && ulong.TryParse(telefone, out var telefoneFormatado))
                     {
-                        // ulong.Parse throws on a 10-character value with non-digits; parsing also
-                        // drops any leading zero, which the 00 mask then restores.
-                        var telefoneFormatado = ulong.Parse(telefone);
-
                         return telefoneFormatado.ToString(@"\(00\) 0000\-0000");
                     }
                 }
