@@ -127,6 +127,21 @@ namespace Tests
             }
         }
 
+        // A report filter box left as it starts (every record taken) reads "TODOS" after the user types in it.
+        [Fact]
+        public void Record_filter_box_untouched_reads_all_after_an_edit()
+        {
+            using (var form = new Form())
+            {
+                var filtro = new Gestor.Controles.CheckedComboBoxFilter();
+                form.Controls.Add(filtro);
+                form.Show();
+                filtro.Controls.OfType<ComboBoxEdit>().Single().EditValue = "CLIENTE";
+
+                Assert.Equal("TODOS", filtro.Text);
+            }
+        }
+
         // WidgetAniversariantes lists the active people whose birthday falls in this week, marking today's.
         [Fact]
         public void Birthday_widget_lists_active_people_whose_birthday_falls_this_week()

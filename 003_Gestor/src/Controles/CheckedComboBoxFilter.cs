@@ -35,7 +35,7 @@ namespace Gestor.Controles
         {
             get
             {
-                if (this.RegistrosSelecionados.Count() > 0)
+                if (this.TodosRegistrosSelecionados || this.RegistrosSelecionados.Count() > 0)
                 {
                     if (this.TodosRegistrosSelecionados)
                         return "TODOS";

@@ -46,7 +46,7 @@ namespace Gestor.Controles
         {
             get
             {
-                if (_registrosSelecionados.Count > 0)
+                if (TodosRegistrosSelecionados || _registrosSelecionados.Count > 0)
                     if (TodosRegistrosSelecionados)
                         return "(Todos selecionados)";
                     else
