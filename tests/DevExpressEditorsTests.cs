@@ -38,5 +38,25 @@ namespace Tests
                 Assert.Equal(Color.FromArgb(46, 204, 113), aviso.Appearance.ForeColor);
             }
         }
+
+        // At the size the DF-e manifestation screen gives it, the count stays in view below the editor
+        // instead of behind it.
+        [Fact]
+        public void Justificativa_count_is_not_covered_by_the_editor()
+        {
+            using (var form = new Form())
+            {
+                var caixa = new Gestor.Controles.CustomMemoEdit { Size = new Size(430, 60), MinLength = 15, MaxLength = 255 };
+                form.Controls.Add(caixa);
+                form.Show();
+                var memo = Todos(caixa).OfType<MemoEdit>().Single();
+                var aviso = Todos(caixa).OfType<LabelControl>().Single();
+                memo.Controls.OfType<TextBox>().Single().Text = "erro";
+                Application.DoEvents();
+
+                Assert.False(memo.Bounds.IntersectsWith(aviso.Parent.Bounds));
+                Assert.True(aviso.Parent.ClientRectangle.Contains(aviso.Bounds));
+            }
+        }
     }
 }

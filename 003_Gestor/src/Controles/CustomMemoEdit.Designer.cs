@@ -38,10 +38,10 @@ namespace Gestor.Controles
             // Panel
             // 
             this.Panel.Controls.Add(this.LblAviso);
-            this.Panel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Panel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.Panel.Location = new System.Drawing.Point(0, 0);
             this.Panel.Name = "Panel";
-            this.Panel.Size = new System.Drawing.Size(154, 141);
+            this.Panel.Size = new System.Drawing.Size(154, 16);
             this.Panel.TabIndex = 89;
             // 
             // TxtMemoEdit
@@ -59,7 +59,7 @@ namespace Gestor.Controles
             this.LblAviso.AllowHtmlString = true;
             this.LblAviso.Appearance.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.LblAviso.Appearance.Options.UseFont = true;
-            this.LblAviso.Location = new System.Drawing.Point(48, 127);
+            this.LblAviso.Location = new System.Drawing.Point(48, 1);
             this.LblAviso.Name = "label37";
             this.LblAviso.Size = new System.Drawing.Size(0, 11);
             this.LblAviso.TabIndex = 13;
