@@ -76,7 +76,7 @@ namespace Gestor.Listagens
                     FiltroConsideraTipoMovimento.Escrever($"m.tipo IN ('recebimento', 'deposito_retirada', 'devolucao_contas_pagar')");
                 }
                 if (cbTipoMovimento.Properties.Items[1].CheckState == CheckState.Checked){
-                    FiltroConsideraTipoMovimento.Escrever($"m.tipo IN ('contas_a_pagar', 'deposito_retirada', 'devolucao_recebimento')");
+                    FiltroConsideraTipoMovimento.Or($"m.tipo IN ('contas_a_pagar', 'deposito_retirada', 'devolucao_recebimento')");
                 }
                 filtro.Escrever(FiltroConsideraTipoMovimento);
             }
