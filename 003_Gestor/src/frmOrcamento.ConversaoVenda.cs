@@ -85,11 +85,9 @@ namespace Gestor
                 mainTabControl.TabPages.Remove(customerTabPage);
                 mainTabControl.TabPages.Remove(detailsTab);
 
-                // The closing dialog runs only for these two channels and only while
-                // TransformacaoRapida is off, so the TransformacaoRapida permission check inside
-                // this branch is reached only if that setting changes while the dialog is open.
-                if ((orcamento.CanalVenda == "Venda Rapida" || orcamento.CanalVenda == "Transformacao Rapida")
-                    && !AppInfo.Configuracao.TransformacaoRapida)
+                // The closing dialog runs only for these two channels; when TransformacaoRapida is
+                // on, the TransformacaoRapida permission is checked after it.
+                if (orcamento.CanalVenda == "Venda Rapida" || orcamento.CanalVenda == "Transformacao Rapida")
                 {
                     using (var fechamento = new frmFechamentoVenda(orcamento, false, decimal.Zero))
                     {
@@ -191,8 +189,7 @@ namespace Gestor
                 }
                 else
                 {
-                    // Any other channel, including the quick channels when TransformacaoRapida is
-                    // on, only changes status.
+                    // Any other channel only changes status.
                     orcamento.AlterarStatus(StatusOrcamentoEnum.Transformado);
                 }
 
