@@ -26,5 +26,19 @@ namespace Tests
             Assert.Same(grupo, linha.Grupo);
             Assert.False(linha.Incluir || linha.Alterar || linha.Excluir || linha.Acessar || linha.Liberar);
         }
+
+        // The group decides, whatever CPF the employee's record carries.
+        [Fact]
+        public void Employee_of_a_group_without_rights_is_refused_whatever_the_CPF_on_the_record()
+        {
+            BancoGestor.Criar();
+
+            var grupo = new GrupoUsuario { Descricao = "Vendedores" };
+            grupo.Salvar();
+            var vendedor = new Correntista { Usuario = "VENDEDOR", GrupoUsuario = grupo, Funcionario = true, CPF_CNPJ = "123.456.789-09" };
+            vendedor.Salvar();
+
+            Assert.False(PermissaoUtil.VerificarPermissao("frmOpcoes", TipoPermissaoEnum.Gravar, vendedor));
+        }
     }
 }

@@ -135,11 +135,6 @@ namespace Gestor.Ferramentas
                 funcionario = AppInfo.Funcionario;
             }
 
-            if (funcionario.CPF_CNPJ?.Replace(@".", "").Replace("-", "") == "12345678909")
-            {
-                return true;
-            }
-
             if (funcionario.GrupoUsuario == null)
             {
                 return true;
