@@ -97,6 +97,31 @@ namespace Tests
             }
         }
 
+        // The sale password screen (the quote search opens it when a sale password is required) finds the employee whose
+        // sale password is the one typed, here a number that is also another employee's record id.
+        [Fact]
+        public void Sale_password_screen_finds_the_employee_by_the_typed_sale_password()
+        {
+            BancoGestor.Criar();
+            var ana = new Correntista { Nome = "Ana", Usuario = "ana", Funcionario = true };
+            ana.Salvar();
+            var bruno = new Correntista { Nome = "Bruno", Usuario = "bruno", Funcionario = true, SenhaVenda = ana.Id.ToString() };
+            bruno.Salvar();
+
+            using (var form = new frmSenhaVenda())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                // A refused password is shown in a message box; the timer closes it so that the test goes on.
+                timer.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                timer.Start();
+                form.Show();
+                form.Controls.Find("txtSenha", true).Single().Text = ana.Id.ToString();
+                ((SimpleButton)form.Controls.Find("Salvar", true).Single()).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(bruno.Id, form.Funcionario.Id);
+            }
+        }
+
         private static System.Reflection.FieldInfo Campo(object form, string nome)
         {
             return form.GetType().GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);

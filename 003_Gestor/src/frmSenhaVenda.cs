@@ -50,7 +50,7 @@ namespace Gestor
                     throw new Exception("Você deve informar a senha de venda");
                 }
 
-                Funcionario = InternalHolder010.OpenSession().CreateCriteria<Correntista>().Add(Restrictions.Eq("Id", (Object.ReferenceEquals(txtSenha.Text, null))
+                Funcionario = InternalHolder010.OpenSession().CreateCriteria<Correntista>().Add(Restrictions.Eq("SenhaVenda", (Object.ReferenceEquals(txtSenha.Text, null))
                            ? ""
                            : txtSenha.Text)).SetMaxResults(1).UniqueResult<Correntista>();
 
