@@ -58,7 +58,7 @@ namespace Gestor
             {
                 _correntista = PersistenciaNH.RetornarSessao().QueryOver<Correntista>()
                     .Where(correntista => correntista.Usuario == txtUsuario.Text
-                        && correntista.Senha == txtSenha.Text.GetMd5Hash())
+                        && correntista.Senha == Criptografia.Criptografar(txtSenha.Text))
                     .List()
                     .FirstOrDefault();
 
