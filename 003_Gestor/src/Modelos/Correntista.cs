@@ -2171,7 +2171,7 @@ namespace Gestor.Modelos
             {
                 usuarioPadrao = new Correntista();
                 usuarioPadrao.Usuario = "root";
-                usuarioPadrao.Senha = "root";
+                usuarioPadrao.Senha = Criptografia.Criptografar("root");
                 usuarioPadrao.Cliente = false;
                 usuarioPadrao.TipoPessoa = TipoPessoaEnum.Fisica;
                 usuarioPadrao.Cidade = NHibernateDAO.GetSession().QueryOver<Cidade>().Where(r => r.Nome == "VILA VELHA").SingleOrDefault();
