@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts the suite's MariaDB on 127.0.0.1:3306 with a data folder of its own (.data/mariadb),
-# with the user and password that the code's connection strings name (root / 010466).
+# with the user and password of the usuario/senha settings in Gestor's App.config (root / 010466).
 set -euo pipefail
 cd "$(dirname "$0")/.."
 data="$PWD/.data/mariadb"; sock="$PWD/.data/mysqld.sock"
