@@ -151,7 +151,7 @@ namespace Gestor.Modelos
                     }
 
                     var listaProdutoComposicao = sessao.CreateCriteria<ProdutoComposicao>()
-                       .Add(Expression.Eq("Produto", this)).List<ProdutoComposicao>();
+                       .Add(Expression.Eq("ProdutoPrincipal", this)).List<ProdutoComposicao>();
                     foreach (var registro in listaProdutoComposicao)
                     {
                         sessao.Delete(registro);
