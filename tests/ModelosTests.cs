@@ -105,6 +105,40 @@ namespace Tests
             Assert.Equal(0m, new ValeCredito().Valor);
         }
 
+        // Cadastro > Produtos, Excluir: a product with an FCP rate is deleted together with the rate.
+        [Fact]
+        public void Deleting_a_product_deletes_it_with_its_FCP_rate()
+        {
+            BancoGestor.Criar();
+            var funcionario = AppInfo.Funcionario;
+            var configuracao = AppInfo.Configuracao;
+            AppInfo.Funcionario = new Correntista();
+            AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
+            try
+            {
+                object id;
+                using (var sessao = Gestor.SessionFactory.OpenSession())
+                {
+                    var novo = new Produto { Descricao = "Botijão" };
+                    id = sessao.Save(novo);
+                    sessao.Save(new ProdutoAliquotaFCP { UF = "RJ", Aliquota = 2m, Produto = novo });
+                    sessao.Flush();
+                    // The stock columns read as 0 when empty, and the delete matches every column (dirty optimistic lock).
+                    sessao.CreateQuery("update Produto set Estoque = 0, EstoqueMinimo = 0 where Id = :id").SetParameter("id", id).ExecuteUpdate();
+                }
+                Gestor.SessionFactory.GetSession().Clear();
+
+                Assert.True(Gestor.SessionFactory.GetSession().Get<Produto>(id).ExcluirRegistro());
+                using (var sessao = Gestor.SessionFactory.OpenSession())
+                    Assert.Null(sessao.Get<Produto>(id));
+            }
+            finally
+            {
+                AppInfo.Funcionario = funcionario;
+                AppInfo.Configuracao = configuracao;
+            }
+        }
+
         // Fiscal > Tributos, advanced rules: removing one entry rule of a movement type deletes that rule only; the
         // movement type and its other rules stay.
         [Fact]

@@ -138,11 +138,9 @@ namespace Gestor.Modelos
                     // The transaction opens only after every usage check has passed, so a blocked
                     // deletion never starts one; the checks themselves run outside it.
                     transacao = sessao.BeginTransaction();
-                    // The product is marked for deletion before its units, compositions and FCP
-                    // rates are queried and deleted; the order in which NHibernate issues these
-                    // deletes at flush is decided by the session, not by this order.
-                    sessao.Delete(this);
-
+                    // The product's units, compositions and FCP rates are deleted before the
+                    // product itself: NHibernate issues the deletes in this order, so the rows
+                    // that point at the product are gone when its own delete runs.
                     var listaProdutoUnidade = sessao.CreateCriteria<ProdutoUnidade>()
                         .Add(Expression.Eq("Produto", this)).List<ProdutoUnidade>();
                     foreach (var registro in listaProdutoUnidade)
@@ -163,6 +161,8 @@ namespace Gestor.Modelos
                     {
                         sessao.Delete(registro);
                     }
+
+                    sessao.Delete(this);
 
                     if (AppInfo.Configuracao.ComissaoKitProduto)
                     {
