@@ -139,6 +139,14 @@ namespace Tests
             }
         }
 
+        // A new payment method is cash: paid upfront (indicator 0), payment type 01 (Dinheiro).
+        [Fact]
+        public void A_cash_payment_method_is_an_upfront_cash_payment()
+        {
+            var titulo = new Titulo();
+            Assert.Equal(new[] { 0, 1 }, new[] { titulo.GetIndPag(), titulo.GetTpag() });
+        }
+
         // Fiscal > Tributos, advanced rules: removing one entry rule of a movement type deletes that rule only; the
         // movement type and its other rules stay.
         [Fact]

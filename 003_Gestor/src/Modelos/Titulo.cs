@@ -432,11 +432,12 @@ namespace Gestor.Modelos
             {
                 tipoTitulo = TipoTitulo;
 
-                // Card types, TICKET, TED and CRIADOPORDEV return 0; vouchers, boletos, duplicatas
-                // and OUTROS return 1. Any enum value not listed, including members added later,
-                // falls through to default and returns 1.
+                // Cash, card types, TICKET, TED and CRIADOPORDEV return 0; vouchers, boletos,
+                // duplicatas and OUTROS return 1. Any enum value not listed, including members added
+                // later, falls through to default and returns 1.
                 switch (tipoTitulo)
                 {
+                    case TipoTituloEnum.Dinheiro:
                     case TipoTituloEnum.TICKET:
                         return 0; // Dinheiro
                     case TipoTituloEnum.TED:
@@ -491,6 +492,8 @@ namespace Gestor.Modelos
                 // 15. Changing the default case also changes OUTROS.
                 switch (tipoTitulo)
                 {
+                    case TipoTituloEnum.Dinheiro:
+                        return 1; // Dinheiro
                     case TipoTituloEnum.TICKET:
                         return 18;
                     case TipoTituloEnum.TED:
