@@ -89,5 +89,30 @@ namespace Tests
                 Assert.Equal("7.5000 10.0000", new MySqlCommand("SELECT CAST(GROUP_CONCAT(estoque ORDER BY id SEPARATOR ' ') AS CHAR) FROM produto", cx).ExecuteScalar());
             }
         }
+
+        // Estoque > Transformação: a new origin item that knows its destination only by id is written under that id.
+        [Fact]
+        public void A_new_transformation_origin_is_written_under_its_destination_id()
+        {
+            BancoGestor.Criar();
+            var produto = new Produto { Descricao = "Farinha", Unidade = new Unidade { Sigla = "KG", Descricao = "Quilo" } };
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                sessao.Save(produto.Unidade);
+                sessao.Save(produto);
+                sessao.Flush();
+            }
+            var cx = (MySqlConnection)SessionFactory.GetSession().Connection;
+            // The table the item's own INSERT writes to, with its columns in the order of that INSERT.
+            new MySqlCommand("DROP TABLE IF EXISTS TransformacaoOrigem; CREATE TABLE TransformacaoOrigem (ID INT AUTO_INCREMENT PRIMARY KEY, "
+                + "TransformacaoDestino_ID INT, ProdutoOrigem_ID INT, QtdeProgramada DECIMAL(18,4), QtdeUtilizada DECIMAL(18,4), QtdePerda DECIMAL(18,4), "
+                + "QtdeSobra DECIMAL(18,4), OrdemUtilizacao INT, ProdutoOrigem_Descricao VARCHAR(100), ProdutoOrigem_Unidade VARCHAR(100), "
+                + "BaixarEstoque BIT, QuantidadeReservado DECIMAL(18,4))", cx).ExecuteNonQuery();
+
+            var origem = new TransformacaoOrigem { ProdutoOrigem = produto, QtdeProgramada = 3m, TransformacaoDestinoId = 9 };
+            origem.SalvarDAO();
+
+            Assert.Equal(9, Convert.ToInt32(new MySqlCommand("SELECT TransformacaoDestino_ID FROM TransformacaoOrigem WHERE ID = " + origem.Id, cx).ExecuteScalar()));
+        }
     }
 }

@@ -167,7 +167,7 @@ namespace Gestor.Modelos
                 c.Parameters.AddWithValue("@OrdemUtilizacao", OrdemUtilizacao);
                 c.Parameters.AddWithValue("@BaixarEstoque", BaixarEstoque);
                 c.Parameters.AddWithValue("@QuantidadeReservado", QuantidadeReservado);
-                c.Parameters.AddWithValue("@TransformacaoDestino_ID", TransformacaoDestino.Id);
+                c.Parameters.AddWithValue("@TransformacaoDestino_ID", (TransformacaoDestino == null ? TransformacaoDestinoId.GetValueOrDefault() : TransformacaoDestino.Id));
 
                 // A zero affected-row count is raised as an exception, so callers never continue
                 // with an unsaved item.
