@@ -45,5 +45,24 @@ namespace Tests
             var erro = Assert.Throws<Exception>(() => evento.ExcluirRegistro());
             Assert.Contains("autorização de uso", erro.Message);
         }
+
+        // MDF-e payment, bank details: the payment institution's CNPJ, leading zeros included, and a CNPJ PIX key are
+        // kept as typed.
+        [Fact]
+        public void MDFe_bank_details_keep_the_institution_CNPJ_and_the_PIX_key()
+        {
+            BancoGestor.Criar();
+            object id;
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                id = sessao.Save(new ManifestoEletronicoInfoBancaria { CNPJIPEF = "00000000000191", PIX = "11222333000181" });
+                sessao.Flush();
+            }
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                var banco = sessao.Get<ManifestoEletronicoInfoBancaria>(id);
+                Assert.Equal(new[] { "00000000000191", "11222333000181" }, new[] { banco.CNPJIPEF, banco.PIX });
+            }
+        }
     }
 }

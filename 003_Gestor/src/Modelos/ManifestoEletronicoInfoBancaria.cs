@@ -15,7 +15,7 @@ namespace Gestor.Modelos
         /// </summary>
         public virtual int codBanco { get; set; }
         public virtual int codAgencia { get; set; }
-        public virtual int CNPJIPEF { get; set; }
-        public virtual int PIX { get; set; }
+        public virtual string CNPJIPEF { get; set; }
+        public virtual string PIX { get; set; }
     }
 }
