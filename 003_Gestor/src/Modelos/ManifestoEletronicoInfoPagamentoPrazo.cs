@@ -109,11 +109,9 @@ namespace Gestor.Modelos
             }
         }
         /// <summary>
-        /// Instalment amount is held as int, unlike the decimal amounts of the payment block, so
-        /// fractional values cannot be stored here; assigning a decimal needs an explicit cast,
-        /// which truncates.
+        /// Instalment amount, a decimal like the amounts of the payment block, so its cents are kept.
         /// </summary>
-        public virtual int vParcela
+        public virtual decimal vParcela
         {
             get
             {
@@ -146,6 +144,6 @@ namespace Gestor.Modelos
 
         private DateTime _dVenc;
 
-        private int _vParcela;
+        private decimal _vParcela;
     }
 }
