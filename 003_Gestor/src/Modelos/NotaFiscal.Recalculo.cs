@@ -80,6 +80,7 @@ namespace Gestor.Modelos
 			uVlrValorTotalBonificado = Items.Sum(x => x.VlrTotalBonificado);
 			VlrDespesasAcessorias = Items.Sum(x => x.VlrDespesasAcessorias);
 			VlrTotalOutrasDespesas = Items.Sum(x => x.VlrTotalOutrasDespesas);
+			VlrTotIcmsDestinatario = Items.Sum(x => x.VlrIcmsUfDestino);
 
 			VlrTotalLiquido = (VlrTotalCalProd
 							 + VlrTotalIpi
@@ -91,7 +92,6 @@ namespace Gestor.Modelos
 							 + VlrDespesasAcessorias)
 							 - VlrDesconto;
 			VlrTotalServico = Items.Sum(x => x.VlrServicoItem);
-			VlrTotIcmsDestinatario = Items.Sum(x => x.VlrIcmsUfDestino);
 
 			// Bonus totals are reassigned only when at least one bonus item exists; otherwise the
 			// earlier values stay.
