@@ -162,7 +162,7 @@ namespace Gestor.Modelos
           Fatura.Entrada = Item.Entrada;
           Fatura.Parcela = parcelaItem.ToString();
           Fatura.DataPrevista = (Item.DataPrevisao);
-          Fatura.Valor = (Item.Parcela * (percentualFaturado / 100)).Arredondar(2);
+          Fatura.Valor = (Item.Valor * (percentualFaturado / 100)).Arredondar(2);
           if (valorFrete > decimal.Zero)
           {
             Fatura.Valor = Fatura.Valor + valorFrete;
