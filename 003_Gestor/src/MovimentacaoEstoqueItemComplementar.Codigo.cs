@@ -104,6 +104,7 @@ namespace Gestor
                     textTotalCost.EditValue = movementItem.CustoTotal;
                     textTaxValue.EditValue = movementItem.ValorTributo;
                     textFreight.EditValue = movementItem.Frete;
+                    textOtherTax.EditValue = movementItem.OutrosTributos;
                     textNotes.EditValue = movementItem.OutrosValores;
                 }
             }
