@@ -119,6 +119,8 @@ namespace Gestor.Ferramentas
                         dataFinal = promocao.DataFinal,
                         desconto_editavel = promocao.DescontoEditavel,
                         desconto = promocao.Desconto,
+                        precoPromocao = promocao.PrecoPromocao,
+                        valor = promocao.PrecoPromocao,
                         id_local_sistema = promocao.IdLocalSistema
                     };
 
