@@ -27,12 +27,11 @@ namespace Gestor.Views.Financeiro
             var juros = Itens.Sum(x => x.Juros);
             var desc = Itens.Sum(x => x.Descontos);
             var acres = Itens.Sum(x => x.Acrescimos);
-            // The "pending cheques" amount is the ImpedirExcessoBaixa setting turned into a
-            // number, so it is always 1 or 0. Every later total that uses pends changes by one
-            // unit when that setting is on.
-            var pends = Convert.ToDecimal(ConfiguracaoSistema.BuscarConfiguracoesGerais().ImpedirExcessoBaixa == true);
+            // The "pending cheques" amount is the items' pending total, counted only while the
+            // ImpedirExcessoBaixa setting is on; with it off it stays 0.
+            var pends = ConfiguracaoSistema.BuscarConfiguracoesGerais().ImpedirExcessoBaixa == true ? Itens.Sum(x => x.Pendentes) : 0;
             // The extras shown and sent on are net of pends. For example, with 10.00 in extras and
-            // the setting on, 9.00 is recorded.
+            // 1.00 pending, 9.00 is recorded.
             var acrescimos = acres - pends;
             var lancamentos = Itens.Sum(x => x.Valor);
             // The sign of this difference decides the summary. Negative means money to give back,
