@@ -52,7 +52,7 @@ namespace Gestor.Views.Financeiro
                                     IDCliente = receber.IDCliente,
                                     IDTitulo = titulo == null ? (int?)null : titulo.Id
                                 };
-                                RemoverVinculacao(lancamento);
+                                controller.Insert(lancamento);
                                 AtualizarLancamentos();
                             }
                         }
