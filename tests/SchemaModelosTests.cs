@@ -95,5 +95,18 @@ namespace Tests
 
             Assert.Same(primeira, linhas.Cast<Gestor.Models.Fiscal.NotaFiscalItem>().Single());
         }
+
+        // SessionFactory.Export hands its flags to NHibernate's SchemaExport: with export off nothing runs on the
+        // database, so its tables and rows stay.
+        [Fact]
+        public void Schema_export_with_export_off_leaves_the_tables_and_rows()
+        {
+            PesquisasFinanceiroFiscalTests.Banco("teste_schema_export", new[] { typeof(Gestor.Modelos.Log) }, new Gestor.Modelos.Log { Tabela = "produto", DataHora = new DateTime(2026, 3, 1) });
+
+            SessionFactory.Export(false, false, false);
+
+            using (var cx = new MySqlConnection(Servidor + ";Database=teste_schema_export"))
+                Assert.Equal(1, Dapper.SqlMapper.ExecuteScalar<int>(cx, "SELECT COUNT(*) FROM " + SessionFactory.GetConfig().BuildConfiguration().GetClassMapping(typeof(Gestor.Modelos.Log)).Table.Name));
+        }
     }
 }

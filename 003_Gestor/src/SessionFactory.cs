@@ -349,7 +349,7 @@ namespace Gestor
         {
 
             SchemaExport schema = new SchemaExport(GetConfig().BuildConfiguration());
-            schema.Drop(false, true);
+            schema.Execute(script, export, justDrop);
         }
 
         public static void UpdateRelatoriosDBUp()
