@@ -53,7 +53,7 @@ namespace Gestor.Ferramentas
                 {
                     throw new Exception("MDFe inválido: não foi possível encontrar a tag emit");
                 }
-                node3 = node["infAdic"];
+                node3 = elementById["infAdic"];
                 if (node3 == null)
                 {
                     throw new Exception(StringTable.GetString(367624));
