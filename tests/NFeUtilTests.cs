@@ -24,4 +24,23 @@ public class NFeUtilTests
         Assert.Equal(135, cancelamento.cStat);
         Assert.Contains(chave, cancelamento.XML);
     }
+
+    // A processed CT-e read on a machine set to Brazilian Portuguese: the cargo value keeps the XML's decimal period.
+    [Fact]
+    public void CTeLidoComCulturaBrasileiraMantemValorDaCarga()
+    {
+        const string xml = "<cteProc><CTe><infCte Id=\"CTe25261212345678000199570010000001231000012345\"><ide><nCT>123</nCT><dhEmi>2026-03-10T09:15:00-03:00</dhEmi></ide>"
+            + "<infCTeNorm><infCarga><vCarga>1234.56</vCarga></infCarga></infCTeNorm></infCte></CTe>"
+            + "<protCTe><infProt><nProt>325260000012345</nProt><dhRecbto>2026-03-10T09:16:00-03:00</dhRecbto></infProt></protCTe></cteProc>";
+        var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+        try
+        {
+            Assert.Equal(1234.56m, NFeUtil.CarregarXmlCTe(xml, true).vCarga);
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+        }
+    }
 }

@@ -1,6 +1,7 @@
 using Gestor.Classes;
 using NFe.Classes.Servicos.Tipos;
 using System;
+using System.Globalization;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml;
@@ -125,10 +126,10 @@ namespace Gestor.Ferramentas
                 if (ide == null)
                     throw new Exception("Elemento ide não encontrado");
 
-                // The cargo value is optional and stays at its default when absent. Parsing uses
-                // the current culture.
+                // The cargo value is optional and stays at its default when absent. The XML
+                // writes it with a period for decimals, so it is parsed with the invariant culture.
                 if (vCarga != null)
-                    XMLNFe.vCarga = Convert.ToDecimal(vCarga.InnerText);
+                    XMLNFe.vCarga = Convert.ToDecimal(vCarga.InnerText, CultureInfo.InvariantCulture);
 
                 XMLNFe.Numero = ide["nCT"].InnerText;
 
