@@ -38,5 +38,14 @@ namespace Tests
         {
             Assert.Equal("Valor Zerado ou Fora do Intervalo!", FuncoesRel.EscreverExtenso(-150.25m));
         }
+
+        // AddItem gives back the array with the item added at its end.
+        [Fact]
+        public void AddItem_devolve_o_vetor_com_o_item_no_fim()
+        {
+            var codigos = new[] { "7891000", "7892000" };
+            codigos = codigos.AddItem("7893000");
+            Assert.Equal(new[] { "7891000", "7892000", "7893000" }, codigos);
+        }
     }
 }

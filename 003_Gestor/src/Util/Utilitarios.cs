@@ -108,12 +108,13 @@ namespace Gestor.Ferramentas
             }
         }
 
-        public static void AddItem<T>(this T[] arr, T obj)
+        public static T[] AddItem<T>(this T[] arr, T obj)
         {
             try
             {
                 Array.Resize(ref arr, arr.Length + 1);
                 arr[arr.Length - 1] = obj;
+                return arr;
             }
             catch (Exception erro)
             {
@@ -122,12 +123,13 @@ namespace Gestor.Ferramentas
             }
         }
 
-        public static void AddItem(this object[] arr, object obj)
+        public static object[] AddItem(this object[] arr, object obj)
         {
             try
             {
                 Array.Resize(ref arr, arr.Length + 1);
                 arr[arr.Length - 1] = obj;
+                return arr;
             }
             catch (Exception erro)
             {
