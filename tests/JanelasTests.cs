@@ -29,5 +29,25 @@ namespace Tests
             vm.Cancelar();
             Assert.Equal(SituacaoNavegadorEnum.navegando, vm.Situacao);
         }
+
+        // From browsing, Inserir opens the new record for typing and saving; Cancelar locks it again and offers Inserir.
+        [Fact]
+        public void Data_screen_view_model_unlocks_the_new_record_and_cancel_locks_it_again()
+        {
+            var vm = ViewModelSource.Create<ViewModelPadrao>();
+            vm.Binding = new BindingSource();
+            vm.ModelType = typeof(ModeloBase);
+            vm.State = ModelViewStateEnum.PesquisaSelecao;
+
+            vm.Inserir();
+            Assert.False(vm.IsTravarAlteracoes);
+            Assert.True(vm.CanSalvar());
+            Assert.True(vm.CanCancelar());
+
+            vm.Cancelar();
+            Assert.True(vm.IsTravarAlteracoes);
+            Assert.False(vm.CanSalvar());
+            Assert.True(vm.CanInserir());
+        }
     }
 }

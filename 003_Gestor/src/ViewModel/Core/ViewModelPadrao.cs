@@ -334,6 +334,7 @@ namespace Gestor.ViewModel.Core
             // BeginEdit is called after the assignment, so the new record is already in the
             // Binding and shown in the title as "Novo registro" before editing starts.
             Registro.BeginEdit();
+            this.State = ModelViewStateEnum.Inclusao;
             this.Situacao = SituacaoNavegadorEnum.incluindo;
             this.RaiseCommandEvents(nameof(Salvar));
         }
@@ -346,6 +347,7 @@ namespace Gestor.ViewModel.Core
 
         public virtual void Editar()
         {
+            this.State = ModelViewStateEnum.Edicao;
             this.Situacao = SituacaoNavegadorEnum.PREVIEW_EDICAO;
             Registro.BeginEdit();
             this.RaiseCommandEvents(nameof(Salvar));
@@ -429,6 +431,7 @@ namespace Gestor.ViewModel.Core
 
         public virtual void PosSalvar(ModeloBase registro)
         {
+            this.State = ModelViewStateEnum.PesquisaSelecao;
             this.Situacao = SituacaoNavegadorEnum.navegando;
             // EndEdit commits the record's own edit session, which was opened by Inserir or
             // Editar.
@@ -476,6 +479,7 @@ namespace Gestor.ViewModel.Core
             // The Binding is cancelled first, so values in the bound controls are reverted before
             // the record's edit session is closed.
             Binding.CancelEdit();
+            this.State = ModelViewStateEnum.PesquisaSelecao;
             this.Situacao = SituacaoNavegadorEnum.navegando;
             this.Registro.EndEdit();
             this.RaiseCommandEvents(nameof(Salvar));
