@@ -164,5 +164,25 @@ namespace Tests
                 Assert.Contains("CorrentistaId = '" + funcionario.Id + "'", frm.Parametros);
             }
         }
+
+        // The manifested-invoice report lists one supplier per recipient CNPJ/CPF of the manifestations, named by the
+        // supplier name stored with that recipient (here two CNPJs of one supplier, so fewer names than recipients).
+        [Fact]
+        public void Manifested_invoice_filter_names_each_supplier_by_its_own_recipient()
+        {
+            BancoGestor.Criar();
+            using (var s = SessionFactory.OpenSession())
+            {
+                s.CreateSQLQuery("CREATE TABLE MANIFESTACAO (DESTINATARIO VARCHAR(20), NOMEFORNECEDOR VARCHAR(60))").ExecuteUpdate();
+                s.CreateSQLQuery("INSERT INTO MANIFESTACAO VALUES ('22', 'Distribuidora Sul'), ('11', 'Distribuidora Sul')").ExecuteUpdate();
+            }
+
+            using (var frm = new Gestor.TelasRelatorios.frmRelNotaFiscalManifestadas())
+            {
+                frm.Show();
+                var fornecedores = (IEnumerable<Correntista>)((BindingSource)((DevExpress.XtraEditors.SearchLookUpEdit)frm.Controls.Find("chkBoxControl", true).Single()).Properties.DataSource).DataSource;
+                Assert.Equal(new[] { "11 Distribuidora Sul", "22 Distribuidora Sul" }, fornecedores.Select(f => f.CPF_CNPJ + " " + f.RazaoSocial).OrderBy(f => f));
+            }
+        }
     }
 }

@@ -17,10 +17,11 @@ namespace Gestor.TelasRelatorios
         {
             IList<Modelos.Correntista> fornecedores = new List<Modelos.Correntista>();
 
-            // The two DISTINCT queries are read as parallel lists, so the supplier name at
-            // position i is taken to belong to the i-th recipient value.
-            IList<string> cnpjscpfs = Sessao.CreateSQLQuery("SELECT DISTINCT DESTINATARIO FROM MANIFESTACAO").List<string>();
-            IList<string> NoNames = Sessao.CreateSQLQuery("SELECT DISTINCT NOMEFORNECEDOR FROM MANIFESTACAO").List<string>();
+            // The two queries are read as parallel lists: both are in recipient order and the
+            // names query gives one name per non-null recipient, so the supplier name at
+            // position i belongs to the i-th non-null recipient value.
+            IList<string> cnpjscpfs = Sessao.CreateSQLQuery("SELECT DISTINCT DESTINATARIO FROM MANIFESTACAO ORDER BY DESTINATARIO").List<string>();
+            IList<string> NoNames = Sessao.CreateSQLQuery("SELECT MAX(NOMEFORNECEDOR) FROM MANIFESTACAO WHERE DESTINATARIO IS NOT NULL GROUP BY DESTINATARIO ORDER BY DESTINATARIO").List<string>();
 
             int i = 0;
             foreach (string cnpjcpf in cnpjscpfs)
