@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Mvvm.POCO;
 using Gestor.Enums;
@@ -48,6 +49,20 @@ namespace Tests
             Assert.True(vm.IsTravarAlteracoes);
             Assert.False(vm.CanSalvar());
             Assert.True(vm.CanInserir());
+        }
+
+        // The print-setup choice of the data screens (frmImpressaoRegistro) opens with the first setup selected and its
+        // copies in the quantity field.
+        [Fact]
+        public void Print_setup_choice_opens_with_the_first_setup_selected()
+        {
+            var configuracao = new Gestor.Models.Relatorios.ConfiguracaoRelatorio();
+            configuracao.ListaItens.Add(new Gestor.Models.Relatorios.ConfiguracaoRelatorioItem { Copias = 2 });
+            configuracao.ListaItens.Add(new Gestor.Models.Relatorios.ConfiguracaoRelatorioItem { Copias = 5 });
+            using (var frm = new Gestor.Views.Core.frmImpressaoRegistro(configuracao))
+            {
+                Assert.Equal("2", frm.Controls.Find("txtCodigoNomeRelatorio", true).Single().Text);
+            }
         }
     }
 }

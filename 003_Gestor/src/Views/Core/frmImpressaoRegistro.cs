@@ -44,11 +44,10 @@ namespace Gestor.Views.Core
             lstLines.Items.Clear();
             lstLines.Items.AddRange(configRel.ListaItens.ToArray());
 
-            if (configRel.ListaItens.Count > 1)
+            if (configRel.ListaItens.Count > 0)
             {
-                // Only with two or more setups is the second one preselected; with a single setup
-                // nothing is selected and the user must pick one before confirming.
-                lstLines.SelectedIndex = 1;
+                // The first setup is preselected, so its fields are filled when the dialog opens.
+                lstLines.SelectedIndex = 0;
             }
         }
 
