@@ -122,6 +122,18 @@ namespace Tests
             }
         }
 
+        // The start splash (frmInicializacao): the message and the progress bar lie in front of the white panel that fills
+        // the window, so they can be seen.
+        [Fact]
+        public void Start_splash_shows_the_message_and_progress_bar_in_front_of_its_panel()
+        {
+            using (var splash = new Gestor.Views.Sistema.frmInicializacao())
+            {
+                var painel = splash.Controls.IndexOfKey("lytControles");
+                Assert.True(splash.Controls.IndexOfKey("txtMensagem") < painel && splash.Controls.IndexOfKey("barMensagem") < painel);
+            }
+        }
+
         private static System.Reflection.FieldInfo Campo(object form, string nome)
         {
             return form.GetType().GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);

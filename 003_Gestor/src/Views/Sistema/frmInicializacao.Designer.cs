@@ -186,9 +186,9 @@ namespace Gestor.Views.Sistema
             this.Controls.Add(this.lbVersao);
             this.Controls.Add(this.lbNome);
             this.Controls.Add(this.siGestosErp);
-            this.Controls.Add(this.lytControles);
             this.Controls.Add(this.txtMensagem);
             this.Controls.Add(this.barMensagem);
+            this.Controls.Add(this.lytControles);
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.Name = "frmInicializacao";
             this.ShowIcon = false;
