@@ -67,11 +67,11 @@ namespace Gestor
             panel1.Controls.Add(btnConfirmar);
             panel1.Controls.Add(chkOperacao);
             panel1.Controls.Add(label10);
-            panel1.Controls.Add(groupControl1);
             panel1.Controls.Add(txtUsuario);
             panel1.Controls.Add(txtID);
             panel1.Controls.Add(label3);
             panel1.Controls.Add(label5);
+            panel1.Controls.Add(groupControl1);
             panel1.Dock = global::System.Windows.Forms.DockStyle.Top;
             panel1.ForeColor = global::System.Drawing.Color.Black;
             panel1.Location = new global::System.Drawing.Point(0, 0);
