@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using Gestor;
 using Gestor.Modelos;
@@ -70,6 +71,22 @@ namespace Tests
                 Assert.Equal(30m, lido.ValorPago);
                 Assert.Equal(55m, lido.ValorRestante);
             }
+        }
+
+        // frmFechamentoVenda with a plan on an order already paid in full: the plan's instalment comes out zero and
+        // is refused before it is saved or added to the order's payments.
+        [Fact]
+        public void Plan_with_a_zero_instalment_is_refused_before_the_payment_is_saved()
+        {
+            var orcamento = Venda();
+            orcamento.ValorTotal = 95;
+            orcamento.Pagamentos.Add(new OrcamentoPagamento { ValorPago = 95, Titulo = new Titulo() });
+            var tela = (frmFechamentoVenda)FormatterServices.GetUninitializedObject(typeof(frmFechamentoVenda));
+            typeof(frmFechamentoVenda).GetField("budget", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(tela, orcamento);
+            var erro = Assert.Throws<TargetInvocationException>(() => typeof(frmFechamentoVenda).GetMethod("BuildPayments", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tela, new object[] { new PlanoPagamento { QuantidadeParcelas = 2, IntervaloDias = 30 }, "" }));
+            Assert.IsType<BusinessException>(erro.InnerException);
+            Assert.Single(orcamento.Pagamentos);
         }
 
         [Fact]

@@ -117,6 +117,12 @@ namespace Gestor
                                 payment.OrcamentoPagamentoValor += remaining;
                             }
                         }
+                        // This check runs before the save, so a zero payment is neither saved nor
+                        // added to the collection.
+                        if (payment.OrcamentoPagamentoValor == 0)
+                        {
+                            throw new BusinessException("Parcela Zerada não pode ir para o Banco de Dados!");
+                        }
                         // At most one payment per title is kept. A later installment with the same
                         // title as an existing one is merged into it instead of being saved again.
                         existing = budget.OrcamentoPagamento.Where(p => p.Titulo == payment.Titulo).Take(1).SingleOrDefault();
@@ -143,12 +149,6 @@ namespace Gestor
                         {
                             InternalHolder010.OpenSession().Save(payment);
                             budget.OrcamentoPagamento.Add(payment);
-                        }
-                        // This check runs after the save, so a zero payment may already be saved
-                        // and added to the collection before the exception.
-                        if (payment.OrcamentoPagamentoValor == 0)
-                        {
-                            throw new BusinessException("Parcela Zerada não pode ir para o Banco de Dados!");
                         }
                         payments.Add(payment);
                         budget.PlanoPagamento = plano;
