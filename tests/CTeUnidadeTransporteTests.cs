@@ -34,5 +34,25 @@ namespace Tests
                 Assert.Same(unidade.ListaLacre, Campo<GridControl>(janela, "gridLacre").DataSource);
             }
         }
+
+        // Confirming with OK writes the edited fields back into the unit, keeping its one seal once.
+        [Fact]
+        public void Transport_unit_dialog_ok_writes_the_edits_back()
+        {
+            var unidade = new ConhecimentoTransporteUnidadeTransporte { TpUnidadeTransp = (CTeTipoUnidadeTransporteEnum)1, IdUnidadeTransporte = "ABC1234", QtdeRateada = 12.5m };
+            unidade.ListaLacre.Add(new ConhecimentoTransporteUnidadeTransporteLacre { Lacre = "L1" });
+
+            using (var janela = new frmConhecimentoTransporteInfUnidTransporteCarga { UnidadeTransporte = unidade })
+            {
+                janela.Show();
+                Application.DoEvents();
+                Campo<TextEdit>(janela, "txtCodigo").Text = "XYZ9876";
+                Campo<SimpleButton>(janela, "bOk").PerformClick();
+
+                Assert.Equal("XYZ9876", unidade.IdUnidadeTransporte);
+                Assert.Equal(12.5m, unidade.QtdeRateada);
+                Assert.Single(unidade.ListaLacre);
+            }
+        }
     }
 }

@@ -64,7 +64,10 @@ namespace Gestor
                 // KeyPreview is on, so these shortcuts fire even while a child editor has focus.
                 if (e.KeyCode == Keys.F2)
                 {
-                    DialogResultOk(DialogResult.OK);
+                    if (AtualizaUnidadeTransporte())
+                    {
+                        DialogResultOk(DialogResult.OK);
+                    }
                 }
                 if (e.KeyCode == Keys.F4)
                 {
@@ -92,6 +95,12 @@ namespace Gestor
 
                 frm.ShowDialog();
             
+        }
+
+        private void bOk_Click(object sender, EventArgs e)
+        {
+            // The button's own DialogResult closes the dialog; the fields are written back first.
+            AtualizaUnidadeTransporte();
         }
 
         private void frmConhecimentoTransporteInfUnidTransporteCarga_Load(object sender, EventArgs e)
@@ -132,14 +141,20 @@ namespace Gestor
                 // written with.
                 UnidadeTransporte.QtdeRateada = decimal.Parse(txtQuantidadeRateio.Text);
 
+                // The grids show the unit's own lists (see Load), so a row already in the list is
+                // not added again.
                 for (var t = 0; t < gridViewLacre.RowCount; t++)
                 {
-                    UnidadeTransporte.ListaLacre.Add(gridViewLacre.GetRow(t) as Gestor.Modelos.ConhecimentoTransporteUnidadeTransporteLacre);
+                    var lacre = gridViewLacre.GetRow(t) as Gestor.Modelos.ConhecimentoTransporteUnidadeTransporteLacre;
+                    if (!UnidadeTransporte.ListaLacre.Contains(lacre))
+                        UnidadeTransporte.ListaLacre.Add(lacre);
                 }
 
                 for (var t = 0; t < gvUnidadeCarga.RowCount; t++)
                 {
-                    UnidadeTransporte.ListaUnidadeCarga.Add(gvUnidadeCarga.GetRow(t) as Gestor.Modelos.ConhecimentoTransporteUnidadeTransporteUnidadeCarga);
+                    var unidadeCarga = gvUnidadeCarga.GetRow(t) as Gestor.Modelos.ConhecimentoTransporteUnidadeTransporteUnidadeCarga;
+                    if (!UnidadeTransporte.ListaUnidadeCarga.Contains(unidadeCarga))
+                        UnidadeTransporte.ListaUnidadeCarga.Add(unidadeCarga);
                 }
 
                 return true;
@@ -390,6 +405,7 @@ namespace Gestor
             this.bOk.Size = new System.Drawing.Size(75, 23);
             this.bOk.TabIndex = 8;
             this.bOk.Text = "Ok";
+            this.bOk.Click += new System.EventHandler(this.bOk_Click);
             // 
             // bCancelar
             // 
