@@ -92,6 +92,7 @@ namespace Gestor
                             .CreateAlias("Venda.Funcionario", "Funcionario")
                             .CreateAlias("Venda.Cliente", "Cliente")
                             .Add(Expression.Between("DataRecebimento", fpData.DataInicio, fpData.DataFim))
+                            .Add(Expression.Eq("Venda.Funcionario", slFuncionario.EditValue as Correntista))
                             .Add(Expression.Or(Expression.Gt("Valor", 0M), Expression.Gt("ValorRecebido", 0M)))
                             .SetProjection(p)
                             .List();
@@ -100,11 +101,13 @@ namespace Gestor
                     t = s.BeginTransaction();
                     try
                     {
-                        // The delete and the saves share one transaction. Either the period's
-                        // entries are replaced entirely or nothing changes.
-                        var cs = s.CreateQuery("delete from Comissao where Data between :dtini and :dtfim")
+                        // The delete and the saves share one transaction. Either the selected
+                        // employee's entries for the period are replaced entirely or nothing
+                        // changes; other employees' entries are kept.
+                        var cs = s.CreateQuery("delete from Comissao where Data between :dtini and :dtfim and Funcionario = :funcionario")
                             .SetParameter("dtini", fpData.DataInicio)
                             .SetParameter("dtfim", fpData.DataFim)
+                            .SetParameter("funcionario", slFuncionario.EditValue as Correntista)
                             .ExecuteUpdate();
                         var temp = new { Funcionario = slFuncionario.EditValue as Correntista };
                         var comissoes = new List<Comissao>();
