@@ -17,10 +17,9 @@ namespace Cybevia.DFe.Interop.Interfaces.CTe
 		ICTeValePed valePed { get; set; }
 		List<ICTeVeic> veic { get; set; }
 		/// <summary>
-		/// lacRodo is typed as a list of ICTeRodo, not of ICTeLacRodo, so road seals cannot be
-		/// stored in it as it is declared.
+		/// Road seals of the transport bill.
 		/// </summary>
-		List<ICTeRodo> lacRodo { get; set; }
+		List<ICTeLacRodo> lacRodo { get; set; }
 		List<ICTeMoto> moto { get; set; }
 		#endregion Properties
     }
