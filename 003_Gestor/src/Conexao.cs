@@ -99,7 +99,7 @@ namespace Gestor
             if (conexao.Execute(sql, param, transacao) == 0) throw new Exception("Opção bloqueada. Verifique se o registro já não foi excluído.");
         }
 
-        private static void InicializarConexaoLog(DadosConexao dadosConexao)
+        private static void InicializarConexaoLog(DadosConexao dadosConexao, bool criarBanco = true)
         {
             // The log database name is always the main name plus "_log", e.g. "loja" gives
             // "loja_log"; AdaptarDB and AdaptarDBLog rely on the same rule.
@@ -120,13 +120,13 @@ namespace Gestor
             }
             catch (Exception ex)
             {
-                // Only a missing database triggers creation and a retry; any other error is
-                // swallowed, and the recursion repeats for as long as the open keeps reporting an
-                // unknown database.
-                if (ex.Message.ToLower().IndexOf("unknown database") > -1)//Erro que o banco de dados de log não existe
+                // Only a missing database triggers creation and a single retry; any other error,
+                // or the database still missing after that retry, is swallowed here and left for
+                // AdaptarDBLog to report.
+                if (criarBanco && ex.Message.ToLower().IndexOf("unknown database") > -1)//Erro que o banco de dados de log não existe
                 {
                     CriarBancoDados(dadosConexao.Servidor, novoBanco, dadosConexao.Porta);
-                    InicializarConexaoLog(dadosConexao);
+                    InicializarConexaoLog(dadosConexao, false);
                 }
             }
         }
