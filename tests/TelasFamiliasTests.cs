@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Dapper;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Gestor.Models.Fiscal;
 using MySql.Data.MySqlClient;
@@ -225,6 +226,25 @@ namespace Tests
             {
                 var lookup = (DevExpress.XtraEditors.SearchLookUpEdit)Campo(frm, "cdeInfoAdicional");
                 Assert.Equal(new[] { "CLAUSULA SLA" }, ((System.Collections.IEnumerable)lookup.Properties.DataSource).Cast<Gestor.Models.Sistema.InfoAdicional>().Select(i => i.Descricao));
+            }
+        }
+
+        // Serviços: Contratos: the invoices' status column (ControlExt.ColunaStatusGrid) draws an empty cell plainly and
+        // colours a known status. The stand-in grid raises no custom-draw event, so the handler is raised here.
+        [Fact]
+        public void Contract_screen_status_column_draws_an_empty_cell_and_colours_a_known_status()
+        {
+            CriarContratos();
+            using (var frm = new Gestor.Views.Servico.frmContrato())
+            {
+                var view = (GridView)Campo(frm, "gridViewFatura");
+                var desenhar = (RowCellCustomDrawEventHandler)typeof(GridView).GetField("RowCellCustomDraw", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                var vazia = new RowCellCustomDrawEventArgs { Column = (DevExpress.XtraGrid.Columns.GridColumn)Campo(frm, "gridColumnStatusCor"), CellValue = null };
+                var liquidado = new RowCellCustomDrawEventArgs { Column = vazia.Column, CellValue = "LIQUIDADO" };
+                desenhar(view, vazia);
+                desenhar(view, liquidado);
+                Assert.Null(vazia.DisplayText);
+                Assert.Equal("LIQUIDADO", liquidado.DisplayText);
             }
         }
 

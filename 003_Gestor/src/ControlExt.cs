@@ -388,8 +388,8 @@ namespace Gestor
                 {
                     // Keys are matched by their string form, so an enum, int or string key matches
                     // a cell whose value prints the same text. The first matching entry wins when
-                    // several share a key.
-                    ConfiguracaoStatusGrid config = listaConfig.FirstOrDefault(c => c.Conteudo.ToString() == e.CellValue.ToString());
+                    // several share a key. An empty cell matches no entry.
+                    ConfiguracaoStatusGrid config = listaConfig.FirstOrDefault(c => c.Conteudo.ToString() == e.CellValue?.ToString());
                     if(config != null)
                     {
                         e.Appearance.BackColor = config.CorFundo;
