@@ -155,6 +155,17 @@ namespace Tests
             Assert.Equal(0m, controller.Sum<Gestor.Models.Sistema.RegistroLog>("WHERE tabela = @tabela", new { tabela = "cliente" }, "codigo_registro"));
         }
 
+        // CRUDController.Max over a filter no row matches gives 0 (the database's MAX gives NULL there), so the next code is 1.
+        [Fact]
+        public void Max_of_a_filter_that_matches_no_row_is_zero()
+        {
+            Banco("sistema_log_maximo", "CREATE TABLE log (id INT AUTO_INCREMENT PRIMARY KEY, tabela VARCHAR(40), operacao VARCHAR(20), codigo_registro INT, usuario VARCHAR(20), data_hora DATETIME, historico TEXT)",
+                "INSERT INTO log (tabela, codigo_registro) VALUES ('produto', 42)");
+            var controller = new Gestor.Controllers.Core.CRUDController();
+            Assert.Equal(42, controller.Max<Gestor.Models.Sistema.RegistroLog>("codigo_registro", "WHERE tabela = @tabela", new { tabela = "produto" }));
+            Assert.Equal(0, controller.Max<Gestor.Models.Sistema.RegistroLog>("codigo_registro", "WHERE tabela = @tabela", new { tabela = "cliente" }));
+        }
+
         // The report configuration dialog lists the program's own reports for the object "Padrão" and the reports saved
         // in MariaDB (RelatorioController) for "Personalizado"; what is picked and typed goes into the configuration.
         [Fact]

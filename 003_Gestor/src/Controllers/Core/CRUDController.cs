@@ -359,8 +359,9 @@ namespace Gestor.Controllers.Core
                 sql += string.Concat(" ", filtro);
             }
 
-            // MAX is read as int, so this is only meant for integer columns.
-            return Conexao.GetConexao().Query<int>(sql, param, transacao).FirstOrDefault();
+            // MAX is read as int, so this is only meant for integer columns. MAX over no rows
+            // returns NULL, read as 0.
+            return Conexao.GetConexao().Query<int?>(sql, param, transacao).FirstOrDefault() ?? 0;
         }
 
         /// <summary>
