@@ -170,6 +170,10 @@ namespace Tests
                 Executar(cx, "INSERT INTO pdv_venda_pag (venda_id, titulo_id, sequencia, data_vencimento, valor_informado, valor_pago) VALUES (1, 1, 1, @p0, @p2, @p2), (1, 2, 2, @p1, @p3, @p3)", hoje, hoje.AddDays(30), 30m, 20m);
 
                 Movimento movimento = Movimento.CarregarMovimentos(cx, "sinc_abertura = 0").Single();
+                // A cashier without a default account is refused; once the account is set, the next sync on the same connection goes through.
+                Executar(cx, "UPDATE cybevia_gestor.pessoa_conta_corrente SET padrao = 0");
+                Assert.Throws<Exception>(() => movimento.SincronizarAbertura(cx));
+                Executar(cx, "UPDATE cybevia_gestor.pessoa_conta_corrente SET padrao = 1");
                 Assert.True(movimento.SincronizarAbertura(cx));
                 Suprimento.CarregarSuprimentos(cx, "sincronizado = 0").Single().Sincronizar(cx);
                 Sangria.CarregarSangrias(cx, "sincronizado = 0").Single().Sincronizar(cx);

@@ -312,13 +312,12 @@ namespace BrilaDex.Modelos
         {
             Util.Debug(string.Format("Iniciando sincronização da abertura {0}", ID));
 
-            // The account lookups below run before the try, so a throw there leaves this
-            // transaction neither committed nor rolled back.
-            MySqlTransaction transaction = conexao.Connection.BeginTransaction();
-
             int contaCorrenteIdUsuario = this.GetContaCorrentePadraoUsuario(conexao);
             int contaCorrenteIDEmpresa = this.GetContaCorrentePadraoEmpresa(conexao);
             int movimentoContaIdEmpresa = this.GetMovimentoContaCorrentePadraoEmpresa(conexao, contaCorrenteIDEmpresa);
+
+            // Begun after the account lookups, so a throw there leaves no transaction open.
+            MySqlTransaction transaction = conexao.Connection.BeginTransaction();
 
             try
             {
