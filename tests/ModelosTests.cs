@@ -176,5 +176,40 @@ namespace Tests
                 Assert.Equal(new[] { "RJ" }, tipo.RegrasEntrada.Select(r => r.UF));
             }
         }
+
+        // An open till session is copied into the back office (a back-office session with its code, the opening flag
+        // stored); the sync that opened a session and a transaction for it leaves neither open.
+        [Fact]
+        public void Syncing_an_open_till_session_into_the_back_office_leaves_no_session_open()
+        {
+            BancoGestor.Criar();
+            var configuracao = AppInfo.Configuracao;
+            AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
+            var funcionario = new Correntista { Nome = "Caixa", Usuario = "caixa", Funcionario = true };
+            funcionario.Salvar();
+            var movimento = new PDVMovimento { DataAbertura = DateTime.Today, ValorAbertura = 100m, Status = Gestor.Enums.StatusMovimentoEnum.Aberto, Funcionario = funcionario, CodigoRetaguarda = "PDV01-ABERTO" };
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                sessao.Save(movimento);
+                sessao.Flush();
+            }
+            var estatisticas = Gestor.SessionFactory.GetFactory().Statistics;
+            estatisticas.IsStatisticsEnabled = true;
+            try
+            {
+                long antes = estatisticas.SessionOpenCount - estatisticas.SessionCloseCount;
+                movimento.SincronizarMovimento();
+                Assert.Equal(antes, estatisticas.SessionOpenCount - estatisticas.SessionCloseCount);
+            }
+            finally
+            {
+                AppInfo.Configuracao = configuracao;
+            }
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                Assert.True(sessao.Get<PDVMovimento>(movimento.Id).SincronizadoAbertura);
+                Assert.Equal(100m, sessao.QueryOver<Movimento>().Where(m => m.CodigoRetaguarda == movimento.Id.ToString()).SingleOrDefault().ValorAbertura);
+            }
+        }
     }
 }

@@ -211,16 +211,17 @@ namespace Gestor.Modelos
         public virtual void SincronizarMovimento()
         {
             // Everything below runs in one session and transaction; only the Commit at the end
-            // persists it, and any exception rolls all of it back.
-            var session = Sessao.OpenSession();
-            var trans = session.BeginTransaction();
+            // persists it, and any exception rolls all of it back. Both are disposed on every
+            // way out, which rolls back a transaction left uncommitted.
+            using var session = Sessao.OpenSession();
+            using var trans = session.BeginTransaction();
 
             // Merge attaches the employee to this session, so its Contas collection can be read
             // from here.
             var funcionarioCaixa = session.Merge(Funcionario);
 
             // Null when the employee has no accounts at all; if accounts exist but none has type
-            // Caixa, First throws before the try block and no rollback runs.
+            // Caixa, First throws before the try block and only the disposal rolls back.
             ContaCorrente contaCaixa =
                 funcionarioCaixa.Contas == null || !funcionarioCaixa.Contas.Any()
                 ? null
