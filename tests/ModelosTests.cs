@@ -211,5 +211,28 @@ namespace Tests
                 Assert.Equal(100m, sessao.QueryOver<Movimento>().Where(m => m.CodigoRetaguarda == movimento.Id.ToString()).SingleOrDefault().ValorAbertura);
             }
         }
+
+        // Serviço > Contratos (the NHibernate contract): reopening a contract that another user deleted meanwhile fails,
+        // and the caller is told instead of taking it as reopened.
+        [Fact]
+        public void Reopening_a_contract_deleted_meanwhile_raises_the_failure()
+        {
+            BancoGestor.Criar();
+            var contrato = new Contrato { InicioVigencia = DateTime.Today, FimVigencia = DateTime.Today.AddYears(1) };
+            contrato.Confirmar();
+            try
+            {
+                using (var sessao = Gestor.SessionFactory.OpenSession())
+                {
+                    sessao.Delete(sessao.Get<Contrato>(contrato.Id));
+                    sessao.Flush();
+                }
+                Assert.ThrowsAny<Exception>(() => contrato.Estornar());
+            }
+            finally
+            {
+                Gestor.SessionFactory.GetSession().Clear();
+            }
+        }
     }
 }

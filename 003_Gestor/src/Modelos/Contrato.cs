@@ -48,7 +48,7 @@ public class Contrato : Modelo, IRegistroExclusao
         }
     }
     /// <summary>
-    /// Reopens the contract; failures are rolled back and not rethrown.
+    /// Reopens the contract; any failure rolls back and rethrows.
     /// </summary>
     public virtual void Estornar()
     {
@@ -63,6 +63,7 @@ public class Contrato : Modelo, IRegistroExclusao
         catch (Exception)
         {
             if (!transaction.WasCommitted) transaction.Rollback();
+            throw;
         }
     }
     private void AdicionarPagamento(string titulo, decimal valor, PlanoPagamento plano)
