@@ -132,6 +132,11 @@ namespace Gestor.Views.Sistema
                 // save.
                 Log.Error("Houve um erro ao gravar os dados da empresa {@ex}", ex.GetMessageRecursivaInnerException());
             }
+            finally
+            {
+                // Disposing rolls back a transaction that was begun and not committed.
+                myTransacao?.Dispose();
+            }
         }
 
         /// <summary>
