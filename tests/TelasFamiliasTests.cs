@@ -278,5 +278,63 @@ namespace Tests
                 Assert.True(aberta);
             }
         }
+
+        // Nota Fiscal, export references: when the reference picked in frmNotaFiscalRefExportacao cannot be saved (another
+        // user deleted the invoice meanwhile), the error is shown, the transaction is rolled back and the reference is
+        // not left on the invoice (where the picker would refuse its item as already referenced).
+        [Fact]
+        public void An_export_reference_that_cannot_be_saved_is_rolled_back_and_left_off_the_invoice()
+        {
+            BancoGestor.Criar();
+            var nota = new Gestor.Modelos.NotaFiscal { Numero = "000000010", Status = Gestor.Enums.StatusNotaFiscalEnum.NaoEnviada, DataEmissao = System.DateTime.Today };
+            var item = new Gestor.Modelos.NotaFiscalItem { Descricao = "CAFE", NotaFiscal = nota };
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                sessao.Save(nota);
+                sessao.Save(item);
+                sessao.Flush();
+            }
+            var sessaoTela = Gestor.SessionFactory.GetSession();
+            nota = sessaoTela.Get<Gestor.Modelos.NotaFiscal>(nota.Id);
+            var timer = new Timer { Interval = 50 };
+            bool escolhida = false;
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    var dialogo = f as Gestor.frmNotaFiscalRefExportacao;
+                    if (dialogo == null) { f.DialogResult = DialogResult.No; continue; }
+                    if (escolhida) continue;
+                    escolhida = true;
+                    using (var sessao = Gestor.SessionFactory.OpenSession())
+                    {
+                        sessao.Delete(sessao.Get<Gestor.Modelos.NotaFiscalItem>(item.Id));
+                        sessao.Delete(sessao.Get<Gestor.Modelos.NotaFiscal>(nota.Id));
+                        sessao.Flush();
+                    }
+                    ((DevExpress.XtraEditors.SearchLookUpEdit)Campo(dialogo, "slItensNF")).EditValue = ((System.Windows.Forms.BindingSource)Campo(dialogo, "NotaFiscalItemBS"))[0];
+                    ((Control)Campo(dialogo, "txtPedidoVenda")).Text = "PED-1";
+                    ((Control)Campo(dialogo, "txtNumeroDE")).Text = "2612345678";
+                    ((DevExpress.XtraEditors.SimpleButton)Campo(dialogo, "btnOk")).PerformClick();
+                }
+            };
+            try
+            {
+                // The invoice screen's designer cannot be built here: the handler runs on a bare screen holding only
+                // the binding and the references grid it uses.
+                var frm = (Gestor.frmNotaFiscal)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Gestor.frmNotaFiscal));
+                frm.bsDados = new BindingSource { DataSource = nota };
+                typeof(Gestor.frmNotaFiscal).GetField("gridControl08", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, new GridControl());
+                timer.Start();
+                typeof(Gestor.frmNotaFiscal).GetMethod("ExportReferencesClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                Assert.Empty(nota.DocumentoRerenciadosExportacao);
+                Assert.False(sessaoTela.Transaction.IsActive);
+            }
+            finally
+            {
+                timer.Dispose();
+                sessaoTela.Clear();
+            }
+        }
     }
 }

@@ -119,9 +119,16 @@ namespace Gestor
                 }
                 catch (Exception ex)
                 {
-                    // Failures inside the dialog and save flow are shown to the user here and do
-                    // not reach the outer handler. Only errors from reading the current record or
-                    // opening the session or transaction go on to TratarExcecao.
+                    // Failures inside the dialog and save flow are rolled back, the unsaved
+                    // reference is taken off the invoice, and the error is shown to the user here
+                    // and does not reach the outer handler. Only errors from reading the current
+                    // record or opening the session or transaction go on to TratarExcecao.
+                    if (!transacao.WasCommitted)
+                    {
+                        transacao.Rollback();
+                        if (nfrea != null && notaFiscal.DocumentoRerenciadosExportacao.Remove(nfrea))
+                            gridControl08.RefreshDataSource();
+                    }
                     System.Windows.Forms.DialogResult pergunta = MessageBox.Show(ex.Message, Mensagens.ATENCAO, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Error);
                 }
             }
