@@ -147,10 +147,10 @@ namespace Gestor
 
                 // Only items with a positive exchange/return balance are shown, so items already
                 // fully exchanged or returned stay in Devolucao.Items but are not listed. The
-                // result is a lazy LINQ query, so the filter runs again each time the grid
-                // enumerates it.
+                // filter runs once here and the grid binds the resulting list, whose rows are
+                // the same objects as in Devolucao.Items.
                 this.gridItems.DataSource = this.Devolucao.Items
-                    .Where(i => i.SaldoTroOuDev > 0);
+                    .Where(i => i.SaldoTroOuDev > 0).ToList();
             }
             catch (Exception ex)
             {
