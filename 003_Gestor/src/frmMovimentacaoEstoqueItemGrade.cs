@@ -132,7 +132,9 @@ namespace Gestor
                 return;
             }
 
-            if (!(row.Cor == null || row.Tamanho == null))
+            // The edited row is already in ListaGrade, so one match is the row itself. Only a
+            // second row with the same colour and size counts as a duplicate.
+            if (!(row.Cor == null || row.Tamanho == null) && _item.ListaGrade.Count(g => g.Cor?.Id == row.Cor.Id && g.Tamanho?.Id == row.Tamanho.Id) > 1)
             {
                 e.ErrorText = "*Impossível adicionar item com a cor e tamanho repetidos, altere os campos e tente novamente";
                 e.Valid = _permitirAlteracao;
