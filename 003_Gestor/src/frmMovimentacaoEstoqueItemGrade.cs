@@ -107,22 +107,22 @@ namespace Gestor
 
             if (row.Cor == null)
             {
-                row.RegistroValido = _permitirAlteracao;
-                e.Valid = _permitirAlteracao;
+                row.RegistroValido = !_permitirAlteracao;
+                e.Valid = !_permitirAlteracao;
                 e.ErrorText = "*Selecione a cor e o tamanho da item!";
             }
 
             if (row.Tamanho == null)
             {
-                row.RegistroValido = _permitirAlteracao;
-                e.Valid = _permitirAlteracao;
+                row.RegistroValido = !_permitirAlteracao;
+                e.Valid = !_permitirAlteracao;
                 e.ErrorText = "*Selecione o tamanho da item!";
             }
 
             if (row.Quantidade == 0)
             {
-                row.RegistroValido = _permitirAlteracao;
-                e.Valid = _permitirAlteracao;
+                row.RegistroValido = !_permitirAlteracao;
+                e.Valid = !_permitirAlteracao;
                 e.ErrorText = "*Digite a quantidade da item!";
             }
 
@@ -137,7 +137,7 @@ namespace Gestor
             if (!(row.Cor == null || row.Tamanho == null) && _item.ListaGrade.Count(g => g.Cor?.Id == row.Cor.Id && g.Tamanho?.Id == row.Tamanho.Id) > 1)
             {
                 e.ErrorText = "*Impossível adicionar item com a cor e tamanho repetidos, altere os campos e tente novamente";
-                e.Valid = _permitirAlteracao;
+                e.Valid = !_permitirAlteracao;
                 row.RegistroValido = false;
             }
             else
