@@ -37,29 +37,29 @@ namespace Gestor
                     {
                         return;
                     }
-                    enumerator = _promocao.Itens.GetEnumerator();
-                    // The finally block disposes the enumerator even when RecalculateItem throws.
-                    // _item still holds the last item reached, so the log shows where the loop
-                    // stopped.
-                    try
-                    {
-                        while (enumerator.MoveNext())
-                        {
-                            _item = enumerator.Current;
-                            RecalculateItem(_item);
-                        }
-                    }
-                    finally
-                    {
-                        if (enumerator != null)
-                        {
-                            enumerator.Dispose();
-                        }
-                    }
-                    // Columns are resized once, after every item has been recalculated, so they
-                    // fit the new values.
-                    gridItems.BestFitColumns();
                 }
+                enumerator = _promocao.Itens.GetEnumerator();
+                // The finally block disposes the enumerator even when RecalculateItem throws.
+                // _item still holds the last item reached, so the log shows where the loop
+                // stopped.
+                try
+                {
+                    while (enumerator.MoveNext())
+                    {
+                        _item = enumerator.Current;
+                        RecalculateItem(_item);
+                    }
+                }
+                finally
+                {
+                    if (enumerator != null)
+                    {
+                        enumerator.Dispose();
+                    }
+                }
+                // Columns are resized once, after every item has been recalculated, so they
+                // fit the new values.
+                gridItems.BestFitColumns();
             }
             catch (Exception ex)
             {
