@@ -114,5 +114,50 @@ namespace Tests
 
             Assert.Equal(9, Convert.ToInt32(new MySqlCommand("SELECT TransformacaoDestino_ID FROM TransformacaoOrigem WHERE ID = " + origem.Id, cx).ExecuteScalar()));
         }
+
+        // Estoque > Transformação: the list under the destinations holds the recipe of each destination product, in
+        // the recipe's order of use, and saving a new destination builds its origins from that recipe.
+        [Fact]
+        public void Transformation_lists_the_recipe_of_its_destination_product()
+        {
+            BancoGestor.Criar();
+            var un = new Unidade { Sigla = "UN", Descricao = "Unidade" };
+            var kit = new Produto { Descricao = "Cesta", Unidade = un };
+            var pao = new Produto { Descricao = "Pão", Unidade = un };
+            var vinho = new Produto { Descricao = "Vinho", Unidade = un };
+            using (var sessao = SessionFactory.OpenSession())
+            {
+                sessao.Save(un);
+                sessao.Save(kit);
+                sessao.Save(pao);
+                sessao.Save(vinho);
+                sessao.Save(new ProdutoComposicao { ProdutoPrincipal = kit, ProdutoComposto = vinho, QtdUtilizada = 1, OrdemUtilizacao = 2 });
+                sessao.Save(new ProdutoComposicao { ProdutoPrincipal = kit, ProdutoComposto = pao, QtdUtilizada = 2, OrdemUtilizacao = 1 });
+                sessao.Flush();
+            }
+            var form = (frmTransformacao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(frmTransformacao));
+            typeof(DevExpress.XtraEditors.XtraForm).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            try { typeof(Gestor.Padrao.JanelaPadrao).GetMethod("InitializeComponent", privado).Invoke(form, null); }
+            catch (System.Reflection.TargetInvocationException e) when (e.InnerException is ArgumentNullException) { }
+            ((System.ComponentModel.ISupportInitialize)form.bsDados).EndInit();
+            ((System.ComponentModel.ISupportInitialize)form.barra).EndInit();
+            typeof(frmTransformacao).GetMethod("BuildScreen", privado).Invoke(form, null);
+            var transformacao = new Transformacao();
+            transformacao.DestinoTransformacao.Add(new TransformacaoDestino { ProdutoDestino = kit });
+            using (form)
+            {
+                form.bsDados.DataSource = new System.Collections.Generic.List<Transformacao> { transformacao };
+                typeof(frmTransformacao).GetMethod("CarregarListaDestino", privado).Invoke(form, null);
+                var lista = (System.Collections.IEnumerable)((System.Windows.Forms.BindingSource)typeof(frmTransformacao).GetField("bsDados2", privado).GetValue(form)).DataSource;
+                Assert.Equal(new[] { "Pão", "Vinho" }, lista.Cast<ProdutoComposicao>().Select(c => c.ProdutoComposto.Descricao));
+                // A new destination saved with the cost update ticked gets one origin per product of its recipe.
+                ((DevExpress.XtraEditors.CheckEdit)typeof(frmTransformacao).GetField("checkEditAtualizarCusto", privado).GetValue(form)).Checked = true;
+                ((DevExpress.XtraEditors.TextEdit)typeof(frmTransformacao).GetField("textEditQuantidade", privado).GetValue(form)).EditValue = 3m;
+                var destino = transformacao.DestinoTransformacao[0];
+                typeof(frmTransformacao).GetMethod("SalvarDestino2", privado).Invoke(form, new object[] { destino });
+                Assert.Equal(new[] { "Pão", "Vinho" }, destino.Origens.Select(o => o.ProdutoOrigem.Descricao).OrderBy(d => d));
+            }
+        }
     }
 }

@@ -118,8 +118,8 @@ namespace Gestor
                 if (destination.Origens.Count == 0)
                 {
                     processor.compositions = session.CreateCriteria<ProdutoComposicao>()
-                        .Add(Restrictions.Eq("Produto", destination.Produto))
-                        .AddOrder(Order.Asc("Produto"))
+                        .Add(Restrictions.Eq("ProdutoPrincipal", destination.Produto))
+                        .AddOrder(Order.Asc("ProdutoPrincipal"))
                         .List<ProdutoComposicao>();
 
                     // When the cost update is checked, lines are built directly in code with the

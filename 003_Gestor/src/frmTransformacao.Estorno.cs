@@ -189,11 +189,11 @@ namespace Gestor
             {
                 foreach (var destino in destinos)
                 {
-                    // Compositions are collected per output product in ORDEM_CAMPO order and
+                    // Compositions are collected per output product in OrdemUtilizacao order and
                     // appended one product after another.
                     var composicoes = Sessao.CreateCriteria<ProdutoComposicao>()
-                        .Add(Restrictions.Eq("PRODUTO_CAMPO", destino.Produto))
-                        .AddOrder(Order.Asc("ORDEM_CAMPO"))
+                        .Add(Restrictions.Eq("ProdutoPrincipal", destino.Produto))
+                        .AddOrder(Order.Asc("OrdemUtilizacao"))
                         .List<ProdutoComposicao>() as List<ProdutoComposicao>;
 
                     if (composicoes != null)
