@@ -124,10 +124,9 @@ namespace Gestor
                     {
                         // atuliza a ultima sincronia
                         ultimaSincronia.UltimoValor = produtos.Max((Produto entidade) => entidade.Codigo);
-                        // Update is called even when VerificarSincronia built a new Sincronizacao
-                        // that was never loaded from the session; for a first run the mark depends
-                        // on how Update treats that unsaved object.
-                        HibernateSession.Current.Update(ultimaSincronia);
+                        // SaveOrUpdate inserts the new Sincronizacao that VerificarSincronia built
+                        // when the station had no stored mark, and updates a stored one.
+                        HibernateSession.Current.SaveOrUpdate(ultimaSincronia);
                         // Flush writes the new mark immediately, so a later kind that throws does
                         // not undo the marks of kinds already sent in this click.
                         HibernateSession.Current.Flush();
@@ -213,7 +212,7 @@ namespace Gestor
                     {
                         // atuliza a ultima sincronia
                         ultimaSincronia.UltimoValor = titulos.Max((Titulo entidade) => entidade.Id);
-                        HibernateSession.Current.Update(ultimaSincronia);
+                        HibernateSession.Current.SaveOrUpdate(ultimaSincronia);
                         HibernateSession.Current.Flush();
                     }
                     else
@@ -294,7 +293,7 @@ namespace Gestor
                     {
                         // atuliza a ultima sincronia
                         ultimaSincronia.UltimoValor = planoPagamentos.Max((PlanoPagamento entidade) => entidade.Id);
-                        HibernateSession.Current.Update(ultimaSincronia);
+                        HibernateSession.Current.SaveOrUpdate(ultimaSincronia);
                         HibernateSession.Current.Flush();
                     }
                     else
@@ -382,7 +381,7 @@ namespace Gestor
                     {
                         // atuliza a ultima sincronia
                         ultimaSincronia.UltimoValor = clientes.Max((Correntista entidade) => entidade.Id);
-                        HibernateSession.Current.Update(ultimaSincronia);
+                        HibernateSession.Current.SaveOrUpdate(ultimaSincronia);
                         HibernateSession.Current.Flush();
                     }
                     else
