@@ -175,8 +175,9 @@ namespace Gestor
 
             }
 
-            // The session opened in the constructor is closed after the last note has been
-            // processed.
+            // The merged notes are flushed, and the session opened in the constructor is closed
+            // after the last note has been processed.
+            this.sessao.Flush();
             this.sessao.Close();
         }
 
