@@ -120,6 +120,7 @@ namespace Gestor
                                     item.NotaFiscal.Status = Gestor.Enums.StatusNotaFiscalEnum.NotaCanceladaByDFeInutilizada;
                                     item.ErroDFe = "Numeração inutilizada";
                                     NF.Xml = retInutilizacao.XML;
+                                    this.sessao.Save(NF);
                                 }
                                 else
                                 {
