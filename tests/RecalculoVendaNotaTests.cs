@@ -135,5 +135,36 @@ namespace Tests
                 AppInfo.Configuracao = configuracao;
             }
         }
+
+        // frmNotaFiscalCorrecao: picking an authorised invoice for a stored letter gives the letter the sequence after
+        // the invoice's last authorised correction, on a server in ONLY_FULL_GROUP_BY mode (MySQL 5.7's default).
+        [Fact]
+        public void Correction_letter_takes_the_sequence_after_the_last_authorised_one()
+        {
+            BancoGestor.Criar();
+            var sessao = SessionFactory.GetSession();
+            var nota = new NotaFiscal { Numero = "000000321", Status = Gestor.Enums.StatusNotaFiscalEnum.Autorizada, DataEmissao = DateTime.Today };
+            sessao.Save(nota);
+            sessao.Save(new NotaFiscalCorrecao { NotaFiscal = nota, Data = DateTime.Today, Sequencia = 2, Status = Gestor.Enums.StatusNotaFiscalEnum.Autorizada });
+            sessao.Flush();
+            var carta = new NotaFiscalCorrecao { Data = DateTime.Today, Status = Gestor.Enums.StatusNotaFiscalEnum.Gravada };
+            // The screen's base (JanelaPadrao) does not build here: only the bound letter and the invoice lookup are set.
+            var tela = (frmNotaFiscalCorrecao)FormatterServices.GetUninitializedObject(typeof(frmNotaFiscalCorrecao));
+            tela.bsDados = new System.Windows.Forms.BindingSource { DataSource = new[] { carta } };
+            var lookup = new DevExpress.XtraEditors.SearchLookUpEdit { EditValue = nota };
+            typeof(frmNotaFiscalCorrecao).GetField("cbbNotaFiscal", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tela, lookup);
+            using (var tx = sessao.BeginTransaction())
+            {
+                Func<string, int> executar = sql => { var cmd = sessao.Connection.CreateCommand(); tx.Enlist(cmd); cmd.CommandText = sql; return cmd.ExecuteNonQuery(); };
+                executar("SET SESSION sql_mode = CONCAT(@@sql_mode, ',ONLY_FULL_GROUP_BY')");
+                try
+                {
+                    typeof(frmNotaFiscalCorrecao).GetMethod("cbbNotaFiscal_TextChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { lookup, EventArgs.Empty });
+                }
+                finally { executar("SET SESSION sql_mode = REPLACE(@@sql_mode, 'ONLY_FULL_GROUP_BY', '')"); }
+            }
+            Assert.Equal(3, carta.Sequencia);
+            Assert.Same(nota, carta.NotaFiscal);
+        }
     }
 }

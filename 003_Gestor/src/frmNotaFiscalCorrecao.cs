@@ -155,7 +155,7 @@ namespace Gestor
             // For example, if sequences 1 and 2 are authorised, this returns 2 and the new letter
             // gets 3.
             int consulta = criteria.SetProjection(projections)
-                .AddOrder(Order.Desc("Sequencia"))
+                .AddOrder(Order.Desc(Projections.Max("Sequencia")))
                 .SetMaxResults(1)
                 .FutureValue<int>().Value;
             consulta = consulta + 1;
