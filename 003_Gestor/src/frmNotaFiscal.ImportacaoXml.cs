@@ -59,10 +59,10 @@ namespace Gestor
                 {
                     throw new Exception("Chave de acesso não informada no XML - contate o suporte Técnico!");
                 }
-                // The whole access key must equal the company's CNPJ/CPF digits exactly, or the
-                // import stops before any field of the record is changed.
+                // The emitter's CNPJ in the access key (the 14 digits from position 6) must equal
+                // the company's CNPJ digits, or the import stops before the XML fields are copied.
                 string db = configuracao.Cnpj.SomenteNumeros();
-                chave = notaFiscal.ChaveAcesso;
+                chave = notaFiscal.ChaveAcesso.Substring(6, 14);
                 if (db != chave)
                 {
                     throw new Exception("Numero de nota incorreto na chave de acesso - contate o suporte Técnico!");
