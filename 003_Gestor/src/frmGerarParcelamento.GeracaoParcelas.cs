@@ -103,7 +103,8 @@ namespace Gestor
                     var resultado = MessageBox.Show("Parcelamento gerado com sucesso, deseja fechar a janela?",
                         "Pergunta", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                    this.DialogResult = DialogResult.OK;
+                    if (resultado == DialogResult.Yes)
+                        this.DialogResult = DialogResult.OK;
                 }
             }
             catch (Exception ex)
