@@ -94,8 +94,8 @@ namespace Gestor
 
 		/// <summary>
 		/// Takes payment on the focused order and settles it. When codigoDeBarras is false the
-		/// confirmation is skipped and the order is settled at once, which is how the invoice and
-		/// reversal paths call it.
+		/// barcode question is skipped and the order is settled without one, which is how the
+		/// invoice and reversal paths call it.
 		/// </summary>
 		private void ReceberAPrazo(bool codigoDeBarras = true)
         {
@@ -127,18 +127,16 @@ namespace Gestor
 					}
 				}
 
-				// Answering No here leaves the order waiting for payment, and nothing is saved.
-				if (!codigoDeBarras ||
+				// The answer only says whether the barcode is issued; the order is settled either way.
+				bool codigoBarras = codigoDeBarras &&
 					Instancia.Mostrar("Deseja emitir o Código de Barras?", "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
-					DialogResult.Yes)
-                {
-					SplashScreenManager.ShowDefaultWaitForm(null, "Processando...");
-					// The list is reloaded only after a successful settlement so the settled order
-					// drops out of it.
-					OrcamentoGateway.QuitarOrcamento(orcamento, true, true, vendedor, false);
-					SplashScreenManager.CloseForm();
-					Pesquisar();
-				}
+					DialogResult.Yes;
+				SplashScreenManager.ShowDefaultWaitForm(null, "Processando...");
+				// The list is reloaded only after a successful settlement so the settled order
+				// drops out of it.
+				OrcamentoGateway.QuitarOrcamento(orcamento, true, true, vendedor, codigoBarras);
+				SplashScreenManager.CloseForm();
+				Pesquisar();
 			}
 			catch (System.Exception ex)
 			{
