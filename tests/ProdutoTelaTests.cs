@@ -40,7 +40,7 @@ namespace Tests
             }
 
             int id;
-            using (var form = Criar())
+            using (var form = Criar<frmProduto>())
             {
                 form.AtualizarSituacaoNavegador(Gestor.Enums.SituacaoNavegadorEnum.Inclusao, false);
                 Application.DoEvents();
@@ -63,7 +63,7 @@ namespace Tests
                 Assert.Equal(unidade.Id, salvo.Unidade.Id);
             }
 
-            using (var form = Criar())
+            using (var form = Criar<frmProduto>())
             {
                 form.AtualizarSituacaoNavegador(form.Sessao.Get<Produto>(id), false);
                 Application.DoEvents();
@@ -75,15 +75,15 @@ namespace Tests
                 Assert.Equal("Parafuso sextavado", s.Get<Produto>(id).Descricao);
         }
 
-        static frmProduto Criar()
+        internal static T Criar<T>() where T : JanelaPadrao
         {
-            var form = (frmProduto)FormatterServices.GetUninitializedObject(typeof(frmProduto));
+            var form = (T)FormatterServices.GetUninitializedObject(typeof(T));
             typeof(XtraForm).GetConstructor(Type.EmptyTypes).Invoke(form, null);
             try { Metodo(typeof(JanelaPadrao), "InitializeComponent").Invoke(form, null); }
             catch (TargetInvocationException e) when (e.InnerException is ArgumentNullException) { }
             ((ISupportInitialize)form.bsDados).EndInit();
             ((ISupportInitialize)form.barra).EndInit();
-            Metodo(typeof(frmProduto), "InitializeComponent").Invoke(form, null);
+            Metodo(typeof(T), "InitializeComponent").Invoke(form, null);
             return form;
         }
 

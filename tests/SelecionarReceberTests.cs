@@ -63,5 +63,53 @@ namespace Tests
                 Assert.Equal(15m.ToString("N2"), form.Controls.Find("labelTotal", true).Single().Text);
             }
         }
+
+        // The renegotiation screen (frmReparcelamentoRenegociacao) takes a later batch of titles picked here for the same
+        // customer, and refuses (with a warning) a title that is already on the renegotiation instead of adding it twice.
+        [Fact]
+        public void Renegotiation_adds_a_later_batch_and_refuses_a_title_already_on_it()
+        {
+            BancoGestor.Criar();
+            var cliente = new Correntista { Nome = "Cliente do reparcelamento", Cliente = true };
+            cliente.Salvar();
+            var primeiro = new Receber { Cliente = cliente, Documento = "R-1", ValorDocumento = 10m, ValorTotal = 10m };
+            primeiro.Salvar();
+            var segundo = new Receber { Cliente = cliente, Documento = "R-2", ValorDocumento = 5m, ValorTotal = 5m };
+            segundo.Salvar();
+            var sessao = SessionFactory.GetSession();
+            var renegociacao = new ReparcelamentoRenegociacao();
+            renegociacao.Documentos.Add(new ReparcelamentoRenegociacaoDocumento { ReparcelamentoRenegociacao = renegociacao, Receber = sessao.Get<Receber>(primeiro.Id) });
+            sessao.Save(renegociacao);
+            sessao.Flush();
+
+            using (var tela = ProdutoTelaTests.Criar<frmReparcelamentoRenegociacao>())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                tela.bsDados.DataSource = renegociacao;
+                int escolher = 0, avisos = 0;
+                // The timer picks the title in the picker and confirms it, or closes the warning shown.
+                timer.Tick += (s, e) =>
+                {
+                    var aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    var escolha = aberta as frmSelecionarReceber;
+                    var disponiveis = escolha == null ? null : (List<Receber>)((DevExpress.XtraGrid.GridControl)escolha.Controls.Find("gridControlAvailable", true).Single()).DataSource;
+                    if (disponiveis != null && escolha.DialogResult == DialogResult.None)
+                    {
+                        typeof(frmSelecionarReceber).GetMethod("AdicionarRegistro", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(escolha, new object[] { disponiveis.Single(r => r.Id == escolher), true });
+                        ((SimpleButton)escolha.Controls.Find("buttonConfirm", true).Single()).PerformClick();
+                    }
+                    else if (aberta != null && escolha == null) { avisos++; aberta.Close(); }
+                };
+                timer.Start();
+                var adicionar = typeof(frmReparcelamentoRenegociacao).GetMethod("AtualziarReparcelamento", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (var titulo in new[] { segundo, primeiro })
+                {
+                    escolher = titulo.Id;
+                    adicionar.Invoke(tela, null);
+                    Assert.Equal(new[] { primeiro.Id, segundo.Id }, renegociacao.Documentos.Select(d => d.Receber.Id).ToArray());
+                }
+                Assert.Equal(1, avisos);
+            }
+        }
     }
 }

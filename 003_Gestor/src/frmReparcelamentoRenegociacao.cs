@@ -101,12 +101,11 @@ namespace Gestor {
                             if (form.RegistrosSelecionados.Any()) {
                                 transacao = Session.BeginTransaction();
                                 try {
-                                    // Adding is refused if any document already on this
-                                    // renegotiation belongs to the same customer (Correntista) as
-                                    // any picked receivable. The exception rolls back the whole
-                                    // transaction before anything is saved, so the documents list
-                                    // is unchanged.
-                                    if (resultado.Documentos.Any(d => form.RegistrosSelecionados.Any(r => r.Cliente == d.Receber.Cliente)))
+                                    // Adding is refused if any picked receivable is already on
+                                    // a document of this renegotiation. The exception rolls back
+                                    // the whole transaction before anything is saved, so the
+                                    // documents list is unchanged.
+                                    if (resultado.Documentos.Any(d => form.RegistrosSelecionados.Any(r => r.Id == d.Receber.Id)))
                                         throw new Exception("Cliente com venda a receber já consta em outro documento");
                                     foreach (Modelos.Receber receber in form.RegistrosSelecionados) {
                                         Modelos.ReparcelamentoRenegociacaoDocumento nd 
