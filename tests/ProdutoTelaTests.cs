@@ -17,7 +17,8 @@ namespace Tests
     {
         // The employee this test logs in is put back afterwards: orders saved later take AppInfo.Funcionario.
         private readonly Correntista funcionario = AppInfo.Funcionario;
-        public void Dispose() { AppInfo.Funcionario = funcionario; }
+        private readonly Configuracao configuracao = AppInfo.Configuracao;
+        public void Dispose() { AppInfo.Funcionario = funcionario; AppInfo.Configuracao = configuracao; }
 
         // The menu's "Produtos" search (frmPesquisarProduto) opens Gestor.frmProduto for a new record or a chosen one
         // (JanelaPesquisa.Incluir/Editar). Its JanelaPadrao base reads its icon through a hidden resource name, so the
@@ -75,7 +76,32 @@ namespace Tests
                 Assert.Equal("Parafuso sextavado", s.Get<Produto>(id).Descricao);
         }
 
-        internal static T Criar<T>() where T : JanelaPadrao
+        // Cadastros > Plano de Pagamento (frmPlanoPagamento): a plan by percentage of 100% is saved.
+        [Fact]
+        public void Payment_plan_screen_saves_a_plan()
+        {
+            BancoGestor.Criar();
+            AppInfo.Configuracao = null;
+            var plano = new PlanoPagamento { Descricao = "3x por percentual", PorPercentual = true, ValorTotal = 100m, QuantidadeParcelas = 3, IntervaloDias = 30 };
+            int avisos = 0;
+            // Its designer binds the fields through hidden names (null here), so it is left out: the save reads the plan
+            // from bsDados and only moves the focus to the editor of the field it refuses.
+            using (var form = Criar<frmPlanoPagamento>(false))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => { var aviso = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal); if (aviso != null) { avisos++; aviso.Close(); } };
+                timer.Start();
+                foreach (var campo in new[] { "txtParcelas", "txtValorTotal" })
+                    typeof(frmPlanoPagamento).GetField(campo, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new TextEdit());
+                form.bsDados.DataSource = plano;
+                form.Salvar();
+            }
+            Assert.Equal(0, avisos);
+            using (var s = SessionFactory.OpenSession())
+                Assert.Equal("3x por percentual", s.Get<PlanoPagamento>(plano.Id).Descricao);
+        }
+
+        internal static T Criar<T>(bool desenho = true) where T : JanelaPadrao
         {
             var form = (T)FormatterServices.GetUninitializedObject(typeof(T));
             typeof(XtraForm).GetConstructor(Type.EmptyTypes).Invoke(form, null);
@@ -83,7 +109,7 @@ namespace Tests
             catch (TargetInvocationException e) when (e.InnerException is ArgumentNullException) { }
             ((ISupportInitialize)form.bsDados).EndInit();
             ((ISupportInitialize)form.barra).EndInit();
-            Metodo(typeof(T), "InitializeComponent").Invoke(form, null);
+            if (desenho) Metodo(typeof(T), "InitializeComponent").Invoke(form, null);
             return form;
         }
 

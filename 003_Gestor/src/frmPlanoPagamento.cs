@@ -95,7 +95,7 @@ namespace Gestor
                                 {
                                     if (DevExpress.XtraEditors.XtraMessageBox.Show("Atenção ao alterar o título para uma forma de pagamento sem gerar titulo, o mesmo será cancelado junto com suas parcelas, deseja continuar?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                     {
-                                        // The link is cleared on the entity before Salvar(this)
+                                        // The link is cleared on the entity before base.Salvar()
                                         // below, so the save persists the plan without it.
                                         objFind.TituloRestante = null;
                                     }
@@ -111,7 +111,7 @@ namespace Gestor
                         }
                         // Runs only after every check has passed and any Titulo removal has been
                         // confirmed.
-                        Salvar();
+                        base.Salvar();
                         if (AppInfo.Configuracao != null) {
                             // Re-reads bsDados.Current after the save rather than reusing objFind.
                             salvarTrueFalse(bsDados.Current as Gestor.Modelos.PlanoPagamento);
