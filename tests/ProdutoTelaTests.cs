@@ -76,13 +76,14 @@ namespace Tests
                 Assert.Equal("Parafuso sextavado", s.Get<Produto>(id).Descricao);
         }
 
-        // Cadastros > Plano de Pagamento (frmPlanoPagamento): a plan by percentage of 100% is saved.
+        // Cadastros > Plano de Pagamento (frmPlanoPagamento): a plan by percentage is saved only when its total is 100%;
+        // one of 90% is refused with a warning and left unsaved.
         [Fact]
-        public void Payment_plan_screen_saves_a_plan()
+        public void Payment_plan_screen_saves_a_percentage_plan_only_at_100_percent()
         {
             BancoGestor.Criar();
             AppInfo.Configuracao = null;
-            var plano = new PlanoPagamento { Descricao = "3x por percentual", PorPercentual = true, ValorTotal = 100m, QuantidadeParcelas = 3, IntervaloDias = 30 };
+            var plano = new PlanoPagamento { Descricao = "3x por percentual", PorPercentual = true, ValorTotal = 90m, QuantidadeParcelas = 3, IntervaloDias = 30 };
             int avisos = 0;
             // Its designer binds the fields through hidden names (null here), so it is left out: the save reads the plan
             // from bsDados and only moves the focus to the editor of the field it refuses.
@@ -95,8 +96,11 @@ namespace Tests
                     typeof(frmPlanoPagamento).GetField(campo, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new TextEdit());
                 form.bsDados.DataSource = plano;
                 form.Salvar();
+                Assert.Equal(new[] { 1, 0 }, new[] { avisos, plano.Id });
+                plano.ValorTotal = 100m;
+                form.Salvar();
             }
-            Assert.Equal(0, avisos);
+            Assert.Equal(1, avisos);
             using (var s = SessionFactory.OpenSession())
                 Assert.Equal("3x por percentual", s.Get<PlanoPagamento>(plano.Id).Descricao);
         }

@@ -66,9 +66,9 @@ namespace Gestor
                         // Each check moves focus to the offending editor before throwing, so the
                         // warning leaves the user on the field to correct. The first failing check
                         // stops the save.
-                        if (objFind.QuantidadeParcelas < IntConstants.GetIndex(170444))
+                        if (objFind.PorPercentual && objFind.ValorTotal != 100)
                         {
-                            txtParcelas.Focus();
+                            txtValorTotal.Focus();
                             throw new System.Exception("O valor total deve ser 100% caso seja por percentual");
                         }
                         if (objFind.ValorTotal <= 0)
