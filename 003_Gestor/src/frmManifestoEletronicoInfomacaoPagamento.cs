@@ -147,8 +147,8 @@ namespace Gestor
         {
             try
             {
-                // Cancel closes the dialog. Edits already pushed through data binding remain on
-                // the bound object, because nothing here reverts them.
+                // Cancel closes the dialog. Field edits already pushed through data binding remain
+                // only on the bound copy (see Load), so the property keeps the caller's record.
                 this.DialogResult = DialogResult.Cancel;
             }
             catch (Exception ex)
@@ -214,10 +214,14 @@ namespace Gestor
         {
             try
             {
-                // The designer bound this source to the type only. The real record must be
-                // assigned here, before the form is shown, so the grids and text boxes edit the
-                // object a caller placed in the property after construction.
-                bsTipoPagamento.DataSource = this.ManifestoEletronicoInfoPagamento;
+                // The designer bound this source to the type only. A copy of the record a caller
+                // placed in the property after construction (with its Id) is bound here, so the
+                // text boxes edit the copy's fields; SalvarDocumento hands it back on OK, and
+                // Cancel or F2 leave the caller's fields as they were. The copy is shallow: the
+                // grids' lists are the record's own.
+                ManifestoEletronicoInfoPagamento copia = (ManifestoEletronicoInfoPagamento)this.ManifestoEletronicoInfoPagamento.Clone();
+                copia.Id = this.ManifestoEletronicoInfoPagamento.Id;
+                bsTipoPagamento.DataSource = copia;
                 // The maximum lengths are applied on Load, after the designer settings, so these
                 // values take precedence.
                 txtVlrDocumento.MaxLength = IntConstants.GetIndex(8756);
