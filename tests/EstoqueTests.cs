@@ -135,13 +135,8 @@ namespace Tests
                 sessao.Save(new ProdutoComposicao { ProdutoPrincipal = kit, ProdutoComposto = pao, QtdUtilizada = 2, OrdemUtilizacao = 1 });
                 sessao.Flush();
             }
-            var form = (frmTransformacao)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(frmTransformacao));
-            typeof(DevExpress.XtraEditors.XtraForm).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+            var form = ProdutoTelaTests.Criar<frmTransformacao>(false);
             var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            try { typeof(Gestor.Padrao.JanelaPadrao).GetMethod("InitializeComponent", privado).Invoke(form, null); }
-            catch (System.Reflection.TargetInvocationException e) when (e.InnerException is ArgumentNullException) { }
-            ((System.ComponentModel.ISupportInitialize)form.bsDados).EndInit();
-            ((System.ComponentModel.ISupportInitialize)form.barra).EndInit();
             typeof(frmTransformacao).GetMethod("BuildScreen", privado).Invoke(form, null);
             var transformacao = new Transformacao();
             transformacao.DestinoTransformacao.Add(new TransformacaoDestino { ProdutoDestino = kit });
