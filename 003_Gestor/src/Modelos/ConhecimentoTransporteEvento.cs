@@ -554,7 +554,7 @@ namespace Gestor.Modelos
 							this.Status = (Enums.StatusNotaFiscalEnum)retornoCCe.cStat;
 							this.TipoEvento = CTeTipoEvento.Autorizado;
 							this.Motivo = retornoCCe.Mensagem;
-							this.NumeroProtocolo = retornoCCe.cStat.ToString();
+							this.NumeroProtocolo = retornoCCe.Recibo;
 							this.DataHoraProtocolo = retornoCCe.ReciboDH.EscreverDataCCe();
 							this.XML = cteXML?.Nome;
 							this.TextoEvento = retornoCCe.XEvento;
