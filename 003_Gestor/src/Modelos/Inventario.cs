@@ -185,7 +185,7 @@ namespace Gestor.Modelos
                                 .Add(Restrictions.Eq("Produto", produto))
                                 .Add(Restrictions.Eq("Status", StatusTransformacaoEnum.GERADO));
 
-                            transformacoesDestino.SetProjection(Projections.Sum("Quantidade"));
+                            transformacoesDestino.SetProjection(Projections.SqlFunction("coalesce", NHibernateUtil.Decimal, Projections.Sum("Quantidade"), Projections.Constant(0)));
 
                             var totalTransformacoesDestino = transformacoesDestino.UniqueResult<decimal>();
 
@@ -218,7 +218,7 @@ namespace Gestor.Modelos
                                 .Add(Restrictions.Eq("Produto", produto))
                                 .Add(Restrictions.Eq("Status", StatusTransformacaoEnum.GERADO));
 
-                            transformacoesOrigem.SetProjection(Projections.Sum("Quantidade"));
+                            transformacoesOrigem.SetProjection(Projections.SqlFunction("coalesce", NHibernateUtil.Decimal, Projections.Sum("Quantidade"), Projections.Constant(0)));
 
                             var totalTransformacoesOrigem = transformacoesOrigem.UniqueResult<decimal>();
 
