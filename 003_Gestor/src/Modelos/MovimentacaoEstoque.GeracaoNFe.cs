@@ -102,14 +102,14 @@ namespace Gestor.Modelos
 						.Arredondar(IntConstants.GetIndex(276300), IntConstants.GetIndex(276304) != 0);
 					if (AppInfo.Configuracao.OrigemCFOPAjusteEstoque == StringTable.GetString(288459))
 					{
-						// The CST/CSOSN is derived from the item's current CFOP, so it must be
-						// computed before that CFOP is replaced with the note's.
-						nfeItem.CST = nfeItem.Produto.ObterCSTCSOSN(IntConstants.GetIndex(276308) != 0, nfeItem.CFOP);
+						// The note's CFOP is set first, so the CST/CSOSN is derived from the
+						// CFOP the item ends up with.
 						nfeItem.CFOP = notaFiscal.Cfop;
+						nfeItem.CST = nfeItem.Produto.ObterCSTCSOSN(IntConstants.GetIndex(276308) != 0, nfeItem.CFOP);
 					}
 					else
 					{
-						// Here the order is reversed: the product's CFOP is set first, so the
+						// Here too the CFOP is set first, the product's this time, so the
 						// CST/CSOSN is derived from it.
 						nfeItem.CFOP = nfeItem.Produto.Tributo.CFOP;
 						nfeItem.CST = nfeItem.Produto.ObterCSTCSOSN(IntConstants.GetIndex(276312) != 0, nfeItem.CFOP);
