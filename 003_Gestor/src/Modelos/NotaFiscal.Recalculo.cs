@@ -55,7 +55,7 @@ namespace Gestor.Modelos
 									notaFiscalItem.VlrTotalOutrasDespesas +
 								   notaFiscalItem.VlrSubstitucao).ToDecimal2(2, true);
 
-				notaFiscalItem.VlrItemLiquido = notaFiscalItem.VlrDesconto;
+				notaFiscalItem.VlrItemLiquido = notaFiscalItem.uVlrItemUnitario;
 
 				// Only the last item absorbs the difference between the invoice gross total and
 				// the summed item gross values.
