@@ -41,6 +41,20 @@ namespace Tests
             return $"CREATE TABLE `{tipo.GetCustomAttribute<TableAttribute>().Name}` ({string.Join(", ", colunas.Distinct())})";
         }
 
+        // O item da NF-e leva o código de barras quando tem o tamanho de um GTIN (8, 12, 13 ou 14 dígitos).
+        [Fact]
+        public void The_item_keeps_an_8_12_or_13_digit_barcode_as_its_GTIN()
+        {
+            var obter = typeof(NFeController).GetMethod("ObterProdutoFromVendaItem", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (var (codigo, esperado) in new[] { ("7891000315507", "7891000315507"), ("96385074", "96385074"), ("036000291452", "036000291452"), ("78910003155", "SEM GTIN") })
+            {
+                var item = new NotaFiscalItem { Descricao = "PRODUTO", NCM = "22030000", CFOP = "5102", CodigoBarra = codigo };
+                var prod = (NFe.Classes.Informacoes.Detalhe.prod)obter.Invoke(new NFeController(), new object[] { item });
+                Assert.Equal(esperado, prod.cEAN);
+                Assert.Equal(esperado, prod.cEANTrib);
+            }
+        }
+
         [Fact]
         public void A_saved_NFe_is_authorised_and_reads_back_its_status_and_access_key()
         {

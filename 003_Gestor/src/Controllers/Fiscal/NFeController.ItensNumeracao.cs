@@ -113,10 +113,10 @@ namespace Gestor.Controllers.Fiscal
                 prodEspecCol.Add(prodEspec);
             }
 
-            // Only a barcode of exactly 14 characters is kept. Anything else, such as a
-            // 13-character EAN, becomes "SEM GTIN" for both the commercial and the taxable field.
+            // Only a barcode of a GTIN's length (8, 12, 13 or 14 characters) is kept. Anything else
+            // becomes "SEM GTIN" for both the commercial and the taxable field.
             var codigoGtin = string.IsNullOrEmpty(vendaItem.CodigoBarra) ||
-                                        vendaItem.CodigoBarra.Length != 14 ? "SEM GTIN" : vendaItem.CodigoBarra;
+                                        !new[] { 8, 12, 13, 14 }.Contains(vendaItem.CodigoBarra.Length) ? "SEM GTIN" : vendaItem.CodigoBarra;
 
             //Passa as informações do produto para a proriedade prod(NFe.NET)
             var prod = new prod
