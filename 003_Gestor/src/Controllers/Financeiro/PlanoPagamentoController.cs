@@ -130,11 +130,10 @@ namespace Gestor.Controllers.Financeiro
             //
             //  Caso não tenha parcelas miniminas retira uma parcela
             //
-            if (valorEntrada == decimal.Zero)
+            if (valorEntrada == decimal.Zero && qtdeParcelas > 1)
             {
-                // With no down payment, one instalment less is used. A plan with 1 instalment and
-                // no down payment gives 0 here, and the division below throws
-                // DivideByZeroException.
+                // With no down payment, one instalment less is used, as in the simulation; a plan
+                // with a single instalment keeps it.
                 qtdeParcelas -= 1;
             }
             //
@@ -203,9 +202,9 @@ namespace Gestor.Controllers.Financeiro
                 //
                 string[] parcelas = condicao.Split(',');
                 //
-                //  Caso a entrada zero filtra as condições
+                //  Caso a entrada zero filtra as condições (o plano de parcela única mantém a sua)
                 //
-                if (valorEntrada == decimal.Zero)
+                if (valorEntrada == decimal.Zero && planoPagamento.QtdeParcelas > 1)
                 {
                     //
                     //  Retira o zero da lista de vencimentos
