@@ -31,14 +31,14 @@ namespace Gestor.Controllers.Venda
 
             var saldia = contasReceber.Sum(f => f.VALOR);
 
-            // Stays null unless a cash movement is opened below, and the settlement then records
-            // movement 0.
+            // Stays null unless a cash movement is opened below for the settlement of payment
+            // type 11.
             var movId = default(int?);
             ContaCorrente cc = null;
             var moviment = new MovimentoController();
-            // A cash movement is opened only for payment type 1 with a nonzero cash value, and
+            // A cash movement is opened only for payment type 11 with a nonzero cash value, and
             // before the transaction starts, so it is not undone by the rollback.
-            if (devolucao.VALORDINHEIRO != 0 && (int) devolucao.TIPORECEBIMENTO == 1)
+            if (devolucao.VALORDINHEIRO != 0 && (int) devolucao.TIPORECEBIMENTO == 11)
             {
                 var pcc = Get<PessoaContaCorrente>(
                     "SELECT * FROM PessoaContaCorrente WHERE CODIGO = @CONTACORRENTE",
