@@ -43,20 +43,20 @@ namespace Gestor.Controllers.Fiscal
 			// rather than nulls.
 			dynamic soma = new NotaFiscalDAL().SelectLista(new[]
 					{
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS Frete",
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS Seguro",
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS Desconto",
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS ICMSTot",
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS ICMSBaseCalculo",
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS ICMSBaseCalculoST", 
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS ICMSTotST", 
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS IPITot",
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS PISTot",
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS COFINSTot",
+						"COALESCE(SUM(ProdutoFrete), 0) AS Frete",
+						"COALESCE(SUM(ProdutoSeguro), 0) AS Seguro",
+						"COALESCE(SUM(ProdutoDesconto), 0) AS Desconto",
+						"COALESCE(SUM(ProdutoICMS), 0) AS ICMSTot",
+						"COALESCE(SUM(ProdutoICMSBaseCalculo), 0) AS ICMSBaseCalculo",
+						"COALESCE(SUM(ProdutoICMSBaseCalculoST), 0) AS ICMSBaseCalculoST", 
+						"COALESCE(SUM(ProdutoICMSST), 0) AS ICMSTotST", 
+						"COALESCE(SUM(ProdutoIPI), 0) AS IPITot",
+						"COALESCE(SUM(ProdutoPIS), 0) AS PISTot",
+						"COALESCE(SUM(ProdutoCOFINS), 0) AS COFINSTot",
 						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS ValorTotal",
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS ValorICMSPartilha",
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS ValorICMSUFRemetente",
-						"COALESCE(SUM(ProdutoQuantidade * ProdutoValorUnitario), 0) AS ValorICMSUFDestinatario"
+						"COALESCE(SUM(ProdutoValorICMSPartilha), 0) AS ValorICMSPartilha",
+						"COALESCE(SUM(ProdutoValorICMSUFRemetente), 0) AS ValorICMSUFRemetente",
+						"COALESCE(SUM(ProdutoValorICMSUFDestinatario), 0) AS ValorICMSUFDestinatario"
 					}, new Database("NotaFiscalProduto"), condicao, transacao, true);
 
 			// When the query returns nothing, the invoice keeps its previous totals.
