@@ -247,16 +247,9 @@ namespace Gestor
                 Global.Conversor.TentarConverter(textQuantityIn.Text, out quantidadeEntrada);
                 Global.Conversor.TentarConverter(textQuantityOut.Text, out quantidadeSaida);
 
-                // The balance is recomputed only when both quantities parse to non-zero values.
-                // Otherwise the displayed balance is left unchanged, which also avoids dividing by
-                // zero.
-                if (quantidadeEntrada != decimal.Zero)
-                {
-                    if (quantidadeSaida != decimal.Zero)
-                    {
-                        textBalance.EditValue = Math.Round(quantidadeEntrada / Math.Round(quantidadeSaida * 100M, 2), 2);
-                    }
-                }
+                // The balance is the quantity in less the quantity out, recomputed on every edit;
+                // text that does not parse counts as zero.
+                textBalance.EditValue = quantidadeEntrada - quantidadeSaida;
             }
             catch (Exception erro)
             {
