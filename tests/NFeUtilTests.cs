@@ -43,4 +43,13 @@ public class NFeUtilTests
             System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
         }
     }
+
+    // A processed MDF-e (mdfeProc/MDFe/infMDFe) is not refused for want of infMDFe (the read stops later, at a hidden tag name).
+    [Fact]
+    public void MDFeProcessadoEncontraInfMDFe()
+    {
+        const string xml = "<mdfeProc><MDFe><infMDFe Id=\"MDFe25261212345678000199580010000001231000012345\"><ide><cUF>25</cUF></ide><emit/><infAdic/></infMDFe></MDFe></mdfeProc>";
+        var erro = Record.Exception(() => NFeUtil.CarregarXmlMDFe(xml, true));
+        Assert.DoesNotContain("infMDFe", erro?.Message ?? "");
+    }
 }

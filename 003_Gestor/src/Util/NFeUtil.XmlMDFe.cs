@@ -30,10 +30,9 @@ namespace Gestor.Ferramentas
                 }
 
                 XmlManifestoEletronico manualGetMDFeParsed = new XmlManifestoEletronico();
-                // The indexer looks only at the document's direct children, so the root element
-                // itself must be infMDFe; a wrapper element around it makes this lookup return
-                // null.
-                XmlElement elementById = document["infMDFe"];
+                // infMDFe is looked up at any depth, so it is found under MDFe whether the root is
+                // MDFe itself or the mdfeProc wrapper.
+                XmlElement elementById = (XmlElement)document.GetElementsByTagName("infMDFe")[0];
                 if (elementById == null)
                 {
                     throw new Exception("MDFe inválido: não foi possível encontrar a tag infMDFe");
