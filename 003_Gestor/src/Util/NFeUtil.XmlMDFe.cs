@@ -63,7 +63,7 @@ namespace Gestor.Ferramentas
                 // alongside the parsed fields.
                 manualGetMDFeParsed.Xml = document.OuterXml;
 
-                manualGetMDFeParsed.ChaveAcesso = node.Attributes["Id"].InnerText.Substring(IntConstants.GetIndex(234856), IntConstants.GetIndex(234860));
+                manualGetMDFeParsed.ChaveAcesso = elementById.Attributes["Id"].InnerText.Substring(IntConstants.GetIndex(234856), IntConstants.GetIndex(234860));
                 manualGetMDFeParsed.Protocolo = GetElementText(node2["infProt"]["nProt"]);
                 time = Convert.ToDateTime(GetElementText(node2["infProt"]["dhRecbto"]));
                 // The authorization timestamp is converted to local time before storing, so it is
