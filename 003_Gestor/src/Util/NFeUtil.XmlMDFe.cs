@@ -69,7 +69,7 @@ namespace Gestor.Ferramentas
                 // The authorization timestamp is converted to local time before storing, so it is
                 // not kept in the offset or zone given in the XML.
                 manualGetMDFeParsed.ProtocoloDataHora = time.ToLocalTime().ToString();
-                time = Convert.ToDateTime(node3["dhEmi"].InnerText.Replace(StringTable.GetString(367806), StringTable.GetString(133160)).Substring(IntConstants.GetIndex(234864), IntConstants.GetIndex(234868)));
+                time = Convert.ToDateTime(tagByName["dhEmi"].InnerText.Replace(StringTable.GetString(367806), StringTable.GetString(133160)).Substring(IntConstants.GetIndex(234864), IntConstants.GetIndex(234868)));
                 manualGetMDFeParsed.HoraEmissao = time.ToString(StringTable.GetString(506184));
                 // Keeps only the calendar date of the issue time, with the time of day set to
                 // midnight.
