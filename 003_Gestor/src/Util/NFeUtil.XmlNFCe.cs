@@ -227,7 +227,7 @@ namespace Gestor.Ferramentas
                         xmlNota.ValorICMS_FECP = Convert.ToDecimal(((XmlElement)icmsTot).GetElementsByTagName("vFCPST")[0].InnerText, CultureInfo.InvariantCulture);
                         xmlNota.Valor_Total = Convert.ToDecimal(((XmlElement)icmsTot).GetElementsByTagName("vNF")[0].InnerText, CultureInfo.InvariantCulture);
                         xmlNota.ValorICMS_Desonerado = Convert.ToDecimal(((XmlElement)icmsTot).GetElementsByTagName("vICMSDeson")[0].InnerText, CultureInfo.InvariantCulture);
-                        xmlNota.ValorICMS_Desonerado = Convert.ToDecimal(((XmlElement)icmsTot).GetElementsByTagName("vDesc")[0].InnerText, CultureInfo.InvariantCulture);
+                        xmlNota.Desconto = Convert.ToDecimal(((XmlElement)icmsTot).GetElementsByTagName("vDesc")[0].InnerText, CultureInfo.InvariantCulture);
                         if (((XmlElement)icmsTot).GetElementsByTagName("vFCPST")[0] != null)
                         {
                             xmlNota.ValorICMS_FECP_ST = Convert.ToDecimal(((XmlElement)icmsTot).GetElementsByTagName("vFCPST")[0].InnerText, CultureInfo.InvariantCulture);
