@@ -51,6 +51,40 @@ namespace Tests
             Assert.True(vm.CanInserir());
         }
 
+        // A record that refuses its deletion (ExcluirRegistro false: a pickup not saved) is neither reported
+        // deleted nor closes the window with OK; message boxes are answered Yes.
+        [Fact]
+        public void Default_window_keeps_open_when_the_record_refuses_its_deletion()
+        {
+            var funcionario = Gestor.AppInfo.Funcionario;
+            Gestor.AppInfo.Funcionario = new Gestor.Modelos.Correntista();
+            int caixas = 0;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var caixa in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    caixas++;
+                    caixa.DialogResult = DialogResult.Yes;
+                }
+            };
+            try
+            {
+                using (var tela = ProdutoTelaTests.Criar<Gestor.Padrao.JanelaPadrao>(false))
+                {
+                    tela.bsDados.DataSource = new[] { new Gestor.Modelos.BaixaRetirar() }.ToList();
+                    timer.Start();
+                    tela.Excluir();
+                    Assert.Equal(new object[] { 1, DialogResult.None }, new object[] { caixas, tela.DialogResult });
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                Gestor.AppInfo.Funcionario = funcionario;
+            }
+        }
+
         // The print-setup choice of the data screens (frmImpressaoRegistro) opens with the first setup selected and its
         // copies in the quantity field.
         [Fact]

@@ -493,6 +493,10 @@ namespace Gestor.Padrao
                     if (bsDados.Current is IRegistroExclusao)
                     {
                         bool excluido = Ferramentas.Utilitarios.Excluir(bsDados.Current as IRegistroExclusao);
+                        // A refused deletion (false) ends here like a failure of the other branch:
+                        // no success message, and the window stays open with the record listed.
+                        if (!excluido)
+                            return;
                     }
                     else
                     {
