@@ -51,6 +51,19 @@ namespace Tests
             Assert.True(vm.CanInserir());
         }
 
+        // Each record the view model gets (a second Inserir, or one made without a caller's BindingSource) is the
+        // binding's only and current item.
+        [Fact]
+        public void Data_screen_view_model_binds_only_the_last_record_it_gets()
+        {
+            var vm = ViewModelSource.Create<ViewModelPadrao>();
+            vm.ModelType = typeof(ModeloBase);
+            vm.Inserir();
+            vm.Inserir();
+            Assert.Same(vm.Registro, vm.Binding.Current);
+            Assert.Equal(1, vm.Binding.Count);
+        }
+
         // A record that refuses its deletion (ExcluirRegistro false: a pickup not saved) is neither reported
         // deleted nor closes the window with OK; message boxes are answered Yes.
         [Fact]

@@ -59,6 +59,9 @@ namespace Gestor.ViewModel.Core
             _produtoController = new ProdutoController();
             _ajusteController = new AjusteEstoqueController();
             Situacao = SituacaoNavegadorEnum.nada;
+            // Without a caller's BindingSource (MVVMContext builds the view model through this
+            // constructor) the record is bound to one of its own.
+            Binding = new BindingSource();
         }
         #endregion
 
@@ -212,8 +215,9 @@ namespace Gestor.ViewModel.Core
 
         protected virtual void OnRegistroChanged()
         {
-            // Every assignment to Registro adds it to the BindingSource. Switching records
-            // repeatedly therefore grows the list rather than replacing its item.
+            // Every assignment to Registro makes it the only item of the BindingSource, so the
+            // bound current item is always the record just set.
+            Binding.Clear();
             Binding.Add(Registro);
             AtualizarTituloForm();
         }
