@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -25,6 +26,14 @@ namespace Tests
             {
                 return RegistrosPadrao<NotaFiscal>("where natureza_operacao = @natureza", new { natureza = "VENDA LISTA" });
             }
+        }
+
+        // The old default list shows its own Adicionar/Alterar/Remover buttons on the form's bar manager.
+        [Fact]
+        public void Old_default_list_shows_its_add_alter_remove_buttons()
+        {
+            using (var lista = new ListaPadraoOld())
+                Assert.Superset(new HashSet<string> { "Adicionar", "Alterar", "Remover" }, new HashSet<string>(lista.barManager1.Bars.SelectMany(b => b.ItemLinks).Select(l => l.Caption)));
         }
 
         // The invoice list, given the CarregarRegistros its base asks for (read through the base's own

@@ -103,6 +103,12 @@ namespace Gestor.Views.Core
             bar2.OptionsBar.DrawDragBorder = false;
             bar2.OptionsBar.UseWholeRow = true;
             bar2.Text = "Custom 3";
+            bar2.LinksPersistInfo.AddRange(new LinkPersistInfo[] { new LinkPersistInfo(btAdd), new LinkPersistInfo(btAlter), new LinkPersistInfo(btRemove) });
+            // 
+            // barManager1
+            // 
+            barManager1.Items.AddRange(new BarItem[] { btAdd, btAlter, btRemove });
+            barManager1.Bars.Add(bar2);
             // 
             // pnlFiltro
             // 
