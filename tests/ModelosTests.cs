@@ -139,6 +139,39 @@ namespace Tests
             }
         }
 
+        // Fiscal rules by movement: a margin-based substitution item (MVA 40%, no base reduction) sold to another state
+        // takes the product's substitution rate (18%) on its ST base, less its own ICMS at the interstate rate (12%).
+        [Fact]
+        public void A_margin_based_substitution_item_sold_to_another_state_takes_the_product_substitution_rate()
+        {
+            BancoGestor.Criar();
+            var configuracao = AppInfo.Configuracao;
+            AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
+            AppInfo.Configuracao.UF = "SP";
+            AppInfo.Configuracao.TipoRegraFiscal = "MOVIMENTACAO";
+            try
+            {
+                var tributo = new Tributo { Descricao = "Substituição" };
+                var tipo = new TributoTipoMovimentacao { Tributo = tributo };
+                tipo.RegrasSaida.Add(new TributoTipoMovimentacaoSai { UF = "RJ", CST_ICMS = "10", AliquotaInterestadual = 12m, TributoTipoMov = tipo });
+                using (var sessao = Gestor.SessionFactory.OpenSession())
+                {
+                    sessao.Save(tributo);
+                    sessao.Save(tipo);
+                    sessao.Save(new RegraFiscal { CST_CSOSN = "10", GerarICMSST = true });
+                    sessao.Flush();
+                }
+                var item = new NotaFiscalItem { NotaFiscal = new NotaFiscal { Tipo = "S", DestinatarioUf = "RJ" }, Tributo = tributo, ValorLiquido = 100m,
+                    Produto = new Produto { NCM = "22030000", ModalidadeBCST = "4", PercentualMVA = 40m, PercentualICMSST = 18m } };
+                item.RecalcularImpostos();
+                Assert.Equal(13.20m, item.ValorICMSST);
+            }
+            finally
+            {
+                AppInfo.Configuracao = configuracao;
+            }
+        }
+
         // A new payment method is cash: paid upfront (indicator 0), payment type 01 (Dinheiro).
         [Fact]
         public void A_cash_payment_method_is_an_upfront_cash_payment()

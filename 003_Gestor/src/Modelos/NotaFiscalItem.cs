@@ -789,10 +789,10 @@ namespace Gestor.Modelos
                                     decimal baseICMSProprio = 0;
 
                                     // Modality "4" is margin-based (MVA). Example without
-                                    // reduction: 100.00 with 40% MVA gives a base of 140.00. At
-                                    // 18%: 25.20 - 18.00 = 7.20. This branch applies AliquotaICMS
-                                    // to the ST base, while the reduced branch uses
-                                    // Produto.PercentualICMSST.
+                                    // reduction: 100.00 with 40% MVA gives a base of 140.00. With
+                                    // an ST rate of 18% and an item rate of 12%: 25.20 - 12.00 =
+                                    // 13.20. Both branches apply Produto.PercentualICMSST to the
+                                    // ST base and AliquotaICMS to the own ICMS.
                                     if (modalidade == "4")
                                     {
                                         if (regraMovimentacao != null && regraMovimentacao.ReducaoBC > 0)
@@ -807,7 +807,7 @@ namespace Gestor.Modelos
                                         {
                                             BaseICMSST = Util.Arredondar(ValorLiquido * (1 + Produto.PercentualMVA / 100), 2, false);
                                             valorICMSProprio = Math.Round(ValorLiquido * AliquotaICMS / 100, 2);
-                                            ValorICMSST = Util.Arredondar(BaseICMSST * (AliquotaICMS / 100) - valorICMSProprio, 2, false);
+                                            ValorICMSST = Util.Arredondar(BaseICMSST * (Produto.PercentualICMSST / 100) - valorICMSProprio, 2, false);
                                         }
                                     }
                                     else if (modalidade == "5")
