@@ -139,6 +139,39 @@ namespace Tests
             }
         }
 
+        // With kit commissions on, deleting a product runs the kit procedure in the delete's transaction, once the
+        // product's rows are gone (the stand-in procedure fails while the product is still there).
+        [Fact]
+        public void Deleting_a_product_with_kit_commission_runs_the_kit_procedure_after_its_deletes()
+        {
+            BancoGestor.Criar();
+            var funcionario = AppInfo.Funcionario;
+            var configuracao = AppInfo.Configuracao;
+            AppInfo.Funcionario = new Correntista();
+            AppInfo.Configuracao = (Configuracao)FormatterServices.GetUninitializedObject(typeof(Configuracao));
+            AppInfo.Configuracao.ComissaoKitProduto = true;
+            object id;
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                sessao.CreateSQLQuery("create table if not exists comissatribproduto (_produto_fk_id int)").ExecuteUpdate();
+                sessao.CreateSQLQuery("create or replace procedure sp_atualizar_combo_kit(prm_produto_fk int) begin if exists (select 1 from PRODUTOS where Id = prm_produto_fk) then signal sqlstate '45000'; end if; end").ExecuteUpdate();
+                id = sessao.Save(new Produto { Descricao = "Kit" });
+                sessao.Flush();
+                sessao.CreateQuery("update Produto set Estoque = 0, EstoqueMinimo = 0 where Id = :id").SetParameter("id", id).ExecuteUpdate();
+            }
+            Gestor.SessionFactory.GetSession().Clear();
+            try
+            {
+                Assert.True(Gestor.SessionFactory.GetSession().Get<Produto>(id).ExcluirRegistro());
+            }
+            finally
+            {
+                AppInfo.Funcionario = funcionario;
+                AppInfo.Configuracao = configuracao;
+                Gestor.SessionFactory.GetSession().Clear();
+            }
+        }
+
         // Fiscal rules by movement: a margin-based substitution item (MVA 40%, no base reduction) sold to another state
         // takes the product's substitution rate (18%) on its ST base, less its own ICMS at the interstate rate (12%).
         [Fact]

@@ -167,14 +167,19 @@ namespace Gestor.Modelos
                     if (AppInfo.Configuracao.ComissaoKitProduto)
                     {
                         // The stored procedure also runs only when AppInfo.Configuracao.ComissaoKitProduto is true,
-                        // inside the same transaction, so its effects commit or roll back together
-                        // with the deletes above.
+                        // after the deletes above are flushed and inside the same transaction (its
+                        // command is enlisted in it), so its effects commit or roll back together
+                        // with them.
+                        sessao.Flush();
+                        var comando = sessao.Connection.CreateCommand();
+                        transacao.Enlist(comando);
                         var proc = sessao.Connection.Execute(
                                 "sp_atualizar_combo_kit",
                                 new
                                 {
                                     prm_produto_fk = this.Id
                                 },
+                                comando.Transaction,
                                 commandType: CommandType.StoredProcedure);
                     }
 
