@@ -36,6 +36,23 @@ namespace Tests
             Assert.Equal(TipoDocumentoEnum.CTe, veiculo.ProprietarioTipoDoc);
         }
 
+        // Deleting a vehicle that a CT-e still carries, here as its last vehicle (Veiculo4), is refused.
+        [Fact]
+        public void A_vehicle_still_on_a_CTe_as_its_last_vehicle_is_not_deleted()
+        {
+            BancoGestor.Criar();
+            var veiculo = new Veiculo { Placa = "ABC1234" };
+            using (var sessao = Gestor.SessionFactory.OpenSession())
+            {
+                sessao.Save(veiculo);
+                sessao.Save(new ConhecimentoTransporte { Veiculo4 = veiculo });
+                sessao.Flush();
+            }
+
+            var erro = Assert.Throws<Exception>(() => veiculo.ExcluirRegistro());
+            Assert.Equal("Há 1 Conhecimentos de Transporte ligados a este registro!", erro.Message);
+        }
+
         // An event that holds the authorisation of the CT-e is never deleted.
         [Fact]
         public void Authorised_CTe_event_is_not_deleted()

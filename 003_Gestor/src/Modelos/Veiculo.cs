@@ -306,7 +306,7 @@ namespace Gestor.Modelos
                 #region - Verifica se este registro está atrelado a um Conhecimento de Transporte [veículo] -
 
                 criteria = session.CreateCriteria<ConhecimentoTransporte>()
-                    .Add(NHibernate.Criterion.Restrictions.Eq("Veiculo", this));
+                    .Add(NHibernate.Criterion.Restrictions.Eq("Veiculo1", this));
 
                 quantidadeConhecimentoTransporte = criteria.SetProjection(NHibernate.Criterion.Projections.RowCount()).FutureValue<int>().Value;
 
@@ -316,9 +316,9 @@ namespace Gestor.Modelos
                 }
 
                 // This counts transport bills through a different mapped property than the check
-                // above, with the same message and the same outcome.
+                // above (the first trailer, Veiculo2), with the same message and the same outcome.
                 criteria = session.CreateCriteria<ConhecimentoTransporte>()
-                    .Add(NHibernate.Criterion.Restrictions.Eq("Teste", this));
+                    .Add(NHibernate.Criterion.Restrictions.Eq("Veiculo2", this));
                 
                 quantidadeConhecimentoTransporteVeiculo = criteria.SetProjection(NHibernate.Criterion.Projections.RowCount()).FutureValue<int>().Value;
 
@@ -329,9 +329,9 @@ namespace Gestor.Modelos
 
                 #endregion
 
-                // This covers bills where this vehicle is referenced as Veiculo4Reboque1.
+                // This covers bills where this vehicle is referenced as the second trailer (Veiculo3).
                 criteria = session.CreateCriteria<ConhecimentoTransporte>()
-                    .Add(NHibernate.Criterion.Restrictions.Eq("Veiculo4Reboque1", this));
+                    .Add(NHibernate.Criterion.Restrictions.Eq("Veiculo3", this));
 
                 quantidadeConhecimentoTransporteCte30 = criteria.SetProjection(NHibernate.Criterion.Projections.RowCount()).FutureValue<int>().Value;
 
@@ -342,8 +342,9 @@ namespace Gestor.Modelos
 
                 #region - Verifica se este registro está atrelado a uma Conexao de Veículo um CT/e -
 
+                // The bill maps four vehicles (Veiculo1 to Veiculo4); this check covers the last one.
                 criteria = session.CreateCriteria<ConhecimentoTransporte>()
-                    .Add(NHibernate.Criterion.Restrictions.Eq("Veiculo", this));
+                    .Add(NHibernate.Criterion.Restrictions.Eq("Veiculo4", this));
 
                 quantidadeConhecimentoTransporteVeiculoConexao = criteria.SetProjection(NHibernate.Criterion.Projections.RowCount()).FutureValue<int>().Value;
 
