@@ -206,14 +206,15 @@ namespace Gestor.Modelos
                         if (transfConta.MovimentoDestino != null)
                         {
                             // Debits the destination and credits the origin for the transfer
-                            // value. The value is taken from VendasAVista for movement transfers
-                            // and from RecebidoParcelas for title transfers. Other types change
-                            // neither field.
+                            // value, once, as the transfer moved them. The value is then taken
+                            // from each movement title found: from VendasAVista for movement
+                            // transfers and from RecebidoParcelas for title transfers. Other
+                            // types change neither field.
+                            contaCCEnt.AbaterSaldo(transfConta.Valor, false);
+                            contaCCSai.IncrementarSaldo(transfConta.Valor, false);
+
                             if (moviTituloCCEnt != null)
                             {                                    
-                                contaCCEnt.AbaterSaldo(transfConta.Valor, false);
-                                contaCCSai.IncrementarSaldo(transfConta.Valor, false);
-
                                 if (transfConta.Tipo == TipoTransferenciaEnum.ContaAContaMovimento)
                                 {
                                     moviTituloCCEnt.VendasAVista -= transfConta.Valor;
@@ -228,9 +229,6 @@ namespace Gestor.Modelos
 
                             if (moviTituloCCSai != null)
                             {
-                                contaCCEnt.AbaterSaldo(transfConta.Valor, false);
-                                contaCCSai.IncrementarSaldo(transfConta.Valor, false);
-
                                 if (transfConta.Tipo == TipoTransferenciaEnum.ContaAContaMovimento)
                                 {
                                     moviTituloCCSai.VendasAVista -= transfConta.Valor;
