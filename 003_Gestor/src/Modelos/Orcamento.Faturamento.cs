@@ -60,14 +60,16 @@ namespace Gestor.Modelos {
 
                 if( AppInfo.Configuracao.MovimentarEstoque )
                     foreach( OrcamentoItem OrcamentoItem in this.OrcamentoItem.Where( c => ( c.Quantidade - c.QuantidadeNota ) > 0 ).ToList( ) ) {
-                        // The CASE caps the noted quantity at the ordered quantity, so a line
-                        // never counts negative. For example, Quantidade 5 and QuantidadeNota 7
-                        // gives 0, not -2.
-                        int aux = xSession.CreateSQLQuery( "SELECT SUM(OrcamentoItem.Quantidade - CASE WHEN OrcamentoItem.QuantidadeNota > OrcamentoItem.Quantidade THEN OrcamentoItem.Quantidade ELSE OrcamentoItem.QuantidadeNota END) AS Qtd FROM OrcamentoItem WHERE Produto_Id = :PROD AND Orcamento_Id = :ORC" ).SetParameter( "PROD", OrcamentoItem.Produto.Id ).SetParameter( "ORC", OrcamentoItem.Orcamento.Id ).ExecuteUpdate( );
+                        // The item's quantity not yet on an invoice leaves the stock, inside
+                        // the open transaction, so a rollback undoes it. The filter above keeps
+                        // only lines where it is positive; e.g. Quantidade 5 and QuantidadeNota 2
+                        // take 3 out.
+                        var quantidadePendente = OrcamentoItem.Quantidade - OrcamentoItem.QuantidadeNota;
+                        xSession.CreateQuery( "UPDATE Produto SET Estoque = Estoque - (:QTD) WHERE Id = :PROD" ).SetParameter( "QTD", quantidadePendente ).SetParameter( "PROD", OrcamentoItem.Produto.Id ).ExecuteUpdate( );
 
-                        // The same sum is run per product detail, but only when the item has one.
+                        // The same quantity leaves the product detail's stock, but only when the item has one.
                         if( OrcamentoItem.ProdutoDetalhe != null )
-                            xSession.CreateSQLQuery( "SELECT SUM(OrcamentoItem.Quantidade - CASE WHEN OrcamentoItem.QuantidadeNota > OrcamentoItem.Quantidade THEN OrcamentoItem.Quantidade ELSE OrcamentoItem.QuantidadeNota END) AS Qtd FROM OrcamentoItem WHERE ProdutoDetalhe_Id = :PROD AND Orcamento_Id = :ORC" ).SetParameter( "PROD", OrcamentoItem.ProdutoDetalhe.Id ).SetParameter( "ORC", OrcamentoItem.Orcamento.Id ).ExecuteUpdate( );
+                            xSession.CreateQuery( "UPDATE ProdutoDetalhe SET Estoque = Estoque - (:QTD) WHERE Id = :PROD" ).SetParameter( "QTD", quantidadePendente ).SetParameter( "PROD", OrcamentoItem.ProdutoDetalhe.Id ).ExecuteUpdate( );
                     }
 
                 xTransaction.Commit( );
