@@ -171,8 +171,7 @@ namespace Gestor.Modelos
                         // command is enlisted in it), so its effects commit or roll back together
                         // with them.
                         sessao.Flush();
-                        var comando = sessao.Connection.CreateCommand();
-                        transacao.Enlist(comando);
+                        var comando = new BaseDAO().CriarComando(sessao);
                         var proc = sessao.Connection.Execute(
                                 "sp_atualizar_combo_kit",
                                 new

@@ -64,8 +64,9 @@ namespace Gestor.Ferramentas
                 manualGetMDFeParsed.Xml = document.OuterXml;
 
                 manualGetMDFeParsed.ChaveAcesso = elementById.Attributes["Id"].InnerText.Substring(IntConstants.GetIndex(234856), IntConstants.GetIndex(234860));
-                manualGetMDFeParsed.Protocolo = GetElementText(((XmlElement)document.GetElementsByTagName("infProt")[0])["nProt"]);
-                time = Convert.ToDateTime(GetElementText(((XmlElement)document.GetElementsByTagName("infProt")[0])["dhRecbto"]));
+                XmlElement infProt = (XmlElement)document.GetElementsByTagName("infProt")[0];
+                manualGetMDFeParsed.Protocolo = GetElementText(infProt["nProt"]);
+                time = Convert.ToDateTime(GetElementText(infProt["dhRecbto"]));
                 // The authorization timestamp is converted to local time before storing, so it is
                 // not kept in the offset or zone given in the XML.
                 manualGetMDFeParsed.ProtocoloDataHora = time.ToLocalTime().ToString();
